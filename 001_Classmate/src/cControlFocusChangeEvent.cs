@@ -1,0 +1,18 @@
+namespace Classmate
+{
+    public class cControlFocusChangeEvent : cControlNotifyEvent
+    {
+        /// <summary>
+        /// Set by the code that builds the event; this class only reports it.
+        /// </summary>
+        protected bool lGotFocus;
+
+        public virtual bool GotFocus
+        {
+            get
+            {
+                return lGotFocus;
+            }
+        }
+    }
+}

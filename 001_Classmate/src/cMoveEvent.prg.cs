@@ -1,0 +1,19 @@
+using XSharp;
+
+namespace Classmate
+{
+    public partial class cMoveEvent : cEvent
+    {
+        /// <summary>
+        /// Origin of the upper left corner of the Windows client area in screen coordinates.
+        /// </summary>
+        public virtual cPoint Origin
+        {
+            get
+            {
+                cPoint result = new cPoint((__Usual)(uint)XSharp.Core.Functions.LoWord((uint)lParam), (__Usual)(uint)XSharp.Core.Functions.HiWord((uint)lParam));
+                return result;
+            }
+        }
+    }
+}

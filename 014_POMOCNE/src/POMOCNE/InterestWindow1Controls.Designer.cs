@@ -1,0 +1,88 @@
+using System.Windows.Forms;
+using XSharp;
+using XSharp.RT;
+using VOSystemClasses;
+using VOWin32APILibrary;
+
+namespace POMOCNE
+{
+internal static class InterestWindow1Controls
+{
+    internal const int UROK1OKNO_AUTPREPOCET = 129;
+    internal const int UROK1OKNO_BBROWSER1 = 157;
+    internal const int UROK1OKNO_BTNBROWSERNULUJ = 165;
+    internal const int UROK1OKNO_BTNBROWSEROK = 162;
+    internal const int UROK1OKNO_BTNBROWSEROPUSTIT = 160;
+    internal const int UROK1OKNO_BTNBROWSERPRIDAT = 161;
+    internal const int UROK1OKNO_BTNBROWSERUPRAVIT = 159;
+    internal const int UROK1OKNO_BTNBROWSERVYMAZAT = 158;
+    internal const int UROK1OKNO_BTNKOEF = 169;
+    internal const int UROK1OKNO_BTNSADZBAECB = 138;
+    internal const int UROK1OKNO_BTNSTORNO = 127;
+    internal const int UROK1OKNO_CISKON = 141;
+    internal const int UROK1OKNO_CISROZH = 142;
+    internal const int UROK1OKNO_DATPREP = 108;
+    internal const int UROK1OKNO_DATROZH = 144;
+    internal const int UROK1OKNO_DATSPL = 150;
+    internal const int UROK1OKNO_DATSTORNO = 135;
+    internal const int UROK1OKNO_DATUHR = 152;
+    internal const int UROK1OKNO_DATUM_OD = 147;
+    internal const int UROK1OKNO_DNI = 153;
+    internal const int UROK1OKNO_DSADZBA = 154;
+    internal const int UROK1OKNO_DVOJ_SADZBA = 132;
+    internal const int UROK1OKNO_FIXEDTEXT10 = 118;
+    internal const int UROK1OKNO_FIXEDTEXT11 = 125;
+    internal const int UROK1OKNO_FIXEDTEXT12 = 126;
+    internal const int UROK1OKNO_FIXEDTEXT6 = 114;
+    internal const int UROK1OKNO_FIXEDTEXT7 = 116;
+    internal const int UROK1OKNO_FIXEDTEXT8 = 123;
+    internal const int UROK1OKNO_FIXEDTEXT9 = 124;
+    internal const int UROK1OKNO_GROUPBOX2 = 110;
+    internal const int UROK1OKNO_GROUPBOX3 = 121;
+    internal const int UROK1OKNO_HROMADNY = 137;
+    internal const int UROK1OKNO_I_SPLATKA = 148;
+    internal const int UROK1OKNO_IBAUHRADENE = 134;
+    internal const int UROK1OKNO_IDBROWSER = 163;
+    internal const int UROK1OKNO_INDUROK = 168;
+    internal const int UROK1OKNO_KS = 106;
+    internal const int UROK1OKNO_KS1 = 171;
+    internal const int UROK1OKNO_MANPREPOCET = 130;
+    internal const int UROK1OKNO_NULUJPENALE = 131;
+    internal const int UROK1OKNO_POL_SADZBA = 133;
+    internal const int UROK1OKNO_POV_RODCIS = 107;
+    internal const int UROK1OKNO_POVPENALE = 111;
+    internal const int UROK1OKNO_POZN = 117;
+    internal const int UROK1OKNO_PRAV = 109;
+    internal const int UROK1OKNO_PREPLVIEW = 122;
+    internal const int UROK1OKNO_PRIEZVISKO = 105;
+    internal const int UROK1OKNO_RODCIS = 103;
+    internal const int UROK1OKNO_RODCIS1 = 104;
+    internal const int UROK1OKNO_ROKSPL = 146;
+    internal const int UROK1OKNO_SC_KS = 102;
+    internal const int UROK1OKNO_SC_PRIEZV = 100;
+    internal const int UROK1OKNO_SC_PRIEZV1 = 174;
+    internal const int UROK1OKNO_SC_PRIEZV2 = 175;
+    internal const int UROK1OKNO_SC_RODCIS = 101;
+    internal const int UROK1OKNO_SPLVIEW = 119;
+    internal const int UROK1OKNO_SUMAPEN = 112;
+    internal const int UROK1OKNO_SUMASPL = 172;
+    internal const int UROK1OKNO_SUMAUHR = 173;
+    internal const int UROK1OKNO_TMST = 164;
+    internal const int UROK1OKNO_TXTCISKON = 145;
+    internal const int UROK1OKNO_TXTCISKON1 = 166;
+    internal const int UROK1OKNO_TXTCISKON2 = 167;
+    internal const int UROK1OKNO_TXTCISKON3 = 170;
+    internal const int UROK1OKNO_TXTCISROZH = 140;
+    internal const int UROK1OKNO_TXTDATROZH = 143;
+    internal const int UROK1OKNO_TXTUPOZORNENIE = 139;
+    internal const int UROK1OKNO_TXTUPOZORNENIE1 = 128;
+    internal const int UROK1OKNO_UHRADY = 113;
+    internal const int UROK1OKNO_UHRSPL = 151;
+    internal const int UROK1OKNO_UHRVIEW = 120;
+    internal const int UROK1OKNO_ULAVA = 136;
+    internal const int UROK1OKNO_UROK = 156;
+    internal const int UROK1OKNO_VSADZBA = 155;
+    internal const int UROK1OKNO_ZO_SUMY = 149;
+    internal const int UROK1OKNO_ZVYSOK = 115;
+}
+}

@@ -1,0 +1,12 @@
+using VO;
+
+public partial class TabControl1_Page1 : DataWindow
+	{
+		protected FixedText oDCFixedText1,oDCFixedText2,oDCFixedText3,oDCFixedText4,oDCFixedText5,oDCFixedText6,oDCFixedText7,oDCFixedText8,oDCFixedText9,oDCFixedText10,oDCFixedText11,oDCFixedText12,oDCFixedText13,oDCFixedText14,oDCFixedText15,oDCFixedText16,oDCFixedText17,oDCFixedText18,oDCFixedText19,oDCtxtVzdelanie,oDCFixedText21,oDCFixedText22;
+		protected SingleLineEdit oDCzenich_titul,oDCzenich_meno,oDCzenich_cisloOP,oDCzenich_rc,oDCzenich_datnar,oDCzenich_miestoNarodenia,oDCzenich_rodinnyStav,oDCzenich_miestoNarodeniaOkres,oDCzenich_narodnost,oDCzenich_statnaPrislusnost,oDCzenich_priezvisko,oDCzenich_denVydaniaOP,oDCzenich_miestoVydaniaOP,oDCzenich_platnostOP,oDCzenich_najvyzsieVzdelanie,oDCzenich_rozsudokORozvode,oDCzenich_tvarPriezviska,oDCzenich_kolkeManzelstvo;
+		protected MultiLineEdit oDCzenich_snubenec,oDCzenich_rodnyList,oDCzenich_matka,oDCzenich_otec;
+		protected GroupBox oDCGroupBox1,oDCGroupBox2,oDCGroupBox3;
+		protected object oAktBrowser;
+
+		protected bool BolaZmena;
+	};

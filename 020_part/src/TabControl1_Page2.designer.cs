@@ -1,0 +1,13 @@
+using VO;
+
+public partial class TabControl1_Page2 : DataWindow
+	{
+		protected FixedText oDCFixedText4,oDCFixedText3,oDCFixedText5,oDCFixedText2,oDCFixedText6,oDCFixedText7,oDCFixedText8,oDCFixedText9,oDCFixedText10,oDCFixedText11,oDCFixedText12,oDCFixedText13,oDCFixedText14,oDCFixedText15,oDCFixedText16,oDCFixedText17,oDCFixedText18,oDCFixedText19,oDCFixedText20,oDCtxtVzdelanie,oDCFixedText21,oDCFixedText22,oDCFixedText23;
+		protected SingleLineEdit oDCnevesta_titul,oDCnevesta_meno,oDCnevesta_priezvisko,oDCnevesta_rodne_priezvisko,oDCnevesta_rc,oDCnevesta_datnar,oDCnevesta_rodinnyStav,oDCnevesta_miestoNarodenia,oDCnevesta_miestoNarodeniaOkres,oDCnevesta_miestoVydaniaOP,oDCnevesta_denVydaniaOP,oDCnevesta_cisloOP,oDCnevesta_statnaPrislusnost,oDCnevesta_narodnost,oDCnevesta_platnostOP,oDCnevesta_najvyzsieVzdelanie,oDCnevesta_rozsudokORozvode,oDCnevesta_tvarPriezviska,oDCnevesta_kolkeManzelstvo;
+		protected DataColumn oDBNEVESTA_MENO;
+		protected MultiLineEdit oDCnevesta_rodnyList,oDCnevesta_matka,oDCnevesta_snubenec,oDCnevesta_otec;
+		protected GroupBox oDCGroupBox1,oDCGroupBox2,oDCGroupBox3;
+		protected object oAktBrowser;
+
+		protected bool BolaZmena;
+	};
