@@ -4,12 +4,12 @@ using XSharp.RT;
 internal static class Module
 {
     /// <summary>
-    /// Runs each init procedure when the add-in loads; Functions.InitProcess is the only one called
-    /// here.
+    /// Runs each init procedure when the add-in loads; each part's init function is called here.
     /// </summary>
     internal static void RunInitProcs()
     {
         ReportPro3_UDF.Functions.InitProcess();
+        ReportPro3_Compression.Functions.InitializeModule();
     }
 
 }

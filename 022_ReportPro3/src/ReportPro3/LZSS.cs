@@ -519,5 +519,41 @@ namespace ReportPro3_Compression
 		internal const int LENGTH_BIT_COUNT = 6;
 		internal const int MAX_LOOK_AHEAD_SIZE = 64;
 		internal const int MATCH_LEN_ADJUST = 2;
+
+		/// <summary>
+		/// Puts pNew in pOld's place in its tree: same parent (or root slot) and same children.
+		/// pOld leaves the tree.
+		/// </summary>
+		internal static unsafe void _ReplaceNode(byte* pWindow, void** pRoots, ReportPro3.LZSSNode* pOld, ReportPro3.LZSSNode* pNew)
+		{
+			ReportPro3.LZSSNode* pParent = (ReportPro3.LZSSNode*)pOld->sParent;
+
+			if (pParent == null)
+			{
+				pRoots[pWindow[pOld->nPos]] = pNew;
+			}
+			else if (pParent->sSmallerChild == pOld)
+			{
+				pParent->sSmallerChild = pNew;
+			}
+			else
+			{
+				pParent->sLargerChild = pNew;
+			}
+			pNew->sParent = pParent;
+			pNew->sSmallerChild = pOld->sSmallerChild;
+			pNew->sLargerChild = pOld->sLargerChild;
+			if (pNew->sSmallerChild != null)
+			{
+				((ReportPro3.LZSSNode*)pNew->sSmallerChild)->sParent = pNew;
+			}
+			if (pNew->sLargerChild != null)
+			{
+				((ReportPro3.LZSSNode*)pNew->sLargerChild)->sParent = pNew;
+			}
+			pOld->sParent = null;
+			pOld->sSmallerChild = null;
+			pOld->sLargerChild = null;
+		}
 	}
 }

@@ -39,6 +39,14 @@ namespace ReportPro3
 	public partial class cIOInputBuffer : cIOBuffer
 	{
 		/// <summary>
+		/// A memory input holds all its data from the start: the whole block counts as used.
+		/// </summary>
+		public cIOInputBuffer(params __Usual[] x) : base(x)
+		{
+			this.nBytesUsed = this.nBufferSize;
+		}
+
+		/// <summary>
 		/// A memory input already holds all its data, so there is never more to fetch.
 		/// </summary>
 		public virtual bool FetchData()
@@ -47,14 +55,26 @@ namespace ReportPro3
 		}
 	}
 
-	public partial class cIOOutputBuffer : cIOBuffer
+	public unsafe partial class cIOOutputBuffer : cIOBuffer
 	{
 		/// <summary>
-		/// Adds the bytes filled so far to the total and restarts the bit cursor on a fresh byte.
+		/// Compress ORs bits into the block, so it starts cleared.
+		/// </summary>
+		public cIOOutputBuffer(params __Usual[] x) : base(x)
+		{
+			if (this.pBuffer != null)
+			{
+				XSharp.RT.Functions.MemClear((IntPtr)this.pBuffer, this.nBufferSize);
+			}
+		}
+
+		/// <summary>
+		/// Adds the bytes filled so far, a half-filled one included, to the total and restarts the
+		/// bit cursor on a fresh byte.
 		/// </summary>
 		public virtual bool FlushBuffer()
 		{
-			this.nBytesUsed = this.nBytesUsed + this.nPos;
+			this.nBytesUsed = this.nBytesUsed + this.nPos + (this.nBitPos < 8 ? 1u : 0u);
 			this.nPos = 0;
 			this.nBitPos = 8;
 			return true;
@@ -64,6 +84,20 @@ namespace ReportPro3
 	public unsafe partial class cIOInputFile : cIOInputBuffer
 	{
 		protected void* hFile;
+
+		/// <summary>
+		/// Opens the file for reading and fetches its first block.
+		/// </summary>
+		public cIOInputFile(params __Usual[] x) : base(XSharp.RT.Functions.MemAlloc(ReportPro3_Compression.Functions.DEFAULT_BUFFER_SIZE), ReportPro3_Compression.Functions.DEFAULT_BUFFER_SIZE)
+		{
+			IntPtr h = XSharp.Core.Functions.FOpen2(x.Length > 0 ? (string)x[0] : null, XSharp.Core.Functions.FO_READ);
+			this.hFile = h == XSharp.Core.Functions.F_ERROR ? null : h.ToPointer();
+			this.nBytesUsed = 0;
+			if (this.hFile != null)
+			{
+				this.FetchData();
+			}
+		}
 
 		public override void Close()
 		{
@@ -93,6 +127,15 @@ namespace ReportPro3
 	public unsafe partial class cIOOutputFile : cIOOutputBuffer
 	{
 		protected void* hFile;
+
+		/// <summary>
+		/// Creates the file, or empties it, and gives it a cleared block to fill.
+		/// </summary>
+		public cIOOutputFile(params __Usual[] x) : base(XSharp.RT.Functions.MemAlloc(ReportPro3_Compression.Functions.DEFAULT_BUFFER_SIZE), ReportPro3_Compression.Functions.DEFAULT_BUFFER_SIZE)
+		{
+			IntPtr h = XSharp.Core.Functions.FCreate2(x.Length > 0 ? (string)x[0] : null, 0);
+			this.hFile = h == XSharp.Core.Functions.F_ERROR ? null : h.ToPointer();
+		}
 
 		public override void Close()
 		{

@@ -1,0 +1,9 @@
+#!/usr/bin/env bash
+# Starts the program: builds it when needed, then runs it under Mono (under Xvfb without a display).
+set -euo pipefail
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+[ -f DANZNEH/bin/Debug/DANZNEH.exe ] || dotnet build DANZNEH/DANZNEH.csproj -nologo -v:q
+run=(mono DANZNEH/bin/Debug/DANZNEH.exe "$@")
+command -v xvfb-run >/dev/null && [ -z "${DISPLAY:-}" ] && run=(xvfb-run -a "${run[@]}")
+exec "${run[@]}"

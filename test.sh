@@ -1,0 +1,17 @@
+#!/usr/bin/env bash
+# Builds the solution and runs every test under Mono; ends with the line "N passed, N failed".
+set -uo pipefail
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+dotnet build DANZNEH.sln -nologo -v:q -clp:NoSummary || { echo "0 passed, 1 failed"; exit 1; }
+runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+run=(mono "$runner" tests/bin/Debug/tests.dll -noappdomain)
+command -v xvfb-run >/dev/null && [ -z "${DISPLAY:-}" ] && run=(xvfb-run -a "${run[@]}")
+"${run[@]}" | tee /tmp/danzneh-tests.log
+rc=${PIPESTATUS[0]}
+line=$(grep -E "Total: [0-9]+" /tmp/danzneh-tests.log | tail -1)
+total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$line"); errors=$(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<<"$line")
+failed=$(sed -E 's/.*Failed: ([0-9]+).*/\1/' <<<"$line"); skipped=$(sed -E 's/.*Skipped: ([0-9]+).*/\1/' <<<"$line")
+[ -z "$line" ] && { echo "0 passed, 1 failed"; exit 1; }
+echo "$((total - failed - errors - skipped)) passed, $((failed + errors)) failed"
+exit $rc
