@@ -19,5 +19,6 @@ psql=("$bin/psql" -q -h 127.0.0.1 -p "$PORT" -U postgres -v ON_ERROR_STOP=1)
 [ "$("${psql[@]}" -tAc "select 1 from pg_roles where rolname='danzneh'" postgres)" = 1 ] \
   || "${psql[@]}" -c "create role danzneh login superuser" postgres
 [ "$("${psql[@]}" -tAc "select 1 from pg_database where datname='danzneh'" postgres)" = 1 ] \
-  || "${psql[@]}" -c "create database danzneh owner danzneh" -c "alter database danzneh set datestyle = 'ISO, DMY'" postgres
+  || "${psql[@]}" -c "create database danzneh owner danzneh" postgres
+"${psql[@]}" -c "alter database danzneh set datestyle = 'ISO, DMY'" postgres
 for f in stubs/sql/*.sql db/*.sql; do "${psql[@]}" -U danzneh -d danzneh -f "$f" >/dev/null; done
