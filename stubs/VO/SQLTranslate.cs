@@ -22,7 +22,7 @@ namespace VO
 			c = SplitBatch(c);
 			c = Regex.Replace(c, @"\[([^\]\u0001]+)\]", m => Regex.IsMatch(m.Groups[1].Value, @"^\w+$") ? m.Groups[1].Value : "\"" + m.Groups[1].Value.ToLowerInvariant() + "\"");
 			c = Regex.Replace(c, @"\b(\w+)\s*\.\s*(?:dbo)?\s*\.\s*(?=[\w#""])", m => string.Equals(m.Groups[1].Value, cMainDb, StringComparison.OrdinalIgnoreCase) || m.Groups[1].Value.Equals("tempdb", StringComparison.OrdinalIgnoreCase) ? "" : m.Groups[1].Value + ".", I);
-			c = Regex.Replace(c, @"(?<![\w.])dbo\s*\.\s*", "", I);
+			c = Regex.Replace(c, @"(?<![\w.])\.?dbo\s*\.\s*", "", I);
 			c = Regex.Replace(c, @"(?<![\w#])#{1,2}(\w+)", "tempdb.$1");
 			c = Regex.Replace(c, @"\bisnull\s*\(", "coalesce(", I);
 			c = Regex.Replace(c, @"@@identity\b|\bscope_identity\s*\(\s*\)", "lastval()", I);
