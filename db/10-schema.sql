@@ -31,7 +31,7 @@ create table if not exists uhrady (
 -- arrears
 create table if not exists nedopl (
 	tmst varchar(30), rodcis numeric(10), rodcis1 numeric(10), rodcis2 numeric(10), ks varchar(10), rok char(4),
-	a_rok char(4), typ varchar(20), datpar timestamp, predpis numeric(12,2), zvysok numeric(12,2),
+	a_rok char(4), typ varchar(20), datpar varchar(20), predpis numeric(12,2), zvysok numeric(12,2),
 	preplatok numeric(12,2), popis varchar(100), dovod varchar(100), id_mcasti varchar(10), byty numeric(12,2),
 	stavby numeric(12,2), pozemky numeric(12,2), pes numeric(12,2), aup numeric(12,2), aun numeric(12,2));
 
@@ -49,6 +49,7 @@ create table if not exists uctzdroj.cispopl (
 	pol varchar(20), prog varchar(20), zdroj varchar(20), ana varchar(20), hsro varchar(20), primary key (rok, ks));
 create or replace view cispopl as select * from uctzdroj.cispopl;
 create table if not exists uctzdroj.paramsam (kod varchar(40) primary key, hodnota varchar(254));
+create or replace view paramsam as select * from uctzdroj.paramsam;  -- read as dbo.paramsam on the main connection
 
 -- rows the start needs
 insert into uctzdroj.cispopl (rok, ks, kspopl, nazov) values ('2026', '1', 'PES', 'Daň za psa')

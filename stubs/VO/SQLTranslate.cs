@@ -1,5 +1,5 @@
 // Stand-in for what SQL Server understood and PostgreSQL does not: a small rewrite of the program's
-// T-SQL (top n, [name], db.dbo.table, #/## temp names, convert(type, x[, style]), isnull, T-SQL type
+// T-SQL (top n, [name], db.dbo.table, #/## temp names, convert(type, x[, style]), isnull, like, T-SQL type
 // names, '?' arguments, several statements on separate lines). String literals are left untouched.
 // Functions and operators (str, len, getdate, charindex, + on text ...) come from stubs/sql/tsql-compat.sql.
 using System;
@@ -21,10 +21,11 @@ namespace VO
 			string c = rxLiteral.Replace(cSql ?? "", m => { aLit.Add(m.Value.TrimStart('N', 'n')); return "\u0001" + (aLit.Count - 1) + "\u0002"; });
 			c = SplitBatch(c);
 			c = Regex.Replace(c, @"\[([^\]\u0001]+)\]", m => Regex.IsMatch(m.Groups[1].Value, @"^\w+$") ? m.Groups[1].Value : "\"" + m.Groups[1].Value.ToLowerInvariant() + "\"");
-			c = Regex.Replace(c, @"\b(\w+)\s*\.\s*(?:dbo)?\s*\.\s*(?=[\w#""])", m => string.Equals(m.Groups[1].Value, cMainDb, StringComparison.OrdinalIgnoreCase) || m.Groups[1].Value.Equals("tempdb", StringComparison.OrdinalIgnoreCase) ? "" : m.Groups[1].Value + ".", I);
+			c = Regex.Replace(c, @"\b(\w+)\.\s*(?:dbo)?\s*\.\s*(?=[\w#""])", m => string.Equals(m.Groups[1].Value, cMainDb, StringComparison.OrdinalIgnoreCase) || m.Groups[1].Value.Equals("tempdb", StringComparison.OrdinalIgnoreCase) ? "" : m.Groups[1].Value + ".", I);
 			c = Regex.Replace(c, @"(?<![\w.])\.?dbo\s*\.\s*", "", I);
 			c = Regex.Replace(c, @"(?<![\w#])#{1,2}(\w+)", "tempdb.$1");
 			c = Regex.Replace(c, @"\bisnull\s*\(", "coalesce(", I);
+			c = Regex.Replace(c, @"\blike\b", "ilike", I);   // SQL Server compares text without regard to case
 			c = Regex.Replace(c, @"@@identity\b|\bscope_identity\s*\(\s*\)", "lastval()", I);
 			c = Regex.Replace(c, @"\bdelete\s+(?!from\b)(?=\w)", "delete from ", I);
 			c = Convert(c);
