@@ -3,7 +3,7 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
-db/up.sh
+bash db/up.sh
 [ -f DANZNEH/bin/Debug/DANZNEH.exe ] || dotnet build DANZNEH/DANZNEH.csproj -nologo -v:q
 run=(mono DANZNEH/bin/Debug/DANZNEH.exe "$@")
 command -v xvfb-run >/dev/null && [ -z "${DISPLAY:-}" ] && run=(xvfb-run -a "${run[@]}")

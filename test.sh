@@ -3,7 +3,7 @@
 set -uo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
-db/up.sh || { echo "0 passed, 1 failed"; exit 1; }
+bash db/up.sh || { echo "0 passed, 1 failed"; exit 1; }
 dotnet build DANZNEH.sln -nologo -v:q -clp:NoSummary || { echo "0 passed, 1 failed"; exit 1; }
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 run=(mono "$runner" tests/bin/Debug/tests.dll -noappdomain)
