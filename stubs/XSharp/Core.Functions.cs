@@ -8,6 +8,12 @@ using System.Text;
 
 namespace XSharp.Core
 {
+	/// <summary>The runtime's string functions called as methods of a string (c.AllTrim()).</summary>
+	public static class StringExtensions
+	{
+		public static string AllTrim(this string c) => Functions.AllTrim(c);
+	}
+
 	public static partial class Functions
 	{
 		public static readonly Encoding Ansi = GetAnsi();
@@ -247,6 +253,19 @@ namespace XSharp.Core
 		public static bool MemoWrit(string cFile, string c)
 		{
 			try { System.IO.File.WriteAllBytes(MapPath(cFile), Ansi.GetBytes(c ?? "")); return true; } catch (Exception) { return false; }
+		}
+
+		/// <summary>SET DATE by country number (1 American .. 8 USA); the century setting stays.</summary>
+		public static uint SetDateCountry(uint nCountry)
+		{
+			string[] formats = { "MM/DD/YYYY", "YYYY.MM.DD", "DD/MM/YYYY", "DD/MM/YYYY", "DD.MM.YYYY", "DD-MM-YYYY", "YYYY/MM/DD", "MM-DD-YYYY" };
+			string old = XSharp.RT.Functions.SetDateFormat();
+			if (nCountry >= 1 && nCountry <= 8)
+			{
+				string f = formats[nCountry - 1];
+				XSharp.RT.Functions.SetDateFormat(old.Contains("YYYY") ? f : f.Replace("YYYY", "YY"));
+			}
+			return (uint)Array.FindIndex(formats, f => f == old.Replace("YYYY", "YY").Replace("YY", "YYYY")) + 1;
 		}
 
 		public static string CurDir() => Directory.GetCurrentDirectory();

@@ -122,6 +122,12 @@ namespace XSharp.RT
 		}
 
 		public static string StrTran(string c, string cSearch) => StrTran(c, cSearch, "");
+		/// <summary>The Clipper form: the arguments in one array (string, search, replace, start, count).</summary>
+		public static string StrTran(__Usual[] args)
+		{
+			__Usual Arg(int i) => args != null && i < args.Length ? args[i] : __Usual._NIL;
+			return StrTran((string)Arg(0), (string)Arg(1), (string)Arg(2) ?? "", Arg(3), Arg(4));
+		}
 		public static string StrTran(string c, string cSearch, string cReplace)
 		{
 			if (c == null || string.IsNullOrEmpty(cSearch)) return c;
@@ -238,6 +244,7 @@ namespace XSharp.RT
 			if (s.Length > len) return new string('*', len);
 			return s.PadLeft(len);
 		}
+		public static string Str(__Usual[] args) => args == null || args.Length == 0 ? Str(__Usual._NIL) : args.Length == 1 ? Str(args[0]) : args.Length == 2 ? Str(args[0], args[1]) : Str(args[0], args[1], args[2]);
 		public static string Str1(__Usual n) => Str(n);
 		public static string Str2(__Usual n, uint nLen) => Str(n, (int)nLen);
 		public static string Str3(__Usual n, uint nLen, uint nDec) => Str(n, (int)nLen, (int)nDec);
@@ -408,21 +415,21 @@ namespace XSharp.RT
 		{
 			var a = new __Array((int)dims[level]);
 			if (level + 1 < dims.Length)
-				for (int i = 1; i <= a.Length; i++) a[i] = MakeArray(dims, level + 1);
+				for (int i = 1; i <= a.Length; i++) a[i - 1] = MakeArray(dims, level + 1);
 			return a;
 		}
 		public static __Usual AAdd(__Array a, __Usual u) { a.Add(u); return u; }
 		public static uint ALen(__Array a) => (uint)(a?.Length ?? 0);
-		public static __Usual ATail(__Array a) => a == null || a.Length == 0 ? __Usual._NIL : a[a.Length];
+		public static __Usual ATail(__Array a) => a == null || a.Length == 0 ? __Usual._NIL : a[a.Length - 1];
 		public static __Array ASize(__Array a, uint n) { a.Resize((int)n); return a; }
 		public static __Array AIns(__Array a, uint n)
 		{
-			if (n >= 1 && n <= a.Length) { a.Insert((int)n, __Usual._NIL); a.RemoveAt(a.Length); }
+			if (n >= 1 && n <= a.Length) { a.Insert((int)n - 1, __Usual._NIL); a.RemoveAt(a.Length - 1); }
 			return a;
 		}
 		public static __Array ADel(__Array a, uint n)
 		{
-			if (n >= 1 && n <= a.Length) { a.RemoveAt((int)n); a.Add(__Usual._NIL); }
+			if (n >= 1 && n <= a.Length) { a.RemoveAt((int)n - 1); a.Add(__Usual._NIL); }
 			return a;
 		}
 		public static __Array AClone(__Array a)
@@ -433,7 +440,7 @@ namespace XSharp.RT
 			return r;
 		}
 		public static __Array ACloneShallow(__Array a) => a?.Clone();
-		public static __Array AFill(__Array a, __Usual u) { for (int i = 1; i <= a.Length; i++) a[i] = u; return a; }
+		public static __Array AFill(__Array a, __Usual u) { for (int i = 1; i <= a.Length; i++) a[i - 1] = u; return a; }
 
 		/// <summary>1-based position of the first element that equals u ('=' rules) or for which a block is true.</summary>
 		public static uint AScan(__Array a, __Usual u) => AScan(a, u, 1, -1);
@@ -445,14 +452,14 @@ namespace XSharp.RT
 			int end = nCount.IsNil || (int)nCount < 0 ? a.Length : Math.Min(a.Length, start + (int)nCount - 1);
 			for (int i = start; i <= end; i++)
 			{
-				if (u.IsCodeblock ? (bool)Eval(u, a[i]) : ScanMatch(a[i], u, false)) return (uint)i;
+				if (u.IsCodeblock ? (bool)Eval(u, a[i - 1]) : ScanMatch(a[i - 1], u, false)) return (uint)i;
 			}
 			return 0;
 		}
 		public static uint AScanExact(__Array a, __Usual u)
 		{
 			if (a == null) return 0;
-			for (int i = 1; i <= a.Length; i++) if (ScanMatch(a[i], u, true)) return (uint)i;
+			for (int i = 1; i <= a.Length; i++) if (ScanMatch(a[i - 1], u, true)) return (uint)i;
 			return 0;
 		}
 		private static bool ScanMatch(__Usual el, __Usual u, bool exact)
@@ -482,7 +489,7 @@ namespace XSharp.RT
 
 		public static __Usual AEval(__Array a, __Usual cb)
 		{
-			if (a != null) for (int i = 1; i <= a.Length; i++) Eval(cb, a[i], i);
+			if (a != null) for (int i = 1; i <= a.Length; i++) Eval(cb, a[i - 1], i);
 			return a;
 		}
 
@@ -582,6 +589,36 @@ namespace XSharp.RT
 		public static void QQOut(params __Usual[] args) => QOut(args);
 		public static string AsHexString(__Usual u) => ((long)u).ToString("X8");
 		public static __Usual IIf(bool l, __Usual a, __Usual b) => l ? a : b;
+		public static bool IsLong(__Usual u) => u.Type == __UsualType.Long;
+		public static uint SetDecimalSep() => '.';
+
+		/// <summary>cNew put in place of nDel characters of c from the 1-based position nStart.</summary>
+		public static string Stuff(string c, uint nStart, uint nDel, string cNew)
+		{
+			c = c ?? "";
+			int start = (int)Math.Min(Math.Max(nStart, 1) - 1, (uint)c.Length);
+			int del = (int)Math.Min(nDel, (uint)(c.Length - start));
+			return c.Substring(0, start) + (cNew ?? "") + c.Substring(start + del);
+		}
+
+		/// <summary>Calls the program's function of that name (a static method of a Functions class) with the
+		/// array's elements; a name that no loaded assembly defines gives NIL.</summary>
+		public static __Usual _CallClipFunc(string cName, __Array aArgs)
+		{
+			var args = aArgs == null ? new __Usual[0] : new List<__Usual>(aArgs).ToArray();
+			foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
+			{
+				Type[] types;
+				try { types = asm.GetTypes(); } catch (System.Reflection.ReflectionTypeLoadException e) { types = Array.FindAll(e.Types, x => x != null); }
+				foreach (Type t in types)
+				{
+					if (t.Name != "Functions" || !t.IsAbstract || !t.IsSealed) continue;
+					var m = Array.Find(t.GetMethods(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static), mm => string.Equals(mm.Name, cName, StringComparison.OrdinalIgnoreCase));
+					if (m != null) return Invoke(null, m, args);
+				}
+			}
+			return __Usual._NIL;
+		}
 
 		internal static object __ConvertTo(__Usual u, Type t)
 		{

@@ -9,7 +9,8 @@ using System.Text;
 
 namespace XSharp
 {
-	/// <summary>X# ARRAY: a growable list of USUALs, indexed from 1.</summary>
+	/// <summary>X# ARRAY: a growable list of USUALs. Its positions are 1-based in the runtime functions
+	/// (AScan, AIns, ADel ...); the C# indexer is 0-based, as the translated code indexes it ([i - 1]).</summary>
 	public class __Array : IEnumerable<__Usual>, IIndexer
 	{
 		internal readonly List<__Usual> _list;
@@ -28,14 +29,14 @@ namespace XSharp
 
 		public __Usual this[int index]
 		{
-			get => _list[index - 1];
-			set => _list[index - 1] = value;
+			get => _list[index];
+			set => _list[index] = value;
 		}
 
 		public __Usual this[int index, int index2]
 		{
-			get => ((__Array)_list[index - 1])[index2];
-			set => ((__Array)_list[index - 1])[index2] = value;
+			get => ((__Array)_list[index])[index2];
+			set => ((__Array)_list[index])[index2] = value;
 		}
 
 		public __Usual this[long index] { get => this[(int)index]; set => this[(int)index] = value; }
@@ -47,8 +48,8 @@ namespace XSharp
 			if (newSize < _list.Count) _list.RemoveRange(newSize, _list.Count - newSize);
 			while (_list.Count < newSize) _list.Add(__Usual._NIL);
 		}
-		public void Insert(int position, __Usual u) => _list.Insert(position - 1, u);
-		public void RemoveAt(int position) => _list.RemoveAt(position - 1);
+		public void Insert(int index, __Usual u) => _list.Insert(index, u);
+		public void RemoveAt(int index) => _list.RemoveAt(index);
 		public __Array Clone() => new __Array(_list);
 
 		public IEnumerator<__Usual> GetEnumerator() => _list.GetEnumerator();
@@ -214,5 +215,26 @@ namespace XSharp.Internal
 		public object Value { get; }
 		public int Flag { get; }
 		public DefaultParameterValueAttribute(object value, int flag) { Value = value; Flag = flag; }
+	}
+}
+
+namespace XSharp.Internal
+{
+	/// <summary>Helpers the X# compiler calls for PSZ literals: strings copied to unmanaged memory, freed together.</summary>
+	public static class CompilerServices
+	{
+		public static IntPtr String2Psz(string c, System.Collections.Generic.List<IntPtr> list)
+		{
+			IntPtr p = XSharp.RT.Functions.String2Mem(c);
+			list?.Add(p);
+			return p;
+		}
+
+		public static void String2PszRelease(System.Collections.Generic.List<IntPtr> list)
+		{
+			if (list == null) return;
+			foreach (IntPtr p in list) XSharp.RT.Functions.MemFree(p);
+			list.Clear();
+		}
 	}
 }

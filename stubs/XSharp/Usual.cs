@@ -13,7 +13,7 @@ namespace XSharp
 	}
 
 	[Serializable]
-	public readonly struct __Usual : IConvertible, IComparable
+	public readonly struct __Usual : IConvertible, IComparable, IIndexer
 	{
 		public static readonly __Usual _NIL = default;
 
@@ -311,6 +311,10 @@ namespace XSharp
 
 		public static bool operator ==(__Usual a, __Usual b) => ExactEquals(a, b);
 		public static bool operator !=(__Usual a, __Usual b) => !ExactEquals(a, b);
+		public static bool operator ==(__Usual a, __Float b) => ExactEquals(a, b);
+		public static bool operator !=(__Usual a, __Float b) => !ExactEquals(a, b);
+		public static bool operator ==(__Float a, __Usual b) => ExactEquals(a, b);
+		public static bool operator !=(__Float a, __Usual b) => !ExactEquals(a, b);
 		public static bool operator <(__Usual a, __Usual b) => Compare(a, b) < 0;
 		public static bool operator >(__Usual a, __Usual b) => Compare(a, b) > 0;
 		public static bool operator <=(__Usual a, __Usual b) => Compare(a, b) <= 0;
