@@ -4,7 +4,7 @@ using XSharp;
 /// Interned symbols for control and field names, created once per process so lookups don't build a
 /// new symbol on every call.
 /// </summary>
-internal static class ControlSymbols
+internal static partial class ControlSymbols
 {
 	/// <summary>
 	/// Each value is the upper-case name that a control or field is found by; renaming a control

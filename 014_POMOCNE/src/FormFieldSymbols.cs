@@ -6,7 +6,7 @@ using XSharp;
 /// uses it. All fields are static readonly, so each symbol is created once, when the class is first
 /// used, and is shared by every screen.
 /// </summary>
-internal static class FormFieldSymbols
+internal static partial class FormFieldSymbols
 {
     /// <summary>
     /// The field name and the symbol text differ here. Code that looks up this key matches "PZAKL",

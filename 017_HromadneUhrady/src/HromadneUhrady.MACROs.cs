@@ -5,7 +5,7 @@ using XSharp;
 /// string. That string must match the name it looks up, so changing the text breaks the lookup even
 /// though the C# member name stays the same.
 /// </summary>
-internal static class ControlSymbols
+internal static partial class ControlSymbols
 {
     /// <summary>
     /// All symbols are created once, when the class is first used, and shared for the life of the

@@ -5,7 +5,7 @@ using XSharp;
 /// against the same __Symbol instead of constructing one per call. The strings are upper case,
 /// matching how symbol names are stored, so a name added here must also be upper case.
 /// </summary>
-internal static class ColumnSymbols
+internal static partial class ColumnSymbols
 {
 	/// <summary>
 	/// Each field is readonly and static: the symbol is created when the class is first used and

@@ -4,7 +4,7 @@
 /// text inside each constructor has to match the control name used on the dialog exactly. A typo
 /// here does not fail at compile time; the lookup simply finds no control.
 /// </summary>
-internal static class ControlSymbols
+internal static partial class ControlSymbols
 {
     
     /// <summary>

@@ -9,7 +9,7 @@ using XSharp;
 /// symbol carries only its text; nothing here ties a name to a control type, a column type or a
 /// particular screen. Being internal, the fields are visible only inside this assembly.
 /// </summary>
-internal static class FormFieldSymbols
+internal static partial class FormFieldSymbols
 {
     /// <summary>
     /// Every string is written in upper case, and new entries should be too. A name that differs
@@ -18,7 +18,6 @@ internal static class FormFieldSymbols
     /// digits.
     /// </summary>
     internal static readonly __Symbol _caspodania = new __Symbol( "CASPODANIA" );
-    internal static readonly __Symbol _ciskon = new __Symbol( "CISKON" );
     internal static readonly __Symbol _datumnotifikacie = new __Symbol( "DATUMNOTIFIKACIE" );
     internal static readonly __Symbol _datumpodania = new __Symbol( "DATUMPODANIA" );
     internal static readonly __Symbol _datumprevzatia = new __Symbol( "DATUMPREVZATIA" );
@@ -29,15 +28,11 @@ internal static class FormFieldSymbols
     internal static readonly __Symbol _evc_zaznam_d = new __Symbol( "EVC_ZAZNAM_D" );
     internal static readonly __Symbol _formavystupu = new __Symbol( "FORMAVYSTUPU" );
     internal static readonly __Symbol _id_upvs = new __Symbol( "ID_UPVS" );
-    internal static readonly __Symbol _sc_rodcis = new __Symbol( "SC_RODCIS" );
     internal static readonly __Symbol _sc_nazov = new __Symbol( "SC_NAZOV" );
-    internal static readonly __Symbol _rodcis = new __Symbol( "RODCIS" );
     /// <summary>
     /// RODCIS1 is its own name, distinct from RODCIS on the line above. The trailing digit is part
     /// of the text.
     /// </summary>
-    internal static readonly __Symbol _rodcis1 = new __Symbol( "RODCIS1" );
-    internal static readonly __Symbol _priezvisko = new __Symbol( "PRIEZVISKO" );
     internal static readonly __Symbol _prav = new __Symbol( "PRAV" );
     internal static readonly __Symbol _vzn = new __Symbol( "VZN" );
     internal static readonly __Symbol _referencia = new __Symbol( "REFERENCIA" );
@@ -46,24 +41,17 @@ internal static class FormFieldSymbols
     /// The GROUPBOX names run from 1 through 11 with no number missing, but they are scattered
     /// through the list. Search for the full text before adding one, so you do not reuse a number.
     /// </summary>
-    internal static readonly __Symbol _groupbox1 = new __Symbol( "GROUPBOX1" );
-    internal static readonly __Symbol _ulava = new __Symbol( "ULAVA" );
     /// <summary>
     /// The FIXEDTEXT names cover 1 through 48, each exactly once, spread across the file out of
     /// order. A new label of this kind would take 49. Reusing a number would only produce a second
     /// field for a symbol already defined here.
     /// </summary>
-    internal static readonly __Symbol _fixedtext12 = new __Symbol( "FIXEDTEXT12" );
     /// <summary>
     /// Many names appear twice: once plain and once with a TXT prefix, as here with NAVRH_ZMENY.
     /// Both texts are separate symbols, and removing one does not remove the other.
     /// </summary>
     internal static readonly __Symbol _txtnavrh_zmeny = new __Symbol( "TXTNAVRH_ZMENY" );
-    internal static readonly __Symbol _p_dan = new __Symbol( "P_DAN" );
     internal static readonly __Symbol _uhrp_dan = new __Symbol( "UHRP_DAN" );
-    internal static readonly __Symbol _spolu = new __Symbol( "SPOLU" );
-    internal static readonly __Symbol _korekcia = new __Symbol( "KOREKCIA" );
-    internal static readonly __Symbol _zvysp_dan = new __Symbol( "ZVYSP_DAN" );
     internal static readonly __Symbol _txtodovodnenie = new __Symbol( "TXTODOVODNENIE" );
     /// <summary>
     /// TXTPOZNAMKA has numbered siblings TXTPOZNAMKA1 through TXTPOZNAMKA8 further down. The
@@ -74,13 +62,7 @@ internal static class FormFieldSymbols
     internal static readonly __Symbol _navrh_zmeny = new __Symbol( "NAVRH_ZMENY" );
     internal static readonly __Symbol _odovodnenie = new __Symbol( "ODOVODNENIE" );
     internal static readonly __Symbol _poznamka = new __Symbol( "POZNAMKA" );
-    internal static readonly __Symbol _fixedtext13 = new __Symbol( "FIXEDTEXT13" );
-    internal static readonly __Symbol _fixedtext14 = new __Symbol( "FIXEDTEXT14" );
-    internal static readonly __Symbol _fixedtext15 = new __Symbol( "FIXEDTEXT15" );
     internal static readonly __Symbol _groupupvs = new __Symbol( "GROUPUPVS" );
-    internal static readonly __Symbol _sc_ks = new __Symbol( "SC_KS" );
-    internal static readonly __Symbol _ks = new __Symbol( "KS" );
-    internal static readonly __Symbol _groupbox5 = new __Symbol( "GROUPBOX5" );
     internal static readonly __Symbol _popis_ws = new __Symbol( "POPIS_WS" );
     internal static readonly __Symbol _txtid_upvs = new __Symbol( "TXTID_UPVS" );
     internal static readonly __Symbol _typ_ws = new __Symbol( "TYP_WS" );
@@ -94,52 +76,30 @@ internal static class FormFieldSymbols
     internal static readonly __Symbol _btnzobrazprilohy = new __Symbol( "BTNZOBRAZPRILOHY" );
     internal static readonly __Symbol _txttyp_ws = new __Symbol( "TXTTYP_WS" );
     internal static readonly __Symbol _groupupvs1 = new __Symbol( "GROUPUPVS1" );
-    internal static readonly __Symbol _fixedtext20 = new __Symbol( "FIXEDTEXT20" );
-    internal static readonly __Symbol _fixedtext29 = new __Symbol( "FIXEDTEXT29" );
     /// <summary>
     /// The list runs in blocks, and most blocks end with a W_ entry like this one. Placing a new
     /// name in the block it belongs to keeps that grouping readable, though lookups work the same
     /// from any position.
     /// </summary>
     internal static readonly __Symbol _w_edemokracia = new __Symbol( "W_EDEMOKRACIA" );
-    internal static readonly __Symbol _formview = new __Symbol( "FORMVIEW" );
     internal static readonly __Symbol _cis_op = new __Symbol( "CIS_OP" );
     internal static readonly __Symbol _cislo = new __Symbol( "CISLO" );
     internal static readonly __Symbol _combopopis = new __Symbol( "COMBOPOPIS" );
     internal static readonly __Symbol _cspisu = new __Symbol( "CSPISU" );
     internal static readonly __Symbol _datplatdo = new __Symbol( "DATPLATDO" );
     internal static readonly __Symbol _datplatod = new __Symbol( "DATPLATOD" );
-    internal static readonly __Symbol _datum = new __Symbol( "DATUM" );
     internal static readonly __Symbol _dieta = new __Symbol( "DIETA" );
     internal static readonly __Symbol _chkdieta = new __Symbol( "CHKDIETA" );
     internal static readonly __Symbol _chkstraz = new __Symbol( "CHKSTRAZ" );
     internal static readonly __Symbol _sc_pozn = new __Symbol( "SC_POZN" );
-    internal static readonly __Symbol _groupbox2 = new __Symbol( "GROUPBOX2" );
-    internal static readonly __Symbol _fixedtext17 = new __Symbol( "FIXEDTEXT17" );
-    internal static readonly __Symbol _fixedtext19 = new __Symbol( "FIXEDTEXT19" );
-    internal static readonly __Symbol _fixedtext21 = new __Symbol( "FIXEDTEXT21" );
     internal static readonly __Symbol _pokuty = new __Symbol( "POKUTY" );
-    internal static readonly __Symbol _groupbox7 = new __Symbol( "GROUPBOX7" );
     internal static readonly __Symbol _uhrpok = new __Symbol( "UHRPOK" );
     internal static readonly __Symbol _zvyspok = new __Symbol( "ZVYSPOK" );
-    internal static readonly __Symbol _btnedit = new __Symbol( "BTNEDIT" );
     internal static readonly __Symbol _sadzba = new __Symbol( "SADZBA" );
     internal static readonly __Symbol _poplatok = new __Symbol( "POPLATOK" );
-    internal static readonly __Symbol _fixedtext16 = new __Symbol( "FIXEDTEXT16" );
     internal static readonly __Symbol _ulavaperc = new __Symbol( "ULAVAPERC" );
     internal static readonly __Symbol _vydal = new __Symbol( "VYDAL" );
-    internal static readonly __Symbol _fixedtext18 = new __Symbol( "FIXEDTEXT18" );
-    internal static readonly __Symbol _pozn = new __Symbol( "POZN" );
     internal static readonly __Symbol _sc_saldo2 = new __Symbol( "SC_SALDO2" );
-    internal static readonly __Symbol _fixedtext22 = new __Symbol( "FIXEDTEXT22" );
-    internal static readonly __Symbol _fixedtext24 = new __Symbol( "FIXEDTEXT24" );
-    internal static readonly __Symbol _fixedtext23 = new __Symbol( "FIXEDTEXT23" );
-    internal static readonly __Symbol _fixedtext25 = new __Symbol( "FIXEDTEXT25" );
-    internal static readonly __Symbol _fixedtext26 = new __Symbol( "FIXEDTEXT26" );
-    internal static readonly __Symbol _rok = new __Symbol( "ROK" );
-    internal static readonly __Symbol _fixedtext27 = new __Symbol( "FIXEDTEXT27" );
-    internal static readonly __Symbol _fixedtext28 = new __Symbol( "FIXEDTEXT28" );
-    internal static readonly __Symbol _fixedtext30 = new __Symbol( "FIXEDTEXT30" );
     /// <summary>
     /// The digits at the end of W_RYBARSKY133 are part of the name and must be kept exactly as
     /// written.
@@ -153,8 +113,6 @@ internal static class FormFieldSymbols
     internal static readonly __Symbol _cas_zaciatok = new __Symbol( "CAS_ZACIATOK" );
     internal static readonly __Symbol _cena_vstupenky = new __Symbol( "CENA_VSTUPENKY" );
     internal static readonly __Symbol _cielova_skupina = new __Symbol( "CIELOVA_SKUPINA" );
-    internal static readonly __Symbol _datumdo = new __Symbol( "DATUMDO" );
-    internal static readonly __Symbol _datumod = new __Symbol( "DATUMOD" );
     internal static readonly __Symbol _druh_produkcie = new __Symbol( "DRUH_PRODUKCIE" );
     internal static readonly __Symbol _chkmedzinarodne = new __Symbol( "CHKMEDZINARODNE" );
     internal static readonly __Symbol _chkmimosportove = new __Symbol( "CHKMIMOSPORTOVE" );
@@ -175,9 +133,6 @@ internal static class FormFieldSymbols
     internal static readonly __Symbol _txtdatumod = new __Symbol( "TXTDATUMOD" );
     internal static readonly __Symbol _txtdatumod1 = new __Symbol( "TXTDATUMOD1" );
     internal static readonly __Symbol _txtcenavstupeniek = new __Symbol( "TXTCENAVSTUPENIEK" );
-    internal static readonly __Symbol _groupbox3 = new __Symbol( "GROUPBOX3" );
-    internal static readonly __Symbol _groupbox4 = new __Symbol( "GROUPBOX4" );
-    internal static readonly __Symbol _groupbox6 = new __Symbol( "GROUPBOX6" );
     internal static readonly __Symbol _txtdatumod2 = new __Symbol( "TXTDATUMOD2" );
     internal static readonly __Symbol _txtdatumod3 = new __Symbol( "TXTDATUMOD3" );
     internal static readonly __Symbol _txtbezpecnostnasluzba = new __Symbol( "TXTBEZPECNOSTNASLUZBA" );
@@ -188,9 +143,6 @@ internal static class FormFieldSymbols
     internal static readonly __Symbol _cislo_sup = new __Symbol( "CISLO_SUP" );
     internal static readonly __Symbol _gps = new __Symbol( "GPS" );
     internal static readonly __Symbol _zavada = new __Symbol( "ZAVADA" );
-    internal static readonly __Symbol _ulica = new __Symbol( "ULICA" );
-    internal static readonly __Symbol _popis = new __Symbol( "POPIS" );
-    internal static readonly __Symbol _fixedtext11 = new __Symbol( "FIXEDTEXT11" );
     internal static readonly __Symbol _txtdatum = new __Symbol( "TXTDATUM" );
     internal static readonly __Symbol _txtgps = new __Symbol( "TXTGPS" );
     internal static readonly __Symbol _txtpopis = new __Symbol( "TXTPOPIS" );
@@ -236,8 +188,6 @@ internal static class FormFieldSymbols
     internal static readonly __Symbol _btnsubpridaj = new __Symbol( "BTNSUBPRIDAJ" );
     internal static readonly __Symbol _btnsubzmena = new __Symbol( "BTNSUBZMENA" );
     internal static readonly __Symbol _bbrowserclendomacnosti = new __Symbol( "BBROWSERCLENDOMACNOSTI" );
-    internal static readonly __Symbol _cell = new __Symbol( "CELL" );
-    internal static readonly __Symbol _tmst = new __Symbol( "TMST" );
     internal static readonly __Symbol _txtbytpomerytp = new __Symbol( "TXTBYTPOMERYTP" );
     internal static readonly __Symbol _txtcelkovyprijem = new __Symbol( "TXTCELKOVYPRIJEM" );
     internal static readonly __Symbol _txtdruhprijmu = new __Symbol( "TXTDRUHPRIJMU" );
@@ -249,7 +199,6 @@ internal static class FormFieldSymbols
     /// </summary>
     internal static readonly __Symbol _txttyppschodia = new __Symbol( "TXTTYPPSCHODIA" );
     internal static readonly __Symbol _txtcisloposchodia = new __Symbol( "TXTCISLOPOSCHODIA" );
-    internal static readonly __Symbol _groupbox8 = new __Symbol( "GROUPBOX8" );
     internal static readonly __Symbol _groupclenovia = new __Symbol( "GROUPCLENOVIA" );
     internal static readonly __Symbol _groupbox10 = new __Symbol( "GROUPBOX10" );
     internal static readonly __Symbol _txtulica1 = new __Symbol( "TXTULICA1" );
@@ -257,7 +206,6 @@ internal static class FormFieldSymbols
     internal static readonly __Symbol _w_majetok = new __Symbol( "W_MAJETOK" );
     internal static readonly __Symbol _adresa = new __Symbol( "ADRESA" );
     internal static readonly __Symbol _btnzapis = new __Symbol( "BTNZAPIS" );
-    internal static readonly __Symbol _btnnavrat = new __Symbol( "BTNNAVRAT" );
     internal static readonly __Symbol _sc_popl10 = new __Symbol( "SC_POPL10" );
     internal static readonly __Symbol _btneditvztah = new __Symbol( "BTNEDITVZTAH" );
     internal static readonly __Symbol _vztah = new __Symbol( "VZTAH" );
@@ -326,8 +274,6 @@ internal static class FormFieldSymbols
     internal static readonly __Symbol _ico = new __Symbol( "ICO" );
     internal static readonly __Symbol _prevadzka = new __Symbol( "PREVADZKA" );
     internal static readonly __Symbol _ulica2 = new __Symbol( "ULICA2" );
-    internal static readonly __Symbol _meno = new __Symbol( "MENO" );
-    internal static readonly __Symbol _mesto = new __Symbol( "MESTO" );
     internal static readonly __Symbol _psc = new __Symbol( "PSC" );
     internal static readonly __Symbol _telefon = new __Symbol( "TELEFON" );
     internal static readonly __Symbol _mesto2 = new __Symbol( "MESTO2" );
@@ -363,10 +309,6 @@ internal static class FormFieldSymbols
     internal static readonly __Symbol _ul7 = new __Symbol( "UL7" );
     internal static readonly __Symbol _ul8 = new __Symbol( "UL8" );
     internal static readonly __Symbol _ul9 = new __Symbol( "UL9" );
-    internal static readonly __Symbol _fixedtext31 = new __Symbol( "FIXEDTEXT31" );
-    internal static readonly __Symbol _fixedtext32 = new __Symbol( "FIXEDTEXT32" );
-    internal static readonly __Symbol _fixedtext33 = new __Symbol( "FIXEDTEXT33" );
-    internal static readonly __Symbol _fixedtext34 = new __Symbol( "FIXEDTEXT34" );
     internal static readonly __Symbol _txtzac = new __Symbol( "TXTZAC" );
     internal static readonly __Symbol _txtzrus = new __Symbol( "TXTZRUS" );
     internal static readonly __Symbol _subjekt4 = new __Symbol( "SUBJEKT4" );
@@ -397,7 +339,6 @@ internal static class FormFieldSymbols
     internal static readonly __Symbol _fixedtext47 = new __Symbol( "FIXEDTEXT47" );
     internal static readonly __Symbol _fixedtext48 = new __Symbol( "FIXEDTEXT48" );
     internal static readonly __Symbol _w_prevadzky = new __Symbol( "W_PREVADZKY" );
-    internal static readonly __Symbol _fixedtext1 = new __Symbol( "FIXEDTEXT1" );
     /// <summary>
     /// The names prefixed ZENICH_ and NEVESTA_ mostly come in pairs with the same suffix.
     /// NEVESTA_RODNE_PRIEZVISKO has no ZENICH_ counterpart here, so do not assume every suffix
@@ -413,16 +354,11 @@ internal static class FormFieldSymbols
     internal static readonly __Symbol _zenich_datnar = new __Symbol( "ZENICH_DATNAR" );
     internal static readonly __Symbol _fixedtext5 = new __Symbol( "FIXEDTEXT5" );
     internal static readonly __Symbol _zenich_miestonarodenia = new __Symbol( "ZENICH_MIESTONARODENIA" );
-    internal static readonly __Symbol _fixedtext9 = new __Symbol( "FIXEDTEXT9" );
     internal static readonly __Symbol _zenich_rodinnystav = new __Symbol( "ZENICH_RODINNYSTAV" );
-    internal static readonly __Symbol _fixedtext8 = new __Symbol( "FIXEDTEXT8" );
     internal static readonly __Symbol _zenich_miestonarodeniaokres = new __Symbol( "ZENICH_MIESTONARODENIAOKRES" );
-    internal static readonly __Symbol _fixedtext6 = new __Symbol( "FIXEDTEXT6" );
     internal static readonly __Symbol _zenich_narodnost = new __Symbol( "ZENICH_NARODNOST" );
     internal static readonly __Symbol _zenich_statnaprislusnost = new __Symbol( "ZENICH_STATNAPRISLUSNOST" );
-    internal static readonly __Symbol _fixedtext7 = new __Symbol( "FIXEDTEXT7" );
     internal static readonly __Symbol _zenich_priezvisko = new __Symbol( "ZENICH_PRIEZVISKO" );
-    internal static readonly __Symbol _fixedtext10 = new __Symbol( "FIXEDTEXT10" );
     internal static readonly __Symbol _zenich_denvydaniaop = new __Symbol( "ZENICH_DENVYDANIAOP" );
     internal static readonly __Symbol _zenich_miestovydaniaop = new __Symbol( "ZENICH_MIESTOVYDANIAOP" );
     internal static readonly __Symbol _zenich_platnostop = new __Symbol( "ZENICH_PLATNOSTOP" );

@@ -8,7 +8,7 @@ using XSharp;
 /// the others, so the fields can be reordered freely. All fields are created together the first
 /// time the class is touched, and they are readonly, so a name cannot be swapped out at run time.
 /// </summary>
-internal static class ColumnSymbols
+internal static partial class ColumnSymbols
 {
 /// <summary>
 /// The string literal is the name itself; the C# field name is only a handle to it. Every literal
@@ -16,7 +16,6 @@ internal static class ColumnSymbols
 /// as the screens and records spell it. Renaming the field is harmless, but changing the literal
 /// changes which item the symbol refers to.
 /// </summary>
-internal static readonly XSharp.__Symbol _rodcis1 = new XSharp.__Symbol( "RODCIS1" );
 /// <summary>
 /// The TMST family (TMST, TMSTPES, TMSTAUTPRED, TMSTAUTNEVYH, TMSTBYT, TMSTUPRAV) are separate
 /// names. A symbol matches only its exact string, so one cannot stand in for another.
@@ -32,14 +31,11 @@ internal static readonly XSharp.__Symbol _p75 = new XSharp.__Symbol( "P75" );
 internal static readonly XSharp.__Symbol _pzakl = new XSharp.__Symbol( "PZAKL" );
 internal static readonly XSharp.__Symbol _ppodn = new XSharp.__Symbol( "PPODN" );
 internal static readonly XSharp.__Symbol _pobyv = new XSharp.__Symbol( "POBYV" );
-internal static readonly XSharp.__Symbol _popis = new XSharp.__Symbol( "POPIS" );
 internal static readonly XSharp.__Symbol _pperc = new XSharp.__Symbol( "PPERC" );
-internal static readonly XSharp.__Symbol _druh = new XSharp.__Symbol( "DRUH" );
 /// <summary>
 /// RODCIS, RODCIS1, POV_RODCIS, SC_RODCIS and TXTRODCIS are distinct names, and each needs its own
 /// entry. The same holds for every base name that also appears with a prefix or a numeric suffix.
 /// </summary>
-internal static readonly XSharp.__Symbol _rodcis = new XSharp.__Symbol( "RODCIS" );
 /// <summary>
 /// The R-numbered entries are not in numeric order (R18 follows R21, R26 and R30 come much later).
 /// Nothing depends on declaration order, so new entries can go anywhere. Search for the literal
@@ -121,8 +117,6 @@ internal static readonly XSharp.__Symbol _pocosl = new XSharp.__Symbol( "POCOSL"
 /// </summary>
 internal static readonly XSharp.__Symbol _thegroupbox1 = new XSharp.__Symbol( "THEGROUPBOX1" );
 internal static readonly XSharp.__Symbol _thefixedtext1 = new XSharp.__Symbol( "THEFIXEDTEXT1" );
-internal static readonly XSharp.__Symbol _priezvisko = new XSharp.__Symbol( "PRIEZVISKO" );
-internal static readonly XSharp.__Symbol _prav = new XSharp.__Symbol( "PRAV" );
 internal static readonly XSharp.__Symbol _btnkataster = new XSharp.__Symbol( "BTNKATASTER" );
 internal static readonly XSharp.__Symbol _thefixedtext3 = new XSharp.__Symbol( "THEFIXEDTEXT3" );
 internal static readonly XSharp.__Symbol _thefixedtext11 = new XSharp.__Symbol( "THEFIXEDTEXT11" );
@@ -134,7 +128,6 @@ internal static readonly XSharp.__Symbol _poc_mesiacov = new XSharp.__Symbol( "P
 internal static readonly XSharp.__Symbol _perc_znizenie = new XSharp.__Symbol( "PERC_ZNIZENIE" );
 internal static readonly XSharp.__Symbol _thefixedtext16 = new XSharp.__Symbol( "THEFIXEDTEXT16" );
 internal static readonly XSharp.__Symbol _thefixedtext19 = new XSharp.__Symbol( "THEFIXEDTEXT19" );
-internal static readonly XSharp.__Symbol _p_dan = new XSharp.__Symbol( "P_DAN" );
 internal static readonly XSharp.__Symbol _thefixedtext20 = new XSharp.__Symbol( "THEFIXEDTEXT20" );
 internal static readonly XSharp.__Symbol _thefixedtext23 = new XSharp.__Symbol( "THEFIXEDTEXT23" );
 internal static readonly XSharp.__Symbol _thefixedtext30 = new XSharp.__Symbol( "THEFIXEDTEXT30" );
@@ -183,7 +176,6 @@ internal static readonly XSharp.__Symbol _fixedtext36 = new XSharp.__Symbol( "FI
 internal static readonly XSharp.__Symbol _groupbox11 = new XSharp.__Symbol( "GROUPBOX11" );
 internal static readonly XSharp.__Symbol _fixedtext37 = new XSharp.__Symbol( "FIXEDTEXT37" );
 internal static readonly XSharp.__Symbol _groupbox12 = new XSharp.__Symbol( "GROUPBOX12" );
-internal static readonly XSharp.__Symbol _pozn = new XSharp.__Symbol( "POZN" );
 internal static readonly XSharp.__Symbol _groupbox13 = new XSharp.__Symbol( "GROUPBOX13" );
 internal static readonly XSharp.__Symbol _txtep_dan1 = new XSharp.__Symbol( "TXTEP_DAN1" );
 /// <summary>
@@ -192,10 +184,8 @@ internal static readonly XSharp.__Symbol _txtep_dan1 = new XSharp.__Symbol( "TXT
 internal static readonly XSharp.__Symbol _spoluvlastníctvo = new XSharp.__Symbol( "SPOLUVLASTNÍCTVO" );
 internal static readonly XSharp.__Symbol _thefixedtext41 = new XSharp.__Symbol( "THEFIXEDTEXT41" );
 internal static readonly XSharp.__Symbol _fixedtext38 = new XSharp.__Symbol( "FIXEDTEXT38" );
-internal static readonly XSharp.__Symbol _pov_rodcis = new XSharp.__Symbol( "POV_RODCIS" );
 internal static readonly XSharp.__Symbol _fixedtext39 = new XSharp.__Symbol( "FIXEDTEXT39" );
 internal static readonly XSharp.__Symbol _sc_ks = new XSharp.__Symbol( "SC_KS" );
-internal static readonly XSharp.__Symbol _ks = new XSharp.__Symbol( "KS" );
 internal static readonly XSharp.__Symbol _groupbox5 = new XSharp.__Symbol( "GROUPBOX5" );
 internal static readonly XSharp.__Symbol _popis_ws = new XSharp.__Symbol( "POPIS_WS" );
 internal static readonly XSharp.__Symbol _txtid_upvs = new XSharp.__Symbol( "TXTID_UPVS" );
@@ -239,7 +229,6 @@ internal static readonly XSharp.__Symbol _sc_popl8 = new XSharp.__Symbol( "SC_PO
 internal static readonly XSharp.__Symbol _sc_popl9 = new XSharp.__Symbol( "SC_POPL9" );
 internal static readonly XSharp.__Symbol _btnzapis1 = new XSharp.__Symbol( "BTNZAPIS1" );
 internal static readonly XSharp.__Symbol _btnnavrat1 = new XSharp.__Symbol( "BTNNAVRAT1" );
-internal static readonly XSharp.__Symbol _predpis = new XSharp.__Symbol( "PREDPIS" );
 internal static readonly XSharp.__Symbol _sc_poplatok7 = new XSharp.__Symbol( "SC_POPLATOK7" );
 internal static readonly XSharp.__Symbol _vyrob_cislo = new XSharp.__Symbol( "VYROB_CISLO" );
 internal static readonly XSharp.__Symbol _sc_popl10 = new XSharp.__Symbol( "SC_POPL10" );
@@ -253,7 +242,6 @@ internal static readonly XSharp.__Symbol _sub_prehladautpred = new XSharp.__Symb
 internal static readonly XSharp.__Symbol _cisbytu = new XSharp.__Symbol( "CISBYTU" );
 internal static readonly XSharp.__Symbol _cisul = new XSharp.__Symbol( "CISUL" );
 internal static readonly XSharp.__Symbol _ep_dan = new XSharp.__Symbol( "EP_DAN" );
-internal static readonly XSharp.__Symbol _ulica = new XSharp.__Symbol( "ULICA" );
 internal static readonly XSharp.__Symbol _ulicac = new XSharp.__Symbol( "ULICAC" );
 internal static readonly XSharp.__Symbol _supis = new XSharp.__Symbol( "SUPIS" );
 internal static readonly XSharp.__Symbol _spoluvl = new XSharp.__Symbol( "SPOLUVL" );
@@ -387,7 +375,6 @@ internal static readonly XSharp.__Symbol _txtrozhodnutiespolu2 = new XSharp.__Sy
 internal static readonly XSharp.__Symbol _rozhodnutie = new XSharp.__Symbol( "ROZHODNUTIE" );
 internal static readonly XSharp.__Symbol _spolu = new XSharp.__Symbol( "SPOLU" );
 internal static readonly XSharp.__Symbol _prehladdzn1 = new XSharp.__Symbol( "PREHLADDZN1" );
-internal static readonly XSharp.__Symbol _typ = new XSharp.__Symbol( "TYP" );
 internal static readonly XSharp.__Symbol _riadok = new XSharp.__Symbol( "RIADOK" );
 internal static readonly XSharp.__Symbol _sub_bsppa = new XSharp.__Symbol( "SUB_BSPPA" );
 internal static readonly XSharp.__Symbol _splatka = new XSharp.__Symbol( "SPLATKA" );
@@ -530,8 +517,6 @@ internal static readonly XSharp.__Symbol _utulok_od = new XSharp.__Symbol( "UTUL
 /// EXPRESSION, FIELD and CELL are generic names in the same table. They are matched only by their
 /// exact string, like any other entry.
 /// </summary>
-internal static readonly XSharp.__Symbol _expression = new XSharp.__Symbol( "EXPRESSION" );
-internal static readonly XSharp.__Symbol _field = new XSharp.__Symbol( "FIELD" );
 internal static readonly XSharp.__Symbol _farba1 = new XSharp.__Symbol( "FARBA1" );
 internal static readonly XSharp.__Symbol _farba2 = new XSharp.__Symbol( "FARBA2" );
 internal static readonly XSharp.__Symbol _farba3 = new XSharp.__Symbol( "FARBA3" );
@@ -580,7 +565,6 @@ internal static readonly XSharp.__Symbol _txtulavap = new XSharp.__Symbol( "TXTU
 internal static readonly XSharp.__Symbol _txtperc = new XSharp.__Symbol( "TXTPERC" );
 internal static readonly XSharp.__Symbol _uhrp_dan = new XSharp.__Symbol( "UHRP_DAN" );
 internal static readonly XSharp.__Symbol _txtpoplatok = new XSharp.__Symbol( "TXTPOPLATOK" );
-internal static readonly XSharp.__Symbol _zvysp_dan = new XSharp.__Symbol( "ZVYSP_DAN" );
 internal static readonly XSharp.__Symbol _pocet = new XSharp.__Symbol( "POCET" );
 internal static readonly XSharp.__Symbol _sc_popl5 = new XSharp.__Symbol( "SC_POPL5" );
 internal static readonly XSharp.__Symbol _txtpredpis = new XSharp.__Symbol( "TXTPREDPIS" );

@@ -150,10 +150,8 @@ public class AdresyOkno : VO.DialogWindow
 /// the field, column or control name it stands for, because FIELDGET and the list view look values
 /// up by these symbols.
 /// </summary>
-internal static class ControlSymbols
+internal static partial class ControlSymbols
 {
-	internal static readonly __Symbol _btnnavrat = new __Symbol("BTNNAVRAT");
-	internal static readonly __Symbol _btnhelp = new __Symbol("BTNHELP");
 	internal static readonly __Symbol _fixedtext1 = new __Symbol("FIXEDTEXT1");
 	internal static readonly __Symbol _fixedtext2 = new __Symbol("FIXEDTEXT2");
 	internal static readonly __Symbol _fixedtext3 = new __Symbol("FIXEDTEXT3");
@@ -168,7 +166,6 @@ internal static class ControlSymbols
 	internal static readonly __Symbol _aug_rozdiel = new __Symbol("AUG_ROZDIEL");
 	internal static readonly __Symbol Amount = new __Symbol("SUMA");
 	internal static readonly __Symbol ConstantSymbol = new __Symbol("KS");
-	internal static readonly __Symbol _popis = new __Symbol("POPIS");
 	internal static readonly __Symbol _kspopl = new __Symbol("KSPOPL");
 	internal static readonly __Symbol _p_udal = new __Symbol("P_UDAL");
 	internal static readonly __Symbol _p_umd = new __Symbol("P_UMD");
@@ -236,7 +233,6 @@ internal static class ControlSymbols
 	internal static readonly __Symbol _datum = new __Symbol("DATUM");
 	internal static readonly __Symbol _stavdc = new __Symbol("STAVDC");
 	internal static readonly __Symbol _evc = new __Symbol("EVC");
-	internal static readonly __Symbol _stav = new __Symbol("STAV");
 	internal static readonly __Symbol _avc = new __Symbol("AVC");
 	internal static readonly __Symbol _w_mespredpishlavny = new __Symbol("W_MESPREDPISHLAVNY");
 	internal static readonly __Symbol _w_mespredpissub = new __Symbol("W_MESPREDPISSUB");
@@ -269,20 +265,12 @@ internal static class ControlSymbols
 	internal static readonly __Symbol _btnvyber = new __Symbol("BTNVYBER");
 	internal static readonly __Symbol _adresarokno = new __Symbol("ADRESAROKNO");
 	internal static readonly __Symbol _ico = new __Symbol("ICO");
-	internal static readonly __Symbol _nazov = new __Symbol("NAZOV");
-	internal static readonly __Symbol _ulica = new __Symbol("ULICA");
 	internal static readonly __Symbol _pscmes = new __Symbol("PSCMES");
 	internal static readonly __Symbol _nazfir1 = new __Symbol("NAZFIR1");
 	internal static readonly __Symbol _ua = new __Symbol("UA");
 	internal static readonly __Symbol _pc = new __Symbol("PC");
-	internal static readonly __Symbol _psc = new __Symbol("PSC");
-	internal static readonly __Symbol _meno = new __Symbol("MENO");
-	internal static readonly __Symbol _rc = new __Symbol("RC");
-	internal static readonly __Symbol _titul = new __Symbol("TITUL");
 	internal static readonly __Symbol _dic = new __Symbol("DIC");
 	internal static readonly __Symbol _fax = new __Symbol("FAX");
-	internal static readonly __Symbol _telefon = new __Symbol("TELEFON");
-	internal static readonly __Symbol _pozn = new __Symbol("POZN");
 	internal static readonly __Symbol _ucet = new __Symbol("UCET");
 	internal static readonly __Symbol _fofirma = new __Symbol("FOFIRMA");
 	internal static readonly __Symbol _w_mespredpishlavnypoplatok2015 = new __Symbol("W_MESPREDPISHLAVNYPOPLATOK2015");

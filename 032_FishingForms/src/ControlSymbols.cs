@@ -8,7 +8,7 @@ using XSharp;
 /// quoted text changes which control or field is found by name, so the string must stay identical
 /// to the name used on the form or in the table.
 /// </summary>
-internal static class ControlSymbols
+internal static partial class ControlSymbols
 {
     /// <summary>
     /// The quoted names are written in upper case, matching the field names. Keep that spelling
@@ -36,11 +36,6 @@ internal static class ControlSymbols
     internal static readonly __Symbol _sc_poplatok2 = new __Symbol(@"SC_POPLATOK2");
     internal static readonly __Symbol _sc_dov = new __Symbol(@"SC_DOV");
     internal static readonly __Symbol _sc_dovr = new __Symbol(@"SC_DOVR");
-    internal static readonly __Symbol _rodcis = new __Symbol(@"RODCIS");
-    internal static readonly __Symbol _rodcis1 = new __Symbol(@"RODCIS1");
-    internal static readonly __Symbol _priezvisko = new __Symbol(@"PRIEZVISKO");
-    internal static readonly __Symbol _ks = new __Symbol(@"KS");
-    internal static readonly __Symbol _prav = new __Symbol(@"PRAV");
     internal static readonly __Symbol _podujatie = new __Symbol(@"PODUJATIE");
     internal static readonly __Symbol _miesto = new __Symbol(@"MIESTO");
     internal static readonly __Symbol _obdobie = new __Symbol(@"OBDOBIE");
@@ -50,13 +45,10 @@ internal static class ControlSymbols
     internal static readonly __Symbol _poplatok1 = new __Symbol(@"POPLATOK1");
     internal static readonly __Symbol _vstupne = new __Symbol(@"VSTUPNE");
     internal static readonly __Symbol _poplatok2 = new __Symbol(@"POPLATOK2");
-    internal static readonly __Symbol _pozn = new __Symbol(@"POZN");
     /// <summary>
     /// GROUPBOXn and FIXEDTEXTn are numbered control names. Their numbers have gaps and are not
     /// declared in order, so do not assume a contiguous range when adding or locating one.
     /// </summary>
-    internal static readonly __Symbol _groupbox2 = new __Symbol(@"GROUPBOX2");
-    internal static readonly __Symbol _groupbox3 = new __Symbol(@"GROUPBOX3");
     internal static readonly __Symbol _fixedtext25 = new __Symbol(@"FIXEDTEXT25");
     internal static readonly __Symbol _zvysp_dan = new __Symbol(@"ZVYSP_DAN");
     internal static readonly __Symbol _pokuty = new __Symbol(@"POKUTY");
@@ -80,15 +72,12 @@ internal static class ControlSymbols
     internal static readonly __Symbol _p_dan = new __Symbol(@"P_DAN");
     internal static readonly __Symbol _w_vstupne = new __Symbol(@"W_VSTUPNE");
     internal static readonly __Symbol _sum_vym = new __Symbol(@"SUM_VYM");
-    internal static readonly __Symbol _formview = new __Symbol(@"FORMVIEW");
     internal static readonly __Symbol _combobox1 = new __Symbol(@"COMBOBOX1");
     internal static readonly __Symbol _cis2okno = new __Symbol(@"CIS2OKNO");
-    internal static readonly __Symbol _popis = new __Symbol(@"POPIS");
     internal static readonly __Symbol _pocetviet = new __Symbol(@"POCETVIET");
     internal static readonly __Symbol _cis_rozh = new __Symbol(@"CIS_ROZH");
     internal static readonly __Symbol _datplat = new __Symbol(@"DATPLAT");
     internal static readonly __Symbol _datprav = new __Symbol(@"DATPRAV");
-    internal static readonly __Symbol _druh = new __Symbol(@"DRUH");
     internal static readonly __Symbol _druh1 = new __Symbol(@"DRUH1");
     internal static readonly __Symbol _sc_ks = new __Symbol(@"SC_KS");
     internal static readonly __Symbol _sc_datum = new __Symbol(@"SC_DATUM");
@@ -106,10 +95,6 @@ internal static class ControlSymbols
     internal static readonly __Symbol _ucel = new __Symbol(@"UCEL");
     internal static readonly __Symbol _sposuhr = new __Symbol(@"SPOSUHR");
     internal static readonly __Symbol _nazov1 = new __Symbol(@"NAZOV1");
-    internal static readonly __Symbol _ulica = new __Symbol(@"ULICA");
-    internal static readonly __Symbol _mesto = new __Symbol(@"MESTO");
-    internal static readonly __Symbol _psc = new __Symbol(@"PSC");
-    internal static readonly __Symbol _pocet = new __Symbol(@"POCET");
     internal static readonly __Symbol _sadzba = new __Symbol(@"SADZBA");
     internal static readonly __Symbol _sadzba1 = new __Symbol(@"SADZBA1");
     internal static readonly __Symbol _typ1 = new __Symbol(@"TYP1");
@@ -217,32 +202,23 @@ internal static class ControlSymbols
     internal static readonly __Symbol _fixedtext42 = new __Symbol(@"FIXEDTEXT42");
     internal static readonly __Symbol _fixedtext43 = new __Symbol(@"FIXEDTEXT43");
     internal static readonly __Symbol _fixedtext44 = new __Symbol(@"FIXEDTEXT44");
-    internal static readonly __Symbol _groupbox7 = new __Symbol(@"GROUPBOX7");
     internal static readonly __Symbol _groupbox8 = new __Symbol(@"GROUPBOX8");
     internal static readonly __Symbol _preplatok = new __Symbol(@"PREPLATOK");
     internal static readonly __Symbol _fixedtext45 = new __Symbol(@"FIXEDTEXT45");
     internal static readonly __Symbol _fixedtext46 = new __Symbol(@"FIXEDTEXT46");
-    internal static readonly __Symbol _groupbox9 = new __Symbol(@"GROUPBOX9");
     internal static readonly __Symbol _w_autvyh = new __Symbol(@"W_AUTVYH");
     internal static readonly __Symbol _sviatok = new __Symbol(@"SVIATOK");
-    internal static readonly __Symbol _browseview = new __Symbol(@"BROWSEVIEW");
     /// <summary>
     /// AAA is used exactly as it stands. Its symbol is unrelated to any other entry here.
     /// </summary>
     internal static readonly __Symbol _aaa = new __Symbol(@"AAA");
-    internal static readonly __Symbol _tmst = new __Symbol(@"TMST");
     internal static readonly __Symbol _zoznam1 = new __Symbol(@"ZOZNAM1");
     internal static readonly __Symbol _zoznam2 = new __Symbol(@"ZOZNAM2");
     internal static readonly __Symbol _zoznam3 = new __Symbol(@"ZOZNAM3");
-    internal static readonly __Symbol _meno = new __Symbol(@"MENO");
-    internal static readonly __Symbol _titul = new __Symbol(@"TITUL");
     internal static readonly __Symbol _urokcelkom = new __Symbol(@"UROKCELKOM");
-    internal static readonly __Symbol _nedopl = new __Symbol(@"NEDOPL");
-    internal static readonly __Symbol _evc = new __Symbol(@"EVC");
     internal static readonly __Symbol _spos_uhrady = new __Symbol(@"SPOS_UHRADY");
     internal static readonly __Symbol _suma = new __Symbol(@"SUMA");
     internal static readonly __Symbol _datuhr = new __Symbol(@"DATUHR");
-    internal static readonly __Symbol _rok = new __Symbol(@"ROK");
     internal static readonly __Symbol _zvysok = new __Symbol(@"ZVYSOK");
     internal static readonly __Symbol _urokzvysok = new __Symbol(@"UROKZVYSOK");
     internal static readonly __Symbol _zvysok1 = new __Symbol(@"ZVYSOK1");
@@ -263,11 +239,6 @@ internal static class ControlSymbols
     internal static readonly __Symbol _datspl7 = new __Symbol(@"DATSPL7");
     internal static readonly __Symbol _datspl8 = new __Symbol(@"DATSPL8");
     internal static readonly __Symbol _datspl9 = new __Symbol(@"DATSPL9");
-    internal static readonly __Symbol _fixedtext1 = new __Symbol(@"FIXEDTEXT1");
-    internal static readonly __Symbol _fixedtext2 = new __Symbol(@"FIXEDTEXT2");
-    internal static readonly __Symbol _fixedtext3 = new __Symbol(@"FIXEDTEXT3");
-    internal static readonly __Symbol _fixedtext4 = new __Symbol(@"FIXEDTEXT4");
-    internal static readonly __Symbol _fixedtext5 = new __Symbol(@"FIXEDTEXT5");
     internal static readonly __Symbol _fixedtext6 = new __Symbol(@"FIXEDTEXT6");
     internal static readonly __Symbol _fixedtext7 = new __Symbol(@"FIXEDTEXT7");
     internal static readonly __Symbol _fixedtext8 = new __Symbol(@"FIXEDTEXT8");
@@ -288,7 +259,6 @@ internal static class ControlSymbols
     internal static readonly __Symbol _txtmesiac = new __Symbol(@"TXTMESIAC");
     internal static readonly __Symbol _txteur = new __Symbol(@"TXTEUR");
     internal static readonly __Symbol _w_opatruj = new __Symbol(@"W_OPATRUJ");
-    internal static readonly __Symbol _fax = new __Symbol(@"FAX");
     internal static readonly __Symbol _aktdo = new __Symbol(@"AKTDO");
     internal static readonly __Symbol _aktod = new __Symbol(@"AKTOD");
     internal static readonly __Symbol _datumstorna = new __Symbol(@"DATUMSTORNA");
@@ -307,13 +277,11 @@ internal static class ControlSymbols
     internal static readonly __Symbol _ulava_perc = new __Symbol(@"ULAVA_PERC");
     internal static readonly __Symbol _ulava = new __Symbol(@"ULAVA");
     internal static readonly __Symbol _lokalita = new __Symbol(@"LOKALITA");
-    internal static readonly __Symbol _nazov = new __Symbol(@"NAZOV");
     internal static readonly __Symbol _groupbox13 = new __Symbol(@"GROUPBOX13");
     internal static readonly __Symbol _groupbox16 = new __Symbol(@"GROUPBOX16");
     internal static readonly __Symbol _fixedtext15 = new __Symbol(@"FIXEDTEXT15");
     internal static readonly __Symbol _fixedtext16 = new __Symbol(@"FIXEDTEXT16");
     internal static readonly __Symbol _fixedtext49 = new __Symbol(@"FIXEDTEXT49");
-    internal static readonly __Symbol _groupbox10 = new __Symbol(@"GROUPBOX10");
     internal static readonly __Symbol _korekcia = new __Symbol(@"KOREKCIA");
     internal static readonly __Symbol _popis_splatky = new __Symbol(@"POPIS_SPLATKY");
     internal static readonly __Symbol _btnvytvorsplatku = new __Symbol(@"BTNVYTVORSPLATKU");
@@ -330,7 +298,6 @@ internal static class ControlSymbols
     internal static readonly __Symbol _datohlasdo = new __Symbol(@"DATOHLASDO");
     internal static readonly __Symbol _datohlasod = new __Symbol(@"DATOHLASOD");
     internal static readonly __Symbol _datum_uhrady = new __Symbol(@"DATUM_UHRADY");
-    internal static readonly __Symbol _datumdo = new __Symbol(@"DATUMDO");
     /// <summary>
     /// DATUMODn, DATUMDOn and DNIn each run from 1 to 12, alongside an unnumbered base name
     /// (DATUMOD, DATUMDO, DNI). The base name is a distinct symbol, not an alias for member 1.
@@ -599,12 +566,9 @@ internal static class ControlSymbols
     internal static readonly __Symbol _w_verej = new __Symbol(@"W_VEREJ");
     internal static readonly __Symbol _uhrada_bez_uhrady = new __Symbol(@"UHRADA_BEZ_UHRADY");
     internal static readonly __Symbol _sumazost = new __Symbol(@"SUMAZOST");
-    internal static readonly __Symbol _sumauhr = new __Symbol(@"SUMAUHR");
     internal static readonly __Symbol _rodcis2 = new __Symbol(@"RODCIS2");
-    internal static readonly __Symbol _datum = new __Symbol(@"DATUM");
     internal static readonly __Symbol _datdor = new __Symbol(@"DATDOR");
     internal static readonly __Symbol _datprav1 = new __Symbol(@"DATPRAV1");
-    internal static readonly __Symbol _sumadokl = new __Symbol(@"SUMADOKL");
     internal static readonly __Symbol _druhpredpisu = new __Symbol(@"DRUHPREDPISU");
     internal static readonly __Symbol _field = new __Symbol(@"FIELD");
     /// <summary>
@@ -755,10 +719,8 @@ internal static class ControlSymbols
     internal static readonly __Symbol _saldo11 = new __Symbol(@"SALDO11");
     internal static readonly __Symbol _saldo12 = new __Symbol(@"SALDO12");
     internal static readonly __Symbol _w_opatrujds = new __Symbol(@"W_OPATRUJDS");
-    internal static readonly __Symbol _btnok = new __Symbol(@"BTNOK");
     internal static readonly __Symbol _cmbtypzmluvy = new __Symbol(@"CMBTYPZMLUVY");
     internal static readonly __Symbol _txtod = new __Symbol(@"TXTOD");
-    internal static readonly __Symbol _btnnavrat = new __Symbol(@"BTNNAVRAT");
     internal static readonly __Symbol _chknadoba = new __Symbol(@"CHKNADOBA");
     internal static readonly __Symbol _chksubjekt = new __Symbol(@"CHKSUBJEKT");
     internal static readonly __Symbol _chksubjektnehnutelnost = new __Symbol(@"CHKSUBJEKTNEHNUTELNOST");
@@ -787,17 +749,13 @@ internal static class ControlSymbols
     internal static readonly __Symbol _sc_nazov9 = new __Symbol(@"SC_NAZOV9");
     internal static readonly __Symbol _w_jasleds = new __Symbol(@"W_JASLEDS");
     internal static readonly __Symbol _cis_op = new __Symbol(@"CIS_OP");
-    internal static readonly __Symbol _cislo = new __Symbol(@"CISLO");
     internal static readonly __Symbol _combopopis = new __Symbol(@"COMBOPOPIS");
     internal static readonly __Symbol _cspisu = new __Symbol(@"CSPISU");
-    internal static readonly __Symbol _datplatdo = new __Symbol(@"DATPLATDO");
-    internal static readonly __Symbol _datplatod = new __Symbol(@"DATPLATOD");
     internal static readonly __Symbol _dieta = new __Symbol(@"DIETA");
     internal static readonly __Symbol _evc_zaznam_d = new __Symbol(@"EVC_ZAZNAM_D");
     internal static readonly __Symbol _chkdieta = new __Symbol(@"CHKDIETA");
     internal static readonly __Symbol _chkstraz = new __Symbol(@"CHKSTRAZ");
     internal static readonly __Symbol _fixedtext17 = new __Symbol(@"FIXEDTEXT17");
-    internal static readonly __Symbol _btnedit = new __Symbol(@"BTNEDIT");
     internal static readonly __Symbol _fixedtext14 = new __Symbol(@"FIXEDTEXT14");
     internal static readonly __Symbol _ulavaperc = new __Symbol(@"ULAVAPERC");
     internal static readonly __Symbol _vydal = new __Symbol(@"VYDAL");

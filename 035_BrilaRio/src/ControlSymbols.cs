@@ -4,50 +4,27 @@
 /// All fields are created once, when this class is first touched, and are never reassigned
 /// afterwards.
 /// </summary>
-internal static class ControlSymbols
+internal static partial class ControlSymbols
 {
     /// <summary>
     /// Each field holds exactly the upper-case text in its constructor. The C# field name is only a
     /// handle for that text. Renaming a field has no effect on the symbol, but editing the string
     /// changes which name every user of that field refers to.
     /// </summary>
-    internal static readonly XSharp.__Symbol _tmst = new XSharp.__Symbol("TMST");
     internal static readonly XSharp.__Symbol _tefa = new XSharp.__Symbol("TEFA");
-    internal static readonly XSharp.__Symbol _varsymdc = new XSharp.__Symbol("VARSYMDC");
     internal static readonly XSharp.__Symbol _iddc = new XSharp.__Symbol("IDDC");
-    internal static readonly XSharp.__Symbol _datum = new XSharp.__Symbol("DATUM");
-    internal static readonly XSharp.__Symbol _evcdc = new XSharp.__Symbol("EVCDC");
-    internal static readonly XSharp.__Symbol _suma = new XSharp.__Symbol("SUMA");
-    internal static readonly XSharp.__Symbol _icodc = new XSharp.__Symbol("ICODC");
-    internal static readonly XSharp.__Symbol _menodc = new XSharp.__Symbol("MENODC");
-    internal static readonly XSharp.__Symbol _popisdc = new XSharp.__Symbol("POPISDC");
     internal static readonly XSharp.__Symbol _datvyst = new XSharp.__Symbol("DATVYST");
     internal static readonly XSharp.__Symbol _dico = new XSharp.__Symbol("DICO");
-    internal static readonly XSharp.__Symbol _ep_dan = new XSharp.__Symbol("EP_DAN");
-    internal static readonly XSharp.__Symbol _espolu = new XSharp.__Symbol("ESPOLU");
-    internal static readonly XSharp.__Symbol _euhrp_dan = new XSharp.__Symbol("EUHRP_DAN");
-    internal static readonly XSharp.__Symbol _sc_pozn = new XSharp.__Symbol("SC_POZN");
-    internal static readonly XSharp.__Symbol _rodcis = new XSharp.__Symbol("RODCIS");
     /// <summary>
     /// PRIEZVISKO is a separate symbol from PRIEZV further down. Each field stands for its own
     /// exact text, so one cannot stand in for the other.
     /// </summary>
-    internal static readonly XSharp.__Symbol _priezvisko = new XSharp.__Symbol("PRIEZVISKO");
-    internal static readonly XSharp.__Symbol _ks = new XSharp.__Symbol("KS");
-    internal static readonly XSharp.__Symbol _prav = new XSharp.__Symbol("PRAV");
     /// <summary>
     /// RODCIS1 is a separate symbol from RODCIS. It is also separate from the SC_RODCIS family
     /// below, because matching is on the whole text, not on a shared stem.
     /// </summary>
-    internal static readonly XSharp.__Symbol _rodcis1 = new XSharp.__Symbol("RODCIS1");
-    internal static readonly XSharp.__Symbol _obdobie = new XSharp.__Symbol("OBDOBIE");
-    internal static readonly XSharp.__Symbol _splatnost = new XSharp.__Symbol("SPLATNOST");
     internal static readonly XSharp.__Symbol _mnozstvo = new XSharp.__Symbol("MNOZSTVO");
     internal static readonly XSharp.__Symbol _jedcena = new XSharp.__Symbol("JEDCENA");
-    internal static readonly XSharp.__Symbol _p_dan = new XSharp.__Symbol("P_DAN");
-    internal static readonly XSharp.__Symbol _uhrp_dan = new XSharp.__Symbol("UHRP_DAN");
-    internal static readonly XSharp.__Symbol _spolu = new XSharp.__Symbol("SPOLU");
-    internal static readonly XSharp.__Symbol _pozn = new XSharp.__Symbol("POZN");
     /// <summary>
     /// THEGROUPBOX2 and GROUPBOX2 are two different symbols, even though both fields refer to a
     /// group box numbered 2.
@@ -60,51 +37,23 @@ internal static class ControlSymbols
     /// </summary>
     internal static readonly XSharp.__Symbol _sc_rodcis3 = new XSharp.__Symbol("SC_RODCIS3");
     internal static readonly XSharp.__Symbol _sc_rodcis2 = new XSharp.__Symbol("SC_RODCIS2");
-    internal static readonly XSharp.__Symbol _sc_rodcis1 = new XSharp.__Symbol("SC_RODCIS1");
-    internal static readonly XSharp.__Symbol _groupbox3 = new XSharp.__Symbol("GROUPBOX3");
     internal static readonly XSharp.__Symbol _sc_do2 = new XSharp.__Symbol("SC_DO2");
     internal static readonly XSharp.__Symbol _sc_od2 = new XSharp.__Symbol("SC_OD2");
-    internal static readonly XSharp.__Symbol _fixedtext9 = new XSharp.__Symbol("FIXEDTEXT9");
-    internal static readonly XSharp.__Symbol _groupbox6 = new XSharp.__Symbol("GROUPBOX6");
     internal static readonly XSharp.__Symbol _sc_od3 = new XSharp.__Symbol("SC_OD3");
-    internal static readonly XSharp.__Symbol _fixedtext27 = new XSharp.__Symbol("FIXEDTEXT27");
-    internal static readonly XSharp.__Symbol _fixedtext29 = new XSharp.__Symbol("FIXEDTEXT29");
-    internal static readonly XSharp.__Symbol _zvysp_dan = new XSharp.__Symbol("ZVYSP_DAN");
-    internal static readonly XSharp.__Symbol _zvyspok = new XSharp.__Symbol("ZVYSPOK");
     /// <summary>
     /// SC_SALDO1 here and SC_SALDO further down are distinct. The same holds for SC_SADZBA1 and
     /// SC_SADZBA, and for SC_UBYTKAP, SC_UBYTKAP1 and SC_UBYTKAP2.
     /// </summary>
-    internal static readonly XSharp.__Symbol _sc_saldo1 = new XSharp.__Symbol("SC_SALDO1");
-    internal static readonly XSharp.__Symbol _uhrpok = new XSharp.__Symbol("UHRPOK");
-    internal static readonly XSharp.__Symbol _sc_sadzba1 = new XSharp.__Symbol("SC_SADZBA1");
-    internal static readonly XSharp.__Symbol _pokuty = new XSharp.__Symbol("POKUTY");
     internal static readonly XSharp.__Symbol _sc_ubytkap1 = new XSharp.__Symbol("SC_UBYTKAP1");
-    internal static readonly XSharp.__Symbol _groupbox4 = new XSharp.__Symbol("GROUPBOX4");
-    internal static readonly XSharp.__Symbol _txteur = new XSharp.__Symbol("TXTEUR");
     internal static readonly XSharp.__Symbol _sc_ubytkap2 = new XSharp.__Symbol("SC_UBYTKAP2");
-    internal static readonly XSharp.__Symbol _meno = new XSharp.__Symbol("MENO");
-    internal static readonly XSharp.__Symbol _ulica = new XSharp.__Symbol("ULICA");
-    internal static readonly XSharp.__Symbol _rc = new XSharp.__Symbol("RC");
     internal static readonly XSharp.__Symbol _sc_rodcis4 = new XSharp.__Symbol("SC_RODCIS4");
     internal static readonly XSharp.__Symbol _sc_rodcis5 = new XSharp.__Symbol("SC_RODCIS5");
     internal static readonly XSharp.__Symbol _sc_rodcis6 = new XSharp.__Symbol("SC_RODCIS6");
     internal static readonly XSharp.__Symbol _w_stocne = new XSharp.__Symbol("W_STOCNE");
-    internal static readonly XSharp.__Symbol _formview = new XSharp.__Symbol("FORMVIEW");
-    internal static readonly XSharp.__Symbol _pocetviet = new XSharp.__Symbol("POCETVIET");
-    internal static readonly XSharp.__Symbol _browseview = new XSharp.__Symbol("BROWSEVIEW");
     internal static readonly XSharp.__Symbol _obec = new XSharp.__Symbol("OBEC");
-    internal static readonly XSharp.__Symbol _popis = new XSharp.__Symbol("POPIS");
-    internal static readonly XSharp.__Symbol _poplatok = new XSharp.__Symbol("POPLATOK");
-    internal static readonly XSharp.__Symbol _btnok = new XSharp.__Symbol("BTNOK");
-    internal static readonly XSharp.__Symbol _btnopustit = new XSharp.__Symbol("BTNOPUSTIT");
     internal static readonly XSharp.__Symbol _txt_popis = new XSharp.__Symbol("TXT_POPIS");
     internal static readonly XSharp.__Symbol _txt_poplatok = new XSharp.__Symbol("TXT_POPLATOK");
     internal static readonly XSharp.__Symbol _ciselnikdlg = new XSharp.__Symbol("CISELNIKDLG");
-    internal static readonly XSharp.__Symbol _btnupravit = new XSharp.__Symbol("BTNUPRAVIT");
-    internal static readonly XSharp.__Symbol _btnvymazat = new XSharp.__Symbol("BTNVYMAZAT");
-    internal static readonly XSharp.__Symbol _btnpridat = new XSharp.__Symbol("BTNPRIDAT");
-    internal static readonly XSharp.__Symbol _ciselniklist = new XSharp.__Symbol("CISELNIKLIST");
     internal static readonly XSharp.__Symbol _ciselnikpnl = new XSharp.__Symbol("CISELNIKPNL");
     internal static readonly XSharp.__Symbol _cfaktury = new XSharp.__Symbol("CFAKTURY");
     internal static readonly XSharp.__Symbol _datstorno = new XSharp.__Symbol("DATSTORNO");
@@ -114,48 +63,24 @@ internal static class ControlSymbols
     /// </summary>
     internal static readonly XSharp.__Symbol _do1 = new XSharp.__Symbol("DO1");
     internal static readonly XSharp.__Symbol _typ_odpad = new XSharp.__Symbol("TYP_ODPAD");
-    internal static readonly XSharp.__Symbol _sc_rodcis = new XSharp.__Symbol("SC_RODCIS");
-    internal static readonly XSharp.__Symbol _sc_nazov = new XSharp.__Symbol("SC_NAZOV");
     internal static readonly XSharp.__Symbol _sc_od1 = new XSharp.__Symbol("SC_OD1");
-    internal static readonly XSharp.__Symbol _sc_saldo = new XSharp.__Symbol("SC_SALDO");
     /// <summary>
     /// POCET, POCET1, POCET2, POCETA and POCETB are five separate symbols. Adding a new numbered
     /// variant needs its own field with its own exact text.
     /// </summary>
     internal static readonly XSharp.__Symbol _pocet1 = new XSharp.__Symbol("POCET1");
-    internal static readonly XSharp.__Symbol _pocet = new XSharp.__Symbol("POCET");
     /// <summary>
     /// SADZBA and SADZBA1 are distinct from SC_SADZBA and SC_SADZBA1, because the SC_ prefix is
     /// part of the text.
     /// </summary>
-    internal static readonly XSharp.__Symbol _sadzba = new XSharp.__Symbol("SADZBA");
-    internal static readonly XSharp.__Symbol _sadzba1 = new XSharp.__Symbol("SADZBA1");
     internal static readonly XSharp.__Symbol _pocet2 = new XSharp.__Symbol("POCET2");
     internal static readonly XSharp.__Symbol _koef = new XSharp.__Symbol("KOEF");
     internal static readonly XSharp.__Symbol _od1 = new XSharp.__Symbol("OD1");
-    internal static readonly XSharp.__Symbol _ulava = new XSharp.__Symbol("ULAVA");
     internal static readonly XSharp.__Symbol _btnstorno = new XSharp.__Symbol("BTNSTORNO");
-    internal static readonly XSharp.__Symbol _korekcia = new XSharp.__Symbol("KOREKCIA");
-    internal static readonly XSharp.__Symbol _groupbox1 = new XSharp.__Symbol("GROUPBOX1");
-    internal static readonly XSharp.__Symbol _fixedtext10 = new XSharp.__Symbol("FIXEDTEXT10");
-    internal static readonly XSharp.__Symbol _fixedtext13 = new XSharp.__Symbol("FIXEDTEXT13");
-    internal static readonly XSharp.__Symbol _fixedtext18 = new XSharp.__Symbol("FIXEDTEXT18");
-    internal static readonly XSharp.__Symbol _fixedtext19 = new XSharp.__Symbol("FIXEDTEXT19");
-    internal static readonly XSharp.__Symbol _fixedtext22 = new XSharp.__Symbol("FIXEDTEXT22");
-    internal static readonly XSharp.__Symbol _fixedtext23 = new XSharp.__Symbol("FIXEDTEXT23");
-    internal static readonly XSharp.__Symbol _fixedtext24 = new XSharp.__Symbol("FIXEDTEXT24");
-    internal static readonly XSharp.__Symbol _btnkoef = new XSharp.__Symbol("BTNKOEF");
     internal static readonly XSharp.__Symbol _sc_ic_dph1 = new XSharp.__Symbol("SC_IC_DPH1");
     internal static readonly XSharp.__Symbol _zapisfaktury = new XSharp.__Symbol("ZAPISFAKTURY");
-    internal static readonly XSharp.__Symbol _btnvytvorsplatku = new XSharp.__Symbol("BTNVYTVORSPLATKU");
-    internal static readonly XSharp.__Symbol _groupbox5 = new XSharp.__Symbol("GROUPBOX5");
-    internal static readonly XSharp.__Symbol _fixedtext20 = new XSharp.__Symbol("FIXEDTEXT20");
-    internal static readonly XSharp.__Symbol _fixedtext21 = new XSharp.__Symbol("FIXEDTEXT21");
-    internal static readonly XSharp.__Symbol _fixedtext26 = new XSharp.__Symbol("FIXEDTEXT26");
-    internal static readonly XSharp.__Symbol _fixedtext25 = new XSharp.__Symbol("FIXEDTEXT25");
     internal static readonly XSharp.__Symbol _btnoblast = new XSharp.__Symbol("BTNOBLAST");
     internal static readonly XSharp.__Symbol _oblast = new XSharp.__Symbol("OBLAST");
-    internal static readonly XSharp.__Symbol _fixedtext28 = new XSharp.__Symbol("FIXEDTEXT28");
     /// <summary>
     /// W_ODPADYJALNEVAN and W_ODPADY are separate symbols. One is not a prefix match for the other.
     /// </summary>
@@ -179,22 +104,14 @@ internal static class ControlSymbols
     internal static readonly XSharp.__Symbol _datnar1 = new XSharp.__Symbol("DATNAR1");
     internal static readonly XSharp.__Symbol _datsplat = new XSharp.__Symbol("DATSPLAT");
     internal static readonly XSharp.__Symbol _datuloz1 = new XSharp.__Symbol("DATULOZ1");
-    internal static readonly XSharp.__Symbol _datumdo = new XSharp.__Symbol("DATUMDO");
-    internal static readonly XSharp.__Symbol _datumod = new XSharp.__Symbol("DATUMOD");
     internal static readonly XSharp.__Symbol _datuzatvor = new XSharp.__Symbol("DATUZATVOR");
     internal static readonly XSharp.__Symbol _datvypoved = new XSharp.__Symbol("DATVYPOVED");
     internal static readonly XSharp.__Symbol _datzosn1 = new XSharp.__Symbol("DATZOSN1");
-    internal static readonly XSharp.__Symbol _sc_ubytkap = new XSharp.__Symbol("SC_UBYTKAP");
-    internal static readonly XSharp.__Symbol _sc_sadzba = new XSharp.__Symbol("SC_SADZBA");
     internal static readonly XSharp.__Symbol _sc_do1 = new XSharp.__Symbol("SC_DO1");
     internal static readonly XSharp.__Symbol _rad = new XSharp.__Symbol("RAD");
     internal static readonly XSharp.__Symbol _spec_hrobu = new XSharp.__Symbol("SPEC_HROBU");
     internal static readonly XSharp.__Symbol _rozloha = new XSharp.__Symbol("ROZLOHA");
     internal static readonly XSharp.__Symbol _rokov = new XSharp.__Symbol("ROKOV");
-    internal static readonly XSharp.__Symbol _groupbox2 = new XSharp.__Symbol("GROUPBOX2");
-    internal static readonly XSharp.__Symbol _fixedtext11 = new XSharp.__Symbol("FIXEDTEXT11");
-    internal static readonly XSharp.__Symbol _fixedtext12 = new XSharp.__Symbol("FIXEDTEXT12");
-    internal static readonly XSharp.__Symbol _fixedtext14 = new XSharp.__Symbol("FIXEDTEXT14");
     /// <summary>
     /// PRIEZV1, MENO1, RODENA1 and STRANA1 each differ from PRIEZV, MENO, RODENA and STRANA. Both
     /// sets exist side by side as separate symbols.
@@ -203,9 +120,6 @@ internal static class ControlSymbols
     internal static readonly XSharp.__Symbol _meno1 = new XSharp.__Symbol("MENO1");
     internal static readonly XSharp.__Symbol _rodena1 = new XSharp.__Symbol("RODENA1");
     internal static readonly XSharp.__Symbol _strana1 = new XSharp.__Symbol("STRANA1");
-    internal static readonly XSharp.__Symbol _celkom = new XSharp.__Symbol("CELKOM");
-    internal static readonly XSharp.__Symbol _groupbox7 = new XSharp.__Symbol("GROUPBOX7");
-    internal static readonly XSharp.__Symbol _fixedtext15 = new XSharp.__Symbol("FIXEDTEXT15");
     internal static readonly XSharp.__Symbol _zoznamview = new XSharp.__Symbol("ZOZNAMVIEW");
     internal static readonly XSharp.__Symbol _btnnuluj = new XSharp.__Symbol("BTNNULUJ");
     internal static readonly XSharp.__Symbol _fixedtextpriezv = new XSharp.__Symbol("FIXEDTEXTPRIEZV");
@@ -230,26 +144,7 @@ internal static class ControlSymbols
     internal static readonly XSharp.__Symbol _btnfilter = new XSharp.__Symbol("BTNFILTER");
     internal static readonly XSharp.__Symbol _w_hroby = new XSharp.__Symbol("W_HROBY");
     internal static readonly XSharp.__Symbol _maxr = new XSharp.__Symbol("MAXR");
-    internal static readonly XSharp.__Symbol _cmbtypzmluvy = new XSharp.__Symbol("CMBTYPZMLUVY");
-    internal static readonly XSharp.__Symbol _txtod = new XSharp.__Symbol("TXTOD");
-    internal static readonly XSharp.__Symbol _btnnavrat = new XSharp.__Symbol("BTNNAVRAT");
-    internal static readonly XSharp.__Symbol _chknadoba = new XSharp.__Symbol("CHKNADOBA");
-    internal static readonly XSharp.__Symbol _chksubjekt = new XSharp.__Symbol("CHKSUBJEKT");
-    internal static readonly XSharp.__Symbol _chksubjektnehnutelnost = new XSharp.__Symbol("CHKSUBJEKTNEHNUTELNOST");
-    internal static readonly XSharp.__Symbol _chkporovnaj = new XSharp.__Symbol("CHKPOROVNAJ");
-    internal static readonly XSharp.__Symbol _chkblokujidnehnutelnost = new XSharp.__Symbol("CHKBLOKUJIDNEHNUTELNOST");
-    internal static readonly XSharp.__Symbol _chkblokujidnadoba = new XSharp.__Symbol("CHKBLOKUJIDNADOBA");
-    internal static readonly XSharp.__Symbol _chkblokujpredpis = new XSharp.__Symbol("CHKBLOKUJPREDPIS");
-    internal static readonly XSharp.__Symbol _chkblokujsplatky = new XSharp.__Symbol("CHKBLOKUJSPLATKY");
-    internal static readonly XSharp.__Symbol _chkblokujnedopl = new XSharp.__Symbol("CHKBLOKUJNEDOPL");
-    internal static readonly XSharp.__Symbol _chkblokujdovpredpis = new XSharp.__Symbol("CHKBLOKUJDOVPREDPIS");
-    internal static readonly XSharp.__Symbol _chkblokujpokutu = new XSharp.__Symbol("CHKBLOKUJPOKUTU");
-    internal static readonly XSharp.__Symbol _chknehnutelnost = new XSharp.__Symbol("CHKNEHNUTELNOST");
-    internal static readonly XSharp.__Symbol _chkrozhodnutie = new XSharp.__Symbol("CHKROZHODNUTIE");
-    internal static readonly XSharp.__Symbol _dialogesona = new XSharp.__Symbol("DIALOGESONA");
-    internal static readonly XSharp.__Symbol _druh = new XSharp.__Symbol("DRUH");
     internal static readonly XSharp.__Symbol _druhnadoby = new XSharp.__Symbol("DRUHNADOBY");
-    internal static readonly XSharp.__Symbol _sc_ks = new XSharp.__Symbol("SC_KS");
     internal static readonly XSharp.__Symbol _txtnadob = new XSharp.__Symbol("TXTNADOB");
     internal static readonly XSharp.__Symbol _stolicky = new XSharp.__Symbol("STOLICKY");
     internal static readonly XSharp.__Symbol _lozkokap = new XSharp.__Symbol("LOZKOKAP");
