@@ -9,7 +9,7 @@ using XSharp;
 
 namespace EmailDLL
 {
-	public static class Functions
+	public static partial class Functions
 	{
 		[XSharp.Internal.ClipperCallingConvention(new string[] { "pAktivnaPraca", "pOdkial" })]
 		public static __Usual Nastav_Http([CompilerGenerated] params __Usual[] q)

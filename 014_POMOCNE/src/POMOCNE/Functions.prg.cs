@@ -6,7 +6,7 @@ using Core = XSharp.Core.Functions;
 
 namespace POMOCNE
 {
-    public static class Functions
+    public static partial class Functions
     {
         public static SQLConnection spojenie;
         public const string DEF_NEDOPLKONK = "v konkurze";

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 namespace Uctovnictvo
 {
-    public static class Functions
+    public static partial class Functions
     {
         [ClipperCallingConvention(new string[] { })]
         public static __Usual SQLMAX_ID_ADR(params __Usual[] args)

@@ -2,7 +2,7 @@ using XSharp;
 using VO;
 namespace Lormeza
 {
-    public static class Functions
+    public static partial class Functions
     {
         public static __Usual _KontrolaVerzie(params __Usual[] args)
         {

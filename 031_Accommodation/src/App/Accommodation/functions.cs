@@ -3,7 +3,7 @@ using XSharp;
 
 namespace App.Accommodation
 {
-	public static class Functions
+	public static partial class Functions
 	{
 		#region ENUMERATORS
 		#endregion
