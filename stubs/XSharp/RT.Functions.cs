@@ -121,6 +121,8 @@ namespace XSharp.RT
 			return nLen.IsNil ? CoreF.SubStr2(c, (int)nStart) : CoreF.SubStr3(c, (int)nStart, (int)nLen);
 		}
 
+		/// <summary>The Clipper form: the arguments in one array (string, start, length).</summary>
+		public static string SubStr(__Usual[] args) => args.Length > 2 ? SubStr((string)args[0], args[1], args[2]) : SubStr((string)args[0], args[1]);
 		public static string StrTran(string c, string cSearch) => StrTran(c, cSearch, "");
 		/// <summary>The Clipper form: the arguments in one array (string, search, replace, start, count).</summary>
 		public static string StrTran(__Usual[] args)
@@ -240,7 +242,7 @@ namespace XSharp.RT
 			int dec = nDec.IsNil ? 0 : Math.Max((int)nDec, 0);
 			double d = n.IsNil ? 0 : n.AsDouble();
 			int len = nLen.IsNil || (int)nLen < 0 ? SetDigits + (dec > 0 ? dec + 1 : 0) : (int)nLen;
-			string s = Math.Round(d, dec, MidpointRounding.AwayFromZero).ToString("F" + dec, CultureInfo.InvariantCulture);
+			string s = RoundHalfUp(d, dec).ToString("F" + dec, CultureInfo.InvariantCulture);
 			if (s.Length > len) return new string('*', len);
 			return s.PadLeft(len);
 		}
@@ -257,12 +259,19 @@ namespace XSharp.RT
 			return neg ? "-" + s.Substring(1) : s;
 		}
 
+		/// <summary>Half away from zero on the decimal value the user sees: 1.005 gives 1.01, not the binary 1.00.</summary>
+		internal static double RoundHalfUp(double d, int nDec)
+		{
+			if (double.IsNaN(d) || double.IsInfinity(d) || Math.Abs(d) >= 1e15) return Math.Round(d, nDec, MidpointRounding.AwayFromZero);
+			return (double)Math.Round((decimal)d, Math.Min(nDec, 28), MidpointRounding.AwayFromZero);
+		}
+
 		public static __Usual Abs(__Usual n) => n < 0 ? -n : n;
 		public static __Usual Integer(__Usual n) => n.IsFloatLike ? new __Usual(Math.Truncate(n.AsDouble()) is double t && Math.Abs(t) < long.MaxValue ? (long)t : 0) : n;
 		public static __Usual Int(__Usual n) => Integer(n);
 		public static __Usual Round(__Usual n, int nDec)
 		{
-			double r = Math.Round(n.AsDouble(), Math.Max(nDec, 0), MidpointRounding.AwayFromZero);
+			double r = RoundHalfUp(n.AsDouble(), Math.Max(nDec, 0));
 			if (nDec < 0) { double f = Math.Pow(10, -nDec); r = Math.Round(n.AsDouble() / f, MidpointRounding.AwayFromZero) * f; }
 			if (nDec <= 0 && !n.IsFloatLike) return (long)r;
 			return new __Float(r, 0, Math.Max(nDec, 0));
@@ -288,7 +297,7 @@ namespace XSharp.RT
 				int dot = cPicture.IndexOf('.');
 				int dec = dot < 0 ? 0 : cPicture.Length - dot - 1;
 				double d = u.IsNil ? 0 : u.AsDouble();
-				string digits = Math.Abs(Math.Round(d, dec, MidpointRounding.AwayFromZero)).ToString("F" + dec, CultureInfo.InvariantCulture);
+				string digits = Math.Abs(RoundHalfUp(d, dec)).ToString("F" + dec, CultureInfo.InvariantCulture);
 				string intPart = dec > 0 ? digits.Substring(0, digits.Length - dec - 1) : digits;
 				string decPart = dec > 0 ? digits.Substring(digits.Length - dec) : "";
 				string picInt = dot < 0 ? cPicture : cPicture.Substring(0, dot);

@@ -24,6 +24,8 @@ namespace XSharp
 			foreach (object o in items) _list.Add(new __Usual(o));
 		}
 
+		public static __Array __ArrayNew(params int[] dims) => XSharp.RT.Functions.ArrayNew(Array.ConvertAll(dims ?? new int[0], d => (__Usual)d));
+
 		public int Length => _list.Count;
 		public int Count => _list.Count;
 

@@ -132,6 +132,8 @@ namespace XSharp
 		public override bool Equals(object obj) => obj is __Usual u ? ExactEquals(this, u) : ExactEquals(this, new __Usual(obj));
 
 		// ---- conversions into a USUAL -------------------------------------------------
+		/// <summary>Any object in a USUAL (C# allows no conversion operator from object; the code calls this by name).</summary>
+		public static __Usual op_Implicit(object o) => new __Usual(o);
 		public static implicit operator __Usual(int v) => new __Usual(__UsualType.Long, v);
 		public static implicit operator __Usual(short v) => new __Usual(__UsualType.Long, (int)v);
 		public static implicit operator __Usual(byte v) => new __Usual(__UsualType.Long, (int)v);
