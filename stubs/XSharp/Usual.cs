@@ -478,3 +478,25 @@ namespace XSharp
 		public virtual int PCount() => _inner?.PCount() ?? _del.Method.GetParameters().Length;
 	}
 }
+
+namespace XSharp
+{
+	/// <summary>The delegates that compiled code blocks are made of, by their number of arguments.</summary>
+	public delegate TR Mapper<T, TR>(T a);
+	public delegate TR Resolver<T, TR>(T a);
+	public delegate TR UsualFunc<T, TR>(T a);
+	public delegate TR Combiner<T1, T2, TR>(T1 a, T2 b);
+
+	/// <summary>A compiled code block with its source text ("{|x| ...}").</summary>
+	public class CodeBlock : __Codeblock
+	{
+		public string Source { get; }
+		public CodeBlock(Delegate del, string cSource) : base(del) { Source = cSource; }
+		public override string ToString() => Source ?? base.ToString();
+	}
+
+	public class CodeBlock2 : CodeBlock
+	{
+		public CodeBlock2(Delegate del, string cSource) : base(del, cSource) { }
+	}
+}
