@@ -207,7 +207,7 @@ namespace XSharp.Internal
 	public sealed class ClipperCallingConventionAttribute : Attribute
 	{
 		public string[] ParameterNames { get; }
-		public ClipperCallingConventionAttribute(string[] parameterNames) { ParameterNames = parameterNames; }
+		public ClipperCallingConventionAttribute(params string[] parameterNames) { ParameterNames = parameterNames; }
 	}
 
 	/// <summary>Default value of an optional parameter (value, kind).</summary>

@@ -108,17 +108,5 @@ namespace Uctovnictvo
             return XSharp.RT.Functions.IVarGet(oOkno, "P_RET");
         }
 
-        private static __Usual EscapeSqlText(__Usual value)
-        {
-            if (XSharp.RT.Functions.IsString(value))
-            {
-                // Doubling each single quote keeps the value inside the quoted SQL literal. For
-                // example, O'Neil becomes O''Neil. Values that are not strings are returned
-                // unchanged.
-                return ((String)value).Replace("'", "''");
-            }
-            return value;
-        }
-
     }
 }
