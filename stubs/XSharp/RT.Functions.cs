@@ -121,7 +121,15 @@ namespace XSharp.RT
 			return nLen.IsNil ? CoreF.SubStr2(c, (int)nStart) : CoreF.SubStr3(c, (int)nStart, (int)nLen);
 		}
 
+		/// <summary>The Clipper form: the arguments in one array (string, start, length).</summary>
+		public static string SubStr(__Usual[] args) => args.Length > 2 ? SubStr((string)args[0], args[1], args[2]) : SubStr((string)args[0], args[1]);
 		public static string StrTran(string c, string cSearch) => StrTran(c, cSearch, "");
+		/// <summary>The Clipper form: the arguments in one array (string, search, replace, start, count).</summary>
+		public static string StrTran(__Usual[] args)
+		{
+			__Usual Arg(int i) => args != null && i < args.Length ? args[i] : __Usual._NIL;
+			return StrTran((string)Arg(0), (string)Arg(1), (string)Arg(2) ?? "", Arg(3), Arg(4));
+		}
 		public static string StrTran(string c, string cSearch, string cReplace)
 		{
 			if (c == null || string.IsNullOrEmpty(cSearch)) return c;
@@ -234,10 +242,11 @@ namespace XSharp.RT
 			int dec = nDec.IsNil ? 0 : Math.Max((int)nDec, 0);
 			double d = n.IsNil ? 0 : n.AsDouble();
 			int len = nLen.IsNil || (int)nLen < 0 ? SetDigits + (dec > 0 ? dec + 1 : 0) : (int)nLen;
-			string s = Math.Round(d, dec, MidpointRounding.AwayFromZero).ToString("F" + dec, CultureInfo.InvariantCulture);
+			string s = RoundHalfUp(d, dec).ToString("F" + dec, CultureInfo.InvariantCulture);
 			if (s.Length > len) return new string('*', len);
 			return s.PadLeft(len);
 		}
+		public static string Str(__Usual[] args) => args == null || args.Length == 0 ? Str(__Usual._NIL) : args.Length == 1 ? Str(args[0]) : args.Length == 2 ? Str(args[0], args[1]) : Str(args[0], args[1], args[2]);
 		public static string Str1(__Usual n) => Str(n);
 		public static string Str2(__Usual n, uint nLen) => Str(n, (int)nLen);
 		public static string Str3(__Usual n, uint nLen, uint nDec) => Str(n, (int)nLen, (int)nDec);
@@ -250,12 +259,19 @@ namespace XSharp.RT
 			return neg ? "-" + s.Substring(1) : s;
 		}
 
+		/// <summary>Half away from zero on the decimal value the user sees: 1.005 gives 1.01, not the binary 1.00.</summary>
+		internal static double RoundHalfUp(double d, int nDec)
+		{
+			if (double.IsNaN(d) || double.IsInfinity(d) || Math.Abs(d) >= 1e15) return Math.Round(d, nDec, MidpointRounding.AwayFromZero);
+			return (double)Math.Round((decimal)d, Math.Min(nDec, 28), MidpointRounding.AwayFromZero);
+		}
+
 		public static __Usual Abs(__Usual n) => n < 0 ? -n : n;
 		public static __Usual Integer(__Usual n) => n.IsFloatLike ? new __Usual(Math.Truncate(n.AsDouble()) is double t && Math.Abs(t) < long.MaxValue ? (long)t : 0) : n;
 		public static __Usual Int(__Usual n) => Integer(n);
 		public static __Usual Round(__Usual n, int nDec)
 		{
-			double r = Math.Round(n.AsDouble(), Math.Max(nDec, 0), MidpointRounding.AwayFromZero);
+			double r = RoundHalfUp(n.AsDouble(), Math.Max(nDec, 0));
 			if (nDec < 0) { double f = Math.Pow(10, -nDec); r = Math.Round(n.AsDouble() / f, MidpointRounding.AwayFromZero) * f; }
 			if (nDec <= 0 && !n.IsFloatLike) return (long)r;
 			return new __Float(r, 0, Math.Max(nDec, 0));
@@ -281,7 +297,7 @@ namespace XSharp.RT
 				int dot = cPicture.IndexOf('.');
 				int dec = dot < 0 ? 0 : cPicture.Length - dot - 1;
 				double d = u.IsNil ? 0 : u.AsDouble();
-				string digits = Math.Abs(Math.Round(d, dec, MidpointRounding.AwayFromZero)).ToString("F" + dec, CultureInfo.InvariantCulture);
+				string digits = Math.Abs(RoundHalfUp(d, dec)).ToString("F" + dec, CultureInfo.InvariantCulture);
 				string intPart = dec > 0 ? digits.Substring(0, digits.Length - dec - 1) : digits;
 				string decPart = dec > 0 ? digits.Substring(digits.Length - dec) : "";
 				string picInt = dot < 0 ? cPicture : cPicture.Substring(0, dot);
@@ -408,21 +424,21 @@ namespace XSharp.RT
 		{
 			var a = new __Array((int)dims[level]);
 			if (level + 1 < dims.Length)
-				for (int i = 1; i <= a.Length; i++) a[i] = MakeArray(dims, level + 1);
+				for (int i = 1; i <= a.Length; i++) a[i - 1] = MakeArray(dims, level + 1);
 			return a;
 		}
 		public static __Usual AAdd(__Array a, __Usual u) { a.Add(u); return u; }
 		public static uint ALen(__Array a) => (uint)(a?.Length ?? 0);
-		public static __Usual ATail(__Array a) => a == null || a.Length == 0 ? __Usual._NIL : a[a.Length];
+		public static __Usual ATail(__Array a) => a == null || a.Length == 0 ? __Usual._NIL : a[a.Length - 1];
 		public static __Array ASize(__Array a, uint n) { a.Resize((int)n); return a; }
 		public static __Array AIns(__Array a, uint n)
 		{
-			if (n >= 1 && n <= a.Length) { a.Insert((int)n, __Usual._NIL); a.RemoveAt(a.Length); }
+			if (n >= 1 && n <= a.Length) { a.Insert((int)n - 1, __Usual._NIL); a.RemoveAt(a.Length - 1); }
 			return a;
 		}
 		public static __Array ADel(__Array a, uint n)
 		{
-			if (n >= 1 && n <= a.Length) { a.RemoveAt((int)n); a.Add(__Usual._NIL); }
+			if (n >= 1 && n <= a.Length) { a.RemoveAt((int)n - 1); a.Add(__Usual._NIL); }
 			return a;
 		}
 		public static __Array AClone(__Array a)
@@ -433,7 +449,7 @@ namespace XSharp.RT
 			return r;
 		}
 		public static __Array ACloneShallow(__Array a) => a?.Clone();
-		public static __Array AFill(__Array a, __Usual u) { for (int i = 1; i <= a.Length; i++) a[i] = u; return a; }
+		public static __Array AFill(__Array a, __Usual u) { for (int i = 1; i <= a.Length; i++) a[i - 1] = u; return a; }
 
 		/// <summary>1-based position of the first element that equals u ('=' rules) or for which a block is true.</summary>
 		public static uint AScan(__Array a, __Usual u) => AScan(a, u, 1, -1);
@@ -445,14 +461,14 @@ namespace XSharp.RT
 			int end = nCount.IsNil || (int)nCount < 0 ? a.Length : Math.Min(a.Length, start + (int)nCount - 1);
 			for (int i = start; i <= end; i++)
 			{
-				if (u.IsCodeblock ? (bool)Eval(u, a[i]) : ScanMatch(a[i], u, false)) return (uint)i;
+				if (u.IsCodeblock ? (bool)Eval(u, a[i - 1]) : ScanMatch(a[i - 1], u, false)) return (uint)i;
 			}
 			return 0;
 		}
 		public static uint AScanExact(__Array a, __Usual u)
 		{
 			if (a == null) return 0;
-			for (int i = 1; i <= a.Length; i++) if (ScanMatch(a[i], u, true)) return (uint)i;
+			for (int i = 1; i <= a.Length; i++) if (ScanMatch(a[i - 1], u, true)) return (uint)i;
 			return 0;
 		}
 		private static bool ScanMatch(__Usual el, __Usual u, bool exact)
@@ -482,7 +498,7 @@ namespace XSharp.RT
 
 		public static __Usual AEval(__Array a, __Usual cb)
 		{
-			if (a != null) for (int i = 1; i <= a.Length; i++) Eval(cb, a[i], i);
+			if (a != null) for (int i = 1; i <= a.Length; i++) Eval(cb, a[i - 1], i);
 			return a;
 		}
 
@@ -582,6 +598,36 @@ namespace XSharp.RT
 		public static void QQOut(params __Usual[] args) => QOut(args);
 		public static string AsHexString(__Usual u) => ((long)u).ToString("X8");
 		public static __Usual IIf(bool l, __Usual a, __Usual b) => l ? a : b;
+		public static bool IsLong(__Usual u) => u.Type == __UsualType.Long;
+		public static uint SetDecimalSep() => '.';
+
+		/// <summary>cNew put in place of nDel characters of c from the 1-based position nStart.</summary>
+		public static string Stuff(string c, uint nStart, uint nDel, string cNew)
+		{
+			c = c ?? "";
+			int start = (int)Math.Min(Math.Max(nStart, 1) - 1, (uint)c.Length);
+			int del = (int)Math.Min(nDel, (uint)(c.Length - start));
+			return c.Substring(0, start) + (cNew ?? "") + c.Substring(start + del);
+		}
+
+		/// <summary>Calls the program's function of that name (a static method of a Functions class) with the
+		/// array's elements; a name that no loaded assembly defines gives NIL.</summary>
+		public static __Usual _CallClipFunc(string cName, __Array aArgs)
+		{
+			var args = aArgs == null ? new __Usual[0] : new List<__Usual>(aArgs).ToArray();
+			foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
+			{
+				Type[] types;
+				try { types = asm.GetTypes(); } catch (System.Reflection.ReflectionTypeLoadException e) { types = Array.FindAll(e.Types, x => x != null); }
+				foreach (Type t in types)
+				{
+					if (t.Name != "Functions" || !t.IsAbstract || !t.IsSealed) continue;
+					var m = Array.Find(t.GetMethods(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static), mm => string.Equals(mm.Name, cName, StringComparison.OrdinalIgnoreCase));
+					if (m != null) return Invoke(null, m, args);
+				}
+			}
+			return __Usual._NIL;
+		}
 
 		internal static object __ConvertTo(__Usual u, Type t)
 		{

@@ -13,7 +13,7 @@ namespace XSharp
 	}
 
 	[Serializable]
-	public readonly struct __Usual : IConvertible, IComparable
+	public readonly struct __Usual : IConvertible, IComparable, IIndexer
 	{
 		public static readonly __Usual _NIL = default;
 
@@ -132,6 +132,8 @@ namespace XSharp
 		public override bool Equals(object obj) => obj is __Usual u ? ExactEquals(this, u) : ExactEquals(this, new __Usual(obj));
 
 		// ---- conversions into a USUAL -------------------------------------------------
+		/// <summary>Any object in a USUAL (C# allows no conversion operator from object; the code calls this by name).</summary>
+		public static __Usual op_Implicit(object o) => new __Usual(o);
 		public static implicit operator __Usual(int v) => new __Usual(__UsualType.Long, v);
 		public static implicit operator __Usual(short v) => new __Usual(__UsualType.Long, (int)v);
 		public static implicit operator __Usual(byte v) => new __Usual(__UsualType.Long, (int)v);
@@ -311,6 +313,10 @@ namespace XSharp
 
 		public static bool operator ==(__Usual a, __Usual b) => ExactEquals(a, b);
 		public static bool operator !=(__Usual a, __Usual b) => !ExactEquals(a, b);
+		public static bool operator ==(__Usual a, __Float b) => ExactEquals(a, b);
+		public static bool operator !=(__Usual a, __Float b) => !ExactEquals(a, b);
+		public static bool operator ==(__Float a, __Usual b) => ExactEquals(a, b);
+		public static bool operator !=(__Float a, __Usual b) => !ExactEquals(a, b);
 		public static bool operator <(__Usual a, __Usual b) => Compare(a, b) < 0;
 		public static bool operator >(__Usual a, __Usual b) => Compare(a, b) > 0;
 		public static bool operator <=(__Usual a, __Usual b) => Compare(a, b) <= 0;
@@ -470,5 +476,27 @@ namespace XSharp
 		}
 
 		public virtual int PCount() => _inner?.PCount() ?? _del.Method.GetParameters().Length;
+	}
+}
+
+namespace XSharp
+{
+	/// <summary>The delegates that compiled code blocks are made of, by their number of arguments.</summary>
+	public delegate TR Mapper<T, TR>(T a);
+	public delegate TR Resolver<T, TR>(T a);
+	public delegate TR UsualFunc<T, TR>(T a);
+	public delegate TR Combiner<T1, T2, TR>(T1 a, T2 b);
+
+	/// <summary>A compiled code block with its source text ("{|x| ...}").</summary>
+	public class CodeBlock : __Codeblock
+	{
+		public string Source { get; }
+		public CodeBlock(Delegate del, string cSource) : base(del) { Source = cSource; }
+		public override string ToString() => Source ?? base.ToString();
+	}
+
+	public class CodeBlock2 : CodeBlock
+	{
+		public CodeBlock2(Delegate del, string cSource) : base(del, cSource) { }
 	}
 }

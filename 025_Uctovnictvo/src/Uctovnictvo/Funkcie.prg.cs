@@ -5,7 +5,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 namespace Uctovnictvo
 {
-    public static class Functions
+    public static partial class Functions
     {
         [ClipperCallingConvention(new string[] { })]
         public static __Usual SQLMAX_ID_ADR(params __Usual[] args)
@@ -106,18 +106,6 @@ namespace Uctovnictvo
             // The result is whatever the window left in P_RET after show returns. The other exits
             // return -1 when the query fails and 0 when nothing matches.
             return XSharp.RT.Functions.IVarGet(oOkno, "P_RET");
-        }
-
-        private static __Usual EscapeSqlText(__Usual value)
-        {
-            if (XSharp.RT.Functions.IsString(value))
-            {
-                // Doubling each single quote keeps the value inside the quoted SQL literal. For
-                // example, O'Neil becomes O''Neil. Values that are not strings are returned
-                // unchanged.
-                return ((String)value).Replace("'", "''");
-            }
-            return value;
         }
 
     }
