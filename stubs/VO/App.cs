@@ -1,0 +1,36 @@
+// Stand-in for VO's App: the application object with its message loop (Exec until Quit) and Run
+// (start a program; like WinExec the result is above 31 when it started).
+using System;
+using System.Diagnostics;
+using XSharp;
+using WF = System.Windows.Forms;
+
+namespace VO
+{
+	public class App
+	{
+		internal static App oApp;
+		public App(params __Usual[] x) { oApp = this; }
+		public static implicit operator __Usual(App a) => new __Usual((object)a);
+
+		public virtual __Usual Exec(params __Usual[] x) { WF.Application.Run(); return __Usual._NIL; }
+		public virtual __Usual Quit(params __Usual[] x) { WF.Application.ExitThread(); return __Usual._NIL; }
+
+		public virtual int Run(string cCommand)
+		{
+			string c = (cCommand ?? "").Trim(), a = "";
+			if (c.StartsWith("\"")) { int i = c.IndexOf('"', 1); if (i > 0) { a = c.Substring(i + 1).Trim(); c = c.Substring(1, i - 1); } }
+			else { int i = c.IndexOf(' '); if (i > 0) { a = c.Substring(i + 1); c = c.Substring(0, i); } }
+			try { Process.Start(new ProcessStartInfo(c, a) { UseShellExecute = false }); return 33; }
+			catch (Exception) { return 2; }
+		}
+	}
+
+	public static partial class Functions
+	{
+		public static App GetAppObject() => App.oApp;
+
+		// DataServer notifications (Notify's kNotification).
+		public const int NOTIFYCOMPLETION = 0, NOTIFYINTENTTOMOVE = 1, NOTIFYFILECHANGE = 2, NOTIFYFIELDCHANGE = 3, NOTIFYRECORDCHANGE = 4, NOTIFYGOBOTTOM = 5, NOTIFYGOTOP = 6, NOTIFYDELETE = 7, NOTIFYAPPEND = 8, NOTIFYCLOSE = 9;
+	}
+}

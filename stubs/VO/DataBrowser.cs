@@ -1,0 +1,145 @@
+// Stand-in for VO's DataBrowser and DataColumn on a Windows Forms DataGridView: the browser shows
+// every record of its server (read once per Refresh), a column shows a field or a code block's
+// result; picking a row moves the server there.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using XSharp;
+using WF = System.Windows.Forms;
+
+namespace VO
+{
+	public class DataColumn
+	{
+		public __Usual Caption = "";
+		public int Width = 10;
+		public __Symbol NameSym;
+		public FieldSpec FieldSpec;
+		public __Usual Background, TextColor, CellBackground, CellTextColor, Alignment, Font;
+		public __Usual Block, BlockOwner;
+		public string ValType = "C";
+		internal DataBrowser oBrowser;
+
+		/// <summary>DataColumn(nWidth, xColumnID): the id is a field name, a HyperLabel or a FieldSpec.</summary>
+		public DataColumn(params __Usual[] x)
+		{
+			__Usual w = Window.Arg(x, 0), id = Window.Arg(x, 1);
+			if (w.IsNumeric) Width = (int)w;
+			else if (__Usual.ToObject(w) is FieldSpec fs0) { FieldSpec = fs0; Width = fs0.Length; }
+			object o = __Usual.ToObject(id);
+			if (o is HyperLabel h) HyperLabel = h;
+			else if (o is FieldSpec fs) { FieldSpec = fs; if (fs.HyperLabel != null) HyperLabel = fs.HyperLabel; }
+			else if (id.IsSymbol || id.IsString) { NameSym = new __Symbol(id.ToString()); Caption = id.ToString(); }
+		}
+		public static implicit operator __Usual(DataColumn c) => new __Usual((object)c);
+		public virtual __Usual Owner => new __Usual((object)oBrowser);
+		public virtual string Name => NameSym.ToString();
+		public virtual HyperLabel HyperLabel
+		{
+			get => new HyperLabel(NameSym, Caption);
+			set { if (value != null) { NameSym = value.NameSym; if (value.Caption != "") Caption = value.Caption; } }
+		}
+		/// <summary>The cell text of the server's current record.</summary>
+		public virtual __Usual GetValue(DataServer s)
+		{
+			if (Block.IsCodeblock) return ((ICodeblock)__Usual.ToObject(Block)).EvalBlock(BlockOwner.IsNil ? new __Usual((object)s) : BlockOwner);
+			if (s == null || s.FieldPos(NameSym) == 0) return __Usual._NIL;
+			return s.FieldGet(NameSym);
+		}
+		public virtual __Usual Value => oBrowser?.__CurrentValue(this) ?? __Usual._NIL;
+		public virtual __Usual TextValue => XSharp.RT.Functions.AsString(Value);
+	}
+
+	public class DataBrowser : Control
+	{
+		private readonly List<DataColumn> aColumns = new List<DataColumn>();
+		private List<__Usual[]> aRows = new List<__Usual[]>();
+		internal DataServer Server;
+		private bool lLoading;
+
+		public DataBrowser(params __Usual[] x) : base(new WF.DataGridView { ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, SelectionMode = WF.DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, RowHeadersWidth = 20, VirtualMode = true }, x)
+		{
+			Grid.CellValueNeeded += (s, e) => { if (e.RowIndex < aRows.Count && e.ColumnIndex < aRows[e.RowIndex].Length) e.Value = XSharp.RT.Functions.AsString(aRows[e.RowIndex][e.ColumnIndex]).TrimEnd(); };
+			Grid.CurrentCellChanged += (s, e) =>
+			{
+				if (lLoading || Grid.CurrentCell == null || Server == null) return;
+				if (Server.RecNo != Grid.CurrentCell.RowIndex + 1) { Server.GoTo(Grid.CurrentCell.RowIndex + 1); (Win as DataWindow)?.__Refresh(); }
+			};
+			Grid.CellDoubleClick += (s, e) =>
+			{
+				if (XSharp.RT.Functions.IsMethod(new __Usual((object)this), "CellDoubleClick")) XSharp.RT.Functions.Send(this, "CellDoubleClick");
+				else __Notify(w => w.MouseButtonDoubleClick(new MouseEvent(this, this, null)));
+			};
+		}
+		internal WF.DataGridView Grid => (WF.DataGridView)__Control;
+
+		public virtual __Usual Use(params __Usual[] x) { Server = __Usual.ToObject(Window.Arg(x, 0)) as DataServer; Refresh(); return Server != null; }
+		public virtual __Usual AddColumn(params __Usual[] x)
+		{
+			var c = (DataColumn)__Usual.ToObject(Window.Arg(x, 0));
+			__Usual nPos = Window.Arg(x, 1);
+			c.oBrowser = this;
+			if (nPos.IsNumeric && (int)nPos > 0 && (int)nPos <= aColumns.Count) aColumns.Insert((int)nPos - 1, c); else aColumns.Add(c);
+			Refresh();
+			return true;
+		}
+		public virtual __Usual RemoveColumn(params __Usual[] x)
+		{
+			object o = __Usual.ToObject(Window.Arg(x, 0));
+			var c = o as DataColumn ?? (DataColumn)__Usual.ToObject(GetColumn(Window.Arg(x, 0)));
+			bool l = c != null && aColumns.Remove(c);
+			Refresh();
+			return l;
+		}
+		public virtual __Usual GetColumn(params __Usual[] x)
+		{
+			__Usual k = Window.Arg(x, 0);
+			var c = k.IsNumeric ? aColumns.ElementAtOrDefault((int)k - 1) : aColumns.FirstOrDefault(cc => string.Equals(cc.Name, k.ToString(), StringComparison.OrdinalIgnoreCase));
+			return new __Usual((object)c);
+		}
+		public virtual int ColumnCount => aColumns.Count;
+		public virtual __Usual CurrentColumn => new __Usual((object)(Grid.CurrentCell != null ? aColumns.ElementAtOrDefault(Grid.CurrentCell.ColumnIndex) : aColumns.FirstOrDefault()));
+		public virtual __Usual SetStandardStyle(params __Usual[] x) => __Usual._NIL;
+		public virtual __Usual SetCaption(params __Usual[] x) { Caption = Window.Arg(x, 0); return __Usual._NIL; }
+		internal __Usual __CurrentValue(DataColumn c) => c.GetValue(Server);
+
+		/// <summary>Reads every record of the server into the grid and goes back to the current one.</summary>
+		public override __Usual Refresh(params __Usual[] x)
+		{
+			if (lLoading) return __Usual._NIL;
+			lLoading = true;
+			try
+			{
+				var aCols = aColumns.ToList();
+				if (aCols.Count == 0 && Server != null)
+					for (int i = 1; i <= Server.FCount; i++) aCols.Add(new DataColumn(12, new __Symbol(Server.FieldName(i))) { oBrowser = this });
+				Grid.Columns.Clear();
+				foreach (var c in aCols)
+				{
+					var gc = new WF.DataGridViewTextBoxColumn { HeaderText = c.Caption.ToString(), Width = Math.Max(30, c.Width * 8), SortMode = WF.DataGridViewColumnSortMode.NotSortable };
+					if (c.Alignment.IsNumeric && (int)c.Alignment == 1) gc.DefaultCellStyle.Alignment = WF.DataGridViewContentAlignment.MiddleRight;
+					if (__Usual.ToObject(c.Background) != null) gc.DefaultCellStyle.BackColor = Color.From(c.Background, gc.DefaultCellStyle.BackColor);
+					Grid.Columns.Add(gc);
+				}
+				aRows = new List<__Usual[]>();
+				int nCur = 0;
+				if (Server != null && aCols.Count > 0)
+				{
+					nCur = Server.RecNo;
+					Server.GoTop();
+					while (!Server.EoF && Server.RecCount > 0 && aRows.Count < Server.RecCount)
+					{
+						aRows.Add(aCols.Select(c => c.GetValue(Server)).ToArray());
+						if (!Server.Skip(1)) break;
+					}
+					if (nCur > 0) Server.GoTo(nCur);
+				}
+				Grid.RowCount = aRows.Count;
+				if (nCur > 0 && nCur <= aRows.Count && Grid.Columns.Count > 0) Grid.CurrentCell = Grid.Rows[nCur - 1].Cells[0];
+				Grid.Invalidate();
+			}
+			finally { lLoading = false; }
+			return __Usual._NIL;
+		}
+	}
+}

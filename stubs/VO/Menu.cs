@@ -1,0 +1,80 @@
+// Stand-in for VO's Menu on a Windows Forms MenuStrip: items have an id and a name (HyperLabel);
+// choosing one runs the window method of that name, else the window's MenuCommand.
+using System.Collections.Generic;
+using System.Linq;
+using XSharp;
+using WF = System.Windows.Forms;
+
+namespace VO
+{
+	public class Menu
+	{
+		public readonly WF.MenuStrip __Strip = new WF.MenuStrip();
+		private readonly Dictionary<int, WF.ToolStripMenuItem> aItems = new Dictionary<int, WF.ToolStripMenuItem>();
+		private readonly Dictionary<int, string> aNames = new Dictionary<int, string>();
+		private Window oWin;
+		public __Usual ToolBar, Accelerator;
+
+		public Menu(params __Usual[] x) { }
+		public static implicit operator __Usual(Menu m) => new __Usual((object)m);
+		public static implicit operator Menu(__Usual u) => __Usual.ToObject(u) as Menu;
+
+		internal void Attach(Window w)
+		{
+			oWin = w;
+			if (!w.__Form.Controls.Contains(__Strip)) { w.__Form.Controls.Add(__Strip); w.__Form.MainMenuStrip = __Strip; }
+		}
+
+		private WF.ToolStripMenuItem Item(__Usual nID) => nID.IsNumeric && aItems.TryGetValue((int)nID, out var i) ? i : null;
+
+		/// <summary>AppendItem(nID, cCaption / HyperLabel / Menu (a popup) [, nParentID]).</summary>
+		public virtual __Usual AppendItem(params __Usual[] x)
+		{
+			__Usual nID = Window.Arg(x, 0), xItem = Window.Arg(x, 1), nParent = Window.Arg(x, 2);
+			object o = __Usual.ToObject(xItem);
+			var it = new WF.ToolStripMenuItem();
+			string cName = "";
+			if (o is HyperLabel h) { it.Text = h.Caption; cName = h.Name; }
+			else if (o is Menu sub) { foreach (var s in sub.__Strip.Items.Cast<WF.ToolStripItem>().ToArray()) it.DropDownItems.Add(s); foreach (var kv in sub.aItems) aItems[kv.Key] = kv.Value; foreach (var kv in sub.aNames) aNames[kv.Key] = kv.Value; it.Text = x.Length > 2 && Window.Arg(x, 2).IsString ? (string)Window.Arg(x, 2) : ""; }
+			else it.Text = xItem.ToString();
+			int id = nID.IsNumeric ? (int)nID : aItems.Count + 1;
+			aItems[id] = it; aNames[id] = cName;
+			it.Click += (s, e) => __Command(id);
+			var parent = o is Menu ? null : Item(nParent);
+			if (parent != null) parent.DropDownItems.Add(it); else __Strip.Items.Add(it);
+			return true;
+		}
+
+		/// <summary>RegisterItem(nID, oHyperLabel [, nParentID]): names an item (adds it when the menu lacks it).</summary>
+		public virtual __Usual RegisterItem(params __Usual[] x)
+		{
+			__Usual nID = Window.Arg(x, 0);
+			var h = __Usual.ToObject(Window.Arg(x, 1)) as HyperLabel;
+			var it = Item(nID);
+			if (it == null) return AppendItem(nID, Window.Arg(x, 1), Window.Arg(x, 2));
+			if (h != null) { aNames[(int)nID] = h.Name; if (h.Caption != "") it.Text = h.Caption; }
+			return true;
+		}
+
+		private void __Command(int id)
+		{
+			if (oWin == null) return;
+			if (!oWin.__CallNamed(aNames[id])) oWin.MenuCommand(new MenuCommandEvent(oWin, this, id, aNames[id]));
+		}
+
+		public virtual __Usual EnableItem(params __Usual[] x) { var i = Item(Window.Arg(x, 0)); if (i != null) i.Enabled = true; return i != null; }
+		public virtual __Usual DisableItem(params __Usual[] x) { var i = Item(Window.Arg(x, 0)); if (i != null) i.Enabled = false; return i != null; }
+		public virtual __Usual CheckItem(params __Usual[] x) { var i = Item(Window.Arg(x, 0)); if (i != null) i.Checked = true; return i != null; }
+		public virtual __Usual UncheckItem(params __Usual[] x) { var i = Item(Window.Arg(x, 0)); if (i != null) i.Checked = false; return i != null; }
+		public virtual __Usual DeleteItem(params __Usual[] x)
+		{
+			var i = Item(Window.Arg(x, 0));
+			if (i == null) return false;
+			if (i.OwnerItem is WF.ToolStripMenuItem p) p.DropDownItems.Remove(i); else __Strip.Items.Remove(i);
+			aItems.Remove((int)Window.Arg(x, 0));
+			return true;
+		}
+		public virtual __Usual GetItemID(params __Usual[] x) => aNames.FirstOrDefault(kv => string.Equals(kv.Value, Window.Arg(x, 0).ToString(), System.StringComparison.OrdinalIgnoreCase)).Key;
+		public virtual __Usual NameOf(params __Usual[] x) => Window.Arg(x, 0).IsNumeric && aNames.TryGetValue((int)Window.Arg(x, 0), out var n) ? n : "";
+	}
+}

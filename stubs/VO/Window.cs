@@ -1,0 +1,277 @@
+// Stand-in for VO's window classes (Window, AppWindow, ChildAppWindow, DialogWindow, ShellWindow)
+// on Windows Forms: each window owns a Form; its controls (fields oDCxxx/oCCxxx) are named after
+// their fields, placed where the code says or in a plain automatic layout in creation order; a push
+// button or menu item calls the window method of its name; WinForms events go to the VO handlers.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using XSharp;
+using WF = System.Windows.Forms;
+using SD = System.Drawing;
+
+namespace VO
+{
+	public class Window
+	{
+		public readonly WF.Form __Form;
+		internal readonly List<Control> aControls = new List<Control>();
+		private __Usual uOwner;
+		private Menu oMenu;
+		private bool lNamed, lLaidOut;
+		internal bool lClosing;
+		public __Usual uExtra;
+		public HyperLabel HyperLabel;
+
+		public Window(params __Usual[] x)
+		{
+			__Form = new WF.Form { AutoScroll = true, StartPosition = WF.FormStartPosition.Manual, Location = new SD.Point(20, 20), Size = new SD.Size(640, 480), KeyPreview = true };
+			uOwner = Arg(x, 0);
+			__Form.FormClosing += (s, e) =>
+			{
+				if (lClosing) return;
+				if (!(bool)QueryClose(new Event(this))) { e.Cancel = true; return; }
+				lClosing = true;
+				Close(new Event(this));
+			};
+			__Form.FormClosed += (s, e) => Destroy();
+			__Form.KeyDown += (s, e) => KeyDown(new KeyEvent(this, e.KeyValue));
+			__Form.KeyUp += (s, e) => KeyUp(new KeyEvent(this, e.KeyValue));
+			__Form.MouseDoubleClick += (s, e) => MouseButtonDoubleClick(new MouseEvent(this, null, e));
+			__Form.Resize += (s, e) => Resize(new Event(this));
+			__Form.Shown += (s, e) => { foreach (var c in aControls) if (c.__Control.Visible && c.__Control.CanFocus) { c.__Control.Focus(); break; } };
+		}
+
+		internal static __Usual Arg(__Usual[] x, int i) => x != null && x.Length > i ? x[i] : __Usual._NIL;
+		public static implicit operator __Usual(Window w) => new __Usual((object)w);
+		public static implicit operator Window(__Usual u) => __Usual.ToObject(u) as Window;
+
+		// ---- properties -------------------------------------------------------------------------
+		public virtual __Usual Owner { get => uOwner; set => uOwner = value; }
+		internal Window OwnerWindow => __Usual.ToObject(uOwner) as Window;
+		public virtual string Caption { get => __Form.Text; set => __Form.Text = value ?? ""; }
+		public virtual __Usual Origin
+		{
+			get => new Point(__Form.Left, __Form.Top);
+			set { if (__Usual.ToObject(value) is Point p) __Form.Location = new SD.Point(p.X, p.Y); }
+		}
+		public virtual __Usual Size
+		{
+			get => new Dimension(__Form.Width, __Form.Height);
+			set { if (__Usual.ToObject(value) is Dimension d) __Form.Size = new SD.Size(d.Width, d.Height); }
+		}
+		public virtual Dimension CanvasArea => new Dimension(__Form.ClientSize.Width, __Form.ClientSize.Height);
+		public virtual Menu Menu
+		{
+			get => oMenu;
+			set { oMenu = value; __Form.MainMenuStrip = null; value?.Attach(this); }
+		}
+		public virtual __Usual Background
+		{
+			get => new Brush(new Color(__Form.BackColor.R, __Form.BackColor.G, __Form.BackColor.B));
+			set => __Form.BackColor = Color.From(value, WF.Control.DefaultBackColor);
+		}
+		public virtual __Usual Font { get; set; }
+		public virtual __Usual Pointer { get; set; }
+		public virtual __Usual Icon { get; set; }
+		public virtual __Usual IconSm { get; set; }
+		public virtual __Usual ToolBar { get; set; }
+		public virtual __Usual StatusBar { get; set; }
+		public virtual string Name => HyperLabel?.Name ?? GetType().Name.ToUpperInvariant();
+		public virtual __Symbol NameSym => new __Symbol(Name);
+		public virtual bool IsVisible() => __Form.Visible;
+		public virtual IntPtr Handle(params __Usual[] x) => __Form.Handle;
+
+		// ---- life --------------------------------------------------------------------------------
+		public virtual __Usual PreInit(params __Usual[] x) => __Usual._NIL;
+		public virtual __Usual PostInit(params __Usual[] x) => __Usual._NIL;
+
+		public virtual __Usual Show(params __Usual[] x)
+		{
+			__Layout();
+			Window oOwnerWin = OwnerWindow;
+			if (oOwnerWin is ShellWindow sh && !(this is DialogWindow) && sh.__Form.IsMdiContainer) __Form.MdiParent = sh.__Form;
+			else if (oOwnerWin != null && __Form.Owner == null && __Form.MdiParent == null && oOwnerWin.__Form != __Form) __Form.Owner = oOwnerWin.__Form;
+			int kState = x != null && x.Length > 0 && x[0].IsNumeric ? (int)x[0] : 0;
+			if (kState == 2) __Form.WindowState = WF.FormWindowState.Minimized;
+			else if (kState == 3) __Form.WindowState = WF.FormWindowState.Maximized;
+			__Form.Show();
+			return __Usual._NIL;
+		}
+
+		public virtual __Usual Hide(params __Usual[] x) { __Form.Hide(); return __Usual._NIL; }
+		public virtual __Usual EndWindow(params __Usual[] x)
+		{
+			if (!lClosing) __Form.Close();
+			return __Usual._NIL;
+		}
+		public virtual __Usual Destroy(params __Usual[] x)
+		{
+			lClosing = true;
+			if (!__Form.IsDisposed) __Form.Dispose();
+			return __Usual._NIL;
+		}
+		public virtual __Usual SetFocus(params __Usual[] x) { __Form.Activate(); return __Usual._NIL; }
+		public virtual __Usual ToTop(params __Usual[] x) { __Form.BringToFront(); return __Usual._NIL; }
+		public virtual __Usual Center(params __Usual[] x) { __Form.StartPosition = WF.FormStartPosition.CenterScreen; return __Usual._NIL; }
+		public virtual __Usual Minimize(params __Usual[] x) { __Form.WindowState = WF.FormWindowState.Minimized; return __Usual._NIL; }
+		public virtual __Usual Maximize(params __Usual[] x) { __Form.WindowState = WF.FormWindowState.Maximized; return __Usual._NIL; }
+		public virtual __Usual Enable(params __Usual[] x) { __Form.Enabled = true; return __Usual._NIL; }
+		public virtual __Usual Disable(params __Usual[] x) { __Form.Enabled = false; return __Usual._NIL; }
+		public virtual __Usual Refresh(params __Usual[] x) { __Form.Refresh(); return __Usual._NIL; }
+		public virtual __Usual Print(params __Usual[] x) => false;
+
+		public virtual void EnableSystemMenu(bool lEnable = true) => __Form.ControlBox = lEnable;
+		public virtual void EnableMinBox(bool lEnable = true) => __Form.MinimizeBox = lEnable;
+		public virtual void EnableMaxBox(bool lEnable = true) => __Form.MaximizeBox = lEnable;
+		public virtual void EnableBorder(__Usual kStyle = default) => __Form.FormBorderStyle = WF.FormBorderStyle.Sizable;
+
+		// ---- event handlers (overridden by the program's windows) ----------------------------------
+		public virtual __Usual QueryClose(params __Usual[] x) => true;
+		public virtual __Usual Close(params __Usual[] x) => __Usual._NIL;
+		public virtual __Usual Resize(params __Usual[] x) => __Usual._NIL;
+		public virtual __Usual Activate(params __Usual[] x) => __Usual._NIL;
+		public virtual __Usual ButtonClick(params __Usual[] x) => __Usual._NIL;
+		public virtual __Usual EditChange(params __Usual[] x) => __Usual._NIL;
+		public virtual __Usual EditFocusChange(params __Usual[] x) => __Usual._NIL;
+		public virtual __Usual ListBoxSelect(params __Usual[] x) => __Usual._NIL;
+		public virtual __Usual ListBoxClick(params __Usual[] x) => __Usual._NIL;
+		public virtual __Usual MouseButtonDoubleClick(params __Usual[] x) => __Usual._NIL;
+		public virtual __Usual MouseButtonDown(params __Usual[] x) => __Usual._NIL;
+		public virtual __Usual KeyDown(params __Usual[] x) => __Usual._NIL;
+		public virtual __Usual KeyUp(params __Usual[] x) => __Usual._NIL;
+		public virtual __Usual ListViewItemChanged(params __Usual[] x) => __Usual._NIL;
+		public virtual __Usual ListViewColumnClick(params __Usual[] x) => __Usual._NIL;
+		public virtual __Usual ListViewMouseButtonDoubleClick(params __Usual[] x) => __Usual._NIL;
+		public virtual __Usual ListViewMouseButtonDown(params __Usual[] x) => __Usual._NIL;
+		public virtual __Usual ListViewKeyDown(params __Usual[] x) => __Usual._NIL;
+		public virtual __Usual ControlNotify(params __Usual[] x) => __Usual._NIL;
+		public virtual __Usual MenuCommand(params __Usual[] x) => __Usual._NIL;
+
+		/// <summary>Runs the window method named cName (a push button's or menu item's name); false when there is none.</summary>
+		internal bool __CallNamed(string cName)
+		{
+			if (string.IsNullOrEmpty(cName) || !XSharp.RT.Functions.IsMethod(new __Usual((object)this), cName)) return false;
+			XSharp.RT.Functions.Send(this, cName);
+			return true;
+		}
+
+		// ---- controls ------------------------------------------------------------------------------
+		internal virtual void __WriteIfBound(Control c) { }
+
+		internal void __Add(Control c)
+		{
+			aControls.Add(c);
+			lNamed = false;
+			__Form.Controls.Add(c.__Control);
+			if (lLaidOut && !c.lPlaced) __Layout();
+		}
+
+		/// <summary>Names every control after the field that holds it (oDCNAME / oCCNAME -> NAME).</summary>
+		internal void __NameControls()
+		{
+			if (lNamed) return;
+			lNamed = true;
+			for (Type t = GetType(); t != null && t != typeof(Window); t = t.BaseType)
+				foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+				{
+					if (!typeof(Control).IsAssignableFrom(f.FieldType) && f.FieldType != typeof(object)) continue;
+					if (!(f.GetValue(this) is Control c) || c.cName != null) continue;
+					string n = f.Name;
+					if (n.Length > 3 && (n.StartsWith("oDC", StringComparison.Ordinal) || n.StartsWith("oCC", StringComparison.Ordinal))) n = n.Substring(3);
+					c.cName = n.ToUpperInvariant();
+					if (c is FixedText || c is GroupBox || c is Button) { if (string.IsNullOrEmpty(c.__Control.Text)) c.__Control.Text = n; }
+				}
+		}
+
+		public virtual Control GetControl(__Usual xName)
+		{
+			__NameControls();
+			if (xName.IsNumeric) return aControls.FirstOrDefault(c => c.ControlID == (int)xName);
+			string n = xName.ToString().ToUpperInvariant();
+			return aControls.FirstOrDefault(c => c.Name == n);
+		}
+		public virtual __Array GetAllChildren(params __Usual[] x) => new __Array(aControls.Select(c => new __Usual((object)c)).ToArray());
+
+		/// <summary>Places controls created without a position: rows in creation order, a label before its field.</summary>
+		internal void __Layout()
+		{
+			lLaidOut = true;
+			__NameControls();
+			int y = 8, nRowH = 0, x = 8;
+			bool lAfterLabel = false;
+			foreach (Control c in aControls)
+			{
+				if (c.lPlaced) continue;
+				var w = c.__Control;
+				if (c is FixedText)
+				{
+					y += nRowH; nRowH = 0;
+					w.Location = new SD.Point(8, y); w.Size = new SD.Size(150, 22);
+					nRowH = 28; lAfterLabel = true;
+					continue;
+				}
+				if (!lAfterLabel) { y += nRowH; nRowH = 0; }
+				x = 165;
+				if (c is Button && !lAfterLabel) x = 8;
+				w.Location = new SD.Point(x, y);
+				if (c is ListView || c is DataBrowser || c is MultiLineEdit || c is ListBox && !(c is ComboBox)) w.Size = new SD.Size(440, 120);
+				else if (c is GroupBox) w.Size = new SD.Size(440, 8);
+				else w.Size = new SD.Size(c is Button ? 150 : 200, 22);
+				nRowH = Math.Max(nRowH, w.Height + 6);
+				lAfterLabel = false;
+			}
+		}
+	}
+
+	public class AppWindow : Window
+	{
+		public AppWindow(params __Usual[] x) : base(x) { }
+	}
+
+	public class ChildAppWindow : AppWindow
+	{
+		public ChildAppWindow(params __Usual[] x) : base(x) { }
+	}
+
+	/// <summary>The MDI shell: the other windows it owns open inside it.</summary>
+	public class ShellWindow : AppWindow
+	{
+		public ShellWindow(params __Usual[] x) : base(x)
+		{
+			__Form.IsMdiContainer = true;
+			__Form.Size = new SD.Size(1024, 740);
+		}
+	}
+
+	/// <summary>A dialog; modal unless lModal is false (then it behaves like a window).</summary>
+	public class DialogWindow : Window
+	{
+		/// <summary>When set, shows modal dialogs instead of the screen (tests).</summary>
+		public static Action<DialogWindow> ShowHook;
+		public bool IsModal = true;
+		public __Usual Result;
+		public DialogWindow(params __Usual[] x) : base(x)
+		{
+			if (x != null && x.Length > 2 && x[2].IsLogic) IsModal = (bool)x[2];
+			__Form.MinimizeBox = false;
+		}
+
+		public override __Usual Show(params __Usual[] x)
+		{
+			if (!IsModal) return base.Show(x);
+			__Layout();
+			Window oOwnerWin = OwnerWindow;
+			if (__Form.StartPosition == WF.FormStartPosition.Manual && oOwnerWin != null) __Form.StartPosition = WF.FormStartPosition.CenterParent;
+			if (ShowHook != null) { ShowHook(this); return Result; }
+			__Form.ShowDialog(oOwnerWin?.__Form);
+			return Result;
+		}
+
+		public override __Usual EndWindow(params __Usual[] x)
+		{
+			if (x != null && x.Length > 0) Result = x[0];
+			return base.EndWindow(x);
+		}
+	}
+}
