@@ -106,6 +106,7 @@ namespace VO
 			get => new Color(__Control.ForeColor.R, __Control.ForeColor.G, __Control.ForeColor.B);
 			set => __Control.ForeColor = Color.From(value, WF.Control.DefaultForeColor);
 		}
+		public virtual bool ReadOnly { get => !__Control.Enabled; set => __Control.Enabled = !value; }
 		public virtual __Usual TextBackgroundColor { get => Background; set => Background = value; }
 		public virtual __Usual BackgroundColor { get => Background; set => Background = value; }
 
@@ -152,7 +153,7 @@ namespace VO
 			if (Modified) { uValue = Value; Modified = false; Win?.__WriteIfBound(this); }
 			__Notify(w => w.EditFocusChange(new EditFocusChangeEvent(this, false)));
 		}
-		public virtual bool ReadOnly { get => Box.ReadOnly; set => Box.ReadOnly = value; }
+		public override bool ReadOnly { get => Box.ReadOnly; set => Box.ReadOnly = value; }
 		public virtual int TextLimit { get => Box.MaxLength; set => Box.MaxLength = value; }
 		public virtual __Usual Clear(params __Usual[] x) { __SetValue(""); return __Usual._NIL; }
 		public virtual __Usual SelectAll(params __Usual[] x) { Box.SelectAll(); return __Usual._NIL; }

@@ -6,19 +6,20 @@ using System.Collections.Generic;
 using System.Linq;
 using XSharp;
 using WF = System.Windows.Forms;
+using SD = System.Drawing;
 
 namespace VO
 {
 	public class DataColumn
 	{
 		public __Usual Caption = "";
-		public int Width = 10;
+		public __Usual Width = 10;
 		public __Symbol NameSym;
 		public FieldSpec FieldSpec;
 		public __Usual Background, TextColor, CellBackground, CellTextColor, Alignment, Font;
 		public __Usual Block, BlockOwner;
 		public string ValType = "C";
-		internal DataBrowser oBrowser;
+		public DataBrowser oBrowser;
 
 		/// <summary>DataColumn(nWidth, xColumnID): the id is a field name, a HyperLabel or a FieldSpec.</summary>
 		public DataColumn(params __Usual[] x)
@@ -32,6 +33,7 @@ namespace VO
 			else if (id.IsSymbol || id.IsString) { NameSym = new __Symbol(id.ToString()); Caption = id.ToString(); }
 		}
 		public static implicit operator __Usual(DataColumn c) => new __Usual((object)c);
+		public static implicit operator DataColumn(__Usual u) => __Usual.ToObject(u) as DataColumn;
 		public virtual __Usual Owner => new __Usual((object)oBrowser);
 		public virtual string Name => NameSym.ToString();
 		public virtual HyperLabel HyperLabel
@@ -46,6 +48,13 @@ namespace VO
 			if (s == null || s.FieldPos(NameSym) == 0) return __Usual._NIL;
 			return s.FieldGet(NameSym);
 		}
+		/// <summary>The colours of this column's cell for the server's current record.</summary>
+		public virtual void __CellStyle(DataServer s, ref __Usual uBack, ref __Usual uFore)
+		{
+			if (__Usual.ToObject(CellBackground) != null) uBack = CellBackground;
+			if (__Usual.ToObject(CellTextColor) != null) uFore = CellTextColor;
+		}
+		public virtual int __PixelWidth => Math.Max(30, (int)Width * 8);
 		public virtual __Usual Value => oBrowser?.__CurrentValue(this) ?? __Usual._NIL;
 		public virtual __Usual TextValue => XSharp.RT.Functions.AsString(Value);
 	}
@@ -54,16 +63,25 @@ namespace VO
 	{
 		private readonly List<DataColumn> aColumns = new List<DataColumn>();
 		private List<__Usual[]> aRows = new List<__Usual[]>();
-		internal DataServer Server;
+		private List<SD.Color?[]> aStyles = new List<SD.Color?[]>();
+		public DataServer oServer;
 		private bool lLoading;
 
-		public DataBrowser(params __Usual[] x) : base(new WF.DataGridView { ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, SelectionMode = WF.DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, RowHeadersWidth = 20, VirtualMode = true }, x)
+		public DataBrowser(params __Usual[] x) : this(x, 0) { }
+		protected DataBrowser(__Usual[] x, int _) : base(new WF.DataGridView { ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, SelectionMode = WF.DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, RowHeadersWidth = 20, VirtualMode = true }, x)
 		{
 			Grid.CellValueNeeded += (s, e) => { if (e.RowIndex < aRows.Count && e.ColumnIndex < aRows[e.RowIndex].Length) e.Value = XSharp.RT.Functions.AsString(aRows[e.RowIndex][e.ColumnIndex]).TrimEnd(); };
+			Grid.CellFormatting += (s, e) =>
+			{
+				if (e.RowIndex >= aStyles.Count || e.ColumnIndex * 2 + 1 >= aStyles[e.RowIndex].Length) return;
+				var a = aStyles[e.RowIndex];
+				if (a[e.ColumnIndex * 2] is SD.Color b) e.CellStyle.BackColor = b;
+				if (a[e.ColumnIndex * 2 + 1] is SD.Color f) e.CellStyle.ForeColor = f;
+			};
 			Grid.CurrentCellChanged += (s, e) =>
 			{
-				if (lLoading || Grid.CurrentCell == null || Server == null) return;
-				if (Server.RecNo != Grid.CurrentCell.RowIndex + 1) { Server.GoTo(Grid.CurrentCell.RowIndex + 1); (Win as DataWindow)?.__Refresh(); }
+				if (lLoading || Grid.CurrentCell == null || oServer == null) return;
+				if (oServer.RecNo != Grid.CurrentCell.RowIndex + 1) { oServer.GoTo(Grid.CurrentCell.RowIndex + 1); (Win as DataWindow)?.__Refresh(); }
 			};
 			Grid.CellDoubleClick += (s, e) =>
 			{
@@ -71,9 +89,10 @@ namespace VO
 				else __Notify(w => w.MouseButtonDoubleClick(new MouseEvent(this, this, null)));
 			};
 		}
-		internal WF.DataGridView Grid => (WF.DataGridView)__Control;
+		public WF.DataGridView Grid => (WF.DataGridView)__Control;
 
-		public virtual __Usual Use(params __Usual[] x) { Server = __Usual.ToObject(Window.Arg(x, 0)) as DataServer; Refresh(); return Server != null; }
+		public virtual __Usual Server => new __Usual((object)oServer);
+		public virtual __Usual Use(params __Usual[] x) { oServer = __Usual.ToObject(Window.Arg(x, 0)) as DataServer; Refresh(); return oServer != null; }
 		public virtual __Usual AddColumn(params __Usual[] x)
 		{
 			var c = (DataColumn)__Usual.ToObject(Window.Arg(x, 0));
@@ -86,22 +105,22 @@ namespace VO
 		public virtual __Usual RemoveColumn(params __Usual[] x)
 		{
 			object o = __Usual.ToObject(Window.Arg(x, 0));
-			var c = o as DataColumn ?? (DataColumn)__Usual.ToObject(GetColumn(Window.Arg(x, 0)));
+			var c = o as DataColumn ?? GetColumn(Window.Arg(x, 0));
 			bool l = c != null && aColumns.Remove(c);
 			Refresh();
 			return l;
 		}
-		public virtual __Usual GetColumn(params __Usual[] x)
+		public virtual DataColumn GetColumn(params __Usual[] x)
 		{
 			__Usual k = Window.Arg(x, 0);
-			var c = k.IsNumeric ? aColumns.ElementAtOrDefault((int)k - 1) : aColumns.FirstOrDefault(cc => string.Equals(cc.Name, k.ToString(), StringComparison.OrdinalIgnoreCase));
-			return new __Usual((object)c);
+			return k.IsNumeric ? aColumns.ElementAtOrDefault((int)k - 1) : aColumns.FirstOrDefault(cc => string.Equals(cc.Name, k.ToString(), StringComparison.OrdinalIgnoreCase));
 		}
 		public virtual int ColumnCount => aColumns.Count;
+		public List<DataColumn> __Columns => aColumns;
 		public virtual __Usual CurrentColumn => new __Usual((object)(Grid.CurrentCell != null ? aColumns.ElementAtOrDefault(Grid.CurrentCell.ColumnIndex) : aColumns.FirstOrDefault()));
 		public virtual __Usual SetStandardStyle(params __Usual[] x) => __Usual._NIL;
 		public virtual __Usual SetCaption(params __Usual[] x) { Caption = Window.Arg(x, 0); return __Usual._NIL; }
-		internal __Usual __CurrentValue(DataColumn c) => c.GetValue(Server);
+		public __Usual __CurrentValue(DataColumn c) => c.GetValue(oServer);
 
 		/// <summary>Reads every record of the server into the grid and goes back to the current one.</summary>
 		public override __Usual Refresh(params __Usual[] x)
@@ -111,28 +130,38 @@ namespace VO
 			try
 			{
 				var aCols = aColumns.ToList();
-				if (aCols.Count == 0 && Server != null)
-					for (int i = 1; i <= Server.FCount; i++) aCols.Add(new DataColumn(12, new __Symbol(Server.FieldName(i))) { oBrowser = this });
+				if (aCols.Count == 0 && oServer != null)
+					for (int i = 1; i <= oServer.FCount; i++) aCols.Add(new DataColumn(12, new __Symbol(oServer.FieldName(i))) { oBrowser = this });
 				Grid.Columns.Clear();
 				foreach (var c in aCols)
 				{
-					var gc = new WF.DataGridViewTextBoxColumn { HeaderText = c.Caption.ToString(), Width = Math.Max(30, c.Width * 8), SortMode = WF.DataGridViewColumnSortMode.NotSortable };
+					var gc = new WF.DataGridViewTextBoxColumn { HeaderText = c.Caption.ToString(), Width = c.__PixelWidth, SortMode = WF.DataGridViewColumnSortMode.NotSortable };
 					if (c.Alignment.IsNumeric && (int)c.Alignment == 1) gc.DefaultCellStyle.Alignment = WF.DataGridViewContentAlignment.MiddleRight;
 					if (__Usual.ToObject(c.Background) != null) gc.DefaultCellStyle.BackColor = Color.From(c.Background, gc.DefaultCellStyle.BackColor);
 					Grid.Columns.Add(gc);
 				}
 				aRows = new List<__Usual[]>();
+				aStyles = new List<SD.Color?[]>();
 				int nCur = 0;
-				if (Server != null && aCols.Count > 0)
+				if (oServer != null && aCols.Count > 0)
 				{
-					nCur = Server.RecNo;
-					Server.GoTop();
-					while (!Server.EoF && Server.RecCount > 0 && aRows.Count < Server.RecCount)
+					nCur = oServer.RecNo;
+					oServer.GoTop();
+					while (!oServer.EoF && oServer.RecCount > 0 && aRows.Count < oServer.RecCount)
 					{
-						aRows.Add(aCols.Select(c => c.GetValue(Server)).ToArray());
-						if (!Server.Skip(1)) break;
+						aRows.Add(aCols.Select(c => c.GetValue(oServer)).ToArray());
+						var st = new SD.Color?[aCols.Count * 2];
+						for (int i = 0; i < aCols.Count; i++)
+						{
+							__Usual b = __Usual._NIL, f = __Usual._NIL;
+							aCols[i].__CellStyle(oServer, ref b, ref f);
+							if (__Usual.ToObject(b) != null) st[i * 2] = Color.From(b, SD.Color.White);
+							if (__Usual.ToObject(f) != null) st[i * 2 + 1] = Color.From(f, SD.Color.Black);
+						}
+						aStyles.Add(st);
+						if (!oServer.Skip(1)) break;
 					}
-					if (nCur > 0) Server.GoTo(nCur);
+					if (nCur > 0) oServer.GoTo(nCur);
 				}
 				Grid.RowCount = aRows.Count;
 				if (nCur > 0 && nCur <= aRows.Count && Grid.Columns.Count > 0) Grid.CurrentCell = Grid.Rows[nCur - 1].Cells[0];

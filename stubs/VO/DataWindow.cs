@@ -23,7 +23,7 @@ namespace VO
 
 		internal DataServer DS => __Usual.ToObject(uServer) as DataServer;
 		public virtual __Usual Server { get => uServer; set => Use(value); }
-		public virtual __Usual CurrentView => new __Symbol(lBrowse ? "BROWSEVIEW" : "FORMVIEW");
+		public virtual __Symbol CurrentView => new __Symbol(lBrowse ? "BROWSEVIEW" : "FORMVIEW");
 		public virtual __Usual Browser
 		{
 			get
@@ -52,7 +52,7 @@ namespace VO
 			if (lBrowse)
 			{
 				var b = (DataBrowser)__Usual.ToObject(Browser);
-				if (b.Server == null) b.Use(uServer);
+				if (b.oServer == null) b.Use(uServer);
 				b.__Control.Dock = WF.DockStyle.Fill;
 				b.__Control.Visible = true;
 				b.__Control.BringToFront();

@@ -39,7 +39,7 @@ namespace VO
 		public int Green => Value.G;
 		public int Blue => Value.B;
 		public int ColorRef => Value.R | Value.G << 8 | Value.B << 16;
-		internal static SD.Color From(__Usual u, SD.Color def)
+		public static SD.Color From(__Usual u, SD.Color def)
 		{
 			object o = __Usual.ToObject(u);
 			if (o is Color c) return c.Value;

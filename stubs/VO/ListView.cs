@@ -76,11 +76,10 @@ namespace VO
 		public virtual __Usual DeleteColumn(params __Usual[] x) { int i = aColumns.IndexOf((ListViewColumn)__Usual.ToObject(Window.Arg(x, 0))); if (i >= 0) { aColumns.RemoveAt(i); LV.Columns.RemoveAt(i); } return i >= 0; }
 		public virtual __Usual DeleteAllColumns(params __Usual[] x) { aColumns.Clear(); LV.Columns.Clear(); return true; }
 		public virtual int ColumnCount => aColumns.Count;
-		public virtual __Usual GetColumn(params __Usual[] x)
+		public virtual ListViewColumn GetColumn(params __Usual[] x)
 		{
 			__Usual k = Window.Arg(x, 0);
-			var c = k.IsNumeric ? aColumns.ElementAtOrDefault((int)k - 1) : aColumns.FirstOrDefault(cc => string.Equals(cc.Name, k.ToString(), StringComparison.OrdinalIgnoreCase));
-			return new __Usual((object)c);
+			return k.IsNumeric ? aColumns.ElementAtOrDefault((int)k - 1) : aColumns.FirstOrDefault(cc => string.Equals(cc.Name, k.ToString(), StringComparison.OrdinalIgnoreCase));
 		}
 
 		/// <summary>Adds a copy of the item (the program refills one item for every row).</summary>

@@ -13,6 +13,7 @@ namespace VO
 		public __Usual Owner;
 		public string Caption, Message;
 		public int Type;
+		public bool Beep;
 
 		public TextBox(__Usual oOwner = default, __Usual cCaption = default, __Usual cText = default, __Usual nType = default)
 		{

@@ -42,7 +42,7 @@ namespace VO
 			__Form.Shown += (s, e) => { foreach (var c in aControls) if (c.__Control.Visible && c.__Control.CanFocus) { c.__Control.Focus(); break; } };
 		}
 
-		internal static __Usual Arg(__Usual[] x, int i) => x != null && x.Length > i ? x[i] : __Usual._NIL;
+		public static __Usual Arg(__Usual[] x, int i) => x != null && x.Length > i ? x[i] : __Usual._NIL;
 		public static implicit operator __Usual(Window w) => new __Usual((object)w);
 		public static implicit operator Window(__Usual u) => __Usual.ToObject(u) as Window;
 
@@ -273,5 +273,6 @@ namespace VO
 			if (x != null && x.Length > 0) Result = x[0];
 			return base.EndWindow(x);
 		}
+		public virtual __Usual EndDialog(params __Usual[] x) => EndWindow(x);
 	}
 }
