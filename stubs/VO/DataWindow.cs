@@ -83,6 +83,8 @@ namespace VO
 			oBrowser?.Refresh();
 		}
 
+		internal override void __OnNamed() => __Refresh();
+
 		/// <summary>Writes a changed control back to its field (VO does this when the control is left).</summary>
 		internal override void __WriteIfBound(Control c)
 		{

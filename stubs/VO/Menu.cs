@@ -22,7 +22,7 @@ namespace VO
 		internal void Attach(Window w)
 		{
 			oWin = w;
-			if (!w.__Form.Controls.Contains(__Strip)) { w.__Form.Controls.Add(__Strip); w.__Form.MainMenuStrip = __Strip; }
+			if (!w.__Form.Controls.Contains(__Strip)) { w.__Form.Controls.Add(__Strip); w.__Form.MainMenuStrip = __Strip; w.__Canvas.BringToFront(); }
 		}
 
 		private WF.ToolStripMenuItem Item(__Usual nID) => nID.IsNumeric && aItems.TryGetValue((int)nID, out var i) ? i : null;

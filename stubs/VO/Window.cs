@@ -15,6 +15,8 @@ namespace VO
 	public class Window
 	{
 		public readonly WF.Form __Form;
+		/// <summary>The client area that holds the controls (below the menu).</summary>
+		public readonly WF.Panel __Canvas = new WF.Panel { Dock = WF.DockStyle.Fill, AutoScroll = true };
 		internal readonly List<Control> aControls = new List<Control>();
 		private __Usual uOwner;
 		private Menu oMenu;
@@ -25,8 +27,9 @@ namespace VO
 
 		public Window(params __Usual[] x)
 		{
-			__Form = new WF.Form { AutoScroll = true, StartPosition = WF.FormStartPosition.Manual, Location = new SD.Point(20, 20), Size = new SD.Size(640, 480), KeyPreview = true };
+			__Form = new WF.Form { StartPosition = WF.FormStartPosition.Manual, Location = new SD.Point(20, 20), Size = new SD.Size(640, 480), KeyPreview = true };
 			uOwner = Arg(x, 0);
+			__Form.Controls.Add(__Canvas);
 			__Form.FormClosing += (s, e) =>
 			{
 				if (lClosing) return;
@@ -37,7 +40,7 @@ namespace VO
 			__Form.FormClosed += (s, e) => Destroy();
 			__Form.KeyDown += (s, e) => KeyDown(new KeyEvent(this, e.KeyValue));
 			__Form.KeyUp += (s, e) => KeyUp(new KeyEvent(this, e.KeyValue));
-			__Form.MouseDoubleClick += (s, e) => MouseButtonDoubleClick(new MouseEvent(this, null, e));
+			__Canvas.MouseDoubleClick += (s, e) => MouseButtonDoubleClick(new MouseEvent(this, null, e));
 			__Form.Resize += (s, e) => Resize(new Event(this));
 			__Form.Shown += (s, e) => { foreach (var c in aControls) if (c.__Control.Visible && c.__Control.CanFocus) { c.__Control.Focus(); break; } };
 		}
@@ -60,16 +63,16 @@ namespace VO
 			get => new Dimension(__Form.Width, __Form.Height);
 			set { if (__Usual.ToObject(value) is Dimension d) __Form.Size = new SD.Size(d.Width, d.Height); }
 		}
-		public virtual Dimension CanvasArea => new Dimension(__Form.ClientSize.Width, __Form.ClientSize.Height);
+		public virtual Dimension CanvasArea => new Dimension(__Canvas.ClientSize.Width, __Canvas.ClientSize.Height);
 		public virtual Menu Menu
 		{
 			get => oMenu;
-			set { oMenu = value; __Form.MainMenuStrip = null; value?.Attach(this); }
+			set { if (oMenu != null) __Form.Controls.Remove(oMenu.__Strip); oMenu = value; __Form.MainMenuStrip = null; value?.Attach(this); }
 		}
 		public virtual __Usual Background
 		{
-			get => new Brush(new Color(__Form.BackColor.R, __Form.BackColor.G, __Form.BackColor.B));
-			set => __Form.BackColor = Color.From(value, WF.Control.DefaultBackColor);
+			get => new Brush(new Color(__Canvas.BackColor.R, __Canvas.BackColor.G, __Canvas.BackColor.B));
+			set => __Canvas.BackColor = Color.From(value, WF.Control.DefaultBackColor);
 		}
 		public virtual __Usual Font { get; set; }
 		public virtual __Usual Pointer { get; set; }
@@ -163,7 +166,7 @@ namespace VO
 		{
 			aControls.Add(c);
 			lNamed = false;
-			__Form.Controls.Add(c.__Control);
+			__Canvas.Controls.Add(c.__Control);
 			if (lLaidOut && !c.lPlaced) __Layout();
 		}
 
@@ -172,6 +175,12 @@ namespace VO
 		{
 			if (lNamed) return;
 			lNamed = true;
+			try { __Name(); } finally { __OnNamed(); }
+		}
+		internal virtual void __OnNamed() { }
+
+		private void __Name()
+		{
 			for (Type t = GetType(); t != null && t != typeof(Window); t = t.BaseType)
 				foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
@@ -239,8 +248,17 @@ namespace VO
 	{
 		public ShellWindow(params __Usual[] x) : base(x)
 		{
+			__Form.Controls.Remove(__Canvas);
 			__Form.IsMdiContainer = true;
 			__Form.Size = new SD.Size(1024, 740);
+		}
+
+		/// <summary>Closing the shell ends the application's Exec.</summary>
+		public override __Usual Destroy(params __Usual[] x)
+		{
+			base.Destroy(x);
+			Functions.GetAppObject()?.Quit();
+			return __Usual._NIL;
 		}
 	}
 
