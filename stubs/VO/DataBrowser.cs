@@ -136,7 +136,9 @@ namespace VO
 				foreach (var c in aCols)
 				{
 					var gc = new WF.DataGridViewTextBoxColumn { HeaderText = c.Caption.ToString(), Width = c.__PixelWidth, SortMode = WF.DataGridViewColumnSortMode.NotSortable };
-					if (c.Alignment.IsNumeric && (int)c.Alignment == 1) gc.DefaultCellStyle.Alignment = WF.DataGridViewContentAlignment.MiddleRight;
+					if (c.Alignment.IsNumeric ? (int)c.Alignment == 1 : c.ValType == "N") gc.DefaultCellStyle.Alignment = WF.DataGridViewContentAlignment.MiddleRight;
+					if (c.ValType == "M") gc.DefaultCellStyle.WrapMode = WF.DataGridViewTriState.True;
+					if (__Usual.ToObject(c.Font) is Font f) gc.DefaultCellStyle.Font = f.ToFont();
 					if (__Usual.ToObject(c.Background) != null) gc.DefaultCellStyle.BackColor = Color.From(c.Background, gc.DefaultCellStyle.BackColor);
 					Grid.Columns.Add(gc);
 				}
@@ -164,6 +166,7 @@ namespace VO
 					if (nCur > 0) oServer.GoTo(nCur);
 				}
 				Grid.RowCount = aRows.Count;
+				Grid.AutoSizeRowsMode = aCols.Exists(c => c.ValType == "M") ? WF.DataGridViewAutoSizeRowsMode.AllCells : WF.DataGridViewAutoSizeRowsMode.None;
 				if (nCur > 0 && nCur <= aRows.Count && Grid.Columns.Count > 0) Grid.CurrentCell = Grid.Rows[nCur - 1].Cells[0];
 				Grid.Invalidate();
 			}
