@@ -1,19 +1,103 @@
 using System;
-using System.Windows.Forms;
+using System.Collections.Generic;
+using System.IO;
+using XSharp;
+using VO;
+using G = Global.Functions;
 
 namespace DANZNEH.Exe
 {
 	/// <summary>
-	/// The program's start: runs the main window.
+	/// The program's start: reads the settings file beside the program, opens the connection, sets the
+	/// installation's globals, creates the main window and runs the application.
 	/// </summary>
 	public static class Start
 	{
+		public static App oApp;
+
 		[STAThread]
 		public static int Main(string[] args)
 		{
-			Application.EnableVisualStyles();
-			Application.Run(new Form { Text = "DANZNEH" });
+			ShellOkno oShell = Spusti(args.Length > 0 ? args[0] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DANZNEH.ini"));
+			oShell.Show();
+			foreach (string cOkno in new[] { "InfoUpomienkyInit", "InfoDokladyInit" })
+			{
+				try
+				{
+					XSharp.RT.Functions.Send(oShell, cOkno);
+				}
+				catch (MissingMethodException)
+				{
+				}
+			}
+			oApp.Exec();
 			return 0;
+		}
+
+		/// <summary>Everything up to the shown main window: settings, connection, globals, App and ShellOkno.</summary>
+		public static ShellOkno Spusti(string cIni)
+		{
+			var oIni = CitajIni(cIni);
+			string Sql(string k, string d = "") => oIni.TryGetValue("SQL." + k, out string v) ? v : d;
+			string Prg(string k, string d = "") => oIni.TryGetValue("Program." + k, out string v) ? v : d;
+
+			G.oSpojenie1 = new SQLConnection("Host=" + Sql("Host", "localhost") + ";Port=" + Sql("Port", "5432") + ";Database=" + Sql("Database", "danzneh"),
+				Sql("User"), Sql("Password"));
+			G.oSpojenie = G.oSpojenie1;
+			G.SQL_KOD_LOGIN = Sql("User");
+			G.SQL_DATABAZA = Sql("Database", "danzneh");
+
+			G.G_ROK = Prg("Rok", DateTime.Today.Year.ToString());
+			int nRok = int.Parse(G.G_ROK);
+			G.G_ROK_LAST = G.G_ROK;
+			G.A_ROK = G.G_ROK;
+			G.G_ROK_PREDCH = (nRok - 1).ToString();
+			G.G_ROK_OLD = G.G_ROK_PREDCH;
+			G.G_RokPodmienka = "rok='" + G.G_ROK + "'";
+			G.GToDay = XSharp.RT.Functions.Today();
+			G.CCODE = Prg("Uzivatel");
+			G.G_VERSION = Prg("Verzia");
+			G.G_DANZNEHN = Prg("DanZNehnutelnosti", "0") == "1";
+			G.G_InfoDoklady = Prg("InfoDoklady", "0") == "1";
+			G.GKontrolaSplatnosti = Prg("KontrolaSplatnosti");
+			G.G_FORMAT_BEZ_ROK = new[] { Prg("Format") };
+			G.G_FORMAT = new[] { Prg("Format") + G.G_ROK };
+			G.G_INDKS = new[] { Prg("KS") };
+			G.G_KSPodmienka = "ks='" + Prg("KS") + "'";
+			G.G_DBUHRADY = Prg("TabUhrady", "uhrady");
+			G.G_DBESKRATKA = Prg("TabEskratka", "eskratka");
+			G.G_DBPES = Prg("TabPes");
+			G.G_DBAUTPRED = Prg("TabAutPred");
+			G.G_DBAUTNEVYH = Prg("TabAutNevyh");
+			G.G_DBBYT = Prg("TabByty");
+			G.G_DBSTAVBY = Prg("TabStavby");
+			G.G_DBPOZEMKY = Prg("TabPozemky");
+			G.SQL_UCTZDROJ = Prg("DbUctovnictvo");
+			G.G_POSTA_DATABAZA = Prg("DbPosta");
+			G.GCryptZdroj = Prg("DbCrypt");
+			G.G_EVIDOBYV = Prg("DbEvidObyv");
+			G.G_TEMP_TXT = Prg("Temp", Path.GetTempPath());
+			G.G_TalmelorVzor = Prg("Vzory");
+
+			oApp = new App();
+			G.oShellOkno = new ShellOkno_external_class(new __Usual(oApp));
+			G.oHodinyOkno = new InfoOkno(new __Usual(G.oShellOkno));
+			G.oInfoOkno = new InfoOkno(new __Usual(G.oShellOkno));
+			return G.oShellOkno;
+		}
+
+		/// <summary>Reads an INI file into "Section.Key" entries.</summary>
+		private static Dictionary<string, string> CitajIni(string cIni)
+		{
+			var oIni = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+			string cSekcia = "";
+			foreach (string cRiadok in File.ReadAllLines(cIni))
+			{
+				string c = cRiadok.Trim();
+				if (c.StartsWith("[") && c.EndsWith("]")) cSekcia = c.Substring(1, c.Length - 2).Trim();
+				else if (c.Length > 0 && !c.StartsWith(";") && c.Contains("=")) oIni[cSekcia + "." + c.Substring(0, c.IndexOf('=')).Trim()] = c.Substring(c.IndexOf('=') + 1).Trim();
+			}
+			return oIni;
 		}
 	}
 }

@@ -5,7 +5,7 @@ using static Global.Functions;
 using static XSharp.Core.Functions;
 using static XSharp.RT.Functions;
 
-public class ShellOkno_external_class : ShellOkno
+public partial class ShellOkno_external_class : ShellOkno
 {
 	[XSharp.Internal.ClipperCallingConvention(new string[] { "oParent", "uExtra" })]
 	public ShellOkno_external_class(params __Usual[] args) : base(args)

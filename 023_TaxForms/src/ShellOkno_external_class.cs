@@ -11,13 +11,8 @@ using static UTILDZN.Functions;
 /// Fills the year table BytStaPoz and the print arrays. Every insert uses SELECT without a column
 /// list, so each value list must match the target table's columns in count and order.
 /// </summary>
-public class ShellOkno_external_class : ShellOkno
+public partial class ShellOkno_external_class : ShellOkno
 {
-    [ClipperCallingConvention(new string[] { "oParent", "uExtra" })]
-    public ShellOkno_external_class(params __Usual[] args) : base(args)
-    {
-    }
-
     [ClipperCallingConvention(new string[] { "pRodcis" })]
     public virtual __Usual InsertApartmentRecords(params __Usual[] args)
     {

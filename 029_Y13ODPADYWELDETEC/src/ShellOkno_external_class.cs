@@ -1,7 +1,7 @@
 using System;
 using XSharp;
 
-public class ShellOkno_external_class : ShellOkno
+public partial class ShellOkno_external_class : ShellOkno
 {
     [XSharp.Internal.ClipperCallingConvention(new string[] { "maxrodcis1" })]
     public virtual __Usual InsBioOdpadyWeldeTec(params __Usual[] args)
@@ -51,16 +51,4 @@ public class ShellOkno_external_class : ShellOkno
         return oObj;
     }
 
-    [XSharp.Internal.ClipperCallingConvention(new string[] { "oParent", "uExtra" })]
-    public ShellOkno_external_class(params __Usual[] args) : base(args)
-    {
-    }
-
-    /// <summary>
-    /// Doubles single quotes for SQL literals: a'b becomes a''b. Null is returned unchanged.
-    /// </summary>
-    private static string SqlText(string cText)
-    {
-        return cText == null ? cText : cText.Replace("'", "''");
-    }
 }

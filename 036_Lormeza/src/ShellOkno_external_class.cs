@@ -7,7 +7,7 @@ using VO;
 using static XSharp.RT.Functions;
 using static XSharp.Core.Functions;
 
-public class ShellOkno_external_class : ShellOkno
+public partial class ShellOkno_external_class : ShellOkno
 {
 	[ClipperCallingConvention(new string[] { })]
 	public virtual __Usual NaplnComboPopis(params __Usual[] x)
@@ -82,12 +82,6 @@ public class ShellOkno_external_class : ShellOkno
 	}
 
 	[ClipperCallingConvention(new string[] { })]
-	public virtual __Usual W_Alkohol(params __Usual[] x)
-	{
-		return __Usual._NIL;
-	}
-
-	[ClipperCallingConvention(new string[] { })]
 	public virtual __Usual ShowCarsNotVat(params __Usual[] x)
 	{
 		NaplnKoef("AUV");
@@ -125,14 +119,6 @@ public class ShellOkno_external_class : ShellOkno
 			oSelect.Close();
 		}
 		return __Usual._NIL;
-	}
-
-	[ClipperCallingConvention(new string[] { })]
-	public virtual __Usual W_Verej(params __Usual[] x)
-	{
-		Send(Global.Functions.oShellOkno, "NaplnKoef", "VER");
-		Utilities.Functions.NaplnCisVerej();
-		return new W_Verej(this);
 	}
 
 	[ClipperCallingConvention(new string[] { "maxrodcis1" })]
@@ -250,11 +236,6 @@ public class ShellOkno_external_class : ShellOkno
 	{
 		Send(Global.Functions.oShellOkno, "NaplnKoef", "SMK");
 		return new W_OdpadyCytatia(this);
-	}
-
-	[ClipperCallingConvention(new string[] { "oParent", "uExtra" })]
-	public ShellOkno_external_class(params __Usual[] x) : base(x)
-	{
 	}
 
 	/// <summary>

@@ -12,7 +12,7 @@ public class DataWindow_external_class : VO.DataWindow {
 	public DataWindow_external_class(params XSharp.__Usual[] _p) : base(_p) { }
 }
 
-public class ShellOkno_external_class : ShellOkno {
+public partial class ShellOkno_external_class : ShellOkno {
 	[XSharp.Internal.ClipperCallingConvention(new string[] { })]
 	public virtual XSharp.__Usual PesOkno(params XSharp.__Usual[] _p) {
 		this.NaplnKoef("PES");
@@ -27,12 +27,6 @@ public class ShellOkno_external_class : ShellOkno {
 	[XSharp.Internal.ClipperCallingConvention(new string[] { })]
 	public virtual XSharp.__Usual W_AutNevyh(params XSharp.__Usual[] _p) {
 		this.NaplnKoef("AUZ");
-		return XSharp.__Usual._NIL;
-	}
-
-	[XSharp.Internal.ClipperCallingConvention(new string[] { })]
-	public virtual XSharp.__Usual W_AutPred(params XSharp.__Usual[] _p) {
-		this.NaplnKoef("AUV");
 		return XSharp.__Usual._NIL;
 	}
 
@@ -235,7 +229,4 @@ public class ShellOkno_external_class : ShellOkno {
 	public virtual XSharp.__Usual W_Priestupky(params XSharp.__Usual[] _p) {
 		return new global::W_Priestupky(this);
 	}
-
-	[XSharp.Internal.ClipperCallingConvention(new string[] { "oParent", "uExtra" })]
-	public ShellOkno_external_class(params XSharp.__Usual[] _p) : base(_p) { }
 }

@@ -1,0 +1,106 @@
+using System;
+using XSharp;
+using VO;
+
+/// <summary>
+/// A menu built from popups of item names: each item calls the window method of its name; its caption is the
+/// name without the popup's prefix, underscores read as spaces.
+/// </summary>
+public class PonukaOkna : Menu
+{
+	private int nId = 13400;
+
+	protected void Popup(string cCaption, params string[] aItems)
+	{
+		var oPopup = new Menu();
+		foreach (string cItem in aItems)
+		{
+			string cText = cItem.StartsWith(cCaption + "_") ? cItem.Substring(cCaption.Length + 1) : cItem;
+			cText = cText.Replace("__", " ").Replace('_', ' ').Trim();
+			oPopup.RegisterItem(++nId, new HyperLabel(new __Symbol(cItem), cText));
+		}
+		AppendItem(new __Usual(oPopup), cCaption);
+	}
+
+	protected void Zaznamy(params string[] aUzivatel)
+	{
+		Popup("Rôzne", "Rôzne_Nová_veta", "Rôzne_Oprava", "Rôzne_Vymaž_vetu", "Rôzne_Vyplň", "Rôzne_Info", "Rôzne_Obraz", "Rôzne_Riadok",
+			"Rôzne_Začiatok_súboru", "Rôzne_Späť", "Rôzne_Dopredu", "Rôzne_Koniec_súboru", "Rôzne_Žurnál_práce");
+		Popup("Hľadanie", "_Hľadaj", "_Pokračuj", "_Filter", "_Index", "_Suma", "_Tlač", "_Späť", "_Dopredu", "_Návrat");
+		Popup("Užívateľ", aUzivatel);
+		Popup("Okno", "HelpPreOkno", "Opustiť");
+	}
+}
+
+/// <summary>The main window's menu: the screens and commands that the parts offer at the shell.</summary>
+public class ShellMenu : PonukaOkna
+{
+	public ShellMenu()
+	{
+		Popup("Evidencia", "EvidOkno", "EvidOknoBr", "InfoDokladyInit", "InfoUpomienkyInit", "EmailOkno");
+		Popup("Daň z nehnuteľností", "InsertApartmentRecords", "InsertBuildingRecords", "InsertLandRecords", "ZobrazOkno", "ZobrazOkno2015");
+		Popup("Poplatky", "PesOkno", "ShowDogWindow", "W_AutPred", "W_AutNevyh", "ShowCarsNotVat", "W_Alkohol", "W_Reklama", "W_Verej",
+			"W_VerejJalmetia", "W_Ubyt", "W_UbytCytatia", "W_Priestupky", "W_OdpadyCytatia", "W_BioOdpadyWeldeTec", "W_OdpadyBeltabex",
+			"W_OdpadyDorvelix", "W_OdpadyDraroTor", "W_OdpadyDratadex", "W_OdpadyDravelin", "W_OdpadyElberel", "W_OdpadyEvlaDor",
+			"W_OdpadyPrinomex", "W_OdpadyWeldator", "W_StocneBeltabex", "W_StocneDratadex", "W_StocneDravelin", "W_StocneElberel",
+			"W_StocneEvlaDor", "W_ZmluvyTorrolin", "W_JasleDS", "W_Rybarsky133", "W_JPD27", "ContractWindow", "ContractCorrectionWindow", "ZmluvyBP1");
+		Popup("Úhrady", "PaymentsDialog", "InfoBrowserUhr", "AutParovanieZhodnejSumy", "AutParovanieMensejSumy");
+		Popup("Účtovníctvo", "W_MesPredpisHlavny", "W_MesPredpisHlavny2013", "W_MesPredpisHlavny2019", "W_MesPredpisHlavnyPoplatok2015");
+		Popup("Číselníky", "W_CiselnikOkno", "W_CiselnikOkno_VZN", "NaplnComboPopis", "NaplnG_Zmluvy");
+		Popup("Súbor", "Koniec");
+	}
+}
+
+public class UHRMENU : PonukaOkna
+{
+	public UHRMENU()
+	{
+		Zaznamy("Užívateľ__1", "Užívateľ__2", "Užívateľ__3", "Užívateľ__4", "Užívateľ__5", "Užívateľ__6", "Užívateľ__7", "Užívateľ__8",
+			"Užívateľ__9", "Užívateľ__10", "Užívateľ__11", "CelkPrepocet", "HromadnyPrepocet", "KopiaZaznamu", "ZobrazViewDzN", "ZobrazViewPopl", "ZobrazViewSplatky");
+	}
+}
+
+public class Z_UPDATEMENU : PonukaOkna
+{
+	public Z_UPDATEMENU()
+	{
+		Zaznamy("Užívateľ__1", "Užívateľ__2", "Užívateľ__6", "Užívateľ__7", "CelkPrepocet", "KopiaZaznamu");
+	}
+}
+
+public class Z1_UPDATEMENU : PonukaOkna
+{
+	public Z1_UPDATEMENU()
+	{
+		Zaznamy("Užívateľ__1", "Užívateľ__2", "Užívateľ__3", "Užívateľ__4", "Užívateľ__5", "Užívateľ__6", "Užívateľ__7", "Užívateľ__8",
+			"Užívateľ__9", "Užívateľ__10", "Užívateľ__11");
+	}
+}
+
+public class Z5_UPDATEMENU : PonukaOkna
+{
+	public Z5_UPDATEMENU()
+	{
+		Zaznamy("Užívateľ__1", "Užívateľ__2", "Užívateľ__4", "Užívateľ__5", "Užívateľ__6", "Užívateľ__7", "Užívateľ__8", "Užívateľ__9",
+			"Užívateľ__10", "Užívateľ__11");
+	}
+}
+
+public class Z6_UPDATEMENU : PonukaOkna
+{
+	public Z6_UPDATEMENU()
+	{
+		Popup("Rôzne", "Rôzne_Nová_veta", "Rôzne_Oprava", "Rôzne_Vymaž_vetu");
+		Popup("Hľadanie", "_Hľadaj", "_Pokračuj", "_Filter", "_Suma", "_Späť", "_Dopredu");
+		Popup("Užívateľ", "Užívateľ__1", "Užívateľ__2", "HromadnyPrepocet", "ZobrazViewDzN", "ZobrazViewPopl", "ZobrazViewSplatky");
+		Popup("Okno", "HelpPreOkno", "Opustiť");
+	}
+}
+
+public class PaymentMenu : PonukaOkna
+{
+	public PaymentMenu()
+	{
+		Zaznamy("Užívateľ__1", "Užívateľ__2", "Užívateľ__7", "CelkPrepocet", "KopiaZaznamu");
+	}
+}

@@ -1,0 +1,235 @@
+using System;
+using System.Linq;
+using XSharp;
+using XSharp.Internal;
+using VO;
+using static Global.Functions;
+using static XSharp.Core.Functions;
+using static XSharp.RT.Functions;
+
+/// <summary>
+/// The main window: an MDI shell that runs the program's SQL on oSpojenie1 inside its open transaction,
+/// writes the work journal and refreshes the open windows. The parts add their screens to it as
+/// ShellOkno_external_class.
+/// </summary>
+public partial class ShellOkno : ShellWindow
+{
+	[ClipperCallingConvention(new string[] { "oParent", "uExtra" })]
+	public ShellOkno(params __Usual[] x) : base(x)
+	{
+		Caption = "DANZNEH " + G_VERSION + " " + G_ROK;
+		Menu = new __Usual(new ShellMenu());
+	}
+
+	/// <summary>Runs one statement in the open transaction; false (and the error shown unless lShowErr is false) when it fails.</summary>
+	public virtual bool StmtExec(string cSql, bool lShowErr = true)
+	{
+		var oStmt = new SQLStatement(cSql, oSpojenie1);
+		oStmt.Execute();
+		bool lOk = IsNil(oStmt.Status);
+		if (!lOk && lShowErr)
+		{
+			oStmt.ErrInfo?.ShowErrorMsg();
+			UTILDZN.Functions.OZT("Chyba SQL", cSql);
+		}
+		oStmt.FreeStmt(1);
+		return lOk;
+	}
+
+	public virtual bool Commit() => oSpojenie1.Commit();
+
+	public virtual bool Rollback() => oSpojenie1.Rollback();
+
+	/// <summary>Writes one row of the work journal: who changed (N/U/D/V) which row of which table, with the new and the old value.</summary>
+	[ClipperCallingConvention(new string[] { "cTmst", "cUser", "nRodcis", "cOp", "cDruh", "cTabulka", "nHodnota", "x", "nStara" })]
+	public virtual __Usual P_Zurnal(params __Usual[] x)
+	{
+		__Usual Arg(int i) => x.Length > i ? x[i] : __Usual._NIL;
+		var oStmt = new SQLStatement("insert into zurnal (tmst, ccode, rodcis, op, druh, tabulka, hodnota, hodnota_old, datum, cas) values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", oSpojenie1);
+		oStmt.Execute(AsString(Arg(0)), IsNil(Arg(1)) ? CCODE : AsString(Arg(1)), Val(AsString(Arg(2))), AsString(Arg(3)), AsString(Arg(4)),
+			AsString(Arg(5)), IsNil(Arg(6)) ? 0 : Val(AsString(Arg(6))), IsNil(Arg(8)) ? 0 : Val(AsString(Arg(8))), Today(), Time());
+		bool lOk = IsNil(oStmt.Status);
+		if (!lOk)
+		{
+			oStmt.ErrInfo?.ShowErrorMsg();
+		}
+		oStmt.FreeStmt(1);
+		return lOk;
+	}
+
+	public virtual void WarningMessage(__Usual xKey, __Usual cText) => UTILDZN.Functions.OZT("Upozornenie: " + AsString(xKey), cText);
+
+	/// <summary>Loads the rates of one kind ("PES", "AUZ", "VER" ...) of the year from KOEF into the G_A_* arrays.</summary>
+	[ClipperCallingConvention(new string[] { "cSkratka", "x", "lForce" })]
+	public virtual __Usual NaplnKoef(params __Usual[] x)
+	{
+		string cSkratka = x.Length > 0 ? AsString(x[0]) : "";
+		bool lForce = x.Length > 2 && x[2].IsLogic && (bool)x[2];
+		if (!lForce && __StringEquals(cNaplnenyKoef, cSkratka) && G_A_DRUH.Length > 0)
+		{
+			return true;
+		}
+		var aStlpce = new[] { "druh", "popis", "pzakl", "ppodn", "pobyv", "param1", "param2" };
+		var aPolia = aStlpce.Select(c => new __Array()).ToArray();
+		var oSel = new SQLSelect("select * from koef where " + G_RokPodmienka + " and skratka=? order by druh", oSpojenie1);
+		oSel.Execute(cSkratka);
+		if (!(bool)UTILDZN.Functions.ShowSelError_xide(false, false, oSel))
+		{
+			return false;
+		}
+		while (!oSel.EoF)
+		{
+			for (int i = 0; i < aStlpce.Length; i++)
+			{
+				__Usual u = oSel.FIELDGET(new __Symbol(aStlpce[i]));
+				aPolia[i].Add(u.IsString ? AllTrim((string)u) : u);
+			}
+			oSel.Skip();
+		}
+		oSel.Close();
+		G_A_DRUH = aPolia[0]; G_A_POPIS = aPolia[1]; G_A_ZAKL = aPolia[2]; G_A_PODN = aPolia[3];
+		G_A_OBYV = aPolia[4]; G_A_PARAM1 = aPolia[5]; G_A_PARAM2 = aPolia[6];
+		cNaplnenyKoef = cSkratka;
+		return true;
+	}
+	private string cNaplnenyKoef = "";
+
+	/// <summary>Loads a code list (popis of cTable, or the column cColumn) into G_CISELNIK.</summary>
+	public virtual __Usual NaplnCiselnik(string cTable, string cColumn = "popis")
+	{
+		G_CISELNIK = new __Array();
+		var oSel = new SQLSelect("select * from " + cTable, oSpojenie1);
+		oSel.Execute();
+		if (!(bool)UTILDZN.Functions.ShowSelError_xide(false, false, oSel))
+		{
+			return false;
+		}
+		while (!oSel.EoF)
+		{
+			G_CISELNIK.Add(AllTrim(AsString(oSel.FIELDGET(new __Symbol(cColumn)))));
+			oSel.Skip();
+		}
+		oSel.Close();
+		return true;
+	}
+
+	/// <summary>True for the tables of the tax on real estate (flats, buildings, land), whose rows are objects of a payer.</summary>
+	public virtual bool JeObjekt(string cFormat)
+	{
+		string c = Lower(AllTrim(cFormat ?? ""));
+		return c.Length > 0 && new[] { G_DBBYT, G_DBSTAVBY, G_DBPOZEMKY }.Any(t => __StringEquals(Lower(AllTrim(t)), c));
+	}
+
+	/// <summary>Sum of a payer's payments of the current fee code (all codes when lVsetky), optionally of one kind and one row.</summary>
+	[ClipperCallingConvention(new string[] { "cRodcis", "cDruh", "cRodcis1", "lVsetky" })]
+	public virtual __Usual SumaUhrad(params __Usual[] x)
+	{
+		__Usual Arg(int i) => x.Length > i ? x[i] : __Usual._NIL;
+		string cSql = "select sum(suma) as suma from " + G_DBUHRADY + " where rodcis=?";
+		var aPar = new System.Collections.Generic.List<__Usual> { Val(AsString(Arg(0))) };
+		if (!Empty(Arg(1))) { cSql += " and druh=?"; aPar.Add(AsString(Arg(1))); }
+		if (!Empty(Arg(2))) { cSql += " and rodcis1=?"; aPar.Add(Val(AsString(Arg(2)))); }
+		if (!(Arg(3).IsLogic && (bool)Arg(3))) { cSql += " and kspopl=?"; aPar.Add(G_INDKS[0]); }
+		var oSel = new SQLSelect(cSql, oSpojenie1);
+		oSel.Execute(aPar.ToArray());
+		if (!(bool)UTILDZN.Functions.ShowSelError_xide(false, false, oSel))
+		{
+			return 0;
+		}
+		__Usual nSuma = oSel.FIELDGET(new __Symbol("suma"));
+		oSel.Close();
+		return IsNil(nSuma) ? (__Usual)0.0 : nSuma;
+	}
+
+	/// <summary>The condition of a SELECT (between WHERE and ORDER BY), "" when it has none.</summary>
+	public virtual string ZistiWhere(string cSql) => CastSql(cSql, " where ", " order by ");
+
+	public virtual string ZistiOrder(string cSql) => CastSql(cSql, " order by ", null);
+
+	private static string CastSql(string cSql, string cOd, string cDo)
+	{
+		string c = cSql ?? "";
+		int nOd = c.IndexOf(cOd, StringComparison.OrdinalIgnoreCase);
+		if (nOd < 0) return "";
+		c = c.Substring(nOd + cOd.Length);
+		int nDo = cDo == null ? -1 : c.IndexOf(cDo, StringComparison.OrdinalIgnoreCase);
+		return AllTrim(nDo < 0 ? c : c.Substring(0, nDo));
+	}
+
+	/// <summary>Sets the payer's identity (name, address, legal form) for the new rows of the fee code cKs.</summary>
+	public virtual __Usual ZistiIdentUdaje(__Usual cKs = default)
+	{
+		if (!IsNil(cKs)) G_KSYMBOL = AllTrim(AsString(cKs));
+		var oSel = new SQLSelect("select * from evidpopl where rodcis=?", oSpojenie1);
+		oSel.Execute(G_RODCIS);
+		if (!(bool)UTILDZN.Functions.ShowSelError_xide(false, false, oSel) || oSel.EoF)
+		{
+			return false;
+		}
+		string Pole(string c) => AllTrim(AsString(oSel.FIELDGET(new __Symbol(c))));
+		G_PRIEZV = Pole("priezv"); G_MENO = Pole("meno"); G_TITUL = Pole("titul"); G_PRAV = Pole("prav"); G_ULICA = Pole("ulica"); G_RC = Pole("rc");
+		oSel.Close();
+		return true;
+	}
+
+	/// <summary>Runs the query of an open window again and shows it from the top.</summary>
+	public virtual __Usual ReopenOkno(__Usual oOkno, __Usual nRodcis = default)
+	{
+		object o = __Usual.ToObject(oOkno);
+		if (o == null || !IsAccess(oOkno, "Server")) return false;
+		__Usual oServer = IVarGet(o, "Server");
+		if (IsObject(oServer))
+		{
+			Send(oServer, "Execute");
+			Send(oServer, "GoTop");
+		}
+		return true;
+	}
+
+	public virtual __Usual ReOpenEvidOkno() => oEvidOkno == null ? false : ReopenOkno(new __Usual(oEvidOkno));
+
+	/// <summary>Refreshes the open windows of the given classes (all data windows of the fee when none).</summary>
+	private __Usual Aktualizuj(params string[] aTriedy)
+	{
+		foreach (object o in GetAllChildren())
+		{
+			if (aTriedy.Length == 0 ? IsAccess(new __Usual(o), "Server") : aTriedy.Contains(o.GetType().Name, StringComparer.OrdinalIgnoreCase))
+			{
+				ReopenOkno(new __Usual(o));
+			}
+		}
+		return true;
+	}
+
+	public virtual __Usual AktualizujPoplatok(__Usual nRodcis = default) => Aktualizuj();
+	public virtual __Usual AktualizujDoklady(__Usual nRodcis = default) => Aktualizuj("DokladOkno");
+	public virtual __Usual AktualizujPenale(__Usual nRodcis = default) => Aktualizuj("PenaleOkno");
+	public virtual __Usual AktualizujSplatky(__Usual nRodcis = default) => Aktualizuj("SplatkyOkno");
+	public virtual __Usual AktualizujNedoplatok(__Usual nRodcis = default) => Aktualizuj("NedoplOkno", "NedoplOkno_nv");
+	public virtual __Usual AktualizujDovpredpis(__Usual nRodcis = default) => Aktualizuj("DovPredpis");
+	public virtual __Usual AktualizujPokutu(__Usual nRodcis = default) => Aktualizuj("PokutaOkno");
+	public virtual __Usual AktualizujUrok(__Usual nRodcis = default) => Aktualizuj("UrokOkno");
+	public virtual __Usual AktualizujUrok1(__Usual nRodcis = default) => Aktualizuj("Urok1Okno");
+	/// <summary>A menu item without a method of its own opens the window class of its name, or runs the part function of its name.</summary>
+	public virtual __Usual NoMethod(params __Usual[] x)
+	{
+		string cName = x.Length > 0 ? AsString(x[0]) : "";
+		var aArgs = x.Skip(1).ToArray();
+		var aTypy = typeof(ShellOkno).Assembly.GetTypes();
+		Type oTrieda = aTypy.FirstOrDefault(t => string.Equals(t.Name, cName, StringComparison.OrdinalIgnoreCase) && typeof(Window).IsAssignableFrom(t));
+		if (oTrieda != null)
+		{
+			object oOkno = Activator.CreateInstance(oTrieda, new object[] { new __Usual[] { new __Usual(this) } });
+			Send(oOkno, "Show");
+			return new __Usual(oOkno);
+		}
+		var oFunkcia = aTypy.Where(t => t.Name == "Functions").Select(t => t.GetMethod(cName, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.IgnoreCase)).FirstOrDefault(m => m != null);
+		if (oFunkcia == null)
+		{
+			throw new MissingMethodException(nameof(ShellOkno), cName);
+		}
+		return new __Usual(oFunkcia.Invoke(null, oFunkcia.GetParameters().Length == 1 && oFunkcia.GetParameters()[0].ParameterType == typeof(__Usual[]) ? new object[] { aArgs } : new object[oFunkcia.GetParameters().Length]));
+	}
+
+	public virtual __Usual Koniec() => EndWindow();
+}
