@@ -40,14 +40,14 @@ public partial class ShellOkno : ShellWindow
 
 	public virtual bool Rollback() => oSpojenie1.Rollback();
 
-	/// <summary>Writes one row of the work journal: who changed (N/U/D/V) which row of which table, with the new and the old value.</summary>
-	[ClipperCallingConvention(new string[] { "cTmst", "cUser", "nRodcis", "cOp", "cDruh", "cTabulka", "nHodnota", "x", "nStara" })]
+	/// <summary>Writes one row of the work journal: who changed (N/U/D/V) which row of which table, and the new value.</summary>
+	[ClipperCallingConvention(new string[] { "cTmst", "cUser", "nRodcis", "cOp", "cDruh", "cTabulka", "nHodnota" })]
 	public virtual __Usual P_Zurnal(params __Usual[] x)
 	{
 		__Usual Arg(int i) => x.Length > i ? x[i] : __Usual._NIL;
-		var oStmt = new SQLStatement("insert into zurnal (tmst, ccode, rodcis, op, druh, tabulka, hodnota, hodnota_old, datum, cas) values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", oSpojenie1);
+		var oStmt = new SQLStatement("insert into zurnal (tmst, pouzivatel, rodcis, operacia, druh, tabulka, hodnota) values (?, ?, ?, ?, ?, ?, ?)", oSpojenie1);
 		oStmt.Execute(AsString(Arg(0)), IsNil(Arg(1)) ? CCODE : AsString(Arg(1)), Val(AsString(Arg(2))), AsString(Arg(3)), AsString(Arg(4)),
-			AsString(Arg(5)), IsNil(Arg(6)) ? 0 : Val(AsString(Arg(6))), IsNil(Arg(8)) ? 0 : Val(AsString(Arg(8))), Today(), Time());
+			AsString(Arg(5)), IsNil(Arg(6)) ? (__Usual)0 : Val(AsString(Arg(6))));
 		bool lOk = IsNil(oStmt.Status);
 		if (!lOk)
 		{
@@ -232,4 +232,13 @@ public partial class ShellOkno : ShellWindow
 	}
 
 	public virtual __Usual Koniec() => EndWindow();
+}
+
+/// <summary>The main window with the screens that the parts add to it (their ShellOkno_external_class pieces).</summary>
+public partial class ShellOkno_external_class : ShellOkno
+{
+	[ClipperCallingConvention(new string[] { "oParent", "uExtra" })]
+	public ShellOkno_external_class(params __Usual[] args) : base(args)
+	{
+	}
 }

@@ -13,7 +13,7 @@ namespace DANZNEH.Exe
 	/// </summary>
 	public static class Start
 	{
-		public static App oApp;
+		public static VO.App oApp;
 
 		[STAThread]
 		public static int Main(string[] args)
@@ -38,11 +38,10 @@ namespace DANZNEH.Exe
 		public static ShellOkno Spusti(string cIni)
 		{
 			var oIni = CitajIni(cIni);
-			string Sql(string k, string d = "") => oIni.TryGetValue("SQL." + k, out string v) ? v : d;
-			string Prg(string k, string d = "") => oIni.TryGetValue("Program." + k, out string v) ? v : d;
+			string Sql(string k, string d = "") => oIni.TryGetValue("SQL." + k, out string v) && v.Length > 0 ? v : d;
+			string Prg(string k, string d = "") => oIni.TryGetValue("Program." + k, out string v) && v.Length > 0 ? v : d;
 
-			G.oSpojenie1 = new SQLConnection("Host=" + Sql("Host", "localhost") + ";Port=" + Sql("Port", "5432") + ";Database=" + Sql("Database", "danzneh"),
-				Sql("User"), Sql("Password"));
+			G.oSpojenie1 = new SQLConnection(Sql("Host", "127.0.0.1"), int.Parse(Sql("Port", "5432")), Sql("Database", "danzneh"), Sql("User"), Sql("Password"));
 			G.oSpojenie = G.oSpojenie1;
 			G.SQL_KOD_LOGIN = Sql("User");
 			G.SQL_DATABAZA = Sql("Database", "danzneh");
@@ -72,14 +71,14 @@ namespace DANZNEH.Exe
 			G.G_DBBYT = Prg("TabByty");
 			G.G_DBSTAVBY = Prg("TabStavby");
 			G.G_DBPOZEMKY = Prg("TabPozemky");
-			G.SQL_UCTZDROJ = Prg("DbUctovnictvo");
+			G.SQL_UCTZDROJ = Sql("UctZdroj");
 			G.G_POSTA_DATABAZA = Prg("DbPosta");
-			G.GCryptZdroj = Prg("DbCrypt");
+			G.GCryptZdroj = Sql("GCryptZdroj");
 			G.G_EVIDOBYV = Prg("DbEvidObyv");
 			G.G_TEMP_TXT = Prg("Temp", Path.GetTempPath());
 			G.G_TalmelorVzor = Prg("Vzory");
 
-			oApp = new App();
+			oApp = new VO.App();
 			G.oShellOkno = new ShellOkno_external_class(new __Usual(oApp));
 			G.oHodinyOkno = new InfoOkno(new __Usual(G.oShellOkno));
 			G.oInfoOkno = new InfoOkno(new __Usual(G.oShellOkno));
@@ -91,7 +90,7 @@ namespace DANZNEH.Exe
 		{
 			var oIni = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 			string cSekcia = "";
-			foreach (string cRiadok in File.ReadAllLines(cIni))
+			foreach (string cRiadok in System.IO.File.ReadAllLines(cIni))
 			{
 				string c = cRiadok.Trim();
 				if (c.StartsWith("[") && c.EndsWith("]")) cSekcia = c.Substring(1, c.Length - 2).Trim();

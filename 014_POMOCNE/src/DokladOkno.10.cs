@@ -7,7 +7,7 @@ using static XSharp.VO.Defines;
 using static XSharp.RT.Functions;
 using static XSharp.Core.Functions;
 using static Global.Functions;
-using static DialogUtils.Functions;
+using static UTILDZN.Functions;
 using static POMOCNE.Functions;
 using System.Linq;
 using Vo = XSharp.VO;

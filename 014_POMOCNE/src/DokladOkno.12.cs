@@ -5,7 +5,7 @@ using XSharp.Internal;
 using static XSharp.Core.Functions;
 using static XSharp.RT.Functions;
 using static Global.Functions;
-using static DialogUtils.Functions;
+using static UTILDZN.Functions;
 
 /// <summary>
 /// This DataWindow is used as a regular DataWindow to display and edit records. 

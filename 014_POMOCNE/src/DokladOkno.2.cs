@@ -2,7 +2,7 @@ using XSharp;
 using VO;
 using static XSharp.RT.Functions;
 using static Global.Functions;
-using static DialogUtils.Functions;
+using static UTILDZN.Functions;
 using Core = XSharp.Core.Functions;
 
 

@@ -6,7 +6,7 @@ using XSharp.Internal;
 using VO;
 using static XSharp.Core.Functions;
 using static XSharp.RT.Functions;
-using static DialogUtils.Functions;
+using static UTILDZN.Functions;
 using System.Runtime.Versioning;
 
 

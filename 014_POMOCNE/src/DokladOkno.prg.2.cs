@@ -1,7 +1,7 @@
 using System.Runtime.CompilerServices;
 using VO;
 using XSharp;
-using static DialogUtils.Functions;
+using static UTILDZN.Functions;
 using static Global.Functions;
 using static POMOCNE.Functions;
 using Core = XSharp.Core.Functions;

@@ -3,7 +3,7 @@ using XSharp;
 using static XSharp.RT.Functions;
 using static XSharp.Core.Functions;
 using static Global.Functions;
-using static DialogUtils.Functions;
+using static UTILDZN.Functions;
 
 public partial class NedoplOkno : DataWindow
 {

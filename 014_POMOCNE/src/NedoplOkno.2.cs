@@ -6,7 +6,7 @@ using usual = XSharp.__Usual;
 using static XSharp.RT.Functions;
 using static XSharp.Core.Functions;
 using static Global.Functions;
-using static DialogUtils.Functions;
+using static UTILDZN.Functions;
 
 public partial class NedoplOkno : DataWindow
 {

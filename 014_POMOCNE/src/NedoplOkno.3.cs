@@ -4,7 +4,7 @@ using VO;
 using static XSharp.Core.Functions;
 using static XSharp.RT.Functions;
 using static Global.Functions;
-using static DialogUtils.Functions;
+using static UTILDZN.Functions;
 
 public partial class NedoplOkno : DataWindow
 {

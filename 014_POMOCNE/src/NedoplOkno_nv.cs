@@ -5,7 +5,7 @@ using VO;
 using static XSharp.RT.Functions;
 using static XSharp.Core.Functions;
 using static Global.Functions;
-using static DialogUtils.Functions;
+using static UTILDZN.Functions;
 
 public partial class NedoplOkno_nv : DataWindow
 {

@@ -5,7 +5,7 @@ using XSharp.RDD.Enums;
 using static XSharp.Core.Functions;
 using static XSharp.RT.Functions;
 using static Global.Functions;
-using static DialogUtils.Functions;
+using static UTILDZN.Functions;
 using static TALMELOR.Functions;
 using static POMOCNE.Functions;
 

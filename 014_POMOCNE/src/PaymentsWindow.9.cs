@@ -7,7 +7,7 @@ using VO;
 using static XSharp.RT.Functions;
 using static XSharp.Core.Functions;
 using static Global.Functions;
-using static DialogUtils.Functions;
+using static UTILDZN.Functions;
 using static POMOCNE.Functions;
 using static VOGUIClasses.Functions;
 

@@ -1,7 +1,7 @@
 #pragma warning disable 1591
 using XSharp;
 using static Global.Functions;
-using static DialogUtils.Functions;
+using static UTILDZN.Functions;
 using static XSharp.RT.Functions;
 
 public partial class PenaleOkno : VO.DataWindow

@@ -7,11 +7,6 @@ using static XSharp.RT.Functions;
 
 public partial class ShellOkno_external_class : ShellOkno
 {
-	[XSharp.Internal.ClipperCallingConvention(new string[] { "oParent", "uExtra" })]
-	public ShellOkno_external_class(params __Usual[] args) : base(args)
-	{
-	}
-
 	/// <summary>
 	/// Pairs each unpaired payment with the lowest free rodcis1 record whose p_dan is strictly
 	/// greater than the payment sum. Each pairing is committed on its own, so an abort keeps the

@@ -9,7 +9,7 @@ using System.Drawing;
 using VO;
 using static XSharp.Core.Functions;
 using static XSharp.RT.Functions;
-using static DialogUtils.Functions;
+using static UTILDZN.Functions;
 
 public partial class Urok1Okno : DataWindow
 {

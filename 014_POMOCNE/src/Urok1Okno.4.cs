@@ -1,6 +1,6 @@
 using VO;
 using XSharp;
-using static DialogUtils.Functions;
+using static UTILDZN.Functions;
 using static Global.Functions;
 using static XSharp.Core.Functions;
 using static XSharp.RT.Functions;

@@ -2,7 +2,7 @@ using XSharp;
 using XSharp.Internal;
 using VO;
 using static Global.Functions;
-using static UtilDzn.Functions;
+using static UTILDZN.Functions;
 using static XSharp.Core.Functions;
 using static XSharp.RT.Functions;
 

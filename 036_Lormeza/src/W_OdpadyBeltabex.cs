@@ -3,7 +3,7 @@ using System;
 using XSharp;
 using VO;
 using static XSharp.RT.Functions;
-using static Utilities.Functions;
+using static UTILDZN.Functions;
 using Functions = XSharp.RT.Functions;
 using Core = XSharp.Core;
 using STRING = System.String;

@@ -7,7 +7,7 @@ using VO;
 using static XSharp.Core.Functions;
 using static XSharp.RT.Functions;
 using static Global.Functions;
-using static Utilities.Functions;
+using static UTILDZN.Functions;
 using static Lormeza.Functions;
 
 public partial class W_OpatrujDS : DataWindow

@@ -43,12 +43,12 @@ namespace VO
 
 	public class Color
 	{
-		public Color(params __Usual[] x) { }
+		public Color(int nRed, int nGreen, int nBlue) { }
 	}
 
 	public class Brush
 	{
-		public Brush(params __Usual[] x) { }
+		public Brush(Color oColor) { }
 	}
 
 	public class Window
@@ -111,35 +111,44 @@ namespace VO
 	public class SQLErrorInfo
 	{
 		public string ErrorMessage { get; set; } = "";
-		public virtual __Usual ShowErrorMsg(params __Usual[] x) => __Usual._NIL;
+		public void ShowErrorMsg() { }
 	}
 
 	public class SQLConnection
 	{
-		public SQLConnection(params __Usual[] x) { }
-		public virtual bool Connected => false;
-		public virtual bool Commit() => false;
-		public virtual bool Rollback() => false;
-		public virtual __Usual Disconnect(params __Usual[] x) => __Usual._NIL;
-		public virtual SQLErrorInfo ErrInfo => null;
+		public SQLConnection() { }
+		public SQLConnection(string cHost, int nPort, string cDatabase, string cUser, string cPassword = "") { }
+		public bool Connected => false;
+		public bool Commit() => false;
+		public bool Rollback() => false;
+		public bool Disconnect() => true;
+		public SQLErrorInfo ErrInfo => null;
+		public static implicit operator __Usual(SQLConnection o) => new __Usual((object)o);
+		public static explicit operator SQLConnection(__Usual u) => (SQLConnection)u.Value;
 	}
 
 	public class SQLStatement
 	{
-		public SQLStatement(params __Usual[] x) { }
-		public virtual __Usual Execute(params __Usual[] x) => false;
-		public virtual __Usual Status => __Usual._NIL;
-		public virtual SQLErrorInfo ErrInfo => null;
-		public virtual __Usual NumSuccessfulRows => 0;
-		public virtual __Usual FreeStmt(params __Usual[] x) => true;
+		public SQLStatement(string cStatement, SQLConnection oConn) { }
+		public SQLStatement(params __Usual[] aArgs) { }
+		public bool Execute(params __Usual[] aArgs) => false;
+		public __Usual Status => __Usual._NIL;
+		public SQLErrorInfo ErrInfo => null;
+		public int NumSuccessfulRows => 0;
+		public SQLConnection Connection { get; set; }
+		public short FreeStmt(uint nOption) => 0;
+		public static implicit operator __Usual(SQLStatement o) => new __Usual((object)o);
 	}
 
 	public class SQLSelect : DataServer
 	{
-		public SQLSelect(params __Usual[] x) { }
-		public virtual __Usual Execute(params __Usual[] x) => false;
-		public virtual __Usual Status => __Usual._NIL;
-		public virtual SQLErrorInfo ErrInfo => null;
-		public virtual __Usual FIELDGET(__Usual uField) => FieldGet(uField);
+		public SQLSelect(string cStatement, SQLConnection oConn) { }
+		public SQLSelect(params __Usual[] aArgs) { }
+		public bool Execute(params __Usual[] aArgs) => false;
+		public __Usual Status => __Usual._NIL;
+		public SQLErrorInfo ErrInfo => null;
+		public __Usual FIELDGET(__Usual uField) => FieldGet(uField);
+		public static implicit operator __Usual(SQLSelect o) => new __Usual((object)o);
+		public static explicit operator SQLSelect(__Usual u) => (SQLSelect)u.Value;
 	}
 }

@@ -11,7 +11,7 @@ global using static XSharp.Core.Functions;
 global using static XSharp.RT.Functions;
 using VO;
 using static Global.Functions;
-using static DialogUtils.Functions;
+using static UTILDZN.Functions;
 namespace POMOCNE
 {
 	public static partial class Functions

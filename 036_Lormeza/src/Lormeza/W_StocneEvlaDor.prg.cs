@@ -1,6 +1,6 @@
 using XSharp;
 using static Global.Functions;
-using static Utilities.Functions;
+using static UTILDZN.Functions;
 using static XSharp.Core.Functions;
 using static XSharp.RT.Functions;
 using static Lormeza.Functions;

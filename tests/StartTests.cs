@@ -1,0 +1,65 @@
+using System;
+using System.IO;
+using XSharp;
+using Xunit;
+using G = Global.Functions;
+
+// Part 005: the start (settings, connection, globals, main window with its menu) and the shell's SQL work.
+public class StartTests
+{
+	private static readonly Lazy<ShellOkno> oShell = new Lazy<ShellOkno>(() =>
+	{
+		string cDir = AppDomain.CurrentDomain.BaseDirectory;
+		while (cDir != null && !File.Exists(Path.Combine(cDir, "DANZNEH", "DANZNEH.ini")) && !File.Exists(Path.Combine(cDir, "DANZNEH.ini")))
+		{
+			cDir = Path.GetDirectoryName(cDir);
+		}
+		string cIni = File.Exists(Path.Combine(cDir, "DANZNEH.ini")) ? Path.Combine(cDir, "DANZNEH.ini") : Path.Combine(cDir, "DANZNEH", "DANZNEH.ini");
+		return DANZNEH.Exe.Start.Spusti(cIni);
+	});
+
+	private static int Pocet(string cKod) => (int)UTILDZN.Functions.SelectPocet("paramsamo", "kod='" + cKod + "'");
+
+	[Fact]
+	public void Start_CreatesShellWithMenuAndConnection()
+	{
+		Assert.IsType<ShellOkno_external_class>(oShell.Value);
+		Assert.Same(oShell.Value, G.oShellOkno);
+		Assert.IsType<ShellMenu>(__Usual.ToObject(oShell.Value.Menu));
+		Assert.True(G.oSpojenie1.Connected);
+		Assert.Equal(4, G.G_ROK.Length);
+	}
+
+	[Fact]
+	public void StmtExec_Rollback_LeavesNoRow_Commit_KeepsIt()
+	{
+		string cKod = "TEST_" + Guid.NewGuid().ToString("N").Substring(0, 12);
+		string cInsert = "insert into paramsamo (kod, a_rok, hodnota) values ('" + cKod + "', '', 'x')";
+		Assert.True(oShell.Value.StmtExec(cInsert));
+		oShell.Value.Rollback();
+		Assert.Equal(0, Pocet(cKod));
+		Assert.True(oShell.Value.StmtExec(cInsert));
+		oShell.Value.Commit();
+		Assert.Equal(1, Pocet(cKod));
+		oShell.Value.StmtExec("delete from paramsamo where kod='" + cKod + "'");
+		oShell.Value.Commit();
+	}
+
+	[Fact]
+	public void StmtExec_BadStatement_IsFalse()
+	{
+		Assert.False(oShell.Value.StmtExec("insert into tabulka_ktora_nie_je values (1)", false));
+		oShell.Value.Rollback();
+	}
+
+	[Fact]
+	public void P_Zurnal_WritesJournalRow()
+	{
+		string cTmst = (string)UTILDZN.Functions.ZistiTimeStamp();
+		oShell.Value.P_Zurnal(cTmst, "TEST", 7, "N", "M", "pes" + G.G_ROK, 12.5);
+		oShell.Value.Commit();
+		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zurnal", "tmst='" + cTmst + "' and pouzivatel='TEST' and rodcis=7 and hodnota=12.5"));
+		oShell.Value.StmtExec("delete from zurnal where tmst='" + cTmst + "'");
+		oShell.Value.Commit();
+	}
+}
