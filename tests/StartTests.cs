@@ -8,15 +8,7 @@ using G = Global.Functions;
 public class StartTests
 {
 	private static readonly Lazy<ShellOkno> oShell = new Lazy<ShellOkno>(() =>
-	{
-		string cDir = AppDomain.CurrentDomain.BaseDirectory;
-		while (cDir != null && !File.Exists(Path.Combine(cDir, "DANZNEH", "DANZNEH.ini")) && !File.Exists(Path.Combine(cDir, "DANZNEH.ini")))
-		{
-			cDir = Path.GetDirectoryName(cDir);
-		}
-		string cIni = File.Exists(Path.Combine(cDir, "DANZNEH.ini")) ? Path.Combine(cDir, "DANZNEH.ini") : Path.Combine(cDir, "DANZNEH", "DANZNEH.ini");
-		return DANZNEH.Exe.Start.Spusti(cIni);
-	});
+		DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini")));
 
 	private static int Pocet(string cKod) => (int)UTILDZN.Functions.SelectPocet("paramsamo", "kod='" + cKod + "'");
 

@@ -24,6 +24,7 @@ public partial class ShellOkno : ShellWindow
 	/// <summary>Runs one statement in the open transaction; false (and the error shown unless lShowErr is false) when it fails.</summary>
 	public virtual bool StmtExec(string cSql, bool lShowErr = true)
 	{
+		oSpojenie1.BeginTransaction();
 		var oStmt = new SQLStatement(cSql, oSpojenie1);
 		oStmt.Execute();
 		bool lOk = IsNil(oStmt.Status);
@@ -45,6 +46,7 @@ public partial class ShellOkno : ShellWindow
 	public virtual __Usual P_Zurnal(params __Usual[] x)
 	{
 		__Usual Arg(int i) => x.Length > i ? x[i] : __Usual._NIL;
+		oSpojenie1.BeginTransaction();
 		var oStmt = new SQLStatement("insert into zurnal (tmst, pouzivatel, rodcis, operacia, druh, tabulka, hodnota) values (?, ?, ?, ?, ?, ?, ?)", oSpojenie1);
 		oStmt.Execute(AsString(Arg(0)), IsNil(Arg(1)) ? CCODE : AsString(Arg(1)), Val(AsString(Arg(2))), AsString(Arg(3)), AsString(Arg(4)),
 			AsString(Arg(5)), IsNil(Arg(6)) ? (__Usual)0 : Val(AsString(Arg(6))));

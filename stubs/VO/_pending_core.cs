@@ -119,6 +119,7 @@ namespace VO
 		public SQLConnection() { }
 		public SQLConnection(string cHost, int nPort, string cDatabase, string cUser, string cPassword = "") { }
 		public bool Connected => false;
+		public bool BeginTransaction() => false;
 		public bool Commit() => false;
 		public bool Rollback() => false;
 		public bool Disconnect() => true;
