@@ -166,6 +166,102 @@ namespace UTILDZN
 			Global.Functions.G_Trigger = Arg(x, 0).IsLogic && (bool)Arg(x, 0);
 			return __Usual._NIL;
 		}
+		/// <summary>Runs the query of a fee window again and puts it on the row of key cTmst, on record nRecNo, or on the first row.</summary>
+		public static __Usual SP4_ReOpenPoplatokOkno(__Usual nRecNo, __Usual cTmst = default, __Usual x3 = default, __Usual x4 = default, __Usual x5 = default, object oWindow = null)
+		{
+			object oOkno = oWindow is __Usual u ? __Usual.ToObject(u) : oWindow;
+			if (oOkno == null || !IsAccess(new __Usual(oOkno), "Server")) return false;
+			object oServer = __Usual.ToObject(IVarGet(oOkno, "Server"));
+			if (oServer == null) return false;
+			Send(oServer, "Execute");
+			Send(oServer, "GoTop");
+			if (!Empty(cTmst))
+			{
+				while (!(bool)IVarGet(oServer, "EoF") && !__StringEquals(AllTrim(AsString(Send(oServer, "FIELDGET", new __Symbol("tmst")))), AllTrim(AsString(cTmst))))
+				{
+					Send(oServer, "Skip");
+				}
+			}
+			else if (nRecNo.IsNumeric && (int)nRecNo > 0)
+			{
+				Send(oServer, "GoTo", nRecNo);
+			}
+			return true;
+		}
+
+		/// <summary>VYB_PARAM("Element:child", cXml): the text of the child element inside the element.</summary>
+		public static __Usual VYB_PARAM(params __Usual[] x)
+		{
+			string cData = AsString(Arg(x, 1));
+			foreach (string cTag in AsString(Arg(x, 0)).Split(':'))
+			{
+				var m = System.Text.RegularExpressions.Regex.Match(cData, "<(?:\\w+:)?" + System.Text.RegularExpressions.Regex.Escape(cTag) + "(?:\\s[^>]*)?>(.*?)</(?:\\w+:)?" + System.Text.RegularExpressions.Regex.Escape(cTag) + ">", System.Text.RegularExpressions.RegexOptions.Singleline);
+				if (!m.Success) return "";
+				cData = m.Groups[1].Value;
+			}
+			return System.Net.WebUtility.HtmlDecode(cData);
+		}
+
+		/// <summary>NacitajXML(cXml, NIL, cTag): the text of the element cTag.</summary>
+		public static __Usual NacitajXML(params __Usual[] x) => VYB_PARAM(Arg(x, 2), Arg(x, 0));
+
+		public static __Usual OZT_TELVEREL(params __Usual[] x) => OZT(x);
+
+		public static __Usual OZT_INI(params __Usual[] x) => OZT("Nastavenie", Arg(x, 0));
+
+		/// <summary>Opens a file (or an address) in the program that the system associates with it.</summary>
+		public static __Usual FileOpen(params __Usual[] x)
+		{
+			string cSubor = AsString(Arg(x, 0)).Replace('\\', System.IO.Path.DirectorySeparatorChar);
+			try
+			{
+				System.Diagnostics.Process.Start(Environment.OSVersion.Platform == PlatformID.Unix ? "xdg-open" : cSubor, Environment.OSVersion.Platform == PlatformID.Unix ? "\"" + cSubor + "\"" : "");
+				return true;
+			}
+			catch (Exception e)
+			{
+				OZT(cSubor, e.Message);
+				return false;
+			}
+		}
+
+		public static __Usual btnHelp(params __Usual[] x) => FileOpen(x);
+
+		/// <summary>Shows a text in the text editor, through a file in G_TEMP_TXT.</summary>
+		public static __Usual ZobrazCezWrite(params __Usual[] x)
+		{
+			string cSubor = System.IO.Path.Combine(Global.Functions.G_TEMP_TXT, "zobraz.txt");
+			System.IO.File.WriteAllText(cSubor, AsString(Arg(x, 0)));
+			return FileOpen(cSubor);
+		}
+
+		/// <summary>The date moved off weekends and the holidays of G_A_SVIATKY to the next working day.</summary>
+		public static __Usual DatumPravoplatnostiPosuv(params __Usual[] x)
+		{
+			__Date d = (__Date)Arg(x, 0);
+			while (!d.IsEmpty && (DoW(d) == 1 || DoW(d) == 7 || AScan(Global.Functions.G_A_SVIATKY, d) > 0))
+			{
+				d = new __Date(d.ToDateTime().AddDays(1));
+			}
+			return d;
+		}
+
+		/// <summary>ExistujeVTabulke(cTable, cColumn): whether the table has the column.</summary>
+		public static __Usual ExistujeVTabulke(params __Usual[] x)
+		{
+			var oSel = new SQLSelect("select " + AsString(Arg(x, 1)) + " from " + AsString(Arg(x, 0)) + " where 1=0", Global.Functions.oSpojenie1);
+			oSel.Execute();
+			bool lOk = IsNil(oSel.Status);
+			oSel.Close();
+			return lOk;
+		}
+
+		public static __Usual InfoDokladyHide(params __Usual[] x)
+		{
+			if (Global.Functions.oInfoDoklady != null) Send(Global.Functions.oInfoDoklady, "Hide");
+			return __Usual._NIL;
+		}
+
 	}
 }
 

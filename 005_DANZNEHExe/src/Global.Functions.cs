@@ -121,7 +121,6 @@ namespace Global
 		public static bool PAR_CPREPOCET;
 		public static string G_DBSTAVBY = "";
 		public static __Array G_CISDRUH = new __Array();
-		public static string OPERATOR = "";
 		public static __Usual G_PRISTUP;
 		public static bool G_POSTA;
 		public static string G_POSTA_DENNIK = "";

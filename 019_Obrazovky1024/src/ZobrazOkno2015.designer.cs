@@ -187,7 +187,7 @@ public class ZobrazOkno2015 : VO.DialogWindow
         int nArgCount = args == null ? 0 : args.Length;
         __Usual oParent = nArgCount >= 1 ? args[0] : __Usual._NIL;
         __Usual uExtra = nArgCount >= 2 ? args[1] : __Usual._NIL;
-        UTILDZN.Functions.ViacNaplnPUB2015(uExtra,XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(((__Usual)Global.Functions.G_RODCIS))));
+        XSharp.RT.Functions.Send(Global.Functions.oShellOkno, "ViacNaplnPUB2015", uExtra, XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(((__Usual)Global.Functions.G_RODCIS))));
         this.oDCtxtRodcis.Value=(((__Usual)@"VS:") + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(((__Usual)Global.Functions.G_RODCIS))));
         this.oDCtxtPriezvisko.Value=(((__Usual)@"Priezvisko:") + XSharp.Core.Functions.AllTrim(((__Usual)(Global.Functions.G_PRIEZV))));
         this.oDCtxtUlica.Value=(((__Usual)@"Ulica:") + XSharp.Core.Functions.AllTrim(((__Usual)(XSharp.RT.Functions.IVarGet(((XSharp.__Usual.ToObject(this.Owner))), @"E_ULICA")))));

@@ -69,28 +69,28 @@ namespace Lormeza
                 // two weeks later.
                 var splat = (__Date)(DAT_VYSp + zuct);
                 var DATKVYST = (__Date)DAT_VYSp;
-                Global.Functions.OPERATOR = XSharp.Core.Functions.Left(XSharp.Core.Functions.AllTrim((string)XSharp.RT.Functions.IVarGet(Global.Functions.oSpojenie1, "USERID")), 2);
+                Uctovnictvo.Functions.OPERATOR = XSharp.Core.Functions.Left(XSharp.Core.Functions.AllTrim((string)XSharp.RT.Functions.IVarGet(Global.Functions.oSpojenie1, "USERID")), 2);
                 // Each write returns false on failure and the method stops there. Earlier writes
                 // are not undone here, so a failure part way through can leave a partial invoice.
-                if (!(bool)(Utilities.Functions.zapisFAK(OZNACVLAST, UCTUJEM, VYSKO, MENAKONSY, EVCp, OBJEDp, (string)"", _FILTER, KONSYMp, DAT_VYSp, splat, DATKVYST, TEXTFAp, OBHOSPOD, XSharp.RT.Functions.SubStr(PODNIKp, 1, 30), Utilities.Functions.rightJustify(XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(ICOp)), 10), DRUHPOHFA, SK_TOTp, (long)(0), SK_TOTp, BANKAKOD, OZNACBANK, UCETBANK, XSharp.Core.Functions.Left(DAN_PODN, 10), POPFA, HSp, (string)"", (string)"", (long)(0), (string)"", XSharp.RT.Functions.DToC((__Date)DAT_VYSp), (long)(0), (string)"EUR", "N", (string)"", XSharp.RT.Functions.DToC((__Date)DAT_VYSp), "F")))
+                if (!(bool)(Uctovnictvo.Functions.zapisFAK(OZNACVLAST, UCTUJEM, VYSKO, MENAKONSY, EVCp, OBJEDp, (string)"", _FILTER, KONSYMp, DAT_VYSp, splat, DATKVYST, TEXTFAp, OBHOSPOD, XSharp.RT.Functions.SubStr(PODNIKp, 1, 30), Utilities.Functions.rightJustify(XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(ICOp)), 10), DRUHPOHFA, SK_TOTp, (long)(0), SK_TOTp, BANKAKOD, OZNACBANK, UCETBANK, XSharp.Core.Functions.Left(DAN_PODN, 10), POPFA, HSp, (string)"", (string)"", (long)(0), (string)"", XSharp.RT.Functions.DToC((__Date)DAT_VYSp), (long)(0), (string)"EUR", "N", (string)"", XSharp.RT.Functions.DToC((__Date)DAT_VYSp), "F")))
                 {
                     return false;
                 }
-                if (!(bool)Utilities.Functions.zapPOLFAK("P", Utilities.Functions.Pridel_ID(), OZNACVLAST, "Stocne", "Stocne", "", (long)(1), "", SK_TOTp, SK_TOTp, "", UDALp, 2, "Stocne", (long)(0), "", "", "", "", (long)(0), (long)(0), (long)(0), "EUR", "", "", __Usual._NIL, XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(ICOp)), ""))
+                if (!(bool)Uctovnictvo.Functions.zapPOLFAK("P", Utilities.Functions.Pridel_ID(), OZNACVLAST, "Stocne", "Stocne", "", (long)(1), "", SK_TOTp, SK_TOTp, "", UDALp, 2, "Stocne", (long)(0), "", "", "", "", (long)(0), (long)(0), (long)(0), "EUR", "", "", __Usual._NIL, XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(ICOp)), ""))
                 {
                     return false;
                 }
-                if (!(bool)Utilities.Functions.zapTRANS_HL(OZNACVLAST, analyticka, UCTUJU, VYSKO, "Stocne", "O", XSharp.RT.Functions.DToC(DATKVYST), EVCp, SK_TOTp, Global.Functions.OPERATOR, PODNIKp, XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(ICOp)), XSharp.RT.Functions.DToC((__Date)DAT_VYSp)))
+                if (!(bool)Uctovnictvo.Functions.zapTRANS_HL(OZNACVLAST, analyticka, UCTUJU, VYSKO, "Stocne", "O", XSharp.RT.Functions.DToC(DATKVYST), EVCp, SK_TOTp, Uctovnictvo.Functions.OPERATOR, PODNIKp, XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(ICOp)), XSharp.RT.Functions.DToC((__Date)DAT_VYSp)))
                 {
                     return false;
                 }
                 // This is the debit line (HSp/UMDp). The next zapisPOL call writes the matching
                 // credit line with the same amount and its own new ID.
-                if (!(bool)Utilities.Functions.zapisPOL("FO", OZNACVLAST, EVCp, XSharp.RT.Functions.DToC(DATKVYST), HSp, UMDp, "", "", SK_TOTp, (long)(0), "EUR ", "Stocne", "", (long)(0), _FILTER, XSharp.Core.Functions.Left((string)KONSYMp, 4), XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(ICOp)), PODNIKp, "", "", OZNACVLAST1, "", "T", "", ""))
+                if (!(bool)Uctovnictvo.Functions.zapisPOL("FO", OZNACVLAST, EVCp, XSharp.RT.Functions.DToC(DATKVYST), HSp, UMDp, "", "", SK_TOTp, (long)(0), "EUR ", "Stocne", "", (long)(0), _FILTER, XSharp.Core.Functions.Left((string)KONSYMp, 4), XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(ICOp)), PODNIKp, "", "", OZNACVLAST1, "", "T", "", ""))
                 {
                     return false;
                 }
-                if (!(bool)Utilities.Functions.zapisPOL("FO", OZNACVLAST, EVCp, XSharp.RT.Functions.DToC(DATKVYST), "", "", HSp, UDALp, SK_TOTp, (long)(0), "EUR ", "Stocne", "", (long)(1), _FILTER, XSharp.Core.Functions.Left((string)KONSYMp, 4), XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(ICOp)), PODNIKp, "", "", Utilities.Functions.Pridel_ID(), "", "", "", ""))
+                if (!(bool)Uctovnictvo.Functions.zapisPOL("FO", OZNACVLAST, EVCp, XSharp.RT.Functions.DToC(DATKVYST), "", "", HSp, UDALp, SK_TOTp, (long)(0), "EUR ", "Stocne", "", (long)(1), _FILTER, XSharp.Core.Functions.Left((string)KONSYMp, 4), XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(ICOp)), PODNIKp, "", "", Utilities.Functions.Pridel_ID(), "", "", "", ""))
                 {
                     return false;
                 }

@@ -77,24 +77,24 @@ namespace Z23_pelnevik
             dODVOD = (__Date)DAT_VYSp;        // obsadenie datumu DAT_ODVOD
 
             // tu je dolezite pretypovatt
-            Global.Functions.OPERATOR = XSharp.Core.Functions.Left(XSharp.Core.Functions.AllTrim((string)XSharp.RT.Functions.IVarGet(Global.Functions.oSpojenie1, "USERID")), 2);
+            Uctovnictvo.Functions.OPERATOR = XSharp.Core.Functions.Left(XSharp.Core.Functions.AllTrim((string)XSharp.RT.Functions.IVarGet(Global.Functions.oSpojenie1, "USERID")), 2);
 
             // Writes stop at the first failing step and return false, with no rollback here, so
             // earlier rows stay written unless the called routines undo them.
-            if (!UTILDZN.Functions.zapisFAK(cVFA, DOKLAD, OZNAC, MENA_DOKLAD, EVCp, OBJEDp, "", cEVC_TRAN, KONSYMp, DAT_VYSp, dPLAT, dODVOD, TEXTFAp,
+            if (!Uctovnictvo.Functions.zapisFAK(cVFA, DOKLAD, OZNAC, MENA_DOKLAD, EVCp, OBJEDp, "", cEVC_TRAN, KONSYMp, DAT_VYSp, dPLAT, dODVOD, TEXTFAp,
                     SPOLU_UZV, XSharp.RT.Functions.SubStr(PODNIKp, 1, 30), XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(ICOp)), ODB_PRIJ1, SK_TOTp, 0, 0, CISBANKY, MENOBANKY,
                     UCEBANKY, XSharp.Core.Functions.Left(SPOLU_ODB, 10), cHL_TRAN, HSp, "", "", 0, "", XSharp.RT.Functions.DToC((__Date)DAT_VYSp), 0, "EUR", "N", "", XSharp.RT.Functions.DToC((__Date)DAT_VYSp), "F"))
             {
                 return false;
             }
 
-            if (!UTILDZN.Functions.zapPOLFAK("P", UTILDZN.Functions.Pridel_ID(), cVFA, "Stocne", "Stocne", "", 1, "", SK_TOTp, SK_TOTp, "", UDALp, 2, "Stocne", 0, "", "", "", "5", 0, 0, 0, "EUR", "", "",
+            if (!Uctovnictvo.Functions.zapPOLFAK("P", UTILDZN.Functions.Pridel_ID(), cVFA, "Stocne", "Stocne", "", 1, "", SK_TOTp, SK_TOTp, "", UDALp, 2, "Stocne", 0, "", "", "", "5", 0, 0, 0, "EUR", "", "",
                     __Usual._NIL, XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(ICOp)), ""))
             {
                 return false;
             }
 
-            if (!UTILDZN.Functions.zapTRANS_HL(cVFA, cVFA2, OZNAC2, OZNAC, "Stocne", "O", XSharp.RT.Functions.DToC(dODVOD), EVCp, SK_TOTp, Global.Functions.OPERATOR, PODNIKp,
+            if (!Uctovnictvo.Functions.zapTRANS_HL(cVFA, cVFA2, OZNAC2, OZNAC, "Stocne", "O", XSharp.RT.Functions.DToC(dODVOD), EVCp, SK_TOTp, Uctovnictvo.Functions.OPERATOR, PODNIKp,
                     XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(ICOp)), XSharp.RT.Functions.DToC((__Date)DAT_VYSp)))
             {
                 return false;
@@ -102,13 +102,13 @@ namespace Z23_pelnevik
 
             // Debit side: HSp and UMDp fill the debit account fields; the next call mirrors it
             // with HSp and UDALp on the credit side, so both lines carry the same SK_TOTp amount.
-            if (!UTILDZN.Functions.zapisPOL("FO", cVFA, EVCp, XSharp.RT.Functions.DToC(dODVOD), HSp, UMDp, "", "", SK_TOTp, 0, "EUR ", "Stocne", "", 0, cEVC_TRAN,
+            if (!Uctovnictvo.Functions.zapisPOL("FO", cVFA, EVCp, XSharp.RT.Functions.DToC(dODVOD), HSp, UMDp, "", "", SK_TOTp, 0, "EUR ", "Stocne", "", 0, cEVC_TRAN,
                     XSharp.Core.Functions.Left((string)KONSYMp, 4), XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(ICOp)), PODNIKp, "", "", cVFA1, "", "T", "", ""))
             {
                 return false;
             }
 
-            if (!UTILDZN.Functions.zapisPOL("FO", cVFA, EVCp, XSharp.RT.Functions.DToC(dODVOD), "", "", HSp, UDALp, SK_TOTp, 0, "EUR ", "Stocne", "", 1, cEVC_TRAN,
+            if (!Uctovnictvo.Functions.zapisPOL("FO", cVFA, EVCp, XSharp.RT.Functions.DToC(dODVOD), "", "", HSp, UDALp, SK_TOTp, 0, "EUR ", "Stocne", "", 1, cEVC_TRAN,
                     XSharp.Core.Functions.Left((string)KONSYMp, 4), XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(ICOp)), PODNIKp, "", "", UTILDZN.Functions.Pridel_ID(), "", "", "", ""))
             {
                 return false;
