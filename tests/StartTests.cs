@@ -17,7 +17,7 @@ public class StartTests
 	{
 		Assert.IsType<ShellOkno_external_class>(oShell.Value);
 		Assert.Same(oShell.Value, G.oShellOkno);
-		Assert.IsType<ShellMenu>(__Usual.ToObject(oShell.Value.Menu));
+		Assert.IsType<ShellMenu>(oShell.Value.Menu);
 		Assert.True(G.oSpojenie1.Connected);
 		Assert.Equal(4, G.G_ROK.Length);
 	}

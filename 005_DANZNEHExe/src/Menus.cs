@@ -17,9 +17,9 @@ public class PonukaOkna : Menu
 		{
 			string cText = cItem.StartsWith(cCaption + "_") ? cItem.Substring(cCaption.Length + 1) : cItem;
 			cText = cText.Replace("__", " ").Replace('_', ' ').Trim();
-			oPopup.RegisterItem(++nId, new HyperLabel(new __Symbol(cItem), cText));
+			oPopup.RegisterItem(++nId, new __Usual(new HyperLabel(new __Symbol(cItem), cText)));
 		}
-		AppendItem(new __Usual(oPopup), cCaption);
+		AppendItem(++nId, oPopup, cCaption);
 	}
 
 	protected void Zaznamy(params string[] aUzivatel)

@@ -18,7 +18,7 @@ public partial class ShellOkno : ShellWindow
 	public ShellOkno(params __Usual[] x) : base(x)
 	{
 		Caption = "DANZNEH " + G_VERSION + " " + G_ROK;
-		Menu = new __Usual(new ShellMenu());
+		Menu = new ShellMenu();
 	}
 
 	/// <summary>Runs one statement in the open transaction; false (and the error shown unless lShowErr is false) when it fails.</summary>
@@ -193,7 +193,7 @@ public partial class ShellOkno : ShellWindow
 	/// <summary>Refreshes the open windows of the given classes (all data windows of the fee when none).</summary>
 	private __Usual Aktualizuj(params string[] aTriedy)
 	{
-		foreach (object o in GetAllChildren())
+		foreach (object o in GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<Window>())
 		{
 			if (aTriedy.Length == 0 ? IsAccess(new __Usual(o), "Server") : aTriedy.Contains(o.GetType().Name, StringComparer.OrdinalIgnoreCase))
 			{
@@ -232,6 +232,9 @@ public partial class ShellOkno : ShellWindow
 		}
 		return new __Usual(oFunkcia.Invoke(null, oFunkcia.GetParameters().Length == 1 && oFunkcia.GetParameters()[0].ParameterType == typeof(__Usual[]) ? new object[] { aArgs } : new object[oFunkcia.GetParameters().Length]));
 	}
+
+	/// <summary>A menu item of the shell runs the method of its name, else NoMethod opens what it names.</summary>
+	public override __Usual MenuCommand(params __Usual[] x) => NoMethod(new __Symbol(AsString(IVarGet(x[0], "Name"))));
 
 	public virtual __Usual Koniec() => EndWindow();
 }

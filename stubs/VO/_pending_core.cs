@@ -8,62 +8,48 @@ namespace VO
 	public class App
 	{
 		public App(params __Usual[] x) { }
+		public static implicit operator __Usual(App a) => new __Usual((object)a);
 		public virtual __Usual Exec(params __Usual[] x) => __Usual._NIL;
 		public virtual __Usual Quit(params __Usual[] x) => __Usual._NIL;
 	}
 
 	public class HyperLabel
 	{
-		public HyperLabel(params __Usual[] x) { if (x.Length > 0) NameSym = x[0]; if (x.Length > 1) Caption = x[1]; }
-		public __Symbol NameSym { get; }
-		public string Caption { get; }
+		public HyperLabel(__Usual symName, __Usual cCaption = default, __Usual cDescription = default, __Usual cHelpContext = default) { }
 	}
 
 	public class Menu
 	{
 		public Menu(params __Usual[] x) { }
-		public virtual __Usual AppendItem(__Usual nItemID, __Usual xNewItem) => true;
-		public virtual __Usual RegisterItem(int nItemID, HyperLabel oHyperLabel) => true;
-		public virtual __Usual DisableItem(int nItemID) => true;
-	}
-
-	public class Point
-	{
-		public Point(int x, int y) { X = x; Y = y; }
-		public int X { get; set; }
-		public int Y { get; set; }
-	}
-
-	public class Dimension
-	{
-		public Dimension(int w, int h) { Width = w; Height = h; }
-		public int Width { get; set; }
-		public int Height { get; set; }
+		public static implicit operator __Usual(Menu m) => new __Usual((object)m);
+		public virtual __Usual AppendItem(params __Usual[] x) => true;
+		public virtual __Usual RegisterItem(params __Usual[] x) => true;
+		public virtual __Usual DisableItem(params __Usual[] x) => true;
 	}
 
 	public class Color
 	{
-		public Color(int nRed, int nGreen, int nBlue) { }
+		public Color(__Usual nRed, __Usual nGreen = default, __Usual nBlue = default) { }
+		public static implicit operator __Usual(Color c) => new __Usual((object)c);
 	}
 
 	public class Brush
 	{
-		public Brush(Color oColor) { }
+		public Brush(__Usual xColor = default, __Usual kHatch = default) { }
 	}
 
 	public class Window
 	{
-		public Window(params __Usual[] x) { if (x.Length > 0) Owner = __Usual.ToObject(x[0]); }
-		public object Owner { get; set; }
+		public Window(params __Usual[] x) { }
+		public static implicit operator __Usual(Window w) => new __Usual((object)w);
+		public virtual __Usual Owner { get; set; }
 		public virtual string Caption { get; set; }
-		public virtual __Usual Menu { get; set; }
+		public virtual Menu Menu { get; set; }
 		public virtual __Usual Show(params __Usual[] x) => __Usual._NIL;
 		public virtual __Usual Hide(params __Usual[] x) => __Usual._NIL;
 		public virtual __Usual EndWindow(params __Usual[] x) => __Usual._NIL;
-		public virtual __Usual EnableSystemMenu(params __Usual[] x) => __Usual._NIL;
-		public virtual __Usual EnableMaxBox(params __Usual[] x) => __Usual._NIL;
-		public virtual __Usual EnableMinBox(params __Usual[] x) => __Usual._NIL;
-		public virtual System.Collections.Generic.IEnumerable<object> GetAllChildren() => new object[0];
+		public virtual __Usual MenuCommand(params __Usual[] x) => __Usual._NIL;
+		public virtual __Array GetAllChildren(params __Usual[] x) => new __Array();
 	}
 
 	public class ShellWindow : Window
@@ -77,17 +63,10 @@ namespace VO
 		public virtual __Usual EndDialog(params __Usual[] x) => __Usual._NIL;
 	}
 
-	public class Control
+	public abstract class Control
 	{
-		public Control(params __Usual[] x) { }
+		protected Control(__Usual[] x) { }
 		public virtual __Usual Value { get; set; }
-		public virtual string TextValue { get; set; }
-		public virtual string Caption { get; set; }
-	}
-
-	public class FixedText : Control
-	{
-		public FixedText(params __Usual[] x) : base(x) { }
 	}
 
 	public class MultiLineEdit : Control
@@ -95,6 +74,7 @@ namespace VO
 		public MultiLineEdit(params __Usual[] x) : base(x) { }
 	}
 
+	/// <summary>VO's ProgressBar control: Range (the count) and Position.</summary>
 	public class ProgressBar : Control
 	{
 		public ProgressBar(params __Usual[] x) : base(x) { }
@@ -104,7 +84,7 @@ namespace VO
 
 	public class TextBox
 	{
-		public TextBox(params __Usual[] x) { }
+		public TextBox(__Usual oOwner = default, __Usual cCaption = default, __Usual cText = default, __Usual nType = default) { }
 		public virtual __Usual Show(params __Usual[] x) => __Usual._NIL;
 	}
 
