@@ -236,6 +236,9 @@ public partial class ShellOkno : ShellWindow
 	/// <summary>A menu item of the shell runs the method of its name, else NoMethod opens what it names.</summary>
 	public override __Usual MenuCommand(params __Usual[] x) => NoMethod(new __Symbol(AsString(IVarGet(x[0], "Name"))));
 
+	/// <summary>The panel of the ECB rates (UrokOkno's button).</summary>
+	public virtual __Usual btnSadzbaECB() => NoMethod(new __Symbol("PnlSadzbaECB"));
+
 	public virtual __Usual Koniec() => EndWindow();
 }
 
