@@ -177,6 +177,15 @@ namespace VO
 		public override __Usual Value { get => uValue.IsNil ? (__Usual)__Control.Text : uValue; set => __SetValue(value); }
 	}
 
+	/// <summary>A progress bar: Range is the count, Position how far it is.</summary>
+	public class ProgressBar : Control
+	{
+		public ProgressBar(params __Usual[] x) : base(new WF.ProgressBar(), x) { }
+		private WF.ProgressBar Bar => (WF.ProgressBar)__Control;
+		public virtual int Range { get => Bar.Maximum; set => Bar.Maximum = Math.Max(value, 0); }
+		public virtual int Position { get => Bar.Value; set => Bar.Value = Math.Max(Bar.Minimum, Math.Min(value, Bar.Maximum)); }
+	}
+
 	public class GroupBox : TextControl
 	{
 		public GroupBox(params __Usual[] x) : base(new WF.GroupBox(), x) { __Control.SendToBack(); }

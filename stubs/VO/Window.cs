@@ -27,7 +27,7 @@ namespace VO
 
 		public Window(params __Usual[] x)
 		{
-			__Form = new WF.Form { StartPosition = WF.FormStartPosition.Manual, Location = new SD.Point(20, 20), Size = new SD.Size(640, 480), KeyPreview = true };
+			__Form = new WF.Form { StartPosition = WF.FormStartPosition.Manual, Location = new SD.Point(20, 20), Size = new SD.Size(640, 480), KeyPreview = true, Tag = this };
 			uOwner = Arg(x, 0);
 			__Form.Controls.Add(__Canvas);
 			__Form.FormClosing += (s, e) =>
@@ -252,6 +252,9 @@ namespace VO
 			__Form.IsMdiContainer = true;
 			__Form.Size = new SD.Size(1024, 740);
 		}
+
+		/// <summary>The shell's children are the windows open inside it.</summary>
+		public override __Array GetAllChildren(params __Usual[] x) => new __Array(__Form.MdiChildren.Select(f => f.Tag).OfType<Window>().Select(w => new __Usual((object)w)).ToArray());
 
 		/// <summary>Closing the shell ends the application's Exec.</summary>
 		public override __Usual Destroy(params __Usual[] x)
