@@ -7,7 +7,7 @@ using WF = System.Windows.Forms;
 
 namespace VO
 {
-	public class App
+	public partial class App
 	{
 		internal static App oApp;
 		public App(params __Usual[] x) { oApp = this; }

@@ -9,7 +9,7 @@ using SD = System.Drawing;
 
 namespace VO
 {
-	public abstract class Control
+	public abstract partial class Control
 	{
 		public readonly WF.Control __Control;
 		internal string cName;
@@ -113,13 +113,13 @@ namespace VO
 		protected void __Notify(Func<Window, __Usual> f) { if (oWin != null) f(oWin); }
 	}
 
-	public abstract class TextControl : Control
+	public abstract partial class TextControl : Control
 	{
 		protected TextControl(WF.Control oCtl, __Usual[] x) : base(oCtl, x) { }
 	}
 
 	/// <summary>An edit field. Leaving it writes a changed value to the window's server and sends EditFocusChange.</summary>
-	public class Edit : TextControl
+	public partial class Edit : TextControl
 	{
 		private bool lChanging;
 		protected Edit(WF.TextBoxBase oCtl, __Usual[] x) : base(oCtl, x)
@@ -160,25 +160,25 @@ namespace VO
 		public virtual string Picture { get => FieldSpec?.Picture ?? ""; set { (FieldSpec = FieldSpec ?? new FieldSpec()).Picture = value; } }
 	}
 
-	public class SingleLineEdit : Edit
+	public partial class SingleLineEdit : Edit
 	{
 		public SingleLineEdit(params __Usual[] x) : base(new WF.TextBox(), x) { }
 	}
 
-	public class MultiLineEdit : Edit
+	public partial class MultiLineEdit : Edit
 	{
 		public MultiLineEdit(params __Usual[] x) : base(new WF.TextBox { Multiline = true, ScrollBars = WF.ScrollBars.Vertical }, x) { }
 		public virtual string GetText(params __Usual[] x) => __Control.Text;
 	}
 
-	public class FixedText : TextControl
+	public partial class FixedText : TextControl
 	{
 		public FixedText(params __Usual[] x) : base(new WF.Label { AutoEllipsis = true }, x) { }
 		public override __Usual Value { get => uValue.IsNil ? (__Usual)__Control.Text : uValue; set => __SetValue(value); }
 	}
 
 	/// <summary>A progress bar: Range is the count, Position how far it is.</summary>
-	public class ProgressBar : Control
+	public partial class ProgressBar : Control
 	{
 		public ProgressBar(params __Usual[] x) : base(new WF.ProgressBar(), x) { }
 		private WF.ProgressBar Bar => (WF.ProgressBar)__Control;
@@ -186,19 +186,19 @@ namespace VO
 		public virtual int Position { get => Bar.Value; set => Bar.Value = Math.Max(Bar.Minimum, Math.Min(value, Bar.Maximum)); }
 	}
 
-	public class GroupBox : TextControl
+	public partial class GroupBox : TextControl
 	{
 		public GroupBox(params __Usual[] x) : base(new WF.GroupBox(), x) { __Control.SendToBack(); }
 	}
 
-	public abstract class Button : TextControl
+	public abstract partial class Button : TextControl
 	{
 		protected Button(WF.ButtonBase oCtl, __Usual[] x) : base(oCtl, x) { oCtl.Click += (s, e) => __Click(); }
 		internal virtual void __Click() => __Notify(w => w.ButtonClick(new ControlEvent(this)));
 	}
 
 	/// <summary>A push button: a click runs the owner's method named like the button, else ButtonClick.</summary>
-	public class PushButton : Button
+	public partial class PushButton : Button
 	{
 		public PushButton(params __Usual[] x) : base(new WF.Button(), x) { }
 		internal override void __Click()
@@ -207,7 +207,7 @@ namespace VO
 		}
 	}
 
-	public class CheckBox : Button
+	public partial class CheckBox : Button
 	{
 		public CheckBox(params __Usual[] x) : base(new WF.CheckBox(), x) { }
 		private WF.CheckBox Box => (WF.CheckBox)__Control;
@@ -218,7 +218,7 @@ namespace VO
 	}
 
 	/// <summary>A list of items, each with its text and its value (the value defaults to the text).</summary>
-	public class ListBox : TextControl
+	public partial class ListBox : TextControl
 	{
 		protected readonly List<__Usual> aValues = new List<__Usual>();
 		public ListBox(params __Usual[] x) : this(new WF.ListBox(), x) { }
@@ -282,7 +282,7 @@ namespace VO
 		public override string TextValue { get => Sel >= 0 ? Items[Sel].ToString() : __Control.Text; set => __SetValue(value); }
 	}
 
-	public class ComboBox : ListBox
+	public partial class ComboBox : ListBox
 	{
 		public ComboBox(params __Usual[] x) : base(new WF.ComboBox { DropDownStyle = WF.ComboBoxStyle.DropDownList }, x) { }
 		public override string CurrentText { get => __Control.Text; set { var cb = (WF.ComboBox)__Control; if (cb.DropDownStyle == WF.ComboBoxStyle.DropDownList) __SetValue(value); else cb.Text = value ?? ""; } }

@@ -10,7 +10,7 @@ using SD = System.Drawing;
 
 namespace VO
 {
-	public class DataColumn
+	public partial class DataColumn
 	{
 		public __Usual Caption = "";
 		public __Usual Width = 10;
@@ -59,7 +59,7 @@ namespace VO
 		public virtual __Usual TextValue => XSharp.RT.Functions.AsString(Value);
 	}
 
-	public class DataBrowser : Control
+	public partial class DataBrowser : Control
 	{
 		private readonly List<DataColumn> aColumns = new List<DataColumn>();
 		private List<__Usual[]> aRows = new List<__Usual[]>();

@@ -7,7 +7,7 @@ using XSharp;
 
 namespace VO
 {
-	public abstract class DataServer
+	public abstract partial class DataServer
 	{
 		protected readonly List<object> aClients = new List<object>();
 

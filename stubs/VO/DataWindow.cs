@@ -7,7 +7,7 @@ using WF = System.Windows.Forms;
 
 namespace VO
 {
-	public class DataWindow : ChildAppWindow
+	public partial class DataWindow : ChildAppWindow
 	{
 		private __Usual uServer;
 		private DataBrowser oBrowser;
@@ -148,7 +148,7 @@ namespace VO
 	}
 
 	/// <summary>A data window shown as a dialog box.</summary>
-	public class DataDialog : DataWindow
+	public partial class DataDialog : DataWindow
 	{
 		public DataDialog(params __Usual[] x) : base(x)
 		{

@@ -6,7 +6,7 @@ using SD = System.Drawing;
 
 namespace VO
 {
-	public class Point
+	public partial class Point
 	{
 		public int X, Y;
 		public Point() { }
@@ -15,7 +15,7 @@ namespace VO
 		public static implicit operator Point(__Usual u) => (Point)__Usual.ToObject(u);
 	}
 
-	public class Dimension
+	public partial class Dimension
 	{
 		public int Width, Height;
 		public Dimension() { }
@@ -25,7 +25,7 @@ namespace VO
 	}
 
 	/// <summary>A colour: Color(r, g, b), Color(0-7: bit 4 red, 2 green, 1 blue - 0 black, 7 white) or Color(COLORREF).</summary>
-	public class Color
+	public partial class Color
 	{
 		public SD.Color Value;
 		public Color(__Usual nRed, __Usual nGreen = default, __Usual nBlue = default)
@@ -51,7 +51,7 @@ namespace VO
 		public static implicit operator Color(__Usual u) => __Usual.ToObject(u) as Color ?? (u.IsNumeric ? new Color(u) : null);
 	}
 
-	public class Brush
+	public partial class Brush
 	{
 		public SD.Color Color = SD.SystemColors.Control;
 		public Brush(__Usual xColor = default, __Usual kHatch = default) { Color = VO.Color.From(xColor, Color); }
@@ -59,7 +59,7 @@ namespace VO
 		public static implicit operator Brush(__Usual u) => __Usual.ToObject(u) as Brush ?? (u.IsNil ? null : new Brush(u));
 	}
 
-	public class Pen
+	public partial class Pen
 	{
 		public SD.Color Color = SD.Color.Black;
 		public int Width = 1;
@@ -67,7 +67,7 @@ namespace VO
 	}
 
 	/// <summary>Font(kFamily, nPointSize, cFaceName).</summary>
-	public class Font
+	public partial class Font
 	{
 		public string FaceName = "Microsoft Sans Serif";
 		public int PointSize = 8;
@@ -85,27 +85,27 @@ namespace VO
 	}
 
 	/// <summary>A resource: a numeric id or a name (the window templates themselves are not shipped).</summary>
-	public class ResourceID
+	public partial class ResourceID
 	{
 		public __Usual ID;
 		public ResourceID(__Usual xID, __Usual hInst = default) { ID = xID; }
 		public static implicit operator __Usual(ResourceID r) => new __Usual((object)r);
 	}
 
-	public class Icon
+	public partial class Icon
 	{
 		public __Usual ID;
 		public Icon(params __Usual[] x) { ID = x != null && x.Length > 0 ? x[0] : default; }
 	}
 
-	public class Pointer
+	public partial class Pointer
 	{
 		public __Usual ID;
 		public Pointer(__Usual xID = default) { ID = xID; }
 	}
 
 	/// <summary>A name with caption, description and help context (NameSym names a control or menu item).</summary>
-	public class HyperLabel
+	public partial class HyperLabel
 	{
 		public __Symbol NameSym;
 		public string Caption, Description, HelpContext;
@@ -122,7 +122,7 @@ namespace VO
 	}
 
 	/// <summary>Describes a field's type, length, decimals and picture.</summary>
-	public class FieldSpec
+	public partial class FieldSpec
 	{
 		public HyperLabel HyperLabel;
 		public string ValType = "C", Picture = "";

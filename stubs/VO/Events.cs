@@ -5,14 +5,14 @@ using WF = System.Windows.Forms;
 
 namespace VO
 {
-	public class Event
+	public partial class Event
 	{
 		public readonly object Window;
 		public Event(object oWindow) { Window = oWindow; }
 		public static implicit operator __Usual(Event e) => new __Usual((object)e);
 	}
 
-	public class ControlEvent : Event
+	public partial class ControlEvent : Event
 	{
 		public readonly Control Control;
 		public ControlEvent(Control oControl) : base(oControl?.Win) { Control = oControl; }
@@ -21,25 +21,25 @@ namespace VO
 		public __Usual HyperLabel => Control?.HyperLabel ?? __Usual._NIL;
 	}
 
-	public class EditFocusChangeEvent : ControlEvent
+	public partial class EditFocusChangeEvent : ControlEvent
 	{
 		public readonly bool GotFocus;
 		public EditFocusChangeEvent(Control oControl, bool lGotFocus) : base(oControl) { GotFocus = lGotFocus; }
 	}
 
-	public class ControlNotifyEvent : ControlEvent
+	public partial class ControlNotifyEvent : ControlEvent
 	{
 		public ControlNotifyEvent(Control oControl) : base(oControl) { }
 	}
 
-	public class KeyEvent : Event
+	public partial class KeyEvent : Event
 	{
 		public readonly int KeyCode;
 		public KeyEvent(object oSource, int nKey) : base(oSource is Control c ? c.Win : oSource) { KeyCode = nKey; }
 		public string ASCIIChar => ((char)KeyCode).ToString();
 	}
 
-	public class MouseEvent : Event
+	public partial class MouseEvent : Event
 	{
 		public readonly Control Control;
 		public readonly Point Position;
@@ -54,30 +54,30 @@ namespace VO
 		public bool IsRightButton => ButtonID == 2;
 	}
 
-	public class ListViewItemEvent : ControlEvent
+	public partial class ListViewItemEvent : ControlEvent
 	{
 		public readonly ListViewItem ListViewItem;
 		public ListViewItemEvent(Control oControl, ListViewItem oItem) : base(oControl) { ListViewItem = oItem; }
 	}
 
-	public class ListViewMouseEvent : ListViewItemEvent
+	public partial class ListViewMouseEvent : ListViewItemEvent
 	{
 		public ListViewMouseEvent(Control oControl, ListViewItem oItem) : base(oControl, oItem) { }
 	}
 
-	public class ListViewColumnClickEvent : ControlEvent
+	public partial class ListViewColumnClickEvent : ControlEvent
 	{
 		public readonly ListViewColumn ListViewColumn;
 		public ListViewColumnClickEvent(Control oControl, ListViewColumn oColumn) : base(oControl) { ListViewColumn = oColumn; }
 	}
 
-	public class ListViewKeyEvent : ControlEvent
+	public partial class ListViewKeyEvent : ControlEvent
 	{
 		public readonly int KeyCode;
 		public ListViewKeyEvent(Control oControl, int nKey) : base(oControl) { KeyCode = nKey; }
 	}
 
-	public class MenuCommandEvent : Event
+	public partial class MenuCommandEvent : Event
 	{
 		public readonly int ItemID;
 		public readonly Menu Menu;

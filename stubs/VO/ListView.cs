@@ -8,7 +8,7 @@ using WF = System.Windows.Forms;
 
 namespace VO
 {
-	public class ListViewColumn
+	public partial class ListViewColumn
 	{
 		public __Usual Caption = "";
 		public int Width = 100;
@@ -26,7 +26,7 @@ namespace VO
 		public static implicit operator __Usual(ListViewColumn c) => new __Usual((object)c);
 	}
 
-	public class ListViewItem
+	public partial class ListViewItem
 	{
 		internal readonly Dictionary<string, string> aText = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 		internal readonly Dictionary<string, __Usual> aValue = new Dictionary<string, __Usual>(StringComparer.OrdinalIgnoreCase);
@@ -50,7 +50,7 @@ namespace VO
 		public static implicit operator ListViewItem(__Usual u) => __Usual.ToObject(u) as ListViewItem;
 	}
 
-	public class ListView : TextControl
+	public partial class ListView : TextControl
 	{
 		private readonly List<ListViewColumn> aColumns = new List<ListViewColumn>();
 		private readonly List<ListViewItem> aItems = new List<ListViewItem>();

@@ -7,7 +7,7 @@ using WF = System.Windows.Forms;
 
 namespace VO
 {
-	public class Menu
+	public partial class Menu
 	{
 		public readonly WF.MenuStrip __Strip = new WF.MenuStrip();
 		private readonly Dictionary<int, WF.ToolStripMenuItem> aItems = new Dictionary<int, WF.ToolStripMenuItem>();

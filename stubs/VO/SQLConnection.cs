@@ -9,7 +9,7 @@ using XSharp;
 
 namespace VO
 {
-	public class SQLErrorInfo
+	public partial class SQLErrorInfo
 	{
 		public string ErrorMessage { get; }
 		public string SQLState { get; }
@@ -31,7 +31,7 @@ namespace VO
 		public override string ToString() => ErrorMessage;
 	}
 
-	public class SQLConnection
+	public partial class SQLConnection
 	{
 		private NpgsqlConnection _conn;
 		private NpgsqlTransaction _trans;

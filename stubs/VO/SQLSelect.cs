@@ -13,7 +13,7 @@ using XSharp;
 
 namespace VO
 {
-	public class SQLSelect : DataServer
+	public partial class SQLSelect : DataServer
 	{
 		private readonly List<object[]> _aRows = new List<object[]>();
 		private readonly Dictionary<object[], object[]> _aOrig = new Dictionary<object[], object[]>();

@@ -5,7 +5,7 @@ using XSharp;
 
 namespace VO
 {
-	public class SQLStatement
+	public partial class SQLStatement
 	{
 		public string SQLString { get; set; }
 		public SQLConnection Connection { get; set; }

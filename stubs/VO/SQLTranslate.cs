@@ -9,7 +9,7 @@ using System.Text.RegularExpressions;
 
 namespace VO
 {
-	public static class SQLTranslate
+	public static partial class SQLTranslate
 	{
 		private const RegexOptions I = RegexOptions.IgnoreCase;
 		private static readonly Regex rxLiteral = new Regex("[Nn]?'(?:[^']|'')*'");

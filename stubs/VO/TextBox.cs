@@ -7,7 +7,7 @@ using WF = System.Windows.Forms;
 
 namespace VO
 {
-	public class TextBox
+	public partial class TextBox
 	{
 		public static Func<TextBox, int> Answer;
 		public __Usual Owner;
@@ -36,17 +36,17 @@ namespace VO
 		}
 	}
 
-	public class ErrorBox : TextBox
+	public partial class ErrorBox : TextBox
 	{
 		public ErrorBox(__Usual oOwner = default, __Usual cText = default) : base(oOwner, "Error", cText, 0x10) { }
 	}
 
-	public class WarningBox : TextBox
+	public partial class WarningBox : TextBox
 	{
 		public WarningBox(__Usual oOwner = default, __Usual cCaption = default, __Usual cText = default) : base(oOwner, cCaption, cText, 0x30) { }
 	}
 
-	public class InfoBox : TextBox
+	public partial class InfoBox : TextBox
 	{
 		public InfoBox(__Usual oOwner = default, __Usual cCaption = default, __Usual cText = default) : base(oOwner, cCaption, cText, 0x40) { }
 	}

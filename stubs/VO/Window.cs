@@ -12,7 +12,7 @@ using SD = System.Drawing;
 
 namespace VO
 {
-	public class Window
+	public partial class Window
 	{
 		public readonly WF.Form __Form;
 		/// <summary>The client area that holds the controls (below the menu).</summary>
@@ -233,18 +233,18 @@ namespace VO
 		}
 	}
 
-	public class AppWindow : Window
+	public partial class AppWindow : Window
 	{
 		public AppWindow(params __Usual[] x) : base(x) { }
 	}
 
-	public class ChildAppWindow : AppWindow
+	public partial class ChildAppWindow : AppWindow
 	{
 		public ChildAppWindow(params __Usual[] x) : base(x) { }
 	}
 
 	/// <summary>The MDI shell: the other windows it owns open inside it.</summary>
-	public class ShellWindow : AppWindow
+	public partial class ShellWindow : AppWindow
 	{
 		public ShellWindow(params __Usual[] x) : base(x)
 		{
@@ -266,7 +266,7 @@ namespace VO
 	}
 
 	/// <summary>A dialog; modal unless lModal is false (then it behaves like a window).</summary>
-	public class DialogWindow : Window
+	public partial class DialogWindow : Window
 	{
 		/// <summary>When set, shows modal dialogs instead of the screen (tests).</summary>
 		public static Action<DialogWindow> ShowHook;

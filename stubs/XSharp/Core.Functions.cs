@@ -9,7 +9,7 @@ using System.Text;
 namespace XSharp.Core
 {
 	/// <summary>The runtime's string functions called as methods of a string (c.AllTrim()).</summary>
-	public static class StringExtensions
+	public static partial class StringExtensions
 	{
 		public static string AllTrim(this string c) => Functions.AllTrim(c);
 	}

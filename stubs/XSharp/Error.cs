@@ -9,7 +9,7 @@ namespace XSharp
 	}
 
 	/// <summary>A runtime error: what failed (function, argument) and why, thrown as an exception.</summary>
-	public class Error : Exception
+	public partial class Error : Exception
 	{
 		public uint Gencode { get; set; }
 		public uint SubCode { get; set; }

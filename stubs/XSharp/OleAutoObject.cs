@@ -9,7 +9,7 @@ using System.Runtime.InteropServices;
 
 namespace XSharp
 {
-	public class OleAutoObject
+	public partial class OleAutoObject
 	{
 		private readonly object _target;
 		public bool fInit => _target != null;

@@ -11,7 +11,7 @@ namespace XSharp
 {
 	/// <summary>X# ARRAY: a growable list of USUALs. Its positions are 1-based in the runtime functions
 	/// (AScan, AIns, ADel ...); the C# indexer is 0-based, as the translated code indexes it ([i - 1]).</summary>
-	public class __Array : IEnumerable<__Usual>, IIndexer
+	public partial class __Array : IEnumerable<__Usual>, IIndexer
 	{
 		internal readonly List<__Usual> _list;
 
@@ -62,7 +62,7 @@ namespace XSharp
 	}
 
 	/// <summary>X# SYMBOL: an upper-case name.</summary>
-	public readonly struct __Symbol : IEquatable<__Symbol>
+	public readonly partial struct __Symbol : IEquatable<__Symbol>
 	{
 		private readonly string _name;
 		public __Symbol(string name) { _name = name?.ToUpperInvariant(); }
@@ -80,7 +80,7 @@ namespace XSharp
 	}
 
 	/// <summary>X# FLOAT: a double with the display width and decimals it was made with.</summary>
-	public readonly struct __Float : IComparable, IFormattable
+	public readonly partial struct __Float : IComparable, IFormattable
 	{
 		public readonly double Value;
 		public readonly int Digits;
@@ -126,7 +126,7 @@ namespace XSharp
 	}
 
 	/// <summary>X# DATE: a calendar day, or the empty (null) date.</summary>
-	public readonly struct __Date : IComparable, IComparable<__Date>, IEquatable<__Date>
+	public readonly partial struct __Date : IComparable, IComparable<__Date>, IEquatable<__Date>
 	{
 		private readonly DateTime? _d;
 
@@ -173,7 +173,7 @@ namespace XSharp
 	}
 
 	/// <summary>X# PSZ: a pointer to a zero-terminated ANSI string.</summary>
-	public readonly unsafe struct __Psz
+	public readonly unsafe partial struct __Psz
 	{
 		private readonly IntPtr _p;
 		public __Psz(IntPtr p) { _p = p; }
@@ -191,7 +191,7 @@ namespace XSharp
 
 	/// <summary>Win32 BOOL as the X# runtime passes it.</summary>
 	[StructLayout(LayoutKind.Sequential)]
-	public readonly struct __WinBool
+	public readonly partial struct __WinBool
 	{
 		private readonly int _v;
 		public __WinBool(bool b) { _v = b ? 1 : 0; }
@@ -204,7 +204,7 @@ namespace XSharp.Internal
 {
 	/// <summary>Marks a method that takes Clipper-style (PARAMS USUAL[]) arguments, with their names.</summary>
 	[AttributeUsage(AttributeTargets.Method | AttributeTargets.Constructor)]
-	public sealed class ClipperCallingConventionAttribute : Attribute
+	public sealed partial class ClipperCallingConventionAttribute : Attribute
 	{
 		public string[] ParameterNames { get; }
 		public ClipperCallingConventionAttribute(params string[] parameterNames) { ParameterNames = parameterNames; }
@@ -212,7 +212,7 @@ namespace XSharp.Internal
 
 	/// <summary>Default value of an optional parameter (value, kind).</summary>
 	[AttributeUsage(AttributeTargets.Parameter)]
-	public sealed class DefaultParameterValueAttribute : Attribute
+	public sealed partial class DefaultParameterValueAttribute : Attribute
 	{
 		public object Value { get; }
 		public int Flag { get; }
@@ -223,7 +223,7 @@ namespace XSharp.Internal
 namespace XSharp.Internal
 {
 	/// <summary>Helpers the X# compiler calls for PSZ literals: strings copied to unmanaged memory, freed together.</summary>
-	public static class CompilerServices
+	public static partial class CompilerServices
 	{
 		public static IntPtr String2Psz(string c, System.Collections.Generic.List<IntPtr> list)
 		{

@@ -13,7 +13,7 @@ namespace XSharp
 	}
 
 	[Serializable]
-	public readonly struct __Usual : IConvertible, IComparable, IIndexer
+	public readonly partial struct __Usual : IConvertible, IComparable, IIndexer
 	{
 		public static readonly __Usual _NIL = default;
 
@@ -453,7 +453,7 @@ namespace XSharp
 	}
 
 	/// <summary>A code block: a delegate called with USUAL arguments.</summary>
-	public class __Codeblock : ICodeblock
+	public partial class __Codeblock : ICodeblock
 	{
 		private readonly Delegate _del;
 		private readonly ICodeblock _inner;
@@ -488,14 +488,14 @@ namespace XSharp
 	public delegate TR Combiner<T1, T2, TR>(T1 a, T2 b);
 
 	/// <summary>A compiled code block with its source text ("{|x| ...}").</summary>
-	public class CodeBlock : __Codeblock
+	public partial class CodeBlock : __Codeblock
 	{
 		public string Source { get; }
 		public CodeBlock(Delegate del, string cSource) : base(del) { Source = cSource; }
 		public override string ToString() => Source ?? base.ToString();
 	}
 
-	public class CodeBlock2 : CodeBlock
+	public partial class CodeBlock2 : CodeBlock
 	{
 		public CodeBlock2(Delegate del, string cSource) : base(del, cSource) { }
 	}

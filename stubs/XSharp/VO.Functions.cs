@@ -14,7 +14,7 @@ namespace XSharp.VO
 	}
 
 	/// <summary>The VO constants imported with "using static XSharp.VO.Defines".</summary>
-	public static class Defines
+	public static partial class Defines
 	{
 	}
 }

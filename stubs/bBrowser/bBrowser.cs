@@ -9,7 +9,7 @@ using VO;
 
 namespace bTools.bBrowser
 {
-	public class bBrowser : DataBrowser
+	public partial class bBrowser : DataBrowser
 	{
 		/// <summary>bBrowser(oOwner, xID, oPoint, oDimension).</summary>
 		public bBrowser(params __Usual[] x) : base(x, 0) { }
@@ -44,7 +44,7 @@ namespace bTools.bBrowser
 		}
 	}
 
-	public class bBrowserColumn : DataColumn
+	public partial class bBrowserColumn : DataColumn
 	{
 		public readonly List<bColorCondition> ColorCondition = new List<bColorCondition>();
 		public bBrowserColumn(params __Usual[] x) : base(x) { }
@@ -58,7 +58,7 @@ namespace bTools.bBrowser
 	}
 
 	/// <summary>bDataColumn(oBrowser, oServer, uField (a name or a code block given the server), #FIELD / #EXPRESSION).</summary>
-	public class bDataColumn : bBrowserColumn
+	public partial class bDataColumn : bBrowserColumn
 	{
 		public bDataColumn(__Usual oBrowser, __Usual oServer, __Usual uField, __Usual symType = default) : base(12, __Usual._NIL)
 		{
@@ -75,7 +75,7 @@ namespace bTools.bBrowser
 	}
 
 	/// <summary>bColorCondition(cCondition, oServer, oForeground, oBackground).</summary>
-	public class bColorCondition
+	public partial class bColorCondition
 	{
 		public string Condition;
 		public __Usual Server, Foreground, Background;

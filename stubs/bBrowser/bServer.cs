@@ -6,7 +6,7 @@ using XSharp;
 
 namespace bTools.bServer
 {
-	public class bArrayServer : VO.DataServer
+	public partial class bArrayServer : VO.DataServer
 	{
 		private readonly List<string> aNames = new List<string>();
 		private readonly __Array aData;
