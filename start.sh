@@ -4,7 +4,7 @@ set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
 bash db/up.sh
-[ -f DANZNEH/bin/Debug/DANZNEH.exe ] || dotnet build DANZNEH/DANZNEH.csproj -nologo -v:q
+dotnet build DANZNEH/DANZNEH.csproj -nologo -v:q -clp:NoSummary >/dev/null
 run=(mono DANZNEH/bin/Debug/DANZNEH.exe "$@")
 command -v xvfb-run >/dev/null && [ -z "${DISPLAY:-}" ] && run=(xvfb-run -a "${run[@]}")
 exec "${run[@]}"
