@@ -273,7 +273,7 @@ namespace Classmate
 			return __AreaEval(nArea, () => VoDbGoBottom());
 		}
 
-		public virtual bool GoTo(__Usual nRecNo)
+		public override bool Goto(uint nRecNo)
 		{
 			return __AreaEval(nArea, () => VoDbGoto(nRecNo));
 		}
@@ -326,16 +326,16 @@ namespace Classmate
 			if (ALen(aRDDs) == 1)
 			{
 				nStartArea = VoDbGetSelect();
-				lOpen = VoDbUseArea(true, (string)aRDDs[0], cFile, cAlias, lShared, lReadOnly);
+				lOpen = VoDbUseArea(true, (string)aRDDs[1], cFile, cAlias, lShared, lReadOnly);
 			}
 			else if (ALen(aRDDs) == 2)
 			{
 				// The assembly is loaded from the folder of this module, not from the working
 				// directory.
-				oRDD = Assembly.LoadFile(Classmate_Rdd.AssemblyPaths.ModulePath() + "\\" + (string)aRDDs[0]);
+				oRDD = Assembly.LoadFile(Classmate_Rdd.AssemblyPaths.ModulePath() + "\\" + (string)aRDDs[1]);
 				// Type lookup ignores case and returns null instead of throwing when the type is
 				// missing.
-				sType = oRDD.GetType((string)aRDDs[1], false, true);
+				sType = oRDD.GetType((string)aRDDs[2], false, true);
 
 				if (oRDD != null) // Loaded OK?
 				{

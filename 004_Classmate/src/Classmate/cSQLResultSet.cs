@@ -14,7 +14,7 @@ namespace Classmate
     /// Read-only, forward- and backward-scrollable view of a query result, shown through the
     /// data-server interface. Writes, appends and deletes always fail, and locks always succeed.
     /// </summary>
-    public class cSQLResultSet : IDataServer
+    public partial class cSQLResultSet : IDataServer
     {
         protected cSQLStatement oStatement;
         protected __Array aCols;

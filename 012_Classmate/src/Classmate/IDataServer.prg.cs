@@ -84,7 +84,7 @@ namespace Classmate
         {
             return false;
         }
-        public virtual bool RLock(__Usual dwRecord)
+        public virtual bool RLock(__Usual dwRecord = default)
         {
             return false;
         }
@@ -95,7 +95,7 @@ namespace Classmate
         {
             return false;
         }
-        public virtual bool Unlock(__Usual dwRecord)
+        public virtual bool Unlock(__Usual dwRecord = default)
         {
             return false;
         }
