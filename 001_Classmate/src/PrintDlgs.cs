@@ -8,7 +8,7 @@ using GuiFunctions = Classmate_Gui.Functions;
 namespace Classmate
 {
 	// PrintGoPageDialog: Print Go Page Dialog Class
-	public class cPrintGoPageDialog : cDialog
+	public partial class cPrintGoPageDialog : cDialog
 	{
 		protected cTextControl oDCFixedText;
 		protected cMaskedEdit oDCPageNoEdit;
@@ -61,7 +61,7 @@ namespace Classmate
 	}
 
 	// PrintMsgDialog: Print Message Dialog Class
-	public class cPrintMsgDialog : cDialog
+	public partial class cPrintMsgDialog : cDialog
 	{
 		protected cAnimationControl oDCPrinterAnimation;
 		protected cTextControl oDCMessage1;
@@ -137,7 +137,7 @@ namespace Classmate
 	}
 
 	// PrintPreviewDialog: Print Preview Dialog Class
-	public class cPrintPreviewDialog : cDialog
+	public partial class cPrintPreviewDialog : cDialog
 	{
 		protected cPrinter oPrinter;
 		protected cPreviewControl oPreviewControl;
@@ -169,7 +169,7 @@ namespace Classmate
 	}
 
 	// PrintPreviewMDIChild: Print Preview MDI Child Class
-	public class cPrintPreviewMDIChild : cMDIChild
+	public partial class cPrintPreviewMDIChild : cMDIChild
 	{
 		protected cPrinter oPrinter;
 		protected cPreviewControl oPreviewControl;
@@ -197,7 +197,7 @@ namespace Classmate
 	}
 
 	// BrowseFolderDialog: Browse Folder Dialog Class
-	public unsafe class cBrowseFolderDialog : cCommonDialog
+	public unsafe partial class cBrowseFolderDialog : cCommonDialog
 	{
 		protected _winBROWSEINFO* sBI; // Struct pointer
 		protected string cDirectory; // Initial Directory
@@ -392,7 +392,7 @@ namespace Classmate
 	}
 
 	// ColorDialog: Color Dialog Class
-	public unsafe class cColorDialog : cCommonDialog
+	public unsafe partial class cColorDialog : cCommonDialog
 	{
 		protected VO._winCHOOSECOLOR* sCC; // Struct pointer
 		protected _winCUSTOMCOLORS* sCustColors; // Custom color data
@@ -467,7 +467,7 @@ namespace Classmate
 	}
 
 	// cCommonDialog: Common Dialog Class
-	public unsafe class cCommonDialog : cBaseDialog
+	public unsafe partial class cCommonDialog : cBaseDialog
 	{
 		protected uint nError;
 
@@ -533,7 +533,7 @@ namespace Classmate
 	}
 
 	// FindDialog: Find Dialog Class
-	public unsafe class cFindDialog : cCommonDialog
+	public unsafe partial class cFindDialog : cCommonDialog
 	{
 		protected VO._winFINDREPLACE* sFR; // Struct Pointer
 		protected uint nMsgID; // MessageID
@@ -610,7 +610,7 @@ namespace Classmate
 	}
 
 	// FontDialog: Font Dialog Class
-	public unsafe class cFontDialog : cCommonDialog
+	public unsafe partial class cFontDialog : cCommonDialog
 	{
 		protected VO._winCHOOSEFONT* sCF; // Struct pointer
 		protected cFont oFont;
@@ -703,7 +703,7 @@ namespace Classmate
 	}
 
 	// OpenFileDialog: Open File Dialog Class
-	public unsafe class cOpenFileDialog : cCommonDialog
+	public unsafe partial class cOpenFileDialog : cCommonDialog
 	{
 		protected VO._WINOPENFILENAME* sOFN; // Struct pointer
 		protected __Usual bValid;
@@ -899,7 +899,7 @@ namespace Classmate
 	}
 
 	// PageSetupDialog: Page Setup Dialog Class
-	public unsafe class cPageSetupDialog : cCommonDialog
+	public unsafe partial class cPageSetupDialog : cCommonDialog
 	{
 		protected VO._winPAGESETUPDLG* sPS; // Struct pointer
 
@@ -1036,7 +1036,7 @@ namespace Classmate
 	}
 
 	// PrintDialog: Print Dialog Class
-	public unsafe class cPrintDialog : cCommonDialog
+	public unsafe partial class cPrintDialog : cCommonDialog
 	{
 		protected VO._WINPRINTDLG* sPD; // Struct pointer
 		protected bool lAllocPD;
@@ -1193,7 +1193,7 @@ namespace Classmate
 	}
 
 	// PrintSetupDialog: Print Setup Dialog Class
-	public unsafe class cPrintSetupDialog : cPrintDialog
+	public unsafe partial class cPrintSetupDialog : cPrintDialog
 	{
 		public override bool Show(int nShowState)
 		{

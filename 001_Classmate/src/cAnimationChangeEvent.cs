@@ -2,7 +2,7 @@ using static XSharp.Core.Functions;
 
 namespace Classmate
 {
-    public class cAnimationChangeEvent : cControlEvent
+    public partial class cAnimationChangeEvent : cControlEvent
     {
         private const int ACN_START = 1;
         private const int ACN_STOP = 2;

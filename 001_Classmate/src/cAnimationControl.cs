@@ -7,7 +7,7 @@ using Win32 = VOWin32APILibrary.Functions;
 namespace Classmate
 {
 	/// <summary>The cAnimationControl class</summary>
-	public class cAnimationControl : cControl
+	public partial class cAnimationControl : cControl
 	{
 		/// <summary>
 		/// Animation notifications arrive in the high word of wParam, the same way as other

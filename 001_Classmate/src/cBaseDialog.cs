@@ -2,7 +2,7 @@ using XSharp;
 #pragma warning disable 1591
 namespace Classmate
 {
-	public class cBaseDialog : cWindow
+	public partial class cBaseDialog : cWindow
 	{
 		private const uint WM_INITDIALOG = 0x0110;
 		private const uint WM_CTLCOLORDLG = 0x0136;

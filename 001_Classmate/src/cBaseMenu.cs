@@ -11,7 +11,7 @@ namespace Classmate {
 	/// </summary>
 	public class cBaseMenu {	 
 
-		[XSharp.Internal.ClipperCallingConventionAttribute("oParent","hExistingMenu")]
+		[XSharp.Internal.ClipperCallingConventionAttribute(new string[] { "oParent","hExistingMenu" })]
 		public cBaseMenu(params XSharp.__Usual[] args)
 		{
 		}	

@@ -1,7 +1,7 @@
 namespace Classmate
 {
 	/// <summary>The cBitmapControl class</summary>
-	public class cBitmapControl : cControl
+	public partial class cBitmapControl : cControl
 	{
 		private const uint STM_SETIMAGE = 0x0172;
 		private const int IMAGE_BITMAP = 0;

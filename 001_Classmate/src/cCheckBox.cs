@@ -3,7 +3,7 @@ using System;
 namespace Classmate
 {
 	/// <summary>The cCheckBox class</summary>
-	public class cCheckBox : cPushButton
+	public partial class cCheckBox : cPushButton
 	{
 		private const uint BM_GETCHECK = 0x00F0;
 		private const uint BM_SETCHECK = 0x00F1;

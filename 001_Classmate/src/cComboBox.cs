@@ -6,7 +6,7 @@ using Core = XSharp.Core.Functions;
 namespace Classmate
 {
 	/// <summary>The cComboBox class</summary>
-	public class cComboBox : cTextControl
+	public partial class cComboBox : cTextControl
 	{
 		private const int CB_ERR = -1;
 		private const uint CB_ADDSTRING = 0x0143;

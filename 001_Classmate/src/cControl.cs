@@ -6,7 +6,7 @@ using static VOWin32APILibrary.Functions;
 namespace Classmate
 {
     /// <exclude />
-    public unsafe class cControl : cWindow
+    public unsafe partial class cControl : cWindow
     {
         private const int ALIGN_NO = 0;
         private const int ALIGN_WEST = 1;

@@ -2,7 +2,7 @@ using static XSharp.Core.Functions;
 
 namespace Classmate
 {
-    public class cControlClickEvent : cControlNotifyEvent
+    public partial class cControlClickEvent : cControlNotifyEvent
     {
         private const uint NM_CLICK = unchecked((uint)(-2));
         private const uint NM_DBLCLK = unchecked((uint)(-3));

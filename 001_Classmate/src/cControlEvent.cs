@@ -1,6 +1,6 @@
 namespace Classmate
 {
-    public class cControlEvent : cEvent
+    public partial class cControlEvent : cEvent
     {
         public virtual cControl Control
         {

@@ -1,6 +1,6 @@
 namespace Classmate
 {
-    public class cControlFocusChangeEvent : cControlNotifyEvent
+    public partial class cControlFocusChangeEvent : cControlNotifyEvent
     {
         /// <summary>
         /// Set by the code that builds the event; this class only reports it.

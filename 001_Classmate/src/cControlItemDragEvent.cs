@@ -4,7 +4,7 @@ namespace Classmate
     /// Only the left and right begin-drag codes of tree and list views are told apart; any other
     /// code gives false for both buttons.
     /// </summary>
-    public unsafe class cControlItemDragEvent : cControlNotifyEvent
+    public unsafe partial class cControlItemDragEvent : cControlNotifyEvent
     {
         private const uint LVN_BEGINDRAG = unchecked((uint)(-109));
         private const uint LVN_BEGINRDRAG = unchecked((uint)(-111));

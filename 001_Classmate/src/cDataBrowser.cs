@@ -16,7 +16,7 @@ namespace Classmate
     /// that cache. The server's record pointer is kept on the record shown in the current row, so
     /// FieldGet and FieldPut always act on the highlighted record.
     /// </summary>
-    public unsafe class cDataBrowser : cCustomControl
+    public unsafe partial class cDataBrowser : cCustomControl
     {
         /// <summary>
         /// Re-entrancy guard for EditEnd. It is static, so it is shared by every browser in the

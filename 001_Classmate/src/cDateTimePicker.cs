@@ -2,7 +2,7 @@ using System;
 
 namespace Classmate
 {
-	public class cDateTimePicker : cTextControl
+	public partial class cDateTimePicker : cTextControl
 	{
 		private const uint DTM_GETSYSTEMTIME = 0x1001;
 		private const uint DTM_SETSYSTEMTIME = 0x1002;

@@ -3,7 +3,7 @@ using XSharp;
 #pragma warning disable 1591
 namespace Classmate
 {
-	public class cDialog : cBaseDialog
+	public partial class cDialog : cBaseDialog
 	{
 		private const int GWL_STYLE = -16;
 		private const int WS_CHILD = 0x40000000;

@@ -5,7 +5,7 @@ using static XSharp.RT.Functions;
 
 namespace Classmate
 {
-    public class cDragDropListBox : cListBox
+    public partial class cDragDropListBox : cListBox
     {
         /// <summary>
         /// Custom notification codes that this control sends to its owner when a drag begins.

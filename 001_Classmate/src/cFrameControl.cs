@@ -2,7 +2,7 @@ using System;
 
 namespace Classmate
 {
-	public class cFrameControl : cTextControl
+	public partial class cFrameControl : cTextControl
 	{
 		private const uint WM_NCHITTEST = 0x0084;
 		private const uint WM_NCPAINT = 0x0085;

@@ -6,7 +6,7 @@ using VOWin32APILibrary;
 
 
 namespace Classmate{
-    public unsafe class cHorizontalSlider : cControl{
+    public unsafe partial class cHorizontalSlider : cControl{
         private const uint TBM_GETPOS = 0x0400;
         private const uint TBM_GETRANGEMIN = 0x0401;
         private const uint TBM_GETRANGEMAX = 0x0402;

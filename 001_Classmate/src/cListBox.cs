@@ -11,7 +11,7 @@ namespace Classmate
     /// Wraps a native list box. Each entry's item data holds a 1-based index into aValues, not the
     /// value itself, so a value survives re-sorting or inserting entries in the native control.
     /// </summary>
-    public class cListBox : cTextControl
+    public partial class cListBox : cTextControl
     {
         private const uint LB_ADDSTRING = 384;
         private const uint LB_INSERTSTRING = 385;

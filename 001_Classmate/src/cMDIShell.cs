@@ -15,7 +15,7 @@ namespace Classmate
     /// Frame window that owns an MDI client window and routes menus, accelerators, layout and
     /// in-place OLE frame calls to the active child before handling them itself.
     /// </summary>
-    public class cMDIShell : cWindow
+    public partial class cMDIShell : cWindow
     {
         /// <summary>
         /// MDI client window created in OnCreate. Handle(4u) returns it, and all WM_MDI* messages

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 #pragma warning disable 1591
 namespace Classmate
 {
-	public class cModalDialog : cBaseDialog
+	public partial class cModalDialog : cBaseDialog
 	{
 		private const uint SC_CLOSE = 0xF060;
 

@@ -5,7 +5,7 @@ using XSharp.Core;
 using XSharp;
 namespace Classmate
 {
-	public class cMultiLineEdit : cSingleLineEdit
+	public partial class cMultiLineEdit : cSingleLineEdit
 	{
 #region properties
 	public virtual int FirstVisibleLine{

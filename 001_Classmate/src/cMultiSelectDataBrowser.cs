@@ -11,7 +11,7 @@ namespace Classmate
 	/// Grid that keeps a set of selected record numbers, sorted ascending without duplicates, so
 	/// IsSelected can binary-search it while painting.
 	/// </summary>
-	public class cMultiSelectDataBrowser : cDataBrowser
+	public partial class cMultiSelectDataBrowser : cDataBrowser
 	{
 		private const int SelectionChangeEvent = 0;
 		private const uint ColumnAlignRight = 1;

@@ -3,7 +3,7 @@ using static VOWin32APILibrary.Functions;
 
 namespace Classmate
 {
-	public class cPictureControl : cCustomControl
+	public partial class cPictureControl : cCustomControl
 	{
 		protected cImage oImage;
 		protected VO._winRECT sRect;

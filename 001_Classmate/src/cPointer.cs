@@ -34,7 +34,7 @@ namespace Classmate {
 		  }	
 
 
-		[XSharp.Internal.ClipperCallingConventionAttribute("xResourceID")]
+		[XSharp.Internal.ClipperCallingConventionAttribute(new string[] { "xResourceID" })]
 		public unsafe cPointer(params XSharp.__Usual[] args)
 		{
 			// With no argument, xResourceID is NIL and falls through to the plain cResourceID

@@ -7,7 +7,7 @@ namespace Classmate
 	/// <summary>
 	/// Shows its pages side by side, separated by vertical split bars held in aSplitBars.
 	/// </summary>
-	public class cPreviewControl : cCustomControl
+	public partial class cPreviewControl : cCustomControl
 	{
 		private const uint IDC_PCTOOLBAR_FIRSTPAGE    = 10002;
 		private const uint IDC_PCTOOLBAR_PREVPAGE     = 10003;

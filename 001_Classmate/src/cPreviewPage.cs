@@ -10,7 +10,7 @@ namespace Classmate
 /// width and scrolls vertically, 2 shows the page at full size and scrolls both ways. nPixels2Left
 /// and nPixels2Top are scroll offsets in page pixels.
 /// </summary>
-public unsafe class cPreviewPage : cCustomControl
+public unsafe partial class cPreviewPage : cCustomControl
 {
 		private const int SW_SHOW = 1;
 		private const int RGN_DIFF = 4;

@@ -8,7 +8,7 @@ namespace Classmate
 /// Toolbar for the preview. A text control showing the page number fills the space to the right of
 /// the last button.
 /// </summary>
-public class cPreviewToolBar : cToolbar
+public partial class cPreviewToolBar : cToolbar
 {
 	private const int SW_SHOW = 1;
 	private const int TBSTYLE_BUTTON = 0;

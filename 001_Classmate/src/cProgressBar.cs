@@ -5,7 +5,7 @@ using static Classmate_Function.Functions;
 
 namespace Classmate
 {
-	public class cProgressBar : cControl
+	public partial class cProgressBar : cControl
 	{
 		protected uint nPosition;
 		protected cRange oRange;

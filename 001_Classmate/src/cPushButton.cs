@@ -4,7 +4,7 @@ using static VOWin32APILibrary.Functions;
 
 namespace Classmate
 {
-	public class cPushButton : cTextControl
+	public partial class cPushButton : cTextControl
 	{
 		protected object oImage;
 		public bool Modified;

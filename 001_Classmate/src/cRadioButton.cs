@@ -2,7 +2,7 @@ using XSharp;
 
 namespace Classmate
 {
-	public class cRadioButton : cCheckBox
+	public partial class cRadioButton : cCheckBox
 	{
 		/// <summary>
 		/// Alias for Checked, so it reads and writes the same state.

@@ -5,7 +5,7 @@ using System.Linq;
 #pragma warning disable 1591
 namespace Classmate
 {
-	public class cReplaceDialog : cFindDialog
+	public partial class cReplaceDialog : cFindDialog
 	{
 		private const uint FR_ENABLEHOOK = 0x100;
 

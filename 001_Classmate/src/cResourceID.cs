@@ -41,7 +41,7 @@ namespace Classmate {
 		  }	
 
 
-		[XSharp.Internal.ClipperCallingConventionAttribute("xID","hInstance")]
+		[XSharp.Internal.ClipperCallingConventionAttribute(new string[] { "xID","hInstance" })]
 		public unsafe cResourceID(params XSharp.__Usual[] args)
 		{
 			int parameterCount = args != null ? args.Length : 0;

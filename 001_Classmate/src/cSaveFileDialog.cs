@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 #pragma warning disable 1591
 namespace Classmate
 {
-	public class cSaveFileDialog : cOpenFileDialog
+	public partial class cSaveFileDialog : cOpenFileDialog
 	{
 		private const uint OFN_ENABLEHOOK = 0x20;
 

@@ -5,7 +5,7 @@ using VOWin32APILibrary;
 
 
 namespace Classmate{
-    public unsafe class cScrollBar : cControl{
+    public unsafe partial class cScrollBar : cControl{
         private const uint ESB_ENABLE_BOTH = 0x0000;
         private const uint ESB_DISABLE_BOTH = 0x0003;
         private const uint SIF_RANGE = 0x0001;

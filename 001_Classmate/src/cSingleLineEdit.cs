@@ -5,7 +5,7 @@ using VOWin32APILibrary;
 
 
 namespace Classmate {
-    public unsafe class cSingleLineEdit : cTextControl {
+    public unsafe partial class cSingleLineEdit : cTextControl {
         private const uint EM_GETSEL = 0x00B0;
         private const uint EM_SETSEL = 0x00B1;
         private const uint EM_GETMODIFY = 0x00B8;

@@ -5,7 +5,7 @@ using VOWin32APILibrary;
 
 
 namespace Classmate {
-    public unsafe class cSpeedButton : cRadioButton {
+    public unsafe partial class cSpeedButton : cRadioButton {
         private const uint BS_CHECKBOX = 0x0002;
         private const uint BS_AUTOCHECKBOX = 0x0003;
         private const uint BM_GETCHECK = 0x00F0;

@@ -5,7 +5,7 @@ using VO;
 
 
 namespace Classmate {
-    public unsafe class cVerticalSpinner : cControl {
+    public unsafe partial class cVerticalSpinner : cControl {
         private const uint UDM_SETRANGE = 0x0465;
         private const uint UDM_GETRANGE = 0x0466;
         private const uint UDM_SETPOS = 0x0467;

@@ -3,11 +3,11 @@ using System.Runtime.InteropServices;
 
 namespace Classmate
 {
-    /// <summary>The cIEnumUnknownXXXX class.</summary>
-    public class cIEnumUnknownXXXX : cIEnumXXXX
+    /// <summary>The cIEnumUnknown class.</summary>
+    public partial class cIEnumUnknown : cIEnumXXXX
     {
-        /// <summary>The ~cIEnumUnknownXXXX function.</summary>
-        unsafe ~cIEnumUnknownXXXX()
+        /// <summary>The ~cIEnumUnknown function.</summary>
+        unsafe ~cIEnumUnknown()
         {
             // Rewinds first so the loop visits every node, wherever the last enumeration left the
             // list position.

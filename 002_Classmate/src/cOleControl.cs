@@ -4,7 +4,7 @@ using XSharp;
 
 namespace Classmate
 {
-	public class cOleControl : cOleSite
+	public partial class cOleControl : cOleSite
 	{
 		private const uint OLEMISC_ACTIVATEWHENVISIBLE = 256u;
 		private const int OLEIVERB_INPLACEACTIVATE = -5;

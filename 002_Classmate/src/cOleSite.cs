@@ -14,7 +14,7 @@ using VO;
 
 namespace Classmate
 {
-    public class cOleSite : cOleSiteEx
+    public partial class cOleSite : cOleSiteEx
     {
         protected cWindow	    oOwner	    ;
         protected unsafe _winRECT* sRect;

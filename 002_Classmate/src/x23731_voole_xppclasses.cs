@@ -62,7 +62,7 @@ namespace Classmate
     }
 
     /// <summary>This module class controls an OLE rich edit control.</summary>
-    public unsafe class cOleRichEdit : cRichEdit
+    public unsafe partial class cOleRichEdit : cRichEdit
     {
 
         protected xIRichEditOle             oIRichEditOle ;
@@ -872,7 +872,7 @@ namespace Classmate
     }
     
     /// <summary>This module class displays the OLE object picker dialog to insert an OLE object.</summary>
-    public unsafe class cOleUIInsertObjectDialog : cCommonDialog
+    public unsafe partial class cOleUIInsertObjectDialog : cCommonDialog
     {
         protected _winOLEUIINSERTOBJECT* sIO;
         

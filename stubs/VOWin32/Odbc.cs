@@ -48,7 +48,7 @@ namespace VOWin32APILibrary
 		[DllImport(ODBC)] public static extern short SQLColumns(void* hStmt, __Psz szCatalog, short cbCatalog, __Psz szSchema, short cbSchema, __Psz szTable, short cbTable, __Psz szColumn, short cbColumn);
 	}
 
-	public static class Constants
+	public static partial class Constants
 	{
 		public const short SQL_SUCCESS = Functions.SQL_SUCCESS;
 		public const short SQL_SUCCESS_WITH_INFO = Functions.SQL_SUCCESS_WITH_INFO;

@@ -489,3 +489,14 @@ namespace XSharp.RT.Enums
 	/// <summary>The USUAL type numbers that UsualType returns.</summary>
 	public enum __UsualTypeNumber : uint { NIL = 0, LONG = 1, DATE = 2, FLOAT = 3, ARRAY = 5, LOGIC = 8, STRING = 7, SYMBOL = 10, PTR = 18 }
 }
+
+namespace XSharp.RT
+{
+	public static partial class Functions
+	{
+		public static bool IsLong(__Usual u) => u.Type == __UsualType.Long;
+
+		/// <summary>The character code of the decimal separator.</summary>
+		public static uint SetDecimalSep() => (uint)System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator[0];
+	}
+}
