@@ -50,11 +50,13 @@ namespace XSharp
 		public void Insert(int position, __Usual u) => _list.Insert(position - 1, u);
 		public void RemoveAt(int position) => _list.RemoveAt(position - 1);
 		public __Array Clone() => new __Array(_list);
+		public static __Array __ArrayNew(params int[] dims) => dims.Length == 0 ? new __Array() : XSharp.RT.Functions.ArrayNew(Array.ConvertAll(dims, d => (__Usual)d));
 
 		public IEnumerator<__Usual> GetEnumerator() => _list.GetEnumerator();
 		IEnumerator IEnumerable.GetEnumerator() => _list.GetEnumerator();
 
 		public static implicit operator __Array(object[] items) => items == null ? null : new __Array(items);
+		public static explicit operator object[](__Array a) => a?._list.ConvertAll(u => __Usual.ToObject(u)).ToArray();
 		public override string ToString() => "{[" + _list.Count + "]}";
 	}
 
@@ -180,6 +182,8 @@ namespace XSharp
 		public byte* Item => (byte*)_p;
 		public override string ToString() => XSharp.RT.Functions.Psz2String(_p);
 		public static implicit operator IntPtr(__Psz p) => p._p;
+		public static explicit operator int(__Psz p) => (int)p._p;
+		public static explicit operator uint(__Psz p) => (uint)p._p;
 		public static implicit operator __Psz(IntPtr p) => new __Psz(p);
 		public static implicit operator string(__Psz p) => p.ToString();
 		public static implicit operator void*(__Psz p) => (void*)p._p;

@@ -8,6 +8,7 @@ namespace XSharp
 {
 	public enum __UsualType : byte
 	{
+		Real8 = 16,
 		Void = 0, Long = 1, Date = 2, Float = 3, Array = 5, Object = 6, String = 7, Logic = 8,
 		Codeblock = 9, Symbol = 10, Ptr = 18, Int64 = 22, Decimal = 27
 	}
