@@ -1,6 +1,7 @@
 using System;
 using XSharp;
 using XSharp.Internal;
+using RT = XSharp.RT.Functions;
 
 namespace Classmate
 {
@@ -316,6 +317,11 @@ namespace Classmate
 		{
 			oMenu = args.Length > 1 ? __Usual.ToObject(args[1]) as cMenu : null;
 		}
+
+		public cMenuInitEvent(cEvent oEvent, cMenu oMenu) : base(oEvent)
+		{
+			this.oMenu = oMenu;
+		}
 	}
 
 	public partial class cMenuSelectEvent
@@ -323,6 +329,11 @@ namespace Classmate
 		public cMenuSelectEvent(params __Usual[] args) : base(args)
 		{
 			oMenu = args.Length > 1 ? __Usual.ToObject(args[1]) as cMenu : null;
+		}
+
+		public cMenuSelectEvent(cEvent oEvent, cMenu oMenu) : base(oEvent)
+		{
+			this.oMenu = oMenu;
 		}
 	}
 
@@ -510,14 +521,20 @@ namespace Classmate
 		/// last; PreInit and PostInit get both.
 		/// </summary>
 		[ClipperCallingConvention(new string[] { "oOwner", "uExtra" })]
-		public cWindow(params __Usual[] args)
+		public unsafe cWindow(params __Usual[] args)
 		{
 			aOLESites = new __Array();
 			object oOwner = args.Length > 0 ? __Usual.ToObject(args[0]) : null;
 			oParent = oOwner as cWindow;
 			hParentWnd = oParent != null ? oParent.hWnd : (args.Length > 0 && args[0].IsPtr ? (IntPtr)args[0] : IntPtr.Zero);
 			__Usual uExtra = args.Length > 1 ? args[args.Length - 1] : __Usual._NIL;
+			// The object is reachable from its window procedure through sSelf (a weak handle, so
+			// the window does not keep the object alive).
+			gch = System.Runtime.InteropServices.GCHandle.Alloc(this, System.Runtime.InteropServices.GCHandleType.Weak);
+			sSelf = (SelfPtr*)RT.MemAlloc((uint)sizeof(SelfPtr));
+			sSelf->pSelf = System.Runtime.InteropServices.GCHandle.ToIntPtr(gch);
 			PreInit(oParent, uExtra);
+			Classmate_Gui.Functions._CreateWindowFor(this, sSelf, (void*)hParentWnd, args.Length > 1 && args[1].IsNumeric ? (int)args[1] : 0, args.Length > 2 ? __Usual.ToObject(args[2]) as cPoint : null, args.Length > 3 ? __Usual.ToObject(args[3]) as cDimension : null);
 			PostInit(oParent, uExtra);
 		}
 	}

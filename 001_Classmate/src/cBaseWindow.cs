@@ -6,7 +6,7 @@ namespace Classmate {
 	/// discards its value, so callers must handle a null Origin or Size unless a subclass overrides
 	/// them.
 	/// </summary>
-	public abstract class cBaseWindow {
+	public abstract partial class cBaseWindow {
 		public int AlignMode;
 //	PUBLIC:
 		virtual public cPoint 	StartOrigin { get { return null; } }

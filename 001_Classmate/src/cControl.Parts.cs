@@ -7,9 +7,17 @@ using Win32 = VOWin32APILibrary.Functions;
 
 namespace Classmate
 {
-	public partial class cControl
+	public unsafe partial class cControl
 	{
 		protected cFont oFont;
+
+		/// <summary>Routes the control's messages to Dispatch; the replaced procedure stays in pWinProc.</summary>
+		public virtual void _SubClassWindow()
+		{
+			delProc = Classmate_Gui.Functions.delControlProc;
+			pWinProc = (void*)Win32.GetWindowLong((void*)hWnd, -4);
+			Win32.SetWindowLong((void*)hWnd, -4, (void*)Marshal.GetFunctionPointerForDelegate(delProc));
+		}
 
 		/// <summary>The control's font (WM_SETFONT).</summary>
 		public virtual cFont Font
@@ -199,5 +207,47 @@ namespace Classmate
 			XSharp.RT.Functions.MemFree(sInfo.lpText);
 			return lOk;
 		}
+	}
+}
+
+namespace Classmate
+{
+	public partial class cBaseWindow
+	{
+		// Windows, controls, events and the other objects travel in USUAL arguments, as X# passes objects.
+		public static implicit operator __Usual(cBaseWindow o) => new __Usual((object)o);
+	}
+
+	public partial class cColor
+	{
+		public static implicit operator __Usual(cColor o) => new __Usual((object)o);
+	}
+
+	public unsafe partial class cWindow
+	{
+		// The message parameters as the callers pass them: handles and pointers for wParam or lParam.
+		public virtual int SendMessage(uint nMsg, int wParam, void* lParam) => SendMessage(nMsg, wParam, (int)lParam);
+		public virtual int SendMessage(uint nMsg, void* wParam, int lParam) => SendMessage(nMsg, (int)wParam, lParam);
+		public virtual int SendMessage(uint nMsg, void* wParam, void* lParam) => SendMessage(nMsg, (int)wParam, (int)lParam);
+	}
+
+	public partial class cEvent
+	{
+		public static implicit operator __Usual(cEvent o) => new __Usual((object)o);
+	}
+
+	public partial class cHeaderControlItem
+	{
+		public static implicit operator __Usual(cHeaderControlItem o) => new __Usual((object)o);
+	}
+
+	public partial class cMenu
+	{
+		public static implicit operator __Usual(cMenu o) => new __Usual((object)o);
+	}
+
+	public partial class cPrinter
+	{
+		public static implicit operator __Usual(cPrinter o) => new __Usual((object)o);
 	}
 }

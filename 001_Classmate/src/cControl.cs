@@ -220,7 +220,7 @@ namespace Classmate
             else
             {
                 // The brush handle that is returned paints the control's background.
-                return oBkGndBrush.Handle();
+                return (int)oBkGndBrush.Handle();
             }
         }
 

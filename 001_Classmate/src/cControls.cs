@@ -250,68 +250,12 @@ namespace Classmate
 		}
 	}
 
-	/// <summary>The scroll bars a window has through WS_VSCROLL and WS_HSCROLL.</summary>
-	public unsafe partial class cWindowVerticalScrollBar
-	{
-		protected cWindow oOwner;
-		protected int nBar = 1;	// SB_VERT
-
-		public cWindowVerticalScrollBar(params __Usual[] args)
-		{
-			oOwner = args.Length > 0 ? __Usual.ToObject(args[0]) as cWindow : null;
-		}
-
-		public virtual bool Enabled
-		{
-			set => Win32.EnableScrollBar((void*)oOwner.hWnd, (uint)nBar, value ? 0u : 3u);
-		}
-
-		public virtual int Position
-		{
-			get
-			{
-				var sInfo = new _winSCROLLINFO { cbSize = (uint)sizeof(_winSCROLLINFO), fMask = 4 };
-				Win32.GetScrollInfo((void*)oOwner.hWnd, nBar, &sInfo);
-				return sInfo.nPos;
-			}
-			set
-			{
-				var sInfo = new _winSCROLLINFO { cbSize = (uint)sizeof(_winSCROLLINFO), fMask = 4, nPos = value };
-				Win32.SetScrollInfo((void*)oOwner.hWnd, nBar, &sInfo, true);
-			}
-		}
-
-		public virtual cRange Range
-		{
-			get
-			{
-				var sInfo = new _winSCROLLINFO { cbSize = (uint)sizeof(_winSCROLLINFO), fMask = 1 };
-				Win32.GetScrollInfo((void*)oOwner.hWnd, nBar, &sInfo);
-				return new cRange(sInfo.nMin, sInfo.nMax);
-			}
-			set
-			{
-				var sInfo = new _winSCROLLINFO { cbSize = (uint)sizeof(_winSCROLLINFO), fMask = 1, nMin = value.Min, nMax = value.Max };
-				Win32.SetScrollInfo((void*)oOwner.hWnd, nBar, &sInfo, true);
-			}
-		}
-
-		public virtual void Show() => Win32.ShowScrollBar((void*)oOwner.hWnd, nBar, true);
-		public virtual void Hide() => Win32.ShowScrollBar((void*)oOwner.hWnd, nBar, false);
-	}
-
-	public partial class cWindowHorizontalScrollBar : cWindowVerticalScrollBar
-	{
-		public cWindowHorizontalScrollBar(params __Usual[] args) : base(args)
-		{
-			nBar = 0;	// SB_HORZ
-		}
-	}
-
+	/// <summary>A stand-alone scroll bar control (SB_CTL).</summary>
 	public partial class cVerticalScrollBar : cScrollBar
 	{
 		public cVerticalScrollBar(params __Usual[] args) : base(args)
 		{
+			nType = 2;
 		}
 	}
 
@@ -319,6 +263,27 @@ namespace Classmate
 	{
 		public cHorizontalScrollBar(params __Usual[] args) : base(args)
 		{
+			nType = 2;
+		}
+	}
+
+	/// <summary>The vertical scroll bar a window has through WS_VSCROLL (SB_VERT of the owner's handle).</summary>
+	public partial class cWindowVerticalScrollBar : cVerticalScrollBar
+	{
+		public cWindowVerticalScrollBar(params __Usual[] args) : base(args)
+		{
+			hWnd = oParent == null ? IntPtr.Zero : oParent.hWnd;
+			nType = 1;
+		}
+	}
+
+	/// <summary>The horizontal scroll bar a window has through WS_HSCROLL (SB_HORZ).</summary>
+	public partial class cWindowHorizontalScrollBar : cHorizontalScrollBar
+	{
+		public cWindowHorizontalScrollBar(params __Usual[] args) : base(args)
+		{
+			hWnd = oParent == null ? IntPtr.Zero : oParent.hWnd;
+			nType = 0;
 		}
 	}
 

@@ -64,9 +64,27 @@ namespace Classmate
 			}
 		}
 
-		public virtual bool Draw(void* hDC, int nX, int nY, int nWidth, int nHeight, uint nFlags = 0)
+		/// <summary>Draws the image into the rectangle; lStretch scales it, lRetainAspect keeps its proportions.</summary>
+		public virtual bool Draw(void* hDC, int nX, int nY, int nWidth, int nHeight, int nSrcX, int nSrcY, bool lStretch, bool lRetainAspect)
 		{
-			return Win32.DrawState(hDC, null, null, (int)hImage, 0, nX, nY, nWidth, nHeight, (nType == 1 ? 3u : 4u) | nFlags);
+			if (nType == 1)
+			{
+				return Win32.DrawIconEx(hDC, nX, nY, hImage, lStretch ? nWidth : 0, lStretch ? nHeight : 0, 0, null, 3);
+			}
+			_WINBITMAP sBmp;
+			Win32.GetObject(hImage, sizeof(_WINBITMAP), &sBmp);
+			int nW = lStretch ? nWidth : sBmp.bmWidth, nH = lStretch ? nHeight : sBmp.bmHeight;
+			if (lStretch && lRetainAspect && sBmp.bmWidth > 0 && sBmp.bmHeight > 0)
+			{
+				nW = Math.Min(nWidth, nHeight * sBmp.bmWidth / sBmp.bmHeight);
+				nH = nW * sBmp.bmHeight / sBmp.bmWidth;
+			}
+			void* hMem = Win32.CreateCompatibleDC(hDC);
+			void* hOld = Win32.SelectObject(hMem, hImage);
+			bool lOk = Win32.StretchBlt(hDC, nX, nY, nW, nH, hMem, nSrcX, nSrcY, sBmp.bmWidth - nSrcX, sBmp.bmHeight - nSrcY, 0x00CC0020);
+			Win32.SelectObject(hMem, hOld);
+			Win32.DeleteDC(hMem);
+			return lOk;
 		}
 
 		public virtual bool Destroy()

@@ -8,6 +8,8 @@ namespace Classmate
 	/// <summary>A point in pixels.</summary>
 	public partial class cPoint
 	{
+		public static implicit operator __Usual(cPoint o) => new __Usual((object)o);
+
 		public int X;
 		public int Y;
 
@@ -27,6 +29,8 @@ namespace Classmate
 	/// <summary>A width and height in pixels.</summary>
 	public partial class cDimension
 	{
+		public static implicit operator __Usual(cDimension o) => new __Usual((object)o);
+
 		public int Width;
 		public int Height;
 
@@ -41,6 +45,8 @@ namespace Classmate
 	/// <summary>A rectangle: left and top inside, right and bottom outside, as a Win32 RECT.</summary>
 	public unsafe partial class cBoundingBox
 	{
+		public static implicit operator __Usual(cBoundingBox o) => new __Usual((object)o);
+
 		public int Left;
 		public int Top;
 		public int Right;
@@ -61,9 +67,17 @@ namespace Classmate
 			}
 		}
 
-		public virtual int Width => Right - Left;
+		public virtual int Width
+		{
+			get => Right - Left;
+			set => Right = Left + value;
+		}
 
-		public virtual int Height => Bottom - Top;
+		public virtual int Height
+		{
+			get => Bottom - Top;
+			set => Bottom = Top + value;
+		}
 
 		public virtual cPoint Origin
 		{
@@ -128,6 +142,8 @@ namespace Classmate
 	/// <summary>A range of values (scroll bars, sliders, spinners).</summary>
 	public partial class cRange
 	{
+		public static implicit operator __Usual(cRange o) => new __Usual((object)o);
+
 		public int Min;
 		public int Max;
 
@@ -142,6 +158,8 @@ namespace Classmate
 	/// <summary>A text selection from Start to Finish; Finish -1 means to the end.</summary>
 	public partial class cSelection
 	{
+		public static implicit operator __Usual(cSelection o) => new __Usual((object)o);
+
 		public int Start;
 		public int Finish;
 

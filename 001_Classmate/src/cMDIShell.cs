@@ -595,7 +595,7 @@ namespace Classmate
         {
             AlignControls();     // Size the MDI client area
             // An in-place active object is told the new border area after the frame is resized.
-            if (IOleInPlaceActiveObject != IntPtr.Zero)
+            if ((IntPtr)IOleInPlaceActiveObject != IntPtr.Zero)
             {
                 _winRECT lpRect;
                 OnIOleInPlaceUIWindow_GetBorder(&lpRect);

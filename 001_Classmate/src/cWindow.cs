@@ -2648,6 +2648,10 @@ namespace Classmate
 			{
 				return oPointer;
 			}
+			set
+			{
+				oPointer = value;
+			}
 		}
 
 		public override cDimension Size

@@ -252,7 +252,7 @@ namespace Classmate
         }
     }
 
-    public partial class cCustomControl : cControl
+    public unsafe partial class cCustomControl : cControl
     {
         protected bool lHaveFocus;
 

@@ -107,7 +107,7 @@ namespace Classmate
             // Menu IDs of the OLE verbs start at nBaseMenuOption, so subtracting it turns the
             // command ID back into the zero-based verb index passed to DoVerb.
             DoVerb(XSharp.Core.Functions.LoWord(oEvent.wParam) - nBaseMenuOption);
-            return (object)this;
+            return new __Usual((object)this);
         }
         /// <inheritdoc />
         public override bool Destroy()

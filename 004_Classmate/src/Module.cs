@@ -3,7 +3,7 @@ using XSharp;
 /// <summary>
 /// Startup hook that runs the SQL module's init procedure.
 /// </summary>
-static class ModuleSql
+static class Module 
 {
 	public static void RunInitProcs() {Classmate_Sql.Functions.b();
 	}

@@ -7,10 +7,11 @@ using XSharp.VO;
 internal static class Module
 {
     /// <summary>
-    /// Runs the module's Init hook; Init has an empty body.
+    /// Runs the Init hooks of the base (012) and SQL (004) modules; both have empty bodies.
     /// </summary>
     public static void RunInitProcs()
     {
         Classmate_Base.Functions.Init();
+        Classmate_Sql.Functions.b();
     }
 }

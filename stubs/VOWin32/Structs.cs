@@ -23,7 +23,7 @@ namespace VO
 		public uint cbSize;
 		public uint dwMask;
 		public uint dwEffects;
-		public int yHeight;
+		public uint yHeight;
 		public int yOffset;
 		public uint crTextColor;
 		public byte bCharSet;
@@ -265,20 +265,6 @@ namespace VO
 	{
 		public void* hWindowMenu;
 		public uint idFirstChild;
-	}
-
-	[StructLayout(LayoutKind.Sequential)]
-	public unsafe struct _winCOMBOBOXEXITEM
-	{
-		public uint mask;
-		public int iItem;
-		public void* pszText;
-		public int cchTextMax;
-		public int iImage;
-		public int iSelectedImage;
-		public int iOverlay;
-		public int iIndent;
-		public int lParam;
 	}
 
 	[StructLayout(LayoutKind.Sequential)]
@@ -546,14 +532,6 @@ namespace VO
 	}
 
 	[StructLayout(LayoutKind.Sequential)]
-	public unsafe struct _winRBHITTESTINFO
-	{
-		public _winPOINT pt;
-		public uint flags;
-		public int iBand;
-	}
-
-	[StructLayout(LayoutKind.Sequential)]
 	public unsafe struct _winREBARBANDINFO
 	{
 		public uint cbSize;
@@ -585,21 +563,6 @@ namespace VO
 		public int top;
 		public int right;
 		public int bottom;
-	}
-
-	[StructLayout(LayoutKind.Sequential)]
-	public unsafe struct _winREOBJECT
-	{
-		public uint cbStruct;
-		public int cp;
-		public _WINGUID clsid;
-		public void* poleobj;
-		public void* pstg;
-		public void* polesite;
-		public _winSIZE sizel;
-		public uint dvaspect;
-		public uint dwFlags;
-		public uint dwUser;
 	}
 
 	[StructLayout(LayoutKind.Sequential)]
@@ -786,4 +749,41 @@ public unsafe struct _winOLEUIINSERTOBJECT
 	public void** pObj;
 	public int sc;
 	public void* hMetaPict;
+}
+
+[StructLayout(LayoutKind.Sequential)]
+public unsafe struct _winCOMBOBOXEXITEM
+{
+	public uint mask;
+	public int iItem;
+	public void* pszText;
+	public int cchTextMax;
+	public int iImage;
+	public int iSelectedImage;
+	public int iOverlay;
+	public int iIndent;
+	public int lParam;
+}
+
+[StructLayout(LayoutKind.Sequential)]
+public unsafe struct _winRBHITTESTINFO
+{
+	public VO._winPOINT pt;
+	public uint flags;
+	public int iBand;
+}
+
+[StructLayout(LayoutKind.Sequential)]
+public unsafe struct _winREOBJECT
+{
+	public uint cbStruct;
+	public int cp;
+	public VO._WINGUID clsid;
+	public void* oIOleObject;
+	public void* oIStorage;
+	public void* oIOleClientSite;
+	public VO._winSIZE sizel;
+	public uint dvaspect;
+	public uint nFlags;
+	public uint dwUser;
 }

@@ -13,14 +13,13 @@ namespace VOWin32APILibrary
 		private const string USER = "user32.dll", GDI = "gdi32.dll", KERNEL = "kernel32.dll", OLE = "ole32.dll", COMDLG = "comdlg32.dll", SHELL = "shell32.dll";
 
 		// ---- windows and messages -------------------------------------------------------------
-		[DllImport(USER)] public static extern void* CreateWindowEx(uint dwExStyle, __Psz lpClassName, IntPtr lpWindowName, uint dwStyle, int x, int y, int nWidth, int nHeight, void* hWndParent, void* hMenu, void* hInstance, void* lpParam);
+		[DllImport(USER)] public static extern void* CreateWindowEx(uint dwExStyle, __Psz lpClassName, IntPtr lpWindowName, uint dwStyle, int x, int y, int nWidth, int nHeight, void* hWndParent, int hMenu, void* hInstance, void* lpParam);
 		[DllImport(USER)] public static extern bool DestroyWindow(void* hWnd);
 		[DllImport(USER)] public static extern bool ShowWindow(void* hWnd, int nCmdShow);
 		[DllImport(USER)] public static extern bool UpdateWindow(void* hWnd);
 		[DllImport(USER)] public static extern bool MoveWindow(void* hWnd, int x, int y, int nWidth, int nHeight, bool bRepaint);
 		[DllImport(USER)] public static extern bool SetWindowPos(void* hWnd, void* hWndInsertAfter, int x, int y, int cx, int cy, uint uFlags);
 		[DllImport(USER)] public static extern void* BeginDeferWindowPos(int nNumWindows);
-		[DllImport(USER)] public static extern void* DeferWindowPos(void* hWinPosInfo, void* hWnd, void* hWndInsertAfter, int x, int y, int cx, int cy, uint uFlags);
 		[DllImport(USER)] public static extern bool EndDeferWindowPos(void* hWinPosInfo);
 		[DllImport(USER)] public static extern bool BringWindowToTop(void* hWnd);
 		[DllImport(USER)] public static extern bool SetForegroundWindow(void* hWnd);
@@ -30,6 +29,7 @@ namespace VOWin32APILibrary
 		[DllImport(USER)] public static extern void* GetParent(void* hWnd);
 		[DllImport(USER)] public static extern void* GetDlgItem(void* hDlg, int nIDDlgItem);
 		[DllImport(USER)] public static extern void* ChildWindowFromPoint(void* hWndParent, _winPOINT pt);
+		public static void* ChildWindowFromPoint(void* hWndParent, int x, int y) => ChildWindowFromPoint(hWndParent, new _winPOINT { x = x, y = y });
 		[DllImport(USER)] public static extern bool IsWindow(void* hWnd);
 		[DllImport(USER)] public static extern bool IsWindowVisible(void* hWnd);
 		[DllImport(USER)] public static extern bool IsWindowEnabled(void* hWnd);
@@ -49,6 +49,8 @@ namespace VOWin32APILibrary
 		[DllImport(USER)] public static extern bool ScrollWindow(void* hWnd, int xAmount, int yAmount, _winRECT* lpRect, _winRECT* lpClipRect);
 		[DllImport(USER)] public static extern bool ScrollDC(void* hDC, int dx, int dy, _winRECT* lprcScroll, _winRECT* lprcClip, void* hrgnUpdate, _winRECT* lprcUpdate);
 		[DllImport(USER)] public static extern int SendMessage(void* hWnd, uint Msg, uint wParam, int lParam);
+		[DllImport(USER)] public static extern int SendMessage(void* hWnd, uint Msg, void* wParam, void* lParam);
+		[DllImport(USER)] public static extern int SendMessage(void* hWnd, uint Msg, void* wParam, int lParam);
 		[DllImport(USER)] public static extern bool PostMessage(void* hWnd, uint Msg, uint wParam, int lParam);
 		[DllImport(USER)] public static extern void PostQuitMessage(int nExitCode);
 		[DllImport(USER)] public static extern bool GetMessage(_winMSG* lpMsg, void* hWnd, uint wMsgFilterMin, uint wMsgFilterMax);
@@ -81,6 +83,7 @@ namespace VOWin32APILibrary
 		[DllImport(USER)] public static extern bool ClipCursor(_winRECT* lpRect);
 		[DllImport(USER)] public static extern void* LoadCursor(void* hInstance, __Psz lpCursorName);
 		[DllImport(USER)] public static extern void* LoadImage(void* hInst, __Psz name, uint type, int cx, int cy, uint fuLoad);
+		public static void* LoadImage(int hInst, __Psz name, uint type, int cx, int cy, uint fuLoad) => LoadImage((void*)hInst, name, type, cx, cy, fuLoad);
 		[DllImport(USER)] public static extern void* LoadAccelerators(void* hInstance, __Psz lpTableName);
 		[DllImport(USER)] public static extern int CopyAcceleratorTable(void* hAccelSrc, _winACCEL* lpAccelDst, int cAccelEntries);
 		[DllImport(USER)] public static extern bool GetKeyboardState(byte* lpKeyState);
@@ -94,7 +97,7 @@ namespace VOWin32APILibrary
 		[DllImport(USER)] public static extern bool OpenClipboard(void* hWndNewOwner);
 		[DllImport(USER)] public static extern bool CloseClipboard();
 		[DllImport(USER)] public static extern bool IsClipboardFormatAvailable(uint format);
-		[DllImport(USER)] public static extern UIntPtr GetClipboardData(uint uFormat);
+		[DllImport(USER)] public static extern void* GetClipboardData(uint uFormat);
 
 		// ---- painting ----------------------------------------------------------------------------
 		[DllImport(USER)] public static extern void* BeginPaint(void* hWnd, _winPAINTSTRUCT* lpPaint);
@@ -129,6 +132,7 @@ namespace VOWin32APILibrary
 		[DllImport(GDI)] public static extern bool BitBlt(void* hDC, int x, int y, int cx, int cy, void* hdcSrc, int x1, int y1, uint rop);
 		[DllImport(GDI)] public static extern int SetROP2(void* hDC, int rop2);
 		[DllImport(GDI)] public static extern uint SetBkColor(void* hDC, uint color);
+		public static uint SetBkColor(uint hDC, uint color) => SetBkColor((void*)hDC, color);
 		[DllImport(GDI)] public static extern uint SetTextColor(void* hDC, uint color);
 		[DllImport(GDI)] public static extern uint SetTextAlign(void* hDC, uint align);
 		[DllImport(GDI)] public static extern bool ExtTextOut(void* hDC, int x, int y, uint options, _winRECT* lprect, __Psz lpString, uint c, int* lpDx);
@@ -184,7 +188,6 @@ namespace VOWin32APILibrary
 		[DllImport(OLE)] public static extern void CoFreeUnusedLibraries();
 		[DllImport(OLE)] public static extern void CoTaskMemFree(void* pv);
 		[DllImport("oleaut32.dll")] public static extern void SysFreeString(void* bstrString);
-		[DllImport("oleaut32.dll")] public static extern void VariantInit(_winVARIANTARG* pvarg);
 		[DllImport("oledlg.dll")] public static extern uint OleUIInsertObject(_WINOLEUIINSERTOBJECT* param);
 
 		// ---- the macros of the SDK ------------------------------------------------------------
@@ -193,11 +196,11 @@ namespace VOWin32APILibrary
 		public static byte GetBValue(uint rgb) => (byte)(rgb >> 16);
 		public static int MAKELPARAM(int lo, int hi) => (int)((uint)(ushort)lo | (uint)hi << 16);
 		public static uint RGB(byte r, byte g, byte b) => (uint)(r | g << 8 | b << 16);
-		public static int Animate_Open(void* hWnd, __Psz szName) => SendMessage(hWnd, 0x0464, 0, (int)(IntPtr)szName);
-		public static int Animate_Play(void* hWnd, ushort from, ushort to, uint rep) => SendMessage(hWnd, 0x0465, rep, MAKELPARAM(from, to));
-		public static int Animate_Stop(void* hWnd) => SendMessage(hWnd, 0x0466, 0, 0);
-		public static int Animate_Close(void* hWnd) => Animate_Open(hWnd, new __Psz(IntPtr.Zero));
-		public static int Animate_Seek(void* hWnd, uint frame) => Animate_Play(hWnd, (ushort)frame, (ushort)frame, 1);
+		public static bool Animate_Open(void* hWnd, __Psz szName) => SendMessage(hWnd, 0x0464, 0, (int)(IntPtr)szName) != 0;
+		public static bool Animate_Play(void* hWnd, ushort from, ushort to, uint rep) => SendMessage(hWnd, 0x0465, rep, MAKELPARAM(from, to)) != 0;
+		public static bool Animate_Stop(void* hWnd) => SendMessage(hWnd, 0x0466, 0, 0) != 0;
+		public static bool Animate_Close(void* hWnd) => Animate_Open(hWnd, new __Psz(IntPtr.Zero));
+		public static bool Animate_Seek(void* hWnd, uint frame) => Animate_Play(hWnd, (ushort)frame, (ushort)frame, 1);
 
 		// ---- constants -------------------------------------------------------------------------
 		public const int S_OK = 0, S_FALSE = 1, E_FAIL = unchecked((int)0x80004005), E_INVALIDARG = unchecked((int)0x80070057);
@@ -209,13 +212,17 @@ namespace VOWin32APILibrary
 		public const uint GW_HWNDNEXT = 2, GW_CHILD = 5;
 		public const int SW_HIDE = 0, SW_SHOWNORMAL = 1, SW_SHOW = 5;
 		public const uint SWP_NOSIZE = 0x0001, SWP_NOMOVE = 0x0002, SWP_NOZORDER = 0x0004, SWP_NOREDRAW = 0x0008, SWP_NOACTIVATE = 0x0010, SWP_NOCOPYBITS = 0x0100, SWP_NOOWNERZORDER = 0x0200, SWP_NOSENDCHANGING = 0x0400;
-		public const uint SIZE_RESTORED = 0, SIZE_MAXIMIZED = 2, WA_INACTIVE = 0, HTCLIENT = 1, ICON_SMALL = 0, ICON_BIG = 1, ODT_MENU = 1;
+		public const uint SIZE_RESTORED = 0, SIZE_MAXIMIZED = 2, WA_INACTIVE = 0, HTCLIENT = 1, ODT_MENU = 1;
 		public const uint MK_LBUTTON = 0x0001, MK_SHIFT = 0x0004, MK_CONTROL = 0x0008;
 		public const uint MF_BYPOSITION = 0x0400, MF_SYSMENU = 0x2000;
 		public const int WHITE_BRUSH = 0, LTGRAY_BRUSH = 1, GRAY_BRUSH = 2, BLACK_BRUSH = 4;
 		public const uint VK_TAB = 0x09, VK_RETURN = 0x0D, VK_SHIFT = 0x10, VK_CONTROL = 0x11, VK_PRIOR = 0x21, VK_NEXT = 0x22, VK_END = 0x23, VK_HOME = 0x24, VK_UP = 0x26, VK_DOWN = 0x28;
 		public const uint WS_CHILD = 0x40000000, WS_VISIBLE = 0x10000000, WS_CLIPSIBLINGS = 0x04000000, WS_CLIPCHILDREN = 0x02000000, WS_BORDER = 0x00800000, WS_VSCROLL = 0x00200000, WS_HSCROLL = 0x00100000, WS_EX_MDICHILD = 0x00000040;
-		public const uint CCS_BOTTOM = 0x0003;
+		public const uint CCS_BOTTOM = 0x0003, MDIS_ALLCHILDSTYLES = 0x0001, UDS_WRAP = 0x0001, UDS_SETBUDDYINT = 0x0002, UDS_ALIGNRIGHT = 0x0004, UDS_NOTHOUSANDS = 0x0080;
+		public const uint BM_SETIMAGE = 0x00F7, BS_ICON = 0x0040, BS_BITMAP = 0x0080, IMAGE_BITMAP = 0, IMAGE_ICON = 1, PBM_SETRANGE = 0x0401, PBM_SETPOS = 0x0402, PBM_SETRANGE32 = 0x0406;
+		public const uint BN_DBLCLK = 5, BN_SETFOCUS = 6, BN_KILLFOCUS = 7;
+		public const int DLGC_WANTARROWS = 0x0001, DLGC_WANTALLKEYS = 0x0004, DLGC_WANTCHARS = 0x0080, ICON_SMALL = 0, ICON_BIG = 1;
+		public const uint TA_LEFT = 0, TA_RIGHT = 2, TA_CENTER = 6, ETO_OPAQUE = 0x0002, ETO_CLIPPED = 0x0004, IDC_WAIT = 32514;
 		public const uint WM_CREATE = 0x0001, WM_DESTROY = 0x0002, WM_MOVE = 0x0003, WM_SIZE = 0x0005, WM_ACTIVATE = 0x0006, WM_SETFOCUS = 0x0007, WM_KILLFOCUS = 0x0008,
 			WM_ENABLE = 0x000A, WM_SETREDRAW = 0x000B, WM_SETTEXT = 0x000C, WM_GETTEXT = 0x000D, WM_GETTEXTLENGTH = 0x000E, WM_PAINT = 0x000F, WM_CLOSE = 0x0010,
 			WM_QUERYENDSESSION = 0x0011, WM_ERASEBKGND = 0x0014, WM_SYSCOLORCHANGE = 0x0015, WM_SHOWWINDOW = 0x0018, WM_ACTIVATEAPP = 0x001C, WM_SETCURSOR = 0x0020,
@@ -267,6 +274,8 @@ namespace VOWin32APILibrary
 	public static unsafe partial class Functions
 	{
 		[DllImport("user32.dll")] public static extern bool DestroyIcon(void* hIcon);
+		[DllImport("user32.dll")] public static extern bool DrawIconEx(void* hdc, int x, int y, void* hIcon, int cx, int cy, uint istepIfAniCur, void* hbrFlickerFreeDraw, uint diFlags);
+		[DllImport("gdi32.dll")] public static extern bool StretchBlt(void* hdcDest, int x, int y, int w, int h, void* hdcSrc, int xSrc, int ySrc, int wSrc, int hSrc, uint rop);
 		[DllImport("user32.dll")] public static extern bool DrawState(void* hdc, void* hbrFore, void* qfnCallBack, int lData, uint wData, int x, int y, int cx, int cy, uint uFlags);
 		[DllImport("comctl32.dll")] public static extern void* ImageList_Create(int cx, int cy, uint flags, int cInitial, int cGrow);
 		[DllImport("comctl32.dll")] public static extern bool ImageList_Destroy(void* himl);
@@ -275,5 +284,26 @@ namespace VOWin32APILibrary
 		[DllImport("comctl32.dll")] public static extern bool ImageList_DragMove(int x, int y);
 		[DllImport("comctl32.dll")] public static extern bool ImageList_DragLeave(void* hwndLock);
 		[DllImport("comctl32.dll")] public static extern void ImageList_EndDrag();
+	}
+}
+
+namespace VOWin32APILibrary
+{
+	public static unsafe partial class Functions
+	{
+		[StructLayout(LayoutKind.Sequential)]
+		public struct DOCINFO
+		{
+			public int cbSize;
+			public void* lpszDocName, lpszOutput, lpszDatatype;
+			public uint fwType;
+		}
+
+		[DllImport("gdi32.dll")] public static extern void* CreateEnhMetaFile(void* hdcRef, void* lpFilename, _winRECT* lprc, void* lpDesc);
+		[DllImport("gdi32.dll")] public static extern void* CloseEnhMetaFile(void* hdc);
+		[DllImport("gdi32.dll")] public static extern int StartDoc(void* hdc, DOCINFO* lpdi);
+		[DllImport("gdi32.dll")] public static extern int EndDoc(void* hdc);
+		[DllImport("gdi32.dll")] public static extern int StartPage(void* hdc);
+		[DllImport("gdi32.dll")] public static extern int EndPage(void* hdc);
 	}
 }

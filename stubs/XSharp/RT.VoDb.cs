@@ -500,3 +500,79 @@ namespace XSharp.RT
 		public static uint SetDecimalSep() => (uint)System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator[0];
 	}
 }
+
+namespace XSharp.Internal
+{
+	/// <summary>The compiler's helpers for PSZ arguments: the strings live until String2PszRelease.</summary>
+	public static class CompilerServices
+	{
+		public static IntPtr String2Psz(string c, List<IntPtr> aPszList)
+		{
+			IntPtr p = XSharp.RT.Functions.String2Mem(c);
+			aPszList.Add(p);
+			return p;
+		}
+
+		public static void String2PszRelease(List<IntPtr> aPszList)
+		{
+			foreach (IntPtr p in aPszList) XSharp.RT.Functions.MemFree(p);
+			aPszList.Clear();
+		}
+	}
+}
+
+namespace XSharp
+{
+	/// <summary>Late-bound wrapper of a COM object (the X# OleAutoObject); __ComObject is the wrapped object.</summary>
+	public class OleAutoObject
+	{
+		public object __ComObject;
+		public Type __ComType;
+
+		public OleAutoObject(object oComObject, Type oType = null)
+		{
+			__ComObject = oComObject;
+			__ComType = oType ?? oComObject?.GetType();
+		}
+	}
+}
+
+namespace XSharp.VO
+{
+	public static partial class Functions
+	{
+		/// <summary>Reports an exception that reached the message loop.</summary>
+		public static void ErrorDialog(Exception e) => Console.Error.WriteLine(e);
+	}
+}
+
+namespace XSharp.RT
+{
+	public static partial class Functions
+	{
+		public static bool IsInstanceOf(object o, string cClass) => IsInstanceOf(new __Usual(o), cClass);
+		public static unsafe string Psz2String(void* p) => Psz2String((IntPtr)p);
+		public static __Date ConDate(uint y, uint m, uint d) => ConDate((int)y, (int)m, (int)d);
+		public static string PadR(__Usual u, uint n, string cFill) => PadR(u, (int)n, cFill);
+	}
+}
+
+namespace XSharp.Core
+{
+	public static partial class Functions
+	{
+		/// <summary>Chr of a separator that GetTimeSep returns as a string already.</summary>
+		public static string Chr(string c) => c;
+	}
+}
+
+namespace XSharp.RT
+{
+	public static partial class Functions
+	{
+		public static bool IsMethod(object o, string cName) => IsMethod(new __Usual(o), cName);
+
+		/// <summary>SubStr with Clipper arguments: string, start and optional length.</summary>
+		public static string SubStr(params __Usual[] args) => args.Length > 2 ? SubStr((string)args[0], args[1], args[2]) : SubStr((string)args[0], args[1]);
+	}
+}

@@ -6,12 +6,16 @@ using VO;
 using XSharp;
 using Win32 = VOWin32APILibrary.Functions;
 
+namespace Classmate
+{
+	public unsafe delegate bool EnumThreadWndProcDelegate(void* hWnd, int lParam);
+	public unsafe delegate int _CommonBrowseFolderDlgProcDelegate(void* hWnd, uint uMsg, int lParam, int lpData);
+}
+
 namespace Classmate_Gui
 {
 	public unsafe delegate int DialogProcDelegate(void* hDlg, uint uMsg, uint wParam, int lParam);
 	public unsafe delegate uint EditStreamCallbackDelegate(uint dwCookie, byte* pbBuff, int cb, int* pcb);
-	public unsafe delegate bool EnumThreadWndProcDelegate(void* hWnd, int lParam);
-	public unsafe delegate int _CommonBrowseFolderDlgProcDelegate(void* hWnd, uint uMsg, int lParam, int lpData);
 
 	/// <summary>
 	/// The library's global functions: the application object, the window objects behind window
@@ -54,7 +58,8 @@ namespace Classmate_Gui
 			return pSelf == IntPtr.Zero ? null : GCHandle.FromIntPtr(pSelf).Target as cWindow;
 		}
 
-		public static cWindow WindowObjectFromHandle(int hWnd) => WindowObjectFromHandle((IntPtr)hWnd);
+		/// <summary>A handle in a message parameter is a control's.</summary>
+		public static cControl WindowObjectFromHandle(int hWnd) => WindowObjectFromHandle((IntPtr)hWnd) as cControl;
 
 		public static cWindow WindowObjectFromHandle(void* hWnd) => WindowObjectFromHandle((IntPtr)hWnd);
 
@@ -156,10 +161,7 @@ namespace Classmate_Gui
 			Win32.SetWindowPos(hWnd, null, rcParent.left + (rcParent.right - rcParent.left - nWidth) / 2, rcParent.top + (rcParent.bottom - rcParent.top - nHeight) / 2, 0, 0, Win32.SWP_NOSIZE | Win32.SWP_NOZORDER | Win32.SWP_NOACTIVATE);
 		}
 
-		public static void* DeferWindowPos(void* hWinPosInfo, void* hWnd, void* hWndInsertAfter, int x, int y, int cx, int cy, uint uFlags)
-		{
-			return Win32.DeferWindowPos(hWinPosInfo, hWnd, hWndInsertAfter, x, y, cx, cy, uFlags);
-		}
+		[DllImport("user32.dll")] public static extern void* DeferWindowPos(void* hWinPosInfo, void* hWnd, void* hWndInsertAfter, int x, int y, int cx, int cy, uint uFlags);
 
 		/// <summary>Shows a popup menu and returns the chosen command (TPM_RETURNCMD) or 0.</summary>
 		public static uint TrackPopupMenuEx(void* hMenu, uint uFlags, int x, int y, int nReserved, void* hWnd, _winRECT* prcRect)

@@ -205,6 +205,7 @@ namespace Classmate_Ole
 		[DllImport(OLE)] public static extern int OleCreateFromData(void* pSrcDataObj, cGUID* riid, uint renderopt, _WINFORMATETC* pFormatEtc, void* pClientSite, void* pStg, void** ppvObj);
 		[DllImport(OLE)] public static extern int OleLoad(void* pStg, cGUID* riid, void* pClientSite, void** ppvObj);
 		[DllImport(OLE)] public static extern int OleRun(void* pUnknown);
+		[DllImport("oleaut32.dll")] public static extern void VariantInit(_winVARIANTARG* pvarg);
 		[DllImport(OLE)] public static extern int OleSave(void* pPS, void* pStg, bool fSameAsLoad);
 		[DllImport(OLE)] public static extern int OleSetClipboard(void* pDataObj);
 		[DllImport(OLE)] public static extern int OleSetContainedObject(void* pUnknown, bool fContained);

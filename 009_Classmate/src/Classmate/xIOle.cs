@@ -228,7 +228,7 @@ namespace Classmate
 	public unsafe interface xIViewObject2
 	{
 		[MethodImpl(MethodImplOptions.PreserveSig)] int Draw(uint dwAspect, int lindex, void* pvAspect, void* ptd, void* hdcTargetDev, void* hdcDraw, void* lprcBounds, void* lprcWBounds, void* pfnContinue, uint dwContinue);
-		[MethodImpl(MethodImplOptions.PreserveSig)] int GetColorSet(uint dwAspect, int lindex, void* pvAspect, void* ptd, void* hicTargetDev, void** ppColorSet);
+		[MethodImpl(MethodImplOptions.PreserveSig)] int GetColorSet(uint dwAspect, int lindex, void* pvAspect, void* ptd, void* hicTargetDev, VO._winLOGPALETTE** ppColorSet);
 		[MethodImpl(MethodImplOptions.PreserveSig)] int Freeze(uint dwAspect, int lindex, void* pvAspect, uint* pdwFreeze);
 		[MethodImpl(MethodImplOptions.PreserveSig)] int Unfreeze(uint dwFreeze);
 		[MethodImpl(MethodImplOptions.PreserveSig)] int SetAdvise(uint aspects, uint advf, void* pAdvSink);
