@@ -24,7 +24,7 @@ namespace Classmate
 			// Unknown property reads go to the automation object, so they fail until _InitObject
 			// has created it.
 			__Usual sName = (args != null ? args.Length : 0) >= 1 ? args[0] : __Usual._NIL;
-			return XSharp.RT.Functions.Send(AutoObject, "_NoIVarGet", sName);
+			return XSharp.RT.Functions.Send(AutoObject, "NoIVarGet", sName);
 		}
 
 		[XSharp.Internal.ClipperCallingConvention(new string[] { "sName", "uValue" })]
@@ -33,13 +33,13 @@ namespace Classmate
 			int nCount = args != null ? args.Length : 0;
 			__Usual sName = nCount >= 1 ? args[0] : __Usual._NIL;
 			__Usual uValue = nCount >= 2 ? args[1] : __Usual._NIL;
-			XSharp.RT.Functions.Send(AutoObject, "_NoIVarPut", sName, uValue);
+			XSharp.RT.Functions.Send(AutoObject, "NoIvarPut", sName, uValue);
 		}
 
 		[XSharp.Internal.ClipperCallingConvention(new string[] { })]
 		public virtual __Usual NoMethod(params __Usual[] args)
 		{
-			return XSharp.RT.Functions.Send(AutoObject, "_NoMethod");
+			return XSharp.RT.Functions.Send(AutoObject, "NoMethod");
 		}
 
 		// Basic Stuff

@@ -119,12 +119,13 @@ namespace XSharp.RDD
 					s = s.Trim();
 					if (f.Decimals == 0)
 					{
-						long l = s.Length == 0 ? 0 : long.Parse(s, System.Globalization.CultureInfo.InvariantCulture);
+						long.TryParse(s, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out long l);
 						return l >= int.MinValue && l <= int.MaxValue ? (__Usual)(int)l : l;
 					}
-					return new __Float(s.Length == 0 ? 0 : double.Parse(s, System.Globalization.CultureInfo.InvariantCulture), f.Length, f.Decimals);
+					double.TryParse(s, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out double d);
+					return new __Float(d, f.Length, f.Decimals);
 				case 'D':
-					return s.Trim().Length == 8 ? new __Date(int.Parse(s.Substring(0, 4)), int.Parse(s.Substring(4, 2)), int.Parse(s.Substring(6, 2))) : default(__Date);
+					return DateTime.TryParseExact(s, "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out DateTime dt) ? new __Date(dt) : default(__Date);
 				case 'L':
 					return s == "T" || s == "t" || s == "Y" || s == "y";
 				default:
