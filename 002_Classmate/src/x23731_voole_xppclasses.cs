@@ -62,7 +62,7 @@ namespace Classmate
     }
 
     /// <summary>This module class controls an OLE rich edit control.</summary>
-    public unsafe class cOleRichEdit : cRichEdit
+    public unsafe partial class cOleRichEdit : cRichEdit
     {
 
         protected xIRichEditOle             oIRichEditOle ;
@@ -107,7 +107,7 @@ namespace Classmate
             // Menu IDs of the OLE verbs start at nBaseMenuOption, so subtracting it turns the
             // command ID back into the zero-based verb index passed to DoVerb.
             DoVerb(XSharp.Core.Functions.LoWord(oEvent.wParam) - nBaseMenuOption);
-            return (object)this;
+            return new __Usual((object)this);
         }
         /// <inheritdoc />
         public override bool Destroy()
@@ -872,7 +872,7 @@ namespace Classmate
     }
     
     /// <summary>This module class displays the OLE object picker dialog to insert an OLE object.</summary>
-    public unsafe class cOleUIInsertObjectDialog : cCommonDialog
+    public unsafe partial class cOleUIInsertObjectDialog : cCommonDialog
     {
         protected _winOLEUIINSERTOBJECT* sIO;
         

@@ -58,6 +58,7 @@ namespace XSharp
 		IEnumerator IEnumerable.GetEnumerator() => _list.GetEnumerator();
 
 		public static implicit operator __Array(object[] items) => items == null ? null : new __Array(items);
+		public static explicit operator object[](__Array a) => a?._list.ConvertAll(u => __Usual.ToObject(u)).ToArray();
 		public override string ToString() => "{[" + _list.Count + "]}";
 	}
 
@@ -183,6 +184,8 @@ namespace XSharp
 		public byte* Item => (byte*)_p;
 		public override string ToString() => XSharp.RT.Functions.Psz2String(_p);
 		public static implicit operator IntPtr(__Psz p) => p._p;
+		public static explicit operator int(__Psz p) => (int)p._p;
+		public static explicit operator uint(__Psz p) => (uint)p._p;
 		public static implicit operator __Psz(IntPtr p) => new __Psz(p);
 		public static implicit operator string(__Psz p) => p.ToString();
 		public static implicit operator void*(__Psz p) => (void*)p._p;
