@@ -12,7 +12,7 @@ using SD = System.Drawing;
 
 namespace VO
 {
-	public class Window
+	public partial class Window
 	{
 		public readonly WF.Form __Form;
 		/// <summary>The client area that holds the controls (below the menu).</summary>
@@ -27,7 +27,7 @@ namespace VO
 
 		public Window(params __Usual[] x)
 		{
-			__Form = new WF.Form { StartPosition = WF.FormStartPosition.Manual, Location = new SD.Point(20, 20), Size = new SD.Size(640, 480), KeyPreview = true };
+			__Form = new WF.Form { StartPosition = WF.FormStartPosition.Manual, Location = new SD.Point(20, 20), Size = new SD.Size(640, 480), KeyPreview = true, Tag = this };
 			uOwner = Arg(x, 0);
 			__Form.Controls.Add(__Canvas);
 			__Form.FormClosing += (s, e) =>
@@ -233,18 +233,18 @@ namespace VO
 		}
 	}
 
-	public class AppWindow : Window
+	public partial class AppWindow : Window
 	{
 		public AppWindow(params __Usual[] x) : base(x) { }
 	}
 
-	public class ChildAppWindow : AppWindow
+	public partial class ChildAppWindow : AppWindow
 	{
 		public ChildAppWindow(params __Usual[] x) : base(x) { }
 	}
 
 	/// <summary>The MDI shell: the other windows it owns open inside it.</summary>
-	public class ShellWindow : AppWindow
+	public partial class ShellWindow : AppWindow
 	{
 		public ShellWindow(params __Usual[] x) : base(x)
 		{
@@ -252,6 +252,9 @@ namespace VO
 			__Form.IsMdiContainer = true;
 			__Form.Size = new SD.Size(1024, 740);
 		}
+
+		/// <summary>The shell's children are the windows open inside it.</summary>
+		public override __Array GetAllChildren(params __Usual[] x) => new __Array(__Form.MdiChildren.Select(f => f.Tag).OfType<Window>().Select(w => new __Usual((object)w)).ToArray());
 
 		/// <summary>Closing the shell ends the application's Exec.</summary>
 		public override __Usual Destroy(params __Usual[] x)
@@ -263,7 +266,7 @@ namespace VO
 	}
 
 	/// <summary>A dialog; modal unless lModal is false (then it behaves like a window).</summary>
-	public class DialogWindow : Window
+	public partial class DialogWindow : Window
 	{
 		/// <summary>When set, shows modal dialogs instead of the screen (tests).</summary>
 		public static Action<DialogWindow> ShowHook;

@@ -9,7 +9,7 @@ using System.Runtime.InteropServices;
 
 namespace XSharp
 {
-	public class OleAutoObject
+	public partial class OleAutoObject
 	{
 		private readonly object _target;
 		public bool fInit => _target != null;
@@ -20,7 +20,8 @@ namespace XSharp
 			if (t != null) _target = Activator.CreateInstance(t);
 		}
 
-		public OleAutoObject(object oTarget) { _target = oTarget; }
+		public OleAutoObject(object oTarget, Type oType = null) { _target = oTarget; }
+		public object __ComObject => _target;
 
 		private static Type FindClass(string cProgId)
 		{

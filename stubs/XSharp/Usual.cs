@@ -8,12 +8,13 @@ namespace XSharp
 {
 	public enum __UsualType : byte
 	{
+		Real8 = 16,
 		Void = 0, Long = 1, Date = 2, Float = 3, Array = 5, Object = 6, String = 7, Logic = 8,
 		Codeblock = 9, Symbol = 10, Ptr = 18, Int64 = 22, Decimal = 27
 	}
 
 	[Serializable]
-	public readonly struct __Usual : IConvertible, IComparable, IIndexer
+	public readonly partial struct __Usual : IConvertible, IComparable, IIndexer
 	{
 		public static readonly __Usual _NIL = default;
 
@@ -317,6 +318,12 @@ namespace XSharp
 		public static bool operator !=(__Usual a, __Float b) => !ExactEquals(a, b);
 		public static bool operator ==(__Float a, __Usual b) => ExactEquals(a, b);
 		public static bool operator !=(__Float a, __Usual b) => !ExactEquals(a, b);
+		public static bool operator ==(__Usual a, int b) => ExactEquals(a, b);
+		public static bool operator !=(__Usual a, int b) => !ExactEquals(a, b);
+		public static bool operator ==(__Usual a, long b) => ExactEquals(a, b);
+		public static bool operator !=(__Usual a, long b) => !ExactEquals(a, b);
+		public static bool operator ==(__Usual a, double b) => ExactEquals(a, b);
+		public static bool operator !=(__Usual a, double b) => !ExactEquals(a, b);
 		public static bool operator <(__Usual a, __Usual b) => Compare(a, b) < 0;
 		public static bool operator >(__Usual a, __Usual b) => Compare(a, b) > 0;
 		public static bool operator <=(__Usual a, __Usual b) => Compare(a, b) <= 0;
@@ -453,7 +460,7 @@ namespace XSharp
 	}
 
 	/// <summary>A code block: a delegate called with USUAL arguments.</summary>
-	public class __Codeblock : ICodeblock
+	public partial class __Codeblock : ICodeblock
 	{
 		private readonly Delegate _del;
 		private readonly ICodeblock _inner;
@@ -488,14 +495,14 @@ namespace XSharp
 	public delegate TR Combiner<T1, T2, TR>(T1 a, T2 b);
 
 	/// <summary>A compiled code block with its source text ("{|x| ...}").</summary>
-	public class CodeBlock : __Codeblock
+	public partial class CodeBlock : __Codeblock
 	{
 		public string Source { get; }
 		public CodeBlock(Delegate del, string cSource) : base(del) { Source = cSource; }
 		public override string ToString() => Source ?? base.ToString();
 	}
 
-	public class CodeBlock2 : CodeBlock
+	public partial class CodeBlock2 : CodeBlock
 	{
 		public CodeBlock2(Delegate del, string cSource) : base(del, cSource) { }
 	}

@@ -273,7 +273,7 @@ namespace Classmate
 			return __AreaEval(nArea, () => VoDbGoBottom());
 		}
 
-		public virtual bool GoTo(__Usual nRecNo)
+		public override bool Goto(uint nRecNo)
 		{
 			return __AreaEval(nArea, () => VoDbGoto(nRecNo));
 		}
