@@ -708,6 +708,22 @@ namespace Classmate
 		protected VO._WINOPENFILENAME* sOFN; // Struct pointer
 		protected __Usual bValid;
 
+		/// <summary>The filter list {{description, pattern}, ...}, as lpstrFilter's NUL-separated pairs.</summary>
+		public virtual __Array Filters
+		{
+			set
+			{
+				string c = "";
+				foreach (__Usual u in value)
+				{
+					__Array aPair = u;
+					c += (string)aPair[0] + "\0" + (string)aPair[1] + "\0";
+				}
+				RT.MemFree((IntPtr)sOFN->lpstrFilter);
+				sOFN->lpstrFilter = (void*)RT.StringAlloc(c + "\0");
+			}
+		}
+
 		public virtual __Usual CBValid
 		{
 			set

@@ -12,6 +12,7 @@ namespace Classmate {
 	/// instance to load from.
 	/// </summary>
 	public class cResourceID {	
+		public static implicit operator XSharp.__Usual(cResourceID o) => new XSharp.__Usual((object)o);
 		protected unsafe void* pValue;	
 		protected uint nValue;	
 		protected unsafe void* hInst;	

@@ -2197,6 +2197,11 @@ namespace Classmate
 			return (hTimer = Win32.SetTimer((void*)hWnd, 1001, (uint)nElapse, null)) != 0;
 		}
 
+		public virtual bool Show()
+		{
+			return Show(Win32.SW_SHOWNORMAL);
+		}
+
 		public virtual bool Show(int nShowState)
 		{
 			bool lRetCode;
@@ -2358,6 +2363,15 @@ namespace Classmate
 
 		public virtual string Caption
 		{
+			get
+			{
+				int nLen = SendMessage(Win32.WM_GETTEXTLENGTH, 0, 0);
+				IntPtr pText = RT.MemAlloc((uint)Math.Max(nLen, 0) + 1);
+				SendMessage(Win32.WM_GETTEXT, nLen + 1, (int)pText);
+				string cText = RT.Psz2String(pText) ?? "";
+				RT.MemFree(pText);
+				return cText;
+			}
 			set
 			{
 				XSharp.__Psz pText;

@@ -1,7 +1,6 @@
 using XSharp;
 using XSharp.RT;
 using System.Windows.Forms;
-using static XSharp.Functions;
 
 /// <summary>Run the INIT_EXIT_PROCEDURE procedure blocks which are defined in this app.</summary>
 internal static unsafe class Module1

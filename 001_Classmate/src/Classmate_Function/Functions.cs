@@ -88,5 +88,37 @@ namespace Classmate_Function
 			GetCommonControlVersion();
 			return nCCMinor;
 		}
+
+		private static string cTokenSep = " ";
+
+		/// <summary>Starts splitting cString at cSep; TokenNext then takes one token at a time off its front.</summary>
+		public static void TokenInit(ref string cString, string cSep)
+		{
+			cTokenSep = string.IsNullOrEmpty(cSep) ? " " : cSep;
+		}
+
+		public static string TokenNext(ref string cString)
+		{
+			string c = cString ?? "";
+			int n = c.IndexOf(cTokenSep, StringComparison.Ordinal);
+			cString = n < 0 ? "" : c.Substring(n + cTokenSep.Length);
+			return n < 0 ? c : c.Substring(0, n);
+		}
+
+		/// <summary>An error message box (stop icon, OK) over oOwner.</summary>
+		public static void ErrorMsg(object oOwner, string cTitle, string cText)
+		{
+			new Classmate.cTextBox(new __Usual(oOwner), cTitle, cText, 0x10).Show();	// MB_ICONSTOP
+		}
+
+		/// <summary>Opens the HTML help file cFile (.chm added when it has no extension) at the keyword cTopic.</summary>
+		public static unsafe void HelpShowTopic(object oOwner, string cFile, string cTopic)
+		{
+			void* hWnd = oOwner is Classmate.cWindow oWindow ? oWindow.Handle(0u) : null;
+			HtmlHelp(hWnd, Path.HasExtension(cFile) ? cFile : cFile + ".chm", 0x0002, cTopic);	// HH_DISPLAY_INDEX at the keyword
+		}
+
+		[DllImport("hhctrl.ocx", CharSet = CharSet.Unicode, EntryPoint = "HtmlHelpW")]
+		private static extern unsafe void* HtmlHelp(void* hwndCaller, string pszFile, uint uCommand, string dwData);
 	}
 }
