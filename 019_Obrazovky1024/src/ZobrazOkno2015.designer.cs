@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms;
 using XSharp;
 using LONGINT = System.Int64;                   // 64-bit signed integer
 using ULONG = System.UInt32;

@@ -249,11 +249,6 @@ public partial class PesOkno2013
         return __Usual._NIL;
     }
 
-    private static string EscapeSqlText(string text)
-    {
-        return text == null ? text : text.Replace("'", "''");
-    }
-
     private static bool IsSqlNumber(string text)
     {
         return text != null && Regex.IsMatch(text, @"^-?\d+(\.\d+)?$");

@@ -8,7 +8,6 @@ using static VO.Functions;
 using static XSharp.Core.Functions;
 using static XSharp.RT.Functions;
 using static Global.Functions;
-using Kataster06;
 
 namespace 
     Global

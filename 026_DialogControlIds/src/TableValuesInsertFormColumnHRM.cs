@@ -67,7 +67,7 @@ public class TableValuesInsertFormColumnHRM
             }
         }
 
-        return null;
+        return __Usual._NIL;
     }
 
     /// <summary>

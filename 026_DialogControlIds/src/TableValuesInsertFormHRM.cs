@@ -34,7 +34,7 @@ public class TableValuesInsertFormHRM
         
         CurrentRow.SetColumnValue(pColumnName, pValue, pType);
 
-        return null;
+        return __Usual._NIL;
     }
 
     /// <summary>
@@ -44,9 +44,9 @@ public class TableValuesInsertFormHRM
     public virtual __Usual Append(params __Usual[] x)
     {
         CurrentRow = new TableValuesInsertFormRowHRM(RowDefinition);
-        Functions.AAdd(Rows, CurrentRow);
+        Functions.AAdd(Rows, new __Usual(CurrentRow));
 
-        return null;
+        return __Usual._NIL;
     }
 
     public virtual __Usual Insert(params __Usual[] x)
@@ -57,7 +57,7 @@ public class TableValuesInsertFormHRM
 
         // With no appended rows nothing is sent, so no Commit is issued either.
         if(Functions.Len(Rows) == 0) {
-            return null;
+            return __Usual._NIL;
         }
 
         // Each row is sent as its own INSERT through oShellOkno; the first failure rolls back and
@@ -80,6 +80,6 @@ public class TableValuesInsertFormHRM
         // Commit runs only once every row has succeeded.
         Functions.Send(Global.Functions.oShellOkno, "Commit");
 
-        return null;
+        return __Usual._NIL;
     }
 }

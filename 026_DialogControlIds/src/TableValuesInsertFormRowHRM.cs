@@ -23,7 +23,7 @@ public class TableValuesInsertFormRowHRM
 
         for(i = 1; i <= Functions.Len(aStructure); i++) {
             column = new TableValuesInsertFormColumnHRM((__Array)aStructure[i - 1]);
-            Functions.AAdd(Columns, column);
+            Functions.AAdd(Columns, new __Usual(column));
         }
     }
 
@@ -49,7 +49,7 @@ public class TableValuesInsertFormRowHRM
         TableValuesInsertFormColumnHRM columnValue = GetColumn(pColumnName);
         columnValue.SetValue(pValue, pType);
 
-        return null;
+        return __Usual._NIL;
     }
 
     /// <summary>
