@@ -11,7 +11,7 @@ using System.Runtime.CompilerServices;
 #pragma warning disable 108
 
 #pragma warning disable 1591
-public class ZobrazOkno2015 : VO.DialogWindow
+public partial class ZobrazOkno2015 : VO.DialogWindow
 {
     protected SingleLineEdit PubField15;
     protected FixedText oDCFixedText1;

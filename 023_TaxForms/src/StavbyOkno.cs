@@ -1,0 +1,32 @@
+using XSharp;
+using XSharp.Internal;
+using VO;
+using static XSharp.Core.Functions;
+using static XSharp.RT.Functions;
+
+/// <summary>The buildings' window (G_DBSTAVBY rows of the payer): street and parcel of the row, its sheet of rows 15-29, the cadastre button.</summary>
+public partial class StavbyOkno : DataWindow
+{
+	protected PushButton oCCbtnZobrazViac;
+	protected PushButton oCCbtnKataster;
+
+	[ClipperCallingConvention(new string[] { "oWindow", "iCtlID", "oServer", "uExtra" })]
+	public StavbyOkno(params __Usual[] x) : base(x)
+	{
+		TaxForms.Prvky.Vytvor(this, typeof(TaxForms.BuildingFieldIds));
+	}
+
+	public virtual string E_ULICA => AllTrim(AsString(FIELDGET(new __Symbol("ulica"))));
+
+	public virtual string E_PARCELA => AllTrim(AsString(FIELDGET(new __Symbol("parcela"))));
+
+	/// <summary>The sheet of rows 15-29 of the declaration (free1) of the current row.</summary>
+	public virtual __Usual btnZobrazViac(params __Usual[] x)
+	{
+		var oOkno = new ZobrazOkno2015(this, AllTrim(AsString(FIELDGET(new __Symbol("free1")))));
+		oOkno.Show();
+		return oOkno;
+	}
+
+	public virtual __Usual HideBtnKataster(params __Usual[] x) => oCCbtnKataster.Hide();
+}

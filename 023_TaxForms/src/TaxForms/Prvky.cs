@@ -1,0 +1,32 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using XSharp;
+
+namespace TaxForms
+{
+	/// <summary>The control creation of the window editor: each control field a window declares, with its id from the id class.</summary>
+	internal static class Prvky
+	{
+		/// <summary>Creates the window's empty control fields in declaration order; the id is the constant cPredpona_NAME of oIds (0 without).</summary>
+		internal static void Vytvor(VO.Window oOkno, Type oIds = null, string cPredpona = null)
+		{
+			var aTypy = new List<Type>();
+			for (Type t = oOkno.GetType(); t != null && t.Assembly != typeof(VO.Window).Assembly; t = t.BaseType)
+			{
+				aTypy.Insert(0, t);
+			}
+			foreach (FieldInfo f in aTypy.SelectMany(t => t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)))
+			{
+				if (!typeof(VO.Control).IsAssignableFrom(f.FieldType) || f.FieldType.IsAbstract || f.GetValue(oOkno) != null)
+				{
+					continue;
+				}
+				string cMeno = f.Name.StartsWith("oDC") || f.Name.StartsWith("oCC") ? f.Name.Substring(3) : f.Name;
+				object nId = oIds?.GetField((cPredpona ?? oOkno.GetType().Name).ToUpperInvariant() + "_" + cMeno.ToUpperInvariant(), BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)?.GetValue(null);
+				f.SetValue(oOkno, Activator.CreateInstance(f.FieldType, new object[] { new __Usual[] { new __Usual(oOkno), nId is int n ? n : 0 } }));
+			}
+		}
+	}
+}
