@@ -8,6 +8,12 @@ using static XSharp.Core.Functions;
 
 // Part 023: the tax on real estate - the year table BytStaPoz filled from flats, buildings and land (shell menu
 // "Daň z nehnuteľností"), and the sheet of building rows 15-29 opened from the buildings' window.
+[CollectionDefinition("Part023", DisableParallelization = true)]
+public class Part023Collection
+{
+}
+
+[Collection("Part023")]
 public class Part023Tests : IDisposable
 {
 	private const int VS = 23001;
