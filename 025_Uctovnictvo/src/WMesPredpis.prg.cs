@@ -153,8 +153,4 @@ public partial class W_MesPredpisSub : VO.DataWindow {
             SendGetValue(first[0], (__Usual)ControlSymbols.ConstantSymbol),
             SendGetValue(second[0], (__Usual)ControlSymbols.ConstantSymbol));
     }
-
-    private static string FormatAmount(__Float value) {
-        return CoreFunctions.AllTrim(RTFunctions.Str(new __Usual[] { (__Usual)value }));
-    }
 }

@@ -237,13 +237,5 @@ namespace Uctovnictvo
 
 			return true;
 		}
-
-		/// <summary>
-		/// Doubles single quotes so the value stays inside its SQL literal, e.g. a'b becomes a''b.
-		/// </summary>
-		private static string SqlText(__Usual value)
-		{
-			return AsString(value).Replace("'", "''");
-		}
 	}
 }

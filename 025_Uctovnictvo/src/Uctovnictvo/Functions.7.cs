@@ -26,12 +26,6 @@ namespace Uctovnictvo
             return value == null ? value : value.Replace("'", "''");
         }
 
-        private static __Usual SqlText(__Usual value)
-        {
-            // Values that are not strings are returned untouched, so a NIL payer code stays NIL.
-            return IsString(value) ? (__Usual)((string)value).Replace("'", "''") : value;
-        }
-
         [ClipperCallingConvention(new string[] { "pmesiac", "psuma", "pks", "pkspopl", "ppopis" })]
         public static __Usual InsertWord(params __Usual[] k)
         {

@@ -6,8 +6,6 @@ using static XSharp.RT.Functions;
 using static UTILDZN.Functions;
 using static Global.Functions;
 
-namespace Uctovnictvo
-{
     public partial class W_MesPredpisSub : VO.DataWindow
     {
         /// <summary>
@@ -443,4 +441,3 @@ namespace Uctovnictvo
             return __Usual._NIL;
         }
     }
-}

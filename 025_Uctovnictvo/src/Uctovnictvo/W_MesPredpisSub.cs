@@ -7,8 +7,6 @@ using Util = UTILDZN.Functions;
 using G = Global.Functions;
 using Acct = Uctovnictvo.Functions;
 
-namespace Uctovnictvo
-{
 	public partial class W_MesPredpisSub : DataWindow
 	{
 		[ClipperCallingConvention(new string[] { "pMesiac", "pSuma", "pKS", "pPopis" })]
@@ -324,4 +322,3 @@ namespace Uctovnictvo
 			return true;
 		}
 	}
-}

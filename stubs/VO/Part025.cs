@@ -1,0 +1,15 @@
+// Stand-in for the namespaces of the VO class library and its SQL classes that part 025 imports
+// (VOSQLClasses, VOSQL, VO.GUI, LanguageAccess, VOWin32APILibrary, VO.VOControls, VO.VoOverrides) and of the
+// accounting program (UctovnictvoCS, UCTOVNÍCTVO.WindowPOKLADNICA); they hold nothing it uses.
+namespace VOSQLClasses { internal static class Part025 { } }
+namespace VOSQL { internal static class Part025 { } }
+namespace VO.GUI { internal static class Part025 { } }
+namespace LanguageAccess { internal static class Part025 { } }
+namespace VOWin32APILibrary { internal static class Part025 { } }
+namespace VO
+{
+	public static partial class VOControls { }
+	public static partial class VoOverrides { }
+}
+namespace UctovnictvoCS { internal static class Part025 { } }
+namespace UCTOVNÍCTVO { public static partial class WindowPOKLADNICA { } }
