@@ -7,7 +7,7 @@ using XSharp;
 /// Address picker dialog. After it closes, P_RET holds the chosen address ID, or 0 if the user
 /// backed out.
 /// </summary>
-public class AdresarOkno : DialogWindow {
+public partial class AdresarOkno : DialogWindow {
     protected ListView oDCListAdresy;
     protected PushButton oCCbtnVyber;
     protected PushButton oCCbtnNavrat;

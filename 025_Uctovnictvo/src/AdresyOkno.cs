@@ -5,7 +5,7 @@ using XSharp;
 /// Dialog for picking an address row. Both buttons call EndDialog with true, so the caller can tell
 /// a choice from a return only by P_RET. It holds the trimmed ICO of the chosen row or is cleared.
 /// </summary>
-public class AdresyOkno : VO.DialogWindow
+public partial class AdresyOkno : VO.DialogWindow
 {
 	protected VO.ListView oDCListAdresy;
 	protected VO.PushButton oCCbtnVyber;

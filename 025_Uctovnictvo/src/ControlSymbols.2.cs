@@ -3,10 +3,6 @@ using XSharp;
 /// <summary>The English names some pieces of the monthly transfer windows use for the list view columns and cursor fields.</summary>
 internal static partial class ControlSymbols
 {
-	internal static readonly __Symbol _nazov = new __Symbol("NAZOV");
-	internal static readonly __Symbol _popis = new __Symbol("POPIS");
-	internal static readonly __Symbol _stav = new __Symbol("STAV");
-	internal static readonly __Symbol _ulica = new __Symbol("ULICA");
 	internal static readonly __Symbol Description = new __Symbol("POPIS");
 	internal static readonly __Symbol DescriptionDc = new __Symbol("POPISDC");
 	internal static readonly __Symbol FeeSymbol = new __Symbol("KSPOPL");

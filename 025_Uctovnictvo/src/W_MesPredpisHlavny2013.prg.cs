@@ -8,7 +8,7 @@ using XSharp.Internal;
 /// Shows total tax, total booked and their difference before levies are posted; the sums are bound
 /// fields, not computed here.
 /// </summary>
-public class W_MesPredpisHlavny2013 : VO.DataDialog
+public partial class W_MesPredpisHlavny2013 : VO.DataDialog
 {
     protected VO.PushButton oCCbtnNavrat;
     protected VO.PushButton HelpButton;
@@ -38,7 +38,7 @@ public class W_MesPredpisHlavny2013 : VO.DataDialog
 
         // The panel is addressed through late-bound sends, so a renamed napln or show method fails
         // only at run time.
-        __Usual oPanel = (object)new InfoPanel(new __Usual[] { (object)this });
+        __Usual oPanel = new __Usual(new InfoPanel(new __Usual[] { this }));
         XSharp.RT.Functions.__InternalSend(oPanel, "napln", new __Usual[] { "Zaslanie predpisu", cText });
         XSharp.RT.Functions.__InternalSend(oPanel, "show", new __Usual[0]);
 
@@ -62,7 +62,7 @@ public class W_MesPredpisHlavny2013 : VO.DataDialog
         // path.
         cZostava = Global.Functions.G_TalmelorVzor + "\\zakladnevzory\\rpt\\PrenosDoUctovnictva.rpt";
 
-        __Usual oShell = (object)Global.Functions.oShellOkno;
+        __Usual oShell = new __Usual(Global.Functions.oShellOkno);
         // The three NIL arguments keep their positions so false lands in the fifth slot of
         // PrezeranieZostavy.
         XSharp.RT.Functions.__InternalSend(oShell, "PrezeranieZostavy",

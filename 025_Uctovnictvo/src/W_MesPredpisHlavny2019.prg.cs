@@ -2,7 +2,7 @@ using XSharp;
 using XSharp.Internal;
 using VO;
 
-public class W_MesPredpisHlavny2019 : VO.DataDialog
+public partial class W_MesPredpisHlavny2019 : VO.DataDialog
 {
     protected PushButton oCCbtnNavrat;
     protected PushButton oCCbtnHelp;

@@ -8,7 +8,7 @@ using XSharp;
 /// Shows the tax, accounting and difference totals of the monthly assessment, with help, print
 /// preview and close buttons.
 /// </summary>
-public class W_MesPredpisHlavnyPoplatok2015 : DataDialog {
+public partial class W_MesPredpisHlavnyPoplatok2015 : DataDialog {
     protected PushButton oCCbtnNavrat;
     protected PushButton oCCbtnHelp;
     protected FixedText oDCFixedText1;

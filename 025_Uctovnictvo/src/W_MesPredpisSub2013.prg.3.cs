@@ -37,7 +37,7 @@ public partial class W_MesPredpisSub2013 : DataWindow
         return this;
     }
 } 
-public class W_MesPredpisHlavny : DataDialog
+public partial class W_MesPredpisHlavny : DataDialog
 { 
     protected PushButton oCCbtnNavrat; 
     protected PushButton oCCbtnHelp; 

@@ -1,4 +1,5 @@
 // Stand-in for the namespaces of the VO class library and its SQL classes that part 025 imports
+using XSharp;
 // (VOSQLClasses, VOSQL, VO.GUI, LanguageAccess, VOWin32APILibrary, VO.VOControls, VO.VoOverrides) and of the
 // accounting program (UctovnictvoCS, UCTOVNÍCTVO.WindowPOKLADNICA); they hold nothing it uses.
 namespace VOSQLClasses { internal static class Part025 { } }
@@ -13,3 +14,26 @@ namespace VO
 }
 namespace UctovnictvoCS { internal static class Part025 { } }
 namespace UCTOVNÍCTVO { public static partial class WindowPOKLADNICA { } }
+
+namespace VO
+{
+	public abstract partial class DataServer
+	{
+		public __Usual FIELDGET(__Usual uField) => FieldGet(uField);
+	}
+
+	public partial class SQLErrorInfo
+	{
+		public static implicit operator __Usual(SQLErrorInfo o) => new __Usual((object)o);
+	}
+
+	public partial class SQLStatement
+	{
+		public short FreeStmt(__Usual[] x) => 0;
+	}
+
+	public partial class ListViewItem
+	{
+		public virtual __Usual GetValue(__Usual[] x) => GetValue(x[0]);
+	}
+}

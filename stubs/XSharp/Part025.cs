@@ -9,9 +9,12 @@ namespace XSharp.VO.SQL { internal static class Part025 { } }
 
 namespace XSharp
 {
-	/// <summary>Comparing a usual with a numeric literal picks neither the usual nor the float operator.</summary>
+	/// <summary>Comparing a usual with a numeric literal picks neither the usual nor the float operator; a usual passed by reference in an argument array.</summary>
 	public readonly partial struct __Usual
 	{
+		public __Usual(__Usual u, bool lByRef) { this = u; }
+		public static bool operator ==(int a, __Usual b) => ExactEquals(a, b);
+		public static bool operator !=(int a, __Usual b) => !ExactEquals(a, b);
 		public static bool operator ==(__Usual a, int b) => ExactEquals(a, b);
 		public static bool operator !=(__Usual a, int b) => !ExactEquals(a, b);
 		public static bool operator ==(__Usual a, double b) => ExactEquals(a, b);

@@ -5,6 +5,7 @@ using static XSharp.Core.Functions;
 using static XSharp.RT.Functions;
 using static UTILDZN.Functions;
 using static Global.Functions;
+using Functions = Uctovnictvo.Functions;
 
     public partial class W_MesPredpisSub : VO.DataWindow
     {

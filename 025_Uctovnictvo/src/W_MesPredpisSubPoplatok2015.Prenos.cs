@@ -1,0 +1,85 @@
+using XSharp;
+using VO;
+using static XSharp.Core.Functions;
+using static XSharp.RT.Functions;
+
+public partial class W_MesPredpisSubPoplatok2015
+{
+	/// <summary>Recreates the transfer table, loads the year's fee codes (kspopl other than the tax's 02) and fills both month lists.</summary>
+	public virtual __Usual CreatePrenosDoUctovnictva(params __Usual[] args)
+	{
+		P_A_KS = new __Array(); P_A_KSPOPL = new __Array(); P_A_POPIS = new __Array(); P_A_UDAL = new __Array(); P_A_UMD = new __Array();
+		P_A_HSDAL = new __Array(); P_A_EK = new __Array(); P_A_ZDROJ = new __Array(); P_A_PROG = new __Array(); P_A_HS = new __Array(); P_A_ANA = new __Array();
+		if (!Uctovnictvo.Functions.NacitajCispopl("and kspopl<>'02'", P_A_KS, P_A_KSPOPL, P_A_POPIS, P_A_UDAL, P_A_UMD, P_A_HSDAL, P_A_EK, P_A_ZDROJ, P_A_PROG, P_A_HS, P_A_ANA))
+		{
+			return __Usual._NIL;
+		}
+		NaplnListViewDan();
+		NaplnListViewUct();
+		return __Usual._NIL;
+	}
+
+	/// <summary>Each month's fee documents per fee code into the month's list and the transfer table.</summary>
+	public virtual __Usual NaplnListViewDan(params __Usual[] args)
+	{
+		var oItem = new ListViewItem();
+		for (int nMes = 1; nMes <= 12; nMes++)
+		{
+			((ListView)GetControl("LISTVIEWDAN" + nMes.ToString())).DeleteAll();
+			for (int i = 0; i < P_A_KS.Length; i++)
+			{
+				__Float nSuma = (__Float)Uctovnictvo.Functions.ZistiSumyDokladovMes(nMes, P_A_KSPOPL[i], "6", "");
+				if (nSuma == 0)
+				{
+					continue;
+				}
+				oItem.SetValue(nSuma, ControlSymbols.Amount);
+				oItem.SetValue(P_A_KS[i], ControlSymbols.ConstantSymbol);
+				oItem.SetValue(P_A_KSPOPL[i], ControlSymbols._kspopl);
+				oItem.SetValue(P_A_POPIS[i], ControlSymbols._popis);
+				AddItemDan(nMes, oItem);
+				Uctovnictvo.Functions.InsertWord(nMes, nSuma, P_A_KS[i], P_A_KSPOPL[i], P_A_POPIS[i]);
+			}
+		}
+		return __Usual._NIL;
+	}
+
+	/// <summary>The journal lines already posted for the fees ("(Predpis KS ..."), each into the list of its month.</summary>
+	public virtual __Usual NaplnListViewUct(params __Usual[] args)
+	{
+		for (int nMes = 1; nMes <= 12; nMes++)
+		{
+			((ListView)GetControl("LISTVIEWUCT" + nMes.ToString())).DeleteAll();
+		}
+		var oSel = new SQLSelect("select * from " + Global.Functions.SQL_UCTZDROJ + ".DBO.trans_dc" + Global.Functions.G_ROK + " where popisdc like '(Predpis %'", Global.Functions.oSpojenie1);
+		oSel.Execute();
+		if (!(bool)UTILDZN.Functions.ShowSelError_xide(false, false, oSel))
+		{
+			return __Usual._NIL;
+		}
+		var oItem = new ListViewItem();
+		while (!oSel.EoF)
+		{
+			string cPopis = AllTrim(AsString(oSel.FIELDGET(ControlSymbols._popisdc)));
+			int nMes = (int)Val(SubStr(AllTrim(AsString(oSel.FIELDGET(ControlSymbols._datum))), 4, 2));
+			bool lNas = false;
+			for (int i = 0; i < P_A_KS.Length && !lNas; i++)
+			{
+				lNas = cPopis.StartsWith("(Predpis " + AllTrim(AsString(P_A_KS[i])) + " ");
+			}
+			if (lNas && nMes >= 1 && nMes <= 12)
+			{
+				oItem.SetValue(oSel.FIELDGET(ControlSymbols.Amount), ControlSymbols.Amount);
+				oItem.SetValue(AllTrim(AsString(oSel.FIELDGET(ControlSymbols._evcdc))), ControlSymbols._evc);
+				oItem.SetValue(AllTrim(AsString(oSel.FIELDGET(ControlSymbols._evcdc))), ControlSymbols._avc);
+				oItem.SetValue(AllTrim(AsString(oSel.FIELDGET(ControlSymbols._datum))), ControlSymbols._datum);
+				oItem.SetValue(AllTrim(AsString(oSel.FIELDGET(ControlSymbols._stavdc))), ControlSymbols._stav);
+				oItem.SetValue(cPopis, ControlSymbols._popis);
+				((ListView)GetControl("LISTVIEWUCT" + nMes.ToString())).AddItem(oItem);
+			}
+			oSel.Skip();
+		}
+		oSel.Close();
+		return __Usual._NIL;
+	}
+}
