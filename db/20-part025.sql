@@ -1,0 +1,48 @@
+-- Part 025 (accounting transfer): the accounting database's open period (VLASQL), the year's journal headers
+-- (TRANS_HL<yyyy>) and lines (TRANS_DC<yyyy>) in the columns' positional order the inserts use, the fee code
+-- list's posting columns, the transfer parameters, and the tax documents whose monthly sums are transferred.
+alter table uctzdroj.cispopl add column if not exists popis varchar(60);
+alter table uctzdroj.cispopl add column if not exists p_udal varchar(20);
+create table if not exists uctzdroj.vlasql (u_aktrok char(4), u_aktmes char(2), zdrojp varchar(10));
+insert into uctzdroj.vlasql select '2026', '01', '41' where not exists (select 1 from uctzdroj.vlasql);
+do $$
+declare r text;
+begin
+	foreach r in array array['2025', '2026', '2027'] loop
+		execute format('create table if not exists uctzdroj.trans_hl%s (id varchar(20), dd varchar(3), okruh varchar(5), evc varchar(10),
+			suma numeric(16,2), sumav numeric(14,2), mena varchar(3), datum varchar(10), popis varchar(80), meno varchar(40), ico varchar(12),
+			dopad varchar(10), obdobie varchar(6), typ varchar(3), pop varchar(10), dic varchar(15), typ3 varchar(3), operator varchar(3),
+			stredisko varchar(10), zdroj varchar(10), doklad varchar(20), zakazka varchar(20), zt varchar(10), valuta varchar(16),
+			flag varchar(1), stav varchar(1), idhist varchar(20))', r);
+		execute format('create table if not exists uctzdroj.trans_dc%s (idhldc varchar(20), evcdc varchar(10), datum varchar(10),
+			hsmd varchar(10), umd varchar(20), hsdal varchar(10), udal varchar(20), suma numeric(14,2), valutadc numeric(14,2),
+			menadc varchar(3), popisdc varchar(60), stavdc varchar(5), poradie numeric(4), varsymdc varchar(10), konsymdc varchar(10),
+			icodc varchar(11), menodc varchar(40), idpar varchar(20), parco varchar(20), iddc varchar(20), vyp varchar(10),
+			typdph varchar(10), akciadc varchar(11), x1 varchar(1), x2 varchar(1))', r);
+	end loop;
+end $$;
+insert into uctzdroj.cispopl (rok, ks, kspopl, nazov, popis, p_udal, p_umd, pol, zdroj, prog, hsro, ana)
+	select v.* from (values
+		('2026', 'dzn', '02', 'Daň z nehnuteľností', 'Daň z nehnuteľností', '633', '318', '121', '41', '0', '', ''),
+		('2026', 'aup', '23', 'Automaty predajné', 'Automaty predajné', '633', '318', '133', '41', '0', '', ''),
+		('2026', 'aun', '24', 'Automaty nevýherné', 'Automaty nevýherné', '633', '318', '133', '41', '0', '', ''),
+		('2026', 'pes', '31', 'Daň za psa', 'Daň za psa', '633', '318', '133', '41', '0', '', ''),
+		('2026', 'penále', '31', 'Penále', 'Penále', '641', '318', '222', '41', '0', '', ''),
+		('2026', 'pokuta', '31', 'Pokuta', 'Pokuta', '641', '318', '222', '41', '0', '', '')) v(rok, ks, kspopl, nazov, popis, p_udal, p_umd, pol, zdroj, prog, hsro, ana)
+	where not exists (select 1 from uctzdroj.cispopl c where c.rok = v.rok and c.ks = v.ks);
+alter table paramsamo add column if not exists rok char(4);
+insert into paramsamo (kod, a_rok, hodnota, rok) select k, '2026', h, '2026' from (values ('UCT_ID', 'ID'), ('UCT_OKRUH', 'DA')) v(k, h)
+	where not exists (select 1 from paramsamo p where p.kod = v.k and p.a_rok = '2026');
+create table if not exists doklady (tmst varchar(30), rodcis numeric(10), a_rok char(4));
+alter table doklady add column if not exists datdokl timestamp;
+alter table doklady add column if not exists druh varchar(2);
+alter table doklady add column if not exists ks varchar(10);
+alter table doklady add column if not exists kspopl varchar(10);
+alter table doklady add column if not exists prav varchar(3);
+alter table doklady add column if not exists suma numeric(12,2);
+alter table doklady add column if not exists byty numeric(12,2);
+alter table doklady add column if not exists stavby numeric(12,2);
+alter table doklady add column if not exists pozemky numeric(12,2);
+alter table doklady add column if not exists pes numeric(12,2);
+alter table doklady add column if not exists aup numeric(12,2);
+alter table doklady add column if not exists aun numeric(12,2);
