@@ -7,8 +7,10 @@ using VO;
 using Xunit;
 using G = Global.Functions;
 
+// The test classes share one connection (Global.oSpojenie1) and its open transaction: they run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 // Part 025: the monthly transfer of the assessments into the accounting database, opened from the shell's menu.
-[Collection("Shell")]
 public class Part025Tests : IDisposable
 {
 	private static readonly Lazy<ShellOkno> oShell = new Lazy<ShellOkno>(() =>

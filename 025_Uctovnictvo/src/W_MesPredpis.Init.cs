@@ -17,13 +17,15 @@ internal static class UctovnictvoOkna
 		foreach (FieldInfo f in aPolia)
 		{
 			string cMeno = f.Name.StartsWith("oDC") || f.Name.StartsWith("oCC") ? f.Name.Substring(3) : f.Name;
-			f.SetValue(oOkno, System.Activator.CreateInstance(f.FieldType, new object[] { new __Usual[] { oOkno, cMeno.ToUpperInvariant(), __Usual._NIL, __Usual._NIL, cMeno } }));
+			f.SetValue(oOkno, System.Activator.CreateInstance(f.FieldType, new object[] { new __Usual[] { oOkno, cMeno.ToUpperInvariant(), __Usual._NIL, __Usual._NIL, typeof(TextControl).IsAssignableFrom(f.FieldType) && !typeof(Edit).IsAssignableFrom(f.FieldType) && !typeof(ListView).IsAssignableFrom(f.FieldType) ? cMeno : __Usual._NIL } }));
 		}
 	}
 
-	/// <summary>Shows the month sub-window inside the dialog, below its sums and buttons.</summary>
+	/// <summary>Shows the month sub-window (its controls laid out by Show) inside the dialog, below its sums and buttons.</summary>
 	internal static void Vnor(Window oOkno, Window oSub)
 	{
+		oSub.Show();
+		oSub.__Form.Owner = null;
 		oSub.__Form.TopLevel = false;
 		oSub.__Form.FormBorderStyle = WF.FormBorderStyle.None;
 		oSub.__Form.Dock = WF.DockStyle.Bottom;
