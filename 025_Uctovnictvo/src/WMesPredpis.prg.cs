@@ -128,7 +128,7 @@ public partial class W_MesPredpisSub : VO.DataWindow {
         __Usual[] exportArgs = new __Usual[] { (__Usual)13, (__Usual)total, (__Usual)kindCode, (__Usual)kindDescription };
         // A failed export is rolled back through the shell window so nothing partial stays booked.
         if (!(bool)ExportPredpisuMes(exportArgs)) {
-            RTFunctions.__InternalSend((__Usual)(object)Global.Functions.oShellOkno, "Rollback", new __Usual[0]);
+            RTFunctions.__InternalSend(new __Usual((object)Global.Functions.oShellOkno), "Rollback", new __Usual[0]);
             return __Usual._NIL;
         }
 

@@ -228,7 +228,7 @@ public partial class W_MesPredpisSub2013 : DataWindow
 		// transaction is rolled back, and the transfer and difference update are skipped.
 		if (!(bool)this.ExportPredpisuMes(15, suma, cRadky7, cRadky8))
 		{
-			RT.Send((__Usual)(object)Global.Functions.oShellOkno, "Rollback");
+			RT.Send(new __Usual((object)Global.Functions.oShellOkno), "Rollback");
 			return __Usual._NIL;
 		}
 

@@ -86,7 +86,7 @@ public partial class W_MesPredpisSub2013 : DataWindow
             {
                 // A failed export triggers a Rollback on the shell window, so no part of the
                 // export is left in place. The refresh is skipped because nothing changed.
-                XSharp.RT.Functions.__InternalSend((__Usual)(object)Global.Functions.oShellOkno, "Rollback");
+                XSharp.RT.Functions.__InternalSend(new __Usual((object)Global.Functions.oShellOkno), "Rollback");
                 return __Usual._NIL;
             }
             // Rebuild the transfer view first, then recompute the differences, so the balances
@@ -143,7 +143,7 @@ public partial class W_MesPredpisSub2013 : DataWindow
         }
         if (!(bool)ExportPredpisuMes(new __Usual(11), new __Usual(nSuma), new __Usual(cKS), new __Usual(cPopis)))
         {
-            XSharp.RT.Functions.__InternalSend((__Usual)(object)Global.Functions.oShellOkno, "Rollback");
+            XSharp.RT.Functions.__InternalSend(new __Usual((object)Global.Functions.oShellOkno), "Rollback");
             return __Usual._NIL;
         }
         CreatePrenosDoUctovnictva();
@@ -201,7 +201,7 @@ public partial class W_MesPredpisSub2013 : DataWindow
             // above.
             if (!(bool)ExportPredpisuMes(new __Usual(10), new __Usual(nSuma), new __Usual(cKS), new __Usual(cPopis)))
             {
-                XSharp.RT.Functions.__InternalSend((__Usual)(object)Global.Functions.oShellOkno, "Rollback");
+                XSharp.RT.Functions.__InternalSend(new __Usual((object)Global.Functions.oShellOkno), "Rollback");
                 return __Usual._NIL;
             }
             CreatePrenosDoUctovnictva();
@@ -253,7 +253,7 @@ public partial class W_MesPredpisSub2013 : DataWindow
         }
         if (!(bool)ExportPredpisuMes(new __Usual(10), new __Usual(nSuma), new __Usual(cKS), new __Usual(cPopis)))
         {
-            XSharp.RT.Functions.__InternalSend((__Usual)(object)Global.Functions.oShellOkno, "Rollback");
+            XSharp.RT.Functions.__InternalSend(new __Usual((object)Global.Functions.oShellOkno), "Rollback");
             return __Usual._NIL;
         }
         CreatePrenosDoUctovnictva();

@@ -55,7 +55,7 @@ public partial class W_MesPredpisSub2013 : VO.DataWindow
 			}
 			if (!this.ExportPredpisuMes(8, nSuma, cKS, cPopis))
 			{
-				XSharp.RT.Functions.Send((XSharp.__Usual)(object)Global.Functions.oShellOkno, "Rollback");
+				XSharp.RT.Functions.Send(new XSharp.__Usual((object)Global.Functions.oShellOkno), "Rollback");
 				return XSharp.__Usual._NIL;
 			}
 			else
@@ -104,7 +104,7 @@ public partial class W_MesPredpisSub2013 : VO.DataWindow
 
 		if (!this.ExportPredpisuMes(8, nSuma, cKS, cPopis))
 		{
-			XSharp.RT.Functions.Send((XSharp.__Usual)(object)Global.Functions.oShellOkno, "Rollback");
+			XSharp.RT.Functions.Send(new XSharp.__Usual((object)Global.Functions.oShellOkno), "Rollback");
 			return XSharp.__Usual._NIL;
 		}
 		else
@@ -165,7 +165,7 @@ public partial class W_MesPredpisSub2013 : VO.DataWindow
 			}
 			if (!this.ExportPredpisuMes(12, nSuma, cKS, cPopis))
 			{
-				XSharp.RT.Functions.Send((XSharp.__Usual)(object)Global.Functions.oShellOkno, "Rollback");
+				XSharp.RT.Functions.Send(new XSharp.__Usual((object)Global.Functions.oShellOkno), "Rollback");
 				return XSharp.__Usual._NIL;
 			}
 			else
@@ -214,7 +214,7 @@ public partial class W_MesPredpisSub2013 : VO.DataWindow
 
 		if (!this.ExportPredpisuMes(12, nSuma, cKS, cPopis))
 		{
-			XSharp.RT.Functions.Send((XSharp.__Usual)(object)Global.Functions.oShellOkno, "Rollback");
+			XSharp.RT.Functions.Send(new XSharp.__Usual((object)Global.Functions.oShellOkno), "Rollback");
 			return XSharp.__Usual._NIL;
 		}
 		else

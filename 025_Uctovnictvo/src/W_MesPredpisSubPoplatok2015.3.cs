@@ -123,7 +123,7 @@ public partial class W_MesPredpisSubPoplatok2015 : VO.DataWindow {
         // The first argument 15 is passed through as given. A failed export rolls back the shell's
         // pending changes and skips the ledger transfer.
         if ((bool)!this.ExportPredpisuMes(new XSharp.__Usual[] { (XSharp.__Usual)15, (XSharp.__Usual)total, (XSharp.__Usual)ks, (XSharp.__Usual)popis })) {
-            XSharp.RT.Functions.__InternalSend((XSharp.__Usual)(object)Global.Functions.oShellOkno, "Rollback", new XSharp.__Usual[0]);
+            XSharp.RT.Functions.__InternalSend(new XSharp.__Usual((object)Global.Functions.oShellOkno), "Rollback", new XSharp.__Usual[0]);
             return XSharp.__Usual._NIL;
         }
 

@@ -36,9 +36,9 @@ public partial class W_MesPredpisSubPoplatok2015 : VO.DataWindow {
         if ((bool)right) {
             lvc.Alignment = 1;
         }
-        XSharp.RT.Functions.Send(oPList, "addColumn", (__Usual)(object)lvc);
+        XSharp.RT.Functions.Send(oPList, "addColumn", new __Usual((object)lvc));
         // Returns this window, so calls that add several columns can be chained.
-        return (__Usual)(object)this;
+        return new __Usual((object)this);
     }
 
 }

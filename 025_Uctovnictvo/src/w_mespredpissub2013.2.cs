@@ -215,7 +215,7 @@ public partial class W_MesPredpisSub2013 : VO.DataWindow
 		// back, and neither the transfer nor NastavRozdiel runs.
 		if (!(bool)ExportPredpisuMes(13, nSuma, cKS, cPopis))
 		{
-			XSharp.RT.Functions.Send((__Usual)(object)Global.Functions.oShellOkno, "Rollback");
+			XSharp.RT.Functions.Send(new __Usual((object)Global.Functions.oShellOkno), "Rollback");
 			return __Usual._NIL;
 		}
 		// The transfer to the ledger runs only after a successful export, and NastavRozdiel only

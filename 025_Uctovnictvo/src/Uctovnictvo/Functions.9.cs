@@ -115,12 +115,11 @@ namespace Uctovnictvo
 		}
 	
 		/// <summary>NacitajCispopl(cPodmienka, aKs, aKspopl, aPopis, aUdal, aUmd, aHsdal, aPol, aZdroj, aProg, aHsro, aAna): creates the transfer
-		/// table PrenosDoUctovnictva anew (the key last: InsertWord
-		/// gives its values without a column list) and fills the arrays from the year's fee code list (cispopl) under the condition.</summary>
+		/// table PrenosDoUctovnictva anew and fills the arrays from the year's fee code list (cispopl) under the condition.</summary>
 		public static bool NacitajCispopl(string cPodmienka, params __Array[] a)
 		{
 			Global.Functions.oShellOkno.StmtExec("drop table dbo.PrenosDoUctovnictva", false);
-			if (!Global.Functions.oShellOkno.StmtExec("create table dbo.PrenosDoUctovnictva (mesiac char(10),suma numeric(10,2),ks char(10),kspopl int,popis char(40),sumauct numeric(10,2),evc char(10),datumuct char(10),popisuct char(60),id int identity)"))
+			if (!Global.Functions.oShellOkno.StmtExec("create table dbo.PrenosDoUctovnictva (id int identity,mesiac char(10),suma numeric(10,2),ks char(10),kspopl int,popis char(40),sumauct numeric(10,2),evc char(10),datumuct char(10),popisuct char(60))"))
 			{
 				Global.Functions.oShellOkno.Rollback();
 				return false;
