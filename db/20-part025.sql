@@ -46,3 +46,6 @@ alter table doklady add column if not exists pozemky numeric(12,2);
 alter table doklady add column if not exists pes numeric(12,2);
 alter table doklady add column if not exists aup numeric(12,2);
 alter table doklady add column if not exists aun numeric(12,2);
+-- the accounting address book (the partner pickers AdresyOkno/AdresarOkno)
+create table if not exists uctzdroj.adresar (id_adr integer primary key, ico varchar(12), dic varchar(15), nazfir1 varchar(60),
+	nazfir2 varchar(60), ulica varchar(60), ua varchar(60), pscmes varchar(60), pc varchar(10), fax varchar(30), ucet varchar(30), fofirma varchar(3));

@@ -28,6 +28,8 @@ public class Part025Tests : IDisposable
 	public void Dispose()
 	{
 		TextBox.Answer = null;
+		DialogWindow.ShowHook = null;
+		Sql("delete from uctzdroj.adresar where id_adr between 25000 and 25999");
 		Sql("delete from doklady where rodcis between 25000 and 25999");
 		Sql("delete from uctzdroj.trans_hl" + G.G_ROK + " where id in (select idhldc from uctzdroj.trans_dc" + G.G_ROK + " where popisdc like '(Predpis dzn% za 3.mesiac%' and suma=120.5)");
 		Sql("delete from uctzdroj.trans_dc" + G.G_ROK + " where " + MAREC);
@@ -93,5 +95,18 @@ public class Part025Tests : IDisposable
 	{
 		Assert.False((bool)oShell.Value.PrezeranieZostavy(Path.Combine(Path.GetTempPath(), "nie_je_025.rpt")));
 		Assert.Contains(aOznamy, c => c.StartsWith("Chyba: Neexistuje zostava"));
+	}
+
+	[Fact]
+	public void AddressPicker_ChosenPartner_GivesItsIco_NoneFound_GivesEmpty()
+	{
+		Sql("insert into uctzdroj.adresar (id_adr, ico, nazfir1, ulica, pscmes) values (25001, '02500001', 'Firma025 s.r.o.', 'Hlavná 1', '01001 Mesto')");
+		DialogWindow.ShowHook = d =>
+		{
+			((ListView)d.GetControl("LISTADRESY")).SelectItem(1);
+			XSharp.RT.Functions.Send(d, "btnVyber");
+		};
+		Assert.Equal("02500001", (string)Uctovnictvo.Functions.HladajAdresyNazov("Firma025"));
+		Assert.Equal("", (string)Uctovnictvo.Functions.HladajAdresyNazov("NieJeFirma025"));
 	}
 }

@@ -122,14 +122,14 @@ namespace VO
 		public virtual __Usual DeleteAll(params __Usual[] x) { aItems.Clear(); LV.Items.Clear(); return true; }
 		public virtual int ItemCount => aItems.Count;
 		public virtual int SelectedCount => LV.SelectedIndices.Count;
-		public virtual ListViewItem GetSelectedItem(params __Usual[] x) => LV.SelectedIndices.Count > 0 ? aItems[LV.SelectedIndices[0]] : null;
+		public virtual ListViewItem GetSelectedItem(params __Usual[] x) => LV.SelectedIndices.Count > 0 ? aItems[LV.SelectedIndices[0]] : aItems.FirstOrDefault(i => LV.Items[i.ItemIndex].Selected);
 		public virtual __Usual GetNextItem(params __Usual[] x) => GetSelectedItem();
 		public virtual __Array GetAllItems(params __Usual[] x) => new __Array(aItems.Select(i => (__Usual)i).ToArray());
 		public virtual __Usual SelectItem(params __Usual[] x)
 		{
 			int n = (int)Window.Arg(x, 0) - 1;
 			LV.SelectedIndices.Clear();
-			if (n >= 0 && n < aItems.Count) { LV.SelectedIndices.Add(n); LV.EnsureVisible(n); }
+			if (n >= 0 && n < aItems.Count) { LV.SelectedIndices.Add(n); LV.Items[n].Selected = true; LV.EnsureVisible(n); }
 			return true;
 		}
 		public virtual int CurrentItemNo => LV.SelectedIndices.Count > 0 ? LV.SelectedIndices[0] + 1 : 0;
