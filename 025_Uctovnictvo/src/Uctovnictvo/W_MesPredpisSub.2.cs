@@ -5,9 +5,8 @@ using static XSharp.Core.Functions;
 using static XSharp.RT.Functions;
 using static UTILDZN.Functions;
 using static Global.Functions;
+using Functions = Uctovnictvo.Functions;
 
-namespace Uctovnictvo
-{
     public partial class W_MesPredpisSub : VO.DataWindow
     {
         /// <summary>
@@ -443,4 +442,3 @@ namespace Uctovnictvo
             return __Usual._NIL;
         }
     }
-}
