@@ -4,7 +4,7 @@ using Core = XSharp.Core.Functions;
 using Util = UTILDZN.Functions;
 using G = Global.Functions;
 
-internal static class FieldSymbols
+internal static partial class FieldSymbols
 {
     internal static readonly __Symbol Rodcis = new __Symbol("RODCIS");
     internal static readonly __Symbol Rodcis1 = new __Symbol("RODCIS1");

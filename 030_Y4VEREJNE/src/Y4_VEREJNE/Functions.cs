@@ -171,7 +171,7 @@ namespace Y4_VEREJNE
                 Send(oOknoSql, "StavRiadok");
                 // The return type depends on openOkno: the window when it is set, otherwise the
                 // bare SQLSelect.
-                return oOknoSql;
+                return new __Usual(oOknoSql);
             }
             return oSqlSel;
         }

@@ -5,8 +5,6 @@ using static XSharp.Core.Functions;
 using static XSharp.RT.Functions;
 using static Lormeza.Functions;
 
-namespace Lormeza
-{
     public partial class W_StocneEvlaDor : VO.DataWindow
     {
         [XSharp.Internal.ClipperCallingConvention(new string[] { "pstring", "IbaKontrola", "BezDialogu" })]
@@ -134,4 +132,3 @@ namespace Lormeza
             }
         }
     }
-}

@@ -2,8 +2,6 @@ using XSharp;
 using VO;
 using static Global.Functions;
 
-namespace Lormeza
-{
     public partial class W_ZmluvyTorrolin : DataWindow
     {
         /// <summary>
@@ -22,4 +20,3 @@ namespace Lormeza
             return new __Usual((object)this);
         }
     }
-}

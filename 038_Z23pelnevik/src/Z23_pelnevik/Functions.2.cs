@@ -9,7 +9,7 @@ using static UTILDZN.Functions;
 
 namespace Z23_pelnevik
 {
-    public static class Functions
+    public static partial class Functions
     {
         [ClipperCallingConvention(new string[] { "pStart" })]
         public static __Usual NaplnUhrady(params __Usual[] x)

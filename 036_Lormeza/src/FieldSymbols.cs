@@ -1,0 +1,66 @@
+using XSharp;
+
+/// <summary>The field and view names that the fee windows read by symbol.</summary>
+internal static partial class FieldSymbols
+{
+	internal static readonly __Symbol _browseview = new __Symbol("BROWSEVIEW"), _celkom = new __Symbol("CELKOM"), _celkom1 = new __Symbol("CELKOM1"), _celkom10 = new __Symbol("CELKOM10");
+	internal static readonly __Symbol _celkom11 = new __Symbol("CELKOM11"), _celkom12 = new __Symbol("CELKOM12"), _celkom2 = new __Symbol("CELKOM2"), _celkom3 = new __Symbol("CELKOM3");
+	internal static readonly __Symbol _celkom4 = new __Symbol("CELKOM4"), _celkom5 = new __Symbol("CELKOM5"), _celkom6 = new __Symbol("CELKOM6"), _celkom7 = new __Symbol("CELKOM7");
+	internal static readonly __Symbol _celkom8 = new __Symbol("CELKOM8"), _celkom9 = new __Symbol("CELKOM9"), _chknedela = new __Symbol("CHKNEDELA"), _chknedela1 = new __Symbol("CHKNEDELA1");
+	internal static readonly __Symbol _chknedela10 = new __Symbol("CHKNEDELA10"), _chknedela11 = new __Symbol("CHKNEDELA11"), _chknedela12 = new __Symbol("CHKNEDELA12"), _chknedela2 = new __Symbol("CHKNEDELA2");
+	internal static readonly __Symbol _chknedela3 = new __Symbol("CHKNEDELA3"), _chknedela4 = new __Symbol("CHKNEDELA4"), _chknedela5 = new __Symbol("CHKNEDELA5"), _chknedela6 = new __Symbol("CHKNEDELA6");
+	internal static readonly __Symbol _chknedela7 = new __Symbol("CHKNEDELA7"), _chknedela8 = new __Symbol("CHKNEDELA8"), _chknedela9 = new __Symbol("CHKNEDELA9"), _chkpiatok = new __Symbol("CHKPIATOK");
+	internal static readonly __Symbol _chkpiatok1 = new __Symbol("CHKPIATOK1"), _chkpiatok10 = new __Symbol("CHKPIATOK10"), _chkpiatok11 = new __Symbol("CHKPIATOK11"), _chkpiatok12 = new __Symbol("CHKPIATOK12");
+	internal static readonly __Symbol _chkpiatok2 = new __Symbol("CHKPIATOK2"), _chkpiatok3 = new __Symbol("CHKPIATOK3"), _chkpiatok4 = new __Symbol("CHKPIATOK4"), _chkpiatok5 = new __Symbol("CHKPIATOK5");
+	internal static readonly __Symbol _chkpiatok6 = new __Symbol("CHKPIATOK6"), _chkpiatok7 = new __Symbol("CHKPIATOK7"), _chkpiatok8 = new __Symbol("CHKPIATOK8"), _chkpiatok9 = new __Symbol("CHKPIATOK9");
+	internal static readonly __Symbol _chkpondelok = new __Symbol("CHKPONDELOK"), _chkpondelok1 = new __Symbol("CHKPONDELOK1"), _chkpondelok10 = new __Symbol("CHKPONDELOK10"), _chkpondelok11 = new __Symbol("CHKPONDELOK11");
+	internal static readonly __Symbol _chkpondelok12 = new __Symbol("CHKPONDELOK12"), _chkpondelok2 = new __Symbol("CHKPONDELOK2"), _chkpondelok3 = new __Symbol("CHKPONDELOK3"), _chkpondelok4 = new __Symbol("CHKPONDELOK4");
+	internal static readonly __Symbol _chkpondelok5 = new __Symbol("CHKPONDELOK5"), _chkpondelok6 = new __Symbol("CHKPONDELOK6"), _chkpondelok7 = new __Symbol("CHKPONDELOK7"), _chkpondelok8 = new __Symbol("CHKPONDELOK8");
+	internal static readonly __Symbol _chkpondelok9 = new __Symbol("CHKPONDELOK9"), _chkpracdni = new __Symbol("CHKPRACDNI"), _chkpracdni1 = new __Symbol("CHKPRACDNI1"), _chkpracdni10 = new __Symbol("CHKPRACDNI10");
+	internal static readonly __Symbol _chkpracdni11 = new __Symbol("CHKPRACDNI11"), _chkpracdni12 = new __Symbol("CHKPRACDNI12"), _chkpracdni2 = new __Symbol("CHKPRACDNI2"), _chkpracdni3 = new __Symbol("CHKPRACDNI3");
+	internal static readonly __Symbol _chkpracdni4 = new __Symbol("CHKPRACDNI4"), _chkpracdni5 = new __Symbol("CHKPRACDNI5"), _chkpracdni6 = new __Symbol("CHKPRACDNI6"), _chkpracdni7 = new __Symbol("CHKPRACDNI7");
+	internal static readonly __Symbol _chkpracdni8 = new __Symbol("CHKPRACDNI8"), _chkpracdni9 = new __Symbol("CHKPRACDNI9"), _chksobota = new __Symbol("CHKSOBOTA"), _chksobota1 = new __Symbol("CHKSOBOTA1");
+	internal static readonly __Symbol _chksobota10 = new __Symbol("CHKSOBOTA10"), _chksobota11 = new __Symbol("CHKSOBOTA11"), _chksobota12 = new __Symbol("CHKSOBOTA12"), _chksobota2 = new __Symbol("CHKSOBOTA2");
+	internal static readonly __Symbol _chksobota3 = new __Symbol("CHKSOBOTA3"), _chksobota4 = new __Symbol("CHKSOBOTA4"), _chksobota5 = new __Symbol("CHKSOBOTA5"), _chksobota6 = new __Symbol("CHKSOBOTA6");
+	internal static readonly __Symbol _chksobota7 = new __Symbol("CHKSOBOTA7"), _chksobota8 = new __Symbol("CHKSOBOTA8"), _chksobota9 = new __Symbol("CHKSOBOTA9"), _chkstreda = new __Symbol("CHKSTREDA");
+	internal static readonly __Symbol _chkstreda1 = new __Symbol("CHKSTREDA1"), _chkstreda10 = new __Symbol("CHKSTREDA10"), _chkstreda11 = new __Symbol("CHKSTREDA11"), _chkstreda12 = new __Symbol("CHKSTREDA12");
+	internal static readonly __Symbol _chkstreda2 = new __Symbol("CHKSTREDA2"), _chkstreda3 = new __Symbol("CHKSTREDA3"), _chkstreda4 = new __Symbol("CHKSTREDA4"), _chkstreda5 = new __Symbol("CHKSTREDA5");
+	internal static readonly __Symbol _chkstreda6 = new __Symbol("CHKSTREDA6"), _chkstreda7 = new __Symbol("CHKSTREDA7"), _chkstreda8 = new __Symbol("CHKSTREDA8"), _chkstreda9 = new __Symbol("CHKSTREDA9");
+	internal static readonly __Symbol _chkstvrtok = new __Symbol("CHKSTVRTOK"), _chkstvrtok1 = new __Symbol("CHKSTVRTOK1"), _chkstvrtok10 = new __Symbol("CHKSTVRTOK10"), _chkstvrtok11 = new __Symbol("CHKSTVRTOK11");
+	internal static readonly __Symbol _chkstvrtok12 = new __Symbol("CHKSTVRTOK12"), _chkstvrtok2 = new __Symbol("CHKSTVRTOK2"), _chkstvrtok3 = new __Symbol("CHKSTVRTOK3"), _chkstvrtok4 = new __Symbol("CHKSTVRTOK4");
+	internal static readonly __Symbol _chkstvrtok5 = new __Symbol("CHKSTVRTOK5"), _chkstvrtok6 = new __Symbol("CHKSTVRTOK6"), _chkstvrtok7 = new __Symbol("CHKSTVRTOK7"), _chkstvrtok8 = new __Symbol("CHKSTVRTOK8");
+	internal static readonly __Symbol _chkstvrtok9 = new __Symbol("CHKSTVRTOK9"), _chkutorok = new __Symbol("CHKUTOROK"), _chkutorok1 = new __Symbol("CHKUTOROK1"), _chkutorok10 = new __Symbol("CHKUTOROK10");
+	internal static readonly __Symbol _chkutorok11 = new __Symbol("CHKUTOROK11"), _chkutorok12 = new __Symbol("CHKUTOROK12"), _chkutorok2 = new __Symbol("CHKUTOROK2"), _chkutorok3 = new __Symbol("CHKUTOROK3");
+	internal static readonly __Symbol _chkutorok4 = new __Symbol("CHKUTOROK4"), _chkutorok5 = new __Symbol("CHKUTOROK5"), _chkutorok6 = new __Symbol("CHKUTOROK6"), _chkutorok7 = new __Symbol("CHKUTOROK7");
+	internal static readonly __Symbol _chkutorok8 = new __Symbol("CHKUTOROK8"), _chkutorok9 = new __Symbol("CHKUTOROK9"), _d_meno = new __Symbol("D_MENO"), _d_mesto = new __Symbol("D_MESTO");
+	internal static readonly __Symbol _d_priezvisko = new __Symbol("D_PRIEZVISKO"), _d_psc = new __Symbol("D_PSC"), _d_rc = new __Symbol("D_RC"), _d_ulica = new __Symbol("D_ULICA");
+	internal static readonly __Symbol _datnar = new __Symbol("DATNAR"), _datumdo1 = new __Symbol("DATUMDO1"), _datumdo10 = new __Symbol("DATUMDO10"), _datumdo11 = new __Symbol("DATUMDO11");
+	internal static readonly __Symbol _datumdo12 = new __Symbol("DATUMDO12"), _datumdo2 = new __Symbol("DATUMDO2"), _datumdo3 = new __Symbol("DATUMDO3"), _datumdo4 = new __Symbol("DATUMDO4");
+	internal static readonly __Symbol _datumdo5 = new __Symbol("DATUMDO5"), _datumdo6 = new __Symbol("DATUMDO6"), _datumdo7 = new __Symbol("DATUMDO7"), _datumdo8 = new __Symbol("DATUMDO8");
+	internal static readonly __Symbol _datumdo9 = new __Symbol("DATUMDO9"), _datumod1 = new __Symbol("DATUMOD1"), _datumod10 = new __Symbol("DATUMOD10"), _datumod11 = new __Symbol("DATUMOD11");
+	internal static readonly __Symbol _datumod12 = new __Symbol("DATUMOD12"), _datumod2 = new __Symbol("DATUMOD2"), _datumod3 = new __Symbol("DATUMOD3"), _datumod4 = new __Symbol("DATUMOD4");
+	internal static readonly __Symbol _datumod5 = new __Symbol("DATUMOD5"), _datumod6 = new __Symbol("DATUMOD6"), _datumod7 = new __Symbol("DATUMOD7"), _datumod8 = new __Symbol("DATUMOD8");
+	internal static readonly __Symbol _datumod9 = new __Symbol("DATUMOD9"), _dni6 = new __Symbol("DNI6"), _dni7 = new __Symbol("DNI7"), _dni8 = new __Symbol("DNI8");
+	internal static readonly __Symbol _dni9 = new __Symbol("DNI9"), _formavystupu = new __Symbol("FORMAVYSTUPU"), _formview = new __Symbol("FORMVIEW"), _id_upvs = new __Symbol("ID_UPVS");
+	internal static readonly __Symbol _idzoznam = new __Symbol("IDZOZNAM"), _korekcia = new __Symbol("KOREKCIA"), _ks = new __Symbol("KS"), _ma_dat = new __Symbol("MA_DAT");
+	internal static readonly __Symbol _ma_dat1 = new __Symbol("MA_DAT1"), _ma_dat10 = new __Symbol("MA_DAT10"), _ma_dat11 = new __Symbol("MA_DAT11"), _ma_dat12 = new __Symbol("MA_DAT12");
+	internal static readonly __Symbol _ma_dat2 = new __Symbol("MA_DAT2"), _ma_dat3 = new __Symbol("MA_DAT3"), _ma_dat4 = new __Symbol("MA_DAT4"), _ma_dat5 = new __Symbol("MA_DAT5");
+	internal static readonly __Symbol _ma_dat6 = new __Symbol("MA_DAT6"), _ma_dat7 = new __Symbol("MA_DAT7"), _ma_dat8 = new __Symbol("MA_DAT8"), _ma_dat9 = new __Symbol("MA_DAT9");
+	internal static readonly __Symbol _meno = new __Symbol("MENO"), _p_dan = new __Symbol("P_DAN"), _pausal1 = new __Symbol("PAUSAL1"), _pausal10 = new __Symbol("PAUSAL10");
+	internal static readonly __Symbol _pausal11 = new __Symbol("PAUSAL11"), _pausal12 = new __Symbol("PAUSAL12"), _pausal2 = new __Symbol("PAUSAL2"), _pausal3 = new __Symbol("PAUSAL3");
+	internal static readonly __Symbol _pausal4 = new __Symbol("PAUSAL4"), _pausal5 = new __Symbol("PAUSAL5"), _pausal6 = new __Symbol("PAUSAL6"), _pausal7 = new __Symbol("PAUSAL7");
+	internal static readonly __Symbol _pausal8 = new __Symbol("PAUSAL8"), _pausal9 = new __Symbol("PAUSAL9"), _pc = new __Symbol("PC"), _perc = new __Symbol("PERC");
+	internal static readonly __Symbol _perc0 = new __Symbol("PERC0"), _perc1 = new __Symbol("PERC1"), _perc10 = new __Symbol("PERC10"), _perc2 = new __Symbol("PERC2");
+	internal static readonly __Symbol _perc3 = new __Symbol("PERC3"), _perc4 = new __Symbol("PERC4"), _perc5 = new __Symbol("PERC5"), _perc6 = new __Symbol("PERC6");
+	internal static readonly __Symbol _perc7 = new __Symbol("PERC7"), _perc8 = new __Symbol("PERC8"), _perc9 = new __Symbol("PERC9"), _pocdni1 = new __Symbol("POCDNI1");
+	internal static readonly __Symbol _pocdni10 = new __Symbol("POCDNI10"), _pocetpriloh = new __Symbol("POCETPRILOH"), _pocetviet = new __Symbol("POCETVIET"), _pokuty = new __Symbol("POKUTY");
+	internal static readonly __Symbol _popis = new __Symbol("POPIS"), _popis_ws = new __Symbol("POPIS_WS"), _poplatok = new __Symbol("POPLATOK"), _povolvymera = new __Symbol("POVOLVYMERA");
+	internal static readonly __Symbol _pozn = new __Symbol("POZN"), _poznamka = new __Symbol("POZNAMKA"), _prav = new __Symbol("PRAV"), _priezv = new __Symbol("PRIEZV");
+	internal static readonly __Symbol _priezvisko = new __Symbol("PRIEZVISKO"), _r_z = new __Symbol("R_Z"), _rc = new __Symbol("RC"), _rodcis = new __Symbol("RODCIS");
+	internal static readonly __Symbol _rodcis1 = new __Symbol("RODCIS1"), _rodcis_dodv = new __Symbol("RODCIS_DODV"), _sadzba = new __Symbol("SADZBA"), _sadzba1 = new __Symbol("SADZBA1");
+	internal static readonly __Symbol _sadzba10 = new __Symbol("SADZBA10"), _sadzba11 = new __Symbol("SADZBA11"), _sadzba12 = new __Symbol("SADZBA12"), _sadzba2 = new __Symbol("SADZBA2");
+	internal static readonly __Symbol _sadzba3 = new __Symbol("SADZBA3"), _sadzba4 = new __Symbol("SADZBA4"), _sadzba5 = new __Symbol("SADZBA5"), _sadzba6 = new __Symbol("SADZBA6");
+	internal static readonly __Symbol _sadzba7 = new __Symbol("SADZBA7"), _sadzba8 = new __Symbol("SADZBA8"), _sadzba9 = new __Symbol("SADZBA9"), _splatnost = new __Symbol("SPLATNOST");
+	internal static readonly __Symbol _spolu = new __Symbol("SPOLU"), _spz = new __Symbol("SPZ"), _tmst = new __Symbol("TMST"), _typ_ws = new __Symbol("TYP_WS");
+	internal static readonly __Symbol _uhrada_bez_uhrady = new __Symbol("UHRADA_BEZ_UHRADY"), _ulica = new __Symbol("ULICA");
+}

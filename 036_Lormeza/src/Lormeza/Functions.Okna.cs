@@ -1,0 +1,161 @@
+using System;
+using System.Linq;
+using XSharp;
+using VO;
+using static XSharp.Core.Functions;
+using static XSharp.RT.Functions;
+using G = Global.Functions;
+
+namespace Lormeza
+{
+	public static partial class Functions
+	{
+		/// <summary>
+		/// The window class of a fee table for the installation: W_ + the table's kind (Odpady, Stocne, Zmluvy,
+		/// Opatruj) + the version whose code it holds (Talrivik is calculated in the Dratadex window, Malé
+		/// Leváre and Šaštín-Stráže in the Dravelin one).
+		/// </summary>
+		public static Type TriedaOkna(string cFormat)
+		{
+			string cDruh = new[] { "odpady", "stocne", "zmluvy", "opatruj" }.FirstOrDefault(k => Lower(AllTrim(cFormat)).StartsWith(k));
+			if (cDruh == null) return null;
+			string cVerzia = G.G_VERSION == "Talrivik" ? "Dratadex" : G.G_VERSION == "Malé Leváre" || G.G_VERSION == "Šaštín-Stráže" ? "Dravelin" : G.G_VERSION;
+			string cMeno = "W_" + cDruh + cVerzia;
+			return typeof(Functions).Assembly.GetTypes().FirstOrDefault(t => string.Equals(t.Name, cMeno, StringComparison.OrdinalIgnoreCase) && typeof(DataWindow).IsAssignableFrom(t))
+				?? (cDruh == "opatruj" ? typeof(W_OpatrujDS) : null);
+		}
+
+		/// <summary>
+		/// The fee window of a table: "init" creates it (over oSel), "napln" shows the current row of oSel in it,
+		/// "update" saves it into that row, "insert" adds an empty row for the payer and gives its tmst.
+		/// </summary>
+		[XSharp.Internal.ClipperCallingConvention(new string[] { "pFormat", "pAkcia", "oOkno", "oSel" })]
+		public static __Usual F2_CaseFormat(params __Usual[] x)
+		{
+			__Usual Arg(int i) => x.Length > i ? x[i] : __Usual._NIL;
+			string cAkcia = Lower(AsString(Arg(1)));
+			if (cAkcia == "insert")
+			{
+				return InsPoplatok(Arg(2));
+			}
+			object oOkno = __Usual.ToObject(Arg(2));
+			switch (cAkcia)
+			{
+				case "init":
+					Type oTrieda = TriedaOkna(AsString(Arg(0)));
+					if (oTrieda == null)
+					{
+						UTILDZN.Functions.OZT("Poplatok", "Pre " + AsString(Arg(0)) + " a verziu " + G.G_VERSION + " nie je okno");
+						return __Usual._NIL;
+					}
+					return new __Usual(Activator.CreateInstance(oTrieda, new object[] { new __Usual[] { new __Usual(G.oShellOkno), __Usual._NIL, Arg(2) } }));
+				case "napln":
+					Send(oOkno, "Use", Arg(3));
+					return true;
+				case "update":
+					string cUloz = new[] { "UpdOdpady", "UpdateStockRecord", "SaveMeterReadings", "UlozZaznam" }.FirstOrDefault(m => IsMethod(new __Usual(oOkno), m));
+					return cUloz == null ? (__Usual)false : Send(oOkno, cUloz, Arg(3));
+			}
+			return __Usual._NIL;
+		}
+
+		/// <summary>Opens the fee window of the current format (see Y4_VEREJNE.Functions.F_OpenPoplatokOkno).</summary>
+		public static __Usual F_OpenPoplatokOkno(params __Usual[] x) => Y4_VEREJNE.Functions.F_OpenPoplatokOkno(x);
+
+		/// <summary>Inserts an empty fee row of the payer G_RODCIS (number nRodcis1) into G_FORMAT[0]; its tmst, "" on failure.</summary>
+		public static __Usual InsPoplatok(__Usual nRodcis1)
+		{
+			string cTmst = AsString(UTILDZN.Functions.ZistiTimeStamp());
+			if (Len(cTmst) == 0) return "";
+			int n = nRodcis1.IsNumeric ? (int)nRodcis1 : (int)Val(AsString(nRodcis1));
+			bool lOk = Vykonaj("insert into " + G.G_FORMAT[0] + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, ulica) values (?, ?, ?, ?, ?, ?, ?)",
+				cTmst, Val(AsString(G.G_RODCIS)), n, G.G_PRIEZV, G.G_KSYMBOL, G.G_PRAV == "P" ? ".T." : ".F.", G.G_ULICA);
+			if (!lOk || !(bool)G.oShellOkno.P_Zurnal(cTmst, G.CCODE, G.G_RODCIS, "N", "M", G.G_FORMAT[0], 0)) return "";
+			return cTmst;
+		}
+
+		/// <summary>Runs one statement with parameters in the shell's open transaction; false (error shown) when it fails.</summary>
+		private static bool Vykonaj(string cSql, params __Usual[] aPar)
+		{
+			G.oSpojenie1.BeginTransaction();
+			var oStmt = new SQLStatement(cSql, G.oSpojenie1);
+			oStmt.Execute(aPar);
+			bool lOk = IsNil(oStmt.Status);
+			if (!lOk) oStmt.ErrInfo?.ShowErrorMsg();
+			oStmt.FreeStmt(1);
+			return lOk;
+		}
+
+		/// <summary>Moves the fee row shown in the window from the payer nRodcis to the payer chosen in the register (G_RODCIS).</summary>
+		public static __Usual PoplZmenaVlastnika(DataWindow oOkno, __Usual nRodcis)
+		{
+			__Usual nNovy = Val(AsString(G.G_RODCIS));
+			if (Empty(nNovy) || nNovy == Val(AsString(nRodcis)))
+			{
+				UTILDZN.Functions.OZT("Zmena vlastníka", "Vyberte v evidencii nového poplatníka");
+				return false;
+			}
+			object oServer = __Usual.ToObject(oOkno.Server);
+			string cTmst = AllTrim(AsString(IVarGet(oServer, "tmst")));
+			if (!(bool)UTILDZN.Functions.OznamOtazka("Zmena vlastníka", "Previesť poplatok poplatníka " + AllTrim(AsString(nRodcis)) + " na poplatníka " + AllTrim(AsString(nNovy)) + "?"))
+			{
+				return false;
+			}
+			if (!Vykonaj("update " + G.G_FORMAT[0] + " set rodcis=? where tmst=?", nNovy, cTmst)
+				|| !(bool)G.oShellOkno.P_Zurnal(cTmst, G.CCODE, nNovy, "U", "V", G.G_FORMAT[0], IVarGet(oServer, "p_dan")))
+			{
+				G.oShellOkno.Rollback();
+				return false;
+			}
+			G.oShellOkno.Commit();
+			return UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, cTmst, __Usual._NIL, __Usual._NIL, __Usual._NIL, oOkno);
+		}
+
+		/// <summary>Offers the waste kinds of the rate table (G_A_POPIS, loaded by NaplnKoef) in the combo box; other text may be typed.</summary>
+		public static __Usual NaplnOdpady(ComboBox oCombo)
+		{
+			((System.Windows.Forms.ComboBox)oCombo.__Control).DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
+			return oCombo.FillUsing(G.G_A_POPIS);
+		}
+
+		public static __Usual InsOdpadyElberel(__Usual n) => InsPoplatok(n);
+		public static __Usual InsStocneDratadex(__Usual n) => InsPoplatok(n);
+		public static __Usual InsStocneDravelin(__Usual n) => InsPoplatok(n);
+		public static __Usual InsStocneElberel(__Usual n) => InsPoplatok(n);
+		public static __Usual InsStocneEvlaDor(__Usual n) => InsPoplatok(n);
+		public static __Usual InsZmluvyTorroLin(__Usual n) => InsPoplatok(n);
+		public static __Usual InsOpatrujDS(__Usual n) => InsPoplatok(n);
+
+		/// <summary>Lists the household members of the fee row cTmst (odpady_zoznam of the year) in the list view.</summary>
+		public static __Usual NaplnZoznam(__Usual cTmst, __Usual oZoznam)
+		{
+			var oLv = (ListView)__Usual.ToObject(oZoznam);
+			oLv.DeleteAll();
+			var oSel = new SQLSelect("select * from odpady_zoznam" + (G.G_ROK == "2011" ? "" : G.G_ROK) + " where tmst=? order by idzoznam", G.oSpojenie1);
+			oSel.Execute(AllTrim(AsString(cTmst)));
+			if (!(bool)UTILDZN.Functions.ShowSelError_xide(false, false, oSel)) return false;
+			while (!oSel.EoF)
+			{
+				var oPolozka = new ListViewItem();
+				foreach (string c in new[] { "rc", "priezv", "meno", "datnar", "ulica", "poznamka", "idzoznam" })
+				{
+					oPolozka.SetText(AllTrim(AsString(oSel.FIELDGET(new __Symbol(c)))), new __Symbol(c));
+				}
+				oLv.AddItem(oPolozka);
+				oSel.Skip();
+			}
+			oSel.Close();
+			return true;
+		}
+
+		/// <summary>Empties the member fields of the household list.</summary>
+		public static __Usual btnNuluj(params __Usual[] x)
+		{
+			foreach (__Usual u in x)
+			{
+				if (IsObject(u)) IVarPut(u, "Value", "");
+			}
+			return __Usual._NIL;
+		}
+	}
+}

@@ -1,0 +1,68 @@
+using XSharp;
+using XSharp.Internal;
+
+public partial class W_OdpadyBeltabex : VO.DataWindow
+{
+	private VO.ListView oDCZoznamView;
+	private VO.PushButton oCCbtnKoef, oCCbtnPridat, oCCbtnUpravit, oCCbtnVymazat, oCCbtnNuluj;
+	private VO.SingleLineEdit oDCulava, oDCdruh, oDCpoplatok, oDCtxtRC, oDCtxtPoznamka, oDCpriezv1, oDCmeno1, oDCdatnar1, oDCulica1, oDCrc, oDCpoznamka, oDCtyp_odpad, oDCsadzba, oDCmnozstvo, oDCpocet, oDCpovpopl, oDCzvysp_dan, oDCpokuty, oDCuhrp_dan, oDCspolu, oDCpoplnadoba, oDCpopluloz, oDCstolicky, oDClozkokap, oDCzvyspok, oDCkg, oDCPocetVyvozov, oDCdruhnadoby, oDCdo1, oDCod1, oDCtxtsadzba, oDCtxtsadzba1, oDCalikvod, oDCalikvdo, oDCRODCIS, oDCpoceta, oDCsadzba1, oDCP_DAN, oDCuhrpok;
+	private VO.FixedText oDCFixedText21, oDCFixedTextpriezv, oDCFixedTextmeno, oDCFixedTextdatnar, oDCobdobie;
+	private VO.CheckBox oDCkorekcia;
+
+	[ClipperCallingConvention(new string[] { "oWindow", "iCtlID", "oServer", "uExtra" })]
+	public W_OdpadyBeltabex(params __Usual[] x) : base(x)
+	{
+		oDCZoznamView = new VO.ListView(this, 901);
+		oCCbtnKoef = new VO.PushButton(this, 902);
+		oDCulava = new VO.SingleLineEdit(this, 903);
+		oDCFixedText21 = new VO.FixedText(this, 904);
+		oDCdruh = new VO.SingleLineEdit(this, 905);
+		oDCpoplatok = new VO.SingleLineEdit(this, 906);
+		oDCkorekcia = new VO.CheckBox(this, 907);
+		oDCFixedTextpriezv = new VO.FixedText(this, 908);
+		oDCFixedTextmeno = new VO.FixedText(this, 909);
+		oDCFixedTextdatnar = new VO.FixedText(this, 910);
+		oDCtxtRC = new VO.SingleLineEdit(this, 911);
+		oDCtxtPoznamka = new VO.SingleLineEdit(this, 912);
+		oDCpriezv1 = new VO.SingleLineEdit(this, 913);
+		oDCmeno1 = new VO.SingleLineEdit(this, 914);
+		oDCdatnar1 = new VO.SingleLineEdit(this, 915);
+		oDCulica1 = new VO.SingleLineEdit(this, 916);
+		oDCrc = new VO.SingleLineEdit(this, 917);
+		oDCpoznamka = new VO.SingleLineEdit(this, 918);
+		oCCbtnPridat = new VO.PushButton(this, 919);
+		oCCbtnUpravit = new VO.PushButton(this, 920);
+		oCCbtnVymazat = new VO.PushButton(this, 921);
+		oCCbtnNuluj = new VO.PushButton(this, 922);
+		oDCtyp_odpad = new VO.SingleLineEdit(this, 923);
+		oDCsadzba = new VO.SingleLineEdit(this, 924);
+		oDCmnozstvo = new VO.SingleLineEdit(this, 925);
+		oDCpocet = new VO.SingleLineEdit(this, 926);
+		oDCpovpopl = new VO.SingleLineEdit(this, 927);
+		oDCzvysp_dan = new VO.SingleLineEdit(this, 928);
+		oDCpokuty = new VO.SingleLineEdit(this, 929);
+		oDCuhrp_dan = new VO.SingleLineEdit(this, 930);
+		oDCspolu = new VO.SingleLineEdit(this, 931);
+		oDCpoplnadoba = new VO.SingleLineEdit(this, 932);
+		oDCpopluloz = new VO.SingleLineEdit(this, 933);
+		oDCstolicky = new VO.SingleLineEdit(this, 934);
+		oDClozkokap = new VO.SingleLineEdit(this, 935);
+		oDCzvyspok = new VO.SingleLineEdit(this, 936);
+		oDCkg = new VO.SingleLineEdit(this, 937);
+		oDCPocetVyvozov = new VO.SingleLineEdit(this, 938);
+		oDCdruhnadoby = new VO.SingleLineEdit(this, 939);
+		oDCdo1 = new VO.SingleLineEdit(this, 940);
+		oDCod1 = new VO.SingleLineEdit(this, 941);
+		oDCtxtsadzba = new VO.SingleLineEdit(this, 942);
+		oDCtxtsadzba1 = new VO.SingleLineEdit(this, 943);
+		oDCalikvod = new VO.SingleLineEdit(this, 944);
+		oDCalikvdo = new VO.SingleLineEdit(this, 945);
+		oDCobdobie = new VO.FixedText(this, 946);
+		oDCRODCIS = new VO.SingleLineEdit(this, 947);
+		oDCpoceta = new VO.SingleLineEdit(this, 948);
+		oDCsadzba1 = new VO.SingleLineEdit(this, 949);
+		oDCP_DAN = new VO.SingleLineEdit(this, 950);
+		oDCuhrpok = new VO.SingleLineEdit(this, 951);
+		PostInit(x);
+	}
+}

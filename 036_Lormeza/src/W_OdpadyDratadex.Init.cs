@@ -1,0 +1,91 @@
+using XSharp;
+using XSharp.Internal;
+
+public partial class W_OdpadyDratadex : VO.DataWindow
+{
+	private VO.SingleLineEdit oDCstolicky, oDCPocetNadob, oDCpocet, oDCpocet25, oDCpoc_nadob, oDCulava, oDCpoplatok, oDCpoplatok1, oDCpoplatok2, oDCRODCIS, oDCPRIEZVISKO, oDCKS, oDCulica, oDCrodcis1, oDCDATVYST, oDCspolu, oDCdatstorno, oDCPOZN, oDCcfaktury, oDCpocetnad, oDCodbmiesto, oDCtxtPocet25, oDCtxtPocetnad, oDCtxtRC, oDCtxtPoznamka, oDCpriezv1, oDCmeno1, oDCdatnar1, oDCulica1, oDCrc, oDCpoznamka, oDCmnozstvo, oDCsadzba, oDCP_DAN, oDCuhrp_dan, oDCzvysp_dan, oDCod1, oDCdo1;
+	private VO.CheckBox oDCPrav, oDCplomba, oDCkorekcia;
+	private VO.ComboBox oDCtyp_odpad, oDCodberatel, oDCcmbPripojenie;
+	private VO.ListView oDCZoznamView;
+	private VO.PushButton oCCbtnKoef, oCCbtnstorno, oCCbtnPridat, oCCbtnUpravit, oCCbtnVymazat, oCCbtnNuluj;
+	private VO.FixedText oDCFixedTextpriezv, oDCFixedTextmeno, oDCFixedTextdatnar;
+
+	[ClipperCallingConvention(new string[] { "oWindow", "iCtlID", "oServer", "uExtra" })]
+	public W_OdpadyDratadex(params __Usual[] x) : base(x)
+	{
+		oDCstolicky = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_STOLICKY);
+		oDCtyp_odpad = new VO.ComboBox(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_TYP_ODPAD);
+		oDCPocetNadob = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_POCETNADOB);
+		oDCpocet = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_POCET);
+		oDCpocet25 = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_POCET25);
+		oDCpoc_nadob = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_POC_NADOB);
+		oDCulava = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_ULAVA);
+		oDCpoplatok = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_POPLATOK);
+		oDCpoplatok1 = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_POPLATOK1);
+		oDCpoplatok2 = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_POPLATOK2);
+		oDCRODCIS = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_RODCIS);
+		oDCPRIEZVISKO = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_PRIEZVISKO);
+		oDCKS = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.ConstantSymbol);
+		oDCPrav = new VO.CheckBox(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_PRAV);
+		oDCulica = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_ULICA);
+		oDCrodcis1 = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_RODCIS1);
+		oDCDATVYST = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_DATVYST);
+		oDCspolu = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_SPOLU);
+		oDCdatstorno = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_DATSTORNO);
+		oDCPOZN = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.Note);
+		oDCplomba = new VO.CheckBox(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_PLOMBA);
+		oDCkorekcia = new VO.CheckBox(this, Lormeza.DratadexWasteFormIds.Correction);
+		oDCcfaktury = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_CFAKTURY);
+		oDCpocetnad = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_POCETNAD);
+		oDCodberatel = new VO.ComboBox(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_ODBERATEL);
+		oDCcmbPripojenie = new VO.ComboBox(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_CMBPRIPOJENIE);
+		oDCodbmiesto = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_ODBMIESTO);
+		oDCtxtPocet25 = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_TXTPOCET25);
+		oDCtxtPocetnad = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_TXTPOCETNAD);
+		oDCZoznamView = new VO.ListView(this, Lormeza.DratadexWasteFormIds.ListView);
+		oCCbtnKoef = new VO.PushButton(this, Lormeza.DratadexWasteFormIds.BtnCoefficient);
+		oCCbtnstorno = new VO.PushButton(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_BTNSTORNO);
+		oDCFixedTextpriezv = new VO.FixedText(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_FIXEDTEXTPRIEZV);
+		oDCFixedTextmeno = new VO.FixedText(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_FIXEDTEXTMENO);
+		oDCFixedTextdatnar = new VO.FixedText(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_FIXEDTEXTDATNAR);
+		oDCtxtRC = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.PersonalIdText);
+		oDCtxtPoznamka = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.NoteTextBox);
+		oDCpriezv1 = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.Surname1);
+		oDCmeno1 = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_MENO1);
+		oDCdatnar1 = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_DATNAR1);
+		oDCulica1 = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_ULICA1);
+		oDCrc = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.PersonalId);
+		oDCpoznamka = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.NoteText);
+		oCCbtnPridat = new VO.PushButton(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_BTNPRIDAT);
+		oCCbtnUpravit = new VO.PushButton(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_BTNUPRAVIT);
+		oCCbtnVymazat = new VO.PushButton(this, Lormeza.DratadexWasteFormIds.BtnDelete);
+		oCCbtnNuluj = new VO.PushButton(this, Lormeza.DratadexWasteFormIds.BtnZero);
+		oDCmnozstvo = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.Quantity);
+		oDCsadzba = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.Rate);
+		oDCP_DAN = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.PTax);
+		oDCuhrp_dan = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.UhrpTax);
+		oDCzvysp_dan = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.SurchargeTax);
+		oDCod1 = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.From);
+		oDCdo1 = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.To);
+		NaplnOdpady();
+		PostInit(x);
+	}
+
+	// The calculation pieces name the fields of the form in English.
+	private VO.SingleLineEdit Quantity => oDCmnozstvo;
+	private VO.SingleLineEdit Rate => oDCsadzba;
+	private VO.SingleLineEdit TaxAmount => oDCP_DAN;
+	private VO.SingleLineEdit SettledTax => oDCuhrp_dan;
+	private VO.SingleLineEdit IncreasedTax => oDCzvysp_dan;
+	private VO.SingleLineEdit FromDate => oDCod1;
+	private VO.SingleLineEdit ToDate => oDCdo1;
+
+	public virtual __Usual NaplnOdpady() => Lormeza.Functions.NaplnOdpady(oDCtyp_odpad);
+
+	public virtual __Usual PoplZmenaVlastnika(__Usual nRodcis) => Lormeza.Functions.PoplZmenaVlastnika(this, nRodcis);
+
+	public virtual __Usual NaplnZoznam(__Usual cTmst) => Lormeza.Functions.NaplnZoznam(cTmst, oDCZoznamView);
+
+	/// <summary>Talrivik from 2025 on: the 2024 rules with the year's rates from the rate table.</summary>
+	public virtual __Usual prepocetDaneTalrivik2025(params __Usual[] x) => prepocetDaneTalrivik2024(x);
+}

@@ -1,0 +1,41 @@
+using XSharp;
+using XSharp.Internal;
+
+public partial class W_OdpadyEvlaDor : VO.DataWindow
+{
+	private VO.PushButton oCCbtnKoef, oCCbtnstorno;
+	private VO.SingleLineEdit oDCulava, oDCperc, oDCdatstorno, oDCtxtperc, oDCP_DAN, oDCmnozstvo, oDCstolicky, oDCtyp_odpad, oDCsadzba, oDCPocetNadob, oDCpoc_nadob, oDCperc30, oDCprirazka, oDCzvysp_dan, oDCuhrp_dan, oDCdo1, oDCod1, oDCRODCIS, oDCpocet, oDCpoplatok, oDCspolu;
+	private VO.FixedText oDCFixedText24;
+	private VO.CheckBox oDCkorekcia;
+
+	[ClipperCallingConvention(new string[] { "oWindow", "iCtlID", "oServer", "uExtra" })]
+	public W_OdpadyEvlaDor(params __Usual[] x) : base(x)
+	{
+		oCCbtnKoef = new VO.PushButton(this, 901);
+		oDCulava = new VO.SingleLineEdit(this, 902);
+		oDCperc = new VO.SingleLineEdit(this, 903);
+		oDCdatstorno = new VO.SingleLineEdit(this, 904);
+		oDCtxtperc = new VO.SingleLineEdit(this, 905);
+		oDCFixedText24 = new VO.FixedText(this, 906);
+		oDCP_DAN = new VO.SingleLineEdit(this, 907);
+		oCCbtnstorno = new VO.PushButton(this, 908);
+		oDCmnozstvo = new VO.SingleLineEdit(this, 909);
+		oDCstolicky = new VO.SingleLineEdit(this, 910);
+		oDCtyp_odpad = new VO.SingleLineEdit(this, 911);
+		oDCsadzba = new VO.SingleLineEdit(this, 912);
+		oDCPocetNadob = new VO.SingleLineEdit(this, 913);
+		oDCpoc_nadob = new VO.SingleLineEdit(this, 914);
+		oDCperc30 = new VO.SingleLineEdit(this, 915);
+		oDCprirazka = new VO.SingleLineEdit(this, 916);
+		oDCzvysp_dan = new VO.SingleLineEdit(this, 917);
+		oDCuhrp_dan = new VO.SingleLineEdit(this, 918);
+		oDCdo1 = new VO.SingleLineEdit(this, 919);
+		oDCod1 = new VO.SingleLineEdit(this, 920);
+		oDCRODCIS = new VO.SingleLineEdit(this, 921);
+		oDCpocet = new VO.SingleLineEdit(this, 922);
+		oDCpoplatok = new VO.SingleLineEdit(this, 923);
+		oDCspolu = new VO.SingleLineEdit(this, 924);
+		oDCkorekcia = new VO.CheckBox(this, 925);
+		PostInit(x);
+	}
+}

@@ -1,0 +1,53 @@
+using XSharp;
+using XSharp.Internal;
+
+public partial class W_OdpadyWeldator : VO.DataWindow
+{
+	private VO.ListView oDCZoznamView;
+	private VO.SingleLineEdit oDCdatstorno, oDCulava, oDCpriezv1, oDCtxtRC, oDCtxtPoznamka, oDCmeno1, oDCdatnar1, oDCulica1, oDCrc, oDCpoznamka, oDCdatumod1, oDCdatumdo1, oDCtyp_odpad, oDCmnozstvo, oDCstolicky, oDCsadzba, oDCzvysp_dan, oDCuhrp_dan, oDCdo1, oDCod1, oDCPocetNadob, oDCpoplatok, oDCpoplatok_predch_rok, oDCvyuctovanie_predch_rok, oDCRODCIS, oDCsadzba1, oDCP_DAN, oDCdruh;
+	private VO.PushButton oCCbtnKoef, oCCbtnPridat, oCCbtnUpravit, oCCbtnVymazat, oCCbtnNuluj;
+	private VO.FixedText oDCFixedTextpriezv, oDCFixedTextmeno, oDCFixedTextdatnar;
+
+	[ClipperCallingConvention(new string[] { "oWindow", "iCtlID", "oServer", "uExtra" })]
+	public W_OdpadyWeldator(params __Usual[] x) : base(x)
+	{
+		oDCZoznamView = new VO.ListView(this, 901);
+		oDCdatstorno = new VO.SingleLineEdit(this, 902);
+		oDCulava = new VO.SingleLineEdit(this, 903);
+		oDCpriezv1 = new VO.SingleLineEdit(this, 904);
+		oCCbtnKoef = new VO.PushButton(this, 905);
+		oDCFixedTextpriezv = new VO.FixedText(this, 906);
+		oDCFixedTextmeno = new VO.FixedText(this, 907);
+		oDCFixedTextdatnar = new VO.FixedText(this, 908);
+		oDCtxtRC = new VO.SingleLineEdit(this, 909);
+		oDCtxtPoznamka = new VO.SingleLineEdit(this, 910);
+		oDCmeno1 = new VO.SingleLineEdit(this, 911);
+		oDCdatnar1 = new VO.SingleLineEdit(this, 912);
+		oDCulica1 = new VO.SingleLineEdit(this, 913);
+		oDCrc = new VO.SingleLineEdit(this, 914);
+		oDCpoznamka = new VO.SingleLineEdit(this, 915);
+		oDCdatumod1 = new VO.SingleLineEdit(this, 916);
+		oDCdatumdo1 = new VO.SingleLineEdit(this, 917);
+		oCCbtnPridat = new VO.PushButton(this, 918);
+		oCCbtnUpravit = new VO.PushButton(this, 919);
+		oCCbtnVymazat = new VO.PushButton(this, 920);
+		oCCbtnNuluj = new VO.PushButton(this, 921);
+		oDCtyp_odpad = new VO.SingleLineEdit(this, 922);
+		oDCmnozstvo = new VO.SingleLineEdit(this, 923);
+		oDCstolicky = new VO.SingleLineEdit(this, 924);
+		oDCsadzba = new VO.SingleLineEdit(this, 925);
+		oDCzvysp_dan = new VO.SingleLineEdit(this, 926);
+		oDCuhrp_dan = new VO.SingleLineEdit(this, 927);
+		oDCdo1 = new VO.SingleLineEdit(this, 928);
+		oDCod1 = new VO.SingleLineEdit(this, 929);
+		oDCPocetNadob = new VO.SingleLineEdit(this, 930);
+		oDCpoplatok = new VO.SingleLineEdit(this, 931);
+		oDCpoplatok_predch_rok = new VO.SingleLineEdit(this, 932);
+		oDCvyuctovanie_predch_rok = new VO.SingleLineEdit(this, 933);
+		oDCRODCIS = new VO.SingleLineEdit(this, 934);
+		oDCsadzba1 = new VO.SingleLineEdit(this, 935);
+		oDCP_DAN = new VO.SingleLineEdit(this, 936);
+		oDCdruh = new VO.SingleLineEdit(this, 937);
+		PostInit(x);
+	}
+}

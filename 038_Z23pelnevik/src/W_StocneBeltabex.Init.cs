@@ -1,0 +1,27 @@
+using XSharp;
+using XSharp.Internal;
+
+public partial class W_StocneBeltabex : VO.DataWindow
+{
+	private VO.SingleLineEdit oDCRODCIS, oDCDATVYST1, oDCrodcis1, oDCcfaktury1, oDCvodsto1, oDCobdobie1, oDCDATVYST2, oDCcfaktury2, oDCvodsto2, oDCobdobie2, oDCDATVYST3, oDCcfaktury3, oDCvodsto3, oDCobdobie3;
+
+	[ClipperCallingConvention(new string[] { "oWindow", "iCtlID", "oServer", "uExtra" })]
+	public W_StocneBeltabex(params __Usual[] x) : base(x)
+	{
+		oDCRODCIS = new VO.SingleLineEdit(this, 901);
+		oDCDATVYST1 = new VO.SingleLineEdit(this, 902);
+		oDCrodcis1 = new VO.SingleLineEdit(this, 903);
+		oDCcfaktury1 = new VO.SingleLineEdit(this, 904);
+		oDCvodsto1 = new VO.SingleLineEdit(this, 905);
+		oDCobdobie1 = new VO.SingleLineEdit(this, 906);
+		oDCDATVYST2 = new VO.SingleLineEdit(this, 907);
+		oDCcfaktury2 = new VO.SingleLineEdit(this, 908);
+		oDCvodsto2 = new VO.SingleLineEdit(this, 909);
+		oDCobdobie2 = new VO.SingleLineEdit(this, 910);
+		oDCDATVYST3 = new VO.SingleLineEdit(this, 911);
+		oDCcfaktury3 = new VO.SingleLineEdit(this, 912);
+		oDCvodsto3 = new VO.SingleLineEdit(this, 913);
+		oDCobdobie3 = new VO.SingleLineEdit(this, 914);
+		PostInit(x);
+	}
+}

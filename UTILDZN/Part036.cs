@@ -1,0 +1,104 @@
+using System.Text;
+using XSharp;
+using VO;
+using static XSharp.Core.Functions;
+using static XSharp.RT.Functions;
+using G = Global.Functions;
+
+namespace UTILDZN
+{
+	/// <summary>The fee windows' opening select, sorting, searching, return and record info.</summary>
+	public partial class Functions
+	{
+		private static string cHladajPole = "", cHladajHodnotu = "";
+
+		/// <summary>The rows of the fee table G_FORMAT[0]: all (lCelkovy) or of the payer G_RODCIS (and row nRodcis1), in PAR_INDEX order.</summary>
+		public static __Usual OpenPOplatokOknoSelect(__Usual lCelkovy, __Usual cFormat = default, __Usual nRodcis1 = default)
+		{
+			string cSql = "select * from " + G.G_FORMAT[0];
+			if (!(lCelkovy.IsLogic && (bool)lCelkovy))
+			{
+				cSql += " where rodcis=" + AllTrim(Str(Val(AsString(G.G_RODCIS))));
+				if (!Empty(nRodcis1)) cSql += " and rodcis1=" + AllTrim(Str(Val(AsString(nRodcis1))));
+			}
+			cSql += " order by " + (Empty(G.PAR_INDEX) ? "rodcis, rodcis1" : G.PAR_INDEX);
+			var oSel = new SQLSelect(cSql, G.oSpojenie1);
+			oSel.Execute();
+			return (bool)ShowSelError_xide(false, false, oSel) ? new __Usual(oSel) : __Usual._NIL;
+		}
+
+		/// <summary>Sorts the fee window by the field that has the focus (pFokusMenoDBFPrem); true when the order changed.</summary>
+		public static __Usual F_Index(__Usual cCaption, __Usual oOkno)
+		{
+			string cPole = AllTrim(G.pFokusMenoDBFPrem);
+			object oServer = __Usual.ToObject(IVarGet(oOkno, "Server"));
+			if (cPole.Length == 0 || oServer == null || (int)Send(oServer, "FieldPos", new __Symbol(cPole)) == 0)
+			{
+				OZT(cCaption, "Nastav kurzor na položku, podľa ktorej chceš triediť!");
+				return false;
+			}
+			G.PAR_INDEX = Lower(cPole);
+			return true;
+		}
+
+		/// <summary>Finds the first row whose focused field begins with the value typed into it.</summary>
+		public static __Usual _Hladaj(__Usual oOkno, __Usual oServer = default)
+		{
+			cHladajPole = AllTrim(G.pFokusMenoDBFPrem);
+			cHladajHodnotu = AllTrim(AsString(IVarGet(oOkno, cHladajPole)));
+			Send(IVarGet(oOkno, "Server"), "GoTop");
+			return Najdi(oOkno, false);
+		}
+
+		/// <summary>Finds the next row of the last search.</summary>
+		public static __Usual _Pokračuj(__Usual oOkno) => Najdi(oOkno, true);
+
+		private static __Usual Najdi(__Usual oOkno, bool lDalsi)
+		{
+			object oServer = __Usual.ToObject(IVarGet(oOkno, "Server"));
+			if (cHladajPole.Length == 0 || oServer == null) return false;
+			int nPovodny = (int)IVarGet(oServer, "RecNo");
+			if (lDalsi) Send(oServer, "Skip");
+			while (!(bool)IVarGet(oServer, "EoF"))
+			{
+				if (AllTrim(AsString(Send(oServer, "FIELDGET", new __Symbol(cHladajPole)))).StartsWith(cHladajHodnotu, System.StringComparison.OrdinalIgnoreCase))
+				{
+					Send(oOkno, "GoTo", IVarGet(oServer, "RecNo"));
+					return true;
+				}
+				Send(oServer, "Skip");
+			}
+			Send(oOkno, "GoTo", nPovodny);
+			OZT("Hľadanie", "Nenájdené: " + cHladajHodnotu);
+			return false;
+		}
+
+		/// <summary>Closes the window and shows the browser it was opened from again, moved by nPocet rows.</summary>
+		public static __Usual F_Návrat(__Usual nPocet, __Usual oOkno)
+		{
+			object oBrowser = (__Usual.ToObject(oOkno) as DataWindow)?.oAktBrowser;
+			Send(oOkno, "EndWindow");
+			if (oBrowser != null)
+			{
+				SP4_ReOpenPoplatokOkno(__Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, oBrowser);
+				if (nPocet.IsNumeric && (int)nPocet != 0) Send(oBrowser, "Skip", nPocet);
+			}
+			return __Usual._NIL;
+		}
+
+		/// <summary>Shows the window's table, select and the values of the current row (the column cPole first).</summary>
+		public static __Usual InfoSQL(__Usual oOkno, __Usual oShell = default, __Usual x3 = default, __Usual cPole = default)
+		{
+			object oServer = __Usual.ToObject(IVarGet(oOkno, "Server"));
+			var sb = new StringBuilder(G.G_FORMAT[0] + "\r\n" + AsString(IVarGet(oServer, "SQLString")) + "\r\n\r\n");
+			if (!Empty(cPole)) sb.Append(AsString(cPole) + " = " + AsString(Send(oServer, "FIELDGET", new __Symbol(AsString(cPole)))) + "\r\n\r\n");
+			for (int i = 1; i <= (int)IVarGet(oServer, "FCount"); i++)
+			{
+				sb.Append(AsString(Send(oServer, "FieldName", i)) + " = " + AllTrim(AsString(Send(oServer, "FieldGet", i))) + "\r\n");
+			}
+			G.oInfoPanel = new InfoPanel(G.oShellOkno);
+			G.oInfoPanel.napln("Info", sb.ToString());
+			return G.oInfoPanel.Show();
+		}
+	}
+}

@@ -1,0 +1,34 @@
+// Stand-in for VO members that the fee windows of parts 036-038, 029 and 030 use: the SQLSelect
+// constructor called with two usuals, and the state and list columns their project base window had.
+using XSharp;
+
+namespace VO
+{
+	public partial class SQLSelect
+	{
+		public SQLSelect(__Usual cStatement, SQLConnection oConn) : this((string)cStatement, oConn)
+		{
+		}
+	}
+
+	public partial class DataWindow
+	{
+		/// <summary>The record was edited since it was loaded (journal on save).</summary>
+		public bool BolaZmena;
+		/// <summary>The browser window that opened this window as its edit form.</summary>
+		public object oAktBrowser;
+
+		/// <summary>Adds a column named by the field symbol to a list view (width in characters).</summary>
+		public virtual __Usual PridajColumn(ListView oLv, __Usual symPole, __Usual nSirka, __Usual cNadpis)
+		{
+			return oLv.AddColumn(new ListViewColumn(nSirka, new HyperLabel(symPole, cNadpis)));
+		}
+
+		/// <summary>Shows the position of the current record ("3/10") in the status bar.</summary>
+		public virtual __Usual StavRiadok(params __Usual[] x)
+		{
+			StatusBar = DS == null ? "" : XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(DS.RecNo)) + "/" + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(DS.RecCount));
+			return StatusBar;
+		}
+	}
+}

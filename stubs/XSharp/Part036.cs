@@ -1,0 +1,14 @@
+// Stand-in for X# usual arithmetic and comparison with integer literals and int variables (as the fee
+// windows of parts 036-038 write them), which are otherwise ambiguous between the usual and float forms.
+namespace XSharp
+{
+	public partial struct __Usual
+	{
+		public static bool operator ==(__Usual a, int b) => ExactEquals(a, b);
+		public static bool operator !=(__Usual a, int b) => !ExactEquals(a, b);
+		public static bool operator ==(int a, __Usual b) => ExactEquals(a, b);
+		public static bool operator !=(int a, __Usual b) => !ExactEquals(a, b);
+		public static __Usual operator +(__Usual a, int b) => a + (__Usual)b;
+		public static __Usual operator -(__Usual a, int b) => a - (__Usual)b;
+	}
+}
