@@ -3,8 +3,8 @@ using XSharp.Internal;
 
 public partial class W_OdpadyDratadex : VO.DataWindow
 {
-	private VO.SingleLineEdit oDCstolicky, oDCPocetNadob, oDCpocet, oDCpocet25, oDCpoc_nadob, oDCulava, oDCpoplatok, oDCpoplatok1, oDCpoplatok2, oDCRODCIS, oDCPRIEZVISKO, oDCKS, oDCulica, oDCrodcis1, oDCDATVYST, oDCspolu, oDCdatstorno, oDCPOZN, oDCcfaktury, oDCpocetnad, oDCodbmiesto, oDCtxtPocet25, oDCtxtPocetnad, oDCtxtRC, oDCtxtPoznamka, oDCpriezv1, oDCmeno1, oDCdatnar1, oDCulica1, oDCrc, oDCpoznamka, oDCmnozstvo, oDCsadzba, oDCP_DAN, oDCuhrp_dan, oDCzvysp_dan, oDCod1, oDCdo1;
-	private VO.CheckBox oDCPrav, oDCplomba, oDCkorekcia;
+	private VO.SingleLineEdit oDCstolicky, oDCPocetNadob, oDCpocet, oDCpocet25, oDCpoc_nadob, oDCulava, oDCpoplatok, oDCpoplatok1, oDCpoplatok2, oDCRODCIS, oDCPRIEZVISKO, oDCKS, oDCulica, oDCrodcis1, oDCDATVYST, oDCspolu, oDCdatstorno, oDCPOZN, oDCcfaktury, oDCpocetnad, oDCodbmiesto, oDCtxtPocet25, oDCtxtPocetnad, oDCtxtRC, oDCtxtPoznamka, oDCpriezv1, oDCmeno1, oDCdatnar1, oDCulica1, oDCrc, oDCpoznamka, oDCplomba, oDCmnozstvo, oDCsadzba, oDCP_DAN, oDCuhrp_dan, oDCzvysp_dan, oDCod1, oDCdo1;
+	private VO.CheckBox oDCPrav, oDCkorekcia;
 	private VO.ComboBox oDCtyp_odpad, oDCodberatel, oDCcmbPripojenie;
 	private VO.ListView oDCZoznamView;
 	private VO.PushButton oCCbtnKoef, oCCbtnstorno, oCCbtnPridat, oCCbtnUpravit, oCCbtnVymazat, oCCbtnNuluj;
@@ -33,7 +33,7 @@ public partial class W_OdpadyDratadex : VO.DataWindow
 		oDCspolu = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_SPOLU);
 		oDCdatstorno = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_DATSTORNO);
 		oDCPOZN = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.Note);
-		oDCplomba = new VO.CheckBox(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_PLOMBA);
+		oDCplomba = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_PLOMBA);
 		oDCkorekcia = new VO.CheckBox(this, Lormeza.DratadexWasteFormIds.Correction);
 		oDCcfaktury = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_CFAKTURY);
 		oDCpocetnad = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_POCETNAD);

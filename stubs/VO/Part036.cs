@@ -1,5 +1,5 @@
 // Stand-in for VO members that the fee windows of parts 036-038, 029 and 030 use: the SQLSelect
-// constructor called with two usuals, and the state and list columns their project base window had.
+// constructor called with two usuals, fields read as server:NAME, and the state and list columns their project base window had.
 using XSharp;
 
 namespace VO
@@ -9,6 +9,18 @@ namespace VO
 		public SQLSelect(__Usual cStatement, SQLConnection oConn) : this((string)cStatement, oConn)
 		{
 		}
+	}
+
+	public partial class DataServer
+	{
+		/// <summary>server:FIELDNAME reads and writes the field of that name, as in VO.</summary>
+		public virtual __Usual NoIVarGet(__Usual symName)
+		{
+			if (FieldPos(symName) > 0) return FieldGet(symName);
+			throw new System.MissingMemberException(GetType().Name, symName.ToString());
+		}
+
+		public virtual __Usual NoIVarPut(__Usual symName, __Usual uValue) => FieldPut(symName, uValue);
 	}
 
 	public partial class DataWindow

@@ -15,12 +15,15 @@ namespace Lormeza
 		/// Opatruj) + the version whose code it holds (Talrivik is calculated in the Dratadex window, Malé
 		/// Leváre and Šaštín-Stráže in the Dravelin one).
 		/// </summary>
+		/// <summary>The window class that the shell's menu chose for the fee (it takes precedence over the version's).</summary>
+		public static string cTriedaOkna;
+
 		public static Type TriedaOkna(string cFormat)
 		{
 			string cDruh = new[] { "odpady", "stocne", "zmluvy", "opatruj" }.FirstOrDefault(k => Lower(AllTrim(cFormat)).StartsWith(k));
 			if (cDruh == null) return null;
 			string cVerzia = G.G_VERSION == "Talrivik" ? "Dratadex" : G.G_VERSION == "Malé Leváre" || G.G_VERSION == "Šaštín-Stráže" ? "Dravelin" : G.G_VERSION;
-			string cMeno = "W_" + cDruh + cVerzia;
+			string cMeno = cTriedaOkna != null && cTriedaOkna.StartsWith("W_" + cDruh, StringComparison.OrdinalIgnoreCase) ? cTriedaOkna : "W_" + cDruh + cVerzia;
 			return typeof(Functions).Assembly.GetTypes().FirstOrDefault(t => string.Equals(t.Name, cMeno, StringComparison.OrdinalIgnoreCase) && typeof(DataWindow).IsAssignableFrom(t))
 				?? (cDruh == "opatruj" ? typeof(W_OpatrujDS) : null);
 		}

@@ -1,0 +1,26 @@
+-- Parts 036-038, 029, 030: the rate table, the waste and sewage fee tables of the year and the
+-- household lists. Dates of a fee period are dates; issue and cancellation dates are 'dd.mm.yyyy' text.
+
+-- rates of a kind (skratka: SMK waste, SME sewage, VER public space ...) loaded by NaplnKoef into G_A_*
+create table if not exists koef (
+	rok char(4), skratka varchar(5), druh varchar(10), popis varchar(60), pzakl numeric(12,4), ppodn numeric(12,4),
+	pobyv numeric(12,4), param1 numeric(12,4), param2 numeric(12,4));
+
+-- waste fee of 2026 (G_FORMAT[0] = odpady + G_ROK)
+create table if not exists odpady2026 (
+	tmst varchar(30) primary key, rodcis numeric(10), rodcis1 numeric(10), priezvisko varchar(60), ks varchar(10),
+	prav varchar(3) default '.F.', ulica varchar(60), datvyst varchar(10) default '', od1 date, do1 date,
+	typ_odpad varchar(60) default '', pocet numeric(12,2) default 0, mnozstvo numeric(12,2) default 0,
+	stolicky numeric(12,2) default 0, sadzba numeric(12,4) default 0, p_dan numeric(12,2) default 0,
+	uhrp_dan numeric(12,2) default 0, zvysp_dan numeric(12,2) default 0, spolu numeric(12,2) default 0,
+	ulava numeric(12,2) default 0, poplatok numeric(12,2) default 0, poplatok1 numeric(12,2) default 0,
+	poplatok2 numeric(12,2) default 0, datstorno varchar(10) default '', pozn varchar(254) default '',
+	plomba varchar(20) default '', korekcia varchar(3) default '.F.', cfaktury varchar(20) default '',
+	pocetnadob numeric(6) default 0, pocet25 numeric(8,2) default 0, pocetnad numeric(6) default 0,
+	poc_nadob numeric(6) default 0, odberatel varchar(20) default '', cmbpripojenie varchar(20) default '',
+	odbmiesto varchar(60) default '');
+
+-- members of a household of a waste fee row (tmst)
+create table if not exists odpady_zoznam2026 (
+	tmst varchar(30), priezv varchar(60), meno varchar(40), datnar varchar(10), rc varchar(20), ulica varchar(60),
+	poznamka varchar(254), idzoznam serial primary key);
