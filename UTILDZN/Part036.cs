@@ -27,6 +27,9 @@ namespace UTILDZN
 			return (bool)ShowSelError_xide(false, false, oSel) ? new __Usual(oSel) : __Usual._NIL;
 		}
 
+		/// <summary>SP4_ReOpenPoplatokOkno with its six arguments in one array.</summary>
+		public static __Usual SP4_ReOpenPoplatokOkno(params __Usual[] x) => SP4_ReOpenPoplatokOkno(Arg(x, 0), Arg(x, 1), Arg(x, 2), Arg(x, 3), Arg(x, 4), __Usual.ToObject(Arg(x, 5)));
+
 		/// <summary>Sorts the fee window by the field that has the focus (pFokusMenoDBFPrem); true when the order changed.</summary>
 		public static __Usual F_Index(__Usual cCaption, __Usual oOkno)
 		{

@@ -42,4 +42,6 @@ public partial class W_OdpadyDraroTor : VO.DataWindow
 		oDCdruh = new VO.SingleLineEdit(this, 931);
 		PostInit(x);
 	}
+
+	public virtual __Usual PoplZmenaVlastnika(__Usual nRodcis) => Lormeza.Functions.PoplZmenaVlastnika(this, nRodcis);
 }

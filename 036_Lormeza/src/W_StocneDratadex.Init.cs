@@ -49,4 +49,8 @@ public partial class W_StocneDratadex : VO.DataWindow
 		oDCspolu = new VO.SingleLineEdit(this, Z23_pelnevik.FormControlIds.W_STOCNEDRATADEX_SPOLU);
 		PostInit(x);
 	}
+
+	public virtual __Usual _Návrat(params __Usual[] x) => Utilities.Functions.F_Návrat(x.Length > 0 ? x[0] : __Usual._NIL, this);
+
+	public virtual __Usual EnableSto() => Lormeza.Functions.Odomkni(this);
 }

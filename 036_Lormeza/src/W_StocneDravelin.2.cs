@@ -260,7 +260,7 @@ public partial class W_StocneDravelin : VO.DataWindow
 
     public virtual __Usual Rôzne_Oprava(params __Usual[] x)
     {
-        object oFPJ;
+        __Usual oFPJ;
 
         if ((bool)ServerHodnota("BOF") && (bool)ServerHodnota("EOF"))
         {

@@ -72,4 +72,10 @@ public partial class W_StocneDravelin : VO.DataWindow
 		oDCsctk = new VO.CheckBox(this, 961);
 		PostInit(x);
 	}
+
+	public virtual __Usual PoplZmenaVlastnika(__Usual nRodcis) => Lormeza.Functions.PoplZmenaVlastnika(this, nRodcis);
+
+	private __Float P_PovDan, P_PovVodsto, P_PovVodsto1, P_PovVodsto2, P_PovVodsto3;
+
+	public virtual __Usual EnableSto() => Lormeza.Functions.Odomkni(this);
 }

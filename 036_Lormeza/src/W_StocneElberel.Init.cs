@@ -51,4 +51,8 @@ public partial class W_StocneElberel : VO.DataWindow
 		oDCtxtPocetOsob = new VO.SingleLineEdit(this, 940);
 		PostInit(x);
 	}
+
+	public virtual __Usual _Návrat(params __Usual[] x) => Utilities.Functions.F_Návrat(x.Length > 0 ? x[0] : __Usual._NIL, this);
+
+	public virtual __Usual EnableSto() => Lormeza.Functions.Odomkni(this);
 }

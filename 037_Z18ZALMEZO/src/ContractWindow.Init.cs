@@ -84,4 +84,6 @@ public partial class ContractWindow : VO.DataWindow
 		oDCsum6 = new VO.SingleLineEdit(this, 973);
 		PostInit(x);
 	}
+
+	public virtual __Usual PoplZmenaVlastnika(__Usual nRodcis) => Lormeza.Functions.PoplZmenaVlastnika(this, nRodcis);
 }

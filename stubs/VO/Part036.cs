@@ -1,5 +1,5 @@
 // Stand-in for VO members that the fee windows of parts 036-038, 029 and 030 use: the SQLSelect
-// constructor called with two usuals, fields read as server:NAME, and the state and list columns their project base window had.
+// constructor called with two usuals, fields read as server:NAME, a Point from an array, and the state and list columns their project base window had.
 using XSharp;
 
 namespace VO
@@ -9,6 +9,12 @@ namespace VO
 		public SQLSelect(__Usual cStatement, SQLConnection oConn) : this((string)cStatement, oConn)
 		{
 		}
+	}
+
+	public partial class Point
+	{
+		/// <summary>Point{x, y} with its coordinates in one array.</summary>
+		public Point(__Usual[] aXY) : this(aXY[0], aXY.Length > 1 ? aXY[1] : __Usual._NIL) { }
 	}
 
 	public partial class DataServer

@@ -10,5 +10,7 @@ namespace XSharp
 		public static bool operator !=(int a, __Usual b) => !ExactEquals(a, b);
 		public static __Usual operator +(__Usual a, int b) => a + (__Usual)b;
 		public static __Usual operator -(__Usual a, int b) => a - (__Usual)b;
+		public static __Usual operator +(__Usual a, __Float b) => a + (__Usual)b;
+		public static __Usual operator -(__Usual a, __Float b) => a - (__Usual)b;
 	}
 }

@@ -32,32 +32,31 @@ namespace Lormeza
 		/// The fee window of a table: "init" creates it (over oSel), "napln" shows the current row of oSel in it,
 		/// "update" saves it into that row, "insert" adds an empty row for the payer and gives its tmst.
 		/// </summary>
-		[XSharp.Internal.ClipperCallingConvention(new string[] { "pFormat", "pAkcia", "oOkno", "oSel" })]
-		public static __Usual F2_CaseFormat(params __Usual[] x)
+		public static __Usual F2_CaseFormat(__Usual pFormat, __Usual pAkcia, object oOkno = null, object oSel = null)
 		{
-			__Usual Arg(int i) => x.Length > i ? x[i] : __Usual._NIL;
-			string cAkcia = Lower(AsString(Arg(1)));
+			__Usual uSel = oSel is __Usual u ? u : new __Usual(oSel);
+			oOkno = oOkno is __Usual w ? __Usual.ToObject(w) : oOkno;
+			string cAkcia = Lower(AsString(pAkcia));
 			if (cAkcia == "insert")
 			{
-				return InsPoplatok(Arg(2));
+				return InsPoplatok(__Usual._NIL);
 			}
-			object oOkno = __Usual.ToObject(Arg(2));
 			switch (cAkcia)
 			{
 				case "init":
-					Type oTrieda = TriedaOkna(AsString(Arg(0)));
+					Type oTrieda = TriedaOkna(AsString(pFormat));
 					if (oTrieda == null)
 					{
-						UTILDZN.Functions.OZT("Poplatok", "Pre " + AsString(Arg(0)) + " a verziu " + G.G_VERSION + " nie je okno");
+						UTILDZN.Functions.OZT("Poplatok", "Pre " + AsString(pFormat) + " a verziu " + G.G_VERSION + " nie je okno");
 						return __Usual._NIL;
 					}
-					return new __Usual(Activator.CreateInstance(oTrieda, new object[] { new __Usual[] { new __Usual(G.oShellOkno), __Usual._NIL, Arg(2) } }));
+					return new __Usual(Activator.CreateInstance(oTrieda, new object[] { new __Usual[] { new __Usual(G.oShellOkno), __Usual._NIL, uSel.IsNil ? new __Usual(oOkno) : uSel } }));
 				case "napln":
-					Send(oOkno, "Use", Arg(3));
+					Send(oOkno, "Use", uSel);
 					return true;
 				case "update":
 					string cUloz = new[] { "UpdOdpady", "UpdateStockRecord", "SaveMeterReadings", "UlozZaznam" }.FirstOrDefault(m => IsMethod(new __Usual(oOkno), m));
-					return cUloz == null ? (__Usual)false : Send(oOkno, cUloz, Arg(3));
+					return cUloz == null ? (__Usual)false : Send(oOkno, cUloz, uSel);
 			}
 			return __Usual._NIL;
 		}
@@ -65,12 +64,13 @@ namespace Lormeza
 		/// <summary>Opens the fee window of the current format (see Y4_VEREJNE.Functions.F_OpenPoplatokOkno).</summary>
 		public static __Usual F_OpenPoplatokOkno(params __Usual[] x) => Y4_VEREJNE.Functions.F_OpenPoplatokOkno(x);
 
-		/// <summary>Inserts an empty fee row of the payer G_RODCIS (number nRodcis1) into G_FORMAT[0]; its tmst, "" on failure.</summary>
+		/// <summary>Inserts an empty fee row of the payer G_RODCIS (number nRodcis1, else the next one) into G_FORMAT[0]; its tmst, "" on failure.</summary>
 		public static __Usual InsPoplatok(__Usual nRodcis1)
 		{
 			string cTmst = AsString(UTILDZN.Functions.ZistiTimeStamp());
 			if (Len(cTmst) == 0) return "";
-			int n = nRodcis1.IsNumeric ? (int)nRodcis1 : (int)Val(AsString(nRodcis1));
+			int n = IsNil(nRodcis1) ? (int)Val(AsString(UTILDZN.Functions.SelectValueNumeric(G.G_FORMAT[0], "max(rodcis1)", "rodcis=" + AllTrim(Str(Val(AsString(G.G_RODCIS))))))) + 1
+				: nRodcis1.IsNumeric ? (int)nRodcis1 : (int)Val(AsString(nRodcis1));
 			bool lOk = Vykonaj("insert into " + G.G_FORMAT[0] + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, ulica) values (?, ?, ?, ?, ?, ?, ?)",
 				cTmst, Val(AsString(G.G_RODCIS)), n, G.G_PRIEZV, G.G_KSYMBOL, G.G_PRAV == "P" ? ".T." : ".F.", G.G_ULICA);
 			if (!lOk || !(bool)G.oShellOkno.P_Zurnal(cTmst, G.CCODE, G.G_RODCIS, "N", "M", G.G_FORMAT[0], 0)) return "";
@@ -121,13 +121,13 @@ namespace Lormeza
 			return oCombo.FillUsing(G.G_A_POPIS);
 		}
 
-		public static __Usual InsOdpadyElberel(__Usual n) => InsPoplatok(n);
-		public static __Usual InsStocneDratadex(__Usual n) => InsPoplatok(n);
-		public static __Usual InsStocneDravelin(__Usual n) => InsPoplatok(n);
-		public static __Usual InsStocneElberel(__Usual n) => InsPoplatok(n);
-		public static __Usual InsStocneEvlaDor(__Usual n) => InsPoplatok(n);
-		public static __Usual InsZmluvyTorroLin(__Usual n) => InsPoplatok(n);
-		public static __Usual InsOpatrujDS(__Usual n) => InsPoplatok(n);
+		public static __Usual InsOdpadyElberel(params __Usual[] x) => InsPoplatok(x.Length > 0 ? x[0] : __Usual._NIL);
+		public static __Usual InsStocneDratadex(params __Usual[] x) => InsPoplatok(x.Length > 0 ? x[0] : __Usual._NIL);
+		public static __Usual InsStocneDravelin(params __Usual[] x) => InsPoplatok(x.Length > 0 ? x[0] : __Usual._NIL);
+		public static __Usual InsStocneElberel(params __Usual[] x) => InsPoplatok(x.Length > 0 ? x[0] : __Usual._NIL);
+		public static __Usual InsStocneEvlaDor(params __Usual[] x) => InsPoplatok(x.Length > 0 ? x[0] : __Usual._NIL);
+		public static __Usual InsZmluvyTorroLin(params __Usual[] x) => InsPoplatok(x.Length > 0 ? x[0] : __Usual._NIL);
+		public static __Usual InsOpatrujDS(params __Usual[] x) => InsPoplatok(x.Length > 0 ? x[0] : __Usual._NIL);
 
 		/// <summary>Lists the household members of the fee row cTmst (odpady_zoznam of the year) in the list view.</summary>
 		public static __Usual NaplnZoznam(__Usual cTmst, __Usual oZoznam)
@@ -149,6 +149,16 @@ namespace Lormeza
 			}
 			oSel.Close();
 			return true;
+		}
+
+		/// <summary>Makes the fields of the form editable.</summary>
+		public static __Usual Odomkni(Window oOkno)
+		{
+			foreach (__Usual u in oOkno.GetAllChildren())
+			{
+				if (__Usual.ToObject(u) is Edit oEdit) oEdit.ReadOnly = false;
+			}
+			return __Usual._NIL;
 		}
 
 		/// <summary>Empties the member fields of the household list.</summary>
