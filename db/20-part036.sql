@@ -24,3 +24,19 @@ create table if not exists odpady2026 (
 create table if not exists odpady_zoznam2026 (
 	tmst varchar(30), priezv varchar(60), meno varchar(40), datnar varchar(10), rc varchar(20), ulica varchar(60),
 	poznamka varchar(254), idzoznam serial primary key);
+
+-- sewage and water fee of 2026 (stocne + G_ROK): meter readings of four periods, the paid flags (A/N) of water and
+-- sewage per period, the amounts per period and the totals
+create table if not exists stocne2026 (
+	tmst varchar(30) primary key, rodcis numeric(10), rodcis1 numeric(10), priezvisko varchar(60), ks varchar(10),
+	prav varchar(3) default '.F.', ulica varchar(60), korekcia varchar(3) default '.F.', sctk varchar(3) default '.F.',
+	pocstav numeric(12,2) default 0, konstav numeric(12,2) default 0, konstav1 numeric(12,2) default 0,
+	konstav2 numeric(12,2) default 0, konstav3 numeric(12,2) default 0, pocet numeric(12,2) default 0,
+	pocet1 numeric(12,2) default 0, pocet2 numeric(12,2) default 0, pocet3 numeric(12,2) default 0,
+	platvodne1 char(1) default 'N', platvodne2 char(1) default 'N', platvodne3 char(1) default 'N', platvodne4 char(1) default 'N',
+	platstocne1 char(1) default 'N', platstocne2 char(1) default 'N', platstocne3 char(1) default 'N', platstocne4 char(1) default 'N',
+	vodne numeric(12,2) default 0, vodne1 numeric(12,2) default 0, vodne2 numeric(12,2) default 0, vodne3 numeric(12,2) default 0,
+	stocne numeric(12,2) default 0, stocne1 numeric(12,2) default 0, stocne2 numeric(12,2) default 0, stocne3 numeric(12,2) default 0,
+	vodsto numeric(12,2) default 0, vodsto1 numeric(12,2) default 0, vodsto2 numeric(12,2) default 0, vodsto3 numeric(12,2) default 0,
+	p_dan numeric(12,2) default 0, uhrp_dan numeric(12,2) default 0, zvysp_dan numeric(12,2) default 0,
+	pokuty numeric(12,2) default 0, uhrpok numeric(12,2) default 0, zvyspok numeric(12,2) default 0, spolu numeric(12,2) default 0);

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using VO;
 using XSharp;
 using Xunit;
@@ -35,6 +36,8 @@ public class Part036Tests : IDisposable
 		Sql("delete from odpady2026 where rodcis between 36000 and 36999");
 		Sql("delete from zurnal where rodcis between 36000 and 36999");
 		Sql("delete from koef where rok='2026' and skratka='SMK' and popis like '%036'");
+		Sql("delete from stocne2026 where rodcis between 36000 and 36999");
+		Sql("delete from koef where rok='2026' and skratka='SME' and druh like '036%'");
 		G.G_VERSION = cVerzia; G.G_ROK = cRok; G.G_FORMAT = aFormat; G.G_FORMAT_BEZ_ROK = aFormatBezRoku;
 		TextBox.Answer = null; DialogWindow.ShowHook = null;
 	}
@@ -105,5 +108,24 @@ public class Part036Tests : IDisposable
 		Lormeza.Functions.cTriedaOkna = null;
 		Assert.True(Lormeza.Functions.F2_CaseFormat("stocne2026", "init").IsNil);
 		Assert.Contains("nie je okno", cSprava);
+	}
+
+	[Fact]
+	public void SewageMenu_EditFormComputesWaterAndSewageFromMeterReadings_Saves()
+	{
+		// the rates of water, sewage and last year by period (the window reads slots 1, 2 and 3 of the year's SME rates)
+		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Vodné', 1.5, 1.4, 0, 1.3, 1.2), ('2026', 'SME', '036b', 'Stočné', 1, 1, 0, 1, 0.8), ('2026', 'SME', '036c', 'Minulý rok', 0, 0, 0, 0, 5)");
+		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, pocstav, konstav3, platvodne1, platstocne1, uhrp_dan) values ('T036-S1', 36001, 1, 'Test036', 100, 130, 'A', 'A', 20)");
+		var oZoznam = (W_StocneDratadex)__Usual.ToObject(XSharp.RT.Functions.Send(oShell.Value, "W_StocneDratadex"));
+		Assert.Equal("stocne2026", G.G_FORMAT[0]);
+		oZoznam.Rôzne_Oprava();
+		var oOprava = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_StocneDratadex>().Last(w => w != oZoznam);
+		// 30 m3 in the first period: water 30 x 1.20, sewage 30 x 0.80, plus last year's 5.00
+		Assert.Equal(65.0, (double)oOprava.PrepocetDane(), 2);
+		Assert.True(((SQLSelect)oOprava.Server).Commit());
+		Assert.Equal(65.0, (double)U.SelectValueNumeric("stocne2026", "p_dan", "tmst='T036-S1'"));
+		Assert.Equal(45.0, (double)U.SelectValueNumeric("stocne2026", "zvysp_dan", "tmst='T036-S1'"));
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
 	}
 }

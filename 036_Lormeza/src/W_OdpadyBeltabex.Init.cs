@@ -63,6 +63,8 @@ public partial class W_OdpadyBeltabex : VO.DataWindow
 		oDCsadzba1 = new VO.SingleLineEdit(this, 949);
 		oDCP_DAN = new VO.SingleLineEdit(this, 950);
 		oDCuhrpok = new VO.SingleLineEdit(this, 951);
+		// An edit form opened from a list (uExtra) shows the list's record.
+		if (x.Length > 3 && x[2].IsNil && __Usual.ToObject(x[3]) is VO.DataWindow oZoznam) Use(oZoznam.Server);
 		PostInit(x);
 	}
 }

@@ -38,6 +38,8 @@ public partial class W_OdpadyDorvelix : VO.DataWindow
 		oDCtmst = new VO.SingleLineEdit(this, Lormeza.WasteSearchFieldIds.W_ODPADYDORVELIX_TMST);
 		oDCuhrpok = new VO.SingleLineEdit(this, Lormeza.WasteSearchFieldIds.W_ODPADYDORVELIX_UHRPOK);
 		oDCzvyspok = new VO.SingleLineEdit(this, Lormeza.WasteSearchFieldIds.W_ODPADYDORVELIX_ZVYSPOK);
+		// An edit form opened from a list (uExtra) shows the list's record.
+		if (x.Length > 3 && x[2].IsNil && __Usual.ToObject(x[3]) is VO.DataWindow oZoznam) Use(oZoznam.Server);
 		PostInit(x);
 	}
 }

@@ -40,6 +40,18 @@ public partial class W_OdpadyDraroTor : VO.DataWindow
 		oDCperc30 = new VO.SingleLineEdit(this, 929);
 		oDCsupcis = new VO.SingleLineEdit(this, 930);
 		oDCdruh = new VO.SingleLineEdit(this, 931);
+		// An edit form opened from a list (uExtra) shows the list's record.
+		if (x.Length > 3 && x[2].IsNil && __Usual.ToObject(x[3]) is VO.DataWindow oZoznam) Use(oZoznam.Server);
+		// As the windows with a PostInit do: a list has the update menu, an edit form the form menu and its caption.
+		if (x.Length > 3 && !x[3].IsNil)
+		{
+			Menu = new UHRMENU();
+			Caption = "[Odpady-oprava]";
+		}
+		else
+		{
+			Menu = new Z_UPDATEMENU();
+		}
 		PostInit(x);
 	}
 

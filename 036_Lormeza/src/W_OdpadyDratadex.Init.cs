@@ -68,6 +68,8 @@ public partial class W_OdpadyDratadex : VO.DataWindow
 		oDCod1 = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.From);
 		oDCdo1 = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.To);
 		NaplnOdpady();
+		// An edit form opened from a list (uExtra) shows the list's record.
+		if (x.Length > 3 && x[2].IsNil && __Usual.ToObject(x[3]) is VO.DataWindow oZoznam) Use(oZoznam.Server);
 		PostInit(x);
 	}
 

@@ -28,6 +28,8 @@ public partial class W_OdpadyDravelin : VO.DataWindow
 		oDCspolu = new VO.SingleLineEdit(this, 915);
 		oDCRODCIS = new VO.SingleLineEdit(this, 916);
 		oDCkorekcia = new VO.CheckBox(this, 917);
+		// An edit form opened from a list (uExtra) shows the list's record.
+		if (x.Length > 3 && x[2].IsNil && __Usual.ToObject(x[3]) is VO.DataWindow oZoznam) Use(oZoznam.Server);
 		PostInit(x);
 	}
 }

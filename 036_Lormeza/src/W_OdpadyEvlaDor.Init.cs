@@ -36,6 +36,8 @@ public partial class W_OdpadyEvlaDor : VO.DataWindow
 		oDCpoplatok = new VO.SingleLineEdit(this, 923);
 		oDCspolu = new VO.SingleLineEdit(this, 924);
 		oDCkorekcia = new VO.CheckBox(this, 925);
+		// An edit form opened from a list (uExtra) shows the list's record.
+		if (x.Length > 3 && x[2].IsNil && __Usual.ToObject(x[3]) is VO.DataWindow oZoznam) Use(oZoznam.Server);
 		PostInit(x);
 	}
 }

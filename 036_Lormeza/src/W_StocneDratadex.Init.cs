@@ -47,6 +47,18 @@ public partial class W_StocneDratadex : VO.DataWindow
 		oDCPokuty = new VO.SingleLineEdit(this, Z23_pelnevik.FormControlIds.W_STOCNEDRATADEX_POKUTY);
 		oDCuhrpok = new VO.SingleLineEdit(this, Z23_pelnevik.FormControlIds.W_STOCNEDRATADEX_UHRPOK);
 		oDCspolu = new VO.SingleLineEdit(this, Z23_pelnevik.FormControlIds.W_STOCNEDRATADEX_SPOLU);
+		// An edit form opened from a list (uExtra) shows the list's record.
+		if (x.Length > 3 && x[2].IsNil && __Usual.ToObject(x[3]) is VO.DataWindow oZoznam) Use(oZoznam.Server);
+		// As the windows with a PostInit do: a list has the update menu, an edit form the form menu and its caption.
+		if (x.Length > 3 && !x[3].IsNil)
+		{
+			Menu = new UHRMENU();
+			Caption = "[Stočné-oprava]";
+		}
+		else
+		{
+			Menu = new Z_UPDATEMENU();
+		}
 		PostInit(x);
 	}
 

@@ -70,6 +70,8 @@ public partial class W_StocneDravelin : VO.DataWindow
 		oDCDatOdcit3 = new VO.SingleLineEdit(this, 959);
 		oDCsupcis = new VO.SingleLineEdit(this, 960);
 		oDCsctk = new VO.CheckBox(this, 961);
+		// An edit form opened from a list (uExtra) shows the list's record.
+		if (x.Length > 3 && x[2].IsNil && __Usual.ToObject(x[3]) is VO.DataWindow oZoznam) Use(oZoznam.Server);
 		PostInit(x);
 	}
 

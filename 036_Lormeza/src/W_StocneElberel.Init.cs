@@ -49,6 +49,18 @@ public partial class W_StocneElberel : VO.DataWindow
 		oDCzvysp_dan = new VO.SingleLineEdit(this, 938);
 		oDCuhrp_dan = new VO.SingleLineEdit(this, 939);
 		oDCtxtPocetOsob = new VO.SingleLineEdit(this, 940);
+		// An edit form opened from a list (uExtra) shows the list's record.
+		if (x.Length > 3 && x[2].IsNil && __Usual.ToObject(x[3]) is VO.DataWindow oZoznam) Use(oZoznam.Server);
+		// As the windows with a PostInit do: a list has the update menu, an edit form the form menu and its caption.
+		if (x.Length > 3 && !x[3].IsNil)
+		{
+			Menu = new UHRMENU();
+			Caption = "[Stočné-oprava]";
+		}
+		else
+		{
+			Menu = new Z_UPDATEMENU();
+		}
 		PostInit(x);
 	}
 

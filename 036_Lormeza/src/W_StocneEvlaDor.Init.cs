@@ -101,6 +101,8 @@ public partial class W_StocneEvlaDor : VO.DataWindow
 		oDCupom_1 = new VO.SingleLineEdit(this, 990);
 		oDCupom_2 = new VO.SingleLineEdit(this, 991);
 		oDCupom_UHRP = new VO.SingleLineEdit(this, 992);
+		// An edit form opened from a list (uExtra) shows the list's record.
+		if (x.Length > 3 && x[2].IsNil && __Usual.ToObject(x[3]) is VO.DataWindow oZoznam) Use(oZoznam.Server);
 		PostInit(x);
 	}
 }

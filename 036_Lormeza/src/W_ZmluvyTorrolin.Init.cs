@@ -16,6 +16,8 @@ public partial class W_ZmluvyTorrolin : VO.DataWindow
 		oDCRODCIS = new VO.SingleLineEdit(this, 906);
 		oDCRODCIS1 = new VO.SingleLineEdit(this, 907);
 		oDCsupisne = new VO.SingleLineEdit(this, 908);
+		// An edit form opened from a list (uExtra) shows the list's record.
+		if (x.Length > 3 && x[2].IsNil && __Usual.ToObject(x[3]) is VO.DataWindow oZoznam) Use(oZoznam.Server);
 		PostInit(x);
 	}
 }

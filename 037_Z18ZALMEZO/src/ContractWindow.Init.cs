@@ -82,6 +82,8 @@ public partial class ContractWindow : VO.DataWindow
 		oDCVymera6 = new VO.SingleLineEdit(this, 971);
 		oDCsadzba6 = new VO.SingleLineEdit(this, 972);
 		oDCsum6 = new VO.SingleLineEdit(this, 973);
+		// An edit form opened from a list (uExtra) shows the list's record.
+		if (x.Length > 3 && x[2].IsNil && __Usual.ToObject(x[3]) is VO.DataWindow oZoznam) Use(oZoznam.Server);
 		PostInit(x);
 	}
 

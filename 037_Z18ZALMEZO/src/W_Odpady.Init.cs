@@ -25,6 +25,8 @@ public partial class W_Odpady : VO.DataWindow
 		oDCZoznamView = new VO.ListView(this, Lormeza.WasteSearchFieldIds.W_ODPADY_ZOZNAMVIEW);
 		oDCRODCIS = new VO.SingleLineEdit(this, Lormeza.WasteFormFieldIds.W_ODPADY_RODCIS);
 		oDCrodcis1 = new VO.SingleLineEdit(this, Lormeza.WasteFormFieldIds.W_ODPADY_RODCIS1);
+		// An edit form opened from a list (uExtra) shows the list's record.
+		if (x.Length > 3 && x[2].IsNil && __Usual.ToObject(x[3]) is VO.DataWindow oZoznam) Use(oZoznam.Server);
 		PostInit(x);
 	}
 }

@@ -51,6 +51,8 @@ public partial class W_OdpadyPrinomex : VO.DataWindow
 		oDCtxtvyvozov = new VO.SingleLineEdit(this, Z23_pelnevik.CouncilFormControls.W_ODPADYPRINOMEX_TXTVYVOZOV);
 		oDCtxtnadob = new VO.SingleLineEdit(this, Z23_pelnevik.CouncilFormControls.W_ODPADYPRINOMEX_TXTNADOB);
 		oDCtxtobjem = new VO.SingleLineEdit(this, Z23_pelnevik.CouncilFormControls.W_ODPADYPRINOMEX_TXTOBJEM);
+		// An edit form opened from a list (uExtra) shows the list's record.
+		if (x.Length > 3 && x[2].IsNil && __Usual.ToObject(x[3]) is VO.DataWindow oZoznam) Use(oZoznam.Server);
 		PostInit(x);
 	}
 }

@@ -48,6 +48,8 @@ public partial class W_OdpadyWeldator : VO.DataWindow
 		oDCsadzba1 = new VO.SingleLineEdit(this, 935);
 		oDCP_DAN = new VO.SingleLineEdit(this, 936);
 		oDCdruh = new VO.SingleLineEdit(this, 937);
+		// An edit form opened from a list (uExtra) shows the list's record.
+		if (x.Length > 3 && x[2].IsNil && __Usual.ToObject(x[3]) is VO.DataWindow oZoznam) Use(oZoznam.Server);
 		PostInit(x);
 	}
 }

@@ -22,6 +22,8 @@ public partial class W_StocneBeltabex : VO.DataWindow
 		oDCcfaktury3 = new VO.SingleLineEdit(this, 912);
 		oDCvodsto3 = new VO.SingleLineEdit(this, 913);
 		oDCobdobie3 = new VO.SingleLineEdit(this, 914);
+		// An edit form opened from a list (uExtra) shows the list's record.
+		if (x.Length > 3 && x[2].IsNil && __Usual.ToObject(x[3]) is VO.DataWindow oZoznam) Use(oZoznam.Server);
 		PostInit(x);
 	}
 }

@@ -74,6 +74,8 @@ namespace Y4_VEREJNE
 			oCCbtnZobrazPrilohy = new VO.PushButton(this, Y4_VEREJNE.PublicFormIds.w_verej_btnzobrazprilohy);
 			oDCSC_KS = new VO.SingleLineEdit(this, Y4_VEREJNE.PublicFormIds.w_verej_sC_ks);
 			oDCGroupBox4 = new VO.GroupBox(this, Y4_VEREJNE.PublicFormIds.w_verej_groupBox4);
+			// An edit form opened from a list (uExtra) shows the list's record.
+			if (x.Length > 3 && x[2].IsNil && __Usual.ToObject(x[3]) is VO.DataWindow oZoznam) Use(oZoznam.Server);
 			PostInit(x);
 		}
 	}

@@ -36,6 +36,8 @@ namespace Lormeza
 			oDCFixedText22 = new VO.FixedText(this, Lormeza.WasteFormIds.W_ODPADYELBEREL_FIXEDTEXT22);
 			oDCFixedText24 = new VO.FixedText(this, Lormeza.WasteFormIds.W_ODPADYELBEREL_FIXEDTEXT24);
 			oDCkorekcia = new VO.CheckBox(this, Lormeza.WasteFormIds.W_ODPADYELBEREL_KOREKCIA);
+			// An edit form opened from a list (uExtra) shows the list's record.
+			if (x.Length > 3 && x[2].IsNil && __Usual.ToObject(x[3]) is VO.DataWindow oZoznam) Use(oZoznam.Server);
 			PostInit(x);
 		}
 	}
