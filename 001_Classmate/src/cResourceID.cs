@@ -12,6 +12,7 @@ namespace Classmate {
 	/// instance to load from.
 	/// </summary>
 	public class cResourceID {	
+		public static implicit operator XSharp.__Usual(cResourceID o) => new XSharp.__Usual((object)o);
 		protected unsafe void* pValue;	
 		protected uint nValue;	
 		protected unsafe void* hInst;	
@@ -41,7 +42,7 @@ namespace Classmate {
 		  }	
 
 
-		[XSharp.Internal.ClipperCallingConventionAttribute("xID","hInstance")]
+		[XSharp.Internal.ClipperCallingConventionAttribute(new string[] { "xID","hInstance" })]
 		public unsafe cResourceID(params XSharp.__Usual[] args)
 		{
 			int parameterCount = args != null ? args.Length : 0;

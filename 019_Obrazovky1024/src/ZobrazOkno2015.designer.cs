@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms;
 using XSharp;
 using LONGINT = System.Int64;                   // 64-bit signed integer
 using ULONG = System.UInt32;
@@ -12,7 +11,7 @@ using System.Runtime.CompilerServices;
 #pragma warning disable 108
 
 #pragma warning disable 1591
-public class ZobrazOkno2015 : VO.DialogWindow
+public partial class ZobrazOkno2015 : VO.DialogWindow
 {
     protected SingleLineEdit PubField15;
     protected FixedText oDCFixedText1;

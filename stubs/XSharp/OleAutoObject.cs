@@ -20,7 +20,8 @@ namespace XSharp
 			if (t != null) _target = Activator.CreateInstance(t);
 		}
 
-		public OleAutoObject(object oTarget) { _target = oTarget; }
+		public OleAutoObject(object oTarget, Type oType = null) { _target = oTarget; }
+		public object __ComObject => _target;
 
 		private static Type FindClass(string cProgId)
 		{
