@@ -4,8 +4,6 @@ namespace XSharp
 {
 	public partial struct __Usual
 	{
-		public static bool operator ==(__Usual a, int b) => ExactEquals(a, b);
-		public static bool operator !=(__Usual a, int b) => !ExactEquals(a, b);
 		public static bool operator ==(int a, __Usual b) => ExactEquals(a, b);
 		public static bool operator !=(int a, __Usual b) => !ExactEquals(a, b);
 		public static __Usual operator +(__Usual a, int b) => a + (__Usual)b;
