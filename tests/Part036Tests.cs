@@ -7,8 +7,6 @@ using Xunit;
 using G = Global.Functions;
 using U = UTILDZN.Functions;
 
-// The tests share the program's globals and its one shell window: they run one after another.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 // Parts 036-038, 029, 030: the waste fee window of the Dratadex build, opened from the shell's "Poplatky"
 // menu for the current payer, its fee rules from the rate table (koef) and the bulk recalculation that saves.

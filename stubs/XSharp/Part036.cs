@@ -4,11 +4,13 @@ namespace XSharp
 {
 	public partial struct __Usual
 	{
-		public static bool operator ==(int a, __Usual b) => ExactEquals(a, b);
-		public static bool operator !=(int a, __Usual b) => !ExactEquals(a, b);
 		public static __Usual operator +(__Usual a, int b) => a + (__Usual)b;
 		public static __Usual operator -(__Usual a, int b) => a - (__Usual)b;
 		public static __Usual operator +(__Usual a, __Float b) => a + (__Usual)b;
 		public static __Usual operator -(__Usual a, __Float b) => a - (__Usual)b;
+		public static __Usual operator +(__Usual a, long b) => a + (__Usual)b;
+		public static __Usual operator +(__Usual a, uint b) => a + (__Usual)b;
+		public static __Usual operator -(__Usual a, long b) => a - (__Usual)b;
+		public static __Usual operator -(__Usual a, uint b) => a - (__Usual)b;
 	}
 }
