@@ -11,13 +11,15 @@ namespace VO
 	public partial class ListViewColumn
 	{
 		public __Usual Caption = "";
-		public int Width = 100;
+		internal int nPixels = 100;
+		/// <summary>The width in characters, as VO counts it.</summary>
+		public int Width { get => nPixels / 8; set => nPixels = value * 8; }
 		public __Symbol NameSym;
 		public __Usual Alignment = 0;
 		public string ValType = "C";
 		public ListViewColumn(params __Usual[] x)
 		{
-			if (Window.Arg(x, 0).IsNumeric) Width = (int)Window.Arg(x, 0) * 8;
+			if (Window.Arg(x, 0).IsNumeric) Width = (int)Window.Arg(x, 0);
 			__Usual h = Window.Arg(x, 1);
 			if (__Usual.ToObject(h) is HyperLabel hl) { NameSym = hl.NameSym; Caption = hl.Caption; }
 			else if (h.IsSymbol || h.IsString) NameSym = new __Symbol(h.ToString());
@@ -67,7 +69,7 @@ namespace VO
 		{
 			var c = (ListViewColumn)__Usual.ToObject(Window.Arg(x, 0));
 			aColumns.Add(c);
-			var h = LV.Columns.Add(c.Caption.ToString(), c.Width);
+			var h = LV.Columns.Add(c.Caption.ToString(), c.nPixels);
 			int a = c.Alignment.IsNumeric ? (int)c.Alignment : 0;
 			if (aColumns.Count > 1) h.TextAlign = a == 1 ? WF.HorizontalAlignment.Right : a == 2 ? WF.HorizontalAlignment.Center : WF.HorizontalAlignment.Left;
 			foreach (var i in aItems) __Show(i);
