@@ -12,7 +12,7 @@ using static XSharp.Core.Functions;
 /// Dialog for editing and deleting entries of one code list. The caller sets the table with
 /// NastavTyp and then calls PripravBrowser and NaplnCiselnikZoznam.
 /// </summary>
-public class W_CiselnikOkno : DataDialog
+public partial class W_CiselnikOkno : DataDialog
 {
     protected W_CiselnikOkno_VZN VznBrowserWindow;
     protected FixedText oDCtxtCiselnik;

@@ -5,7 +5,7 @@ using VO;
 /// Data window for the regulation code list; each property reads or writes one field of the current
 /// row by its symbol through FIELDGET and FIELDPUT.
 /// </summary>
-public class W_CiselnikOkno_VZN : DataWindow
+public partial class W_CiselnikOkno_VZN : DataWindow
 {
 	/// <summary>
 	/// These columns are declared here but never assigned or read in this class.

@@ -331,16 +331,4 @@ public partial class PaymentsDialog : DataDialog
         oSFW_UHRADY_SUB.SetFocus();
         return this;
     }
-
-    /// <summary>
-    /// Doubles single quotes for SQL string literals; null is passed through unchanged.
-    /// </summary>
-    private static string SqlQuote(string value)
-    {
-        if (value == null)
-        {
-            return value;
-        }
-        return value.Replace("'", "''");
-    }
 }

@@ -136,15 +136,6 @@ public partial class PaymentsDialog : DataDialog
     }
 
     /// <summary>
-    /// Escapes single quotes for a SQL string literal by doubling them. Null gives "", so a missing
-    /// value yields '' and not a runtime error.
-    /// </summary>
-    private static string SqlText(string value)
-    {
-        return value == null ? "" : value.Replace("'", "''");
-    }
-
-    /// <summary>
     /// Resets the entry fields for the next payment. The date fields are changed only while the day
     /// or month is still "xx".
     /// </summary>

@@ -277,11 +277,4 @@ public partial class PaymentsDialog : VO.DataDialog
 		RT.Send(infop, "show");
 		return this;
 	}
-
-	private static string SqlText(string value)
-	{
-		// Doubling single quotes keeps the value inside its SQL string literal; null becomes an
-		// empty literal.
-		return value == null ? "" : value.Replace("'", "''");
-	}
 }

@@ -2,7 +2,7 @@ using System;
 using XSharp;
 using static XSharp.Core.Functions;
 using static XSharp.RT.Functions;
-using VO = XSharp.VO;
+
 
 public partial class PaymentsDialog
 {
@@ -299,12 +299,5 @@ public partial class PaymentsDialog
     private static VO.SQLSelect OpenSelect(string command)
     {
         return (VO.SQLSelect)__Usual.ToObject(UtilityFunctions.Functions.SQLSel(command));
-    }
-
-    private static string SqlText(string value)
-    {
-        // Doubling single quotes keeps values inside the SQL string literals they are pasted into.
-        // Null is passed through unchanged.
-        return value == null ? value : value.Replace("'", "''");
     }
 }

@@ -94,7 +94,7 @@ namespace VO
 			__Layout();
 			Window oOwnerWin = OwnerWindow;
 			if (oOwnerWin is ShellWindow sh && !(this is DialogWindow) && sh.__Form.IsMdiContainer) __Form.MdiParent = sh.__Form;
-			else if (oOwnerWin != null && __Form.Owner == null && __Form.MdiParent == null && oOwnerWin.__Form != __Form) __Form.Owner = oOwnerWin.__Form;
+			else if (__Form.TopLevel && oOwnerWin != null && __Form.Owner == null && __Form.MdiParent == null && oOwnerWin.__Form != __Form) __Form.Owner = oOwnerWin.__Form;
 			int kState = x != null && x.Length > 0 && x[0].IsNumeric ? (int)x[0] : 0;
 			if (kState == 2) __Form.WindowState = WF.FormWindowState.Minimized;
 			else if (kState == 3) __Form.WindowState = WF.FormWindowState.Maximized;

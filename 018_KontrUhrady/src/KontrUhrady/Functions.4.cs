@@ -119,28 +119,5 @@ namespace KontrUhrady
         {
             return args != null && index < args.Length ? args[index] : __Usual._NIL;
         }
-
-        /// <summary>
-        /// Only a plain decimal string goes into the SQL text as is. Anything else, including
-        /// numeric Usuals, becomes NULL, so the comparison matches no rows.
-        /// </summary>
-        private static string SqlNumber(__Usual value)
-        {
-            string text = RT.IsString(value) ? ((string)value).Trim() : "";
-            decimal number;
-            if (decimal.TryParse(text, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out number))
-            {
-                return text;
-            }
-            return "NULL";
-        }
-
-        /// <summary>
-        /// Doubling single quotes keeps the value inside its SQL string literal.
-        /// </summary>
-        private static string SqlText(string value)
-        {
-            return (value ?? "").Replace("'", "''");
-        }
     }
 }

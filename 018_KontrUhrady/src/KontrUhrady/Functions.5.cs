@@ -67,9 +67,9 @@ namespace KontrUhrady
                 // Years before 2011 are compared as strings and drop the year filter; later years
                 // restrict rows to a_rok equal to DbYear.
                 c_top15 = "select * from " + DBPOPL1 + ".dbo.splatky where " + (string.CompareOrdinal(DbYear, "2011") < 0 ? "1=1" : "a_rok='" + DbYear + "'");
-                // Every value goes through SqlText, so a quote inside a value is doubled rather
+                // Every value goes through SqlLiteral, so a quote inside a value is doubled rather
                 // than ending the literal.
-                c_top15 += " and rodcis=" + SqlText(p_vs) + " and pov_rodcis=" + SqlText(p_vs1) + " and ks=" + SqlText(lkspopl);
+                c_top15 += " and rodcis=" + SqlLiteral(p_vs) + " and pov_rodcis=" + SqlLiteral(p_vs1) + " and ks=" + SqlLiteral(lkspopl);
 
                 d4 = new SQLSelect(SQLO(c_top15), new __Usual(spojenie1));
                 d4.Execute();
@@ -213,7 +213,7 @@ namespace KontrUhrady
         /// Turns a value into a quoted SQL literal with embedded single quotes doubled; for example
         /// O'Neil becomes 'O''Neil'. A null string result becomes ''.
         /// </summary>
-        private static string SqlText(__Usual value)
+        private static string SqlLiteral(__Usual value)
         {
             string text = RT.AsString(value) ?? "";
             return "'" + text.Replace("'", "''") + "'";

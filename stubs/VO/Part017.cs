@@ -1,0 +1,28 @@
+// Stand-in for vs2012lib's console trace (Konzola), and the VO way of showing a sub data window inside its owner.
+using XSharp;
+using WF = System.Windows.Forms;
+
+namespace vs2012lib
+{
+	public static partial class Konzola
+	{
+		public static void WriteLine(string cWhere, string cText) => System.Diagnostics.Trace.WriteLine(cWhere + ": " + cText);
+	}
+}
+
+namespace VO
+{
+	public partial class Window
+	{
+		/// <summary>Shows a sub data window (oSF...) inside this window, below its controls.</summary>
+		public virtual void __Embed(Window oSub, int nHeight = 220)
+		{
+			oSub.__Form.TopLevel = false;
+			oSub.__Form.FormBorderStyle = WF.FormBorderStyle.None;
+			oSub.__Form.Dock = WF.DockStyle.Bottom;
+			oSub.__Form.Height = nHeight;
+			__Canvas.Controls.Add(oSub.__Form);
+			oSub.__Form.Visible = true;
+		}
+	}
+}
