@@ -26,3 +26,29 @@ namespace VO
 		}
 	}
 }
+
+namespace VO
+{
+	public partial class SQLSelect
+	{
+		/// <summary>SQLSelect(cStatement, oConn) with the connection held in a USUAL or an OBJECT.</summary>
+		public SQLSelect(string cStatement, object oConn) : this(cStatement, (oConn is __Usual u ? __Usual.ToObject(u) : oConn) as SQLConnection)
+		{
+		}
+
+		public SQLSelect(string cStatement, __Usual oConn) : this(cStatement, __Usual.ToObject(oConn) as SQLConnection)
+		{
+		}
+	}
+
+	public partial class DataBrowser
+	{
+		public virtual __Usual AddColumn(object oColumn) => AddColumn(new __Usual[] { new __Usual(oColumn) });
+	}
+
+	public abstract partial class DataServer
+	{
+		public __Usual FIELDGET(__Usual uField) => FieldGet(uField);
+		public __Usual Status => this is SQLSelect s ? s.Status : __Usual._NIL;
+	}
+}

@@ -317,6 +317,11 @@ namespace XSharp
 		public static bool operator !=(__Usual a, __Float b) => !ExactEquals(a, b);
 		public static bool operator ==(__Float a, __Usual b) => ExactEquals(a, b);
 		public static bool operator !=(__Float a, __Usual b) => !ExactEquals(a, b);
+		public static bool operator ==(__Usual a, int b) => ExactEquals(a, b);
+		public static bool operator !=(__Usual a, int b) => !ExactEquals(a, b);
+		/// <summary>u == null, as the translated code writes u == NIL (null binds to __NilLiteral).</summary>
+		public static bool operator ==(__Usual a, __NilLiteral b) => a.IsNil;
+		public static bool operator !=(__Usual a, __NilLiteral b) => !a.IsNil;
 		public static bool operator <(__Usual a, __Usual b) => Compare(a, b) < 0;
 		public static bool operator >(__Usual a, __Usual b) => Compare(a, b) > 0;
 		public static bool operator <=(__Usual a, __Usual b) => Compare(a, b) <= 0;
@@ -498,5 +503,18 @@ namespace XSharp
 	public partial class CodeBlock2 : CodeBlock
 	{
 		public CodeBlock2(Delegate del, string cSource) : base(del, cSource) { }
+	}
+}
+
+namespace XSharp
+{
+	/// <summary>The type that a null literal compared with a USUAL binds to.</summary>
+	public sealed class __NilLiteral
+	{
+		private __NilLiteral()
+		{
+		}
+
+		public static implicit operator __Usual(__NilLiteral n) => __Usual._NIL;
 	}
 }
