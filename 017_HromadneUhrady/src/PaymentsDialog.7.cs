@@ -111,7 +111,7 @@ public partial class PaymentsDialog
         }
         while (!(bool)PaymentsSelect.EoF)
         {
-            AAdd(dates, PaymentsSelect.FIELDGET(ControlSymbols._datprev));
+            AAdd(dates, PaymentsSelect.FIELDGET(ControlSymbols.Datprev));
             PaymentsSelect.Skip();
         }
         PaymentsSelect.Close();
@@ -240,7 +240,7 @@ public partial class PaymentsDialog
                 }
                 else
                 {
-                    __Usual bookedValue = PaymentsSelect.FIELDGET(ControlSymbols._sumtransdc);
+                    __Usual bookedValue = PaymentsSelect.FIELDGET(ControlSymbols.Sumtransdc);
                     // SUM over no matching rows yields a single NULL row rather than no rows, so
                     // nil is treated as 0.
                     if (IsNil(bookedValue))

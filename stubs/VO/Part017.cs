@@ -49,6 +49,23 @@ namespace VO
 	public abstract partial class DataServer
 	{
 		public __Usual FIELDGET(__Usual uField) => FieldGet(uField);
+		public __Usual FIELDPUT(__Usual uField, __Usual uValue) => FieldPut(uField, uValue);
 		public __Usual Status => this is SQLSelect s ? s.Status : __Usual._NIL;
+	}
+}
+
+namespace VO
+{
+	/// <summary>Stand-in for VO's DBF server: no DBF files here, so the program's temporary DBF reports cannot be created.</summary>
+	public partial class DbServer : DataServer
+	{
+	}
+
+	/// <summary>A radio button; its Value is whether it is chosen.</summary>
+	public partial class RadioButton : Button
+	{
+		public RadioButton(params __Usual[] x) : base(new WF.RadioButton(), x) { }
+		private WF.RadioButton Box => (WF.RadioButton)__Control;
+		public override __Usual Value { get => Box.Checked; set => Box.Checked = value.IsLogic && (bool)value; }
 	}
 }

@@ -21,3 +21,15 @@ namespace XSharp.RT
 		public static __Usual IVarPut(object o, string cName, object oValue) => IVarPut(o, cName, oValue is __Usual u ? u : new __Usual(oValue));
 	}
 }
+
+namespace XSharp
+{
+	public readonly partial struct __Usual
+	{
+		/// <summary>__Usual(u, true): a value passed by reference (the callee writes the slot back).</summary>
+		public __Usual(__Usual u, bool lByRef)
+		{
+			this = u;
+		}
+	}
+}

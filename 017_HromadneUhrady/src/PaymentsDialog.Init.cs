@@ -1,0 +1,138 @@
+using XSharp;
+using XSharp.Internal;
+using VO;
+using static XSharp.RT.Functions;
+
+public partial class PaymentsDialog
+{
+	protected SingleLineEdit PaymentDateEdit, oDCDatPrev, PaymentTypeCodeField, CompanyIdEdit, ContractCodeEdit, oDCPoplatnik, oDCUlica, oDCPSCMesto,
+		BirthNumberEdit, AmountField, OtherAmountField, DescriptionField, oDCEVCm, oDCSUMAUHRAD, oDCByty, oDCStavby, LandField, oDCpes, oDCaup, oDCaun;
+	protected ComboBox PaymentTypeComboBox, oDCden, oDCmesiac, KsCombo, DdCombo;
+	protected CheckBox LegalEntityCheckBox, oDCPamatajDruh, oDCbtnAll, oDCcbOpakovany, oDCcbPokladna;
+	protected RadioButton oCCrbZAPIS, oCCrbDATUM, oCCrbSUMA, oCCrbICO, oCCrbMENO;
+	protected FixedText PesLabel, AupLabel, AunLabel, oDCTextByty, oDCTextStavby, oDCTextPozemky;
+	protected GroupBox oDCGroupRozdel;
+	protected PushButton NewButton, SearchButton, oCCbtnZapis, oCCbtnZMENA, oCCbtnVYMAZ, oCCbtnNULL, oCCbtnNEZNAMY, oCCbtnStorno, oCCbtnPredpis,
+		oCCbtnTALMELOR, oCCbtnNulujHladaj, oCCbtnOpusti;
+	protected W_UHRADY_SUB oSFW_UHRADY_SUB;
+	protected SQLSelect PaymentsSelect;
+	protected string KSint = "";
+	protected bool zmenena;
+
+	protected string novy_edit { get => HromadneUhrady.Functions.novy_edit; set => HromadneUhrady.Functions.novy_edit = value; }
+	protected __Usual ConstantSymbol => KsCombo.Value;
+	protected __Usual cbPokladna => oDCcbPokladna.Value;
+	protected __Usual cbOpakovany { get => oDCcbOpakovany.Value; set => oDCcbOpakovany.Value = value; }
+
+	/// <summary>W_UHRADY: the payments of the year keyed in one after another, above the list of them (W_UHRADY_SUB).</summary>
+	[ClipperCallingConvention(new string[] { "oWindow", "iCtlID", "oServer", "uExtra" })]
+	public PaymentsDialog(params __Usual[] x) : base(x)
+	{
+		Caption = "Hromadné úhrady";
+		SingleLineEdit Sle(string cName, string cText, string cType = "C")
+		{
+			new FixedText(this, 0, __Usual._NIL, __Usual._NIL, cText);
+			var o = new SingleLineEdit(this, cName);
+			o.FieldSpec = new FieldSpec(__Usual._NIL, cType, cType == "N" ? 14 : 10, cType == "N" ? 2 : 0);
+			o.Value = cType == "N" ? (__Usual)0 : cType == "D" ? (__Usual)Today() : (__Usual)"";
+			return o;
+		}
+		ComboBox Cmb(string cName, string cText)
+		{
+			new FixedText(this, 0, __Usual._NIL, __Usual._NIL, cText);
+			return new ComboBox(this, cName);
+		}
+		PushButton Btn(string cName, string cText) => new PushButton(this, cName, __Usual._NIL, __Usual._NIL, cText);
+		oDCden = Cmb("DEN", "Deň prevodu");
+		oDCmesiac = Cmb("MESIAC", "Mesiac prevodu");
+		KsCombo = Cmb("KS", "Konštantný symbol");
+		DdCombo = Cmb("DD", "Bankový doklad");
+		oDCbtnAll = new CheckBox(this, "BTNALL", __Usual._NIL, __Usual._NIL, "Všetky");
+		oDCcbPokladna = new CheckBox(this, "CBPOKLADNA", __Usual._NIL, __Usual._NIL, "Pokladňa");
+		oDCcbOpakovany = new CheckBox(this, "CBOPAKOVANY", __Usual._NIL, __Usual._NIL, "Opakovaný export");
+		PaymentDateEdit = Sle("DATUHR", "Dátum úhrady", "D");
+		oDCDatPrev = Sle("DATPREV", "Dátum prevodu", "D");
+		PaymentTypeComboBox = Cmb("DRUHUHR", "Druh úhrady");
+		PaymentTypeCodeField = Sle("DRUHM", "Druh");
+		oDCPamatajDruh = new CheckBox(this, "PAMATAJDRUH", __Usual._NIL, __Usual._NIL, "Pamätaj druh");
+		CompanyIdEdit = Sle("ICOM", "Variabilný symbol", "N");
+		ContractCodeEdit = Sle("PCM", "Poradové číslo", "N");
+		BirthNumberEdit = Sle("RC", "Rodné číslo");
+		oDCPoplatnik = Sle("POPLATNIK", "Poplatník");
+		LegalEntityCheckBox = new CheckBox(this, "CBPO", __Usual._NIL, __Usual._NIL, "Právnická osoba");
+		oDCUlica = Sle("ULICA", "Ulica");
+		oDCPSCMesto = Sle("PSCMESTO", "PSČ, mesto");
+		AmountField = Sle("SUMAM", "Suma", "N");
+		OtherAmountField = Sle("ESUMAM", "Suma v inej mene", "N");
+		DescriptionField = Sle("POPISM", "Popis");
+		oDCEVCm = Sle("EVCM", "Evidenčné číslo");
+		oDCGroupRozdel = new GroupBox(this, "GROUPROZDEL", __Usual._NIL, __Usual._NIL, "Rozdelenie");
+		oDCTextByty = new FixedText(this, "TEXTBYTY", __Usual._NIL, __Usual._NIL, "Byty");
+		oDCByty = new SingleLineEdit(this, "BYTY");
+		oDCTextStavby = new FixedText(this, "TEXTSTAVBY", __Usual._NIL, __Usual._NIL, "Stavby");
+		oDCStavby = new SingleLineEdit(this, "STAVBY");
+		oDCTextPozemky = new FixedText(this, "TEXTPOZEMKY", __Usual._NIL, __Usual._NIL, "Pozemky");
+		LandField = new SingleLineEdit(this, "POZEMKY");
+		PesLabel = new FixedText(this, "TXTPES", __Usual._NIL, __Usual._NIL, "Pes");
+		oDCpes = new SingleLineEdit(this, "PES");
+		AupLabel = new FixedText(this, "TXTAUP", __Usual._NIL, __Usual._NIL, "Automaty predajné");
+		oDCaup = new SingleLineEdit(this, "AUP");
+		AunLabel = new FixedText(this, "TXTAUN", __Usual._NIL, __Usual._NIL, "Automaty nevýherné");
+		oDCaun = new SingleLineEdit(this, "AUN");
+		foreach (var o in new[] { oDCByty, oDCStavby, LandField, oDCpes, oDCaup, oDCaun })
+		{
+			o.FieldSpec = new FieldSpec(__Usual._NIL, "N", 16, 3);
+			o.Value = 0;
+		}
+		oDCSUMAUHRAD = Sle("SUMAUHRAD", "Spolu", "N");
+		oCCrbZAPIS = new RadioButton(this, "RBZAPIS", __Usual._NIL, __Usual._NIL, "Poradie zápisu");
+		oCCrbDATUM = new RadioButton(this, "RBDATUM", __Usual._NIL, __Usual._NIL, "Dátum");
+		oCCrbSUMA = new RadioButton(this, "RBSUMA", __Usual._NIL, __Usual._NIL, "Suma");
+		oCCrbICO = new RadioButton(this, "RBICO", __Usual._NIL, __Usual._NIL, "VS");
+		oCCrbMENO = new RadioButton(this, "RBMENO", __Usual._NIL, __Usual._NIL, "Meno");
+		NewButton = Btn("BTNNOVY", "Nový");
+		oCCbtnZapis = Btn("BTNZAPIS", "Zápis");
+		oCCbtnZMENA = Btn("BTNZMENA", "Zmena");
+		oCCbtnVYMAZ = Btn("BTNVYMAZ", "Vymaž");
+		oCCbtnNULL = Btn("BTNNULL", "Nuluj");
+		oCCbtnNEZNAMY = Btn("BTNNEZNAMY", "Neznámy");
+		oCCbtnStorno = Btn("BTNSTORNO", "Storno");
+		oCCbtnPredpis = Btn("BTNPREDPIS", "Predpis");
+		oCCbtnTALMELOR = Btn("BTNTALMELOR", "Tlač");
+		SearchButton = Btn("BTNHLAEP", "Hľadaj");
+		oCCbtnNulujHladaj = Btn("BTNNULUJHLADAJ", "Zruš hľadanie");
+		Btn("BTNEXPUCT", "Export do účtovníctva");
+		Btn("BTNKONTROLAEXPORTU", "Kontrola exportu");
+		oCCbtnOpusti = Btn("BTNOPUSTI", "Opusti");
+		SearchButton.Hide();
+		oSFW_UHRADY_SUB = new W_UHRADY_SUB(this, "W_UHRADY_SUB");
+		__Embed(oSFW_UHRADY_SUB, 260);
+		oSFW_UHRADY_SUB.ViewAs(new __Symbol("BROWSEVIEW"));
+		Size = new Dimension(760, 720);
+		PostInit(x);
+	}
+
+	/// <summary>The list of the payments shown (from 2013 too), written to a text file and opened.</summary>
+	public virtual __Usual btnTalmelor2013(params __Usual[] x)
+	{
+		var oSel = new SQLSelect(HromadneUhrady.Functions.AktSelect + " " + HromadneUhrady.Functions.AktOrder, Global.Functions.oSpojenie1);
+		oSel.Execute();
+		if (!(bool)UtilityFunctions.Functions.ShowSelError_xide(false, false, oSel))
+		{
+			return false;
+		}
+		string cText = "Zostava úhrad " + Global.Functions.G_ROK + "\r\nVS    PČ Daňovník                            Dátum úhr. Dátum prev.         Suma  Popis\r\n";
+		__Usual nSuma = 0;
+		while (!oSel.EoF)
+		{
+			cText += Str(oSel.FIELDGET("RODCIS"), 5) + " " + Str(oSel.FIELDGET("RODCIS1"), 2) + " " + UtilityFunctions.Functions.leftJustify(oSel.FIELDGET("PODNIK"), 35) + " "
+				+ AsString(oSel.FIELDGET("DATUHR")) + " " + AsString(oSel.FIELDGET("DATPREV")) + " " + Str(oSel.FIELDGET("SUMA"), 12, 2) + "  " + XSharp.Core.Functions.AllTrim(AsString(oSel.FIELDGET("POPIS"))) + "\r\n";
+			nSuma += oSel.FIELDGET("SUMA");
+			oSel.Skip();
+		}
+		oSel.Close();
+		string cSubor = System.IO.Path.Combine(Global.Functions.G_TEMP_TXT, "zostavauhrad.txt");
+		System.IO.File.WriteAllText(cSubor, cText + "Spolu: " + Str(nSuma, 12, 2) + "\r\n");
+		return TALMELOR.Functions.RunWord("write ", cSubor, "write");
+	}
+}
