@@ -1,0 +1,32 @@
+-- Parts 017/018/011: the payments table in the column order of the program's INSERT without a column list
+-- (its dates 'dd/mm/yyyy' go into the timestamps under DateStyle DMY), the bank documents, the code lists.
+do $$
+begin
+	if (select ordinal_position from information_schema.columns where table_schema = 'public' and table_name = 'uhrady' and column_name = 'datuhr') <> 2 then
+		alter table uhrady rename to uhrady_p017;
+		create table uhrady (
+			id varchar(30) primary key, datuhr timestamp, datprev timestamp, evc varchar(20), varsym varchar(20), ks varchar(10),
+			suma numeric(12,2), ico varchar(12), podnik varchar(100), popis varchar(100), prav varchar(3), idpredp varchar(30),
+			stav char(5), okruh varchar(5), dd varchar(5), druh char(2), rodcis numeric(10), idparuj varchar(30), rodcis1 numeric(10),
+			byty numeric(14,3), stavby numeric(14,3), pozemky numeric(14,3), kspopl varchar(10), idbadc varchar(30),
+			pes numeric(12,2), aup numeric(12,2), aun numeric(12,2), a_rok char(4), tmst varchar(30), sumuhr numeric(12,2),
+			sumaid numeric(12,2), sumaost numeric(12,2), sumaidpredp numeric(12,2), esuma numeric(12,2), idident varchar(30));
+		insert into uhrady (id, datuhr, datprev, evc, varsym, ks, suma, ico, podnik, popis, prav, idpredp, stav, okruh, dd, druh, rodcis,
+			idparuj, rodcis1, byty, stavby, pozemky, kspopl, idbadc, a_rok, tmst, sumuhr, sumaid, sumaost, sumaidpredp, esuma, idident)
+		select id, datuhr, datprev, evc, varsym, ks, suma, ico, podnik, popis, prav, idpredp,
+			stav, okruh, dd, druh, rodcis, idparuj, rodcis1, byty, stavby, pozemky, kspopl, idbadc, a_rok, tmst, sumuhr, sumaid, sumaost,
+			sumaidpredp, esuma, idident from uhrady_p017;
+		drop table uhrady_p017;
+	end if;
+end $$;
+
+-- bank and cash documents of the accounting (SQL_UCTZDROJ.dbo.dd)
+create table if not exists uctzdroj.dd (rok char(4), dd varchar(5), popis varchar(60), ucet varchar(30), primary key (rok, dd));
+insert into uctzdroj.dd (rok, dd, popis, ucet) select '2026', 'B01', 'Bankový výpis', '221000' where not exists (select 1 from uctzdroj.dd where rok = '2026' and dd = 'B01');
+insert into uctzdroj.cispopl (rok, ks, kspopl, nazov) select '2026', '31', '31', 'Daň za psa' where not exists (select 1 from uctzdroj.cispopl where rok = '2026' and ks = '31');
+
+-- who may use which fee code (CISPRISTUP) and the code lists of W_CiselnikOkno
+create table if not exists cispristup (a_rok char(4), ksymbol varchar(10), skratka varchar(10), format varchar(40), popis varchar(60));
+insert into cispristup (a_rok, ksymbol, skratka, format, popis) select '2026', '31', 'PES', 'pes', 'Daň za psa' where not exists (select 1 from cispristup where a_rok = '2026' and ksymbol = '31');
+create table if not exists cisvzn (tmst varchar(30), ks varchar(10), rozdel varchar(40), kod varchar(20), cislo varchar(20), text varchar(100), datplatod varchar(10), datplatdo varchar(10));
+create table if not exists cisbanucet (tmst varchar(30), ucet varchar(40), banka varchar(60), popis varchar(100));
