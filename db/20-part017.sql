@@ -1,5 +1,5 @@
--- Parts 017/018/011: the payments table in the column order of the program's INSERT without a column list
--- (its dates 'dd/mm/yyyy' go into the timestamps under DateStyle DMY), the bank documents, the code lists.
+-- Parts 017/018/011: the payments table in the column order of the program's INSERT without a column list,
+-- its dates datuhr/datprev text 'dd/mm/yyyy' as the program reads them (substring, like), the bank documents, the code lists.
 do $$
 begin
 	if (select ordinal_position from information_schema.columns where table_schema = 'public' and table_name = 'uhrady' and column_name = 'datuhr') <> 2 then
@@ -18,6 +18,10 @@ begin
 			sumaidpredp, esuma, idident from uhrady_p017;
 		drop table uhrady_p017;
 	end if;
+	if (select data_type from information_schema.columns where table_schema = 'public' and table_name = 'uhrady' and column_name = 'datuhr') <> 'character varying' then
+		alter table uhrady alter column datuhr type varchar(10) using to_char(datuhr, 'DD/MM/YYYY'),
+			alter column datprev type varchar(10) using to_char(datprev, 'DD/MM/YYYY');
+	end if;
 end $$;
 
 -- bank and cash documents of the accounting (SQL_UCTZDROJ.dbo.dd)
@@ -28,5 +32,16 @@ insert into uctzdroj.cispopl (rok, ks, kspopl, nazov) select '2026', '31', '31',
 -- who may use which fee code (CISPRISTUP) and the code lists of W_CiselnikOkno
 create table if not exists cispristup (a_rok char(4), ksymbol varchar(10), skratka varchar(10), format varchar(40), popis varchar(60));
 insert into cispristup (a_rok, ksymbol, skratka, format, popis) select '2026', '31', 'PES', 'pes', 'Daň za psa' where not exists (select 1 from cispristup where a_rok = '2026' and ksymbol = '31');
+-- the kind of fee (pristup) that the payment checks read; from 2013 the taxes 31/23/24 are checked under 02
+alter table cispristup add column if not exists pristup varchar(10);
+update cispristup set pristup = skratka where pristup is null;
+insert into cispristup (a_rok, ksymbol, skratka, format, popis, pristup) select '2026', '02', 'BYT', 'byt', 'Daň z nehnuteľností', 'BYT' where not exists (select 1 from cispristup where a_rok = '2026' and ksymbol = '02');
+-- payers registered for a fee in a year (e_skratka<rok>), read by the payment checks
+create table if not exists e_skratka2026 (rodcis numeric(10), rodcis1 numeric(10), ks varchar(10));
 create table if not exists cisvzn (tmst varchar(30), ks varchar(10), rozdel varchar(40), kod varchar(20), cislo varchar(20), text varchar(100), datplatod varchar(10), datplatdo varchar(10));
 create table if not exists cisbanucet (tmst varchar(30), ucet varchar(40), banka varchar(60), popis varchar(100));
+-- instalment calendar (parts 008/014 give it in full): the payment checks select it by a_rok
+create table if not exists splatky (tmst varchar(30), rok char(4), ks varchar(10), rodcis numeric(10), pov_rodcis numeric(10),
+	suma numeric(12,2) default 0, uhrady numeric(12,2) default 0, splzvysok numeric(12,2) default 0, splzvys1 numeric(12,2) default 0,
+	splzvys2 numeric(12,2) default 0, splzvys3 numeric(12,2) default 0, splzvys4 numeric(12,2) default 0);
+alter table splatky add column if not exists a_rok char(4);

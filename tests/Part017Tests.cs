@@ -4,51 +4,147 @@ using System.IO;
 using XSharp;
 using VO;
 using Xunit;
-using G = Global.Functions;
+using RT = XSharp.RT.Functions;
 
 // The tests share one program (its globals, the shell, WinForms): they run one after another.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// Parts 017, 018, 011, 027: bulk payments, their checks, the code-list window, the records-management client.
-public class Part017Tests
+// Parts 017, 018, 011: bulk payments and their checks, the code-list window. Payers 17000-17999.
+public class Part017Tests : IDisposable
 {
 	private static readonly Lazy<ShellOkno> oShell = new Lazy<ShellOkno>(() =>
 		DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini")));
 
-	private static readonly List<string> aSpravy = new List<string>();
+	private readonly List<string> aSpravy = new List<string>();
+	private int nOdpoved = 6;
 
-	private static ShellOkno Shell()
+	public Part017Tests()
 	{
-		TextBox.Answer = t => { aSpravy.Add(t.Caption + ": " + t.Message); return 6; };
+		TextBox.Answer = t => { aSpravy.Add(t.Caption + ": " + t.Message); return nOdpoved; };
 		DialogWindow.ShowHook = d => { };
-		return oShell.Value;
+		Zmaz();
+		Sql("insert into evidpopl (rodcis, priezvisko, meno, ulica, psc, obec) values (17002, 'Platiteľ', 'Test', 'Hlavná 1', '90001', 'Obec')");
+		Sql("insert into e_skratka2026 (rodcis, rodcis1, ks) values (17002, 2, '02')");
+	}
+
+	public void Dispose() => Zmaz();
+
+	private static void Zmaz()
+	{
+		foreach (string c in new[] { "uhrady", "evidpopl", "e_skratka2026", "splatky", "zurnal" })
+		{
+			Sql("delete from " + c + " where rodcis between 17000 and 17999");
+		}
+		Sql("delete from cisvzn where tmst like '017-%'");
 	}
 
 	private static int Pocet(string cTab, string cWhere) => (int)UTILDZN.Functions.SelectPocet(cTab, cWhere);
 
 	private static void Sql(string c)
 	{
-		Shell().StmtExec(c);
-		Shell().Commit();
+		oShell.Value.StmtExec(c);
+		oShell.Value.Commit();
+	}
+
+	// Úhrady > PaymentsDialog, then Nový with a payment of the dog tax (KS 31) filled in.
+	private PaymentsDialog NovaUhrada(int nVs, decimal nSuma, string cDruh)
+	{
+		var oOkno = (PaymentsDialog)__Usual.ToObject(RT.Send(oShell.Value, "PaymentsDialog"));
+		RT.Send(oOkno, "btnNovy");
+		oOkno.FIELDPUT("KS", "31");
+		oOkno.FIELDPUT("ICOM", nVs);
+		oOkno.FIELDPUT("SUMAM", nSuma);
+		oOkno.FIELDPUT("DRUHM", cDruh);
+		oOkno.FIELDPUT("POPLATNIK", "Platiteľ Test");
+		return oOkno;
 	}
 
 	[Fact]
-	public void PaymentsDialog_FromMenu_ListsPayments_RecordsNew()
+	public void PaymentsDialog_ListsThisMonth_RecordsPaymentUnderTaxNumber()
 	{
-		Sql("delete from uhrady where rodcis between 17000 and 17999");
-		Sql("insert into uhrady (id, datuhr, datprev, suma, rodcis, rodcis1, kspopl, ks, okruh, druh, stav, podnik) values ('017-1', '02/01/2026', '02/01/2026', 12, 17001, 1, '31', '31', 'DA', '6', 'N', 'Test 017')");
-		var oOkno = (PaymentsDialog)__Usual.ToObject(Shell().PaymentsDialog());
-		var oSub = (DataWindow)__Usual.ToObject(XSharp.RT.Functions.IVarGet(oOkno, "oSFW_UHRADY_SUB"));
-		Assert.True(((DataServer)__Usual.ToObject(oSub.Server)).RecCount >= 1);
-		oOkno.FIELDPUT("ICOM", 17002);
-		oOkno.FIELDPUT("PCM", 1);
-		oOkno.FIELDPUT("SUMAM", 25.5);
-		oOkno.FIELDPUT("DRUHM", "6");
-		oOkno.FIELDPUT("POPLATNIK", "Nový 017");
-		oOkno.FIELDPUT("KS", "31");
-		XSharp.RT.Functions.Send(oOkno, "BtnZAPIS");
-		Assert.Equal(1, Pocet("uhrady", "rodcis=17002 and suma=25.5"));
+		string cDnes = DateTime.Today.ToString("dd/MM/yyyy");
+		Sql("insert into uhrady (id, datuhr, datprev, suma, rodcis, rodcis1, kspopl, ks, okruh, dd, druh, stav, podnik) values ('"
+			+ UTILDZN.Functions.ZistiTimeStamp() + "', '" + cDnes + "', '" + cDnes + "', 12, 17001, 1, '31', '31', 'DA', 'B01', '6', 'N', 'Test 017')");
+		Sql("insert into uhrady (id, datuhr, datprev, suma, rodcis, rodcis1, kspopl, ks, okruh, dd, druh, stav, podnik) values ('"
+			+ UTILDZN.Functions.ZistiTimeStamp() + "', '01/01/2025', '01/01/2025', 13, 17001, 1, '31', '31', 'DA', 'B01', '6', 'N', 'Test 017')");
+		var oOkno = NovaUhrada(17002, 25.5m, " ");
+		var oSub = (DataWindow)__Usual.ToObject(RT.IVarGet(oOkno, "oSFW_UHRADY_SUB"));
+		Assert.Equal(1, ((DataServer)__Usual.ToObject(oSub.Server)).RecCount);
+		RT.Send(oOkno, "BtnZAPIS");
+		// the dog tax is checked from 2013 under the property tax (02): its number 2 becomes the contract number
+		Assert.True(1 == Pocet("uhrady", "rodcis=17002 and rodcis1=2 and suma=25.5 and ks='31' and dd='B01' and stav='N' and datprev='" + cDnes + "'"), string.Join(" | ", aSpravy));
+		Assert.Equal(1, Pocet("zurnal", "rodcis=17002 and tabulka='uhrady'"));
+		Assert.Equal(2, ((DataServer)__Usual.ToObject(oSub.Server)).RecCount);
+		Assert.Equal("DIS", HromadneUhrady.Functions.novy_edit);
 		oOkno.EndWindow();
-		Sql("delete from uhrady where rodcis between 17000 and 17999");
+	}
+
+	[Fact]
+	public void BtnZAPIS_UnknownPayer_SavesNothing()
+	{
+		var oOkno = NovaUhrada(17099, 10m, " ");
+		RT.Send(oOkno, "BtnZAPIS");
+		Assert.Equal(0, Pocet("uhrady", "rodcis=17099"));
+		Assert.Contains(aSpravy, s => s.Contains("nemá záznam v celkovej evidencii"));
+		Assert.Equal("N", HromadneUhrady.Functions.novy_edit);
+		oOkno.EndWindow();
+	}
+
+	[Fact]
+	public void BtnZAPIS_Instalment_SavedWhenSumMatches_AskedWhenNot()
+	{
+		Sql("insert into splatky (a_rok, rok, ks, rodcis, pov_rodcis, splzvysok, splzvys1) values ('2026', '2026', '02', 17002, 2, 40, 20)");
+		var oOkno = NovaUhrada(17002, 20m, "6");
+		RT.Send(oOkno, "BtnZAPIS");
+		Assert.Equal(1, Pocet("uhrady", "rodcis=17002 and rodcis1=2 and suma=20 and druh='6'"));
+		aSpravy.Clear();
+		nOdpoved = 7;
+		RT.Send(oOkno, "btnNovy");
+		oOkno.FIELDPUT("ICOM", 17002);
+		oOkno.FIELDPUT("SUMAM", 33);
+		oOkno.FIELDPUT("DRUHM", "6");
+		RT.Send(oOkno, "BtnZAPIS");
+		Assert.Equal(0, Pocet("uhrady", "rodcis=17002 and suma=33"));
+		Assert.Contains(aSpravy, s => s.Contains("nemá v splátkovom kalendári"));
+		oOkno.EndWindow();
+	}
+
+	[Fact]
+	public void BtnZAPIS_Instalment_NoCalendar_Refused()
+	{
+		var oOkno = NovaUhrada(17002, 20m, "6");
+		RT.Send(oOkno, "BtnZAPIS");
+		Assert.Equal(0, Pocet("uhrady", "rodcis=17002"));
+		Assert.Contains(aSpravy, s => s.Contains("nemá záznam v splátkach dane za psa"));
+		oOkno.EndWindow();
+	}
+
+	[Fact]
+	public void CiselnikVZN_EditSave_UpdatesRow_Delete_RemovesIt()
+	{
+		Sql("insert into cisvzn (tmst, ks, kod, cislo, text, datplatod, datplatdo) values ('017-1', '<02>', 'K17', '1/2026', 'VZN o dani', '01.01.2026', '31.12.2026')");
+		var oOkno = (W_CiselnikOkno)__Usual.ToObject(RT.Send(oShell.Value, "Číselník_VZN"));
+		var oSrv = (DataServer)__Usual.ToObject(RT.IVarGet(RT.IVarGet(oOkno, "VznBrowserWindow"), "Server"));
+		oSrv.GoTop();
+		while (!oSrv.EoF && RT.AsString(oSrv.FieldGet("TMST")).Trim() != "017-1")
+		{
+			oSrv.Skip();
+		}
+		RT.Send(oOkno, "btnEdit");
+		Assert.Equal("VZN o dani", RT.AsString(RT.IVarGet(oOkno, "Text")).Trim());
+		oOkno.FIELDPUT("TEXT", "VZN o miestnych daniach");
+		oOkno.FIELDPUT("CHKPES", true);
+		RT.Send(oOkno, "btnSave");
+		Assert.Equal(1, Pocet("cisvzn", "tmst='017-1' and text='VZN o miestnych daniach' and rozdel='<31>'"));
+		oOkno = (W_CiselnikOkno)__Usual.ToObject(RT.Send(oShell.Value, "Číselník_VZN"));
+		oSrv = (DataServer)__Usual.ToObject(RT.IVarGet(RT.IVarGet(oOkno, "VznBrowserWindow"), "Server"));
+		oSrv.GoTop();
+		while (!oSrv.EoF && RT.AsString(oSrv.FieldGet("TMST")).Trim() != "017-1")
+		{
+			oSrv.Skip();
+		}
+		RT.Send(oOkno, "btnDelete");
+		Assert.Equal(0, Pocet("cisvzn", "tmst='017-1'"));
+		oOkno.EndWindow();
 	}
 }

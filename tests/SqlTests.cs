@@ -41,7 +41,7 @@ public class SqlTests : IDisposable
 	private void Payment(string cId, int nRodcis, int nRodcis1, string cKsPopl, string cDruh, DateTime dUhr)
 	{
 		Assert.True(Exec("insert into uhrady (id,rodcis,rodcis1,kspopl,druh,datuhr,suma) values (?,?,?,?,?,?,?)",
-			cId, nRodcis, nRodcis1, cKsPopl, cDruh, new __Date(dUhr), 12.5));
+			cId, nRodcis, nRodcis1, cKsPopl, cDruh, dUhr.ToString("dd/MM/yyyy"), 12.5));
 	}
 
 	[Fact]
@@ -107,17 +107,17 @@ public class SqlTests : IDisposable
 	[Fact]
 	public void ConvertDateStyles()
 	{
-		// 014 PenaleOkno.6.cs (style 103) and 005 Functions_aktualizujevidpopl.cs (char(10), style 104)
+		// 014 PenaleOkno.6.cs (style 103, uhrady's dates are text dd/mm/yyyy) and 005 Functions_aktualizujevidpopl.cs (char(10), style 104)
 		Payment("SQLTEST4", 7, 1, "PES", "6", new DateTime(2098, 12, 31));
 		Payment("SQLTEST5", 7, 1, "PES", "6", new DateTime(2099, 3, 15));
-		string cVyraz = "select id,datuhr,convert(char(10),datuhr,104) as datum_prihlasenia from uhrady where rodcis=7";
+		string cVyraz = "select id,datuhr,convert(char(10),convert(datetime,datuhr,103),104) as datum_prihlasenia from uhrady where rodcis=7";
 		cVyraz += " and convert(datetime,datuhr,103)>convert(DATEtime,'01.01." + G_ROK + "',103)";
 		var oKurzor = new SQLSelect(cVyraz, oSpojenie1);
 		Assert.True(oKurzor.Execute(), oKurzor.ErrInfo?.ErrorMessage);
 		Assert.Equal(1, oKurzor.RecCount);
 		Assert.Equal("SQLTEST5", (string)oKurzor.FIELDGET("id"));
 		Assert.Equal("15.03.2099", (string)oKurzor.FIELDGET("datum_prihlasenia"));
-		Assert.Equal(new __Date(2099, 3, 15), (__Date)oKurzor.FIELDGET("datuhr"));
+		Assert.Equal("15/03/2099", (string)oKurzor.FIELDGET("datuhr"));
 	}
 
 	[Fact]

@@ -53,6 +53,8 @@ public partial class PaymentsDialog
 		PaymentDateEdit = Sle("DATUHR", "Dátum úhrady", "D");
 		oDCDatPrev = Sle("DATPREV", "Dátum prevodu", "D");
 		PaymentTypeComboBox = Cmb("DRUHUHR", "Druh úhrady");
+		HromadneUhrady.Functions.Pole_DRUHUhr = new __Array(" Úhrada", "3 Dodatočný predpis", "4 Úrok", "6 Predpis", "7 Penále", "8 Pokuta", "9 Nedoplatok");
+		PaymentTypeComboBox.FillUsing(HromadneUhrady.Functions.Pole_DRUHUhr);
 		PaymentTypeCodeField = Sle("DRUHM", "Druh");
 		oDCPamatajDruh = new CheckBox(this, "PAMATAJDRUH", __Usual._NIL, __Usual._NIL, "Pamätaj druh");
 		CompanyIdEdit = Sle("ICOM", "Variabilný symbol", "N");
@@ -110,6 +112,28 @@ public partial class PaymentsDialog
 		oSFW_UHRADY_SUB.ViewAs(new __Symbol("BROWSEVIEW"));
 		Size = new Dimension(760, 720);
 		PostInit(x);
+	}
+
+	/// <summary>Nový: an empty payment to key in (BtnZAPIS inserts it).</summary>
+	public virtual __Usual btnNovy(params __Usual[] x)
+	{
+		novy_edit = "N";
+		NulujPolia();
+		EnDisableBtn();
+		EnDisablePolia();
+		CompanyIdEdit.SetFocus();
+		return this;
+	}
+
+	/// <summary>Nuluj: leaves the new or changed payment unsaved.</summary>
+	public virtual __Usual btnNULL(params __Usual[] x)
+	{
+		NulujPolia();
+		novy_edit = "DIS";
+		EnDisableBtn();
+		EnDisablePolia();
+		NewButton.SetFocus();
+		return this;
 	}
 
 	/// <summary>The list of the payments shown (from 2013 too), written to a text file and opened.</summary>

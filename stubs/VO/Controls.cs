@@ -224,12 +224,15 @@ namespace VO
 		public ListBox(params __Usual[] x) : this(new WF.ListBox(), x) { }
 		protected ListBox(WF.ListControl oCtl, __Usual[] x) : base(oCtl, x)
 		{
-			EventHandler h = (s, e) => { Win?.__WriteIfBound(this); __Notify(w => w.ListBoxSelect(new ControlEvent(this))); };
+			EventHandler h = (s, e) => { if (lKod) return; Win?.__WriteIfBound(this); __Notify(w => w.ListBoxSelect(new ControlEvent(this))); };
 			if (oCtl is WF.ComboBox cb) cb.SelectedIndexChanged += h; else ((WF.ListBox)oCtl).SelectedIndexChanged += h;
 			oCtl.Click += (s, e) => __Notify(w => w.ListBoxClick(new ControlEvent(this)));
 		}
 		internal System.Collections.IList Items => __Control is WF.ComboBox cb ? (System.Collections.IList)cb.Items : ((WF.ListBox)__Control).Items;
-		internal int Sel { get => ((WF.ListControl)__Control).SelectedIndex; set => ((WF.ListControl)__Control).SelectedIndex = value; }
+		private bool lKod;
+		/// <summary>A change made by code, as in VO, sends no ListBoxSelect.</summary>
+		private void __Kod(Action a) { bool l = lKod; lKod = true; try { a(); } finally { lKod = l; } }
+		internal int Sel { get => ((WF.ListControl)__Control).SelectedIndex; set => __Kod(() => ((WF.ListControl)__Control).SelectedIndex = value); }
 
 		public virtual __Usual AddItem(params __Usual[] x)
 		{
@@ -244,10 +247,10 @@ namespace VO
 		{
 			int i = x != null && x.Length > 0 && x[0].IsNumeric ? (int)x[0] - 1 : Sel;
 			if (i < 0 || i >= Items.Count) return false;
-			Items.RemoveAt(i); aValues.RemoveAt(i);
+			__Kod(() => Items.RemoveAt(i)); aValues.RemoveAt(i);
 			return true;
 		}
-		public virtual __Usual DeleteAll(params __Usual[] x) { Items.Clear(); aValues.Clear(); return __Usual._NIL; }
+		public virtual __Usual DeleteAll(params __Usual[] x) { __Kod(Items.Clear); aValues.Clear(); return __Usual._NIL; }
 		public virtual __Usual Clear(params __Usual[] x) => DeleteAll();
 		/// <summary>FillUsing(aItems): each item a text, or {text, value}.</summary>
 		public virtual __Usual FillUsing(params __Usual[] x)

@@ -51,6 +51,8 @@ namespace VO
 		public __Usual FIELDGET(__Usual uField) => FieldGet(uField);
 		public __Usual FIELDPUT(__Usual uField, __Usual uValue) => FieldPut(uField, uValue);
 		public __Usual Status => this is SQLSelect s ? s.Status : __Usual._NIL;
+		/// <summary>oServer:FIELD late-bound: the field of that name.</summary>
+		public virtual __Usual NoIVarGet(__Usual symName) => FieldPos(symName) > 0 ? FieldGet(symName) : throw new System.MissingMemberException(GetType().Name, symName.ToString());
 	}
 }
 
@@ -67,44 +69,5 @@ namespace VO
 		public RadioButton(params __Usual[] x) : base(new WF.RadioButton(), x) { }
 		private WF.RadioButton Box => (WF.RadioButton)__Control;
 		public override __Usual Value { get => Box.Checked; set => Box.Checked = value.IsLogic && (bool)value; }
-	}
-}
-
-namespace vs2008lib.StandIn
-{
-	/// <summary>
-	/// Stand-in for the records-management web service (spisová služba) that vs2008lib.WSRegReference.Service calls: it
-	/// listens on the address of the client's setting and answers every SOAP operation with an empty result, saying in
-	/// its Server header what it is.
-	/// </summary>
-	public sealed class WSRegStandIn : System.IDisposable
-	{
-		private readonly System.Net.HttpListener oListener = new System.Net.HttpListener();
-
-		public WSRegStandIn(string cUrl)
-		{
-			var oUri = new System.Uri(cUrl);
-			oListener.Prefixes.Add(oUri.Scheme + "://" + oUri.Host + ":" + oUri.Port + "/");
-			oListener.Start();
-			System.Threading.Tasks.Task.Run(() =>
-			{
-				while (oListener.IsListening)
-				{
-					System.Net.HttpListenerContext c;
-					try { c = oListener.GetContext(); } catch { return; }
-					string cAkcia = (c.Request.Headers["SOAPAction"] ?? "").Trim('"');
-					string cOp = cAkcia.Substring(cAkcia.LastIndexOf('/') + 1);
-					string cOdpoved = "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>"
-						+ "<" + cOp + "Response xmlns=\"http://www.brilarex.cz/NS/WS/SSL\"><" + cOp + "Result /></" + cOp + "Response></soap:Body></soap:Envelope>";
-					byte[] a = System.Text.Encoding.UTF8.GetBytes(cOdpoved);
-					c.Response.ContentType = "text/xml; charset=utf-8";
-					c.Response.Headers["Server"] = "DANZNEH stand-in of the records-management service";
-					c.Response.OutputStream.Write(a, 0, a.Length);
-					c.Response.Close();
-				}
-			});
-		}
-
-		public void Dispose() => oListener.Close();
 	}
 }

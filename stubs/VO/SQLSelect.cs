@@ -224,6 +224,8 @@ namespace VO
 
 		public override bool Close()
 		{
+			// closing a server that a window still shows frees no rows: the window keeps them, as in VO
+			if (aClients.Count > 0) return true;
 			Clear();
 			_nState = 2;
 			return true;

@@ -71,7 +71,7 @@ namespace KontrUhrady
 						cSQLvypis = "select hodnota from .dbo.paramsam where kod='DBPOPL" + EscapeSqlLiteral(DbYear) + "'";
 						SqlSelect1 = new SQLSelect(SQLO(cSQLvypis), spojenie1);
 						SqlSelect1.Execute();
-						if (!__Usual.__InexactEquals(SqlSelect1.Status, (__Usual)(object)null))
+						if (!__Usual.__InexactEquals(SqlSelect1.Status, new __Usual((object)null)))
 						{
 							RT.Send(SqlSelect1.ErrInfo, "ShowErrorMsg");
 							SqlSelect1 = null;
@@ -114,7 +114,7 @@ namespace KontrUhrady
 					cSQLvypis = cSQLvypis + "ksymbol='" + EscapeSqlLiteral(cKSpopl) + "'";
 					SqlSelect1 = new SQLSelect(SQLO(cSQLvypis), spojenie1);
 					SqlSelect1.Execute();
-					if (!__Usual.__InexactEquals(SqlSelect1.Status, (__Usual)(object)null))
+					if (!__Usual.__InexactEquals(SqlSelect1.Status, new __Usual((object)null)))
 					{
 						RT.Send(SqlSelect1.ErrInfo, "ShowErrorMsg");
 						SqlSelect1 = null;
@@ -215,7 +215,7 @@ namespace KontrUhrady
 				cSQLvypis = "select priezvisko,meno,titul,prav from " + DBPOPL1 + ".dbo.evidpopl where rodcis='" + EscapeSqlLiteral((string)p_vs) + "'";
 				SqlSelect1 = new SQLSelect(SQLO(cSQLvypis), spojenie1);
 				SqlSelect1.Execute();
-				if (!__Usual.__InexactEquals(SqlSelect1.Status, (__Usual)(object)null))
+				if (!__Usual.__InexactEquals(SqlSelect1.Status, new __Usual((object)null)))
 				{
 					RT.Send(SqlSelect1.ErrInfo, "ShowErrorMsg");
 					SqlSelect1 = null;
@@ -231,7 +231,7 @@ namespace KontrUhrady
 				cSQLvypis = "select * from " + DBPOPL1 + ".dbo.e_skratka" + (string.CompareOrdinal(DbYear, "2011") <= 0 ? "" : DbYear) + " where rodcis='" + EscapeSqlLiteral((string)p_vs) + "' and ks='" + EscapeSqlLiteral(cKSpopl) + "'";
 				SqlSelect1 = new SQLSelect(SQLO(cSQLvypis), spojenie1);
 				SqlSelect1.Execute();
-				if (!__Usual.__InexactEquals(SqlSelect1.Status, (__Usual)(object)null))
+				if (!__Usual.__InexactEquals(SqlSelect1.Status, new __Usual((object)null)))
 				{
 					RT.Send(SqlSelect1.ErrInfo, "ShowErrorMsg");
 					SqlSelect1 = null;
