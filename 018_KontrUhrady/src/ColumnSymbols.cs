@@ -89,4 +89,8 @@ internal static partial class ColumnSymbols
 	internal readonly static __Symbol _dap_rodcis = new __Symbol("DAP_RODCIS");
 	internal readonly static __Symbol _ulica_bc = new __Symbol("ULICA_BC");
 	internal readonly static __Symbol _cislo_or = new __Symbol("CISLO_OR");
+	// fields of the development levy (028 RozvojOkno)
+	internal readonly static __Symbol _znizenie3 = new __Symbol("ZNIZENIE3");
+	internal readonly static __Symbol _znizenie4 = new __Symbol("ZNIZENIE4");
+	internal readonly static __Symbol _cislo = new __Symbol("CISLO");
 }

@@ -18,7 +18,7 @@ namespace X3_Rozvoj
 		{
 			object okno = new RozvojOkno(Global.Functions.oShellOkno);
 			XSharp.RT.Functions.Send(okno, "NaplnG_CISDRUHRozvoj", "ROZ");
-			return okno;
+			return new __Usual(okno);
 		}
 		/// <param name="args">The clipper arguments</param>
 		/// <returns>
@@ -231,7 +231,7 @@ namespace X3_Rozvoj
 			// returns NIL.
 			if ( pTyp == "init" ) 
 			{
-				return okno;
+				return new __Usual(okno);
 			}
 			else if ( pTyp == "insert" ) 
 			{
@@ -403,7 +403,7 @@ namespace X3_Rozvoj
 			{
 				// A caller-supplied SELECT replaces the standard one. If it reports an error, the
 				// method returns default and no window is opened.
-				oSel = new SQLSelect(pselect, Global.Functions.oSpojenie1);
+				oSel = new SQLSelect((string)pselect, Global.Functions.oSpojenie1);
 				oSel.Execute();
 				if ( !UtilDzn.Functions.ShowSelError_xide(false, false, oSel) ) 
 				{
@@ -465,7 +465,7 @@ namespace X3_Rozvoj
 				}
 				XSharp.RT.Functions.Send(pform, "show");
 				XSharp.RT.Functions.Send(pform, "StavRiadok");
-				return pform;
+				return new __Usual(pform);
 			}
 			// With OpenOkno false, the caller gets the select instead of a window.
 			return oSel;
