@@ -6,7 +6,7 @@ using VO;
 /// The small status window of the shell (oHodinyOkno while a job runs, oInfoOkno for a line of information):
 /// Info(cTitle, cText) shows the two texts, Hide() takes it away.
 /// </summary>
-public class InfoOkno : DialogWindow
+public partial class InfoOkno : DialogWindow
 {
 	[ClipperCallingConvention(new string[] { "oOwner" })]
 	public InfoOkno(params __Usual[] x) : base(x)

@@ -5,7 +5,7 @@ using RT = XSharp.RT.Functions;
 using Utils = DialogUtils.Functions;
 using Globals = Global.Functions;
 
-public class CisSadzbaECB : DataDialog
+public partial class CisSadzbaECB : DataDialog
 {
     protected DataColumn oDBDATUMOD;
     protected SingleLineEdit oDCdatumod;

@@ -9,7 +9,7 @@ using static Global.Functions;
 /// <summary>
 /// The DialogUrok1 class.
 /// </summary>
-public class DialogUrok1 : VO.DialogWindow
+public partial class DialogUrok1 : VO.DialogWindow
 {
 	protected VO.SingleLineEdit oDCrokspl;
 

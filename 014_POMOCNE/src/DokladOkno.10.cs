@@ -53,7 +53,7 @@ public partial class  DokladOkno : DataWindow
 			m_cislo_dok="";
 			m_sposob_vypl="";
 			druh_posty=(string)ZistiServerDatum();
-			m_rok=Year(Today());
+			m_rok=(uint)Year(Today());
 			m_kod_posta=G_KOD_POSTA;
 			if (Empty(m_kod_posta))
 			{

@@ -216,18 +216,4 @@ public partial class DokladOkno : VO.DataWindow
 		}
 		return true;
 	}
-
-	/// <summary>
-	/// NIL or null gives an empty string; single quotes are doubled so the value stays inside its
-	/// SQL literal, e.g. O'Neil becomes O''Neil.
-	/// </summary>
-	private static string SqlText(__Usual uHodnota)
-	{
-		if (RT.IsNil(uHodnota))
-		{
-			return "";
-		}
-		string cHodnota = (string)uHodnota;
-		return cHodnota == null ? "" : cHodnota.Replace("'", "''");
-	}
 }

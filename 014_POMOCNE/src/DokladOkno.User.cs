@@ -32,7 +32,7 @@ public partial class DokladOkno : DataWindow
         // Installation variants take over completely and skip the file-number prompt.
         if (Rt.__StringEquals(G.G_VERSION, "Obsanor"))
         {
-            Užívateľ__2_Ruzinov();
+            Užívateľ__2_Norrelin();
             return __Usual._NIL;
         }
         if (Rt.__StringEquals(G.G_VERSION, "Dralatix"))
@@ -242,7 +242,7 @@ public partial class DokladOkno : DataWindow
         G.G_TALMELOR_MIESTO = "DokladOkno-Užívateľ_2";
         // The insert is committed before reading the number, because the number is read back by
         // timestamp as filled in by a trigger.
-        if (!(bool)INSERT_R_ZAZNAM_SENEC(cTMST, c_ID_SPIS, HRO))
+        if (!(bool)INSERT_R_ZAZNAM_VELRIFEN(cTMST, c_ID_SPIS, HRO))
         {
             Rt.Send(Owner, "Rollback");
             return false;

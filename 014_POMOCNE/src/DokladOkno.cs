@@ -321,13 +321,4 @@ public partial class DokladOkno : DataWindow
 
         return __Usual._NIL;
     }
-
-    /// <summary>
-    /// Single quotes are doubled so the value fits inside a quoted SQL literal. For example, ab'c
-    /// becomes ab''c.
-    /// </summary>
-    private static string SqlText(__Usual value)
-    {
-        return AsString(value).Replace("'", "''");
-    }
 }

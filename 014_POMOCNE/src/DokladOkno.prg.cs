@@ -279,12 +279,6 @@ public partial class DokladOkno : DataWindow
 		return __Usual._NIL;
 	}
 
-	private static string SqlText(string cText)
-	{
-		// Doubling apostrophes keeps them inside the quoted SQL text; null gives an empty string.
-		return cText == null ? "" : cText.Replace("'", "''");
-	}
-
 	/// <summary>
 	/// Keeps only digits, dots and minus signs, so "12 345,6" becomes "123456"; null or no such
 	/// characters gives an empty string.

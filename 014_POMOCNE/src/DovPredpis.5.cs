@@ -14,11 +14,6 @@ public partial class DovPredpis : VO.DataWindow
         return new __Usual(value);
     }
 
-    private static string SqlText(string value)
-    {
-        return value == null ? "" : value.Replace("'", "''");
-    }
-
     [ClipperCallingConvention(new string[] { })]
     public virtual __Usual Užívateľ__9(params __Usual[] args)
     {

@@ -153,7 +153,7 @@ public partial class DovPredpis : DataWindow
             __InternalSend((__Usual) Global.Functions.oHodinyOkno, "hide");
             // The query result is used when ShowSelError_xide returns true. Otherwise the total is
             // computed locally by walking the whole server.
-            if ((bool) DialogUtils.Functions.ShowSelError_xide(false, false, oServerSuma))
+            if ((bool) DialogUtils.Functions.ShowSelError_xide(false, false, new __Usual(oServerSuma)))
             {
                 // SUM over zero matching rows comes back as NIL, so ret keeps its starting value
                 // of 0.

@@ -308,16 +308,4 @@ public partial class NedoplOkno : DataWindow
     {
         return IVarGet(__Usual.ToObject(Server), fieldName);
     }
-
-    private static __Usual AsUsual(object value)
-    {
-        return new __Usual(value);
-    }
-
-    private static string SqlText(string value)
-    {
-        // Doubles single quotes so surnames and rights text can sit inside a quoted SQL literal;
-        // null passes through unchanged.
-        return value == null ? value : value.Replace("'", "''");
-    }
 }

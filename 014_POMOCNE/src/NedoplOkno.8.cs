@@ -207,11 +207,4 @@ public partial class NedoplOkno : VO.DataWindow
         return (string)aArgs[0];
     }
 
-    private static string SqlText(string cText)
-    {
-        // Doubling single quotes keeps names containing an apostrophe from ending the SQL string
-        // literal.
-        return cText == null ? cText : cText.Replace("'", "''");
-    }
-
 }

@@ -103,15 +103,6 @@ public partial class NedoplOkno : DataWindow
 	}
 
 	/// <summary>
-	/// Doubles single quotes so values can sit inside quoted SQL literals; null becomes an empty
-	/// string.
-	/// </summary>
-	private static string SqlText(string value)
-	{
-		return value == null ? "" : value.Replace("'", "''");
-	}
-
-	/// <summary>
 	/// Moves to the next arrears row in the active browser's server and refills the window.
 	/// </summary>
 	[ClipperCallingConvention(new string[] { })]

@@ -328,7 +328,7 @@ public partial class NedoplOkno_nv : DataWindow
 		else
 		{
 			this.NaplnOkno();
-			this.StavRiadok(oAktBrowser);
+			this.StavRiadok(new __Usual(oAktBrowser));
 		}
 		return __Usual._NIL;
 	}
@@ -364,7 +364,7 @@ public partial class NedoplOkno_nv : DataWindow
 		else
 		{
 			this.NaplnOkno();
-			this.StavRiadok(oAktBrowser);
+			this.StavRiadok(new __Usual(oAktBrowser));
 		}
 		return __Usual._NIL;
 	}
@@ -879,7 +879,7 @@ public partial class NedoplOkno_nv : DataWindow
 		BolaZmena = false;
 		this.EndWindow(true);
 		// Reopens the browser on the saved record number so the list shows the written values.
-		POMOCNE.Functions.SP4_ReOpenPomSQL(IVarGet(AktServer, "RECNO"), __Usual._NIL, __Usual._NIL, __Usual._NIL, oAktBrowser);
+		POMOCNE.Functions.SP4_ReOpenPomSQL(IVarGet(AktServer, "RECNO"), __Usual._NIL, __Usual._NIL, __Usual._NIL, new __Usual(oAktBrowser));
 		return __Usual._NIL;
 	}
 
@@ -930,11 +930,11 @@ public partial class NedoplOkno_nv : DataWindow
 				// third argument set to true.
 				if (lastrecord == 0)
 				{
-					POMOCNE.Functions.SP4_ReOpenPomSQL(1, __Usual._NIL, true, __Usual._NIL, oAktBrowser);
+					POMOCNE.Functions.SP4_ReOpenPomSQL(1, __Usual._NIL, true, __Usual._NIL, new __Usual(oAktBrowser));
 				}
 				else
 				{
-					POMOCNE.Functions.SP4_ReOpenPomSQL(1, __Usual._NIL, __Usual._NIL, __Usual._NIL, oAktBrowser);
+					POMOCNE.Functions.SP4_ReOpenPomSQL(1, __Usual._NIL, __Usual._NIL, __Usual._NIL, new __Usual(oAktBrowser));
 				}
 			}
 		}

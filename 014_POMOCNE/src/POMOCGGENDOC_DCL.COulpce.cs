@@ -1,3 +1,4 @@
+using XSharp;
 /// <summary>
 /// Payments window: grid of penalties.
 /// </summary>

@@ -4,6 +4,7 @@ using VO;
 using static XSharp.Core.Functions;
 using static XSharp.RT.Functions;
 using static VO.Functions;
+using static VOGUIClasses.Functions;
 
 public partial class PaymentsWindow : DataWindow {
 
@@ -161,13 +162,5 @@ public partial class PaymentsWindow : DataWindow {
 		__InternalSend(Owner, "AktualizujDoklady", Val((string)cRodCis));
 		PridajListBoxy();
 		return __Usual._NIL;
-	}
-
-	/// <summary>
-	/// Doubles single quotes so the value stays inside a SQL string literal. A null becomes an
-	/// empty string.
-	/// </summary>
-	private static string SqlText(__Usual value) {
-		return (((string)value) ?? "").Replace("'", "''");
 	}
 }

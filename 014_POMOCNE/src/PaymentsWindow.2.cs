@@ -311,11 +311,4 @@ public partial class PaymentsWindow : VO.DataWindow
         // balance check uses.
         return XSharp.RT.Functions.IVarGet(XSharp.__Usual.ToObject(XSharp.RT.Functions.IVarGet(oAktBrowser, "server")), name);
     }
-
-    private static string SqlText(XSharp.__Usual value)
-    {
-        // Doubles single quotes so that the value stays inside its SQL string literal; NIL becomes
-        // empty text.
-        return (XSharp.RT.Functions.AsString(value) ?? "").Replace("'", "''");
-    }
 }

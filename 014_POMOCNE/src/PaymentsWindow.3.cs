@@ -1,6 +1,5 @@
 using XSharp;
 using XSharp.Internal;
-using VO = XSharp.VO;
 using static XSharp.RT.Functions;
 
 public partial class PaymentsWindow : VO.DataWindow

@@ -46,8 +46,8 @@ public partial class PaymentsWindow : VO.DataWindow
 			bool ok;
 			string ks02 = "", ks31 = "", ks23 = "", ks24 = "";
 
-			string idBadc = Core.AllTrim((string)RT.Send(Server, "FIELDGET", FormFieldSymbols.Idbadc));
-			string rodCis = Core.AllTrim(RT.Str(RT.Send(Server, "FIELDGET", FormFieldSymbols.Rodcis)));
+			string idBadc = Core.AllTrim((string)RT.Send(Server, "FIELDGET", FormFieldSymbols._idbadc));
+			string rodCis = Core.AllTrim(RT.Str(RT.Send(Server, "FIELDGET", FormFieldSymbols._rodcis)));
 			__Usual recNo = ServerVar("RECNO");
 			bool amountDiffers = false;
 
@@ -62,7 +62,7 @@ public partial class PaymentsWindow : VO.DataWindow
 
 			string id;
 			if (Global.Functions.GUhradyCezIdent)
-				id = Core.AllTrim(RT.Str(RT.Send(Server, "FIELDGET", FormFieldSymbols.Idident)));
+				id = Core.AllTrim(RT.Str(RT.Send(Server, "FIELDGET", FormFieldSymbols._idident)));
 			else
 				id = Core.AllTrim((string)RT.Send(Server, "FIELDGET", FormFieldSymbols.RecordId));
 

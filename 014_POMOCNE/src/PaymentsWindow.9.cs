@@ -58,7 +58,7 @@ public partial class PaymentsWindow : DataWindow
                 pOznamOtazka = OznamOtazka(sRodCis, "Chceš určite preradiť úhradu na neznámeho daňovníka " + G_NEZNAMY_9 + "?");
                 if (pOznamOtazka)
                 {
-                    cId = AllTrim((string)Send(Server, "FIELDGET", FormFieldSymbols.Id));
+                    cId = AllTrim((string)Send(Server, "FIELDGET", FormFieldSymbols.RecordId));
                     cIdBadc = AllTrim((string)Send(Server, "FIELDGET", FormFieldSymbols._idbadc));
                     bool pGUhradyCezIdent2 = GUhradyCezIdent;
 
@@ -123,7 +123,7 @@ public partial class PaymentsWindow : DataWindow
                 // Reset before showing the dialog, so closing it without a choice reads as 0 and
                 // counts as cancel.
                 G_RODCIS = 0;
-                cId = (string)Send(Server, "FIELDGET", FormFieldSymbols.Id);
+                cId = (string)Send(Server, "FIELDGET", FormFieldSymbols.RecordId);
                 cIdBadc = AllTrim((string)Send(Server, "FIELDGET", FormFieldSymbols._idbadc));
                 Send(oHelp, "SetText", G_NEZNAMY_9);
                 IVarPut(oHelp, "Origin", new Point(70, 65));

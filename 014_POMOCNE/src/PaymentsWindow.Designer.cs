@@ -250,16 +250,6 @@ public partial class PaymentsWindow : VO.DataWindow
     {
         return RT.IVarGet(__Usual.ToObject(server), name);
     }
-
-    private static string SqlText(__Usual value)
-    {
-        if (RT.IsNil(value))
-        {
-            return "";
-        }
-        string text = (string)value;
-        return text == null ? "" : text.Replace("'", "''");
-    }
 }
 
 #pragma warning restore 1591

@@ -340,11 +340,4 @@ public partial class PaymentsWindow : VO.DataWindow
         }
         return true;
     }
-
-    private static string EscapeSqlText(string value)
-    {
-        // Quotes are doubled so the value stays inside a single SQL string literal. A null value
-        // becomes an empty string.
-        return value == null ? "" : value.Replace("'", "''");
-    }
 }

@@ -192,12 +192,12 @@ public partial class PenaleOkno : VO.DataWindow
 		{
 			if ((bool)HalfRate)
 			{
-				dvoj_sadzba = false;
+				DoubleRate2 = false;
 			}
 		}
 		else if (oControl.Name == "DVOJ_SADZBA")
 		{
-			if ((bool)dvoj_sadzba)
+			if ((bool)DoubleRate2)
 			{
 				HalfRate = false;
 			}

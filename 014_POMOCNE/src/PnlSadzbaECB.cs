@@ -1,7 +1,7 @@
 using XSharp;
 using VO;
 
-public class PnlSadzbaECB : DataDialog
+public partial class PnlSadzbaECB : DataDialog
 {
     protected PushButton oCCbtnUpravit;
     protected PushButton oCCbtnOpustit;

@@ -66,7 +66,7 @@ public partial class ShellOkno_external_class : ShellOkno
 		{
 			i = i + 1;
 			oProg.NastavPocet(i);
-			cTmpT = (string)oq1.FIELDGET(FormFieldSymbols.Id);
+			cTmpT = (string)oq1.FIELDGET(FormFieldSymbols.RecordId);
 			nRodcisUhrady = (int)oq1.FIELDGET(FormFieldSymbols._rodcis);
 			nSuma = (__Float)oq1.FIELDGET(FormFieldSymbols._suma);
 			cs_Sql = (string)((__Usual)"select top 1 rodcis1 from " + G_FORMAT[0] + " where rodcis=" + AllTrim(Str(nRodcisUhrady)));
@@ -168,7 +168,7 @@ public partial class ShellOkno_external_class : ShellOkno
 		{
 			i = i + 1;
 			oProg.NastavPocet(i);
-			cTmpT = (string)oq1.FIELDGET(FormFieldSymbols.Id);
+			cTmpT = (string)oq1.FIELDGET(FormFieldSymbols.RecordId);
 			nRodcisUhrady = (int)oq1.FIELDGET(FormFieldSymbols._rodcis);
 			nSuma = (__Float)oq1.FIELDGET(FormFieldSymbols._suma);
 			cs_Sql = (string)((__Usual)"select top 1 rodcis1 from " + G_FORMAT[0] + " where rodcis=" + AllTrim(Str(nRodcisUhrady)));

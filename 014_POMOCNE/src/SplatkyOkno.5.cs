@@ -190,7 +190,7 @@ public partial class SplatkyOkno : DataWindow
         oSelPol = new SQLSelect(pcSele, Global.Functions.oSpojenie1);
         Send(oSelPol, "execute");
         Send(Global.Functions.oHodinyOkno, "hide");
-        if (DialogUtils.Functions.ShowSelError_xide(false, false, oSelPol))
+        if (DialogUtils.Functions.ShowSelError_xide(false, false, new __Usual(oSelPol)))
         {
             // SUM over no rows returns NULL; in that case kim stays 0.
             if (IVarGet(oSelPol, "PoplSuma") != XSharp.__Usual._NIL)

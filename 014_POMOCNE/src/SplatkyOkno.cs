@@ -232,7 +232,7 @@ public partial class SplatkyOkno : VO.DataWindow
         BolaZmena = false;
         // The list is reopened at the record number read before the save, so it shows the saved
         // data with that record selected.
-        POMOCNE.Functions.SP4_ReOpenPomSQL(RT.IVarGet(__Usual.ToObject(RT.IVarGet(oAktBrowser, "server")), "RECNO"), __Usual._NIL, __Usual._NIL, __Usual._NIL, oAktBrowser);
+        POMOCNE.Functions.SP4_ReOpenPomSQL(RT.IVarGet(__Usual.ToObject(RT.IVarGet(oAktBrowser, "server")), "RECNO"), __Usual._NIL, __Usual._NIL, __Usual._NIL, new __Usual(oAktBrowser));
         EndWindow(true);
         return __Usual._NIL;
     }

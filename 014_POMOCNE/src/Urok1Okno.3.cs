@@ -365,12 +365,4 @@ public partial class Urok1Okno : VO.DataWindow
     {
         return SqlText(((XSharp.IIndexer)pKS)[0]);
     }
-
-    private static string SqlText(__Usual value)
-    {
-        string text = (string)value;
-        // Single quotes are doubled so the text can sit inside a SQL string literal. Null passes
-        // through unchanged.
-        return text == null ? text : text.Replace("'", "''");
-    }
 }

@@ -308,15 +308,6 @@ public partial class Urok1Okno : DataWindow
 		return new __Usual(this);
 	}
 
-	/// <summary>
-	/// Doubles single quotes so the text can sit inside a SQL string literal; null is returned as
-	/// is.
-	/// </summary>
-	private static string EscapeSqlText(string text)
-	{
-		return text == null ? text : text.Replace("'", "''");
-	}
-
 	private static __Usual EscapeSqlText(__Usual value)
 	{
 		// Non-string values pass through unchanged.

@@ -241,9 +241,4 @@ public partial class Urok1Okno : DataWindow
 		}
 		return this;
 	}
-
-	private static string EscapeSqlText(string value)
-	{
-		return value == null ? value : value.Replace("'", "''");
-	}
 }

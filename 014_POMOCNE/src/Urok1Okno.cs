@@ -276,7 +276,7 @@ public partial class Urok1Okno : DataWindow
 			// The window is refilled and the status line updated only after a successful move to a
 			// real record.
 			NaplnOkno();
-			this.StavRiadok(oAktBrowser);
+			this.StavRiadok(new __Usual(oAktBrowser));
 		}
 		return __Usual._NIL;
 	}

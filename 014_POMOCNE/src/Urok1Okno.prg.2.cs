@@ -20,7 +20,7 @@ public partial class Urok1Okno : VO.DataWindow
             string xksql = "";
             string xprik = "";
             string xindks = "";
-            DialogUtils.Functions.MONITOR("**********************HromadnyPrepocetIbaZostava(...prokspl..)", prokspl);
+            DialogUtils.Functions.MONITOR("**********************HromadnyPrepocetIbaZostava(...prokspl..)", new XSharp.__Usual(prokspl));
             TestOznam tst = new TestOznam(Global.Functions.oShellOkno);
             tst.Show();
             xksql = (string)XSharp.RT.Functions.IVarGet((object)XSharp.RT.Functions.IVarGet(Global.Functions.oEvidOknoBr, "server"), "SQLString");
@@ -35,7 +35,7 @@ public partial class Urok1Okno : VO.DataWindow
             // code it gives ('01').
             xindks = "('";
             uint iva = 1;
-            while (iva <= XSharp.RT.Functions.Len(pKS))
+            while (iva <= XSharp.RT.Functions.Len(new XSharp.__Usual(pKS)))
             {
                 if (iva > 1)
                 {
@@ -47,7 +47,7 @@ public partial class Urok1Okno : VO.DataWindow
             }
 
             xindks += ")";
-            if (XSharp.__Usual.__InexactEquals(ppoc, 1))
+            if (XSharp.__Usual.__InexactEquals(new XSharp.__Usual(ppoc), 1))
             {
                 // The drop may fail when the table does not exist, so its result is ignored; the
                 // select into then copies penale1's columns and the delete empties the new table.
@@ -68,7 +68,7 @@ public partial class Urok1Okno : VO.DataWindow
                 XSharp.RT.Functions.Send(this.Owner, "commit");
             }
 
-            xksql = (string)this.InsertHromadnePenale(false, pindurok, pKS, prokspl, null, pchkDoklady);
+            xksql = (string)this.InsertHromadnePenale(false, new XSharp.__Usual(pindurok), new XSharp.__Usual(pKS), new XSharp.__Usual(prokspl), null, new XSharp.__Usual(pchkDoklady));
             Urok1Okno urok1Okno = this;
             object[] args = new object[7] { false, xksql, pKS, pindurok, prokspl, sumpenale, minurok };
             urok1Okno.InsertHromadnePenaleBrowser(args);
@@ -89,7 +89,7 @@ public partial class Urok1Okno : VO.DataWindow
             // Returns false when no rows remain, after telling the user there is no interest.
             if (XSharp.__Usual.__InexactEquals(DialogUtils.Functions.SelectPocet("urok1tlac", ""), 0))
             {
-                DialogUtils.Functions.OZT(pindurok, "Žiaden úrok");
+                DialogUtils.Functions.OZT(new XSharp.__Usual(pindurok), "Žiaden úrok");
                 return false;
             }
 

@@ -152,7 +152,7 @@ public partial class Urok1Okno : VO.DataWindow
                 XSharp.RT.Functions.__InternalSend(XSharp.RT.Functions.IVarGet(column, "ColorCondition"), "Add", new __Usual[] { pcolor3 });
             }
             XSharp.RT.Functions.IVarPut(column, "Font", oFont);
-            oDCbBrowser1.AddColumn(column);
+            oDCbBrowser1.AddColumn(new __Usual(column));
             oDCbBrowser1.OpenColumn(pColumn, pporcis);
             return this;
         }

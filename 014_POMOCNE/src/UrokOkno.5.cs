@@ -168,7 +168,7 @@ public partial class UrokOkno : VO.DataWindow
         BolaZmena = false;
         // The helper list is reopened at the saved record's RECNO, so the browser stays on the row
         // just edited.
-        POMOCNE.Functions.SP4_ReOpenPomSQL(IVarGet(__Usual.ToObject(IVarGet(oAktBrowser, "server")), "RECNO"), __Usual._NIL, __Usual._NIL, __Usual._NIL, oAktBrowser);
+        POMOCNE.Functions.SP4_ReOpenPomSQL(IVarGet(__Usual.ToObject(IVarGet(oAktBrowser, "server")), "RECNO"), __Usual._NIL, __Usual._NIL, __Usual._NIL, new __Usual(oAktBrowser));
         EndWindow(true);
         return __Usual._NIL;
     }
@@ -224,11 +224,11 @@ public partial class UrokOkno : VO.DataWindow
             // from reopening on row 1 of a list that still has rows.
             if (reccount == 0)
             {
-                POMOCNE.Functions.SP4_ReOpenPomSQL(1, __Usual._NIL, true, __Usual._NIL, oAktBrowser);
+                POMOCNE.Functions.SP4_ReOpenPomSQL(1, __Usual._NIL, true, __Usual._NIL, new __Usual(oAktBrowser));
             }
             else
             {
-                POMOCNE.Functions.SP4_ReOpenPomSQL(1, __Usual._NIL, __Usual._NIL, __Usual._NIL, oAktBrowser);
+                POMOCNE.Functions.SP4_ReOpenPomSQL(1, __Usual._NIL, __Usual._NIL, __Usual._NIL, new __Usual(oAktBrowser));
             }
         }
         else

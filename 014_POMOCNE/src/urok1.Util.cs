@@ -288,13 +288,6 @@ public partial class Urok1Okno : DataWindow
         }
     }
 
-    private static __Usual SqlText(__Usual value)
-    {
-        // Doubles single quotes so the value stays one SQL string literal. Non-string values pass
-        // through unchanged.
-        return value.IsString ? (__Usual)((string)value).Replace("'", "''") : value;
-    }
-
     [ClipperCallingConvention(new string[] { })]
     public virtual __Usual btnBrowserNuluj(params __Usual[] x)
     {

@@ -16,7 +16,7 @@ namespace bTools.bServer
 		public bArrayServer(__Usual aStruct, __Usual aData, __Usual kMode = default)
 		{
 			this.aData = aData.IsArray ? (__Array)aData : new __Array(new __Usual[0]);
-			if (aStruct.IsArray) foreach (__Usual f in (__Array)aStruct) aNames.Add((f.IsArray ? ((__Array)f)[1] : f).ToString().Trim().ToUpperInvariant());
+			if (aStruct.IsArray) foreach (__Usual f in (__Array)aStruct) aNames.Add((f.IsArray ? ((__Array)f)[0] : f).ToString().Trim().ToUpperInvariant());
 			if (this.aData.Length == 0) nRec = 1;
 		}
 		public static implicit operator __Usual(bArrayServer s) => new __Usual((object)s);

@@ -3,8 +3,6 @@ using XSharp;
 using RT = XSharp.RT.Functions;
 using Core = XSharp.Core.Functions;
 
-namespace POMOCNE
-{
     public partial class DovPredpis : DataWindow
     {
         /// <summary>
@@ -353,4 +351,3 @@ namespace POMOCNE
             return new __Usual(this);
         }
     }
-}

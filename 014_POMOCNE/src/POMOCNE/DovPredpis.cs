@@ -5,8 +5,6 @@ using Xs = XSharp.Core.Functions;
 using Xr = XSharp.RT.Functions;
 using static POMOCNE.Functions;
 
-namespace POMOCNE
-{
     public partial class DovPredpis : VO.DataWindow
     {
         /// <summary>
@@ -354,7 +352,7 @@ namespace POMOCNE
             return new __Usual(this);
         }
 
-        private static __Usual PoleServera(string cPole)
+        private __Usual PoleServera(string cPole)
         {
             // This reads a field of the active browser's server by name, late-bound.
             return Xr.IVarGet(__Usual.ToObject(Xr.IVarGet(oAktBrowser, "server")), cPole);
@@ -364,11 +362,4 @@ namespace POMOCNE
         {
             return Xr.Send(new __Usual(oCiel), cMetoda, aArgumenty);
         }
-
-        private static string SqlText(string cHodnota)
-        {
-            // Single quotes are doubled for an SQL literal, so a'b becomes a''b; null gives "".
-            return cHodnota == null ? "" : cHodnota.Replace("'", "''");
-        }
     }
-}

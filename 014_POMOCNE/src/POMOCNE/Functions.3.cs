@@ -109,13 +109,6 @@ namespace POMOCNE
             return true;
         }
 
-        private static string EscapeSql(string value)
-        {
-            // Doubles single quotes so the value stays one SQL string literal. A null stays null,
-            // which concatenates as empty text.
-            return value == null ? null : value.Replace("'", "''");
-        }
-
         public static string buf = "";
     }
 }

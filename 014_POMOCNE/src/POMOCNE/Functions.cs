@@ -654,7 +654,7 @@ namespace POMOCNE
 				ci = new VO.SQLSelect(cStmt, oSpojenie1);
 				LateSend(ci, "execute");
 
-				if (!(bool)DialogUtils.Functions.ShowSelError_xide(false, false, ci))
+				if (!(bool)DialogUtils.Functions.ShowSelError_xide(false, false, new __Usual(ci)))
 				{
 					UnicavoFilter = "";
 					LateSend(oHodinyOkno, "hide");
@@ -698,11 +698,11 @@ namespace POMOCNE
 
 			LateSend(oShellOkno, "EnableSystemMenu", false);
 			LateSend(oHodinyOkno, "hide");
-			LateSend(cj, "Use", ci);         // DialogOkno na pouzitie
+			LateSend(cj, "Use", new __Usual(ci));         // DialogOkno na pouzitie
 			LateSend(cj, "show");            // Zobrazi DlgOkno
 
-			DialogUtils.Functions.SP4_StavRiadok(cj);
-			return cj;
+			DialogUtils.Functions.SP4_StavRiadok(new __Usual(cj));
+			return new __Usual(cj);
 		}
 
 		private static __Usual Arg(__Usual[] args, int index)
@@ -721,7 +721,7 @@ namespace POMOCNE
 
 		private static __Usual LateSend(object target, string method, params __Usual[] args)
 		{
-			__Usual receiver = target;
+			__Usual receiver = new __Usual(target);
 			return XSharp.RT.Functions.__InternalSend(receiver, method, args);
 		}
 

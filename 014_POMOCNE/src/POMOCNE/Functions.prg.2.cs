@@ -31,7 +31,7 @@ namespace POMOCNE
 				__Usual cZprav = "";
 				__Usual nP_DAN = 0;
 
-				dynamic oDotaz = new Dialog1();
+				Dialog1 oDotaz = new Dialog1();
 				oDotaz.Origin = new Point(70, 65);
 				oDotaz.Caption = "Párovanie preplatku s daňou/poplatkom";
 				oDotaz.SetText("Zadaj sumu preplatku do dane/poplatku");

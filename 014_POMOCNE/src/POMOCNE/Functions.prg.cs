@@ -90,9 +90,9 @@ namespace POMOCNE
             else
             {
                 cPzakl = cSel.FIELDGET(FormFieldSymbols.BaseAmount);
-                cPpodn = cSel.FIELDGET(FormFieldSymbols.BusinessAmount);
-                cPobyv = cSel.FIELDGET(FormFieldSymbols.ResidentAmount);
-                cPperc = cSel.FIELDGET(FormFieldSymbols.PercentAmount);
+                cPpodn = cSel.FIELDGET(FormFieldSymbols._ppodn);
+                cPobyv = cSel.FIELDGET(FormFieldSymbols._pobyv);
+                cPperc = cSel.FIELDGET(FormFieldSymbols._pperc);
             }
 
             cSel.Close();

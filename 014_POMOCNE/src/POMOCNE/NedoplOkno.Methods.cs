@@ -3,9 +3,9 @@ using System.Linq;
 using VO;
 using XSharp.Core;
 using XSharp.RT;
+using XSharp.Internal;
+using USual = XSharp.__Usual;
 
-namespace POMOCNE
-{
 	public partial class NedoplOkno
 	{
 		/// <summary>
@@ -16,7 +16,7 @@ namespace POMOCNE
 		{
 			// The current row's _tmst serves both as the IDparuj key of the pairing payment and as
 			// the tmst key of the arrears entry.
-			USual idUhrada = Server.FieldGet(FormFieldSymbols._tmst);
+			USual idUhrada = XSharp.RT.Functions.Send(Server, "FieldGet", FormFieldSymbols._tmst);
 			string stm = "";
 			if (DialogUtils.Functions.OznamOtazka("Zrušenie párovania preplatku so sančkným úrokom", "Chceš pokračovať ?"))
 			{
@@ -39,18 +39,17 @@ namespace POMOCNE
 				if (!Global.Functions.oShellOkno.StmtExec(stm))
 				{
 					Global.Functions.oShellOkno.Rollback();
-					return NIL;
+					return USual._NIL;
 				}
 				Global.Functions.oShellOkno.P_Zurnal(idUhrada, Global.Functions.CCODE, Global.Functions.G_RODCIS, "D", "P", "uhrady", 0);
-				Owner.Commit();
+				XSharp.RT.Functions.Send(Owner, "Commit");
 				// The trigger is turned off only while the arrears are refreshed and is turned
 				// back on right after.
 				DialogUtils.Functions.SetTrigger(false);	// zatvor trigger
-				this.Owner.AktualizujNedoplatok(Global.Functions.G_RODCIS);
+				XSharp.RT.Functions.Send(this.Owner, "AktualizujNedoplatok", Global.Functions.G_RODCIS);
 				DialogUtils.Functions.SetTrigger(true);
-				POMOCNE.Functions.SP4_ReOpenPomSQL(NIL, idUhrada, NIL, NIL, this);
+				POMOCNE.Functions.SP4_ReOpenPomSQL(USual._NIL, idUhrada, USual._NIL, USual._NIL, this);
 			}
-			return NIL;
+			return USual._NIL;
 		}
 	}
-}

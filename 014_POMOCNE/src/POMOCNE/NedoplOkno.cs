@@ -4,8 +4,6 @@ using System.Linq;
 using XSharp;
 using VO;
 #pragma warning disable RT0010
-namespace POMOCNE
-{
     public partial class NedoplOkno : DataWindow
     {
         private const int YesNoQuestion = 36;
@@ -209,13 +207,6 @@ namespace POMOCNE
             return sql + ")";
         }
 
-        private static string SqlText(string value)
-        {
-            // Single quotes are doubled so text stays inside its SQL literal. A null value becomes
-            // an empty literal.
-            return value == null ? "" : value.Replace("'", "''");
-        }
-
         public virtual __Usual Rôzne_Dopredu(params __Usual[] x)
         {
             object server = __Usual.ToObject(Server);
@@ -255,4 +246,3 @@ namespace POMOCNE
             return new __Usual((object)this);
         }
     }
-}

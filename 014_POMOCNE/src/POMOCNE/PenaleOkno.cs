@@ -5,8 +5,6 @@ using static XSharp.Core.Functions;
 using static XSharp.RT.Functions;
 using static Global.Functions;
 
-namespace POMOCNE
-{
     public partial class PenaleOkno : DataWindow
     {
         [XSharp.Internal.ClipperCallingConvention(new string[] { })]
@@ -530,4 +528,3 @@ namespace POMOCNE
             }
         }
     }
-}

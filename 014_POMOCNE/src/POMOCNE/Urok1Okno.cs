@@ -10,8 +10,6 @@ using static XSharp.Core.Functions;
 
 
 
-namespace POMOCNE
-{
     public partial class Urok1Okno : DataWindow
     {
         [ClipperCallingConvention(new string[] { })]
@@ -230,4 +228,3 @@ namespace POMOCNE
             return this;
         }
     }
-}

@@ -1,7 +1,5 @@
 #pragma warning disable 1591
 
-namespace POMOCNE
-{
 	using XSharp;
 
 	public partial class Urok1Okno : VO.DataWindow
@@ -51,7 +49,7 @@ namespace POMOCNE
 			// Reopen on the current record number, then refill the browser.
 			POMOCNE.Functions.SP4_ReOpenPomSQL(
 				XSharp.RT.Functions.IVarGet(__Usual.ToObject(XSharp.RT.Functions.IVarGet(oAktBrowser, "server")), "RECNO"),
-				__Usual._NIL, __Usual._NIL, __Usual._NIL, oAktBrowser);
+				__Usual._NIL, __Usual._NIL, __Usual._NIL, new __Usual(oAktBrowser));
 			XSharp.RT.Functions.Send(oAktBrowser, "NaplnBrowser", "OK");
 			return __Usual._NIL;
 		}
@@ -112,11 +110,11 @@ namespace POMOCNE
 				EndWindow(true);
 				if (liRecKam == 0)
 				{
-					POMOCNE.Functions.SP4_ReOpenPomSQL(1, __Usual._NIL, true, __Usual._NIL, oAktBrowser);
+					POMOCNE.Functions.SP4_ReOpenPomSQL(1, __Usual._NIL, true, __Usual._NIL, new __Usual(oAktBrowser));
 				}
 				else
 				{
-					POMOCNE.Functions.SP4_ReOpenPomSQL(1, __Usual._NIL, __Usual._NIL, __Usual._NIL, oAktBrowser);
+					POMOCNE.Functions.SP4_ReOpenPomSQL(1, __Usual._NIL, __Usual._NIL, __Usual._NIL, new __Usual(oAktBrowser));
 				}
 			}
 			else
@@ -126,4 +124,3 @@ namespace POMOCNE
 			return this;
 		}
 	}
-}

@@ -1,0 +1,7 @@
+namespace Global
+{
+	public static partial class Functions
+	{
+		public static bool t_info;
+	}
+}

@@ -1,0 +1,79 @@
+using XSharp;
+using XSharp.Internal;
+using VO;
+
+public partial class DovPredpis
+{
+	[ClipperCallingConvention(new string[] { "oWindow", "iCtlID", "oServer", "uExtra" })]
+	public DovPredpis(params __Usual[] x) : base(x)
+	{
+		Caption = "[Dovyrubený predpis]";
+		oDCSC_NEDOPL = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_SC_NEDOPL, __Usual._NIL, __Usual._NIL, "SC_NEDOPL");
+		oDCSC_ROK = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_SC_ROK, __Usual._NIL, __Usual._NIL, "SC_ROK");
+		oDCSC_POPIS = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_SC_POPIS, __Usual._NIL, __Usual._NIL, "SC_POPIS");
+		oDCRODCIS = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_RODCIS);
+		oDCrodcis1 = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_RODCIS1);
+		oDCrodcis2 = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_RODCIS2);
+		oDCPRAV = new CheckBox(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_PRAV, __Usual._NIL, __Usual._NIL, "PRAV");
+		oDCPRIEZVISKO = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_PRIEZVISKO);
+		oDCKS = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_KS);
+		oDCpovdovpredpis = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_POVDOVPREDPIS);
+		oDCulava = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_ULAVA);
+		oDCdatstorno = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_DATSTORNO);
+		oDCdovpredpis = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_DOVPREDPIS);
+		oDCuhrady = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_UHRADY);
+		oDCpreplatok = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_PREPLATOK);
+		oDCzvysok = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_ZVYSOK);
+		oDCROK = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_ROK);
+		oDCdatvyrub = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_DATVYRUB);
+		oDCpopis = new ComboBox(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_POPIS);
+		oDCFixedText6 = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_FIXEDTEXT6, __Usual._NIL, __Usual._NIL, "FixedText6");
+		oDCSC_RODCIS = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_SC_RODCIS, __Usual._NIL, __Usual._NIL, "SC_RODCIS");
+		oDCSC_KS = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_SC_KS, __Usual._NIL, __Usual._NIL, "SC_KS");
+		oDCGroupBox1 = new GroupBox(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_GROUPBOX1, __Usual._NIL, __Usual._NIL, "GroupBox1");
+		oDCGroupBox2 = new GroupBox(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_GROUPBOX2, __Usual._NIL, __Usual._NIL, "GroupBox2");
+		oDCGroupBox3 = new GroupBox(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_GROUPBOX3, __Usual._NIL, __Usual._NIL, "GroupBox3");
+		oDCGroupBox4 = new GroupBox(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_GROUPBOX4, __Usual._NIL, __Usual._NIL, "GroupBox4");
+		oDCGroupBox5 = new GroupBox(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_GROUPBOX5, __Usual._NIL, __Usual._NIL, "GroupBox5");
+		oDCFixedText7 = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_FIXEDTEXT7, __Usual._NIL, __Usual._NIL, "FixedText7");
+		oDCFixedText8 = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_FIXEDTEXT8, __Usual._NIL, __Usual._NIL, "FixedText8");
+		oDCFixedText10 = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_FIXEDTEXT10, __Usual._NIL, __Usual._NIL, "FixedText10");
+		oDCFixedText11 = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_FIXEDTEXT11, __Usual._NIL, __Usual._NIL, "FixedText11");
+		oCCbtnstorno = new PushButton(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_BTNSTORNO, __Usual._NIL, __Usual._NIL, "btnstorno");
+		oDCFixedText12 = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_FIXEDTEXT12, __Usual._NIL, __Usual._NIL, "FixedText12");
+		oDCFixedText9 = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_FIXEDTEXT9, __Usual._NIL, __Usual._NIL, "FixedText9");
+		oDCezvysok = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_EZVYSOK);
+		oDCepreplatok = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_EPREPLATOK);
+		oDCeuhrady = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_EUHRADY);
+		oDCedovpredpis = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_EDOVPREDPIS);
+		oDCtxteZvysok = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_TXTEZVYSOK, __Usual._NIL, __Usual._NIL, "txteZvysok");
+		oDCtxtePreplatok = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_TXTEPREPLATOK, __Usual._NIL, __Usual._NIL, "txtePreplatok");
+		oDCtxteUhrady = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_TXTEUHRADY, __Usual._NIL, __Usual._NIL, "txteUhrady");
+		oDCtxteDovPredpis = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_TXTEDOVPREDPIS, __Usual._NIL, __Usual._NIL, "txteDovPredpis");
+		oDCboxEur = new GroupBox(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_BOXEUR, __Usual._NIL, __Usual._NIL, "boxEur");
+		oDCciskon = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_CISKON);
+		oDCtxtCiskon = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_TXTCISKON, __Usual._NIL, __Usual._NIL, "txtCiskon");
+		oDCDATROZH = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_DATROZH);
+		oDCcisrozh = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_CISROZH);
+		oDCtxtCisrozh = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_TXTCISROZH, __Usual._NIL, __Usual._NIL, "txtCisrozh");
+		oDCtxtDatrozh = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_TXTDATROZH, __Usual._NIL, __Usual._NIL, "txtDatrozh");
+		oDCSC_RODCIS1 = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_SC_RODCIS1, __Usual._NIL, __Usual._NIL, "SC_RODCIS1");
+		oDCSC_RODCIS2 = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_SC_RODCIS2, __Usual._NIL, __Usual._NIL, "SC_RODCIS2");
+		oDCid_mcasti = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_ID_MCASTI);
+		oDCbyty = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_BYTY);
+		oDCstavby = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_STAVBY);
+		oDCpozemky = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_POZEMKY);
+		oDCtxtByty = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_TXTBYTY, __Usual._NIL, __Usual._NIL, "txtByty");
+		oDCtxtStavby = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_TXTSTAVBY, __Usual._NIL, __Usual._NIL, "txtStavby");
+		oDCtxtPozemky = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_TXTPOZEMKY, __Usual._NIL, __Usual._NIL, "txtPozemky");
+		oDCaun = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_AUN);
+		oDCtxtAun = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_TXTAUN, __Usual._NIL, __Usual._NIL, "txtAun");
+		oDCaup = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_AUP);
+		oDCtxtAup = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_TXTAUP, __Usual._NIL, __Usual._NIL, "txtAup");
+		oDCpes = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_PES);
+		oDCtxtPes = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_TXTPES, __Usual._NIL, __Usual._NIL, "txtPes");
+		PostInit(x);
+	}
+	/// <summary>A warning of the window (the shell shows it).</summary>
+	public virtual void WarningMessage(__Usual cTitle, __Usual cText) => Global.Functions.oShellOkno.WarningMessage(cTitle, cText);
+}
