@@ -45,6 +45,7 @@ public class ShellMenu : PonukaOkna
 			"W_OdpadyPrinomex", "W_OdpadyWeldator", "W_StocneBeltabex", "W_StocneDratadex", "W_StocneDravelin", "W_StocneElberel",
 			"W_StocneEvlaDor", "W_ZmluvyTorrolin", "W_JasleDS", "W_Rybarsky133", "W_JPD27", "ContractWindow", "ContractCorrectionWindow", "ZmluvyBP1");
 		Popup("Úhrady", "PaymentsDialog", "InfoBrowserUhr", "AutParovanieZhodnejSumy", "AutParovanieMensejSumy");
+		Popup("Pomocné", "Pom_doklady", "Pom_uhrady", "Pom_splatky", "Pom_nedopl", "Pom_nv_nedopl", "Pom_dovpredpis", "Pom_pokuty", "Pom_penale", "Pom_urok", "Pom_urok1", "PnlSadzbaECB");
 		Popup("Účtovníctvo", "W_MesPredpisHlavny", "W_MesPredpisHlavny2013", "W_MesPredpisHlavny2019", "W_MesPredpisHlavnyPoplatok2015");
 		Popup("Číselníky", "W_CiselnikOkno", "W_CiselnikOkno_VZN", "NaplnComboPopis", "NaplnG_Zmluvy");
 		Popup("Súbor", "Koniec");

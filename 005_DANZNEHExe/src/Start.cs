@@ -64,6 +64,11 @@ namespace DANZNEH.Exe
 			G.G_INDKS = new[] { Prg("KS") };
 			G.G_KSPodmienka = "ks='" + Prg("KS") + "'";
 			G.G_DBUHRADY = Prg("TabUhrady", "uhrady");
+			G.G_KSPodmienkaUhrady = "kspopl='" + Prg("KS") + "'";
+			G.G_KSPodmienkaHlavny = G.G_KSPodmienka;
+			G.G_Okruh = Prg("Okruh", "1=1");
+			G.G_StmtUhrDan = Prg("UhradyDane", "1=1");
+			G.EvidStmt = "select rodcis from evidpopl";
 			G.G_DBESKRATKA = Prg("TabEskratka", "eskratka");
 			G.G_DBPES = Prg("TabPes");
 			G.G_DBAUTPRED = Prg("TabAutPred");

@@ -41,7 +41,7 @@ public partial class  DokladOkno : DataWindow
 
 			// Single-document mode refuses a document that already has a post date; batch mode
 			// leaves such documents out through its filter instead.
-			if (!(bool)IVarGet(oEvidOkno, "Checkbox2"))
+			if (!(bool)POMOCNE.Functions.CelkovyPohlad())
 			{
 				if (!(Empty(IVarGet(__Usual.ToObject(Server), "datposta"))))
 				{
@@ -116,7 +116,7 @@ public partial class  DokladOkno : DataWindow
 						}
 					}
 			}
-			if ((bool)IVarGet(oEvidOkno, "Checkbox2"))
+			if ((bool)POMOCNE.Functions.CelkovyPohlad())
 			{
 				// Batch mode selects only unsent documents (empty or NULL datposta) that match the
 				// owner's current filter and order. Rows are written in that order, so the count

@@ -33,7 +33,7 @@ public partial class DokladOkno : DataWindow
 		cPoradie = (string)RT.Send(Owner, "ZistiOrder", RT.IVarGet(__Usual.ToObject(Server), "SQLString"));
 		cDoplnujTMST = RT.IVarGet(__Usual.ToObject(Server), "tmst");
 
-		if ((bool)RT.IVarGet(G.oEvidOkno, "Checkbox2") && RT.Send(Server, "FIELDGET", FormFieldSymbols._cisposta) != "Iná pošta")
+		if ((bool)POMOCNE.Functions.CelkovyPohlad() && RT.Send(Server, "FIELDGET", FormFieldSymbols._cisposta) != "Iná pošta")
 		{
 			cWhere = "select priezvisko,prav,rodcis,tmst,cisposta,datposta from doklady where " + G.G_RokPodmienka + " and " + cWhere;
 			// Only documents already sent, with datposta filled and an empty cisposta, are picked.

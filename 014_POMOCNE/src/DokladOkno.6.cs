@@ -21,7 +21,7 @@ public partial class DokladOkno : VO.DataWindow
 		{
 			pFields = "PTO";
 		}
-		if ((bool)XSharp.RT.Functions.IVarGet(Global.Functions.oEvidOkno, "Checkbox2")) // tzn. zasielam na zaklade vlastneho vyberu
+		if ((bool)POMOCNE.Functions.CelkovyPohlad()) // tzn. zasielam na zaklade vlastneho vyberu
 		{
 			SQLstr = (string)((__Usual)("select priezvisko,prav,rodcis,rodcis1,tmst,cisposta,cpodania,datposta,pidginis,popis,datum from doklady where " +
 				Global.Functions.G_RokPodmienka + " and ") + davod);

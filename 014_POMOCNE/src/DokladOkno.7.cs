@@ -36,7 +36,7 @@ public partial class DokladOkno : DataWindow {
         }
         // Other functions called below use this shared connection, so it must be set before them.
         POMOCNE.Functions.spojenie = (SQLConnection) Global.Functions.oSpojenie1; /* sprístupnim globálnu na použitie v inej funkcií */
-        if ( (bool) XSharp.RT.Functions.IVarGet( Global.Functions.oEvidOkno , "Checkbox2" ) ) { /* acceptované iba evidované doklady */
+        if ( (bool) POMOCNE.Functions.CelkovyPohlad() ) { /* acceptované iba evidované doklady */
             // The batch scope is the current year condition plus the list's active filter, so it
             // matches what the list shows.
             sp = "select priezvisko,prav,rodcis,tmst,cisposta,datposta from doklady where " + Global.Functions.G_RokPodmienka + " and " + lWhere;

@@ -61,7 +61,7 @@ public partial class DokladOkno : DataWindow
         }
         cCAPTION = Core.AllTrim((string)Rt.IVarGet(oDialog, "P_DIALOG1"));
 
-        if ((bool)Rt.IVarGet(G.oEvidOkno, "Checkbox2"))      // zaslanie eviddokladov do pošty
+        if ((bool)POMOCNE.Functions.CelkovyPohlad())      // zaslanie eviddokladov do pošty
         {
             //odosielam vytlacene doklady do pošty
             sSelect = "select priezvisko,prav,rodcis,tmst,cisposta,cpodania,datposta,druhdokl from doklady where " + G.G_RokPodmienka + " and " + (string)dtaz;

@@ -79,7 +79,7 @@ public partial class DokladOkno : DataWindow
 
         // With the overall view on, the browser's own SQL is run again, so every listed record is
         // split, not just the current one.
-        if ((bool)IVarGet(Global.Functions.oEvidOkno, "CheckBox2"))
+        if ((bool)POMOCNE.Functions.CelkovyPohlad())
         {
             // Upozornenie
             if (!DialogUtils.Functions.OznamOtazka("Je zapnutý celkový pohľad", "Chceš skutočne prepočet B-S-P ?"))
@@ -141,7 +141,7 @@ public partial class DokladOkno : DataWindow
         }
 
         // Cancellation works on one record at a time; the overall view blocks it entirely.
-        if ((bool)IVarGet(Global.Functions.oEvidOkno, "Checkbox2"))
+        if ((bool)POMOCNE.Functions.CelkovyPohlad())
         {
             DialogUtils.Functions.OZT("Upozornenie", "Hromadné stornovanie dokladu nie je povolené");
             return __Usual._NIL;
@@ -193,7 +193,7 @@ public partial class DokladOkno : DataWindow
 
         // An explicit pidDMS skips the bulk print even with the overall view on. The lookup below
         // always uses the field value, never pidDMS.
-        if ((bool)IVarGet(Global.Functions.oEvidOkno, "CheckBox2") && __Usual.__InexactEquals(pidDMS, __Usual._NIL))
+        if ((bool)POMOCNE.Functions.CelkovyPohlad() && __Usual.__InexactEquals(pidDMS, __Usual._NIL))
         {
             Talmelor_DMS();
             return this;

@@ -101,13 +101,13 @@ public virtual __Usual Užívateľ__5([CompilerGenerated] params __Usual[] x) {
 
     cWhere = RT.__InternalSend(this.Owner, "ZistiWhere", new __Usual[] { RT.IVarGet(__Usual.ToObject(Server), "SQLString") });
     // A single document that already has a posting date is not stamped again.
-    if (!(bool)RT.IVarGet(oEvidOkno, "Checkbox2") && !RT.Empty(RT.IVarGet(__Usual.ToObject(Server), "datposta"))) {
+    if (!(bool)POMOCNE.Functions.CelkovyPohlad() && !RT.Empty(RT.IVarGet(__Usual.ToObject(Server), "datposta"))) {
         OZT("Oznam", "Doklad už bol zaslaný do pošty");
         return __Usual._NIL;
     }
     // With Checkbox2 set, every document matched by the owner's current filter is marked. Rows
     // that already have a posting date keep their date.
-    if ((bool)RT.IVarGet(oEvidOkno, "Checkbox2")) {
+    if ((bool)POMOCNE.Functions.CelkovyPohlad()) {
         SLocal = (string)((__Usual)("update doklady set datposta='" + RT.DToC(RT.Today()) + "'" + ",cisposta='Iná pošta' where ") + cWhere);
         SLocal += " and (len(datposta)=0 or datposta IS NULL)";
         nSave_ = (bool)RT.__InternalSend(this.Owner, "StmtExec", new __Usual[] { SLocal });

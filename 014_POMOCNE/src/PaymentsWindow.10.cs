@@ -18,7 +18,7 @@ public partial class PaymentsWindow : DataWindow
 		__Usual nCiastka = IVarGet(__Usual.ToObject(Server), "suma");
 		string cText = "";
 		string cTextUpozornenia = "";
-		bool lRozdelitPlatbu = (bool)IVarGet((object)oEvidOkno, "Checkbox2");
+		bool lRozdelitPlatbu = (bool)POMOCNE.Functions.CelkovyPohlad();
 
 		if (lRozdelitPlatbu)
 		{

@@ -27,7 +27,7 @@ public partial class PaymentsWindow : DataWindow
         bool MaZaznamy() => (bool)DialogUtils.Functions.ShowSelError_xide(false, false, oMyServer)
             && !(bool)oMyServer.BoF && !(bool)oMyServer.EoF;
 
-        bool ZobrazTlacidla() => !(bool)RT.IVarGet(Global.Functions.oEvidOkno, "CheckBox2");
+        bool ZobrazTlacidla() => !(bool)POMOCNE.Functions.CelkovyPohlad();
 
         bool Druh(string cDruh) => __Usual.__InexactEquals(Fld(FormFieldSymbols._druh), cDruh);
 

@@ -169,7 +169,7 @@ public partial class PaymentsWindow : VO.DataWindow
             oCCbtnedit.Enable();
             // When CheckBox2 on oEvidOkno is set, the same buttons are hidden as in correction
             // mode, so only editing stays available.
-            if (Functions.IVarGet(Global.Functions.oEvidOkno, "CheckBox2"))
+            if (POMOCNE.Functions.CelkovyPohlad())
             {
                 BtnTax.Hide();
                 oCCbtnPenale.Hide();

@@ -80,7 +80,7 @@ public partial class PaymentsWindow : VO.DataWindow {
         }
         oDCsplview.Show();
         // The tax button is offered only while CheckBox2 on the register window is not checked.
-        if (!(bool)(XSharp.RT.Functions.IVarGet(Global.Functions.oEvidOkno, "CheckBox2"))) {
+        if (!(bool)(POMOCNE.Functions.CelkovyPohlad())) {
             BtnTax.Show();
         }
         ZadefinujbBrowserSplView();
@@ -156,7 +156,7 @@ public partial class PaymentsWindow : VO.DataWindow {
             select.Close();
         }
         oDCsplview.Show();
-        if (!(bool)(XSharp.RT.Functions.IVarGet(Global.Functions.oEvidOkno, "CheckBox2"))) {
+        if (!(bool)(POMOCNE.Functions.CelkovyPohlad())) {
             BtnTax.Show();
         }
         ZadefinujbBrowserSplView();

@@ -310,7 +310,7 @@ public partial class PaymentsWindow : DataWindow
         {
             // With CheckBox2 cleared, pairing is limited to the single taxpayer G_RODCIS. With it
             // set, pairing covers everyone.
-            if (!((bool)IVarGet(oEvidOkno, "CheckBox2")))
+            if (!((bool)POMOCNE.Functions.CelkovyPohlad()))
             {
                 // Each of the three pairing kinds has its own question and runs in a fixed order:
                 // equal sum, split sum, smaller sum.
@@ -389,7 +389,7 @@ public partial class PaymentsWindow : DataWindow
                 SQLString = (string)(SQLString + (" and " + G_Okruh));
                 SQLString = SQLString + " and druh=' '";
 
-                bool pCHECKBOX2 = IVarGet(oEvidOkno, "CheckBox2");
+                bool pCHECKBOX2 = POMOCNE.Functions.CelkovyPohlad();
                 if (pCHECKBOX2)
                 {
                     // With CheckBox2 set, the update covers every taxpayer returned by EvidStmt;

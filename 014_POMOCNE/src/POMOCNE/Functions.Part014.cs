@@ -14,6 +14,9 @@ namespace POMOCNE
 {
 	public static partial class Functions
 	{
+		/// <summary>The register's "overall view" (its CheckBox2): the windows work on all payers of the register's filter; off when the register is not open.</summary>
+		public static bool CelkovyPohlad() => oEvidOkno != null && (bool)IVarGet(oEvidOkno, "CheckBox2");
+
 		/// <summary>The instalments of a payer's plan (rodcis, its row nPovRodcis) of this year: G_SUMASPL gets their amounts, the list oList (with lShow) a row each; gives their 12 due dates, null on an error.</summary>
 		public static string[] NaplnSplatky(VO.ListView oList, __Usual nRodcis, __Usual nPovRodcis, bool lShow)
 		{

@@ -46,7 +46,7 @@ namespace POMOCNE
 				OpenOkno = true;
 			}
 
-			if ((bool)XSharp.RT.Functions.IVarGet(oEvidOkno, "CheckBox2"))
+			if ((bool)POMOCNE.Functions.CelkovyPohlad())
 			{
 				if (IsTable(meno, "nedopl"))
 				{
@@ -390,7 +390,7 @@ namespace POMOCNE
 				LateSend(oShellOkno, "Rollback");
 				return __Usual._NIL;
 			}
-			if (XSharp.RT.Functions.IVarGet(ci, "RecCount") == 0 && (bool)XSharp.RT.Functions.IVarGet(oEvidOkno, "CheckBox2") && XSharp.RT.Functions.Len(XSharp.Core.Functions.AllTrim(UnicavoFilter)) == 0)
+			if (XSharp.RT.Functions.IVarGet(ci, "RecCount") == 0 && (bool)POMOCNE.Functions.CelkovyPohlad() && XSharp.RT.Functions.Len(XSharp.Core.Functions.AllTrim(UnicavoFilter)) == 0)
 			{
 				DialogUtils.Functions.OZT(meno, "Súbor je prázdny");
 				LateSend(oHodinyOkno, "hide");
@@ -477,7 +477,7 @@ namespace POMOCNE
 
 				if (IsTable(meno, "nedopl"))
 				{
-					if ((bool)XSharp.RT.Functions.IVarGet(oEvidOkno, "CheckBox2"))
+					if ((bool)POMOCNE.Functions.CelkovyPohlad())
 					{
 						DisableMenuItem(cj, 13444);  // gchBlokujNedopl - zablokuj lubovolny nedoplatok
 						DisableMenuItem(cj, 13445);
@@ -486,7 +486,7 @@ namespace POMOCNE
 					}
 				}
 
-				if ((bool)XSharp.RT.Functions.IVarGet(oEvidOkno, "CheckBox2"))
+				if ((bool)POMOCNE.Functions.CelkovyPohlad())
 				{
 					DisableMenuItem(cj, 13419);  // gchInserNew
 					if (!IsTable(meno, "doklady") && !IsTable(meno, "penale"))

@@ -1,0 +1,28 @@
+using XSharp;
+using static Global.Functions;
+
+/// <summary>The shell's entries to the sub-ledger windows of part 014: the table of the current payer (G_RODCIS, asked for when none).</summary>
+public partial class ShellOkno
+{
+	public virtual __Usual Pom_doklady() => OtvorPomocne("doklady");
+	public virtual __Usual Pom_uhrady() => OtvorPomocne("uhrady");
+	public virtual __Usual Pom_splatky() => OtvorPomocne("splatky");
+	public virtual __Usual Pom_nedopl() => OtvorPomocne("nedopl");
+	public virtual __Usual Pom_nv_nedopl() => OtvorPomocne("nv_nedopl");
+	public virtual __Usual Pom_dovpredpis() => OtvorPomocne("dovpredpis");
+	public virtual __Usual Pom_pokuty() => OtvorPomocne("pokuty");
+	public virtual __Usual Pom_penale() => OtvorPomocne("penale");
+	public virtual __Usual Pom_urok() => OtvorPomocne("urok");
+	public virtual __Usual Pom_urok1() => OtvorPomocne("urok1");
+
+	private __Usual OtvorPomocne(string cTabulka)
+	{
+		if (XSharp.RT.Functions.Empty(G_RODCIS))
+		{
+			new Dialog(this).Show();
+			if (XSharp.RT.Functions.Empty(G_RODCIS)) return __Usual._NIL;
+		}
+		ZistiIdentUdaje(G_INDKS[0]);
+		return POMOCNE.Functions.OpenPomSQL(G_RODCIS, cTabulka, true);
+	}
+}
