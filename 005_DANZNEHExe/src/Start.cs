@@ -53,6 +53,7 @@ namespace DANZNEH.Exe
 			G.G_ROK_PREDCH = (nRok - 1).ToString();
 			G.G_ROK_OLD = G.G_ROK_PREDCH;
 			G.G_RokPodmienka = "rok='" + G.G_ROK + "'";
+			G.G_RokPodmienkaNedopl = "a_rok='" + G.G_ROK + "'";
 			G.GToDay = XSharp.RT.Functions.Today();
 			G.CCODE = Prg("Uzivatel");
 			G.G_VERSION = Prg("Verzia");
@@ -67,6 +68,7 @@ namespace DANZNEH.Exe
 			G.G_KSPodmienkaUhrady = "kspopl='" + Prg("KS") + "'";
 			G.G_KSPodmienkaHlavny = G.G_KSPodmienka;
 			G.G_Okruh = Prg("Okruh", "1=1");
+			G.G_ID_MCASTI = int.Parse(Prg("IdMestskejCasti", "0"));
 			G.G_StmtUhrDan = Prg("UhradyDane", "1=1");
 			G.EvidStmt = "select rodcis from evidpopl";
 			G.G_DBESKRATKA = Prg("TabEskratka", "eskratka");

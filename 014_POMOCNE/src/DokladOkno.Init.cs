@@ -97,6 +97,7 @@ public partial class DokladOkno
 		oDCtxtVykonatelnost = new FixedText(this, POMOCNE.DokladWindowControls.DOKLADOKNO_TXTVYKONATELNOST, __Usual._NIL, __Usual._NIL, "txtVykonatelnost");
 		oDCtxtDatumUlozenia = new FixedText(this, POMOCNE.DokladWindowControls.DOKLADOKNO_TXTDATUMULOZENIA, __Usual._NIL, __Usual._NIL, "txtDatumUlozenia");
 		oDCtxtStavRegZaznamu = new FixedText(this, POMOCNE.DokladWindowControls.DOKLADOKNO_TXTSTAVREGZAZNAMU, __Usual._NIL, __Usual._NIL, "txtStavRegZaznamu");
+		Menu = new Z1_UPDATEMENU();
 		PostInit(x);
 	}
 	/// <summary>A warning of the window (the shell shows it).</summary>

@@ -72,6 +72,7 @@ public partial class DovPredpis
 		oDCtxtAup = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_TXTAUP, __Usual._NIL, __Usual._NIL, "txtAup");
 		oDCpes = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_PES);
 		oDCtxtPes = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_TXTPES, __Usual._NIL, __Usual._NIL, "txtPes");
+		Menu = new Z1_UPDATEMENU();
 		PostInit(x);
 	}
 	/// <summary>A warning of the window (the shell shows it).</summary>

@@ -48,7 +48,7 @@ public partial class NedoplOkno : VO.DataWindow
 		DialogUtils.Functions.SetTrigger((__Usual)false);
 		XSharp.RT.Functions.Send(Owner, "AktualizujNedoplatok", (__Usual)Global.Functions.G_RODCIS);
 		DialogUtils.Functions.SetTrigger((__Usual)true);
-		POMOCNE.Functions.SP4_ReOpenPomSQL(__Usual._NIL, (__Usual)ccIDParuj, __Usual._NIL, __Usual._NIL, (__Usual)(object)this);
+		POMOCNE.Functions.SP4_ReOpenPomSQL(__Usual._NIL, (__Usual)ccIDParuj, __Usual._NIL, __Usual._NIL, new __Usual((object)this));
 		return __Usual._NIL;
    }
 

@@ -70,6 +70,7 @@ public partial class NedoplOkno
 		LabelPes = new FixedText(this, 0, __Usual._NIL, __Usual._NIL, "LabelPes");
 		oDCtxtDatpar = new FixedText(this, POMOCNE.UnpaidWindowControls.NEDOPLOKNO_TXTDATPAR, __Usual._NIL, __Usual._NIL, "txtDatpar");
 		oDCFixedText12 = new FixedText(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_FIXEDTEXT12, __Usual._NIL, __Usual._NIL, "FixedText12");
+		Menu = new Z1_UPDATEMENU();
 		PostInit(x);
 	}
 }

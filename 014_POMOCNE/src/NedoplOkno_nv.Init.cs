@@ -70,6 +70,7 @@ public partial class NedoplOkno_nv
 		oDCtxtDatpar = new FixedText(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_NV_TXTDATPAR, __Usual._NIL, __Usual._NIL, "txtDatpar");
 		oDCSumaExekucie = new SingleLineEdit(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_NV_SUMAEXEKUCIE);
 		oDCFixedText12 = new FixedText(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_NV_FIXEDTEXT12, __Usual._NIL, __Usual._NIL, "FixedText12");
+		Menu = new Z1_UPDATEMENU();
 		PostInit(x);
 	}
 }

@@ -28,7 +28,7 @@ public partial class PaymentsWindow : VO.DataWindow
 
         // Starting total of all the payer's payments, used as the reference value in the final
         // check.
-        lSumaUhr = (XSharp.__Float)XSharp.RT.Functions.Send((XSharp.__Usual)(object)Global.Functions.oShellOkno, "SumaUhrad", lrodcis, XSharp.__Usual._NIL, XSharp.__Usual._NIL, true);
+        lSumaUhr = (XSharp.__Float)XSharp.RT.Functions.Send(new XSharp.__Usual((object)Global.Functions.oShellOkno), "SumaUhrad", lrodcis, XSharp.__Usual._NIL, XSharp.__Usual._NIL, true);
 
         if (Global.Functions.GUhradyCezIdent)
         {
@@ -49,10 +49,10 @@ public partial class PaymentsWindow : VO.DataWindow
                 //nepriame párovanie
                 cSelect = "select sum(suma) as sumaIDPredp from " + Global.Functions.G_DBUHRADY + " where idIdent='" + SqlText(pIdpredp) + "'";
             }
-            VO.SQLSelect oSqlSelectOst = new VO.SQLSelect(cSelect, (XSharp.__Usual)(object)Global.Functions.oSpojenie1);
+            VO.SQLSelect oSqlSelectOst = new VO.SQLSelect(cSelect, new XSharp.__Usual((object)Global.Functions.oSpojenie1));
             oSqlSelectOst.Execute();
             //*** zobraz chybove hlásenie
-            lSuccess = (bool)DialogUtils.Functions.ShowSelError_xide(false, false, (XSharp.__Usual)(object)oSqlSelectOst);
+            lSuccess = (bool)DialogUtils.Functions.ShowSelError_xide(false, false, new XSharp.__Usual((object)oSqlSelectOst));
             // ShowSelError_xide reports the failure itself; here we only stop and return false.
             if (!lSuccess)
             {
@@ -71,10 +71,10 @@ public partial class PaymentsWindow : VO.DataWindow
 
             cSelect = "select sum(suma) as sumaID from " + Global.Functions.G_DBUHRADY;
             cSelect = cSelect + " where idIdent='" + SqlText(pIdIdent) + "'";
-            VO.SQLSelect oSqlSelect1 = new VO.SQLSelect(cSelect, (XSharp.__Usual)(object)Global.Functions.oSpojenie1);
+            VO.SQLSelect oSqlSelect1 = new VO.SQLSelect(cSelect, new XSharp.__Usual((object)Global.Functions.oSpojenie1));
             oSqlSelect1.Execute();
             //*** zobraz chybove hlásenie
-            lSuccess = (bool)DialogUtils.Functions.ShowSelError_xide(false, false, (XSharp.__Usual)(object)oSqlSelect1);
+            lSuccess = (bool)DialogUtils.Functions.ShowSelError_xide(false, false, new XSharp.__Usual((object)oSqlSelect1));
             if (!lSuccess)
             {
                 return false;
@@ -109,10 +109,10 @@ public partial class PaymentsWindow : VO.DataWindow
             // sides of the balance cover the same rows.
             cSelect = cSelect + " and " + Global.Functions.G_KSPodmienkaUhrady;
             cSelect = (string)(cSelect + " and " + Global.Functions.G_Okruh);
-            VO.SQLSelect oSqlSelect2 = new VO.SQLSelect(cSelect, (XSharp.__Usual)(object)Global.Functions.oSpojenie1);
+            VO.SQLSelect oSqlSelect2 = new VO.SQLSelect(cSelect, new XSharp.__Usual((object)Global.Functions.oSpojenie1));
             oSqlSelect2.Execute();
             //*** zobraz chybove hlásenie
-            lSuccess = (bool)DialogUtils.Functions.ShowSelError_xide(false, false, (XSharp.__Usual)(object)oSqlSelect2);
+            lSuccess = (bool)DialogUtils.Functions.ShowSelError_xide(false, false, new XSharp.__Usual((object)oSqlSelect2));
             if (!lSuccess)
             {
                 return false;
@@ -137,10 +137,10 @@ public partial class PaymentsWindow : VO.DataWindow
             {
                 cSelect = cSelect + " and IDBADC='" + SqlText(pIDBADC) + "'";
             }
-            VO.SQLSelect oSqlSelectOst = new VO.SQLSelect(cSelect, (XSharp.__Usual)(object)Global.Functions.oSpojenie1);
+            VO.SQLSelect oSqlSelectOst = new VO.SQLSelect(cSelect, new XSharp.__Usual((object)Global.Functions.oSpojenie1));
             oSqlSelectOst.Execute();
             //*** zobraz chybove hlásenie
-            lSuccess = (bool)DialogUtils.Functions.ShowSelError_xide(false, false, (XSharp.__Usual)(object)oSqlSelectOst);
+            lSuccess = (bool)DialogUtils.Functions.ShowSelError_xide(false, false, new XSharp.__Usual((object)oSqlSelectOst));
             if (!lSuccess)
             {
                 return false;
@@ -163,10 +163,10 @@ public partial class PaymentsWindow : VO.DataWindow
                 // previous fragment to separate the tokens.
                 cSelect = cSelect + "and IDBADC='" + SqlText(pIDBADC) + "'";
             }
-            VO.SQLSelect oSqlSelect1 = new VO.SQLSelect(cSelect, (XSharp.__Usual)(object)Global.Functions.oSpojenie1);
+            VO.SQLSelect oSqlSelect1 = new VO.SQLSelect(cSelect, new XSharp.__Usual((object)Global.Functions.oSpojenie1));
             oSqlSelect1.Execute();
             //*** zobraz chybove hlásenie
-            lSuccess = (bool)DialogUtils.Functions.ShowSelError_xide(false, false, (XSharp.__Usual)(object)oSqlSelect1);
+            lSuccess = (bool)DialogUtils.Functions.ShowSelError_xide(false, false, new XSharp.__Usual((object)oSqlSelect1));
             if (!lSuccess)
             {
                 return false;
@@ -203,9 +203,9 @@ public partial class PaymentsWindow : VO.DataWindow
             cSelect = cSelect + " and rodcis=" + lrodcis;
             cSelect = cSelect + " and " + Global.Functions.G_KSPodmienkaUhrady;
             cSelect = (string)(cSelect + " and " + Global.Functions.G_Okruh);
-            VO.SQLSelect oSqlSelect2 = new VO.SQLSelect(cSelect, (XSharp.__Usual)(object)Global.Functions.oSpojenie1);
+            VO.SQLSelect oSqlSelect2 = new VO.SQLSelect(cSelect, new XSharp.__Usual((object)Global.Functions.oSpojenie1));
             oSqlSelect2.Execute();
-            lSuccess = (bool)DialogUtils.Functions.ShowSelError_xide(false, false, (XSharp.__Usual)(object)oSqlSelect2);
+            lSuccess = (bool)DialogUtils.Functions.ShowSelError_xide(false, false, new XSharp.__Usual((object)oSqlSelect2));
             if (!lSuccess)
             {
                 return false;

@@ -67,6 +67,7 @@ public partial class PaymentsWindow
 		PesEdit = new VO.SingleLineEdit(this, 0);
 		oDCtxtpes = new VO.FixedText(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_TXTPES, __Usual._NIL, __Usual._NIL, "txtpes");
 		oDCKSPOPL1 = new VO.SingleLineEdit(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_KSPOPL1);
+		Menu = new Z1_UPDATEMENU();
 		PostInit(x);
 	}
 	/// <summary>Splits payments of the property tax into flats, buildings and land by the payer's tax of each (one payment: lJeden, rodcis, rodcis1, amount, ..., kind; else all payments of the window).</summary>

@@ -196,6 +196,7 @@ public partial class PenaleOkno
 		oDCcisrozh = new SingleLineEdit(this, POMOCNE.PenaltyControlIds.PENALEOKNO_CISROZH);
 		oDCtxtCisrozh = new FixedText(this, POMOCNE.PenaltyControlIds.PENALEOKNO_TXTCISROZH, __Usual._NIL, __Usual._NIL, "txtCisrozh");
 		oDCDATROZH = new SingleLineEdit(this, POMOCNE.PenaltyControlIds.PENALEOKNO_DATROZH);
+		Menu = new Z1_UPDATEMENU();
 		PostInit(x);
 	}
 	/// <summary>Adds a column to one of the window's lists: PridajColumn(oList, symName, nWidth, cCaption[, lRight]).</summary>

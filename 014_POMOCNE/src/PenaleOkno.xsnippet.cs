@@ -158,7 +158,7 @@ public partial class PenaleOkno : VO.DataWindow
         int count = args != null ? args.Length : 0;
         __Usual ppointer = count >= 1 ? args[0] : __Usual._NIL;
         // With no argument the method works on this window.
-        __Usual okno = ppointer == __Usual._NIL ? (__Usual)(object)this : ppointer;
+        __Usual okno = ppointer == __Usual._NIL ? new __Usual((object)this) : ppointer;
         object oknoObj = __Usual.ToObject(okno);
 
         uint zaciatok = Core.At("[", (string)RT.IVarGet(oknoObj, "Caption"));

@@ -22,7 +22,7 @@ public partial class PnlSadzbaECB : DataDialog
     public virtual __Usual btnOpustit(params __Usual[] x)
     {
         this.EndWindow((__Usual)true);
-        return (__Usual)(object)this;
+        return new __Usual((object)this);
     }
 
     [XSharp.Internal.ClipperCallingConvention(new string[] { })]
@@ -111,27 +111,27 @@ public partial class PnlSadzbaECB : DataDialog
             return __Usual._NIL;
         }
 
-        XSharp.RT.Functions.Send((__Usual)(object)Global.Functions.oHodinyOkno, (__Usual)"Info", (__Usual)"Číselník", (__Usual)"Vymazanie");
+        XSharp.RT.Functions.Send(new __Usual((object)Global.Functions.oHodinyOkno), (__Usual)"Info", (__Usual)"Číselník", (__Usual)"Vymazanie");
         cSelect = "delete from  sadzbaECB where id=" + nId.ToString();
 
         // The statement runs inside the shell window's transaction: on failure it is rolled back,
         // on success committed, and the progress window is hidden in both branches so it never
         // stays on screen.
-        if (!(bool)XSharp.RT.Functions.Send((__Usual)(object)Global.Functions.oShellOkno, (__Usual)"StmtExec", (__Usual)cSelect))
+        if (!(bool)XSharp.RT.Functions.Send(new __Usual((object)Global.Functions.oShellOkno), (__Usual)"StmtExec", (__Usual)cSelect))
         {
-            XSharp.RT.Functions.Send((__Usual)(object)Global.Functions.oShellOkno, (__Usual)"RollBack");
-            XSharp.RT.Functions.Send((__Usual)(object)Global.Functions.oHodinyOkno, (__Usual)"hide");
+            XSharp.RT.Functions.Send(new __Usual((object)Global.Functions.oShellOkno), (__Usual)"RollBack");
+            XSharp.RT.Functions.Send(new __Usual((object)Global.Functions.oHodinyOkno), (__Usual)"hide");
             return __Usual._NIL;
         }
         else
         {
-            XSharp.RT.Functions.Send((__Usual)(object)Global.Functions.oShellOkno, (__Usual)"Commit");
-            XSharp.RT.Functions.Send((__Usual)(object)Global.Functions.oHodinyOkno, (__Usual)"hide");
+            XSharp.RT.Functions.Send(new __Usual((object)Global.Functions.oShellOkno), (__Usual)"Commit");
+            XSharp.RT.Functions.Send(new __Usual((object)Global.Functions.oHodinyOkno), (__Usual)"hide");
         }
 
         // The refresh is sent to the main window rather than called on this panel, so only that
         // window's NaplnListView decides what gets reloaded.
-        XSharp.RT.Functions.Send((__Usual)(object)Global.Functions.oMainWindow, (__Usual)"NaplnListView", (__Usual)nx);
+        XSharp.RT.Functions.Send(new __Usual((object)Global.Functions.oMainWindow), (__Usual)"NaplnListView", (__Usual)nx);
         oDCCisKoefList.SetFocus();
         return __Usual._NIL;
     }
@@ -165,7 +165,7 @@ public partial class PnlSadzbaECB : DataDialog
             // The id is kept in a zero-width column so the buttons can read it back from the
             // selected item without showing it.
             oItem.SetText((__Usual)XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(oKoef.FIELDGET((__Usual)FormFieldSymbols.RecordId))), (__Usual)FormFieldSymbols.RecordId);
-            oDCCisKoefList.AddItem((__Usual)(object)oItem);
+            oDCCisKoefList.AddItem(new __Usual((object)oItem));
 
             oKoef.Skip();
         }
@@ -180,7 +180,7 @@ public partial class PnlSadzbaECB : DataDialog
     {
         __Usual pCaption = GetArg(x, 0);
 
-        CisSadzbaECB oDlg = new CisSadzbaECB((__Usual)(object)this, __Usual._NIL, __Usual._NIL, pCaption);
+        CisSadzbaECB oDlg = new CisSadzbaECB(new __Usual((object)this), __Usual._NIL, __Usual._NIL, pCaption);
         oDlg.Show();
 
         oDCCisKoefList.SetFocus();
@@ -193,15 +193,15 @@ public partial class PnlSadzbaECB : DataDialog
         // Publishes this list to the global so other windows can reach it; PostInit must run
         // before anything relies on that reference.
         Global.Functions.oListWindow = oDCCisKoefList;
-        this.PridajColumn((__Usual)(object)oDCCisKoefList, (__Usual)FormFieldSymbols._datumod, (__Usual)10, (__Usual)"Dátum od");
-        this.PridajColumn((__Usual)(object)oDCCisKoefList, (__Usual)FormFieldSymbols._datumdo, (__Usual)10, (__Usual)"Dátum do");
-        this.PridajColumn((__Usual)(object)oDCCisKoefList, (__Usual)FormFieldSymbols._sadzbaecb, (__Usual)10, (__Usual)"Sadzba ECB", (__Usual)true);
-        this.PridajColumn((__Usual)(object)oDCCisKoefList, (__Usual)FormFieldSymbols._zvys_sadzba, (__Usual)10, (__Usual)"Zvýšená sadzba", (__Usual)true);
+        this.PridajColumn(new __Usual((object)oDCCisKoefList), (__Usual)FormFieldSymbols._datumod, (__Usual)10, (__Usual)"Dátum od");
+        this.PridajColumn(new __Usual((object)oDCCisKoefList), (__Usual)FormFieldSymbols._datumdo, (__Usual)10, (__Usual)"Dátum do");
+        this.PridajColumn(new __Usual((object)oDCCisKoefList), (__Usual)FormFieldSymbols._sadzbaecb, (__Usual)10, (__Usual)"Sadzba ECB", (__Usual)true);
+        this.PridajColumn(new __Usual((object)oDCCisKoefList), (__Usual)FormFieldSymbols._zvys_sadzba, (__Usual)10, (__Usual)"Zvýšená sadzba", (__Usual)true);
         // Width 0 hides the RecordId column while still storing its text per row.
-        this.PridajColumn((__Usual)(object)oDCCisKoefList, (__Usual)FormFieldSymbols.RecordId, (__Usual)0, (__Usual)"");
+        this.PridajColumn(new __Usual((object)oDCCisKoefList), (__Usual)FormFieldSymbols.RecordId, (__Usual)0, (__Usual)"");
 
-        oDCCisKoefList.TextBackgroundColor = (__Usual)(object)new Color((__Usual)235, (__Usual)234, (__Usual)203);
-        oDCCisKoefList.BackgroundColor = (__Usual)(object)new Color((__Usual)235, (__Usual)234, (__Usual)203);
+        oDCCisKoefList.TextBackgroundColor = new __Usual((object)new Color((__Usual)235, (__Usual)234, (__Usual)203));
+        oDCCisKoefList.BackgroundColor = new __Usual((object)new Color((__Usual)235, (__Usual)234, (__Usual)203));
         this.NaplnListView((__Usual)1);
         return __Usual._NIL;
     }
@@ -231,8 +231,8 @@ public partial class PnlSadzbaECB : DataDialog
             // Alignment 1 right-aligns the numeric rate columns.
             oCol.Alignment = (__Usual)1;
         }
-        XSharp.RT.Functions.Send(plist, (__Usual)"addColumn", (__Usual)(object)oCol);
+        XSharp.RT.Functions.Send(plist, (__Usual)"addColumn", new __Usual((object)oCol));
 
-        return (__Usual)(object)this;
+        return new __Usual((object)this);
     }
 }

@@ -65,6 +65,7 @@ public partial class PokutaOkno
 		oDCid_mcasti = new VO.SingleLineEdit(this, POMOCNE.FineControlIds.POKUTAOKNO_ID_MCASTI);
 		oDCSC_KS1 = new VO.FixedText(this, POMOCNE.FineControlIds.POKUTAOKNO_SC_KS1, __Usual._NIL, __Usual._NIL, "SC_KS1");
 		oDCSC_KS2 = new VO.FixedText(this, POMOCNE.FineControlIds.POKUTAOKNO_SC_KS2, __Usual._NIL, __Usual._NIL, "SC_KS2");
+		Menu = new Z1_UPDATEMENU();
 		PostInit(x);
 	}
 	/// <summary>A warning of the window (the shell shows it).</summary>

@@ -411,7 +411,7 @@ public partial class SplatkyOkno : DataWindow
         {
             // This is the only path that returns the window itself. A caller comparing the result
             // can tell an empty oDCRODCIS apart from a normal pass.
-            return (__Usual)(object)this;
+            return new __Usual((object)this);
         }
         return __Usual._NIL;
     }

@@ -274,6 +274,7 @@ public partial class SplatkyOkno
 		InstallmentOverpayment12 = Pole(POMOCNE.InstallmentControlIds.SPLATKYOKNO_SPLZVYS12, "SPLZVYS12");
 		Installment13 = Pole(POMOCNE.InstallmentControlIds.SPLATKYOKNO_SPL13, "SPL13");
 		InstallmentOverpayment13 = Pole(POMOCNE.InstallmentControlIds.SPLATKYOKNO_SPLZVYS13, "SPLZVYS13");
+		Menu = new Z1_UPDATEMENU();
 		PostInit(x);
 	}
 

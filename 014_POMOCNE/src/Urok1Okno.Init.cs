@@ -85,6 +85,7 @@ public partial class Urok1Okno
 		oDCsumauhr = new SingleLineEdit(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_SUMAUHR);
 		SecondSurnameLabel = new FixedText(this, 0, __Usual._NIL, __Usual._NIL, "SecondSurnameLabel");
 		ThirdSurnameLabel = new FixedText(this, 0, __Usual._NIL, __Usual._NIL, "ThirdSurnameLabel");
+		Menu = new Z1_UPDATEMENU();
 		PostInit(x);
 	}
 	/// <summary>Fills the form from the current row of the list the record is edited from.</summary>

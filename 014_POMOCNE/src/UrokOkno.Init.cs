@@ -124,6 +124,7 @@ public partial class UrokOkno
 		oCCbtnSplatky = new VO.PushButton(this, POMOCNE.InterestWindowControls.UROKOKNO_BTNSPLATKY, __Usual._NIL, __Usual._NIL, "btnSplatky");
 		oDCciskon = new VO.SingleLineEdit(this, POMOCNE.InterestWindowControls.UROKOKNO_CISKON);
 		oDCtxtCiskon = new VO.FixedText(this, POMOCNE.InterestWindowControls.UROKOKNO_TXTCISKON, __Usual._NIL, __Usual._NIL, "txtCiskon");
+		Menu = new Z1_UPDATEMENU();
 		PostInit(x);
 	}
 }

@@ -25,7 +25,7 @@ namespace VO
 
 		public void ShowErrorMsg()
 		{
-			System.Windows.Forms.MessageBox.Show(ErrorMessage + (SQLString != "" ? "\n\n" + SQLString : ""), "SQL");
+			new TextBox(XSharp.__Usual._NIL, "SQL", ErrorMessage + (SQLString != "" ? "\n\n" + SQLString : ""), 0x10).Show();
 		}
 
 		public override string ToString() => ErrorMessage;

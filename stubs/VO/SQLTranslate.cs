@@ -29,6 +29,7 @@ namespace VO
 			c = Regex.Replace(c, @"@@identity\b|\bscope_identity\s*\(\s*\)", "lastval()", I);
 			c = Regex.Replace(c, @"\bdelete\s+(?!from\b)(?=\w)", "delete from ", I);
 			c = Convert(c);
+			c = Alias(c);
 			c = Regex.Replace(c, @"\b(small)?datetime\b", "timestamp", I);
 			c = Regex.Replace(c, @"\bn(varchar|char|text)\b", "$1", I);
 			c = Regex.Replace(c, @"\btinyint\b", "smallint", I);

@@ -67,7 +67,7 @@ namespace VO
 		public virtual Menu Menu
 		{
 			get => oMenu;
-			set { if (oMenu != null) __Form.Controls.Remove(oMenu.__Strip); oMenu = value; __Form.MainMenuStrip = null; value?.Attach(this); }
+			set { if (oMenu != null) __Form.Controls.Remove(oMenu.__Strip); oMenu = value; value?.Attach(this); }
 		}
 		public virtual __Usual Background
 		{
