@@ -169,7 +169,7 @@ public partial class ShellOkno : ShellWindow
 			return false;
 		}
 		string Pole(string c) => AllTrim(AsString(oSel.FIELDGET(new __Symbol(c))));
-		G_PRIEZV = Pole("priezv"); G_MENO = Pole("meno"); G_TITUL = Pole("titul"); G_PRAV = Pole("prav"); G_ULICA = Pole("ulica"); G_RC = Pole("rc");
+		G_PRIEZV = Pole("priezvisko"); G_MENO = Pole("meno"); G_TITUL = Pole("titul"); G_PRAV = Pole("prav"); G_ULICA = Pole("ulica"); G_RC = Pole("rc");
 		oSel.Close();
 		return true;
 	}

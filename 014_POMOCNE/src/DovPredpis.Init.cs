@@ -72,6 +72,17 @@ public partial class DovPredpis
 		oDCtxtAup = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_TXTAUP, __Usual._NIL, __Usual._NIL, "txtAup");
 		oDCpes = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_PES);
 		oDCtxtPes = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_TXTPES, __Usual._NIL, __Usual._NIL, "txtPes");
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBRODCIS = new DataColumn(10, new __Symbol("RODCIS")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBRODCIS1 = new DataColumn(10, new __Symbol("RODCIS1")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBID_MCASTI = new DataColumn(10, new __Symbol("ID_MCASTI")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBPRIEZVISKO = new DataColumn(10, new __Symbol("PRIEZVISKO")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBDOVPREDPIS = new DataColumn(10, new __Symbol("DOVPREDPIS")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBULAVA = new DataColumn(10, new __Symbol("ULAVA")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBUHRADY = new DataColumn(10, new __Symbol("UHRADY")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBPREPLATOK = new DataColumn(10, new __Symbol("PREPLATOK")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBZVYSOK = new DataColumn(10, new __Symbol("ZVYSOK")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBROK = new DataColumn(10, new __Symbol("ROK")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBPOPIS = new DataColumn(10, new __Symbol("POPIS")));
 		Menu = new Z1_UPDATEMENU();
 		PostInit(x);
 	}

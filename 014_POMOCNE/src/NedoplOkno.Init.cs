@@ -70,6 +70,22 @@ public partial class NedoplOkno
 		LabelPes = new FixedText(this, 0, __Usual._NIL, __Usual._NIL, "LabelPes");
 		oDCtxtDatpar = new FixedText(this, POMOCNE.UnpaidWindowControls.NEDOPLOKNO_TXTDATPAR, __Usual._NIL, __Usual._NIL, "txtDatpar");
 		oDCFixedText12 = new FixedText(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_FIXEDTEXT12, __Usual._NIL, __Usual._NIL, "FixedText12");
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBRODCIS = new DataColumn(10, new __Symbol("RODCIS")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBRODCIS1 = new DataColumn(10, new __Symbol("RODCIS1")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", DataSurname = new DataColumn(10, new __Symbol("PRIEZVISKO")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBNEDOPL = new DataColumn(10, new __Symbol("NEDOPL")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", DataPayments = new DataColumn(10, new __Symbol("UHRADY")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBPREPLATOK = new DataColumn(10, new __Symbol("PREPLATOK")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", DataSurcharge = new DataColumn(10, new __Symbol("ZVYSOK")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBROK = new DataColumn(10, new __Symbol("ROK")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", DataKind = new DataColumn(10, new __Symbol("DRUH")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBTYP = new DataColumn(10, new __Symbol("TYP")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBPOPIS = new DataColumn(10, new __Symbol("POPIS")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", DataNote = new DataColumn(10, new __Symbol("POZN")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", DataSymbol = new DataColumn(10, new __Symbol("KS")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBPOVNEDOPL = new DataColumn(10, new __Symbol("POVNEDOPL")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBULAVA = new DataColumn(10, new __Symbol("ULAVA")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", DataEnforcementSum = new DataColumn(10, new __Symbol("SUMAEXEKUCIE")));
 		Menu = new Z1_UPDATEMENU();
 		PostInit(x);
 	}

@@ -70,6 +70,21 @@ public partial class NedoplOkno_nv
 		oDCtxtDatpar = new FixedText(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_NV_TXTDATPAR, __Usual._NIL, __Usual._NIL, "txtDatpar");
 		oDCSumaExekucie = new SingleLineEdit(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_NV_SUMAEXEKUCIE);
 		oDCFixedText12 = new FixedText(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_NV_FIXEDTEXT12, __Usual._NIL, __Usual._NIL, "FixedText12");
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBRODCIS = new DataColumn(10, new __Symbol("RODCIS")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBRODCIS1 = new DataColumn(10, new __Symbol("RODCIS1")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBPRIEZVISKO = new DataColumn(10, new __Symbol("PRIEZVISKO")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBNEDOPL = new DataColumn(10, new __Symbol("NEDOPL")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBUHRADY = new DataColumn(10, new __Symbol("UHRADY")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBPREPLATOK = new DataColumn(10, new __Symbol("PREPLATOK")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBZVYSOK = new DataColumn(10, new __Symbol("ZVYSOK")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBROK = new DataColumn(10, new __Symbol("ROK")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBDRUH = new DataColumn(10, new __Symbol("DRUH")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBPOPIS = new DataColumn(10, new __Symbol("POPIS")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBPOVNEDOPL = new DataColumn(10, new __Symbol("POVNEDOPL")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBULAVA = new DataColumn(10, new __Symbol("ULAVA")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBKS = new DataColumn(10, new __Symbol("KS")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBPOZN = new DataColumn(10, new __Symbol("POZN")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBSUMAEXEKUCIE = new DataColumn(10, new __Symbol("SUMAEXEKUCIE")));
 		Menu = new Z1_UPDATEMENU();
 		PostInit(x);
 	}

@@ -67,6 +67,20 @@ public partial class PaymentsWindow
 		PesEdit = new VO.SingleLineEdit(this, 0);
 		oDCtxtpes = new VO.FixedText(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_TXTPES, __Usual._NIL, __Usual._NIL, "txtpes");
 		oDCKSPOPL1 = new VO.SingleLineEdit(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_KSPOPL1);
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBRODCIS = new DataColumn(10, new __Symbol("RODCIS")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBRODCIS1 = new DataColumn(10, new __Symbol("RODCIS1")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", ColPodnik = new DataColumn(10, new __Symbol("PODNIK")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBKSPOPL = new DataColumn(10, new __Symbol("KSPOPL")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBKSPOPL1 = new DataColumn(10, new __Symbol("KSPOPL1")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBSUMA = new DataColumn(10, new __Symbol("SUMA")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", ColDatUhr = new DataColumn(10, new __Symbol("DATUHR")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBDATPREV = new DataColumn(10, new __Symbol("DATPREV")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBPOPIS = new DataColumn(10, new __Symbol("POPIS")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", ColDruh = new DataColumn(10, new __Symbol("DRUH")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", ColOkruh = new DataColumn(10, new __Symbol("OKRUH")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", ColDd = new DataColumn(10, new __Symbol("DD")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBSTAV = new DataColumn(10, new __Symbol("STAV")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", ColKs = new DataColumn(10, new __Symbol("KS")));
 		Menu = new Z1_UPDATEMENU();
 		PostInit(x);
 	}

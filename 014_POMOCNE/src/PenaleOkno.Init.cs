@@ -196,6 +196,20 @@ public partial class PenaleOkno
 		oDCcisrozh = new SingleLineEdit(this, POMOCNE.PenaltyControlIds.PENALEOKNO_CISROZH);
 		oDCtxtCisrozh = new FixedText(this, POMOCNE.PenaltyControlIds.PENALEOKNO_TXTCISROZH, __Usual._NIL, __Usual._NIL, "txtCisrozh");
 		oDCDATROZH = new SingleLineEdit(this, POMOCNE.PenaltyControlIds.PENALEOKNO_DATROZH);
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBRODCIS = new DataColumn(10, new __Symbol("RODCIS")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBRODCIS1 = new DataColumn(10, new __Symbol("RODCIS1")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", SurnameColumn = new DataColumn(10, new __Symbol("PRIEZVISKO")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBPRAV = new DataColumn(10, new __Symbol("PRAV")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBSUMAPEN = new DataColumn(10, new __Symbol("SUMAPEN")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", PaidColumn = new DataColumn(10, new __Symbol("UHRADY")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", RemainderColumn = new DataColumn(10, new __Symbol("ZVYSOK")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBDATPREP = new DataColumn(10, new __Symbol("DATPREP")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", NoteColumn = new DataColumn(10, new __Symbol("POZN")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBPOVPENALE = new DataColumn(10, new __Symbol("POVPENALE")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBULAVA = new DataColumn(10, new __Symbol("ULAVA")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBESUMAPEN = new DataColumn(10, new __Symbol("ESUMAPEN")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", EurPaidColumn = new DataColumn(10, new __Symbol("EUHRADY")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", EurRemainderColumn = new DataColumn(10, new __Symbol("EZVYSOK")));
 		Menu = new Z1_UPDATEMENU();
 		PostInit(x);
 	}

@@ -65,6 +65,19 @@ public partial class PokutaOkno
 		oDCid_mcasti = new VO.SingleLineEdit(this, POMOCNE.FineControlIds.POKUTAOKNO_ID_MCASTI);
 		oDCSC_KS1 = new VO.FixedText(this, POMOCNE.FineControlIds.POKUTAOKNO_SC_KS1, __Usual._NIL, __Usual._NIL, "SC_KS1");
 		oDCSC_KS2 = new VO.FixedText(this, POMOCNE.FineControlIds.POKUTAOKNO_SC_KS2, __Usual._NIL, __Usual._NIL, "SC_KS2");
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBRODCIS = new DataColumn(10, new __Symbol("RODCIS")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBRODCIS1 = new DataColumn(10, new __Symbol("RODCIS1")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBRODCIS2 = new DataColumn(10, new __Symbol("RODCIS2")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBID_MCASTI = new DataColumn(10, new __Symbol("ID_MCASTI")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBPRIEZVISKO = new DataColumn(10, new __Symbol("PRIEZVISKO")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBPRAV = new DataColumn(10, new __Symbol("PRAV")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBPERCENTA = new DataColumn(10, new __Symbol("PERCENTA")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBPOKUTA = new DataColumn(10, new __Symbol("POKUTA")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBULAVA = new DataColumn(10, new __Symbol("ULAVA")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBUHRADY = new DataColumn(10, new __Symbol("UHRADY")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBZVYSOK = new DataColumn(10, new __Symbol("ZVYSOK")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBDATPOK = new DataColumn(10, new __Symbol("DATPOK")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBPOPIS = new DataColumn(10, new __Symbol("POPIS")));
 		Menu = new Z1_UPDATEMENU();
 		PostInit(x);
 	}

@@ -85,6 +85,18 @@ public partial class Urok1Okno
 		oDCsumauhr = new SingleLineEdit(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_SUMAUHR);
 		SecondSurnameLabel = new FixedText(this, 0, __Usual._NIL, __Usual._NIL, "SecondSurnameLabel");
 		ThirdSurnameLabel = new FixedText(this, 0, __Usual._NIL, __Usual._NIL, "ThirdSurnameLabel");
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBRODCIS = new DataColumn(10, new __Symbol("RODCIS")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBRODCIS1 = new DataColumn(10, new __Symbol("RODCIS1")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", SecondSymbolColumn = new DataColumn(10, new __Symbol("KS1")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", SurnameColumn = new DataColumn(10, new __Symbol("PRIEZVISKO")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBPRAV = new DataColumn(10, new __Symbol("PRAV")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBSUMAPEN = new DataColumn(10, new __Symbol("SUMAPEN")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBULAVA = new DataColumn(10, new __Symbol("ULAVA")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", PaidAmountColumn = new DataColumn(10, new __Symbol("UHRADY")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", BalanceColumn = new DataColumn(10, new __Symbol("ZVYSOK")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBROKSPL = new DataColumn(10, new __Symbol("ROKSPL")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBDATPREP = new DataColumn(10, new __Symbol("DATPREP")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", NoteColumn = new DataColumn(10, new __Symbol("POZN")));
 		Menu = new Z1_UPDATEMENU();
 		PostInit(x);
 	}

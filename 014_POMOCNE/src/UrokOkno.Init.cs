@@ -124,6 +124,20 @@ public partial class UrokOkno
 		oCCbtnSplatky = new VO.PushButton(this, POMOCNE.InterestWindowControls.UROKOKNO_BTNSPLATKY, __Usual._NIL, __Usual._NIL, "btnSplatky");
 		oDCciskon = new VO.SingleLineEdit(this, POMOCNE.InterestWindowControls.UROKOKNO_CISKON);
 		oDCtxtCiskon = new VO.FixedText(this, POMOCNE.InterestWindowControls.UROKOKNO_TXTCISKON, __Usual._NIL, __Usual._NIL, "txtCiskon");
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBRODCIS = new DataColumn(10, new __Symbol("RODCIS")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBRODCIS1 = new DataColumn(10, new __Symbol("RODCIS1")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBPOV_RODCIS = new DataColumn(10, new __Symbol("POV_RODCIS")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", SurnameColumn = new DataColumn(10, new __Symbol("PRIEZVISKO")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBPRAV = new DataColumn(10, new __Symbol("PRAV")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBDATPREP = new DataColumn(10, new __Symbol("DATPREP")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBUROKCELKOM = new DataColumn(10, new __Symbol("UROKCELKOM")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBUROKUHRADY = new DataColumn(10, new __Symbol("UROKUHRADY")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", InterestRemainderColumn = new DataColumn(10, new __Symbol("UROKZVYSOK")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBPOVUROK = new DataColumn(10, new __Symbol("POVUROK")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBUROKULAVA = new DataColumn(10, new __Symbol("UROKULAVA")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBEUROKCELKOM = new DataColumn(10, new __Symbol("EUROKCELKOM")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", EuroInterestPaidColumn = new DataColumn(10, new __Symbol("EUROKUHRADY")));
+		XSharp.RT.Functions.Send(Browser, "AddColumn", EuroInterestRemainderColumn = new DataColumn(10, new __Symbol("EUROKZVYSOK")));
 		Menu = new Z1_UPDATEMENU();
 		PostInit(x);
 	}
