@@ -1,5 +1,6 @@
 -- Part 014 (the sub-ledger windows): its tables on PostgreSQL. Each column is added when missing, as other parts create some
--- of these tables too; where the program inserts rows without a column list (urok, pokuty, dovpredpis, nv_nedopl), the columns
+-- of these tables too (nedopl and uhrady get the columns the windows use); where the program inserts rows without a column list
+-- (urok, pokuty, dovpredpis, nv_nedopl, urok1, penale1), the columns
 -- stand in the order of those inserts. Dates are kept as dd.mm.yyyy text, logic values as .T./.F., as the windows write them.
 -- Loaded by db/up.sh; can be reloaded.
 create or replace function pom014_stlpce(t text, a text[]) returns void language plpgsql as $$
@@ -18,7 +19,7 @@ select pom014_stlpce('doklady', array['rodcis numeric(10)', 'rodcis1 numeric(10)
 	'druhpredpisu varchar(30)', 'popis varchar(100)', 'prijata varchar(3)', 'datposta varchar(10)', 'cisposta varchar(30)', 'datstorno varchar(10)',
 	'datpredpis varchar(10)', 'stavregzaznamu varchar(30)', 'typginis varchar(30)', 'pidginis varchar(30)', 'obalka varchar(30)', 'kodobalka numeric(10)',
 	'tlactyp varchar(30)', 'byty numeric(14,2)', 'stavby numeric(14,2)', 'pozemky numeric(14,2)', 'pes numeric(14,2)', 'autpred numeric(14,2)',
-	'autnevyh numeric(14,2)', 'a_rok varchar(30)', 'idplatobnymodul varchar(30)', 'id_upvs varchar(30)', 'rok varchar(30)']);
+	'autnevyh numeric(14,2)', 'a_rok varchar(30)', 'idplatobnymodul varchar(30)', 'id_upvs varchar(30)', 'talmelortyp varchar(30)', 'rok varchar(30)']);
 create table if not exists penale (tmst varchar(30));
 select pom014_stlpce('penale', array['rodcis numeric(10)', 'rodcis1 numeric(10)', 'pov_rodcis numeric(10)', 'ks varchar(30)', 'prav varchar(3)',
 	'priezvisko varchar(100)'] || array(select unnest(array[format('pen%s numeric(14,2)', i), format('dsadzba%s numeric(8,3)', i), format('vsadzba%s numeric(8,3)', i), format('datspl%s varchar(10)', i), format('datuhr%s varchar(10)', i), format('dni%s numeric(10)', i), format('i_spl%s varchar(30)', i), format('uhr%s numeric(14,2)', i), format('zo_sumy%s numeric(14,2)', i)]) from generate_series(1, 12) i) || array['sumapen numeric(14,2)',
@@ -57,7 +58,7 @@ select pom014_stlpce('dovpredpis', array['rodcis numeric(10)', 'popis varchar(10
 	'rok varchar(30)', 'datstorno varchar(10)', 'a_rok varchar(30)', 'priezvisko varchar(100)', 'uhrady numeric(14,2)', 'rodcis1 numeric(10)',
 	'zvysok numeric(14,2)', 'ulava numeric(14,2)', 'datvyrub varchar(10)', 'povdovpredpis numeric(14,2)', 'rodcis2 numeric(10)', 'ciskon varchar(30)',
 	'datrozh varchar(10)', 'cisrozh numeric(10)', 'id_mcasti numeric(10)', 'byty numeric(14,2)', 'stavby numeric(14,2)', 'pozemky numeric(14,2)',
-	'pes numeric(14,2)', 'aup numeric(14,2)', 'aun numeric(14,2)']);
+	'pes numeric(14,2)', 'aup numeric(14,2)', 'aun numeric(14,2)', 'preplatok numeric(14,2)']);
 create table if not exists nv_nedopl (tmst varchar(30));
 select pom014_stlpce('nv_nedopl', array['rodcis numeric(10)', 'popis varchar(100)', 'ks varchar(30)', 'prav varchar(3)', 'nedopl numeric(14,2)',
 	'rok varchar(30)', 'datstorno varchar(10)', 'a_rok varchar(30)', 'priezvisko varchar(100)', 'uhrady numeric(14,2)', 'rodcis1 numeric(10)',
@@ -65,6 +66,15 @@ select pom014_stlpce('nv_nedopl', array['rodcis numeric(10)', 'popis varchar(100
 	'dovod varchar(100)', 'sumaexekucie numeric(14,2)', 'preplatok numeric(14,2)', 'doklad varchar(30)', 'pozn varchar(100)', 'typ varchar(30)',
 	'datpar varchar(30)', 'byty numeric(14,2)', 'stavby numeric(14,2)', 'pozemky numeric(14,2)', 'ciskon varchar(30)', 'pes numeric(14,2)',
 	'aup numeric(14,2)', 'aun numeric(14,2)', 'cisrozh varchar(30)', 'id_mcasti numeric(10)']);
+create table if not exists nedopl (tmst varchar(30));
+select pom014_stlpce('nedopl', array['rodcis numeric(10)', 'popis varchar(100)', 'ks varchar(30)', 'prav varchar(3)', 'nedopl numeric(14,2)',
+	'rok varchar(30)', 'datstorno varchar(10)', 'a_rok varchar(30)', 'priezvisko varchar(100)', 'uhrady numeric(14,2)', 'rodcis1 numeric(10)',
+	'zvysok numeric(14,2)', 'ulava numeric(14,2)', 'datvyrub varchar(10)', 'povnedopl numeric(14,2)', 'rodcis2 numeric(10)', 'druh varchar(30)',
+	'dovod varchar(100)', 'sumaexekucie numeric(14,2)', 'preplatok numeric(14,2)', 'doklad varchar(30)', 'pozn varchar(100)', 'typ varchar(30)',
+	'datpar varchar(30)', 'byty numeric(14,2)', 'stavby numeric(14,2)', 'pozemky numeric(14,2)', 'ciskon varchar(30)', 'pes numeric(14,2)',
+	'aup numeric(14,2)', 'aun numeric(14,2)', 'cisrozh varchar(30)', 'id_mcasti numeric(10)']);
+create table if not exists uhrady (tmst varchar(30));
+select pom014_stlpce('uhrady', array['priezvisko varchar(100)', 'pes numeric(14,2)', 'aup numeric(14,2)', 'aun numeric(14,2)']);
 create table if not exists cisnedopl (tmst varchar(30));
 select pom014_stlpce('cisnedopl', array['ks varchar(30)', 'druh varchar(30)', 'popis varchar(100)']);
 create table if not exists cisdoklady (tmst varchar(30));
@@ -97,3 +107,6 @@ create or replace view sysobjects as
 
 insert into sadzbaecb (datumod, datumdo, sadzba, zvys_sadzba)
 	select '01.01.2024', '', 4.5, 0 where not exists (select 1 from sadzbaecb);
+-- the document kinds of the documents window (the office fills its own; the window needs at least one)
+insert into cisdoklady (tmst, ks, druh, popis)
+	select '01.01.2000  00:00:00.000', '', '1', 'Rozhodnutie' where not exists (select 1 from cisdoklady);

@@ -46,23 +46,29 @@ public class Part014Tests : IDisposable
 		oShell.Value.Commit();
 	}
 
+	private static T Okno<T>(string cPrikaz) where T : class => __Usual.ToObject(XSharp.RT.Functions.Send(oShell.Value, cPrikaz)) as T;
+
+	/// <summary>The edit form the list opened (its caption ends "-oprava]").</summary>
+	private static T Oprava<T>() where T : Window => oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<T>().LastOrDefault(w => w.Caption.Contains("oprava"));
+
 	[Fact]
 	public void Skuska()
 	{
-		string cVysledok = "";
-		foreach (string m in new[] { "Pom_doklady", "Pom_uhrady", "Pom_splatky", "Pom_nedopl", "Pom_nv_nedopl", "Pom_dovpredpis", "Pom_pokuty", "Pom_penale", "Pom_urok", "Pom_urok1", "PnlSadzbaECB" })
+		string cLog = "";
+		try
 		{
-			try
-			{
-				cSprava = "";
-				__Usual u = XSharp.RT.Functions.Send(oShell.Value, m);
-				cVysledok += m + " -> " + (__Usual.ToObject(u)?.GetType().Name ?? "NIL") + " | " + cSprava.Replace("\n", " / ") + "\n";
-			}
-			catch (Exception e)
-			{
-				cVysledok += m + " EXC " + (e.InnerException ?? e).GetType().Name + ": " + (e.InnerException ?? e).Message + "\n" + (e.InnerException ?? e).StackTrace?.Split('\n').Take(6).Aggregate("", (a, b) => a + b + "\n") + "\n";
-			}
+			var oZoznam = Okno<DokladOkno>("Pom_doklady");
+			cLog += "open: " + cSprava + "\n"; cSprava = "";
+			XSharp.RT.Functions.Send(oZoznam, "Rôzne_Nová_veta");
+			cLog += "new: " + cSprava + "\n"; cSprava = "";
+			var oForm = Oprava<DokladOkno>();
+			cLog += "form: " + (oForm?.Caption ?? "none") + "\n";
+			XSharp.RT.Functions.IVarPut(oForm, "CISDOKL", "014/N");
+			XSharp.RT.Functions.Send(oForm, "OK");
+			cLog += "ok: " + cSprava + "\n"; cSprava = "";
+			cLog += "db: " + U.SelectValueString("doklady", "cisdokl", "rodcis=14001 and a_rok='2026' and cisdokl='014/N'") + "\n";
 		}
-		File.WriteAllText("/tmp/p014/skuska.txt", cVysledok);
+		catch (Exception e) { cLog += "EXC " + (e.InnerException ?? e) + "\n"; }
+		File.WriteAllText("/tmp/p014/skuska.txt", cLog + cSprava);
 	}
 }

@@ -8,8 +8,8 @@ public partial class CisSadzbaECB
 	public CisSadzbaECB(params __Usual[] x) : base(x)
 	{
 		Caption = "Sadzba ECB";
-		oDCdatumod = new SingleLineEdit(this, POMOCNE.TaxRateControls.CISSADZBAECB_DATUMOD);
-		oDCdatumdo = new SingleLineEdit(this, POMOCNE.TaxRateControls.CISSADZBAECB_DATUMDO);
+		oDCdatumod = new SingleLineEdit(this, POMOCNE.TaxRateControls.CISSADZBAECB_DATUMOD) { FieldSpec = POMOCNE.Functions.DatumSpec };
+		oDCdatumdo = new SingleLineEdit(this, POMOCNE.TaxRateControls.CISSADZBAECB_DATUMDO) { FieldSpec = POMOCNE.Functions.DatumSpec };
 		oDCsadzbaECB = new SingleLineEdit(this, POMOCNE.TaxRateControls.CISSADZBAECB_SADZBAECB);
 		oCCbtnOK = new PushButton(this, POMOCNE.TaxRateControls.CISSADZBAECB_BTNOK, __Usual._NIL, __Usual._NIL, "btnOK");
 		oCCbtnOpustit = new PushButton(this, POMOCNE.TaxRateControls.CISSADZBAECB_BTNOPUSTIT, __Usual._NIL, __Usual._NIL, "btnOpustit");

@@ -9,8 +9,8 @@ public partial class DialogUrok1
 	{
 		Caption = "Hromadný prepočet úroku";
 		oDCrokspl = new VO.SingleLineEdit(this, POMOCNE.DialogUrok1Controls.DIALOGUROK1_ROKSPL);
-		oDCdatum_od = new VO.SingleLineEdit(this, POMOCNE.DialogUrok1Controls.DIALOGUROK1_DATUM_OD);
-		oDCdatum = new VO.SingleLineEdit(this, POMOCNE.DialogUrok1Controls.DIALOGUROK1_DATUM);
+		oDCdatum_od = new VO.SingleLineEdit(this, POMOCNE.DialogUrok1Controls.DIALOGUROK1_DATUM_OD) { FieldSpec = POMOCNE.Functions.DatumSpec };
+		oDCdatum = new VO.SingleLineEdit(this, POMOCNE.DialogUrok1Controls.DIALOGUROK1_DATUM) { FieldSpec = POMOCNE.Functions.DatumSpec };
 		oDCIbaUhradene = new VO.CheckBox(this, POMOCNE.DialogUrok1Controls.DIALOGUROK1_IBAUHRADENE, __Usual._NIL, __Usual._NIL, "IbaUhradene");
 		oDCFixedText1 = new VO.FixedText(this, POMOCNE.DialogUrok1Controls.DIALOGUROK1_FIXEDTEXT1, __Usual._NIL, __Usual._NIL, "FixedText1");
 		oDCpozn = new VO.ComboBox(this, POMOCNE.DialogUrok1Controls.DIALOGUROK1_POZN);

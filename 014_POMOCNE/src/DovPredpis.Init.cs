@@ -19,13 +19,13 @@ public partial class DovPredpis
 		oDCKS = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_KS);
 		oDCpovdovpredpis = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_POVDOVPREDPIS);
 		oDCulava = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_ULAVA);
-		oDCdatstorno = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_DATSTORNO);
+		oDCdatstorno = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_DATSTORNO) { FieldSpec = POMOCNE.Functions.DatumSpec };
 		oDCdovpredpis = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_DOVPREDPIS);
 		oDCuhrady = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_UHRADY);
 		oDCpreplatok = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_PREPLATOK);
 		oDCzvysok = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_ZVYSOK);
 		oDCROK = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_ROK);
-		oDCdatvyrub = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_DATVYRUB);
+		oDCdatvyrub = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_DATVYRUB) { FieldSpec = POMOCNE.Functions.DatumSpec };
 		oDCpopis = new ComboBox(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_POPIS);
 		oDCFixedText6 = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_FIXEDTEXT6, __Usual._NIL, __Usual._NIL, "FixedText6");
 		oDCSC_RODCIS = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_SC_RODCIS, __Usual._NIL, __Usual._NIL, "SC_RODCIS");
@@ -53,7 +53,7 @@ public partial class DovPredpis
 		oDCboxEur = new GroupBox(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_BOXEUR, __Usual._NIL, __Usual._NIL, "boxEur");
 		oDCciskon = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_CISKON);
 		oDCtxtCiskon = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_TXTCISKON, __Usual._NIL, __Usual._NIL, "txtCiskon");
-		oDCDATROZH = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_DATROZH);
+		oDCDATROZH = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_DATROZH) { FieldSpec = POMOCNE.Functions.DatumSpec };
 		oDCcisrozh = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_CISROZH);
 		oDCtxtCisrozh = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_TXTCISROZH, __Usual._NIL, __Usual._NIL, "txtCisrozh");
 		oDCtxtDatrozh = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_TXTDATROZH, __Usual._NIL, __Usual._NIL, "txtDatrozh");

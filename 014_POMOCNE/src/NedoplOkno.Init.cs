@@ -19,7 +19,7 @@ public partial class NedoplOkno
 		EditSymbol = new SingleLineEdit(this, 0);
 		oDCpovnedopl = new SingleLineEdit(this, POMOCNE.UnpaidWindowControls.NEDOPLOKNO_POVNEDOPL);
 		oDCulava = new SingleLineEdit(this, POMOCNE.UnpaidWindowControls.NEDOPLOKNO_ULAVA);
-		oDCdatstorno = new SingleLineEdit(this, POMOCNE.UnpaidWindowControls.NEDOPLOKNO_DATSTORNO);
+		oDCdatstorno = new SingleLineEdit(this, POMOCNE.UnpaidWindowControls.NEDOPLOKNO_DATSTORNO) { FieldSpec = POMOCNE.Functions.DatumSpec };
 		oDCdovod = new SingleLineEdit(this, POMOCNE.UnpaidWindowControls.NEDOPLOKNO_DOVOD);
 		oDCdoklad = new SingleLineEdit(this, POMOCNE.UnpaidWindowControls.NEDOPLOKNO_DOKLAD);
 		oDCid_mcasti = new SingleLineEdit(this, POMOCNE.UnpaidWindowControls.NEDOPLOKNO_ID_MCASTI);
@@ -28,8 +28,8 @@ public partial class NedoplOkno
 		oDCpreplatok = new SingleLineEdit(this, POMOCNE.UnpaidWindowControls.NEDOPLOKNO_PREPLATOK);
 		EditSurcharge = new SingleLineEdit(this, 0);
 		oDCROK = new SingleLineEdit(this, POMOCNE.UnpaidWindowControls.NEDOPLOKNO_ROK);
-		AssessmentDateEdit = new SingleLineEdit(this, 0);
-		oDCdatpar = new SingleLineEdit(this, POMOCNE.UnpaidWindowControls.NEDOPLOKNO_DATPAR);
+		AssessmentDateEdit = new SingleLineEdit(this, 0) { FieldSpec = POMOCNE.Functions.DatumSpec };
+		oDCdatpar = new SingleLineEdit(this, POMOCNE.UnpaidWindowControls.NEDOPLOKNO_DATPAR) { FieldSpec = POMOCNE.Functions.DatumSpec };
 		oDCSumaExekucie = new SingleLineEdit(this, POMOCNE.UnpaidWindowControls.NEDOPLOKNO_SUMAEXEKUCIE);
 		ArrearsKindCombo = new ComboBox(this, 0);
 		oDCPopis = new ComboBox(this, POMOCNE.UnpaidWindowControls.NEDOPLOKNO_POPIS);

@@ -19,7 +19,7 @@ public partial class NedoplOkno_nv
 		oDCKS = new SingleLineEdit(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_NV_KS);
 		oDCpovnedopl = new SingleLineEdit(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_NV_POVNEDOPL);
 		oDCulava = new SingleLineEdit(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_NV_ULAVA);
-		oDCdatstorno = new SingleLineEdit(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_NV_DATSTORNO);
+		oDCdatstorno = new SingleLineEdit(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_NV_DATSTORNO) { FieldSpec = POMOCNE.Functions.DatumSpec };
 		oDCdovod = new SingleLineEdit(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_NV_DOVOD);
 		oDCdoklad = new SingleLineEdit(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_NV_DOKLAD);
 		oDCid_mcasti = new SingleLineEdit(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_NV_ID_MCASTI);
@@ -28,7 +28,7 @@ public partial class NedoplOkno_nv
 		oDCpreplatok = new SingleLineEdit(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_NV_PREPLATOK);
 		oDCzvysok = new SingleLineEdit(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_NV_ZVYSOK);
 		oDCROK = new SingleLineEdit(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_NV_ROK);
-		oDCdatvyrub = new SingleLineEdit(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_NV_DATVYRUB);
+		oDCdatvyrub = new SingleLineEdit(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_NV_DATVYRUB) { FieldSpec = POMOCNE.Functions.DatumSpec };
 		oDCdruh = new ComboBox(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_NV_DRUH);
 		oDCPopis = new ComboBox(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_NV_POPIS);
 		oDCFixedText6 = new FixedText(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_NV_FIXEDTEXT6, __Usual._NIL, __Usual._NIL, "FixedText6");
@@ -66,7 +66,7 @@ public partial class NedoplOkno_nv
 		oDCtxtAup = new FixedText(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_NV_TXTAUP, __Usual._NIL, __Usual._NIL, "txtAup");
 		oDCpes = new SingleLineEdit(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_NV_PES);
 		oDCtxtPes = new FixedText(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_NV_TXTPES, __Usual._NIL, __Usual._NIL, "txtPes");
-		oDCdatpar = new SingleLineEdit(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_NV_DATPAR);
+		oDCdatpar = new SingleLineEdit(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_NV_DATPAR) { FieldSpec = POMOCNE.Functions.DatumSpec };
 		oDCtxtDatpar = new FixedText(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_NV_TXTDATPAR, __Usual._NIL, __Usual._NIL, "txtDatpar");
 		oDCSumaExekucie = new SingleLineEdit(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_NV_SUMAEXEKUCIE);
 		oDCFixedText12 = new FixedText(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_NV_FIXEDTEXT12, __Usual._NIL, __Usual._NIL, "FixedText12");

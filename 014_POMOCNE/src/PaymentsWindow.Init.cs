@@ -27,8 +27,8 @@ public partial class PaymentsWindow
 		InputDruh = new VO.SingleLineEdit(this, 0);
 		InputDruhPopis = new VO.SingleLineEdit(this, 0);
 		oDCPOPIS = new VO.SingleLineEdit(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_POPIS);
-		PaymentDateEdit = new VO.SingleLineEdit(this, 0);
-		oDCDATPREV = new VO.SingleLineEdit(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_DATPREV);
+		PaymentDateEdit = new VO.SingleLineEdit(this, 0) { FieldSpec = POMOCNE.Functions.DatumSpec };
+		oDCDATPREV = new VO.SingleLineEdit(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_DATPREV) { FieldSpec = POMOCNE.Functions.DatumSpec };
 		oDCGroupBox1 = new VO.GroupBox(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_GROUPBOX1, __Usual._NIL, __Usual._NIL, "GroupBox1");
 		oDCGroupBox2 = new VO.GroupBox(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_GROUPBOX2, __Usual._NIL, __Usual._NIL, "GroupBox2");
 		oDCGroupBox3 = new VO.GroupBox(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_GROUPBOX3, __Usual._NIL, __Usual._NIL, "GroupBox3");

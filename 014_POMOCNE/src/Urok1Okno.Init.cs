@@ -17,7 +17,7 @@ public partial class Urok1Okno
 		SurnameEdit = new SingleLineEdit(this, 0);
 		SymbolEdit = new SingleLineEdit(this, 0);
 		oDCpov_rodcis = new SingleLineEdit(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_POV_RODCIS);
-		oDCDATPREP = new SingleLineEdit(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_DATPREP);
+		oDCDATPREP = new SingleLineEdit(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_DATPREP) { FieldSpec = POMOCNE.Functions.DatumSpec };
 		RightCheckBox = new CheckBox(this, 0, __Usual._NIL, __Usual._NIL, "RightCheckBox");
 		oDCGroupBox2 = new GroupBox(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_GROUPBOX2, __Usual._NIL, __Usual._NIL, "GroupBox2");
 		oDCpovpenale = new SingleLineEdit(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_POVPENALE);
@@ -44,7 +44,7 @@ public partial class Urok1Okno
 		DoubleRateCheck = new CheckBox(this, 0, __Usual._NIL, __Usual._NIL, "DoubleRateCheck");
 		oDCpol_sadzba = new CheckBox(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_POL_SADZBA, __Usual._NIL, __Usual._NIL, "pol_sadzba");
 		oDCIbaUhradene = new CheckBox(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_IBAUHRADENE, __Usual._NIL, __Usual._NIL, "IbaUhradene");
-		oDCdatstorno = new SingleLineEdit(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_DATSTORNO);
+		oDCdatstorno = new SingleLineEdit(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_DATSTORNO) { FieldSpec = POMOCNE.Functions.DatumSpec };
 		oDCulava = new SingleLineEdit(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_ULAVA);
 		oDChromadny = new SingleLineEdit(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_HROMADNY);
 		RateEcbButton = new PushButton(this, 0, __Usual._NIL, __Usual._NIL, "RateEcbButton");
@@ -53,15 +53,15 @@ public partial class Urok1Okno
 		oDCciskon = new SingleLineEdit(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_CISKON);
 		DecisionNumberEdit = new SingleLineEdit(this, 0);
 		oDCtxtDatrozh = new FixedText(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_TXTDATROZH, __Usual._NIL, __Usual._NIL, "txtDatrozh");
-		DecisionDateEdit = new SingleLineEdit(this, 0);
+		DecisionDateEdit = new SingleLineEdit(this, 0) { FieldSpec = POMOCNE.Functions.DatumSpec };
 		oDCtxtCiskon = new FixedText(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_TXTCISKON, __Usual._NIL, __Usual._NIL, "txtCiskon");
 		oDCrokspl = new SingleLineEdit(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_ROKSPL);
-		oDCdatum_od = new SingleLineEdit(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_DATUM_OD);
+		oDCdatum_od = new SingleLineEdit(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_DATUM_OD) { FieldSpec = POMOCNE.Functions.DatumSpec };
 		oDCi_splatka = new SingleLineEdit(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_I_SPLATKA);
 		oDCzo_sumy = new SingleLineEdit(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_ZO_SUMY);
-		oDCdatspl = new SingleLineEdit(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_DATSPL);
+		oDCdatspl = new SingleLineEdit(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_DATSPL) { FieldSpec = POMOCNE.Functions.DatumSpec };
 		oDCuhrspl = new SingleLineEdit(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_UHRSPL);
-		PaymentDateEdit = new SingleLineEdit(this, 0);
+		PaymentDateEdit = new SingleLineEdit(this, 0) { FieldSpec = POMOCNE.Functions.DatumSpec };
 		DaysEdit = new SingleLineEdit(this, 0);
 		DoubleRateEdit = new SingleLineEdit(this, 0);
 		HigherRateEdit = new SingleLineEdit(this, 0);

@@ -131,7 +131,7 @@ namespace VO
 		internal override void __SetValue(__Usual v)
 		{
 			lChanging = true;
-			try { base.__SetValue(v); Modified = false; }
+			try { base.__SetValue(v.IsString && FieldSpec != null && FieldSpec.ValType != "C" ? FieldSpec.Val(v) : v); Modified = false; }
 			finally { lChanging = false; }
 		}
 		public override __Usual Value

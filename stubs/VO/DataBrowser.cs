@@ -70,7 +70,7 @@ namespace VO
 		public DataBrowser(params __Usual[] x) : this(x, 0) { }
 		protected DataBrowser(__Usual[] x, int _) : base(new WF.DataGridView { ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, SelectionMode = WF.DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, RowHeadersWidth = 20, VirtualMode = true }, x)
 		{
-			Grid.CellValueNeeded += (s, e) => { if (e.RowIndex < aRows.Count && e.ColumnIndex < aRows[e.RowIndex].Length) e.Value = XSharp.RT.Functions.AsString(aRows[e.RowIndex][e.ColumnIndex]).TrimEnd(); };
+			Grid.CellValueNeeded += (s, e) => { if (e.RowIndex < aRows.Count && e.ColumnIndex < aRows[e.RowIndex].Length) e.Value = aRows[e.RowIndex][e.ColumnIndex].IsNil ? "" : XSharp.RT.Functions.AsString(aRows[e.RowIndex][e.ColumnIndex]).TrimEnd(); };
 			Grid.CellFormatting += (s, e) =>
 			{
 				if (e.RowIndex >= aStyles.Count || e.ColumnIndex * 2 + 1 >= aStyles[e.RowIndex].Length) return;

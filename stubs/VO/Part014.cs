@@ -51,6 +51,8 @@ namespace VO
 	public partial class SQLSelect
 	{
 		public SQLSelect(XSharp.__Usual cStatement, SQLConnection oConn) : this(XSharp.RT.Functions.AsString(cStatement), oConn) { }
+		/// <summary>The table the select reads (server:Name).</summary>
+		public virtual string Name => Table;
 	}
 
 	public static partial class SQLTranslate

@@ -14,6 +14,8 @@ namespace POMOCNE
 {
 	public static partial class Functions
 	{
+		/// <summary>The field spec of the windows' date fields: their text is a date (dd.mm.yyyy).</summary>
+		public static readonly FieldSpec DatumSpec = new FieldSpec(__Usual._NIL, "D", 10);
 		/// <summary>The register's "overall view" (its CheckBox2): the windows work on all payers of the register's filter; off when the register is not open.</summary>
 		public static bool CelkovyPohlad() => oEvidOkno != null && (bool)IVarGet(oEvidOkno, "CheckBox2");
 

@@ -358,7 +358,7 @@ namespace POMOCNE
 					{
 						cStmt = (string)DialogUtils.Functions.StmtSelectEuro(meno);
 					}
-					cStmt += " where (a_rok='" + SqlText(G_ROK) + "' or a_rok='_INs') and rodcis=";
+					cStmt += " where (a_rok='" + SqlText(G_ROK) + "' or a_rok='_INS') and rodcis=";
 					cStmt += XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(p_rodcis));
 					cStmt = (string)(cStmt + " and (" + DialogUtils.Functions.KSPodmienkaPoc() + ")");
 					if (XSharp.RT.Functions.Len(XSharp.Core.Functions.AllTrim(UnicavoFilter)) != 0)
