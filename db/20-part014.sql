@@ -87,6 +87,13 @@ create table if not exists cispenale (tmst varchar(30));
 select pom014_stlpce('cispenale', array['ks varchar(30)', 'druh varchar(30)', 'popis varchar(100)']);
 create table if not exists predpisdodokladu (tmst varchar(30));
 select pom014_stlpce('predpisdodokladu', array['rodcis numeric(10)', 'rodcis1 numeric(10)', 'suma numeric(14,2)']);
+-- the number of instalments is text to the instalment window (another part may have created it as a number)
+do $$ begin
+	if (select data_type from information_schema.columns where table_name = 'splatky' and column_name = 'pocet') <> 'character varying' then
+		alter table splatky alter column pocet drop default;
+		alter table splatky alter column pocet type varchar(30) using trim(pocet::text);
+	end if;
+end $$;
 -- the ECB rates (inserted as datumod, datumdo, sadzba, zvys_sadzba)
 create table if not exists sadzbaecb (datumod varchar(10), datumdo varchar(10), sadzba numeric(8,3), zvys_sadzba numeric(8,3));
 -- the rate table (its discount rate URO/di is kept with these columns too)

@@ -57,16 +57,21 @@ public class Part014Tests : IDisposable
 		string cLog = "";
 		try
 		{
-			var oZoznam = Okno<DokladOkno>("Pom_doklady");
+			var oZoznam = Okno<SplatkyOkno>("Pom_splatky");
 			cLog += "open: " + cSprava + "\n"; cSprava = "";
-			XSharp.RT.Functions.Send(oZoznam, "Rôzne_Nová_veta");
-			cLog += "new: " + cSprava + "\n"; cSprava = "";
-			var oForm = Oprava<DokladOkno>();
-			cLog += "form: " + (oForm?.Caption ?? "none") + "\n";
-			XSharp.RT.Functions.IVarPut(oForm, "CISDOKL", "014/N");
+			var oForm = Oprava<SplatkyOkno>();
+			cLog += "form: " + (oForm?.Caption ?? "none") + " list: " + (oZoznam?.Caption ?? "none") + "\n";
+			if (oForm == null) { XSharp.RT.Functions.Send(oZoznam, "Rôzne_Oprava"); oForm = Oprava<SplatkyOkno>(); cLog += "oprava: " + cSprava + (oForm?.Caption ?? "none") + "\n"; cSprava = ""; }
+			XSharp.RT.Functions.IVarPut(oForm, "SPL1", 30);
+			XSharp.RT.Functions.IVarPut(oForm, "SPL2", 12.5);
+			XSharp.RT.Functions.IVarPut(oForm, "POCET", "2");
+			XSharp.RT.Functions.IVarPut(oForm, "DATSPL1", XSharp.RT.Functions.CToD("31.05.2026"));
+			XSharp.RT.Functions.IVarPut(oForm, "DATSPL2", XSharp.RT.Functions.CToD("30.09.2026"));
+			XSharp.RT.Functions.Send(oForm, "PrepocetSplatok");
+			cLog += "suma: " + XSharp.RT.Functions.AsString(XSharp.RT.Functions.IVarGet(oForm, "SUMA")) + "\n";
 			XSharp.RT.Functions.Send(oForm, "OK");
 			cLog += "ok: " + cSprava + "\n"; cSprava = "";
-			cLog += "db: " + U.SelectValueString("doklady", "cisdokl", "rodcis=14001 and a_rok='2026' and cisdokl='014/N'") + "\n";
+			cLog += "db: " + U.SelectValueString("splatky", "suma", "rodcis=14001") + "\n";
 		}
 		catch (Exception e) { cLog += "EXC " + (e.InnerException ?? e) + "\n"; }
 		File.WriteAllText("/tmp/p014/skuska.txt", cLog + cSprava);

@@ -1,3 +1,4 @@
+using System.Linq;
 using XSharp;
 using XSharp.Internal;
 using VO;
@@ -52,7 +53,7 @@ public partial class SplatkyOkno
 	protected FixedText oDCtxtAup;
 	protected SingleLineEdit oDCSuma_auz;
 	protected FixedText oDCtxtAuz;
-	protected SingleLineEdit oDCSplatkaBezPrepoctu;
+	protected CheckBox oDCSplatkaBezPrepoctu;
 	protected FixedText oDCtxtBezPrepoctu;
 	protected SingleLineEdit oDCSumaBSP;
 	protected FixedText oDCtxtSumaBSP;
@@ -168,7 +169,7 @@ public partial class SplatkyOkno
 		oDCtxtAup = new FixedText(this, POMOCNE.InstallmentControlIds.SPLATKYOKNO_TXTAUP, __Usual._NIL, __Usual._NIL, "txtAup");
 		oDCSuma_auz = new SingleLineEdit(this, POMOCNE.InstallmentControlIds.SPLATKYOKNO_SUMA_AUZ);
 		oDCtxtAuz = new FixedText(this, POMOCNE.InstallmentControlIds.SPLATKYOKNO_TXTAUZ, __Usual._NIL, __Usual._NIL, "txtAuz");
-		oDCSplatkaBezPrepoctu = new SingleLineEdit(this, POMOCNE.InstallmentControlIds.SPLATKYOKNO_SPLATKABEZPREPOCTU);
+		oDCSplatkaBezPrepoctu = new CheckBox(this, POMOCNE.InstallmentControlIds.SPLATKYOKNO_SPLATKABEZPREPOCTU, __Usual._NIL, __Usual._NIL, "Splátka bez prepočtu");
 		oDCtxtBezPrepoctu = new FixedText(this, POMOCNE.InstallmentControlIds.SPLATKYOKNO_TXTBEZPREPOCTU, __Usual._NIL, __Usual._NIL, "txtBezPrepoctu");
 		oDCSumaBSP = new SingleLineEdit(this, POMOCNE.InstallmentControlIds.SPLATKYOKNO_SUMABSP);
 		oDCtxtSumaBSP = new FixedText(this, POMOCNE.InstallmentControlIds.SPLATKYOKNO_TXTSUMABSP, __Usual._NIL, __Usual._NIL, "txtSumaBSP");
@@ -287,9 +288,11 @@ public partial class SplatkyOkno
 	{
 		string cTmst = XSharp.RT.Functions.AsString(DialogUtils.Functions.ZistiTimeStamp());
 		__Usual nRodcis1 = DialogUtils.Functions.SelectValueNumeric("splatky", "max(rodcis1)", "rodcis=" + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(Global.Functions.G_RODCIS)));
-		var oStmt = new SQLStatement("insert into splatky (tmst, rodcis, rodcis1, ks, prav, priezvisko, a_rok, id_mcasti, suma, splzvysok) values (?, ?, ?, ?, ?, ?, '_INS', ?, 0, 0)", Global.Functions.oSpojenie1);
+		string cNuly = string.Join("", Enumerable.Range(1, 13).Select(i => ", spl" + i + ", splzvys" + i));
+		var oStmt = new SQLStatement("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, a_rok, rok, id_mcasti, suma, splzvysok, uhrady, preplatok, povspl, ulava" + cNuly
+			+ ") values (?, ?, ?, ?, ?, ?, ?, '_INS', ?, ?, 0, 0, 0, 0, 0, 0" + string.Concat(Enumerable.Repeat(", 0", 26)) + ")", Global.Functions.oSpojenie1);
 		Global.Functions.oSpojenie1.BeginTransaction();
-		oStmt.Execute(cTmst, Global.Functions.G_RODCIS, (int)nRodcis1 + 1, Global.Functions.G_KSYMBOL, Global.Functions.G_PRAV, XSharp.Core.Functions.AllTrim(Global.Functions.G_PRIEZV), XSharp.RT.Functions.Val(XSharp.RT.Functions.AsString(Global.Functions.G_ID_MCASTI)));
+		oStmt.Execute(cTmst, Global.Functions.G_RODCIS, (int)nRodcis1 + 1, (int)nRodcis1 + 1, Global.Functions.G_KSYMBOL, Global.Functions.G_PRAV, XSharp.Core.Functions.AllTrim(Global.Functions.G_PRIEZV), Global.Functions.G_ROK, XSharp.RT.Functions.Val(XSharp.RT.Functions.AsString(Global.Functions.G_ID_MCASTI)));
 		bool lOk = XSharp.RT.Functions.IsNil(oStmt.Status);
 		oStmt.FreeStmt(1);
 		if (!lOk)
@@ -317,5 +320,14 @@ public partial class SplatkyOkno
 		OverpaymentTotal.Value = XSharp.RT.Functions.Round(nZvysok, 2);
 		BolaZmena = true;
 		return __Usual._NIL;
+	}
+	/// <summary>Unlocks the plan's instalments, their due dates and overpayments, the count and the case number for editing.</summary>
+	public virtual __Usual EnableSplatky(params __Usual[] x)
+	{
+		foreach (__Usual u in GetAllChildren())
+		{
+			if (__Usual.ToObject(u) is SingleLineEdit oPole && System.Text.RegularExpressions.Regex.IsMatch(oPole.Name, "^(SPL|DATSPL|SPLZVYS)[0-9]+$|^(POCET|CISKON)$")) oPole.ReadOnly = false;
+		}
+		return this;
 	}
 }
