@@ -51,29 +51,110 @@ public class Part014Tests : IDisposable
 	/// <summary>The edit form the list opened (its caption ends "-oprava]").</summary>
 	private static T Oprava<T>() where T : Window => oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<T>().LastOrDefault(w => w.Caption.Contains("oprava"));
 
+	private static __Usual Pole(object oOkno, string cPole) => XSharp.RT.Functions.IVarGet(oOkno, cPole);
+
 	[Fact]
-	public void Skuska()
+	public void Uhrady_MenuShowsPaymentsOfPayer()
 	{
-		string cLog = "";
+		Sql("insert into uhrady (id, rodcis, rodcis1, ks, kspopl, druh, dd, suma, datuhr, popis, a_rok) values ('01.01.2026  10:00:02.014', 14001, 0, '31', '31', ' ', 'DaP', 25, '20.03.2026', 'Platba 014', '2026')");
+		var oOkno = Okno<PaymentsWindow>("Pom_uhrady");
+		Assert.StartsWith("[Úhrady]", oOkno.Caption);
+		Assert.Equal(1, ((SQLSelect)oOkno.Server).RecCount);
+		Assert.Equal(25, (int)Pole(oOkno.Server, "SUMA"));
+		oOkno.EndWindow();
+	}
+
+	[Fact]
+	public void Doklady_NewDocumentFromMenu_EditedAndSaved()
+	{
+		var oZoznam = Okno<DokladOkno>("Pom_doklady");
+		Assert.Contains("chceš nový", cSprava);
+		XSharp.RT.Functions.Send(oZoznam, "Rôzne_Nová_veta");
+		var oForm = Oprava<DokladOkno>();
+		XSharp.RT.Functions.IVarPut(oForm, "CISDOKL", "014/N");
+		XSharp.RT.Functions.IVarPut(oForm, "SUMADOKL", 40);
+		XSharp.RT.Functions.Send(oForm, "OK");
+		Assert.Equal(40, (int)U.SelectValueNumeric("doklady", "sumadokl", "rodcis=14001 and a_rok='2026' and cisdokl='014/N' and druhdokl='Rozhodnutie'"));
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void Splatky_NewPlan_InstalmentsSummedAndSaved()
+	{
+		var oZoznam = Okno<SplatkyOkno>("Pom_splatky");
+		XSharp.RT.Functions.Send(oZoznam, "Rôzne_Oprava");
+		var oForm = Oprava<SplatkyOkno>();
+		XSharp.RT.Functions.IVarPut(oForm, "POCET", "2");
+		XSharp.RT.Functions.IVarPut(oForm, "SPL1", 30);
+		XSharp.RT.Functions.IVarPut(oForm, "DATSPL1", XSharp.RT.Functions.CToD("31.05.2026"));
+		XSharp.RT.Functions.IVarPut(oForm, "SPL2", 12.5);
+		XSharp.RT.Functions.IVarPut(oForm, "DATSPL2", XSharp.RT.Functions.CToD("30.09.2026"));
+		XSharp.RT.Functions.Send(oForm, "PrepocetSplatok");
+		Assert.Equal(42.5, (double)Pole(oForm, "SUMA"));
+		XSharp.RT.Functions.Send(oForm, "OK");
+		Assert.Equal(42.5, (double)U.SelectValueNumeric("splatky", "suma", "rodcis=14001 and a_rok='2026' and spl2=12.5 and datspl2='30.09.2026'"));
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void Urok_NewRecord_DailyInterestCalculatedAndSaved()
+	{
+		var oZoznam = Okno<UrokOkno>("Pom_urok");
+		XSharp.RT.Functions.Send(oZoznam, "Rôzne_Oprava");
+		var oForm = Oprava<UrokOkno>();
+		XSharp.RT.Functions.IVarPut(oForm, "ODL1", 1000);
+		XSharp.RT.Functions.IVarPut(oForm, "DATOD1", XSharp.RT.Functions.CToD("01.03.2026"));
+		XSharp.RT.Functions.IVarPut(oForm, "DATODL1", XSharp.RT.Functions.CToD("31.03.2026"));
+		XSharp.RT.Functions.IVarPut(oForm, "UPERC1", 0.05);
+		XSharp.RT.Functions.Send(oForm, "PrepocetDane");
+		Assert.Equal(15.5, (double)Pole(oForm, "UROK1"));
+		XSharp.RT.Functions.Send(oForm, "OK");
+		Assert.Equal(15.5, (double)U.SelectValueNumeric("urok", "urokcelkom", "rodcis=14001 and a_rok='2026'"));
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void Nedopl_MenuShowsArrearsOfPayer()
+	{
+		Sql("insert into nedopl (tmst, rodcis, rodcis1, ks, a_rok, priezvisko, nedopl, zvysok, typ) values ('01.01.2026  10:00:04.014', 14001, 1, '31', '2026', 'Test014', 12, 12, 'vymožiteľné')");
+		var oOkno = Okno<NedoplOkno>("Pom_nedopl");
+		Assert.StartsWith("[Nedoplatok]", oOkno.Caption);
+		Assert.Equal(12, (int)Pole(oOkno.Server, "NEDOPL"));
+		oOkno.EndWindow();
+	}
+
+	[Fact]
+	public void ZistiSadzbuECB_RateOfThePeriodOfTheDate()
+	{
+		Sql("delete from sadzbaecb where datumod like '%.2001'");
+		Sql("insert into sadzbaecb (datumod, datumdo, sadzba, zvys_sadzba) values ('01.01.2001', '30.06.2001', 3.5, 8), ('01.07.2001', '31.12.2001', 4.25, 0)");
 		try
 		{
-			var oZoznam = Okno<SplatkyOkno>("Pom_splatky");
-			cLog += "open: " + cSprava + "\n"; cSprava = "";
-			var oForm = Oprava<SplatkyOkno>();
-			cLog += "form: " + (oForm?.Caption ?? "none") + " list: " + (oZoznam?.Caption ?? "none") + "\n";
-			if (oForm == null) { XSharp.RT.Functions.Send(oZoznam, "Rôzne_Oprava"); oForm = Oprava<SplatkyOkno>(); cLog += "oprava: " + cSprava + (oForm?.Caption ?? "none") + "\n"; cSprava = ""; }
-			XSharp.RT.Functions.IVarPut(oForm, "SPL1", 30);
-			XSharp.RT.Functions.IVarPut(oForm, "SPL2", 12.5);
-			XSharp.RT.Functions.IVarPut(oForm, "POCET", "2");
-			XSharp.RT.Functions.IVarPut(oForm, "DATSPL1", XSharp.RT.Functions.CToD("31.05.2026"));
-			XSharp.RT.Functions.IVarPut(oForm, "DATSPL2", XSharp.RT.Functions.CToD("30.09.2026"));
-			XSharp.RT.Functions.Send(oForm, "PrepocetSplatok");
-			cLog += "suma: " + XSharp.RT.Functions.AsString(XSharp.RT.Functions.IVarGet(oForm, "SUMA")) + "\n";
-			XSharp.RT.Functions.Send(oForm, "OK");
-			cLog += "ok: " + cSprava + "\n"; cSprava = "";
-			cLog += "db: " + U.SelectValueString("splatky", "suma", "rodcis=14001") + "\n";
+			__Usual[] aArg = { XSharp.RT.Functions.CToD("15.08.2001"), 0 };
+			Assert.Equal(4.25, (double)POMOCNE.Functions.ZistiSadzbuECB(aArg));
+			aArg = new __Usual[] { XSharp.RT.Functions.CToD("15.02.2001"), 0 };
+			Assert.Equal(3.5, (double)POMOCNE.Functions.ZistiSadzbuECB(aArg));
+			Assert.Equal(8, (double)aArg[1]);
 		}
-		catch (Exception e) { cLog += "EXC " + (e.InnerException ?? e) + "\n"; }
-		File.WriteAllText("/tmp/p014/skuska.txt", cLog + cSprava);
+		finally
+		{
+			Sql("delete from sadzbaecb where datumod like '%.2001'");
+		}
+	}
+
+	[Fact]
+	public void Penale_EditFormShowsInstalmentsOfPlan()
+	{
+		Sql("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, spl1, datspl1, spl2, datspl2, a_rok, rok, pocet) values ('01.01.2026  10:00:01.014', 14001, 1, 1, '31', '.F.', 'Test014', 45, 20, '15.03.2026', 25, '15.09.2026', '2026', '2026', '2')");
+		Sql("insert into penale (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, a_rok, rok, datprep, sumapen, ulava, uhrady, zvysok, povpenale) values ('01.01.2026  10:00:05.014', 14001, 1, 1, '31', '.F.', 'Test014', '2026', '2026', '30.11.2026', 0, 0, 0, 0, 0)");
+		var oZoznam = Okno<PenaleOkno>("Pom_penale");
+		XSharp.RT.Functions.Send(oZoznam, "Rôzne_Oprava");
+		var oForm = Oprava<PenaleOkno>();
+		XSharp.RT.Functions.Send(oForm, "ZobrazViewSplatky");
+		Assert.Equal(new[] { 20.0, 25.0, 0.0 }, G.G_SUMASPL.Take(3).Select(u => (double)u));
+		Assert.Equal("15.09.2026", (string)Pole(oForm, "P_DATSPL2"));
+		Assert.Equal(2, ((ListView)__Usual.ToObject(Pole(oForm, "oDCsplview"))).ItemCount);
+		oForm.EndWindow();
+		oZoznam.EndWindow();
 	}
 }

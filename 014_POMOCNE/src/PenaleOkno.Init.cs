@@ -252,4 +252,49 @@ public partial class PenaleOkno
 		P_InsertTimestamp = cTmst;
 		return cTmst;
 	}
+	/// <summary>The edit form of the current penalty (its instalments, payments and recalculation).</summary>
+	public virtual __Usual Rôzne_Oprava(params __Usual[] x)
+	{
+		if ((bool)XSharp.RT.Functions.IVarGet(Server, "BOF") && (bool)XSharp.RT.Functions.IVarGet(Server, "EOF"))
+		{
+			DialogUtils.Functions.OZT("Oznam", "Prázdny výber");
+			return __Usual._NIL;
+		}
+		var oOkno = new PenaleOkno(Owner, __Usual._NIL, __Usual._NIL, this) { P_InsertTimestamp = P_InsertTimestamp };
+		P_InsertTimestamp = "";
+		oOkno.Size = G_POPL_SIZE;
+		oOkno.Origin = new Point(1, 1);
+		oOkno.Show();
+		return this;
+	}
+
+	/// <summary>A new penalty of the payer: its row, then its edit form.</summary>
+	public virtual __Usual Rôzne_Nová_veta(params __Usual[] x)
+	{
+		XSharp.RT.Functions.Send(Owner, "ZistiIdentUdaje", XSharp.RT.Functions.IVarGet(Server, "ks"));
+		string cTmst = XSharp.RT.Functions.AsString(InsPenaleOkno());
+		if (cTmst.Length == 0)
+		{
+			XSharp.RT.Functions.Send(Owner, "Rollback");
+			return __Usual._NIL;
+		}
+		XSharp.RT.Functions.Send(Owner, "Commit");
+		POMOCNE.Functions.SP4_ReOpenPomSQL(__Usual._NIL, cTmst, __Usual._NIL, __Usual._NIL, this);
+		return Rôzne_Oprava();
+	}
+
+	/// <summary>Deletes the current penalty after the user agrees (journalled).</summary>
+	public virtual __Usual Rôzne_Vymaž_vetu(params __Usual[] x)
+	{
+		if (!(bool)DialogUtils.Functions.OznamOtazka("Vymazanie", "Skutočne chceš vymazať ?")) return __Usual._NIL;
+		__Usual cTmst = XSharp.RT.Functions.IVarGet(Server, "tmst");
+		if (!oShellOkno.StmtExec("delete from penale where tmst='" + XSharp.RT.Functions.AsString(cTmst).Replace("'", "''") + "'"))
+		{
+			oShellOkno.Rollback();
+			return __Usual._NIL;
+		}
+		oShellOkno.P_Zurnal(cTmst, CCODE, XSharp.RT.Functions.IVarGet(Server, "rodcis"), "D", "M", "penale", XSharp.RT.Functions.IVarGet(Server, "sumapen"));
+		oShellOkno.Commit();
+		return POMOCNE.Functions.SP4_ReOpenPomSQL(1, __Usual._NIL, true, __Usual._NIL, this);
+	}
 }

@@ -256,7 +256,7 @@ namespace VO
 			if (Window.Arg(x, 0).IsArray)
 				foreach (__Usual u in (__Array)Window.Arg(x, 0))
 				{
-					if (u.IsArray) { var a = (__Array)u; AddItem(a[1].ToString(), __Usual._NIL, a.Length > 1 ? a[2] : a[1]); }
+					if (u.IsArray) { var a = (__Array)u; AddItem(a[0].ToString(), __Usual._NIL, a.Length > 1 ? a[1] : a[0]); }
 					else AddItem(u.ToString());
 				}
 			return __Usual._NIL;
@@ -277,7 +277,7 @@ namespace VO
 			int i = aValues.FindIndex(a => __Usual.__InexactEquals(a, v) && __Usual.__InexactEquals(v, a));
 			if (i < 0) i = aValues.FindIndex(a => a.ToString().Trim() == v.ToString().Trim());
 			Sel = i;
-			if (i < 0 && this is ComboBox && !v.IsNil) __Control.Text = v.ToString();
+			if (i < 0 && __Control is WF.ComboBox cb && !v.IsNil) { cb.DropDownStyle = WF.ComboBoxStyle.DropDown; cb.Text = v.ToString(); }   // a value not in the list is kept as the box's text
 		}
 		public override string TextValue { get => Sel >= 0 ? Items[Sel].ToString() : __Control.Text; set => __SetValue(value); }
 	}
