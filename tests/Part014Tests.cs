@@ -7,8 +7,14 @@ using Xunit;
 using G = Global.Functions;
 using U = UTILDZN.Functions;
 
+[CollectionDefinition("Part014", DisableParallelization = true)]
+public class Part014Collection
+{
+}
+
 // Part 014: the sub-ledger windows of a payer (documents, payments, instalments, arrears, penalties, interest),
 // opened from the shell's "Pomocné" menu, and their jobs.
+[Collection("Part014")]
 public class Part014Tests : IDisposable
 {
 	private static readonly Lazy<ShellOkno> oShell = new Lazy<ShellOkno>(() => G.oShellOkno
