@@ -20,14 +20,14 @@ public partial class DialogUrok1
 		oDCchkIbaTalmelorZostavy = new VO.CheckBox(this, 0, __Usual._NIL, __Usual._NIL, "chkIbaTalmelorZostavy");
 		oDCtheFixedText2 = new VO.FixedText(this, POMOCNE.DialogUrok1Controls.DIALOGUROK1_THEFIXEDTEXT2, __Usual._NIL, __Usual._NIL, "theFixedText2");
 		oDCtheFixedText1 = new VO.FixedText(this, POMOCNE.DialogUrok1Controls.DIALOGUROK1_THEFIXEDTEXT1, __Usual._NIL, __Usual._NIL, "theFixedText1");
-		oCCbtnNavrat = new VO.PushButton(this, POMOCNE.DialogUrok1Controls.DIALOGUROK1_BTNNAVRAT, __Usual._NIL, __Usual._NIL, "btnNavrat");
-		oCCbtnOK = new VO.PushButton(this, POMOCNE.DialogUrok1Controls.DIALOGUROK1_BTNOK, __Usual._NIL, __Usual._NIL, "btnOK");
+		oCCbtnNavrat = new VO.PushButton(this, POMOCNE.DialogUrok1Controls.DIALOGUROK1_BTNNAVRAT, __Usual._NIL, __Usual._NIL, "Navrat");
+		oCCbtnOK = new VO.PushButton(this, POMOCNE.DialogUrok1Controls.DIALOGUROK1_BTNOK, __Usual._NIL, __Usual._NIL, "OK");
 		oDCchkO = new VO.CheckBox(this, POMOCNE.DialogUrok1Controls.DIALOGUROK1_CHKO, __Usual._NIL, __Usual._NIL, "chkO");
 		oDCchkd4 = new VO.CheckBox(this, POMOCNE.DialogUrok1Controls.DIALOGUROK1_CHKD4, __Usual._NIL, __Usual._NIL, "chkd4");
 		oDCchkd2 = new VO.CheckBox(this, POMOCNE.DialogUrok1Controls.DIALOGUROK1_CHKD2, __Usual._NIL, __Usual._NIL, "chkd2");
 		oDCtheFixedText3 = new VO.FixedText(this, POMOCNE.DialogUrok1Controls.DIALOGUROK1_THEFIXEDTEXT3, __Usual._NIL, __Usual._NIL, "theFixedText3");
 		oDCchkd3 = new VO.CheckBox(this, POMOCNE.DialogUrok1Controls.DIALOGUROK1_CHKD3, __Usual._NIL, __Usual._NIL, "chkd3");
-		oCCbtnHelp = new VO.PushButton(this, POMOCNE.DialogUrok1Controls.DIALOGUROK1_BTNHELP, __Usual._NIL, __Usual._NIL, "btnHelp");
+		oCCbtnHelp = new VO.PushButton(this, POMOCNE.DialogUrok1Controls.DIALOGUROK1_BTNHELP, __Usual._NIL, __Usual._NIL, "Help");
 		oDCIbaNeuhradene = new VO.CheckBox(this, POMOCNE.DialogUrok1Controls.DIALOGUROK1_IBANEUHRADENE, __Usual._NIL, __Usual._NIL, "IbaNeuhradene");
 		oDCminurok = new VO.SingleLineEdit(this, POMOCNE.DialogUrok1Controls.DIALOGUROK1_MINUROK);
 		oDCtheFixedText4 = new VO.FixedText(this, POMOCNE.DialogUrok1Controls.DIALOGUROK1_THEFIXEDTEXT4, __Usual._NIL, __Usual._NIL, "theFixedText4");

@@ -42,7 +42,7 @@ public partial class DokladOkno
 		oDCdatposta = new SingleLineEdit(this, POMOCNE.DokladWindowControls.DOKLADOKNO_DATPOSTA) { FieldSpec = POMOCNE.Functions.DatumSpec };
 		oDCcisposta = new SingleLineEdit(this, POMOCNE.DokladWindowControls.DOKLADOKNO_CISPOSTA);
 		oDCtxtCisPosta = new FixedText(this, POMOCNE.DokladWindowControls.DOKLADOKNO_TXTCISPOSTA, __Usual._NIL, __Usual._NIL, "txtCisPosta");
-		oCCbtnPredpis = new PushButton(this, POMOCNE.DokladWindowControls.DOKLADOKNO_BTNPREDPIS, __Usual._NIL, __Usual._NIL, "btnPredpis");
+		oCCbtnPredpis = new PushButton(this, POMOCNE.DokladWindowControls.DOKLADOKNO_BTNPREDPIS, __Usual._NIL, __Usual._NIL, "Predpis");
 		oDCtxtDatposta = new FixedText(this, POMOCNE.DokladWindowControls.DOKLADOKNO_TXTDATPOSTA, __Usual._NIL, __Usual._NIL, "txtDatposta");
 		oDCTalmelorTyp = new SingleLineEdit(this, 0);
 		oDCDruhPredpisu = new SingleLineEdit(this, POMOCNE.DokladWindowControls.DOKLADOKNO_DRUHPREDPISU);
@@ -50,9 +50,9 @@ public partial class DokladOkno
 		oDCtxtPredpis1 = new FixedText(this, POMOCNE.DokladWindowControls.DOKLADOKNO_TXTPREDPIS1, __Usual._NIL, __Usual._NIL, "txtPredpis1");
 		oDCtxtPredpis2 = new FixedText(this, POMOCNE.DokladWindowControls.DOKLADOKNO_TXTPREDPIS2, __Usual._NIL, __Usual._NIL, "txtPredpis2");
 		oDCdatstorno = new SingleLineEdit(this, POMOCNE.DokladWindowControls.DOKLADOKNO_DATSTORNO) { FieldSpec = POMOCNE.Functions.DatumSpec };
-		oCCbtnStornoDokladu = new PushButton(this, POMOCNE.DokladWindowControls.DOKLADOKNO_BTNSTORNODOKLADU, __Usual._NIL, __Usual._NIL, "btnStornoDokladu");
+		oCCbtnStornoDokladu = new PushButton(this, POMOCNE.DokladWindowControls.DOKLADOKNO_BTNSTORNODOKLADU, __Usual._NIL, __Usual._NIL, "StornoDokladu");
 		oDCtxtStorno = new FixedText(this, POMOCNE.DokladWindowControls.DOKLADOKNO_TXTSTORNO, __Usual._NIL, __Usual._NIL, "txtStorno");
-		oCCbtnDelLastPrint = new PushButton(this, POMOCNE.DokladWindowControls.DOKLADOKNO_BTNDELLASTPRINT, __Usual._NIL, __Usual._NIL, "btnDelLastPrint");
+		oCCbtnDelLastPrint = new PushButton(this, POMOCNE.DokladWindowControls.DOKLADOKNO_BTNDELLASTPRINT, __Usual._NIL, __Usual._NIL, "DelLastPrint");
 		oDCGroupBox7 = new GroupBox(this, POMOCNE.DokladWindowControls.DOKLADOKNO_GROUPBOX7, __Usual._NIL, __Usual._NIL, "GroupBox7");
 		oDCGroupBox8 = new GroupBox(this, POMOCNE.DokladWindowControls.DOKLADOKNO_GROUPBOX8, __Usual._NIL, __Usual._NIL, "GroupBox8");
 		oDCbyty = new SingleLineEdit(this, POMOCNE.DokladWindowControls.DOKLADOKNO_BYTY);
@@ -67,7 +67,7 @@ public partial class DokladOkno
 		oDCtxtPes = new FixedText(this, POMOCNE.DokladWindowControls.DOKLADOKNO_TXTPES, __Usual._NIL, __Usual._NIL, "txtPes");
 		oDCtxtAutpred = new FixedText(this, POMOCNE.DokladWindowControls.DOKLADOKNO_TXTAUTPRED, __Usual._NIL, __Usual._NIL, "txtAutpred");
 		oDCtxtAutnevyh = new FixedText(this, POMOCNE.DokladWindowControls.DOKLADOKNO_TXTAUTNEVYH, __Usual._NIL, __Usual._NIL, "txtAutnevyh");
-		oCCbtnRozdelBSP = new PushButton(this, POMOCNE.DokladWindowControls.DOKLADOKNO_BTNROZDELBSP, __Usual._NIL, __Usual._NIL, "btnRozdelBSP");
+		oCCbtnRozdelBSP = new PushButton(this, POMOCNE.DokladWindowControls.DOKLADOKNO_BTNROZDELBSP, __Usual._NIL, __Usual._NIL, "RozdelBSP");
 		oDCadresat = new SingleLineEdit(this, POMOCNE.DokladWindowControls.DOKLADOKNO_ADRESAT);
 		oDCtxtAdresat = new FixedText(this, POMOCNE.DokladWindowControls.DOKLADOKNO_TXTADRESAT, __Usual._NIL, __Usual._NIL, "txtAdresat");
 		oDCSC_DATDOR1 = new FixedText(this, POMOCNE.DokladWindowControls.DOKLADOKNO_SC_DATDOR1, __Usual._NIL, __Usual._NIL, "SC_DATDOR1");
@@ -88,12 +88,12 @@ public partial class DokladOkno
 		oDCtxtSumaUhr = new FixedText(this, POMOCNE.DokladWindowControls.DOKLADOKNO_TXTSUMAUHR, __Usual._NIL, __Usual._NIL, "txtSumaUhr");
 		oDCtxtSumaZost = new FixedText(this, POMOCNE.DokladWindowControls.DOKLADOKNO_TXTSUMAZOST, __Usual._NIL, __Usual._NIL, "txtSumaZost");
 		oDCtxtcisloDMS = new FixedText(this, POMOCNE.DokladWindowControls.DOKLADOKNO_TXTCISLODMS, __Usual._NIL, __Usual._NIL, "txtcisloDMS");
-		oCCbtnTalmelorDMS = new PushButton(this, 0, __Usual._NIL, __Usual._NIL, "btnTalmelorDMS");
+		oCCbtnTalmelorDMS = new PushButton(this, 0, __Usual._NIL, __Usual._NIL, "TalmelorDMS");
 		oDCpov_rodcis = new SingleLineEdit(this, POMOCNE.DokladWindowControls.DOKLADOKNO_POV_RODCIS);
 		oDCtxtpov_rodcis = new FixedText(this, POMOCNE.DokladWindowControls.DOKLADOKNO_TXTPOV_RODCIS, __Usual._NIL, __Usual._NIL, "txtpov_rodcis");
 		oDCIDPlatobnyModul = new SingleLineEdit(this, POMOCNE.DokladWindowControls.DOKLADOKNO_IDPLATOBNYMODUL);
 		oDCtxtIDPlatobnyModul = new FixedText(this, POMOCNE.DokladWindowControls.DOKLADOKNO_TXTIDPLATOBNYMODUL, __Usual._NIL, __Usual._NIL, "txtIDPlatobnyModul");
-		oCCbtnPlatobnyModul = new PushButton(this, POMOCNE.DokladWindowControls.DOKLADOKNO_BTNPLATOBNYMODUL, __Usual._NIL, __Usual._NIL, "btnPlatobnyModul");
+		oCCbtnPlatobnyModul = new PushButton(this, POMOCNE.DokladWindowControls.DOKLADOKNO_BTNPLATOBNYMODUL, __Usual._NIL, __Usual._NIL, "PlatobnyModul");
 		oDCsingle_vykonatelnost = new FixedText(this, POMOCNE.DokladWindowControls.DOKLADOKNO_SINGLE_VYKONATELNOST, __Usual._NIL, __Usual._NIL, "single_vykonatelnost");
 		oDCtxtVykonatelnost = new FixedText(this, POMOCNE.DokladWindowControls.DOKLADOKNO_TXTVYKONATELNOST, __Usual._NIL, __Usual._NIL, "txtVykonatelnost");
 		oDCtxtDatumUlozenia = new FixedText(this, POMOCNE.DokladWindowControls.DOKLADOKNO_TXTDATUMULOZENIA, __Usual._NIL, __Usual._NIL, "txtDatumUlozenia");
@@ -131,6 +131,7 @@ public partial class DokladOkno
 		Menu = new Z1_UPDATEMENU();
 		PostInit(x);
 	}
+
 	/// <summary>A warning of the window (the shell shows it).</summary>
 	public virtual void WarningMessage(__Usual cTitle, __Usual cText) => Global.Functions.oShellOkno.WarningMessage(cTitle, cText);
 

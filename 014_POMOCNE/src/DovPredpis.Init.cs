@@ -39,7 +39,7 @@ public partial class DovPredpis
 		oDCFixedText8 = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_FIXEDTEXT8, __Usual._NIL, __Usual._NIL, "FixedText8");
 		oDCFixedText10 = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_FIXEDTEXT10, __Usual._NIL, __Usual._NIL, "FixedText10");
 		oDCFixedText11 = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_FIXEDTEXT11, __Usual._NIL, __Usual._NIL, "FixedText11");
-		oCCbtnstorno = new PushButton(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_BTNSTORNO, __Usual._NIL, __Usual._NIL, "btnstorno");
+		oCCbtnstorno = new PushButton(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_BTNSTORNO, __Usual._NIL, __Usual._NIL, "storno");
 		oDCFixedText12 = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_FIXEDTEXT12, __Usual._NIL, __Usual._NIL, "FixedText12");
 		oDCFixedText9 = new FixedText(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_FIXEDTEXT9, __Usual._NIL, __Usual._NIL, "FixedText9");
 		oDCezvysok = new SingleLineEdit(this, POMOCNE.AdvancePaymentControls.DOVPREDPIS_EZVYSOK);
@@ -86,6 +86,7 @@ public partial class DovPredpis
 		Menu = new Z1_UPDATEMENU();
 		PostInit(x);
 	}
+
 	/// <summary>A warning of the window (the shell shows it).</summary>
 	public virtual void WarningMessage(__Usual cTitle, __Usual cText) => Global.Functions.oShellOkno.WarningMessage(cTitle, cText);
 }

@@ -46,7 +46,7 @@ public partial class NedoplOkno
 		oDCFixedText9 = new FixedText(this, POMOCNE.UnpaidWindowControls.NEDOPLOKNO_FIXEDTEXT9, __Usual._NIL, __Usual._NIL, "FixedText9");
 		oDCFixedText10 = new FixedText(this, POMOCNE.UnpaidWindowControls.NEDOPLOKNO_FIXEDTEXT10, __Usual._NIL, __Usual._NIL, "FixedText10");
 		oDCFixedText11 = new FixedText(this, POMOCNE.UnpaidWindowControls.NEDOPLOKNO_FIXEDTEXT11, __Usual._NIL, __Usual._NIL, "FixedText11");
-		oCCbtnstorno = new PushButton(this, POMOCNE.UnpaidWindowControls.NEDOPLOKNO_BTNSTORNO, __Usual._NIL, __Usual._NIL, "btnstorno");
+		oCCbtnstorno = new PushButton(this, POMOCNE.UnpaidWindowControls.NEDOPLOKNO_BTNSTORNO, __Usual._NIL, __Usual._NIL, "storno");
 		LabelDate = new FixedText(this, 0, __Usual._NIL, __Usual._NIL, "LabelDate");
 		oDCtxt_id_mcasti = new FixedText(this, POMOCNE.UnpaidWindowControls.NEDOPLOKNO_TXT_ID_MCASTI, __Usual._NIL, __Usual._NIL, "txt_id_mcasti");
 		oDCtxtDovod = new FixedText(this, POMOCNE.UnpaidWindowControls.NEDOPLOKNO_TXTDOVOD, __Usual._NIL, __Usual._NIL, "txtDovod");

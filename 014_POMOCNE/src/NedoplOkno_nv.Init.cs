@@ -44,7 +44,7 @@ public partial class NedoplOkno_nv
 		oDCFixedText9 = new FixedText(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_NV_FIXEDTEXT9, __Usual._NIL, __Usual._NIL, "FixedText9");
 		oDCFixedText10 = new FixedText(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_NV_FIXEDTEXT10, __Usual._NIL, __Usual._NIL, "FixedText10");
 		oDCFixedText11 = new FixedText(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_NV_FIXEDTEXT11, __Usual._NIL, __Usual._NIL, "FixedText11");
-		oCCbtnstorno = new PushButton(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_NV_BTNSTORNO, __Usual._NIL, __Usual._NIL, "btnstorno");
+		oCCbtnstorno = new PushButton(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_NV_BTNSTORNO, __Usual._NIL, __Usual._NIL, "storno");
 		oDCtxtDna = new FixedText(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_NV_TXTDNA, __Usual._NIL, __Usual._NIL, "txtDna");
 		oDCtxt_id_mcasti = new FixedText(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_NV_TXT_ID_MCASTI, __Usual._NIL, __Usual._NIL, "txt_id_mcasti");
 		oDCtxtDovod = new FixedText(this, POMOCNE.ArrearsControlIds.NEDOPLOKNO_NV_TXTDOVOD, __Usual._NIL, __Usual._NIL, "txtDovod");

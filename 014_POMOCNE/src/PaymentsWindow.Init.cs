@@ -40,16 +40,16 @@ public partial class PaymentsWindow
 		oDCFixedText25 = new VO.FixedText(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_FIXEDTEXT25, __Usual._NIL, __Usual._NIL, "FixedText25");
 		oDCFixedText26 = new VO.FixedText(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_FIXEDTEXT26, __Usual._NIL, __Usual._NIL, "FixedText26");
 		oDCFixedText27 = new VO.FixedText(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_FIXEDTEXT27, __Usual._NIL, __Usual._NIL, "FixedText27");
-		oCCbtnedit = new VO.PushButton(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_BTNEDIT, __Usual._NIL, __Usual._NIL, "btnedit");
+		oCCbtnedit = new VO.PushButton(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_BTNEDIT, __Usual._NIL, __Usual._NIL, "edit");
 		BtnTax = new VO.PushButton(this, 0, __Usual._NIL, __Usual._NIL, "BtnTax");
-		oCCbtnNedopl = new VO.PushButton(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_BTNNEDOPL, __Usual._NIL, __Usual._NIL, "btnNedopl");
-		oCCbtnPokuty = new VO.PushButton(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_BTNPOKUTY, __Usual._NIL, __Usual._NIL, "btnPokuty");
-		oCCbtnPenale = new VO.PushButton(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_BTNPENALE, __Usual._NIL, __Usual._NIL, "btnPenale");
+		oCCbtnNedopl = new VO.PushButton(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_BTNNEDOPL, __Usual._NIL, __Usual._NIL, "Nedopl");
+		oCCbtnPokuty = new VO.PushButton(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_BTNPOKUTY, __Usual._NIL, __Usual._NIL, "Pokuty");
+		oCCbtnPenale = new VO.PushButton(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_BTNPENALE, __Usual._NIL, __Usual._NIL, "Penale");
 		BtnCancel = new VO.PushButton(this, 0, __Usual._NIL, __Usual._NIL, "BtnCancel");
 		oDCstav = new VO.SingleLineEdit(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_STAV);
 		oDCGroupBox6 = new VO.GroupBox(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_GROUPBOX6, __Usual._NIL, __Usual._NIL, "GroupBox6");
-		oCCbtnUrok = new VO.PushButton(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_BTNUROK, __Usual._NIL, __Usual._NIL, "btnUrok");
-		oCCbtnDovpredpis = new VO.PushButton(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_BTNDOVPREDPIS, __Usual._NIL, __Usual._NIL, "btnDovpredpis");
+		oCCbtnUrok = new VO.PushButton(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_BTNUROK, __Usual._NIL, __Usual._NIL, "Urok");
+		oCCbtnDovpredpis = new VO.PushButton(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_BTNDOVPREDPIS, __Usual._NIL, __Usual._NIL, "Dovpredpis");
 		oDCFixedText28 = new VO.FixedText(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_FIXEDTEXT28, __Usual._NIL, __Usual._NIL, "FixedText28");
 		InputKs = new VO.SingleLineEdit(this, 0);
 		oDCFixedText29 = new VO.FixedText(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_FIXEDTEXT29, __Usual._NIL, __Usual._NIL, "FixedText29");
@@ -84,6 +84,7 @@ public partial class PaymentsWindow
 		Menu = new Z1_UPDATEMENU();
 		PostInit(x);
 	}
+
 	/// <summary>Splits payments of the property tax into flats, buildings and land by the payer's tax of each (one payment: lJeden, rodcis, rodcis1, amount, ..., kind; else all payments of the window).</summary>
 	[ClipperCallingConvention(new string[] { "lJeden", "cRodcis", "cRodcis1", "nSuma", "x5", "x6", "x7", "cDruh" })]
 	public virtual __Usual RozdelenieDzn2013(params __Usual[] x)

@@ -118,7 +118,7 @@ public partial class PenaleOkno
 		oDCFixedText9 = new FixedText(this, POMOCNE.PenaltyControlIds.PENALEOKNO_FIXEDTEXT9, __Usual._NIL, __Usual._NIL, "FixedText9");
 		oDCFixedText11 = new FixedText(this, POMOCNE.PenaltyControlIds.PENALEOKNO_FIXEDTEXT11, __Usual._NIL, __Usual._NIL, "FixedText11");
 		oDCFixedText12 = new FixedText(this, POMOCNE.PenaltyControlIds.PENALEOKNO_FIXEDTEXT12, __Usual._NIL, __Usual._NIL, "FixedText12");
-		oCCbtnstorno = new PushButton(this, POMOCNE.PenaltyControlIds.PENALEOKNO_BTNSTORNO, __Usual._NIL, __Usual._NIL, "btnstorno");
+		oCCbtnstorno = new PushButton(this, POMOCNE.PenaltyControlIds.PENALEOKNO_BTNSTORNO, __Usual._NIL, __Usual._NIL, "storno");
 		oDCGroupBox6 = new GroupBox(this, POMOCNE.PenaltyControlIds.PENALEOKNO_GROUPBOX6, __Usual._NIL, __Usual._NIL, "GroupBox6");
 		oDCGroupBox8 = new GroupBox(this, POMOCNE.PenaltyControlIds.PENALEOKNO_GROUPBOX8, __Usual._NIL, __Usual._NIL, "GroupBox8");
 		oDCFixedText14 = new FixedText(this, POMOCNE.PenaltyControlIds.PENALEOKNO_FIXEDTEXT14, __Usual._NIL, __Usual._NIL, "FixedText14");
@@ -213,6 +213,7 @@ public partial class PenaleOkno
 		Menu = new Z1_UPDATEMENU();
 		PostInit(x);
 	}
+
 	/// <summary>Adds a column to one of the window's lists: PridajColumn(oList, symName, nWidth, cCaption[, lRight]).</summary>
 	[ClipperCallingConvention(new string[] { "plist", "symname", "dlzka", "caption", "right" })]
 	public virtual __Usual PridajColumn(params __Usual[] x)
@@ -252,6 +253,7 @@ public partial class PenaleOkno
 		P_InsertTimestamp = cTmst;
 		return cTmst;
 	}
+
 	/// <summary>The edit form of the current penalty (its instalments, payments and recalculation).</summary>
 	public virtual __Usual Rôzne_Oprava(params __Usual[] x)
 	{

@@ -8,10 +8,10 @@ public partial class PnlSadzbaECB
 	public PnlSadzbaECB(params __Usual[] x) : base(x)
 	{
 		Caption = "Sadzby ECB";
-		oCCbtnUpravit = new PushButton(this, POMOCNE.TaxRateControls.PNLSADZBAECB_BTNUPRAVIT, __Usual._NIL, __Usual._NIL, "btnUpravit");
-		oCCbtnOpustit = new PushButton(this, POMOCNE.TaxRateControls.PNLSADZBAECB_BTNOPUSTIT, __Usual._NIL, __Usual._NIL, "btnOpustit");
-		oCCbtnVymazat = new PushButton(this, POMOCNE.TaxRateControls.PNLSADZBAECB_BTNVYMAZAT, __Usual._NIL, __Usual._NIL, "btnVymazat");
-		oCCbtnPridat = new PushButton(this, POMOCNE.TaxRateControls.PNLSADZBAECB_BTNPRIDAT, __Usual._NIL, __Usual._NIL, "btnPridat");
+		oCCbtnUpravit = new PushButton(this, POMOCNE.TaxRateControls.PNLSADZBAECB_BTNUPRAVIT, __Usual._NIL, __Usual._NIL, "Upravit");
+		oCCbtnOpustit = new PushButton(this, POMOCNE.TaxRateControls.PNLSADZBAECB_BTNOPUSTIT, __Usual._NIL, __Usual._NIL, "Opustit");
+		oCCbtnVymazat = new PushButton(this, POMOCNE.TaxRateControls.PNLSADZBAECB_BTNVYMAZAT, __Usual._NIL, __Usual._NIL, "Vymazat");
+		oCCbtnPridat = new PushButton(this, POMOCNE.TaxRateControls.PNLSADZBAECB_BTNPRIDAT, __Usual._NIL, __Usual._NIL, "Pridat");
 		oDCCisKoefList = new ListView(this, POMOCNE.TaxRateControls.PNLSADZBAECB_CISKOEFLIST);
 		PostInit(x);
 	}

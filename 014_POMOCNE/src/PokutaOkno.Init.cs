@@ -29,7 +29,7 @@ public partial class PokutaOkno
 		oDCulava = new VO.SingleLineEdit(this, POMOCNE.FineControlIds.POKUTAOKNO_ULAVA);
 		oDCdatstorno = new VO.SingleLineEdit(this, POMOCNE.FineControlIds.POKUTAOKNO_DATSTORNO) { FieldSpec = POMOCNE.Functions.DatumSpec };
 		oDCPOKUTA = new VO.SingleLineEdit(this, POMOCNE.FineControlIds.POKUTAOKNO_POKUTA);
-		oCCbtnstorno = new VO.PushButton(this, POMOCNE.FineControlIds.POKUTAOKNO_BTNSTORNO, __Usual._NIL, __Usual._NIL, "btnstorno");
+		oCCbtnstorno = new VO.PushButton(this, POMOCNE.FineControlIds.POKUTAOKNO_BTNSTORNO, __Usual._NIL, __Usual._NIL, "storno");
 		oDCuhrady = new VO.SingleLineEdit(this, POMOCNE.FineControlIds.POKUTAOKNO_UHRADY);
 		oDCzvysok = new VO.SingleLineEdit(this, POMOCNE.FineControlIds.POKUTAOKNO_ZVYSOK);
 		oDCDATPOK = new VO.SingleLineEdit(this, POMOCNE.FineControlIds.POKUTAOKNO_DATPOK) { FieldSpec = POMOCNE.Functions.DatumSpec };
@@ -47,7 +47,7 @@ public partial class PokutaOkno
 		oDCGroupBox5 = new VO.GroupBox(this, POMOCNE.FineControlIds.POKUTAOKNO_GROUPBOX5, __Usual._NIL, __Usual._NIL, "GroupBox5");
 		oDCchkDiskont = new VO.CheckBox(this, POMOCNE.FineControlIds.POKUTAOKNO_CHKDISKONT, __Usual._NIL, __Usual._NIL, "chkDiskont");
 		oDCdisksadzba = new VO.SingleLineEdit(this, POMOCNE.FineControlIds.POKUTAOKNO_DISKSADZBA);
-		oCCbtnZmenaDiskontSadzby = new VO.PushButton(this, POMOCNE.FineControlIds.POKUTAOKNO_BTNZMENADISKONTSADZBY, __Usual._NIL, __Usual._NIL, "btnZmenaDiskontSadzby");
+		oCCbtnZmenaDiskontSadzby = new VO.PushButton(this, POMOCNE.FineControlIds.POKUTAOKNO_BTNZMENADISKONTSADZBY, __Usual._NIL, __Usual._NIL, "ZmenaDiskontSadzby");
 		oDCFixedText13 = new VO.FixedText(this, POMOCNE.FineControlIds.POKUTAOKNO_FIXEDTEXT13, __Usual._NIL, __Usual._NIL, "FixedText13");
 		oDCFixedText14 = new VO.FixedText(this, POMOCNE.FineControlIds.POKUTAOKNO_FIXEDTEXT14, __Usual._NIL, __Usual._NIL, "FixedText14");
 		oDCFixedText15 = new VO.FixedText(this, POMOCNE.FineControlIds.POKUTAOKNO_FIXEDTEXT15, __Usual._NIL, __Usual._NIL, "FixedText15");
@@ -81,6 +81,7 @@ public partial class PokutaOkno
 		Menu = new Z1_UPDATEMENU();
 		PostInit(x);
 	}
+
 	/// <summary>A warning of the window (the shell shows it).</summary>
 	public virtual void WarningMessage(__Usual cTitle, __Usual cText) => Global.Functions.oShellOkno.WarningMessage(cTitle, cText);
 }

@@ -180,7 +180,7 @@ public partial class SplatkyOkno
 		oDCFixedText27 = new FixedText(this, POMOCNE.InstallmentControlIds.SPLATKYOKNO_FIXEDTEXT27, __Usual._NIL, __Usual._NIL, "FixedText27");
 		oDCFixedText28 = new FixedText(this, POMOCNE.InstallmentControlIds.SPLATKYOKNO_FIXEDTEXT28, __Usual._NIL, __Usual._NIL, "FixedText28");
 		oDCFixedText29 = new FixedText(this, POMOCNE.InstallmentControlIds.SPLATKYOKNO_FIXEDTEXT29, __Usual._NIL, __Usual._NIL, "FixedText29");
-		oCCbtnstorno = new PushButton(this, POMOCNE.InstallmentControlIds.SPLATKYOKNO_BTNSTORNO, __Usual._NIL, __Usual._NIL, "btnstorno");
+		oCCbtnstorno = new PushButton(this, POMOCNE.InstallmentControlIds.SPLATKYOKNO_BTNSTORNO, __Usual._NIL, __Usual._NIL, "storno");
 		oDCPOCET = new SingleLineEdit(this, POMOCNE.InstallmentControlIds.SPLATKYOKNO_POCET);
 		oDCeSUMA = new SingleLineEdit(this, POMOCNE.InstallmentControlIds.SPLATKYOKNO_ESUMA);
 		oDCtxtesuma = new FixedText(this, POMOCNE.InstallmentControlIds.SPLATKYOKNO_TXTESUMA, __Usual._NIL, __Usual._NIL, "txtesuma");
@@ -281,8 +281,10 @@ public partial class SplatkyOkno
 
 	/// <summary>An amount field of the plan, bound to its column cName.</summary>
 	private SingleLineEdit Pole(int nId, string cName) => new SingleLineEdit(this, nId) { HyperLabel = new HyperLabel(new __Symbol(cName)) };
+
 	/// <summary>A warning of the window (the shell shows it).</summary>
 	public virtual void WarningMessage(__Usual cTitle, __Usual cText) => Global.Functions.oShellOkno.WarningMessage(cTitle, cText);
+
 	/// <summary>Inserts the placeholder row of a new plan of the current payer (a_rok '_INS', the next row number) and gives its key ("" when it failed).</summary>
 	public virtual __Usual InsSplatkyOkno(params __Usual[] x)
 	{
@@ -321,6 +323,7 @@ public partial class SplatkyOkno
 		BolaZmena = true;
 		return __Usual._NIL;
 	}
+
 	/// <summary>Unlocks the plan's instalments, their due dates and overpayments, the count and the case number for editing.</summary>
 	public virtual __Usual EnableSplatky(params __Usual[] x)
 	{

@@ -36,7 +36,7 @@ public partial class Urok1Okno
 		oDCFixedText9 = new FixedText(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_FIXEDTEXT9, __Usual._NIL, __Usual._NIL, "FixedText9");
 		oDCFixedText11 = new FixedText(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_FIXEDTEXT11, __Usual._NIL, __Usual._NIL, "FixedText11");
 		oDCFixedText12 = new FixedText(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_FIXEDTEXT12, __Usual._NIL, __Usual._NIL, "FixedText12");
-		oCCbtnstorno = new PushButton(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_BTNSTORNO, __Usual._NIL, __Usual._NIL, "btnstorno");
+		oCCbtnstorno = new PushButton(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_BTNSTORNO, __Usual._NIL, __Usual._NIL, "storno");
 		oDCtxtUpozornenie1 = new FixedText(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_TXTUPOZORNENIE1, __Usual._NIL, __Usual._NIL, "txtUpozornenie1");
 		oDCAUTPREPOCET = new CheckBox(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_AUTPREPOCET, __Usual._NIL, __Usual._NIL, "AUTPREPOCET");
 		oDCmanprepocet = new CheckBox(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_MANPREPOCET, __Usual._NIL, __Usual._NIL, "manprepocet");
@@ -67,14 +67,14 @@ public partial class Urok1Okno
 		HigherRateEdit = new SingleLineEdit(this, 0);
 		oDCurok = new SingleLineEdit(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_UROK);
 		oDCbBrowser1 = new bTools.bBrowser.bBrowser(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_BBROWSER1);
-		oCCbtnBrowserVymazat = new PushButton(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_BTNBROWSERVYMAZAT, __Usual._NIL, __Usual._NIL, "btnBrowserVymazat");
-		oCCbtnBrowserUpravit = new PushButton(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_BTNBROWSERUPRAVIT, __Usual._NIL, __Usual._NIL, "btnBrowserUpravit");
-		oCCbtnBrowserOpustit = new PushButton(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_BTNBROWSEROPUSTIT, __Usual._NIL, __Usual._NIL, "btnBrowserOpustit");
-		oCCbtnBrowserPridat = new PushButton(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_BTNBROWSERPRIDAT, __Usual._NIL, __Usual._NIL, "btnBrowserPridat");
-		oCCbtnBrowserOK = new PushButton(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_BTNBROWSEROK, __Usual._NIL, __Usual._NIL, "btnBrowserOK");
+		oCCbtnBrowserVymazat = new PushButton(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_BTNBROWSERVYMAZAT, __Usual._NIL, __Usual._NIL, "BrowserVymazat");
+		oCCbtnBrowserUpravit = new PushButton(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_BTNBROWSERUPRAVIT, __Usual._NIL, __Usual._NIL, "BrowserUpravit");
+		oCCbtnBrowserOpustit = new PushButton(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_BTNBROWSEROPUSTIT, __Usual._NIL, __Usual._NIL, "BrowserOpustit");
+		oCCbtnBrowserPridat = new PushButton(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_BTNBROWSERPRIDAT, __Usual._NIL, __Usual._NIL, "BrowserPridat");
+		oCCbtnBrowserOK = new PushButton(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_BTNBROWSEROK, __Usual._NIL, __Usual._NIL, "BrowserOK");
 		oDCidbrowser = new SingleLineEdit(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_IDBROWSER);
 		TimestampEdit = new SingleLineEdit(this, 0);
-		oCCbtnBrowserNuluj = new PushButton(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_BTNBROWSERNULUJ, __Usual._NIL, __Usual._NIL, "btnBrowserNuluj");
+		oCCbtnBrowserNuluj = new PushButton(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_BTNBROWSERNULUJ, __Usual._NIL, __Usual._NIL, "BrowserNuluj");
 		oDCtxtCiskon1 = new FixedText(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_TXTCISKON1, __Usual._NIL, __Usual._NIL, "txtCiskon1");
 		oDCtxtCiskon2 = new FixedText(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_TXTCISKON2, __Usual._NIL, __Usual._NIL, "txtCiskon2");
 		oDCindurok = new ComboBox(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_INDUROK);
@@ -100,6 +100,7 @@ public partial class Urok1Okno
 		Menu = new Z1_UPDATEMENU();
 		PostInit(x);
 	}
+
 	/// <summary>Fills the form from the current row of the list the record is edited from.</summary>
 	public virtual __Usual NaplnOkno(params __Usual[] x) => POMOCNE.Functions.NaplnOknoZoServera(this, XSharp.RT.Functions.IVarGet(oAktBrowser, "Server"));
 
@@ -153,6 +154,7 @@ public partial class Urok1Okno
 		ViewAs(FormFieldSymbols._browseview);
 		return this;
 	}
+
 	/// <summary>The interest of one part of an instalment: VypocetPenale({datspl, nDni, nZoSumy, @nSadzbaECB, @nSadzba, @nUrok[, x]}); the rate is the fixed sanction rate of the ECB table, else four times the ECB rate (at least 15 from 2010).</summary>
 	public virtual __Usual VypocetPenale(params __Usual[] x)
 	{
@@ -184,6 +186,7 @@ public partial class Urok1Okno
 		Global.Functions.auData.Add(new __Array(Global.Functions.auData.Length + 1, x[2], x[1], Datum(x[4]), x[5], Datum(x[3]), x[0], aVypocet[3], aVypocet[4], aVypocet[5]));
 		return aVypocet[5];
 	}
+
 	/// <summary>The fee code of the record (its ks), else the fee shown.</summary>
 	public virtual __Usual ZistiKS(params __Usual[] x) => XSharp.RT.Functions.Empty(SymbolEdit.Value) ? (__Usual)Global.Functions.G_INDKS[0] : XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.AsString(SymbolEdit.Value));
 }

@@ -105,7 +105,7 @@ public partial class UrokOkno
 		oDCSC_RODCIS = new VO.FixedText(this, POMOCNE.InterestWindowControls.UROKOKNO_SC_RODCIS, __Usual._NIL, __Usual._NIL, "SC_RODCIS");
 		SurnameLabel = new VO.FixedText(this, 0, __Usual._NIL, __Usual._NIL, "SurnameLabel");
 		oDCFixedText34 = new VO.FixedText(this, POMOCNE.InterestWindowControls.UROKOKNO_FIXEDTEXT34, __Usual._NIL, __Usual._NIL, "FixedText34");
-		oCCbtnurokstorno = new VO.PushButton(this, POMOCNE.InterestWindowControls.UROKOKNO_BTNUROKSTORNO, __Usual._NIL, __Usual._NIL, "btnurokstorno");
+		oCCbtnurokstorno = new VO.PushButton(this, POMOCNE.InterestWindowControls.UROKOKNO_BTNUROKSTORNO, __Usual._NIL, __Usual._NIL, "urokstorno");
 		SurnameLabel1 = new VO.FixedText(this, 0, __Usual._NIL, __Usual._NIL, "SurnameLabel1");
 		oDCFixedText10 = new VO.FixedText(this, POMOCNE.InterestWindowControls.UROKOKNO_FIXEDTEXT10, __Usual._NIL, __Usual._NIL, "FixedText10");
 		oDCFixedText12 = new VO.FixedText(this, POMOCNE.InterestWindowControls.UROKOKNO_FIXEDTEXT12, __Usual._NIL, __Usual._NIL, "FixedText12");
@@ -121,7 +121,7 @@ public partial class UrokOkno
 		SurnameLabel2 = new VO.FixedText(this, 0, __Usual._NIL, __Usual._NIL, "SurnameLabel2");
 		oDCindurok = new VO.ComboBox(this, POMOCNE.InterestWindowControls.UROKOKNO_INDUROK);
 		EcbRateButton = new VO.PushButton(this, 0, __Usual._NIL, __Usual._NIL, "EcbRateButton");
-		oCCbtnSplatky = new VO.PushButton(this, POMOCNE.InterestWindowControls.UROKOKNO_BTNSPLATKY, __Usual._NIL, __Usual._NIL, "btnSplatky");
+		oCCbtnSplatky = new VO.PushButton(this, POMOCNE.InterestWindowControls.UROKOKNO_BTNSPLATKY, __Usual._NIL, __Usual._NIL, "Splatky");
 		oDCciskon = new VO.SingleLineEdit(this, POMOCNE.InterestWindowControls.UROKOKNO_CISKON);
 		oDCtxtCiskon = new VO.FixedText(this, POMOCNE.InterestWindowControls.UROKOKNO_TXTCISKON, __Usual._NIL, __Usual._NIL, "txtCiskon");
 		XSharp.RT.Functions.Send(Browser, "AddColumn", oDBRODCIS = new DataColumn(10, new __Symbol("RODCIS")));
