@@ -4,8 +4,6 @@ namespace TALMELOR
 {
 	public static partial class Functions
 	{
-		/// <summary>RunWord(cPrefix, cFile, cProgram): opens a text report in the editor.</summary>
-		public static __Usual RunWord(params __Usual[] x) => UTILDZN.Functions.FileOpen(x.Length > 1 ? x[1] : __Usual._NIL);
 	}
 }
 

@@ -131,7 +131,7 @@ namespace VO
 		internal override void __SetValue(__Usual v)
 		{
 			lChanging = true;
-			try { base.__SetValue(v); Modified = false; }
+			try { base.__SetValue(v.IsString && FieldSpec != null && FieldSpec.ValType != "C" ? FieldSpec.Val(v) : v); Modified = false; }
 			finally { lChanging = false; }
 		}
 		public override __Usual Value
@@ -213,7 +213,7 @@ namespace VO
 		private WF.CheckBox Box => (WF.CheckBox)__Control;
 		public virtual bool Checked { get => Box.Checked; set => Box.Checked = value; }
 		public override __Usual Value { get => Box.Checked; set { __SetValue(value); Win?.__WriteIfBound(this); } }
-		internal override void __SetValue(__Usual v) => Box.Checked = v.IsLogic ? (bool)v : v.IsNumeric ? (int)v != 0 : v.IsString && ((string)v).Trim().ToUpperInvariant() == ".T.";
+		internal override void __SetValue(__Usual v) => Box.Checked = v.IsLogic ? (bool)v : v.IsNumeric ? (int)v != 0 : v.IsString && ((string)v).Trim().ToUpperInvariant() is ".T." or "T" or "Y";
 		internal override void __Click() { Win?.__WriteIfBound(this); base.__Click(); }
 	}
 
@@ -259,7 +259,7 @@ namespace VO
 			if (Window.Arg(x, 0).IsArray)
 				foreach (__Usual u in (__Array)Window.Arg(x, 0))
 				{
-					if (u.IsArray) { var a = (__Array)u; AddItem(a[1].ToString(), __Usual._NIL, a.Length > 1 ? a[2] : a[1]); }
+					if (u.IsArray) { var a = (__Array)u; AddItem(a[0].ToString(), __Usual._NIL, a.Length > 1 ? a[1] : a[0]); }
 					else AddItem(u.ToString());
 				}
 			return __Usual._NIL;
@@ -280,7 +280,7 @@ namespace VO
 			int i = aValues.FindIndex(a => __Usual.__InexactEquals(a, v) && __Usual.__InexactEquals(v, a));
 			if (i < 0) i = aValues.FindIndex(a => a.ToString().Trim() == v.ToString().Trim());
 			Sel = i;
-			if (i < 0 && this is ComboBox && !v.IsNil) __Control.Text = v.ToString();
+			if (i < 0 && __Control is WF.ComboBox cb && !v.IsNil) { cb.DropDownStyle = WF.ComboBoxStyle.DropDown; cb.Text = v.ToString(); }   // a value not in the list is kept as the box's text
 		}
 		public override string TextValue { get => Sel >= 0 ? Items[Sel].ToString() : __Control.Text; set => __SetValue(value); }
 	}

@@ -17,16 +17,6 @@ namespace UCTOVNÍCTVO { public static partial class WindowPOKLADNICA { } }
 
 namespace VO
 {
-	public abstract partial class DataServer
-	{
-		public __Usual FIELDGET(__Usual uField) => FieldGet(uField);
-	}
-
-	public partial class SQLErrorInfo
-	{
-		public static implicit operator __Usual(SQLErrorInfo o) => new __Usual((object)o);
-	}
-
 	public partial class SQLStatement
 	{
 		public short FreeStmt(__Usual[] x) => 0;

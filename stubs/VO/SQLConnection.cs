@@ -25,7 +25,7 @@ namespace VO
 
 		public void ShowErrorMsg()
 		{
-			new TextBox(XSharp.__Usual._NIL, "SQL", ErrorMessage + (SQLString != "" ? "\n\n" + SQLString : "")).Show();
+			new TextBox(XSharp.__Usual._NIL, "SQL", ErrorMessage + (SQLString != "" ? "\n\n" + SQLString : ""), 0x10).Show();
 		}
 
 		public override string ToString() => ErrorMessage;

@@ -1,18 +1,4 @@
-// Stand-in for the X# RDD namespaces that the parts import (XSharp.RDD, XSharp.RDD.Enums); no type of them is used.
-namespace XSharp.RDD
-{
-	internal static class __Namespace
-	{
-	}
-}
-
-namespace XSharp.RDD.Enums
-{
-	internal static class __Namespace
-	{
-	}
-}
-
+// Stand-in for X# runtime members that parts 017, 018 call: IVarPut of an OBJECT value.
 namespace XSharp.RT
 {
 	public static partial class Functions
@@ -22,14 +8,3 @@ namespace XSharp.RT
 	}
 }
 
-namespace XSharp
-{
-	public readonly partial struct __Usual
-	{
-		/// <summary>__Usual(u, true): a value passed by reference (the callee writes the slot back).</summary>
-		public __Usual(__Usual u, bool lByRef)
-		{
-			this = u;
-		}
-	}
-}

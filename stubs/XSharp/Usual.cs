@@ -318,12 +318,6 @@ namespace XSharp
 		public static bool operator !=(__Usual a, __Float b) => !ExactEquals(a, b);
 		public static bool operator ==(__Float a, __Usual b) => ExactEquals(a, b);
 		public static bool operator !=(__Float a, __Usual b) => !ExactEquals(a, b);
-		public static bool operator ==(__Usual a, int b) => ExactEquals(a, b);
-		public static bool operator !=(__Usual a, int b) => !ExactEquals(a, b);
-		public static bool operator ==(__Usual a, long b) => ExactEquals(a, b);
-		public static bool operator !=(__Usual a, long b) => !ExactEquals(a, b);
-		public static bool operator ==(__Usual a, double b) => ExactEquals(a, b);
-		public static bool operator !=(__Usual a, double b) => !ExactEquals(a, b);
 		/// <summary>u == null, as the translated code writes u == NIL (null binds to __NilLiteral).</summary>
 		public static bool operator ==(__Usual a, __NilLiteral b) => a.IsNil;
 		public static bool operator !=(__Usual a, __NilLiteral b) => !a.IsNil;
