@@ -97,7 +97,17 @@ namespace UTILDZN
 			return a == null || a.Length == 0 || !a[0].IsNumeric ? (__Usual)0 : a[0];
 		}
 
-		public static __Usual SelectPole(params __Usual[] x) => PrvyRiadok(AsString(Arg(x, 0)), AsString(Arg(x, 1)), Arg(x, 2)) ?? new __Array();
+		/// <summary>SelectPole(cTable, cColumn, cWhere): the values of the column in every row, in the order of the query.</summary>
+		public static __Usual SelectPole(params __Usual[] x)
+		{
+			var aPole = new __Array();
+			var oSel = new SQLSelect("select " + AsString(Arg(x, 1)) + " from " + AsString(Arg(x, 0)) + (Empty(Arg(x, 2)) ? "" : " where " + AsString(Arg(x, 2))), Global.Functions.oSpojenie1);
+			oSel.Execute();
+			if (!(bool)ShowSelError_xide(false, false, new __Usual(oSel))) return aPole;
+			for (; !oSel.EoF; oSel.Skip()) aPole.Add(oSel.FieldGet(1));
+			oSel.Close();
+			return aPole;
+		}
 
 		public static __Usual SelectPocet(params __Usual[] x)
 		{

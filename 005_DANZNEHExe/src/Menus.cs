@@ -37,7 +37,7 @@ public class ShellMenu : PonukaOkna
 {
 	public ShellMenu()
 	{
-		Popup("Evidencia", "EvidOkno", "EvidOknoBr", "InfoDokladyInit", "InfoUpomienkyInit", "EmailOkno");
+		Popup("Evidencia", "EvidOkno", "EvidOknoBr", "InfoDokladyInit", "InfoUpomienkyInit", "AktualizujEvidpoplZEvidObyv", "EmailOkno");
 		Popup("Daň z nehnuteľností", "InsertApartmentRecords", "InsertBuildingRecords", "InsertLandRecords", "ZobrazOkno", "ZobrazOkno2015");
 		Popup("Poplatky", "PesOkno", "ShowDogWindow", "W_AutPred", "W_AutNevyh", "ShowCarsNotVat", "W_Alkohol", "W_Reklama", "W_Verej",
 			"W_VerejJalmetia", "W_Ubyt", "W_UbytCytatia", "W_Priestupky", "W_OdpadyCytatia", "W_BioOdpadyWeldeTec", "W_OdpadyBeltabex",
@@ -102,5 +102,21 @@ public class PaymentMenu : PonukaOkna
 	public PaymentMenu()
 	{
 		Zaznamy("Užívateľ__1", "Užívateľ__2", "Užívateľ__7", "CelkPrepocet", "KopiaZaznamu");
+	}
+}
+
+/// <summary>The register of payers' menu (EvidOkno); the payer's tables of part 014 when that part is in the build.</summary>
+public class EVIDMENU : PonukaOkna
+{
+	public EVIDMENU()
+	{
+		Popup("Rôzne", "Rôzne_Nová_veta", "Rôzne_Oprava", "Rôzne_Ulož", "Rôzne_Vymaž_vetu", "Rôzne_Obraz", "Rôzne_Žurnál_práce", "Rôzne_Kontrola_splátok",
+			"Rôzne_Kontroly_výmerov_Existencia_výmeru_pre_nenulovú_daň", "Rôzne_Kontroly_výmerov_Rozdielna_suma_výmeru_a_dane", "Rôzne_Kontrola_Rodcis1_tabuliek",
+			"AktualizujEvidpoplZEvidObyv");
+		Popup("Poplatník", EvidOkno.OpenPomSQL() == null ? new[] { "InfoDoklady" }
+			: new[] { "InfoDoklady", "Pom_doklady", "Pom_splatky", "Pom_uhrady", "Pom_nedopl", "Pom_dovpredpis", "Pom_pokuty", "Pom_penale", "Pom_urok", "Pom_urok1" });
+		Popup("Telverel", "Telverel_Evidpopl_iba_VS", "Telverel_Evidpopl_iba_VS_2025", "Telverel_Subjekt", "Telverel_Nehnutelnost", "Telverel_SubjektNehnutelnost",
+			"Telverel_Nadoba", "Telverel_Rozhodnutie", "Telverel_tri_kontroly");
+		Popup("Pomoc", "PriruckaPouzivatela", "PriruckaPouzivatelaUPVS", "SpravcaSystemu", "SpravcaSystemuUPVS", "PrepojeniesUctovnictvom");
 	}
 }

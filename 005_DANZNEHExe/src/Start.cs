@@ -77,6 +77,8 @@ namespace DANZNEH.Exe
 			G.G_EVIDOBYV = Prg("DbEvidObyv");
 			G.G_TEMP_TXT = Prg("Temp", Path.GetTempPath());
 			G.G_TalmelorVzor = Prg("Vzory");
+			G.EvidStmt = "select rodcis from evidpopl";
+			G.FEvidPodm = "rodcis in (" + G.EvidStmt + ")";
 
 			oApp = new VO.App();
 			G.oShellOkno = new ShellOkno_external_class(new __Usual(oApp));

@@ -505,7 +505,7 @@ partial class InfoDoklady : VO.DialogWindow
 		if (this.oZobrazDoklad != null)
 			Send(this.oZobrazDoklad, "EndDialog");
 
-		this.oZobrazDoklad = new global::ZobrazDoklad(this.Owner);
+		this.oZobrazDoklad = new ZobrazDoklad_external_class(this.Owner);
 		IVarPut(this.oZobrazDoklad, "Origin", new VO.Point(200, 200));
 
 		// The result set is handed to the document window and closed only after it has filled

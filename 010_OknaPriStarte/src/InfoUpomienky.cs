@@ -109,7 +109,7 @@ public partial class InfoUpomienky : DialogWindow
             }
 
             G.G_TLACKNIZNICA = false;
-            object obj = null;
+            object obj = new TlacOkno(oObrazovka);
             RT.IVarPut(obj, "Check_OpakTalmelor", true);
             RT.Send(new __Usual(obj), "UseDBTLAC", new __Usual(oUpomSQL), true);
             if ((bool)pPohlad)
@@ -189,7 +189,7 @@ public partial class InfoUpomienky : DialogWindow
             }
 
             G.G_TLACKNIZNICA = false;
-            object obj = null;
+            object obj = new TlacOkno(oObrazovka);
             RT.IVarPut(obj, "zapdodokl", true);
             RT.IVarPut(obj, "Check_OpakTalmelor", true);
             RT.Send(new __Usual(obj), "UseDBTLAC", new __Usual(oUpomSQL), true);
@@ -307,7 +307,7 @@ public partial class InfoUpomienky : DialogWindow
         RT.Send(RT.IVarGet(stlpec, "ColorCondition"), "Add", pColor1);
         RT.Send(RT.IVarGet(stlpec, "ColorCondition"), "Add", pColor2);
         RT.IVarPut(stlpec, "Font", new __Usual((object)oFont));
-        oDCbBrowser1.AddColumn(stlpec);
+        oDCbBrowser1.AddColumn(pColumn);
         oDCbBrowser1.OpenColumn(pColumn, pporcis);
         return new __Usual(this);
     }

@@ -5,7 +5,7 @@ using VO;
 /// directly. SC_ and txt fields are FixedText labels, and the matching plain fields are
 /// SingleLineEdit values.
 /// </summary>
-public class ZobrazDoklad : VO.DialogWindow
+public partial class ZobrazDoklad : VO.DialogWindow
 {
     protected SingleLineEdit oDCsumazost;
     protected SingleLineEdit oDCsumauhr;

@@ -20,6 +20,7 @@ namespace VO
 			var aLit = new List<string>();
 			string c = rxLiteral.Replace(cSql ?? "", m => { aLit.Add(m.Value.TrimStart('N', 'n')); return "\u0001" + (aLit.Count - 1) + "\u0002"; });
 			c = SplitBatch(c);
+			c = Regex.Replace(c, @"\bas\s+\u0001(\d+)\u0002", m => "as \"" + aLit[int.Parse(m.Groups[1].Value)].Trim('\'').ToLowerInvariant() + "\"", I);   // alias written as 'text'
 			c = Regex.Replace(c, @"\[([^\]\u0001]+)\]", m => Regex.IsMatch(m.Groups[1].Value, @"^\w+$") ? m.Groups[1].Value : "\"" + m.Groups[1].Value.ToLowerInvariant() + "\"");
 			c = Regex.Replace(c, @"\b(\w+)\.\s*(?:dbo)?\s*\.\s*(?=[\w#""])", m => string.Equals(m.Groups[1].Value, cMainDb, StringComparison.OrdinalIgnoreCase) || m.Groups[1].Value.Equals("tempdb", StringComparison.OrdinalIgnoreCase) ? "" : m.Groups[1].Value + ".", I);
 			c = Regex.Replace(c, @"(?<![\w.])\.?dbo\s*\.\s*", "", I);

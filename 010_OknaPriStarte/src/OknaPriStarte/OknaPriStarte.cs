@@ -4,22 +4,25 @@ using Core = XSharp.Core.Functions;
 using Util = UTILDZN.Functions;
 using G = Global.Functions;
 
-internal static class FieldSymbols
+internal static partial class FieldSymbols
 {
-    internal static readonly __Symbol Rodcis = new __Symbol("RODCIS");
-    internal static readonly __Symbol Rodcis1 = new __Symbol("RODCIS1");
-    internal static readonly __Symbol Rodcis2 = new __Symbol("RODCIS2");
-    internal static readonly __Symbol Priezvisko = new __Symbol("PRIEZVISKO");
-    internal static readonly __Symbol Ks = new __Symbol("KS");
-    internal static readonly __Symbol Datum = new __Symbol("DATUM");
-    internal static readonly __Symbol Datdor = new __Symbol("DATDOR");
-    internal static readonly __Symbol Datprav1 = new __Symbol("DATPRAV1");
-    internal static readonly __Symbol Druhdokl = new __Symbol("DRUHDOKL");
-    internal static readonly __Symbol Popis = new __Symbol("POPIS");
-    internal static readonly __Symbol Sumadokl = new __Symbol("SUMADOKL");
-    internal static readonly __Symbol Sumauhr = new __Symbol("SUMAUHR");
-    internal static readonly __Symbol Sumazost = new __Symbol("SUMAZOST");
-    internal static readonly __Symbol Druhpredpisu = new __Symbol("DRUHPREDPISU");
+    internal static readonly __Symbol _rodcis = new __Symbol("RODCIS");
+    internal static readonly __Symbol _rodcis1 = new __Symbol("RODCIS1");
+    internal static readonly __Symbol _rodcis2 = new __Symbol("RODCIS2");
+    internal static readonly __Symbol _priezvisko = new __Symbol("PRIEZVISKO");
+    internal static readonly __Symbol _ks = new __Symbol("KS");
+    internal static readonly __Symbol _datum = new __Symbol("DATUM");
+    internal static readonly __Symbol _datdor = new __Symbol("DATDOR");
+    internal static readonly __Symbol _datprav1 = new __Symbol("DATPRAV1");
+    internal static readonly __Symbol _druhdokl = new __Symbol("DRUHDOKL");
+    internal static readonly __Symbol _popis = new __Symbol("POPIS");
+    internal static readonly __Symbol _sumadokl = new __Symbol("SUMADOKL");
+    internal static readonly __Symbol _sumauhr = new __Symbol("SUMAUHR");
+    internal static readonly __Symbol _sumazost = new __Symbol("SUMAZOST");
+    internal static readonly __Symbol _druhpredpisu = new __Symbol("DRUHPREDPISU");
+    internal static readonly __Symbol _pov_rodcis = new __Symbol("POV_RODCIS");
+    internal static readonly __Symbol _expression = new __Symbol("EXPRESSION");
+    internal static readonly __Symbol _field = new __Symbol("FIELD");
 }
 
 public class ZobrazDoklad_external_class : ZobrazDoklad
@@ -74,16 +77,16 @@ public class ZobrazDoklad_external_class : ZobrazDoklad
         druh1 = "";
         cispre = "";
         sadzba = "";
-        rcs = (int)OknaPriStarte.Functions.Send(oSel, "FIELDGET", FieldSymbols.Rodcis);
-        rcs1 = (int)OknaPriStarte.Functions.Send(oSel, "FIELDGET", FieldSymbols.Rodcis1);
-        rz2 = (int)OknaPriStarte.Functions.Send(oSel, "FIELDGET", FieldSymbols.Rodcis2);
-        Caption = "Priezvisko/Názov:" + Core.AllTrim((string)OknaPriStarte.Functions.Send(oSel, "FIELDGET", FieldSymbols.Priezvisko)) + "   Poplatok:" + RT.AsString(OknaPriStarte.Functions.Send(oSel, "FIELDGET", FieldSymbols.Ks));
+        rcs = (int)OknaPriStarte.Functions.Send(oSel, "FIELDGET", FieldSymbols._rodcis);
+        rcs1 = (int)OknaPriStarte.Functions.Send(oSel, "FIELDGET", FieldSymbols._rodcis1);
+        rz2 = (int)OknaPriStarte.Functions.Send(oSel, "FIELDGET", FieldSymbols._rodcis2);
+        Caption = "Priezvisko/Názov:" + Core.AllTrim((string)OknaPriStarte.Functions.Send(oSel, "FIELDGET", FieldSymbols._priezvisko)) + "   Poplatok:" + RT.AsString(OknaPriStarte.Functions.Send(oSel, "FIELDGET", FieldSymbols._ks));
         oDCRODCIS.Value = rcs;
         oDCrodcis1.Value = rcs1;
         oDCrodcis2.Value = rz2;
 
-        oDCDATUM.Value = OknaPriStarte.Functions.Send(oSel, "FIELDGET", FieldSymbols.Datum);
-        oDCDATDOR.Value = OknaPriStarte.Functions.Send(oSel, "FIELDGET", FieldSymbols.Datdor);
+        oDCDATUM.Value = OknaPriStarte.Functions.Send(oSel, "FIELDGET", FieldSymbols._datum);
+        oDCDATDOR.Value = OknaPriStarte.Functions.Send(oSel, "FIELDGET", FieldSymbols._datdor);
         // P_DATDOR holds the loaded delivery date, or a null date when the field is NIL. Close
         // compares the edited text against it.
         if (!__Usual.__InexactEquals(oDCDATDOR.Value, __Usual._NIL))
@@ -94,14 +97,14 @@ public class ZobrazDoklad_external_class : ZobrazDoklad
         {
             P_DATDOR = __Date.NullDate();
         }
-        oDCDATPRAV.Value = OknaPriStarte.Functions.Send(oSel, "FIELDGET", FieldSymbols.Datprav1);
+        oDCDATPRAV.Value = OknaPriStarte.Functions.Send(oSel, "FIELDGET", FieldSymbols._datprav1);
 
-        oDCdruhdokl.Value = OknaPriStarte.Functions.Send(oSel, "FIELDGET", FieldSymbols.Druhdokl);
-        oDCdruhdokl1.Value = OknaPriStarte.Functions.Send(oSel, "FIELDGET", FieldSymbols.Popis);
-        oDCsumadokl.Value = OknaPriStarte.Functions.Send(oSel, "FIELDGET", FieldSymbols.Sumadokl);
-        oDCsumauhr.Value = OknaPriStarte.Functions.Send(oSel, "FIELDGET", FieldSymbols.Sumauhr);
-        oDCsumazost.Value = OknaPriStarte.Functions.Send(oSel, "FIELDGET", FieldSymbols.Sumazost);
-        oDCDruhPredpisu.Value = Core.AllTrim((string)OknaPriStarte.Functions.Send(oSel, "FIELDGET", FieldSymbols.Druhpredpisu));
+        oDCdruhdokl.Value = OknaPriStarte.Functions.Send(oSel, "FIELDGET", FieldSymbols._druhdokl);
+        oDCdruhdokl1.Value = OknaPriStarte.Functions.Send(oSel, "FIELDGET", FieldSymbols._popis);
+        oDCsumadokl.Value = OknaPriStarte.Functions.Send(oSel, "FIELDGET", FieldSymbols._sumadokl);
+        oDCsumauhr.Value = OknaPriStarte.Functions.Send(oSel, "FIELDGET", FieldSymbols._sumauhr);
+        oDCsumazost.Value = OknaPriStarte.Functions.Send(oSel, "FIELDGET", FieldSymbols._sumazost);
+        oDCDruhPredpisu.Value = Core.AllTrim((string)OknaPriStarte.Functions.Send(oSel, "FIELDGET", FieldSymbols._druhpredpisu));
         popis = "";
         cispre = "";
         druh = "";
@@ -276,7 +279,7 @@ namespace OknaPriStarte
             return true;
         }
 
-        internal static __Usual Send(__Usual target, string method, params __Usual[] args)
+        internal static __Usual Send(object target, string method, params __Usual[] args)
         {
             return RT.__InternalSend(target, method, args);
         }

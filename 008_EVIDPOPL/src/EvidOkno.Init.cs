@@ -1,0 +1,363 @@
+using System;
+using System.Linq;
+using XSharp;
+using XSharp.Internal;
+using VO;
+using RT = XSharp.RT.Functions;
+using Core = XSharp.Core.Functions;
+using Util = UTILDZN.Functions;
+using Glob = Global.Functions;
+
+/// <summary>
+/// The register of payers (evidpopl): the filter switches and search fields on the left, the register itself
+/// (oSFEvidOknoBr, browse or form) beside them, on the rows of EvidStmt.
+/// </summary>
+public partial class EvidOkno
+{
+	protected EvidOknoBr oSFEvidOknoBr;
+	protected SQLSelect oEvidServer;
+	protected string buf = "";
+	protected bool Ind;
+	protected FixedText oDCtxtPriezvHladaj;
+	protected SingleLineEdit oDCPriezvHladaj;
+	protected FixedText oDCtxtRcHladaj;
+	protected SingleLineEdit oDCRcHladaj;
+	protected CheckBox oDCIbaJeden;
+	protected CheckBox oDCCheckBoxFyz;
+	protected CheckBox oDCCheckBoxPrav;
+	protected CheckBox oDCCheckBoxDP;
+	protected CheckBox oDCCheckBoxBezDP;
+	protected CheckBox oDCCheckBoxFA;
+	protected CheckBox oDCCheckBoxBezFA;
+	protected CheckBox oDCCheckBoxVymer;
+	protected CheckBox oDCCheckBoxBezVymeru;
+	protected CheckBox oDCchk_Iba_Dan;
+	protected CheckBox oDCchk_eDesk_Ano;
+	protected CheckBox oDCchk_eDesk_Nie;
+	protected CheckBox oDCchkIbaUpvs;
+	protected CheckBox oDCCheckBox2;
+	protected FixedText oDCtxtRok;
+	protected ComboBox oDCcmbRok;
+	protected FixedText oDCtxtZmena;
+	protected ComboBox oDCcmbZmena;
+
+	[ClipperCallingConvention(new string[] { "oOwner", "iCtlID", "oServer", "uExtra" })]
+	public EvidOkno(params __Usual[] x) : base(x)
+	{
+		Caption = "Evidencia poplatníkov";
+		oDCtxtPriezvHladaj = new FixedText(this, __Usual._NIL, __Usual._NIL, __Usual._NIL, "Hľadaj priezvisko");
+		oDCPriezvHladaj = new SingleLineEdit(this);
+		oDCtxtRcHladaj = new FixedText(this, __Usual._NIL, __Usual._NIL, __Usual._NIL, "Hľadaj rodné číslo");
+		oDCRcHladaj = new SingleLineEdit(this);
+		oDCIbaJeden = new CheckBox(this, __Usual._NIL, __Usual._NIL, __Usual._NIL, "Iba jeden");
+		oDCCheckBoxFyz = new CheckBox(this, __Usual._NIL, __Usual._NIL, __Usual._NIL, "Fyzické osoby");
+		oDCCheckBoxPrav = new CheckBox(this, __Usual._NIL, __Usual._NIL, __Usual._NIL, "Právnické osoby");
+		oDCCheckBoxDP = new CheckBox(this, __Usual._NIL, __Usual._NIL, __Usual._NIL, "S daňovým priznaním");
+		oDCCheckBoxBezDP = new CheckBox(this, __Usual._NIL, __Usual._NIL, __Usual._NIL, "Bez daňového priznania");
+		oDCCheckBoxFA = new CheckBox(this, __Usual._NIL, __Usual._NIL, __Usual._NIL, "S fakturačnou adresou");
+		oDCCheckBoxBezFA = new CheckBox(this, __Usual._NIL, __Usual._NIL, __Usual._NIL, "Bez fakturačnej adresy");
+		oDCCheckBoxVymer = new CheckBox(this, __Usual._NIL, __Usual._NIL, __Usual._NIL, "S výmerom");
+		oDCCheckBoxBezVymeru = new CheckBox(this, __Usual._NIL, __Usual._NIL, __Usual._NIL, "Bez výmeru");
+		oDCchk_Iba_Dan = new CheckBox(this, __Usual._NIL, __Usual._NIL, __Usual._NIL, "Iba daň");
+		oDCchk_eDesk_Ano = new CheckBox(this, __Usual._NIL, __Usual._NIL, __Usual._NIL, "eDesk áno");
+		oDCchk_eDesk_Nie = new CheckBox(this, __Usual._NIL, __Usual._NIL, __Usual._NIL, "eDesk nie");
+		oDCchkIbaUpvs = new CheckBox(this, __Usual._NIL, __Usual._NIL, __Usual._NIL, "Iba ÚPVS");
+		oDCCheckBox2 = new CheckBox(this, __Usual._NIL, __Usual._NIL, __Usual._NIL, "Iba evidované doklady");
+		oDCtxtRok = new FixedText(this, __Usual._NIL, __Usual._NIL, __Usual._NIL, "Rok");
+		oDCcmbRok = new ComboBox(this);
+		oDCtxtZmena = new FixedText(this, __Usual._NIL, __Usual._NIL, __Usual._NIL, "Zmena");
+		oDCcmbZmena = new ComboBox(this);
+		oDCcmbRok.AddItem(Glob.G_ROK);
+		oDCcmbRok.CurrentText = Glob.G_ROK;
+
+		Menu = new EVIDMENU();
+		Size = new Dimension(1020, 640);
+		if (RT.Empty(Glob.SQL_BYORDER))
+		{
+			Glob.SQL_BYORDER = "priezvisko,meno,rodcis";
+		}
+		if (Glob.GOLEAutoObjectFenrevia == null)
+		{
+			Glob.GOLEAutoObjectFenrevia = new OleAutoObject(new FenreviaProgress());
+		}
+		oEvidServer = new SQLSelect(SqlEvid(), Glob.oSpojenie1);
+		NastavFilter();
+		Use(oEvidServer);
+
+		// The register sits in the window as VO's sub data window does.
+		oSFEvidOknoBr = new EvidOknoBr(__Usual._NIL, 0, oEvidServer);
+		oSFEvidOknoBr.__Form.TopLevel = false;
+		oSFEvidOknoBr.__Form.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+		oSFEvidOknoBr.__Form.Location = new System.Drawing.Point(380, 4);
+		oSFEvidOknoBr.__Form.Size = new System.Drawing.Size(600, 540);
+		oSFEvidOknoBr.__Form.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+		__Canvas.Controls.Add(oSFEvidOknoBr.__Form);
+		oSFEvidOknoBr.Show();
+		oSFEvidOknoBr.Owner = this;
+		Glob.oEvidOkno = this;
+		Glob.oEvidOknoBr = oSFEvidOknoBr;
+	}
+
+	private static string SqlEvid() => "select * from evidpopl where rodcis in (" + Glob.EvidStmt + ") order by " + Glob.SQL_BYORDER;
+
+	/// <summary>The switches make EvidFilter; EvidStmt (and FEvidPodm) select the payers it lets through.</summary>
+	public virtual __Usual NastavFilter(params __Usual[] x)
+	{
+		var aPodm = new System.Collections.Generic.List<string>();
+		void Ak(CheckBox o, string c) { if (o.Checked) aPodm.Add(c); }
+		string cVymer = "select rodcis from doklady where " + Glob.G_RokPodmienka + " and ks='" + Glob.G_INDKS[0] + "'";
+		Ak(oDCCheckBoxFyz, "prav='.F.'");
+		Ak(oDCCheckBoxPrav, "prav='.T.'");
+		Ak(oDCCheckBoxDP, "chkdp='.T.'");
+		Ak(oDCCheckBoxBezDP, "coalesce(chkdp,'')<>'.T.'");
+		Ak(oDCCheckBoxFA, "rodcis in (select rodcis from fakt_adresa)");
+		Ak(oDCCheckBoxBezFA, "rodcis not in (select rodcis from fakt_adresa)");
+		Ak(oDCCheckBoxVymer, "rodcis in (" + cVymer + ")");
+		Ak(oDCCheckBoxBezVymeru, "rodcis not in (" + cVymer + ")");
+		Ak(oDCchk_Iba_Dan, "rodcis in (select rodcis from " + Glob.G_FORMAT[0] + ")");
+		Glob.EvidFilter = string.Join(" and ", aPodm);
+		Glob.EvidStmt = "select rodcis from evidpopl" + (aPodm.Count == 0 ? "" : " where " + Glob.EvidFilter);
+		Glob.FEvidPodm = "rodcis in (" + Glob.EvidStmt + ")";
+		if (oEvidServer != null)
+		{
+			oEvidServer.SQLString = SqlEvid();
+			oEvidServer.Execute();
+			oSFEvidOknoBr?.GoTop();
+		}
+		return true;
+	}
+
+	public override __Usual ButtonClick(params __Usual[] x)
+	{
+		object o = (__Usual.ToObject(x[0]) as ControlEvent)?.Control;
+		if (new Control[] { oDCCheckBoxFyz, oDCCheckBoxPrav, oDCCheckBoxDP, oDCCheckBoxBezDP, oDCCheckBoxFA, oDCCheckBoxBezFA, oDCCheckBoxVymer, oDCCheckBoxBezVymeru, oDCchk_Iba_Dan }.Contains(o))
+		{
+			NastavFilter();
+		}
+		return __Usual._NIL;
+	}
+
+	/// <summary>Typing in a search field puts the register on the first payer whose surname (birth number) starts so.</summary>
+	public override __Usual EditChange(params __Usual[] x)
+	{
+		object o = (__Usual.ToObject(x[0]) as ControlEvent)?.Control;
+		if (o == oDCPriezvHladaj || o == oDCRcHladaj)
+		{
+			Hladaj(o == oDCPriezvHladaj ? "priezvisko" : "rc", ((Control)o).TextValue);
+		}
+		return __Usual._NIL;
+	}
+
+	public virtual bool Hladaj(string cPole, string cText)
+	{
+		string c = Core.Upper(Core.AllTrim(cText ?? ""));
+		if (c.Length == 0)
+		{
+			return false;
+		}
+		for (int i = 1; i <= oEvidServer.RecCount; i++)
+		{
+			oEvidServer.GoTo(i);
+			if (Core.Upper(Core.AllTrim(RT.AsString(oEvidServer.FieldGet(cPole)))).StartsWith(c, StringComparison.Ordinal))
+			{
+				oSFEvidOknoBr.GoTo(i);
+				Glob.G_RODCIS = oEvidServer.FieldGet("rodcis");
+				return true;
+			}
+		}
+		return false;
+	}
+
+	/// <summary>The current payer's number (also made G_RODCIS, the payer the other screens open for).</summary>
+	public virtual __Usual Aktualny()
+	{
+		Glob.G_RODCIS = oEvidServer.EoF ? __Usual._NIL : oEvidServer.FieldGet("rodcis");
+		return Glob.G_RODCIS;
+	}
+
+	public virtual __Usual Rôzne_Obraz(params __Usual[] x)
+	{
+		oSFEvidOknoBr.ViewAs(new __Symbol(oSFEvidOknoBr.CurrentView.ToString() == "BROWSEVIEW" ? "FORMVIEW" : "BROWSEVIEW"));
+		return __Usual._NIL;
+	}
+
+	[ClipperCallingConvention(new string[] { "cPole" })]
+	public virtual __Usual NastavFocus(params __Usual[] x)
+	{
+		ToTop();
+		Control o = x.Length > 0 && !x[0].IsNil ? oSFEvidOknoBr.GetControl(x[0]) : null;
+		o?.SetFocus();
+		return __Usual._NIL;
+	}
+
+	/// <summary>A new payer: the next free number, written and journalled, then shown in the form for filling in.</summary>
+	public virtual __Usual Rôzne_Nová_veta(params __Usual[] x)
+	{
+		int nRodcis = (int)Util.SelectValueNumeric("evidpopl", "max(rodcis)") + 1;
+		string cTmst = (string)Util.ZistiTimeStamp();
+		if (!Vykonaj("insert into evidpopl (tmst, rodcis, prav, chkdp) values (?, ?, '.F.', '.F.')", cTmst, nRodcis))
+		{
+			return __Usual._NIL;
+		}
+		Glob.oShellOkno.P_Zurnal(cTmst, Glob.CCODE, nRodcis, "N", "E", "evidpopl", 0);
+		Glob.oShellOkno.Commit();
+		Obnov(nRodcis);
+		oSFEvidOknoBr.ViewAs(new __Symbol("FORMVIEW"));
+		NastavFocus("PRIEZVISKO");
+		return nRodcis;
+	}
+
+	public virtual __Usual Rôzne_Oprava(params __Usual[] x)
+	{
+		if (oEvidServer.EoF)
+		{
+			Util.OZT("Oznam", "Prázdny výber");
+			return __Usual._NIL;
+		}
+		Aktualny();
+		oSFEvidOknoBr.ViewAs(new __Symbol("FORMVIEW"));
+		NastavFocus("PRIEZVISKO");
+		return __Usual._NIL;
+	}
+
+	/// <summary>Saves the edited payer (the register's changed fields), journals it and commits.</summary>
+	public virtual __Usual Rôzne_Ulož(params __Usual[] x)
+	{
+		__Usual nRodcis = Aktualny();
+		if (!oEvidServer.Commit())
+		{
+			oEvidServer.ErrInfo?.ShowErrorMsg();
+			Glob.oShellOkno.Rollback();
+			return false;
+		}
+		Glob.oShellOkno.P_Zurnal(oEvidServer.FieldGet("tmst"), Glob.CCODE, nRodcis, "U", "E", "evidpopl", 0);
+		Glob.oShellOkno.Commit();
+		Obnov(nRodcis);
+		return true;
+	}
+
+	public virtual __Usual btnUloz(params __Usual[] x) => Rôzne_Ulož();
+
+	public virtual __Usual Rôzne_Vymaž_vetu(params __Usual[] x)
+	{
+		if (oEvidServer.EoF)
+		{
+			return false;
+		}
+		__Usual nRodcis = Aktualny();
+		string cTmst = RT.AsString(oEvidServer.FieldGet("tmst"));
+		if (!(bool)Util.OznamOtazka("Vymazanie poplatníka", "VS " + Core.AllTrim(RT.Str(nRodcis)) + " " + Core.AllTrim(RT.AsString(oEvidServer.FieldGet("priezvisko"))) + " - vymazať?"))
+		{
+			return false;
+		}
+		if (!Vykonaj("delete from evidpopl where rodcis=?", nRodcis))
+		{
+			return false;
+		}
+		Glob.oShellOkno.P_Zurnal(cTmst, Glob.CCODE, nRodcis, "D", "E", "evidpopl", 0);
+		Glob.oShellOkno.Commit();
+		Obnov(__Usual._NIL);
+		return true;
+	}
+
+	/// <summary>The journal rows that P_Zurnal wrote for a row key (tmst, or id of a payment); without one, for the current payer.</summary>
+	[ClipperCallingConvention(new string[] { "cTmst" })]
+	public virtual __Usual Rôzne_Žurnál_práce(params __Usual[] x)
+	{
+		__Usual cKluc = x.Length > 0 ? x[0] : __Usual._NIL;
+		var oSel = new SQLSelect(cKluc.IsNil ? "select * from zurnal where tmst=? or (rodcis=? and tabulka='evidpopl') order by datum" : "select * from zurnal where tmst=? order by datum", Glob.oSpojenie1);
+		if (cKluc.IsNil)
+		{
+			oSel.Execute(Core.AllTrim(RT.AsString(oEvidServer.FieldGet("tmst"))), Aktualny());
+		}
+		else
+		{
+			oSel.Execute(Core.AllTrim(RT.AsString(cKluc)));
+		}
+		if (!(bool)Util.ShowSelError_xide(false, false, oSel))
+		{
+			return __Usual._NIL;
+		}
+		var oOkno = new DataWindow(Glob.oShellOkno, 0, oSel);
+		oOkno.Caption = "Žurnál práce " + RT.AsString(cKluc.IsNil ? Glob.G_RODCIS : cKluc);
+		oOkno.ViewAs(new __Symbol("BROWSEVIEW"));
+		oOkno.Show();
+		return oOkno;
+	}
+
+	/// <summary>Rereads the register and puts it on payer nRodcis (on the first row when NIL or gone).</summary>
+	protected virtual void Obnov(__Usual nRodcis)
+	{
+		oEvidServer.Execute();
+		int nRec = 1;
+		for (int i = 1; !nRodcis.IsNil && i <= oEvidServer.RecCount; i++)
+		{
+			oEvidServer.GoTo(i);
+			if ((int)oEvidServer.FieldGet("rodcis") == (int)nRodcis)
+			{
+				nRec = i;
+				break;
+			}
+		}
+		oSFEvidOknoBr.GoTo(nRec);
+		Aktualny();
+	}
+
+	/// <summary>One statement with its values as parameters, in the shell's open transaction (rolled back on error).</summary>
+	protected static bool Vykonaj(string cSql, params __Usual[] aPar)
+	{
+		Glob.oSpojenie1.BeginTransaction();
+		var oStmt = new SQLStatement(cSql, Glob.oSpojenie1);
+		oStmt.Execute(aPar);
+		if (!RT.IsNil(oStmt.Status))
+		{
+			oStmt.ErrInfo.ShowErrorMsg();
+			Glob.oShellOkno.Rollback();
+			return false;
+		}
+		return true;
+	}
+
+	/// <summary>A menu item without a method: "Pom_table" opens part 014's table of the payer, other names the shell opens for the payer.</summary>
+	public override __Usual MenuCommand(params __Usual[] x)
+	{
+		string cMeno = (__Usual.ToObject(x[0]) as MenuCommandEvent)?.Name ?? "";
+		__Usual nRodcis = Aktualny();
+		if (cMeno.StartsWith("POM_", StringComparison.OrdinalIgnoreCase))
+		{
+			return OpenPomSQL()?.Invoke(null, new object[] { new __Usual[] { nRodcis, cMeno.Substring(4).ToLowerInvariant(), true } }) is __Usual u ? u : __Usual._NIL;
+		}
+		return Glob.oShellOkno.NoMethod(new __Symbol(cMeno));
+	}
+
+	/// <summary>Part 014's POMOCNE.Functions.OpenPomSQL(nRodcis, cTable, lFlag) when that part is in the build.</summary>
+	public static System.Reflection.MethodInfo OpenPomSQL() => typeof(EvidOkno).Assembly.GetType("POMOCNE.Functions")?.GetMethod("OpenPomSQL", new[] { typeof(__Usual[]) });
+
+	/// <summary>The current payer's documents (part 010's window).</summary>
+	public virtual __Usual InfoDoklady(params __Usual[] x)
+	{
+		__Usual nRodcis = Aktualny();
+		if (Glob.oInfoDoklady != null)
+		{
+			RT.Send(Glob.oInfoDoklady, "EndWindow");
+		}
+		Glob.oInfoDoklady = new InfoDoklady(Glob.oShellOkno);
+		RT.Send(Glob.oInfoDoklady, "InfoDokladyListview", nRodcis);
+		return Glob.oInfoDoklady == null ? __Usual._NIL : new __Usual(Glob.oInfoDoklady);
+	}
+
+	/// <summary>Updates the payers from the population register, then shows the register again.</summary>
+	public virtual __Usual AktualizujEvidpoplZEvidObyv(params __Usual[] x)
+	{
+		__Usual uVysledok = DANZNEH.Exe.Functions.AktualizujEvidpoplZEvidObyv();
+		Obnov(Aktualny());
+		return uVysledok;
+	}
+
+	public override __Usual Close(params __Usual[] x)
+	{
+		Glob.oEvidOkno = null;
+		Glob.oEvidOknoBr = null;
+		return base.Close(x);
+	}
+}
