@@ -17,7 +17,7 @@ namespace UTILDZN
 			var aPar = new __Usual[16];
 			for (int i = 0; i < 15; i++)
 			{
-				aPar[i] = i == 1 ? Val(AsString(Arg(x, i))) : (__Usual)AsString(Arg(x, i));
+				aPar[i] = i == 1 ? Val(AsString(Arg(x, i))) : IsNil(Arg(x, i)) ? "" : (__Usual)AsString(Arg(x, i));
 			}
 			aPar[15] = Global.Functions.CCODE;
 			Global.Functions.oSpojenie1.BeginTransaction();

@@ -16,11 +16,14 @@ do $$ begin
 end $$;
 
 -- a payer's documents (assessments, reminders ...)
-create table if not exists doklady (
-	tmst varchar(30), rok char(4), ks varchar(10), rodcis numeric(10), rodcis1 numeric(10) default 0, rodcis2 numeric(10) default 0,
-	datum varchar(10), datdor varchar(10), datprav varchar(10), datprav1 varchar(10), sumadokl numeric(12,2) default 0,
-	sumauhr numeric(12,2) default 0, sumazost numeric(12,2) default 0, druhdokl varchar(100), druhpredpisu varchar(1) default '',
-	popis varchar(150));
+create table if not exists doklady (tmst varchar(30), rodcis numeric(10));
+do $$ declare c text; begin
+	foreach c in array array['rok char(4)', 'ks varchar(10)', 'rodcis1 numeric(10) default 0', 'rodcis2 numeric(10) default 0', 'datum varchar(10)',
+		'datdor varchar(10)', 'datprav varchar(10)', 'datprav1 varchar(10)', 'sumadokl numeric(12,2) default 0', 'sumauhr numeric(12,2) default 0',
+		'sumazost numeric(12,2) default 0', 'druhdokl varchar(100)', 'druhpredpisu varchar(1) default ''''', 'popis varchar(150)', 'priezvisko varchar(60)'] loop
+		execute 'alter table doklady add column if not exists ' || c;
+	end loop;
+end $$;
 
 -- billing addresses; the payers' fee codes (G_DBESKRATKA)
 create table if not exists fakt_adresa (

@@ -161,7 +161,7 @@ namespace VO
 			if (u.IsDate) return ((__Date)u).IsEmpty ? (object)DBNull.Value : ((__Date)u).ToDateTime();
 			if (u.IsNumeric) return u.Value is __Float f ? (object)(decimal)f.Value : u.Value;
 			if (u.IsSymbol) return u.ToString();
-			return u.Value;
+			return u.Value ?? DBNull.Value;
 		}
 
 		public static implicit operator __Usual(SQLConnection o) => new __Usual((object)o);

@@ -91,7 +91,7 @@ public class ZobrazDoklad_external_class : ZobrazDoklad
         // compares the edited text against it.
         if (!__Usual.__InexactEquals(oDCDATDOR.Value, __Usual._NIL))
         {
-            P_DATDOR = (__Date)oDCDATDOR.Value;
+            P_DATDOR = RT.CToD(RT.AsString(oDCDATDOR.Value));
         }
         else
         {
