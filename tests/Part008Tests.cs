@@ -6,6 +6,9 @@ using Xunit;
 using G = Global.Functions;
 using U = UTILDZN.Functions;
 
+// Windows Forms under Mono (libgdiplus/pango) crash when two tests build windows at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 // Parts 008, 010, 005: the payer register (EvidOkno), the start-up windows, the register sync. Payers 8000..8999.
 public class Part008Tests
 {

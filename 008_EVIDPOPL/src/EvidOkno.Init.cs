@@ -71,7 +71,7 @@ public partial class EvidOkno
 		oDCcmbRok.CurrentText = Glob.G_ROK;
 
 		Menu = new EVIDMENU();
-		Size = new Dimension(1020, 640);
+		Size = new Dimension(990, 640);
 		if (RT.Empty(Glob.SQL_BYORDER))
 		{
 			Glob.SQL_BYORDER = "priezvisko,meno,rodcis";
@@ -89,7 +89,7 @@ public partial class EvidOkno
 		oSFEvidOknoBr.__Form.TopLevel = false;
 		oSFEvidOknoBr.__Form.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
 		oSFEvidOknoBr.__Form.Location = new System.Drawing.Point(380, 4);
-		oSFEvidOknoBr.__Form.Size = new System.Drawing.Size(600, 540);
+		oSFEvidOknoBr.__Form.Size = new System.Drawing.Size(585, 540);
 		oSFEvidOknoBr.__Form.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 		__Canvas.Controls.Add(oSFEvidOknoBr.__Form);
 		oSFEvidOknoBr.Show();

@@ -76,7 +76,7 @@ public partial class EvidOknoBr
 			Use(new SQLSelect("select * from evidpopl where rodcis in (" + (Glob.EvidStmt.Length > 0 ? Glob.EvidStmt : "select rodcis from evidpopl") + ") order by priezvisko,meno,rodcis", Glob.oSpojenie1));
 		}
 		var oBr = (DataBrowser)__Usual.ToObject(Browser);
-		foreach (var a in new[] { new[] { "RODCIS", "VS", "6" }, new[] { "PRIEZVISKO", "Priezvisko", "18" }, new[] { "MENO", "Meno", "12" }, new[] { "RC", "Rodné číslo", "11" },
+		foreach (var a in new[] { new[] { "RODCIS", "VS", "8" }, new[] { "PRIEZVISKO", "Priezvisko", "18" }, new[] { "MENO", "Meno", "12" }, new[] { "RC", "Rodné číslo", "11" },
 			new[] { "ULICA", "Ulica", "18" }, new[] { "PSC", "PSČ", "6" }, new[] { "NAZOV", "Mesto", "14" }, new[] { "IDGOVIS", "Pobyt", "16" } })
 		{
 			oBr.AddColumn(new DataColumn(int.Parse(a[2]), new __Symbol(a[0])) { Caption = a[1] });

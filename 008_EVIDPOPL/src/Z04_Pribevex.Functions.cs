@@ -28,7 +28,7 @@ namespace Z04_Pribevex
 			var oData = new System.Text.StringBuilder();
 			for (int i = 1; i <= oSel.FCount; i++)
 			{
-				oData.Append(oSel.FieldName(i) + "=" + XSharp.Core.Functions.AllTrim(RT.AsString(oSel.FieldGet(i))) + ";");
+				oData.Append(oSel.FieldName(i) + "=" + (RT.IsNil(oSel.FieldGet(i)) ? "" : XSharp.Core.Functions.AllTrim(RT.AsString(oSel.FieldGet(i)))) + ";");
 			}
 			oSel.Close();
 			return TelverelSluzba.Aktualizuj(cDruh, cId, oData.ToString(), x.Length > 0 && x[0].IsLogic && (bool)x[0]);

@@ -29,7 +29,7 @@ public partial class InfoUpomienky
         var oCC1 = new bTools.bBrowser.bColorCondition("server:chkbox1='A'", oServer, new Color(0), new Brush(new Color(255, 255, 160)));
         var oCC2 = new bTools.bBrowser.bColorCondition("server:chkbox2='A'", oServer, new Color(0), new Brush(new Color(255, 200, 160)));
         int nPoradie = 0;
-        foreach (var a in new[] { new[] { "VS", "VS", "N", "50" }, new[] { "VS1", "Pop.", "N", "30" }, new[] { "PRIEZV", "Priezvisko / názov", "C", "200" },
+        foreach (var a in new[] { new[] { "VS", "VS", "N", "70" }, new[] { "VS1", "Pop.", "N", "40" }, new[] { "PRIEZV", "Priezvisko / názov", "C", "200" },
             new[] { "datspl", "Dát.spl.", "C", "70" }, new[] { "SPL", "Splátka", "N", "70" }, new[] { "SPLZVYS", "Zostatok", "N", "70" }, new[] { "Popis", "Popis", "C", "70" },
             new[] { "chkbox1", "1.upom.", "C", "50" }, new[] { "chkbox2", "2.upom.", "C", "50" }, new[] { "datdokl", "Dát.1.upom.", "C", "70" } })
         {
