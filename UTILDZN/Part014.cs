@@ -206,20 +206,6 @@ namespace UTILDZN
 			return cSubor;
 		}
 
-		/// <summary>Writes the delivery date of a decision to the instalments of the payer's row.</summary>
-		public static __Usual ZapisDatdorDoSplatky(params __Usual[] x)
-		{
-			string cSql = "update splatky set datdor='" + AsString(Arg(x, 2)) + "', datprav1='" + AsString(Arg(x, 3)) + "' where a_rok='" + G.G_ROK + "' and rodcis=" + AllTrim(Str(Val(AsString(Arg(x, 0))))) + " and rodcis1=" + AllTrim(Str(Val(AsString(Arg(x, 1)))));
-			return G.oShellOkno.StmtExec(cSql, false);
-		}
-
-		/// <summary>Writes the delivery date of a document to its entry of the mail register (when the installation keeps one).</summary>
-		public static __Usual ZapisDatdorDoRegistratury(params __Usual[] x)
-		{
-			if (Empty(G.G_POSTA_DATABAZA)) return false;
-			return G.oShellOkno.StmtExec("update " + G.G_POSTA_DATABAZA + ".dbo.R_ZAZNAM set datdor='" + AsString(Arg(x, 0)) + "' where tmst_dokladu='" + AsString(Arg(x, 1)).Replace("'", "''") + "'", false);
-		}
-
 		/// <summary>Empties the folder of the printed documents.</summary>
 		public static __Usual DeleteDirTalmelor(params __Usual[] x)
 		{

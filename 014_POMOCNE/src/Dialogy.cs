@@ -86,21 +86,24 @@ public class SumaDlg : DialogWindow
 	public virtual __Usual PBOK(params __Usual[] x) => EndDialog(true);
 }
 
-/// <summary>The progress note of a long run: Show, info(cLine, cTitle) per step, EndWindow.</summary>
+/// <summary>The progress note of a long run: Show, info(cLine1, cLine2) per step, EndWindow.</summary>
 public class TestOznam : AppWindow
 {
-	protected FixedText oDCText;
+	protected FixedText oDCText, oDCText2;
 
 	[ClipperCallingConvention(new string[] { "oOwner" })]
 	public TestOznam(params __Usual[] x) : base(x)
 	{
+		Caption = "Oznam";
 		oDCText = new FixedText(this, 100, __Usual._NIL, __Usual._NIL, "");
+		oDCText2 = new FixedText(this, 101, __Usual._NIL, __Usual._NIL, "");
 	}
 
-	public virtual __Usual info(__Usual cText, __Usual cTitle = default)
+	/// <summary>info(cText1, cText2): the two lines of the note, as the callers give them (a counter and a heading, or a heading and a text).</summary>
+	public virtual __Usual info(__Usual cText, __Usual cText2 = default)
 	{
-		if (!cTitle.IsNil) Caption = cTitle;
-		oDCText.Caption = cText;
+		oDCText.Caption = XSharp.RT.Functions.AsString(cText);
+		oDCText2.Caption = cText2.IsNil ? "" : XSharp.RT.Functions.AsString(cText2);
 		System.Windows.Forms.Application.DoEvents();
 		return __Usual._NIL;
 	}

@@ -1,14 +1,6 @@
-// Stand-in for vs2012lib's console trace (Konzola), and the VO way of showing a sub data window inside its owner.
+// Stand-in for the VO way of showing a sub data window inside its owner.
 using XSharp;
 using WF = System.Windows.Forms;
-
-namespace vs2012lib
-{
-	public static partial class Konzola
-	{
-		public static void WriteLine(string cWhere, string cText) => System.Diagnostics.Trace.WriteLine(cWhere + ": " + cText);
-	}
-}
 
 namespace VO
 {

@@ -105,7 +105,10 @@ namespace VO
 		public virtual __Usual Hide(params __Usual[] x) { __Form.Hide(); return __Usual._NIL; }
 		public virtual __Usual EndWindow(params __Usual[] x)
 		{
-			if (!lClosing) __Form.Close();
+			if (lClosing) return __Usual._NIL;
+			// A form without a handle raises no closing events, so its Close runs here.
+			if (__Form.IsHandleCreated) __Form.Close();
+			else { lClosing = true; Close(new Event(this)); Destroy(); }
 			return __Usual._NIL;
 		}
 		public virtual __Usual Destroy(params __Usual[] x)

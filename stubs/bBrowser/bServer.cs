@@ -29,18 +29,18 @@ namespace bTools.bServer
 		public override string FieldName(int nPos) => nPos >= 1 && nPos <= aNames.Count ? aNames[nPos - 1] : "";
 		public override int FieldPos(__Usual uField) => uField.IsNumeric ? ((int)uField >= 1 && (int)uField <= aNames.Count ? (int)uField : 0) : aNames.IndexOf(uField.ToString().Trim().ToUpperInvariant()) + 1;
 
-		private __Array Row => nRec >= 1 && nRec <= RecCount ? (__Array)aData[nRec] : null;
+		private __Array Row => nRec >= 1 && nRec <= RecCount ? (__Array)aData[nRec - 1] : null;
 		public override __Usual FieldGet(__Usual uField)
 		{
 			int n = FieldPos(uField);
 			var r = Row;
-			return r != null && n > 0 && n <= r.Length ? r[n] : __Usual._NIL;
+			return r != null && n > 0 && n <= r.Length ? r[n - 1] : __Usual._NIL;
 		}
 		public override __Usual FieldPut(__Usual uField, __Usual uValue)
 		{
 			int n = FieldPos(uField);
 			var r = Row;
-			if (r != null && n > 0 && n <= r.Length) { r[n] = uValue; Notify(VO.Functions.NOTIFYFIELDCHANGE, new __Symbol(FieldName(n))); }
+			if (r != null && n > 0 && n <= r.Length) { r[n - 1] = uValue; Notify(VO.Functions.NOTIFYFIELDCHANGE, new __Symbol(FieldName(n))); }
 			return uValue;
 		}
 
