@@ -13,6 +13,8 @@ public class InfoOkno : DialogWindow
 	{
 	}
 
+	public virtual __Usual info(__Usual cTitle, __Usual cText = default) => Info(cTitle, cText);
+
 	public virtual __Usual Info(__Usual cTitle, __Usual cText = default)
 	{
 		Caption = XSharp.RT.Functions.AsString(cTitle) + " " + XSharp.RT.Functions.AsString(cText);

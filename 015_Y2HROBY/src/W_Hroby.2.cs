@@ -54,10 +54,10 @@ public partial class W_Hroby : VO.DataWindow
 				lSPDialogprepocet = (string)XSharp.RT.Functions.IVarGet(af, "eDialogprepocet");
 			}
 		}
-		SqlSel95 = new VO.SQLSelect(pstring, (object)Global.Functions.oSpojenie1);
+		SqlSel95 = new VO.SQLSelect(pstring, Global.Functions.oSpojenie1);
 		SqlSel95.Execute();
 		// On a query error the method returns before the progress window is created.
-		if (!(bool)UTILDZN.Functions.ShowSelError_xide(false, false, (object)SqlSel95))
+		if (!(bool)UTILDZN.Functions.ShowSelError_xide(false, false, SqlSel95))
 		{
 			return __Usual._NIL;
 		}
@@ -73,7 +73,7 @@ public partial class W_Hroby : VO.DataWindow
 			{
 				i++;
 				pom1 = (int)SqlSel95.FIELDGET(FormControlNames._rodcis);
-				Y2_HROBY.Functions.F1_CaseFormat_hroby(Global.Functions.G_FORMAT[0], "napln", spechrobu, (object)SqlSel95);
+				Y2_HROBY.Functions.F1_CaseFormat_hroby(Global.Functions.G_FORMAT[0], "napln", spechrobu, SqlSel95);
 				dDaNova = (__Float)SqlSel95.FIELDGET(FormControlNames.TaxPayment);
 				dDanPovodna = (__Float)XSharp.RT.Functions.Send(spechrobu, "PrepocetDane", IbaKontrola);
 				// Refreshing progress every 20 records keeps the window from redrawing on each row
@@ -107,7 +107,7 @@ public partial class W_Hroby : VO.DataWindow
 					// (stored amount, recalculated amount) and committed on its own.
 					if (IbaKontrola.IsNil || !(bool)IbaKontrola)
 					{
-						Y2_HROBY.Functions.F1_CaseFormat_hroby(Global.Functions.G_FORMAT[0], "update", spechrobu, (object)SqlSel95);
+						Y2_HROBY.Functions.F1_CaseFormat_hroby(Global.Functions.G_FORMAT[0], "update", spechrobu, SqlSel95);
 						XSharp.RT.Functions.Send(this.Owner, "P_Zurnal",
 							SqlSel95.FIELDGET(FormControlNames.Timestamp),
 							Global.Functions.CCODE,
@@ -235,6 +235,6 @@ public partial class W_Hroby : VO.DataWindow
 				UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, cmsg, __Usual._NIL, __Usual._NIL, __Usual._NIL, (object)this); //ReDraw
 			}
 		}
-		return (object)this;
+		return this;
 	}
 }

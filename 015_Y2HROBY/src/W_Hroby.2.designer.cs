@@ -232,7 +232,7 @@ public partial class W_Hroby : DataWindow
         }
         else if (G_VERSION == "Viničné")
         {
-            return (__Float)PrepocetDaneRalbelio();
+            return (__Float)PrepocetDaneVinicne();
         }
         else if (G_VERSION == "Prinomex")
         {

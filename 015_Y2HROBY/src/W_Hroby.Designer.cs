@@ -141,7 +141,7 @@ XSharp.RT.Functions.Send(XSharp.RT.Functions.IVarGet(oAktBrowser, "server"), "sk
 
 XSharp.RT.Functions.Send((object)Global.Functions.oHodinyOkno, "hide");
 NaplnHrob();
-StavRiadok(oAktBrowser);
+StavRiadok(new __Usual(oAktBrowser));
 return __Usual._NIL;
 
 
@@ -161,7 +161,7 @@ XSharp.RT.Functions.Send(XSharp.RT.Functions.IVarGet(oAktBrowser, "server"), "sk
 
 XSharp.RT.Functions.Send((object)Global.Functions.oHodinyOkno, "hide");
 NaplnHrob();
-StavRiadok(oAktBrowser);
+StavRiadok(new __Usual(oAktBrowser));
 return __Usual._NIL;
 
 

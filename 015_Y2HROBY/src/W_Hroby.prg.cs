@@ -167,7 +167,7 @@ public partial class W_Hroby : DataWindow
 
         if (!lOk)
         {
-            WarningMessage("Chybný výraz", cExpr);
+            Send(Owner, "WarningMessage", "Chybný výraz", cExpr);
             Send(Owner, "Rollback");
             return __Usual._NIL;
         }

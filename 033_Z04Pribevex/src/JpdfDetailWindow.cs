@@ -1411,7 +1411,7 @@ public partial class JpdfDetailWindow : VO.DataWindow
 		((VO.Window)Global.Functions.oInfoOkno).Hide();
 		if (!ok)
 		{
-			this.WarningMessage("Chybný výraz", aa);
+			XSharp.RT.Functions.Send(this.Owner, "WarningMessage", "Chybný výraz", aa);
 			XSharp.RT.Functions.Send(this.Owner, "Rollback");
 			return XSharp.__Usual._NIL;
 		}

@@ -992,7 +992,7 @@ public partial class W_JPD24 : VO.DataWindow {
         bool cp6 = (bool)LateSend(this.Owner, "StmtExec", cp1, false);
         Global.Functions.oInfoOkno.Hide();
         if (!cp6) {
-            WarningMessage("Chybný výraz", cp1);
+            LateSend(this.Owner, "WarningMessage", "Chybný výraz", cp1);
             LateSend(this.Owner, "Rollback");
             return __Usual._NIL;
         }

@@ -1127,7 +1127,7 @@ public partial class W_JPD27 : VO.DataWindow
         ((VO.Window)Global.Functions.oInfoOkno).Hide();
         if (!lpom)
         {
-            WarningMessage("Chybný výraz", cTextSql);
+            XSharp.RT.Functions.Send(this.Owner, "WarningMessage", "Chybný výraz", cTextSql);
             RT.__InternalSend(Owner, "Rollback");
             return __Usual._NIL;
         }

@@ -5,7 +5,7 @@
 /// the lookup while renaming the C# field does not. Each text appears only once in this table, so
 /// adding a second field with the same text would make two entries for one name.
 /// </summary>
-internal static class FormSymbols
+internal static partial class FormSymbols
 {
 	/// <summary>
 	/// The view names BROWSEVIEW and FORMVIEW sit beside the control names because view lookups go

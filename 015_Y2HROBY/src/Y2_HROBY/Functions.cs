@@ -234,7 +234,7 @@ namespace Y2_HROBY
 				}
 				RT.Send(oObject, "show");
 				RT.Send(oObject, "StavRiadok");
-				return oObject;
+				return new __Usual(oObject);
 			}
 			else
 			{
@@ -303,7 +303,7 @@ namespace Y2_HROBY
 			// Only "init" and "insert" yield a value; "napln" and "update" return NIL.
 			if (__Usual.__InexactEquals(pTyp, "init"))
 			{
-				return oObject;
+				return new __Usual(oObject);
 			}
 			if (__Usual.__InexactEquals(pTyp, "insert"))
 			{

@@ -110,7 +110,7 @@ namespace App.Accommodation
                     sqlSelect.Execute();
                     if (ShowSelError_xide(false, false, sqlSelect) == false)
                     {
-                        return (object)null;
+                        return __Usual._NIL;
                     }
                 }
 
@@ -177,7 +177,7 @@ namespace App.Accommodation
 
                     Send(cokno, "show");
                     Send(cokno, "StavRiadok");
-                    return cokno;
+                    return new __Usual(cokno);
                 }
 
                 // Without a window the caller receives the executed SQLSelect.
@@ -289,14 +289,14 @@ namespace App.Accommodation
                 else
                 {
                     Send(oShellOkno, "WarningMessage", pformat, "Neexistuje v OpenPoplatokOkno");
-                    return (object)null;
+                    return __Usual._NIL;
                 }
 
                 // The result depends only on pTyp. Any pTyp other than "init" or "insert",
                 // including an unknown one, yields NIL.
                 if (__Usual.__InexactEquals(pTyp, "init"))
                 {
-                    return cokno;
+                    return new __Usual(cokno);
                 }
 
                 if (__Usual.__InexactEquals(pTyp, "insert"))
