@@ -103,6 +103,5 @@ namespace Z04_Pribevex
 		public static __Usual JPDFV() => OtvorFormat("JPDFV", F_OpenPoplatokOkno);
 		public static __Usual SOCIALNEP() => OtvorFormat("SOCIALNEP", F_OpenPoplatokOkno);
 		public static __Usual HROBY() => OtvorFormat("HROBY", Y2_HROBY.Functions.F_OpenPoplatokOkno);
-		public static __Usual UBYTKAP() => OtvorFormat("UBYTKAP", App.Accommodation.Functions.F_OpenPoplatokOkno);
 	}
 }
