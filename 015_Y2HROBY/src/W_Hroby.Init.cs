@@ -91,6 +91,7 @@ public partial class W_Hroby
 		oDCtxtStrana = new VO.FixedText(this, "txtStrana");
 		oDCcintorin = new VO.ComboBox(this, "cintorin");
 		oDCtxtRozloha = new VO.FixedText(this, "txtRozloha");
+		Caption = "[Hroby]";
 		PostInit(x);
 	}
 }

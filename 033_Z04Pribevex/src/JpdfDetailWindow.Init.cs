@@ -65,6 +65,7 @@ public partial class JpdfDetailWindow
 		oDCGroupBox2 = new VO.GroupBox(this, Z04_Pribevex.FormFvFieldIds.W_JPDFV_GROUPBOX2);
 		oDCGroupBox3 = new VO.GroupBox(this, Z04_Pribevex.FormFvFieldIds.W_JPDFV_GROUPBOX3);
 		oDCFixedText23 = new VO.FixedText(this, Z04_Pribevex.FormFvFieldIds.W_JPDFV_FIXEDTEXT23);
+		Caption = "[Soc.dávky]";
 		PostInit(x);
 	}
 }

@@ -65,6 +65,7 @@ public partial class W_JPD27
 		oDCGroupBox2 = new VO.GroupBox(this, Z04_Pribevex.Form24FieldIds.W_JPD24_GROUPBOX2);
 		oDCGroupBox3 = new VO.GroupBox(this, Z04_Pribevex.Form24FieldIds.W_JPD24_GROUPBOX3);
 		oDCFixedText23 = new VO.FixedText(this, Z04_Pribevex.Form24FieldIds.W_JPD24_FIXEDTEXT23);
+		Caption = "[Soc.dávky]";
 		PostInit(x);
 	}
 }

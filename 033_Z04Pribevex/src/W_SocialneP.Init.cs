@@ -64,6 +64,7 @@ public partial class W_SocialneP
 		TaxBatchLabel3 = new VO.FixedText(this, "TaxBatchLabel3");
 		TaxBatchLabel4 = new VO.FixedText(this, "TaxBatchLabel4");
 		TaxBatchLabel5 = new VO.FixedText(this, "TaxBatchLabel5");
+		Caption = "[Soc.dávky]";
 		PostInit(x);
 	}
 }
