@@ -6,6 +6,12 @@ using G = Global.Functions;
 using static XSharp.RT.Functions;
 
 // Parts 033/015: the social-benefit fee window (JPD24) opened from the shell's menu for the current payer, its fee and save.
+[CollectionDefinition("Part033", DisableParallelization = true)]
+public class Part033Collection
+{
+}
+
+[Collection("Part033")]
 public class Part033Tests
 {
 	private const int RODCIS = 33001;

@@ -14,6 +14,7 @@ public partial class JpdfDetailWindow
 		oDCzamestnanie = new VO.ComboBox(this, Z04_Pribevex.FormFvFieldIds.W_JPDFV_ZAMESTNANIE);
 		oDCstav = new VO.ComboBox(this, Z04_Pribevex.FormFvFieldIds.W_JPDFV_STAV);
 		oDCDat_jpd = new VO.SingleLineEdit(this, Z04_Pribevex.FormFvFieldIds.FilingDateAltId);
+		oDCDat_jpd.FieldSpec = new VO.FieldSpec(__Usual._NIL, "D", 10, 0);
 		oDCRozhodnutie = new VO.SingleLineEdit(this, Z04_Pribevex.FormFvFieldIds.W_JPDFV_ROZHODNUTIE);
 		oDCZaklCislo = new VO.SingleLineEdit(this, Z04_Pribevex.FormFvFieldIds.BaseNumberAltId);
 		oDCPravoplatnost = new VO.SingleLineEdit(this, Z04_Pribevex.FormFvFieldIds.W_JPDFV_PRAVOPLATNOST);

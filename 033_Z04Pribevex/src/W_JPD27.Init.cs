@@ -14,6 +14,7 @@ public partial class W_JPD27
 		oDCzamestnanie = new VO.ComboBox(this, Z04_Pribevex.Form24FieldIds.W_JPD24_ZAMESTNANIE);
 		oDCstav = new VO.ComboBox(this, Z04_Pribevex.Form24FieldIds.W_JPD24_STAV);
 		oDCDat_jpd = new VO.SingleLineEdit(this, Z04_Pribevex.Form24FieldIds.FilingDateId);
+		oDCDat_jpd.FieldSpec = new VO.FieldSpec(__Usual._NIL, "D", 10, 0);
 		oDCRozhodnutie = new VO.SingleLineEdit(this, Z04_Pribevex.Form24FieldIds.W_JPD24_ROZHODNUTIE);
 		oDCZaklCislo = new VO.SingleLineEdit(this, Z04_Pribevex.Form24FieldIds.BaseNumberId);
 		oDCPravoplatnost = new VO.SingleLineEdit(this, Z04_Pribevex.Form24FieldIds.W_JPD24_PRAVOPLATNOST);

@@ -14,6 +14,7 @@ public partial class W_SocialneP
 		oDCzamestnanie = new VO.ComboBox(this, Z04_Pribevex.FormFvFieldIds.W_JPDFV_ZAMESTNANIE);
 		oDCstav = new VO.ComboBox(this, Z04_Pribevex.FormFvFieldIds.W_JPDFV_STAV);
 		DateEdit = new VO.SingleLineEdit(this, "DateEdit");
+		DateEdit.FieldSpec = new VO.FieldSpec(__Usual._NIL, "D", 10, 0);
 		oDCRozhodnutie = new VO.SingleLineEdit(this, Z04_Pribevex.FormFvFieldIds.W_JPDFV_ROZHODNUTIE);
 		oDCZaklCislo = new VO.SingleLineEdit(this, Z04_Pribevex.FormFvFieldIds.BaseNumberAltId);
 		oDCPravoplatnost = new VO.SingleLineEdit(this, Z04_Pribevex.FormFvFieldIds.W_JPDFV_PRAVOPLATNOST);

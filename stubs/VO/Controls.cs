@@ -277,7 +277,13 @@ namespace VO
 			int i = aValues.FindIndex(a => __Usual.__InexactEquals(a, v) && __Usual.__InexactEquals(v, a));
 			if (i < 0) i = aValues.FindIndex(a => a.ToString().Trim() == v.ToString().Trim());
 			Sel = i;
-			if (i < 0 && this is ComboBox && !v.IsNil) __Control.Text = v.ToString();
+			if (i < 0 && this is ComboBox && !v.IsNil)
+			{
+				// a value that is not one of the items is kept as the combo's text, which a drop-down list would refuse
+				var cb = (WF.ComboBox)__Control;
+				if (cb.DropDownStyle == WF.ComboBoxStyle.DropDownList && v.ToString() != "") cb.DropDownStyle = WF.ComboBoxStyle.DropDown;
+				cb.Text = v.ToString();
+			}
 		}
 		public override string TextValue { get => Sel >= 0 ? Items[Sel].ToString() : __Control.Text; set => __SetValue(value); }
 	}

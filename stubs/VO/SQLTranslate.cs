@@ -35,6 +35,7 @@ namespace VO
 			c = Regex.Replace(c, @"\bmoney\b", "numeric(19,4)", I);
 			c = Regex.Replace(c, @"\bimage\b", "bytea", I);
 			c = Top(c);
+			c = BlankLiterals(c, aLit);
 			int n = 0;
 			c = Regex.Replace(c, @"\?", m => "@p" + ++n);
 			return rxHold.Replace(c, m => aLit[int.Parse(m.Groups[1].Value)]);
