@@ -12,3 +12,23 @@ create table if not exists jpd242026 (
 	free1 varchar(50), free2 varchar(50), a_rok char(4));
 create table if not exists jpd272026 (like jpd242026 including all);
 create table if not exists jpdfv2026 (like jpd242026 including all);
+-- social care (SOCIALNEP): the JPD columns and the six kinds of dependence
+create table if not exists socialnep2026 (like jpd242026 including all);
+alter table socialnep2026 add column if not exists odkazanost1 varchar(50), add column if not exists odkazanost2 varchar(50),
+	add column if not exists odkazanost3 varchar(50), add column if not exists odkazanost4 varchar(50),
+	add column if not exists odkazanost5 varchar(50), add column if not exists odkazanost6 varchar(50);
+-- graves (HROBY, part 015): the column order is the one of Y2_HROBY.Functions.InsHrob's positional insert; its dates are
+-- the text of the window's fields (ten blanks when empty), as UpdHrob writes them
+create table if not exists hroby2026 (
+	tmst varchar(30) primary key, rodcis numeric(10), priezvisko varchar(100), ks varchar(10), prav varchar(3), rodcis1 numeric(10),
+	datumod varchar(10), datumdo varchar(10), datvyst varchar(10), datsplat varchar(10), c_hrobu numeric(10), cintorin varchar(50),
+	spec_hrobu varchar(20), jedcena numeric(12,3) default 0, rozloha numeric(12,2) default 0, p_dan numeric(12,2) default 0,
+	strana1 varchar(10), priezv1 varchar(50), meno1 varchar(50), rodena1 varchar(50), datnar1 varchar(10), datzosn1 varchar(10),
+	strana2 varchar(10), priezv2 varchar(50), meno2 varchar(50), rodena2 varchar(50), datnar2 varchar(10), datzosn2 varchar(10),
+	strana3 varchar(10), priezv3 varchar(50), meno3 varchar(50), rodena3 varchar(50), datnar3 varchar(10), datzosn3 varchar(10),
+	strana4 varchar(10), priezv4 varchar(50), meno4 varchar(50), rodena4 varchar(50), datnar4 varchar(10), datzosn4 varchar(10),
+	strana5 varchar(10), priezv5 varchar(50), meno5 varchar(50), rodena5 varchar(50), datnar5 varchar(10), datzosn5 varchar(10),
+	strana6 varchar(10), priezv6 varchar(50), meno6 varchar(50), rodena6 varchar(50), datnar6 varchar(10), datzosn6 varchar(10),
+	pozn varchar(254), a_rok char(4), uhrp_dan numeric(12,2) default 0, zvysp_dan numeric(12,2) default 0,
+	pokuty numeric(12,2) default 0, uhrpok numeric(12,2) default 0, zvyspok numeric(12,2) default 0, spolu numeric(12,2) default 0,
+	strana varchar(10));

@@ -31,7 +31,7 @@ public class Part033Tests
 	private static (W_JPD24 oList, W_JPD24 oEdit) Otvor(string cPravoplatnost)
 	{
 		Shell();
-		Sql("delete from jpd24" + G.G_ROK + " where rodcis=" + RODCIS);
+		Zmaz();
 		Sql("insert into jpd24" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, pravoplatnost, specifikacia, davkahot, davkaucet) values ('T033', "
 			+ RODCIS + ", 1, 'Skúšobný', '99', '.F.', '" + cPravoplatnost + "', 'P', 10, 5)");
 		G.G_RODCIS = RODCIS;
@@ -40,6 +40,12 @@ public class Part033Tests
 		var oEdit = new W_JPD24(new __Usual(Shell()), __Usual._NIL, __Usual._NIL, new __Usual(oList));
 		Assert.Equal("[Soc.dávky-oprava]", AsString(oEdit.Caption));
 		return (oList, oEdit);
+	}
+
+	private static void Zmaz()
+	{
+		Sql("delete from jpd24" + G.G_ROK + " where rodcis=" + RODCIS);
+		Sql("delete from zurnal where rodcis=" + RODCIS);
 	}
 
 	private static __Usual PDan() => UTILDZN.Functions.SelectValueNumeric("jpd24" + G.G_ROK, "p_dan", "rodcis=" + RODCIS);
@@ -54,7 +60,7 @@ public class Part033Tests
 		Send(oEdit, "OK");
 		Assert.Equal(17.5, (double)PDan());
 		oList.EndWindow();
-		Sql("delete from jpd24" + G.G_ROK + " where rodcis=" + RODCIS);
+		Zmaz();
 	}
 
 	[Theory]
@@ -80,6 +86,88 @@ public class Part033Tests
 		Assert.Equal(0.0, (double)PDan());
 		oEdit.EndWindow();
 		oList.EndWindow();
-		Sql("delete from jpd24" + G.G_ROK + " where rodcis=" + RODCIS);
+		Zmaz();
+	}
+
+	[Theory]
+	[InlineData("Užívateľ__1", 15.0)]
+	[InlineData("Užívateľ__2", 0.0)]
+	public void JPD24_CelkPrepocet_RewritesChangedRowsOrOnlyChecks(string cMenu, double nPDan)
+	{
+		var (oList, oEdit) = Otvor("01.26");
+		oEdit.EndWindow();
+		VO.DialogWindow.ShowHook = d => Send(d, d is DialogPrepocet ? "Zmenene" : "EndDialog");
+		VO.TextBox.Answer = t => 1;
+		try
+		{
+			Send(oList, cMenu);
+		}
+		finally
+		{
+			VO.DialogWindow.ShowHook = null;
+			VO.TextBox.Answer = null;
+		}
+		Assert.Equal(nPDan, (double)PDan());
+		oList.EndWindow();
+		Zmaz();
+	}
+
+	/// <summary>The window of a menu entry over the payer's one row (inserted by cInsert), and its edit window over that row.</summary>
+	private static (T oList, T oEdit) Otvor<T>(string cMenu, string cTable, string cInsert) where T : VO.DataWindow
+	{
+		Shell();
+		Sql("delete from " + cTable + " where rodcis=" + RODCIS);
+		Sql(cInsert);
+		G.G_RODCIS = RODCIS;
+		var oList = (T)__Usual.ToObject(Shell().NoMethod(new __Symbol(cMenu)));
+		return (oList, (T)Activator.CreateInstance(typeof(T), new object[] { new __Usual[] { new __Usual(Shell()), __Usual._NIL, __Usual._NIL, new __Usual(oList) } }));
+	}
+
+	[Fact]
+	public void SocialneP_FromMenu_SavesDependenceAndBalance()
+	{
+		string cTable = "socialnep" + G.G_ROK;
+		var (oList, oEdit) = Otvor<W_SocialneP>("SOCIALNEP", cTable, "insert into " + cTable + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, pravoplatnost, specifikacia, uhrp_dan) values ('T033S', "
+			+ RODCIS + ", 1, 'Skúšobný', '99', '.F.', '01.26', 'P', 12.5)");
+		IVarPut(oEdit, "odkazanost1", "I.");
+		Send(oEdit, "PrepocetDane");
+		Send(oEdit, "OK");
+		Assert.Equal(-12.5, (double)UTILDZN.Functions.SelectValueNumeric(cTable, "spolu", "rodcis=" + RODCIS));
+		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet(cTable, "rodcis=" + RODCIS + " and odkazanost1='I.' and dat_jpd is null"));
+		oList.EndWindow();
+		Sql("delete from " + cTable + " where rodcis=" + RODCIS);
+		Zmaz();
+	}
+
+	[Theory]
+	[InlineData("Hrob033", 20.5, "")]
+	[InlineData("Iný hrob", -1.0, "Nenachádza sa v KOEF")]
+	public void Hroby_FromMenu_FeeOfGraveKindAndTenYearLease(string cDruh, double nPDan, string cSprava)
+	{
+		string cTable = "hroby" + G.G_ROK;
+		Sql("delete from koef where tmst='T033H'");
+		Sql("insert into koef (rok, skratka, druh, popis, param1, tmst) values ('" + G.G_ROK + "', 'HRO', '033', 'Hrob033', 20.5, 'T033H')");
+		var (oList, oEdit) = Otvor<W_Hroby>("HROBY", cTable, "insert into " + cTable + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, spec_hrobu, datumod, datumdo) values ('T033H', "
+			+ RODCIS + ", 1, 'Skúšobný', '99', '.F.', '" + cDruh + "', '01.03." + G.G_ROK + "', '          ')");
+		string cText = "";
+		VO.TextBox.Answer = t => { cText += t.Caption + t.Message; return 1; };
+		try
+		{
+			Assert.Equal(nPDan, (double)Send(oEdit, "PrepocetDane"));
+			Send(oEdit, "OK");
+		}
+		finally
+		{
+			VO.TextBox.Answer = null;
+		}
+		Assert.Contains(cSprava, cText);
+		if (nPDan > 0)
+		{
+			Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet(cTable, "rodcis=" + RODCIS + " and p_dan=20.5 and datumdo='01.03." + (int.Parse(G.G_ROK) + 10) + "'"));
+		}
+		oList.EndWindow();
+		Sql("delete from " + cTable + " where rodcis=" + RODCIS);
+		Sql("delete from koef where tmst='T033H'");
+		Zmaz();
 	}
 }

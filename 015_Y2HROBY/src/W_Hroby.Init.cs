@@ -23,11 +23,15 @@ public partial class W_Hroby
 		oDCuhrp_dan = new VO.SingleLineEdit(this, "uhrp_dan");
 		oDCspolu = new VO.SingleLineEdit(this, "spolu");
 		oDCdatumod = new VO.SingleLineEdit(this, "datumod");
+		oDCdatumod.FieldSpec = new VO.FieldSpec(__Usual._NIL, "D", 10, 0);
 		oDCdatumdo = new VO.SingleLineEdit(this, "datumdo");
+		oDCdatumdo.FieldSpec = new VO.FieldSpec(__Usual._NIL, "D", 10, 0);
 		oDCPOZN = new VO.SingleLineEdit(this, "POZN");
 		oDCa_rok = new VO.SingleLineEdit(this, "a_rok");
 		oDCDATVYST = new VO.SingleLineEdit(this, "DATVYST");
+		oDCDATVYST.FieldSpec = new VO.FieldSpec(__Usual._NIL, "D", 10, 0);
 		oDCDATSPLAT = new VO.SingleLineEdit(this, "DATSPLAT");
+		oDCDATSPLAT.FieldSpec = new VO.FieldSpec(__Usual._NIL, "D", 10, 0);
 		oDCGroupBox1 = new VO.GroupBox(this, "GroupBox1");
 		oDCGroupBox2 = new VO.GroupBox(this, "GroupBox2");
 		oDCGroupBox4 = new VO.GroupBox(this, "GroupBox4");

@@ -73,7 +73,7 @@ namespace Z04_Pribevex
 		public static __Usual InsZmluvy(__Usual nRodcis1) => InsRiadok(nRodcis1);
 
 		/// <summary>A blank row of the payer G_RODCIS (row nRodcis1) in G_FORMAT[0], journaled; its tmst, "" when it fails.</summary>
-		private static __Usual InsRiadok(__Usual nRodcis1)
+		internal static __Usual InsRiadok(__Usual nRodcis1)
 		{
 			string cTmst = (string)UTILDZN.Functions.ZistiTimeStamp();
 			var oStmt = new SQLStatement("insert into " + G.G_FORMAT[0] + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, a_rok) values (?, ?, ?, ?, ?, ?, ?)", G.oSpojenie1);
@@ -95,13 +95,18 @@ namespace Z04_Pribevex
 			G.FORMATNAME = G.G_FORMAT[0];
 			G.UnicavoFilter = "";
 			if (!G.G_RODCIS.IsNil) G.oShellOkno.ZistiIdentUdaje();
-			return fOtvor(new __Usual[] { __Usual._NIL, G.FORMATNAME, true, __Usual._NIL, true });
+			bool lVsetky = G.oEvidOkno != null && (bool)(IVarGet(G.oEvidOkno, "CheckBox2") == true) || G.G_RODCIS.IsNil;
+			return fOtvor(new __Usual[] { lVsetky, G.FORMATNAME, true, __Usual._NIL, true });
 		}
 
 		public static __Usual JPD24() => OtvorFormat("JPD24", F_OpenPoplatokOkno);
 		public static __Usual JPD27() => OtvorFormat("JPD27", F_OpenPoplatokOkno);
 		public static __Usual JPDFV() => OtvorFormat("JPDFV", F_OpenPoplatokOkno);
 		public static __Usual SOCIALNEP() => OtvorFormat("SOCIALNEP", F_OpenPoplatokOkno);
-		public static __Usual HROBY() => OtvorFormat("HROBY", Y2_HROBY.Functions.F_OpenPoplatokOkno);
+		public static __Usual HROBY()
+		{
+			G.oShellOkno.NaplnKoef("HRO");   // the grave kinds and their rates (G_A_POPIS, G_A_PARAM1)
+			return OtvorFormat("HROBY", Y2_HROBY.Functions.F_OpenPoplatokOkno);
+		}
 	}
 }
