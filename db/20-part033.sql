@@ -32,3 +32,12 @@ create table if not exists hroby2026 (
 	pozn varchar(254), a_rok char(4), uhrp_dan numeric(12,2) default 0, zvysp_dan numeric(12,2) default 0,
 	pokuty numeric(12,2) default 0, uhrpok numeric(12,2) default 0, zvyspok numeric(12,2) default 0, spolu numeric(12,2) default 0,
 	strana varchar(10));
+-- accommodation capacity fee (UBYTKAP, part 031): the column order is the one of App.Accommodation.Functions.InsUbyt's
+-- positional insert (the Zalmezo table has one more column, korekcia)
+create table if not exists ubytkap2026 (
+	tmst varchar(30) primary key, rodcis numeric(10), typ varchar(20), ks varchar(10), prav varchar(3),
+	ubytkap numeric(10) default 0, sadzba numeric(12,3) default 0, ulava numeric(12,2) default 0, ziadulav varchar(20), a_rok char(4),
+	priezvisko varchar(100), zariadenie varchar(100), ciskon varchar(30), pozn varchar(254), rodcis1 numeric(10),
+	p_dan numeric(12,2) default 0, splatnost varchar(10), znak20 varchar(20), uhrp_dan numeric(12,2) default 0,
+	zvysp_dan numeric(12,2) default 0, pokuty numeric(12,2) default 0, uhrpok numeric(12,2) default 0,
+	zvyspok numeric(12,2) default 0, spolu numeric(12,2) default 0);

@@ -42,6 +42,12 @@ public class Part033Tests
 		return (oList, oEdit);
 	}
 
+	private static string Tabulka(string cFormat)
+	{
+		Shell();
+		return cFormat + G.G_ROK;
+	}
+
 	private static void Zmaz()
 	{
 		Sql("delete from jpd24" + G.G_ROK + " where rodcis=" + RODCIS);
@@ -126,7 +132,7 @@ public class Part033Tests
 	[Fact]
 	public void SocialneP_FromMenu_SavesDependenceAndBalance()
 	{
-		string cTable = "socialnep" + G.G_ROK;
+		string cTable = Tabulka("socialnep");
 		var (oList, oEdit) = Otvor<W_SocialneP>("SOCIALNEP", cTable, "insert into " + cTable + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, pravoplatnost, specifikacia, uhrp_dan) values ('T033S', "
 			+ RODCIS + ", 1, 'Skúšobný', '99', '.F.', '01.26', 'P', 12.5)");
 		IVarPut(oEdit, "odkazanost1", "I.");
@@ -144,7 +150,7 @@ public class Part033Tests
 	[InlineData("Iný hrob", -1.0, "Nenachádza sa v KOEF")]
 	public void Hroby_FromMenu_FeeOfGraveKindAndTenYearLease(string cDruh, double nPDan, string cSprava)
 	{
-		string cTable = "hroby" + G.G_ROK;
+		string cTable = Tabulka("hroby");
 		Sql("delete from koef where tmst='T033H'");
 		Sql("insert into koef (rok, skratka, druh, popis, param1, tmst) values ('" + G.G_ROK + "', 'HRO', '033', 'Hrob033', 20.5, 'T033H')");
 		var (oList, oEdit) = Otvor<W_Hroby>("HROBY", cTable, "insert into " + cTable + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, spec_hrobu, datumod, datumdo) values ('T033H', "
@@ -168,6 +174,38 @@ public class Part033Tests
 		oList.EndWindow();
 		Sql("delete from " + cTable + " where rodcis=" + RODCIS);
 		Sql("delete from koef where tmst='T033H'");
+		Zmaz();
+	}
+
+	[Fact]
+	public void Ubytkap_FromMenu_FeeOfCapacityLessReliefSaved()
+	{
+		string cTable = Tabulka("ubytkap");
+		var (oList, oEdit) = Otvor<W_Ubyt>("UBYTKAP", cTable, "insert into " + cTable + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, ubytkap, sadzba, ulava, uhrp_dan) values ('T033U', "
+			+ RODCIS + ", 1, 'Penzión', '99', '.F.', 10, 1.5, 2, 5)");
+		IVarPut(oEdit, "ubytkap", 12);
+		Assert.Equal(16.0, (double)Send(oEdit, "PrepocetDane"));
+		Send(oEdit, "OK");
+		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet(cTable, "rodcis=" + RODCIS + " and ubytkap=12 and p_dan=16 and spolu=11 and priezvisko='Penzión'"));
+		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zurnal", "rodcis=" + RODCIS + " and tabulka like '" + cTable + "' and operacia='U'"));
+		oList.EndWindow();
+		Sql("delete from " + cTable + " where rodcis=" + RODCIS);
+		Zmaz();
+	}
+
+	[Fact]
+	public void Ubytkap_EmptyFee_OpensOnItsNewBlankRow()
+	{
+		string cTable = Tabulka("ubytkap");
+		Shell();
+		Sql("delete from " + cTable + " where rodcis=" + RODCIS);
+		G.G_RODCIS = RODCIS;
+		G.G_FORMAT = new[] { cTable.ToUpperInvariant() };
+		var oOkno = (W_Ubyt)__Usual.ToObject(App.Accommodation.Functions.F_OpenPoplatokOkno(false, G.G_FORMAT[0], true, __Usual._NIL, true, __Usual._NIL, true));
+		Assert.Equal(1, (int)IVarGet(oOkno.Server, "RecCount"));
+		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zurnal", "rodcis=" + RODCIS + " and tabulka like '" + cTable + "' and operacia='N'"));
+		oOkno.EndWindow();
+		Sql("delete from " + cTable + " where rodcis=" + RODCIS);
 		Zmaz();
 	}
 }

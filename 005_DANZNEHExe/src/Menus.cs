@@ -43,7 +43,7 @@ public class ShellMenu : PonukaOkna
 			"W_VerejJalmetia", "W_Ubyt", "W_UbytCytatia", "W_Priestupky", "W_OdpadyCytatia", "W_BioOdpadyWeldeTec", "W_OdpadyBeltabex",
 			"W_OdpadyDorvelix", "W_OdpadyDraroTor", "W_OdpadyDratadex", "W_OdpadyDravelin", "W_OdpadyElberel", "W_OdpadyEvlaDor",
 			"W_OdpadyPrinomex", "W_OdpadyWeldator", "W_StocneBeltabex", "W_StocneDratadex", "W_StocneDravelin", "W_StocneElberel",
-			"W_StocneEvlaDor", "W_ZmluvyTorrolin", "W_JasleDS", "W_Rybarsky133", "W_JPD27", "JPD24", "JPD27", "JPDFV", "SOCIALNEP", "HROBY", "ContractWindow", "ContractCorrectionWindow", "ZmluvyBP1");
+			"W_StocneEvlaDor", "W_ZmluvyTorrolin", "W_JasleDS", "W_Rybarsky133", "W_JPD27", "JPD24", "JPD27", "JPDFV", "SOCIALNEP", "HROBY", "UBYTKAP", "ContractWindow", "ContractCorrectionWindow", "ZmluvyBP1");
 		Popup("Úhrady", "PaymentsDialog", "InfoBrowserUhr", "AutParovanieZhodnejSumy", "AutParovanieMensejSumy");
 		Popup("Účtovníctvo", "W_MesPredpisHlavny", "W_MesPredpisHlavny2013", "W_MesPredpisHlavny2019", "W_MesPredpisHlavnyPoplatok2015");
 		Popup("Číselníky", "W_CiselnikOkno", "W_CiselnikOkno_VZN", "NaplnComboPopis", "NaplnG_Zmluvy");

@@ -108,5 +108,7 @@ namespace Z04_Pribevex
 			G.oShellOkno.NaplnKoef("HRO");   // the grave kinds and their rates (G_A_POPIS, G_A_PARAM1)
 			return OtvorFormat("HROBY", Y2_HROBY.Functions.F_OpenPoplatokOkno);
 		}
+
+		public static __Usual UBYTKAP() => OtvorFormat("UBYTKAP", App.Accommodation.Functions.F_OpenPoplatokOkno);
 	}
 }
