@@ -125,9 +125,9 @@ public partial class ZmluvyBP1 : VO.DataWindow
 			// rate of 0.5 gives 50 before rounding by ZaokrDualSk.
 			if	(Global.Functions.GEuro)
 			{
-				((VO.Control)oDCep_dan).Value = UTILDZN.Functions.ZaokrDualSk((XSharp.__Usual)((XSharp.__Float)((VO.Control)oDCp_dan).Value * Global.Functions.GEuroKurz));
-				((VO.Control)oDCeuhrp_dan).Value = UTILDZN.Functions.ZaokrDualSk((XSharp.__Usual)((XSharp.__Float)((VO.Control)oDCuhrp_dan).Value * Global.Functions.GEuroKurz));
-				((VO.Control)oDCespolu).Value = UTILDZN.Functions.ZaokrDualSk((XSharp.__Usual)((XSharp.__Float)((VO.Control)oDCspolu).Value * Global.Functions.GEuroKurz));
+				((VO.Control)oDCep_dan).Value = UTILDZN.Functions.ZaokrDualSk((XSharp.__Usual)((XSharp.__Float)((VO.Control)oDCp_dan).Value * (XSharp.__Float)Global.Functions.GEuroKurz));
+				((VO.Control)oDCeuhrp_dan).Value = UTILDZN.Functions.ZaokrDualSk((XSharp.__Usual)((XSharp.__Float)((VO.Control)oDCuhrp_dan).Value * (XSharp.__Float)Global.Functions.GEuroKurz));
+				((VO.Control)oDCespolu).Value = UTILDZN.Functions.ZaokrDualSk((XSharp.__Usual)((XSharp.__Float)((VO.Control)oDCspolu).Value * (XSharp.__Float)Global.Functions.GEuroKurz));
 			}
 			// Returns NIL as every Clipper-style method here does; the caller uses the side
 			// effects on the controls.
@@ -138,7 +138,7 @@ public partial class ZmluvyBP1 : VO.DataWindow
 			// Writes the possibly substituted server back into the caller's argument array,
 			// matching Clipper by-reference behaviour; skipped when no argument was passed, since
 			// the array has no slot.
-			if (__arrayLen >= 1) args[0] = pserver;
+			if (__arrayLen >= 1) args[0] = new XSharp.__Usual(pserver);
 		}
 	}
 	/// <summary>

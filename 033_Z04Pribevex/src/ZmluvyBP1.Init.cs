@@ -1,0 +1,38 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using XSharp;
+using XSharp.Internal;
+using VO;
+
+// The controls of the rental contract form (its designer piece stands, renamed, as ContractWindow): the constructor creates each
+// with its id of ContractPaymentOneControls (ZMLUVYBP1_<NAME>) where that class has one, else by its name.
+public partial class ZmluvyBP1
+{
+	protected SingleLineEdit oDCRODCIS, oDCRODCIS1, oDCPRIEZVISKO, oDCKs, oDCEVC, oDCPLATNOD, oDCPLATNDO, oDCAKTOD, oDCAKTDO,
+		oDCp_dan, oDCnajom1, oDCsluzby1, oDCmesiac1, oDCnajom2, oDCsluzby2, oDCmesiac2, oDCnajom3, oDCsluzby3, oDCmesiac3, oDCnajom4,
+		oDCsluzby4, oDCmesiac4, oDCnajom5, oDCsluzby5, oDCmesiac5, oDCnajom6, oDCsluzby6, oDCmesiac6, oDCnajom7, oDCsluzby7,
+		oDCmesiac7, oDCnajom8, oDCsluzby8, oDCmesiac8, oDCnajom9, oDCsluzby9, oDCmesiac9, oDCnajom10, oDCsluzby10, oDCmesiac10,
+		oDCnajom11, oDCsluzby11, oDCmesiac11, oDCnajom12, oDCsluzby12, oDCmesiac12, oDCuhrp_dan, oDCzvysp_dan, oDCpokuty, oDCuhrpok,
+		oDCzvyspok, oDCspolu, oDCpozn, oDCulava, oDCulava_perc, oDCVS, oDCmeno_naj, oDCdatnar_n, oDCpozn_naj, oDCmeno_naj1,
+		oDCdatnar_n1, oDCpozn_naj1, oDCmeno_naj2, oDCdatnar_n2, oDCpozn_naj2, oDCmeno_naj3, oDCdatnar_n3, oDCpozn_naj3, oDCmeno_naj4,
+		oDCdatnar_n4, oDCpozn_naj4, oDCmeno_byt, oDCdatnar_b, oDCvztah_byt, oDCpozn_byt, oDCmeno_byt1, oDCdatnar_b1, oDCvztah_byt1,
+		oDCpozn_byt1, oDCmeno_byt2, oDCdatnar_b2, oDCvztah_byt2, oDCpozn_byt2, oDCmeno_byt3, oDCdatnar_b3, oDCvztah_byt3, oDCpozn_byt3,
+		oDCmeno_byt4, oDCdatnar_b4, oDCvztah_byt4, oDCpozn_byt4, oDCep_dan, oDCeuhrp_dan, oDCespolu;
+	protected CheckBox oDCprav, oDCKorekcia;
+	protected ComboBox oDCpov_ucel, oDCpredmet;
+	protected object oAktBrowser;
+	protected bool BolaZmena;
+
+	[ClipperCallingConvention(new string[] { "oWindow", "iCtlID", "oServer", "uExtra" })]
+	public ZmluvyBP1(params __Usual[] x) : base(x)
+	{
+		foreach (var f in typeof(ZmluvyBP1).GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly).Where(f => typeof(Control).IsAssignableFrom(f.FieldType)))
+		{
+			string cName = f.Name.Substring(3);
+			var oId = typeof(Z04_Pribevex.ContractPaymentOneControls).GetField("ZMLUVYBP1_" + cName.ToUpperInvariant(), BindingFlags.Static | BindingFlags.NonPublic);
+			__Usual xId = oId != null ? (__Usual)(int)oId.GetValue(null) : (__Usual)cName;
+			f.SetValue(this, Activator.CreateInstance(f.FieldType, new object[] { new __Usual[] { new __Usual(this), xId } }));
+		}
+	}
+}
