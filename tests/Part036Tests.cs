@@ -25,7 +25,7 @@ public class Part036Tests : IDisposable
 		cVerzia = G.G_VERSION; cRok = G.G_ROK; aFormat = G.G_FORMAT; aFormatBezRoku = G.G_FORMAT_BEZ_ROK;
 		G.G_VERSION = "Dratadex"; G.G_ROK = "2026"; G.G_RODCIS = RODCIS; G.G_CelkovyPohlad = false; G.PAR_INDEX = "";
 		TextBox.Answer = t => { cSprava += t.Caption + ": " + t.Message + "\n"; return 6; };
-		DialogWindow.ShowHook = d => (d as DialogPrepocet)?.Rozdiel();
+		DialogWindow.ShowHook = d => (d as DialogPrepocet)?.Zmenene();
 		Sql("delete from koef where rok='2026' and skratka='SMK' and popis like '%036'");
 		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SMK', 'a1', '120 l 036', 36.5, 0, 0, 120, 0), ('2026', 'SMK', 'b1', 'vrece 036', 20, 0, 0, 0, 0)");
 		Sql("delete from odpady2026 where rodcis between 36000 and 36999");

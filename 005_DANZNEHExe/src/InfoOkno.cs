@@ -11,7 +11,10 @@ public partial class InfoOkno : DialogWindow
 	[ClipperCallingConvention(new string[] { "oOwner" })]
 	public InfoOkno(params __Usual[] x) : base(x)
 	{
+		IsModal = false;
 	}
+
+	public virtual __Usual info(__Usual cTitle, __Usual cText = default) => Info(cTitle, cText);
 
 	public virtual __Usual Info(__Usual cTitle, __Usual cText = default)
 	{

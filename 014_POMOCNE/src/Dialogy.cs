@@ -99,6 +99,10 @@ public class TestOznam : AppWindow
 		oDCText2 = new FixedText(this, 101, __Usual._NIL, __Usual._NIL, "");
 	}
 
+	public TestOznam(object oOwner) : this(new __Usual(oOwner))
+	{
+	}
+
 	/// <summary>info(cText1, cText2): the two lines of the note, as the callers give them (a counter and a heading, or a heading and a text).</summary>
 	public virtual __Usual info(__Usual cText, __Usual cText2 = default)
 	{

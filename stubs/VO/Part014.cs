@@ -1,27 +1,7 @@
-// Stand-in for what part 014 needs of VO: VOWin32APILibrary's ShellExecute (a stored document printed or opened by the desktop),
-// FIELDGET and server:NAME of any server, SQLSelect on a usual statement, an SQL error passed as a usual, HyperLabel with a context, Point from {x, y},
+// Stand-in for what part 014 needs of VO: FIELDGET and server:NAME of any server, SQLSelect on a usual statement, an SQL error passed as a usual, HyperLabel with a context, Point from {x, y},
 // T-SQL's select alias = expression.
 using System;
 using XSharp;
-
-namespace VOWin32APILibrary
-{
-	public static partial class Functions
-	{
-		public static IntPtr ShellExecute(object hwnd, XSharp.__Psz cVerb, XSharp.__Psz cFile, IntPtr pParams, IntPtr pDir, int nShow)
-		{
-			try
-			{
-				System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(cFile.ToString()) { Verb = cVerb.ToString(), UseShellExecute = true });
-				return new IntPtr(33);
-			}
-			catch (Exception)
-			{
-				return IntPtr.Zero;
-			}
-		}
-	}
-}
 
 namespace VO
 {

@@ -6,7 +6,6 @@ namespace VOSQLClasses { internal static class Part025 { } }
 namespace VOSQL { internal static class Part025 { } }
 namespace VO.GUI { internal static class Part025 { } }
 namespace LanguageAccess { internal static class Part025 { } }
-namespace VOWin32APILibrary { internal static class Part025 { } }
 namespace VO
 {
 	public static partial class VOControls { }
