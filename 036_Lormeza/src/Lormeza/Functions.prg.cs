@@ -58,8 +58,8 @@ namespace Lormeza
                 // OZNACVLAST identifies the invoice and is shared by the header, item, ledger
                 // header and both posting lines. OZNACVLAST1 identifies the first posting line and
                 // is reused as the keys of the extra accounting entry.
-                OZNACVLAST = (string)Utilities.Functions.Pridel_ID();
-                OZNACVLAST1 = (string)Utilities.Functions.Pridel_ID();
+                OZNACVLAST = (string)Uctovnictvo.Functions.Pridel_ID();
+                OZNACVLAST1 = (string)Uctovnictvo.Functions.Pridel_ID();
                 var _FILTER = (string)EVCp;
                 // analyticka is the last four characters of the date text followed by the two
                 // characters at position 4. With a dd.mm.yyyy date format, 05.03.2024 gives
@@ -76,7 +76,7 @@ namespace Lormeza
                 {
                     return false;
                 }
-                if (!(bool)Uctovnictvo.Functions.zapPOLFAK("P", Utilities.Functions.Pridel_ID(), OZNACVLAST, "Stocne", "Stocne", "", (long)(1), "", SK_TOTp, SK_TOTp, "", UDALp, 2, "Stocne", (long)(0), "", "", "", "", (long)(0), (long)(0), (long)(0), "EUR", "", "", __Usual._NIL, XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(ICOp)), ""))
+                if (!(bool)Uctovnictvo.Functions.zapPOLFAK("P", Uctovnictvo.Functions.Pridel_ID(), OZNACVLAST, "Stocne", "Stocne", "", (long)(1), "", SK_TOTp, SK_TOTp, "", UDALp, 2, "Stocne", (long)(0), "", "", "", "", (long)(0), (long)(0), (long)(0), "EUR", "", "", __Usual._NIL, XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(ICOp)), ""))
                 {
                     return false;
                 }
@@ -90,7 +90,7 @@ namespace Lormeza
                 {
                     return false;
                 }
-                if (!(bool)Uctovnictvo.Functions.zapisPOL("FO", OZNACVLAST, EVCp, XSharp.RT.Functions.DToC(DATKVYST), "", "", HSp, UDALp, SK_TOTp, (long)(0), "EUR ", "Stocne", "", (long)(1), _FILTER, XSharp.Core.Functions.Left((string)KONSYMp, 4), XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(ICOp)), PODNIKp, "", "", Utilities.Functions.Pridel_ID(), "", "", "", ""))
+                if (!(bool)Uctovnictvo.Functions.zapisPOL("FO", OZNACVLAST, EVCp, XSharp.RT.Functions.DToC(DATKVYST), "", "", HSp, UDALp, SK_TOTp, (long)(0), "EUR ", "Stocne", "", (long)(1), _FILTER, XSharp.Core.Functions.Left((string)KONSYMp, 4), XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(ICOp)), PODNIKp, "", "", Uctovnictvo.Functions.Pridel_ID(), "", "", "", ""))
                 {
                     return false;
                 }

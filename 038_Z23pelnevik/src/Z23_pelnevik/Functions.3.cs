@@ -62,9 +62,9 @@ namespace Z23_pelnevik
             spl = (int)XSharp.RT.Functions.Val((string)UTILDZN.Functions.SQLNajdi(cUCT_TRAN + "VLASQL", "F_SPLA", "ICO_VLA>' '"));
             // Two separate IDs: cVFA links header, item, main transaction and both ledger lines;
             // cVFA1 is used only by the debit ledger line.
-            cVFA = (string)UTILDZN.Functions.Pridel_ID();
+            cVFA = (string)Uctovnictvo.Functions.Pridel_ID();
 
-            cVFA1 = (string)UTILDZN.Functions.Pridel_ID();
+            cVFA1 = (string)Uctovnictvo.Functions.Pridel_ID();
             cEVC_TRAN = (string)EVCp;
             // The period is built from the DToC text: the last four characters plus two characters
             // from position 4, so with a dd.mm.yyyy format 15.03.2024 gives "202403"; a different
@@ -88,7 +88,7 @@ namespace Z23_pelnevik
                 return false;
             }
 
-            if (!Uctovnictvo.Functions.zapPOLFAK("P", UTILDZN.Functions.Pridel_ID(), cVFA, "Stocne", "Stocne", "", 1, "", SK_TOTp, SK_TOTp, "", UDALp, 2, "Stocne", 0, "", "", "", "5", 0, 0, 0, "EUR", "", "",
+            if (!Uctovnictvo.Functions.zapPOLFAK("P", Uctovnictvo.Functions.Pridel_ID(), cVFA, "Stocne", "Stocne", "", 1, "", SK_TOTp, SK_TOTp, "", UDALp, 2, "Stocne", 0, "", "", "", "5", 0, 0, 0, "EUR", "", "",
                     __Usual._NIL, XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(ICOp)), ""))
             {
                 return false;
@@ -109,7 +109,7 @@ namespace Z23_pelnevik
             }
 
             if (!Uctovnictvo.Functions.zapisPOL("FO", cVFA, EVCp, XSharp.RT.Functions.DToC(dODVOD), "", "", HSp, UDALp, SK_TOTp, 0, "EUR ", "Stocne", "", 1, cEVC_TRAN,
-                    XSharp.Core.Functions.Left((string)KONSYMp, 4), XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(ICOp)), PODNIKp, "", "", UTILDZN.Functions.Pridel_ID(), "", "", "", ""))
+                    XSharp.Core.Functions.Left((string)KONSYMp, 4), XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(ICOp)), PODNIKp, "", "", Uctovnictvo.Functions.Pridel_ID(), "", "", "", ""))
             {
                 return false;
             }
