@@ -67,4 +67,6 @@ public partial class W_OdpadyBeltabex : VO.DataWindow
 		if (x.Length > 3 && x[2].IsNil && __Usual.ToObject(x[3]) is VO.DataWindow oZoznam) Use(oZoznam.Server);
 		PostInit(x);
 	}
+
+	public virtual __Usual HideShow(params __Usual[] x) => Lormeza.Functions.HideShow(oDCtyp_odpad, oDCstolicky, oDCdruhnadoby, oDCPocetVyvozov);
 }

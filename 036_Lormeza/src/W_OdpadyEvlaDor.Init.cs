@@ -4,9 +4,10 @@ using XSharp.Internal;
 public partial class W_OdpadyEvlaDor : VO.DataWindow
 {
 	private VO.PushButton oCCbtnKoef, oCCbtnstorno;
-	private VO.SingleLineEdit oDCulava, oDCperc, oDCdatstorno, oDCtxtperc, oDCP_DAN, oDCmnozstvo, oDCstolicky, oDCtyp_odpad, oDCsadzba, oDCPocetNadob, oDCpoc_nadob, oDCperc30, oDCprirazka, oDCzvysp_dan, oDCuhrp_dan, oDCdo1, oDCod1, oDCRODCIS, oDCpocet, oDCpoplatok, oDCspolu;
+	private VO.SingleLineEdit oDCulava, oDCperc, oDCdatstorno, oDCtxtperc, oDCP_DAN, oDCmnozstvo, oDCstolicky, oDCsadzba, oDCPocetNadob, oDCpoc_nadob, oDCperc30, oDCprirazka, oDCzvysp_dan, oDCuhrp_dan, oDCdo1, oDCod1, oDCRODCIS, oDCpocet, oDCpoplatok, oDCspolu;
 	private VO.FixedText oDCFixedText24;
 	private VO.CheckBox oDCkorekcia;
+	private VO.ComboBox oDCtyp_odpad;
 
 	[ClipperCallingConvention(new string[] { "oWindow", "iCtlID", "oServer", "uExtra" })]
 	public W_OdpadyEvlaDor(params __Usual[] x) : base(x)
@@ -21,7 +22,7 @@ public partial class W_OdpadyEvlaDor : VO.DataWindow
 		oCCbtnstorno = new VO.PushButton(this, 908);
 		oDCmnozstvo = new VO.SingleLineEdit(this, 909);
 		oDCstolicky = new VO.SingleLineEdit(this, 910);
-		oDCtyp_odpad = new VO.SingleLineEdit(this, 911);
+		oDCtyp_odpad = new VO.ComboBox(this, 911);
 		oDCsadzba = new VO.SingleLineEdit(this, 912);
 		oDCPocetNadob = new VO.SingleLineEdit(this, 913);
 		oDCpoc_nadob = new VO.SingleLineEdit(this, 914);
@@ -40,4 +41,7 @@ public partial class W_OdpadyEvlaDor : VO.DataWindow
 		if (x.Length > 3 && x[2].IsNil && __Usual.ToObject(x[3]) is VO.DataWindow oZoznam) Use(oZoznam.Server);
 		PostInit(x);
 	}
+
+	public virtual __Usual NaplnOdpady() => Lormeza.Functions.NaplnOdpady(oDCtyp_odpad);
+	public virtual __Usual HideShow(params __Usual[] x) => Lormeza.Functions.HideShow(oDCtyp_odpad, oDCstolicky, oDCPocetNadob, oDCpoc_nadob);
 }

@@ -114,6 +114,22 @@ namespace Lormeza
 			return UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, cTmst, __Usual._NIL, __Usual._NIL, __Usual._NIL, oOkno);
 		}
 
+		/// <summary>
+		/// HideShow of the waste windows: the kind of the waste (G_A_DRUH of the rate named in oTyp, else its first letter) decides
+		/// whether the collection and bin fields show - kinds a and b are charged by persons and hide them, kind c shows them.
+		/// </summary>
+		public static __Usual HideShow(Control oTyp, params Control[] aNadoby)
+		{
+			uint n = AScan(G.G_A_POPIS, oTyp.Value);
+			string cDruh = Lower(Left(AllTrim(AsString(n > 0 ? G.G_A_DRUH[(int)n - 1] : oTyp.Value)), 1));
+			foreach (Control o in aNadoby)
+			{
+				if (cDruh == "a" || cDruh == "b") o.Hide();
+				else if (cDruh == "c") o.Show();
+			}
+			return __Usual._NIL;
+		}
+
 		/// <summary>Offers the waste kinds of the rate table (G_A_POPIS, loaded by NaplnKoef) in the combo box; other text may be typed.</summary>
 		public static __Usual NaplnOdpady(ComboBox oCombo)
 		{

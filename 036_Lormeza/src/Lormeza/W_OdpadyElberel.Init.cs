@@ -40,5 +40,34 @@ namespace Lormeza
 			if (x.Length > 3 && x[2].IsNil && __Usual.ToObject(x[3]) is VO.DataWindow oZoznam) Use(oZoznam.Server);
 			PostInit(x);
 		}
+
+		/// <summary>The fee of the form by the rate its waste kind names (as the Dravelin window dispatches); -1 for a kind not in the rates.</summary>
+		public virtual __Usual PrepocetDane(params __Usual[] x)
+		{
+			uint n = XSharp.RT.Functions.AScan(Global.Functions.G_A_POPIS, oDCtyp_odpad.Value);
+			if (XSharp.RT.Functions.Empty(oDCtyp_odpad.Value) || n == 0)
+			{
+				UTILDZN.Functions.OZT(oDCtyp_odpad.Value, "Nenašiel sa v číselníku");
+				return -1;
+			}
+			return prepocetDaneElberel(x.Length > 0 ? x[0] : __Usual._NIL, n);
+		}
+
+		/// <summary>Opens the edit form over the list's current record.</summary>
+		public virtual __Usual Rôzne_Oprava(params __Usual[] x)
+		{
+			if ((bool)XSharp.RT.Functions.IVarGet(Server, "BOF") && (bool)XSharp.RT.Functions.IVarGet(Server, "EOF"))
+			{
+				UTILDZN.Functions.OZT("Oznam", "Prázdny výber");
+				return __Usual._NIL;
+			}
+			var oForm = new W_OdpadyElberel(Owner, __Usual._NIL, __Usual._NIL, new __Usual(this));
+			oForm.Size = Global.Functions.G_POPL_SIZE;
+			oForm.Origin = new VO.Point(1, 1);
+			oForm.Show();
+			return new __Usual(this);
+		}
+
+		public virtual __Usual HideShow(params __Usual[] x) => Lormeza.Functions.HideShow(oDCtyp_odpad, oDCstolicky, oDCPocetNadob, oDCpoc_nadob);
 	}
 }
