@@ -40,3 +40,8 @@ create table if not exists stocne2026 (
 	vodsto numeric(12,2) default 0, vodsto1 numeric(12,2) default 0, vodsto2 numeric(12,2) default 0, vodsto3 numeric(12,2) default 0,
 	p_dan numeric(12,2) default 0, uhrp_dan numeric(12,2) default 0, zvysp_dan numeric(12,2) default 0,
 	pokuty numeric(12,2) default 0, uhrpok numeric(12,2) default 0, zvyspok numeric(12,2) default 0, spolu numeric(12,2) default 0);
+
+-- relief and surcharge percentages and the surcharge of the Dravelin, EvlaDor and Elberel waste windows
+alter table odpady2026 add column if not exists perc numeric(6,2) default 0;
+alter table odpady2026 add column if not exists perc30 numeric(6,2) default 0;
+alter table odpady2026 add column if not exists prirazka numeric(12,2) default 0;

@@ -129,4 +129,56 @@ public class Part036Tests : IDisposable
 		oOprava.EndWindow();
 		oZoznam.EndWindow();
 	}
+
+	private static T Oprava<T>(T oZoznam) where T : DataWindow
+	{
+		XSharp.RT.Functions.Send(oZoznam, "Rôzne_Oprava");
+		return oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<T>().Last(w => w != oZoznam);
+	}
+
+	[Fact]
+	public void DravelinMenu_EditFormChargesRateTimesBins_Saves()
+	{
+		G.G_VERSION = "Dravelin";
+		Sql("update odpady2026 set poc_nadob=2 where tmst='T036-1'");
+		var oZoznam = (W_OdpadyDravelin)__Usual.ToObject(XSharp.RT.Functions.Send(oShell.Value, "W_OdpadyDravelin"));
+		var oOprava = Oprava(oZoznam);
+		// the whole year: 2 bins x 36.50, paid 25.00
+		Assert.Equal(73.0, (double)oOprava.PrepocetDane(), 2);
+		Assert.True(((SQLSelect)oOprava.Server).Commit());
+		Assert.Equal(73.0, (double)Pole("p_dan"));
+		Assert.Equal(48.0, (double)Pole("zvysp_dan"));
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void EvlaDorMenu_BagKindChargesRateCollectionsQuantityBags_ReliefPercent()
+	{
+		G.G_VERSION = "EvlaDor";
+		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SMK', 'm1', 'vrece m 036', 0.5, 0, 0, 2, 0)");
+		oShell.Value.NaplnKoef("SMK", __Usual._NIL, true);
+		Sql("update odpady2026 set typ_odpad='vrece m 036', stolicky=26, poc_nadob=3, perc=10 where tmst='T036-1'");
+		var oZoznam = (W_OdpadyEvlaDor)__Usual.ToObject(XSharp.RT.Functions.Send(oShell.Value, "W_OdpadyEvlaDor"));
+		var oOprava = Oprava(oZoznam);
+		// 0.50 x 26 collections x 2 x 3 bags = 78.00, minus 10 %
+		Assert.Equal(70.2, (double)oOprava.PrepocetDane(), 2);
+		Assert.Equal(7.8, (double)oOprava.FIELDGET(new __Symbol("ulava")), 2);
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void ElberelMenu_EditFormProratesPartOfYear_AddsSurcharge()
+	{
+		G.G_VERSION = "Elberel";
+		Sql("update odpady2026 set poc_nadob=1, perc30=20, od1='01.07.2026' where tmst='T036-1'");
+		var oZoznam = (Lormeza.W_OdpadyElberel)__Usual.ToObject(XSharp.RT.Functions.Send(oShell.Value, "W_OdpadyElberel"));
+		var oOprava = Oprava(oZoznam);
+		// 36.50 for one bin, 184 of 365 days = 18.40, plus 20 %
+		Assert.Equal(22.08, (double)oOprava.PrepocetDane(), 2);
+		Assert.Equal(3.68, (double)oOprava.FIELDGET(new __Symbol("prirazka")), 2);
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+	}
 }

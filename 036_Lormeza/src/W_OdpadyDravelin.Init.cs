@@ -8,8 +8,8 @@ public partial class W_OdpadyDravelin : VO.DataWindow
 	private VO.PushButton oCCbtnstorno;
 	private VO.CheckBox oDCkorekcia;
 	private VO.ComboBox oDCtyp_odpad;
-	private VO.SingleLineEdit txtQuantity, txtRate, txtSurcharge, txtIncreasedTax, txtPaidTax, txtTax, txtDateTo, txtDateFrom;
-	private VO.PushButton btnCoefficient;
+	private VO.SingleLineEdit oDCmnozstvo, oDCsadzba, oDCprirazka, oDCzvysp_dan, oDCuhrp_dan, oDCP_DAN, oDCdo1, oDCod1;
+	private VO.PushButton oCCbtnKoef;
 
 	[ClipperCallingConvention(new string[] { "oWindow", "iCtlID", "oServer", "uExtra" })]
 	public W_OdpadyDravelin(params __Usual[] x) : base(x)
@@ -31,20 +31,32 @@ public partial class W_OdpadyDravelin : VO.DataWindow
 		oDCspolu = new VO.SingleLineEdit(this, 915);
 		oDCRODCIS = new VO.SingleLineEdit(this, 916);
 		oDCkorekcia = new VO.CheckBox(this, 917);
-		txtQuantity = new VO.SingleLineEdit(this, 918) { HyperLabel = new VO.HyperLabel(new __Symbol("mnozstvo")) };
-		txtRate = new VO.SingleLineEdit(this, 919) { HyperLabel = new VO.HyperLabel(new __Symbol("sadzba")) };
-		txtSurcharge = new VO.SingleLineEdit(this, 920) { HyperLabel = new VO.HyperLabel(new __Symbol("prirazka")) };
-		txtIncreasedTax = new VO.SingleLineEdit(this, 921) { HyperLabel = new VO.HyperLabel(new __Symbol("zvysp_dan")) };
-		txtPaidTax = new VO.SingleLineEdit(this, 922) { HyperLabel = new VO.HyperLabel(new __Symbol("uhrp_dan")) };
-		txtTax = new VO.SingleLineEdit(this, 923) { HyperLabel = new VO.HyperLabel(new __Symbol("p_dan")) };
-		txtDateTo = new VO.SingleLineEdit(this, 924) { HyperLabel = new VO.HyperLabel(new __Symbol("do1")) };
-		txtDateFrom = new VO.SingleLineEdit(this, 925) { HyperLabel = new VO.HyperLabel(new __Symbol("od1")) };
-		btnCoefficient = new VO.PushButton(this, 926) { HyperLabel = new VO.HyperLabel(new __Symbol("btnKoef")) };
+		oDCmnozstvo = new VO.SingleLineEdit(this, 918);
+		oDCsadzba = new VO.SingleLineEdit(this, 919);
+		oDCprirazka = new VO.SingleLineEdit(this, 920);
+		oDCzvysp_dan = new VO.SingleLineEdit(this, 921);
+		oDCuhrp_dan = new VO.SingleLineEdit(this, 922);
+		oDCP_DAN = new VO.SingleLineEdit(this, 923);
+		oDCdo1 = new VO.SingleLineEdit(this, 924);
+		oDCod1 = new VO.SingleLineEdit(this, 925);
+		oCCbtnKoef = new VO.PushButton(this, 926);
+		NaplnOdpady();
 		// An edit form opened from a list (uExtra) shows the list's record.
 		if (x.Length > 3 && x[2].IsNil && __Usual.ToObject(x[3]) is VO.DataWindow oZoznam) Use(oZoznam.Server);
 		PostInit(x);
 	}
 
+	// The calculation names the fields of the form in English.
+	private VO.SingleLineEdit txtQuantity => oDCmnozstvo;
+	private VO.SingleLineEdit txtRate => oDCsadzba;
+	private VO.SingleLineEdit txtSurcharge => oDCprirazka;
+	private VO.SingleLineEdit txtIncreasedTax => oDCzvysp_dan;
+	private VO.SingleLineEdit txtPaidTax => oDCuhrp_dan;
+	private VO.SingleLineEdit txtTax => oDCP_DAN;
+	private VO.SingleLineEdit txtDateTo => oDCdo1;
+	private VO.SingleLineEdit txtDateFrom => oDCod1;
+	private VO.PushButton btnCoefficient => oCCbtnKoef;
 	public virtual __Usual NaplnOdpady() => Lormeza.Functions.NaplnOdpady(oDCtyp_odpad);
+	public virtual __Usual Rôzne_Oprava(params __Usual[] x) => Lormeza.Functions.OtvorOpravu(this);
 	public virtual __Usual HideShow(params __Usual[] x) => Lormeza.Functions.HideShow(oDCtyp_odpad, oDCstolicky, oDCPocetNadob, oDCpoc_nadob);
 }

@@ -37,11 +37,13 @@ public partial class W_OdpadyEvlaDor : VO.DataWindow
 		oDCpoplatok = new VO.SingleLineEdit(this, 923);
 		oDCspolu = new VO.SingleLineEdit(this, 924);
 		oDCkorekcia = new VO.CheckBox(this, 925);
+		NaplnOdpady();
 		// An edit form opened from a list (uExtra) shows the list's record.
 		if (x.Length > 3 && x[2].IsNil && __Usual.ToObject(x[3]) is VO.DataWindow oZoznam) Use(oZoznam.Server);
 		PostInit(x);
 	}
 
 	public virtual __Usual NaplnOdpady() => Lormeza.Functions.NaplnOdpady(oDCtyp_odpad);
+	public virtual __Usual Rôzne_Oprava(params __Usual[] x) => Lormeza.Functions.OtvorOpravu(this);
 	public virtual __Usual HideShow(params __Usual[] x) => Lormeza.Functions.HideShow(oDCtyp_odpad, oDCstolicky, oDCPocetNadob, oDCpoc_nadob);
 }

@@ -130,6 +130,21 @@ namespace Lormeza
 			return __Usual._NIL;
 		}
 
+		/// <summary>Rôzne_Oprava of the waste windows: opens the window's edit form over the list's current record.</summary>
+		public static __Usual OtvorOpravu(DataWindow oZoznam)
+		{
+			if ((bool)IVarGet(oZoznam.Server, "BOF") && (bool)IVarGet(oZoznam.Server, "EOF"))
+			{
+				UTILDZN.Functions.OZT("Oznam", "Prázdny výber");
+				return __Usual._NIL;
+			}
+			var oForm = (DataWindow)Activator.CreateInstance(oZoznam.GetType(), new object[] { new __Usual[] { oZoznam.Owner, __Usual._NIL, __Usual._NIL, new __Usual(oZoznam) } });
+			oForm.Size = G.G_POPL_SIZE;
+			oForm.Origin = new Point(1, 1);
+			oForm.Show();
+			return new __Usual(oZoznam);
+		}
+
 		/// <summary>Offers the waste kinds of the rate table (G_A_POPIS, loaded by NaplnKoef) in the combo box; other text may be typed.</summary>
 		public static __Usual NaplnOdpady(ComboBox oCombo)
 		{

@@ -41,6 +41,24 @@ namespace Lormeza
 			PostInit(x);
 		}
 
+		/// <summary>As its sibling windows: a list of the fee rows with the update menu, or with uExtra (the list) the edit form of its record.</summary>
+		public override __Usual PostInit(params __Usual[] x)
+		{
+			if (x.Length < 4 || x[3].IsNil)
+			{
+				XSharp.RT.Functions.Send(Browser, "SetStandardStyle", 0);
+				Menu = new Z_UPDATEMENU();
+				return __Usual._NIL;
+			}
+			Background = new VO.Brush(new VO.Color(190, 190, 190));
+			oAktBrowser = __Usual.ToObject(x[3]);
+			ViewAs(FieldSymbols._formview);
+			Menu = new UHRMENU();
+			Caption = "[Odpady-oprava]";
+			HideShow();
+			return __Usual._NIL;
+		}
+
 		/// <summary>The fee of the form by the rate its waste kind names (as the Dravelin window dispatches); -1 for a kind not in the rates.</summary>
 		public virtual __Usual PrepocetDane(params __Usual[] x)
 		{
@@ -53,21 +71,7 @@ namespace Lormeza
 			return prepocetDaneElberel(x.Length > 0 ? x[0] : __Usual._NIL, n);
 		}
 
-		/// <summary>Opens the edit form over the list's current record.</summary>
-		public virtual __Usual Rôzne_Oprava(params __Usual[] x)
-		{
-			if ((bool)XSharp.RT.Functions.IVarGet(Server, "BOF") && (bool)XSharp.RT.Functions.IVarGet(Server, "EOF"))
-			{
-				UTILDZN.Functions.OZT("Oznam", "Prázdny výber");
-				return __Usual._NIL;
-			}
-			var oForm = new W_OdpadyElberel(Owner, __Usual._NIL, __Usual._NIL, new __Usual(this));
-			oForm.Size = Global.Functions.G_POPL_SIZE;
-			oForm.Origin = new VO.Point(1, 1);
-			oForm.Show();
-			return new __Usual(this);
-		}
-
+		public virtual __Usual Rôzne_Oprava(params __Usual[] x) => Functions.OtvorOpravu(this);
 		public virtual __Usual HideShow(params __Usual[] x) => Lormeza.Functions.HideShow(oDCtyp_odpad, oDCstolicky, oDCPocetNadob, oDCpoc_nadob);
 	}
 }
