@@ -45,3 +45,16 @@ create table if not exists stocne2026 (
 alter table odpady2026 add column if not exists perc numeric(6,2) default 0;
 alter table odpady2026 add column if not exists perc30 numeric(6,2) default 0;
 alter table odpady2026 add column if not exists prirazka numeric(12,2) default 0;
+
+-- the Dravelin sewage window: persons of the water and sewage flat charges, the septic tank, the two periods and their days
+alter table stocne2026 add column if not exists mnozstvo numeric(12,2) default 0;
+alter table stocne2026 add column if not exists mnozstvo1 numeric(12,2) default 0;
+alter table stocne2026 add column if not exists mnozstvo_zumpa numeric(12,2) default 0;
+alter table stocne2026 add column if not exists sadzba_zumpa numeric(12,4) default 0;
+alter table stocne2026 add column if not exists spolu_zumpa numeric(12,2) default 0;
+alter table stocne2026 add column if not exists obdobieod1 date;
+alter table stocne2026 add column if not exists obdobiedo1 date;
+alter table stocne2026 add column if not exists obdobieod2 date;
+alter table stocne2026 add column if not exists obdobiedo2 date;
+alter table stocne2026 add column if not exists pocmesiacov1 numeric(6) default 0;
+alter table stocne2026 add column if not exists pocmesiacov2 numeric(6) default 0;

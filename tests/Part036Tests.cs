@@ -181,4 +181,22 @@ public class Part036Tests : IDisposable
 		oOprava.EndWindow();
 		oZoznam.EndWindow();
 	}
+
+	[Fact]
+	public void DravelinSewageMenu_EditFormChargesPersonsAndMeterTiers_Saves()
+	{
+		G.G_VERSION = "Dravelin";
+		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Vodné', 0, 0, 0, 2, 1), ('2026', 'SME', '036b', 'Stočné', 0, 0, 0, 3, 1), ('2026', 'SME', '036c', 'Pásmo', 0, 0, 0, 1, 1), ('2026', 'SME', '036d', 'Pásmo 3', 0, 0, 0, 1.5, 0.8)");
+		oShell.Value.NaplnKoef("SME", __Usual._NIL, true);
+		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, mnozstvo, mnozstvo1, pocstav, konstav3, uhrp_dan) values ('T036-S2', 36001, 1, 'Test036', 4, 2, 100, 130, 20)");
+		var oZoznam = (W_StocneDravelin)__Usual.ToObject(XSharp.RT.Functions.Send(oShell.Value, "W_StocneDravelin"));
+		var oOprava = Oprava(oZoznam);
+		// water 4 x 2.00, sewage 2 x 3.00, last tier 30 m3 x 1.50 x 0.80
+		Assert.Equal(50.0, (double)oOprava.PrepocetDane(), 2);
+		Assert.True(((SQLSelect)oOprava.Server).Commit());
+		Assert.Equal(50.0, (double)U.SelectValueNumeric("stocne2026", "p_dan", "tmst='T036-S2'"));
+		Assert.Equal(30.0, (double)U.SelectValueNumeric("stocne2026", "zvysp_dan", "tmst='T036-S2'"));
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+	}
 }

@@ -80,4 +80,7 @@ public partial class W_StocneDravelin : VO.DataWindow
 	private __Float P_PovDan, P_PovVodsto, P_PovVodsto1, P_PovVodsto2, P_PovVodsto3;
 
 	public virtual __Usual EnableSto() => Lormeza.Functions.Odomkni(this);
+
+	/// <summary>Shows the record of the list in the form's fields.</summary>
+	public virtual __Usual NaplnSto() => Use(Server);
 }

@@ -105,4 +105,7 @@ public partial class W_StocneEvlaDor : VO.DataWindow
 		if (x.Length > 3 && x[2].IsNil && __Usual.ToObject(x[3]) is VO.DataWindow oZoznam) Use(oZoznam.Server);
 		PostInit(x);
 	}
+
+	/// <summary>Shows the record of the list in the form's fields.</summary>
+	public virtual __Usual NaplnSto() => Use(Server);
 }
