@@ -58,3 +58,16 @@ alter table stocne2026 add column if not exists obdobieod2 date;
 alter table stocne2026 add column if not exists obdobiedo2 date;
 alter table stocne2026 add column if not exists pocmesiacov1 numeric(6) default 0;
 alter table stocne2026 add column if not exists pocmesiacov2 numeric(6) default 0;
+
+-- the Dorvelix and Beltabex waste windows: second rate, previous fee, bin and storage fees, persons with relief, kind, counts
+alter table odpady2026 add column if not exists sadzba1 numeric(12,4) default 0;
+alter table odpady2026 add column if not exists povpopl numeric(12,2) default 0;
+alter table odpady2026 add column if not exists poplnadoba numeric(12,2) default 0;
+alter table odpady2026 add column if not exists popluloz numeric(12,2) default 0;
+alter table odpady2026 add column if not exists pokuty numeric(12,2) default 0;
+alter table odpady2026 add column if not exists druh varchar(10) default '';
+alter table odpady2026 add column if not exists poceta numeric(6) default 0;
+alter table odpady2026 add column if not exists pocetb numeric(6) default 0;
+alter table odpady2026 add column if not exists druhnadoby varchar(20) default '';
+alter table odpady2026 add column if not exists uhrpok numeric(12,2) default 0;
+alter table odpady2026 add column if not exists zvyspok numeric(12,2) default 0;

@@ -199,4 +199,21 @@ public class Part036Tests : IDisposable
 		oOprava.EndWindow();
 		oZoznam.EndWindow();
 	}
+
+	[Fact]
+	public void DorvelixMenu_EditFormChargesPersonsByTheKindsRate_LessSiblingsRelief()
+	{
+		G.G_VERSION = "Dorvelix";
+		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SMK', 'a2', 'osoba 036', 0, 0, 0, 20, 0)");
+		oShell.Value.NaplnKoef("SMK", __Usual._NIL, true);
+		Sql("update odpady2026 set typ_odpad='osoba 036', pocet=3, pokuty=2 where tmst='T036-1'");
+		var oZoznam = (W_OdpadyDorvelix)__Usual.ToObject(XSharp.RT.Functions.Send(oShell.Value, "W_OdpadyDorvelix"));
+		var oOprava = Oprava(oZoznam);
+		// 3 persons x 20.00, relief 2 x 1.66, paid 25.00
+		Assert.Equal(56.68, (double)oOprava.PrepocetDane(), 2);
+		Assert.Equal(31.68, (double)oOprava.FIELDGET(new __Symbol("zvysp_dan")), 2);
+		Assert.Equal("a2", XSharp.Core.Functions.AllTrim((string)oOprava.FIELDGET(new __Symbol("druh"))));
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+	}
 }

@@ -6,6 +6,7 @@ public partial class W_OdpadyDorvelix : VO.DataWindow
 	private VO.SingleLineEdit oDCsadzba, oDCsadzba1, oDCmnozstvo, oDCpocet, oDCpovpopl, oDCulava, oDCzvysp_dan, oDCuhrp_dan, oDCspolu, oDCpoplnadoba, oDCpopluloz, oDCstolicky, oDClozkokap, oDCpokuty, oDCdo1, oDCod1, oDCdruh, oDCpoplatok, oDCpoceta, oDCP_DAN, oDCpocetb, oDCtyp_odpad, oDCdruhnadoby, oDCtmst, oDCuhrpok, oDCzvyspok;
 	private VO.CheckBox oDCkorekcia;
 	private VO.FixedText oDCObdobie;
+	private string P_TYP;
 
 	[ClipperCallingConvention(new string[] { "oWindow", "iCtlID", "oServer", "uExtra" })]
 	public W_OdpadyDorvelix(params __Usual[] x) : base(x)
@@ -41,5 +42,36 @@ public partial class W_OdpadyDorvelix : VO.DataWindow
 		// An edit form opened from a list (uExtra) shows the list's record.
 		if (x.Length > 3 && x[2].IsNil && __Usual.ToObject(x[3]) is VO.DataWindow oZoznam) Use(oZoznam.Server);
 		PostInit(x);
+	}
+
+	public override __Usual PostInit(params __Usual[] x) => Lormeza.Functions.PostInitPoplatku(this, x, "[Odpady-oprava]");
+	public virtual __Usual Rôzne_Oprava(params __Usual[] x) => Lormeza.Functions.OtvorOpravu(this);
+
+	/// <summary>As the sibling windows: the edit form recalculates the fee when a field is left.</summary>
+	public override __Usual PreValidate(params __Usual[] x)
+	{
+		if (Caption == "[Odpady-oprava]")
+		{
+			PrepocetDane();
+			BolaZmena = true;
+		}
+		return true;
+	}
+
+	/// <summary>As W_OdpadyBeltabex: the kind's position in the rates (an unknown kind takes the first), then kind d by the legal persons' rules, others by the persons'; the 2016 and 2024 rules from their years.</summary>
+	public virtual __Usual PrepocetDane(params __Usual[] x)
+	{
+		P_poz = XSharp.RT.Functions.AScan(Global.Functions.G_A_POPIS, oDCtyp_odpad.Value);
+		if (XSharp.RT.Functions.Empty(oDCtyp_odpad.Value) || P_poz == 0)
+		{
+			UTILDZN.Functions.OZT(oDCtyp_odpad.Value, "Nenašiel sa v KOEF");
+			P_poz = 1;
+			oDCtyp_odpad.Value = Global.Functions.G_A_POPIS[0];
+		}
+		oDCdruh.Value = UTILDZN.Functions.leftJustify(Global.Functions.G_A_DRUH[(int)P_poz - 1], 2);
+		__Usual uBezZapisu = x.Length > 0 ? x[0] : __Usual._NIL;
+		int nRok = (int)XSharp.RT.Functions.Val(Global.Functions.G_ROK);
+		if (XSharp.Core.Functions.Left((string)oDCdruh.Value, 1) == "d") return nRok >= 2024 ? PrepocetDanePrav2024(uBezZapisu) : PrepocetDanePrav(uBezZapisu);
+		return nRok >= 2016 ? PrepocetDaneFyz2016(uBezZapisu) : PrepocetDaneFyz(uBezZapisu);
 	}
 }

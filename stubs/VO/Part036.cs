@@ -35,6 +35,8 @@ namespace VO
 		public bool BolaZmena;
 		/// <summary>The browser window that opened this window as its edit form.</summary>
 		public object oAktBrowser;
+		/// <summary>The position (from 1) of the fee's kind in the rate arrays G_A_*.</summary>
+		public __Usual P_poz;
 
 		/// <summary>Adds a column named by the field symbol to a list view (width in characters).</summary>
 		public virtual __Usual PridajColumn(ListView oLv, __Usual symPole, __Usual nSirka, __Usual cNadpis)

@@ -130,6 +130,23 @@ namespace Lormeza
 			return __Usual._NIL;
 		}
 
+		/// <summary>PostInit of the fee windows that have none, as their siblings': a list of the rows with the update menu, or with uExtra (the list) the edit form of its record.</summary>
+		public static __Usual PostInitPoplatku(DataWindow oOkno, __Usual[] x, string cCaption)
+		{
+			if (x.Length < 4 || x[3].IsNil)
+			{
+				Send(oOkno.Browser, "SetStandardStyle", 0);
+				oOkno.Menu = new Z_UPDATEMENU();
+				return false;
+			}
+			oOkno.Background = new Brush(new Color(190, 190, 190));
+			oOkno.oAktBrowser = __Usual.ToObject(x[3]);
+			oOkno.ViewAs(new __Symbol("FORMVIEW"));
+			oOkno.Menu = new UHRMENU();
+			oOkno.Caption = cCaption;
+			return true;
+		}
+
 		/// <summary>Rôzne_Oprava of the waste windows: opens the window's edit form over the list's current record.</summary>
 		public static __Usual OtvorOpravu(DataWindow oZoznam)
 		{

@@ -41,21 +41,9 @@ namespace Lormeza
 			PostInit(x);
 		}
 
-		/// <summary>As its sibling windows: a list of the fee rows with the update menu, or with uExtra (the list) the edit form of its record.</summary>
 		public override __Usual PostInit(params __Usual[] x)
 		{
-			if (x.Length < 4 || x[3].IsNil)
-			{
-				XSharp.RT.Functions.Send(Browser, "SetStandardStyle", 0);
-				Menu = new Z_UPDATEMENU();
-				return __Usual._NIL;
-			}
-			Background = new VO.Brush(new VO.Color(190, 190, 190));
-			oAktBrowser = __Usual.ToObject(x[3]);
-			ViewAs(FieldSymbols._formview);
-			Menu = new UHRMENU();
-			Caption = "[Odpady-oprava]";
-			HideShow();
+			if ((bool)Functions.PostInitPoplatku(this, x, "[Odpady-oprava]")) HideShow();
 			return __Usual._NIL;
 		}
 
