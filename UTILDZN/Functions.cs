@@ -186,6 +186,8 @@ namespace UTILDZN
 			{
 				Send(oServer, "GoTo", nRecNo);
 			}
+			// the window and its browser show the rows read again, on the record found
+			Send(oServer, "Notify", VO.Functions.NOTIFYFILECHANGE);
 			return true;
 		}
 

@@ -216,4 +216,18 @@ public class Part036Tests : IDisposable
 		oOprava.EndWindow();
 		oZoznam.EndWindow();
 	}
+
+	[Fact]
+	public void OwnerChange_MovesRowToChosenPayer_ListKeepsTheRowLeft()
+	{
+		Sql("insert into odpady2026 (tmst, rodcis, rodcis1, priezvisko) values ('T036-2', 36001, 2, 'Test036b')");
+		var oOkno = Otvor();
+		G.G_RODCIS = 36002;
+		oOkno.Užívateľ__7();
+		Assert.Equal(36002, (int)Pole("rodcis"));
+		// the list of payer 36001 is read again: the one row left
+		Assert.Equal(1, ((SQLSelect)oOkno.Server).RecCount);
+		Assert.Equal(1, (int)U.SelectPocet("zurnal", "tmst='T036-1' and operacia='U' and rodcis=36002"));
+		oOkno.EndWindow();
+	}
 }
