@@ -230,4 +230,20 @@ public class Part036Tests : IDisposable
 		Assert.Equal(1, (int)U.SelectPocet("zurnal", "tmst='T036-1' and operacia='U' and rodcis=36002"));
 		oOkno.EndWindow();
 	}
+
+	[Fact]
+	public void ElberelSewageMenu_SepticTankReplacesMeteredCharges()
+	{
+		G.G_VERSION = "Elberel";
+		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Žumpa', 12, 0, 0, 1, 1)");
+		oShell.Value.NaplnKoef("SME", __Usual._NIL, true);
+		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, mnozstvo_zumpa, pocstav, konstav3, uhrp_dan) values ('T036-S3', 36001, 1, 'Test036', 5, 100, 130, 20)");
+		var oZoznam = (W_StocneElberel)__Usual.ToObject(XSharp.RT.Functions.Send(oShell.Value, "W_StocneElberel"));
+		var oOprava = Oprava(oZoznam);
+		// 5 m3 hauled x 12.00; the meter readings count for nothing
+		Assert.Equal(60.0, (double)oOprava.PrepocetDane(), 2);
+		Assert.Equal(40.0, (double)oOprava.FIELDGET(new __Symbol("zvysp_dan")), 2);
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+	}
 }
