@@ -116,6 +116,7 @@ public class Part036Tests : IDisposable
 	{
 		// the rates of water, sewage and last year by period (the window reads slots 1, 2 and 3 of the year's SME rates)
 		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Vodné', 1.5, 1.4, 0, 1.3, 1.2), ('2026', 'SME', '036b', 'Stočné', 1, 1, 0, 1, 0.8), ('2026', 'SME', '036c', 'Minulý rok', 0, 0, 0, 0, 5)");
+		oShell.Value.NaplnKoef("SME", __Usual._NIL, true);
 		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, pocstav, konstav3, platvodne1, platstocne1, uhrp_dan) values ('T036-S1', 36001, 1, 'Test036', 100, 130, 'A', 'A', 20)");
 		var oZoznam = (W_StocneDratadex)__Usual.ToObject(XSharp.RT.Functions.Send(oShell.Value, "W_StocneDratadex"));
 		Assert.Equal("stocne2026", G.G_FORMAT[0]);
@@ -243,6 +244,22 @@ public class Part036Tests : IDisposable
 		// 5 m3 hauled x 12.00; the meter readings count for nothing
 		Assert.Equal(60.0, (double)oOprava.PrepocetDane(), 2);
 		Assert.Equal(40.0, (double)oOprava.FIELDGET(new __Symbol("zvysp_dan")), 2);
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void EvlaDorSewageMenu_FlatChargeOfPersonsAndMeteredWaterAndSewage()
+	{
+		G.G_VERSION = "EvlaDor";
+		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Pásmo 4', 0, 0, 0, 2, 1), ('2026', 'SME', '036b', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036c', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036d', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036e', 'Paušál', 0, 0, 0, 1.5, 10), ('2026', 'SME', '036f', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036g', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036h', '', 0, 0, 0, 0, 0)");
+		oShell.Value.NaplnKoef("SME", __Usual._NIL, true);
+		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, osob, pod, pdo, pocstav, konstav3, chkvodne3, chkstocne3, uhrp_dan) values ('T036-S4', 36001, 1, 'Test036', 2, '01.01.2026', '31.12.2026', 100, 130, '.T.', '.T.', 20)");
+		var oZoznam = (W_StocneEvlaDor)__Usual.ToObject(XSharp.RT.Functions.Send(oShell.Value, "W_StocneEvlaDor"));
+		var oOprava = Oprava(oZoznam);
+		// 2 persons x 10 m3 x 1.50 for the whole year, 30 m3 metered: water 2.00, sewage 1.00
+		Assert.Equal(120.0, (double)oOprava.PrepocetDane(), 2);
+		Assert.Equal(100.0, (double)oOprava.FIELDGET(new __Symbol("zvysp_dan")), 2);
 		oOprava.EndWindow();
 		oZoznam.EndWindow();
 	}

@@ -106,6 +106,31 @@ public partial class W_StocneEvlaDor : VO.DataWindow
 		PostInit(x);
 	}
 
+	// The calculation names the fields of the form in English: the water fee, its check box, the flat rate and the period's end of each row.
+	private VO.CheckBox CorrectionEnabled => oDCKorekcia;
+	private VO.SingleLineEdit Row1WaterFee => oDCvodne;
+	private VO.CheckBox Row1WaterFeeEnabled => oDCchkvodne;
+	private VO.SingleLineEdit Row1Rate => oDCpsadzba;
+	private VO.SingleLineEdit Row1ToMeter => oDCpdo;
+	private VO.SingleLineEdit Row2WaterFee => oDCvodne1;
+	private VO.CheckBox Row2WaterFeeEnabled => oDCchkvodne1;
+	private VO.SingleLineEdit Row2Rate => oDCpsadzba1;
+	private VO.SingleLineEdit Row2ToMeter => oDCpdo1;
+	private VO.SingleLineEdit Row3WaterFee => oDCvodne2;
+	private VO.CheckBox Row3WaterFeeEnabled => oDCchkvodne2;
+	private VO.SingleLineEdit Row3Rate => oDCpsadzba2;
+	private VO.SingleLineEdit Row3ToMeter => oDCpdo2;
+	private VO.SingleLineEdit Row4WaterFee => oDCvodne3;
+	private VO.CheckBox Row4WaterFeeEnabled => oDCchkvodne3;
+	private VO.SingleLineEdit Row4Rate => oDCpsadzba3;
+	private VO.SingleLineEdit Row4ToMeter => oDCpdo3;
+	private VO.SingleLineEdit TaxTotal => oDCP_DAN;
+	private VO.SingleLineEdit ExcessTax => oDCzvysp_dan;
+	private VO.SingleLineEdit Deduction => oDCuhrp_dan;
+	private __Float PreviousTax, P_PovVodsto, P_PovVodsto1, P_PovVodsto2, P_PovVodsto3;
+	public virtual __Usual EnableSto() => Lormeza.Functions.Odomkni(this);
+	public virtual __Usual _Návrat(params __Usual[] x) => Utilities.Functions.F_Návrat(x.Length > 0 ? x[0] : __Usual._NIL, this);
+
 	/// <summary>Shows the record of the list in the form's fields.</summary>
 	public virtual __Usual NaplnSto() => Use(Server);
 }
