@@ -40,3 +40,68 @@ create table if not exists stocne2026 (
 	vodsto numeric(12,2) default 0, vodsto1 numeric(12,2) default 0, vodsto2 numeric(12,2) default 0, vodsto3 numeric(12,2) default 0,
 	p_dan numeric(12,2) default 0, uhrp_dan numeric(12,2) default 0, zvysp_dan numeric(12,2) default 0,
 	pokuty numeric(12,2) default 0, uhrpok numeric(12,2) default 0, zvyspok numeric(12,2) default 0, spolu numeric(12,2) default 0);
+
+-- relief and surcharge percentages and the surcharge of the Dravelin, EvlaDor and Elberel waste windows
+alter table odpady2026 add column if not exists perc numeric(6,2) default 0;
+alter table odpady2026 add column if not exists perc30 numeric(6,2) default 0;
+alter table odpady2026 add column if not exists prirazka numeric(12,2) default 0;
+
+-- the Dravelin sewage window: persons of the water and sewage flat charges, the septic tank, the two periods and their days
+alter table stocne2026 add column if not exists mnozstvo numeric(12,2) default 0;
+alter table stocne2026 add column if not exists mnozstvo1 numeric(12,2) default 0;
+alter table stocne2026 add column if not exists mnozstvo_zumpa numeric(12,2) default 0;
+alter table stocne2026 add column if not exists sadzba_zumpa numeric(12,4) default 0;
+alter table stocne2026 add column if not exists spolu_zumpa numeric(12,2) default 0;
+alter table stocne2026 add column if not exists obdobieod1 date;
+alter table stocne2026 add column if not exists obdobiedo1 date;
+alter table stocne2026 add column if not exists obdobieod2 date;
+alter table stocne2026 add column if not exists obdobiedo2 date;
+alter table stocne2026 add column if not exists pocmesiacov1 numeric(6) default 0;
+alter table stocne2026 add column if not exists pocmesiacov2 numeric(6) default 0;
+
+-- the Dorvelix and Beltabex waste windows: second rate, previous fee, bin and storage fees, persons with relief, kind, counts
+alter table odpady2026 add column if not exists sadzba1 numeric(12,4) default 0;
+alter table odpady2026 add column if not exists povpopl numeric(12,2) default 0;
+alter table odpady2026 add column if not exists poplnadoba numeric(12,2) default 0;
+alter table odpady2026 add column if not exists popluloz numeric(12,2) default 0;
+alter table odpady2026 add column if not exists pokuty numeric(12,2) default 0;
+alter table odpady2026 add column if not exists druh varchar(10) default '';
+alter table odpady2026 add column if not exists poceta numeric(6) default 0;
+alter table odpady2026 add column if not exists pocetb numeric(6) default 0;
+alter table odpady2026 add column if not exists druhnadoby varchar(20) default '';
+alter table odpady2026 add column if not exists uhrpok numeric(12,2) default 0;
+alter table odpady2026 add column if not exists zvyspok numeric(12,2) default 0;
+
+-- the EvlaDor sewage window: per row of the period the persons, volume, flat rate, period and flat charge, the water and sewage check boxes
+alter table stocne2026 add column if not exists osob numeric(6) default 0;
+alter table stocne2026 add column if not exists objem numeric(12,2) default 0;
+alter table stocne2026 add column if not exists psadzba numeric(12,4) default 0;
+alter table stocne2026 add column if not exists pod date;
+alter table stocne2026 add column if not exists pdo date;
+alter table stocne2026 add column if not exists pausal numeric(12,2) default 0;
+alter table stocne2026 add column if not exists chkvodne varchar(3) default '.F.';
+alter table stocne2026 add column if not exists chkstocne varchar(3) default '.F.';
+alter table stocne2026 add column if not exists osob1 numeric(6) default 0;
+alter table stocne2026 add column if not exists objem1 numeric(12,2) default 0;
+alter table stocne2026 add column if not exists psadzba1 numeric(12,4) default 0;
+alter table stocne2026 add column if not exists pod1 date;
+alter table stocne2026 add column if not exists pdo1 date;
+alter table stocne2026 add column if not exists pausal1 numeric(12,2) default 0;
+alter table stocne2026 add column if not exists chkvodne1 varchar(3) default '.F.';
+alter table stocne2026 add column if not exists chkstocne1 varchar(3) default '.F.';
+alter table stocne2026 add column if not exists osob2 numeric(6) default 0;
+alter table stocne2026 add column if not exists objem2 numeric(12,2) default 0;
+alter table stocne2026 add column if not exists psadzba2 numeric(12,4) default 0;
+alter table stocne2026 add column if not exists pod2 date;
+alter table stocne2026 add column if not exists pdo2 date;
+alter table stocne2026 add column if not exists pausal2 numeric(12,2) default 0;
+alter table stocne2026 add column if not exists chkvodne2 varchar(3) default '.F.';
+alter table stocne2026 add column if not exists chkstocne2 varchar(3) default '.F.';
+alter table stocne2026 add column if not exists osob3 numeric(6) default 0;
+alter table stocne2026 add column if not exists objem3 numeric(12,2) default 0;
+alter table stocne2026 add column if not exists psadzba3 numeric(12,4) default 0;
+alter table stocne2026 add column if not exists pod3 date;
+alter table stocne2026 add column if not exists pdo3 date;
+alter table stocne2026 add column if not exists pausal3 numeric(12,2) default 0;
+alter table stocne2026 add column if not exists chkvodne3 varchar(3) default '.F.';
+alter table stocne2026 add column if not exists chkstocne3 varchar(3) default '.F.';

@@ -116,6 +116,7 @@ public class Part036Tests : IDisposable
 	{
 		// the rates of water, sewage and last year by period (the window reads slots 1, 2 and 3 of the year's SME rates)
 		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Vodné', 1.5, 1.4, 0, 1.3, 1.2), ('2026', 'SME', '036b', 'Stočné', 1, 1, 0, 1, 0.8), ('2026', 'SME', '036c', 'Minulý rok', 0, 0, 0, 0, 5)");
+		oShell.Value.NaplnKoef("SME", __Usual._NIL, true);
 		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, pocstav, konstav3, platvodne1, platstocne1, uhrp_dan) values ('T036-S1', 36001, 1, 'Test036', 100, 130, 'A', 'A', 20)");
 		var oZoznam = (W_StocneDratadex)__Usual.ToObject(XSharp.RT.Functions.Send(oShell.Value, "W_StocneDratadex"));
 		Assert.Equal("stocne2026", G.G_FORMAT[0]);
@@ -126,6 +127,139 @@ public class Part036Tests : IDisposable
 		Assert.True(((SQLSelect)oOprava.Server).Commit());
 		Assert.Equal(65.0, (double)U.SelectValueNumeric("stocne2026", "p_dan", "tmst='T036-S1'"));
 		Assert.Equal(45.0, (double)U.SelectValueNumeric("stocne2026", "zvysp_dan", "tmst='T036-S1'"));
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+	}
+
+	private static T Oprava<T>(T oZoznam) where T : DataWindow
+	{
+		XSharp.RT.Functions.Send(oZoznam, "Rôzne_Oprava");
+		return oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<T>().Last(w => w != oZoznam);
+	}
+
+	[Fact]
+	public void DravelinMenu_EditFormChargesRateTimesBins_Saves()
+	{
+		G.G_VERSION = "Dravelin";
+		Sql("update odpady2026 set poc_nadob=2 where tmst='T036-1'");
+		var oZoznam = (W_OdpadyDravelin)__Usual.ToObject(XSharp.RT.Functions.Send(oShell.Value, "W_OdpadyDravelin"));
+		var oOprava = Oprava(oZoznam);
+		// the whole year: 2 bins x 36.50, paid 25.00
+		Assert.Equal(73.0, (double)oOprava.PrepocetDane(), 2);
+		Assert.True(((SQLSelect)oOprava.Server).Commit());
+		Assert.Equal(73.0, (double)Pole("p_dan"));
+		Assert.Equal(48.0, (double)Pole("zvysp_dan"));
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void EvlaDorMenu_BagKindChargesRateCollectionsQuantityBags_ReliefPercent()
+	{
+		G.G_VERSION = "EvlaDor";
+		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SMK', 'm1', 'vrece m 036', 0.5, 0, 0, 2, 0)");
+		oShell.Value.NaplnKoef("SMK", __Usual._NIL, true);
+		Sql("update odpady2026 set typ_odpad='vrece m 036', stolicky=26, poc_nadob=3, perc=10 where tmst='T036-1'");
+		var oZoznam = (W_OdpadyEvlaDor)__Usual.ToObject(XSharp.RT.Functions.Send(oShell.Value, "W_OdpadyEvlaDor"));
+		var oOprava = Oprava(oZoznam);
+		// 0.50 x 26 collections x 2 x 3 bags = 78.00, minus 10 %
+		Assert.Equal(70.2, (double)oOprava.PrepocetDane(), 2);
+		Assert.Equal(7.8, (double)oOprava.FIELDGET(new __Symbol("ulava")), 2);
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void ElberelMenu_EditFormProratesPartOfYear_AddsSurcharge()
+	{
+		G.G_VERSION = "Elberel";
+		Sql("update odpady2026 set poc_nadob=1, perc30=20, od1='01.07.2026' where tmst='T036-1'");
+		var oZoznam = (Lormeza.W_OdpadyElberel)__Usual.ToObject(XSharp.RT.Functions.Send(oShell.Value, "W_OdpadyElberel"));
+		var oOprava = Oprava(oZoznam);
+		// 36.50 for one bin, 184 of 365 days = 18.40, plus 20 %
+		Assert.Equal(22.08, (double)oOprava.PrepocetDane(), 2);
+		Assert.Equal(3.68, (double)oOprava.FIELDGET(new __Symbol("prirazka")), 2);
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void DravelinSewageMenu_EditFormChargesPersonsAndMeterTiers_Saves()
+	{
+		G.G_VERSION = "Dravelin";
+		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Vodné', 0, 0, 0, 2, 1), ('2026', 'SME', '036b', 'Stočné', 0, 0, 0, 3, 1), ('2026', 'SME', '036c', 'Pásmo', 0, 0, 0, 1, 1), ('2026', 'SME', '036d', 'Pásmo 3', 0, 0, 0, 1.5, 0.8)");
+		oShell.Value.NaplnKoef("SME", __Usual._NIL, true);
+		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, mnozstvo, mnozstvo1, pocstav, konstav3, uhrp_dan) values ('T036-S2', 36001, 1, 'Test036', 4, 2, 100, 130, 20)");
+		var oZoznam = (W_StocneDravelin)__Usual.ToObject(XSharp.RT.Functions.Send(oShell.Value, "W_StocneDravelin"));
+		var oOprava = Oprava(oZoznam);
+		// water 4 x 2.00, sewage 2 x 3.00, last tier 30 m3 x 1.50 x 0.80
+		Assert.Equal(50.0, (double)oOprava.PrepocetDane(), 2);
+		Assert.True(((SQLSelect)oOprava.Server).Commit());
+		Assert.Equal(50.0, (double)U.SelectValueNumeric("stocne2026", "p_dan", "tmst='T036-S2'"));
+		Assert.Equal(30.0, (double)U.SelectValueNumeric("stocne2026", "zvysp_dan", "tmst='T036-S2'"));
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void DorvelixMenu_EditFormChargesPersonsByTheKindsRate_LessSiblingsRelief()
+	{
+		G.G_VERSION = "Dorvelix";
+		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SMK', 'a2', 'osoba 036', 0, 0, 0, 20, 0)");
+		oShell.Value.NaplnKoef("SMK", __Usual._NIL, true);
+		Sql("update odpady2026 set typ_odpad='osoba 036', pocet=3, pokuty=2 where tmst='T036-1'");
+		var oZoznam = (W_OdpadyDorvelix)__Usual.ToObject(XSharp.RT.Functions.Send(oShell.Value, "W_OdpadyDorvelix"));
+		var oOprava = Oprava(oZoznam);
+		// 3 persons x 20.00, relief 2 x 1.66, paid 25.00
+		Assert.Equal(56.68, (double)oOprava.PrepocetDane(), 2);
+		Assert.Equal(31.68, (double)oOprava.FIELDGET(new __Symbol("zvysp_dan")), 2);
+		Assert.Equal("a2", XSharp.Core.Functions.AllTrim((string)oOprava.FIELDGET(new __Symbol("druh"))));
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void OwnerChange_MovesRowToChosenPayer_ListKeepsTheRowLeft()
+	{
+		Sql("insert into odpady2026 (tmst, rodcis, rodcis1, priezvisko) values ('T036-2', 36001, 2, 'Test036b')");
+		var oOkno = Otvor();
+		G.G_RODCIS = 36002;
+		oOkno.Užívateľ__7();
+		Assert.Equal(36002, (int)Pole("rodcis"));
+		// the list of payer 36001 is read again: the one row left
+		Assert.Equal(1, ((SQLSelect)oOkno.Server).RecCount);
+		Assert.Equal(1, (int)U.SelectPocet("zurnal", "tmst='T036-1' and operacia='U' and rodcis=36002"));
+		oOkno.EndWindow();
+	}
+
+	[Fact]
+	public void ElberelSewageMenu_SepticTankReplacesMeteredCharges()
+	{
+		G.G_VERSION = "Elberel";
+		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Žumpa', 12, 0, 0, 1, 1)");
+		oShell.Value.NaplnKoef("SME", __Usual._NIL, true);
+		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, mnozstvo_zumpa, pocstav, konstav3, uhrp_dan) values ('T036-S3', 36001, 1, 'Test036', 5, 100, 130, 20)");
+		var oZoznam = (W_StocneElberel)__Usual.ToObject(XSharp.RT.Functions.Send(oShell.Value, "W_StocneElberel"));
+		var oOprava = Oprava(oZoznam);
+		// 5 m3 hauled x 12.00; the meter readings count for nothing
+		Assert.Equal(60.0, (double)oOprava.PrepocetDane(), 2);
+		Assert.Equal(40.0, (double)oOprava.FIELDGET(new __Symbol("zvysp_dan")), 2);
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void EvlaDorSewageMenu_FlatChargeOfPersonsAndMeteredWaterAndSewage()
+	{
+		G.G_VERSION = "EvlaDor";
+		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Pásmo 4', 0, 0, 0, 2, 1), ('2026', 'SME', '036b', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036c', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036d', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036e', 'Paušál', 0, 0, 0, 1.5, 10), ('2026', 'SME', '036f', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036g', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036h', '', 0, 0, 0, 0, 0)");
+		oShell.Value.NaplnKoef("SME", __Usual._NIL, true);
+		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, osob, pod, pdo, pocstav, konstav3, chkvodne3, chkstocne3, uhrp_dan) values ('T036-S4', 36001, 1, 'Test036', 2, '01.01.2026', '31.12.2026', 100, 130, '.T.', '.T.', 20)");
+		var oZoznam = (W_StocneEvlaDor)__Usual.ToObject(XSharp.RT.Functions.Send(oShell.Value, "W_StocneEvlaDor"));
+		var oOprava = Oprava(oZoznam);
+		// 2 persons x 10 m3 x 1.50 for the whole year, 30 m3 metered: water 2.00, sewage 1.00
+		Assert.Equal(120.0, (double)oOprava.PrepocetDane(), 2);
+		Assert.Equal(100.0, (double)oOprava.FIELDGET(new __Symbol("zvysp_dan")), 2);
 		oOprava.EndWindow();
 		oZoznam.EndWindow();
 	}
