@@ -137,7 +137,7 @@ namespace Global
 		public static string G_POPIS = "";
 		public static __Array G_FLIMIT = new __Array();
 		public static bool G_CelkovyPohlad;
-		public static bool GDatumVS2012lib;
+		public static __Date GDatumVS2012lib;
 		public static bool G_IR_Work;
 		public static bool G_RB_TEAM;
 		public static object oInfoUpomienky;

@@ -3,7 +3,7 @@ using XSharp;
 /// <summary>
 /// The EmailOkno class.
 /// </summary>
-public class EmailOkno : VO.DialogWindow
+public partial class EmailOkno : VO.DialogWindow
 {
 	protected VO.SingleLineEdit oDCEmailFrom;
 	protected VO.SingleLineEdit oDCEmailTo;

@@ -12,7 +12,7 @@ internal static class SymbolNames
 	internal static readonly __Symbol Iban = new __Symbol("IBAN");
 	internal static readonly __Symbol Bic = new __Symbol("BIC");
 	internal static readonly __Symbol KonSym = new __Symbol("KONSYM");
-	internal static readonly __Symbol ServerName = new __Symbol("SERVERNAME");
+	internal static readonly __Symbol _servername = new __Symbol("SERVERNAME");
 	internal static readonly __Symbol To = new __Symbol("TO");
 	internal static readonly __Symbol EmailFrom = new __Symbol("EMAILFROM");
 	internal static readonly __Symbol EmailTo = new __Symbol("EMAILTO");
@@ -39,18 +39,18 @@ internal static class SymbolNames
 	/// Columns are shown in the order they are added: name, mailbox, then status.
 	/// </summary>
 	internal static readonly __Symbol Nazov = new __Symbol("NAZOV");
-	internal static readonly __Symbol IdSubjektErp = new __Symbol("IDSUBJEKTERP");
-	internal static readonly __Symbol TmstOdpady = new __Symbol("TMSTODPADY");
-	internal static readonly __Symbol CisloBytu = new __Symbol("CISLOBYTU");
-	internal static readonly __Symbol StavSpoplatNehnutelnosti = new __Symbol("STAVSPOPLATNEHNUTELNOSTI");
-	internal static readonly __Symbol MaSubjektDohoduOKompostovani = new __Symbol("MASUBJEKTDOHODUOKOMPOSTOVANI");
-	internal static readonly __Symbol CisloDohodyOKompostovani = new __Symbol("CISLODOHODYOKOMPOSTOVANI");
-	internal static readonly __Symbol MaSubjektVrecovyZberZko = new __Symbol("MASUBJEKTVRECOVYZBERZKO");
-	internal static readonly __Symbol PocetOsob = new __Symbol("POCETOSOB");
-	internal static readonly __Symbol Platnost = new __Symbol("PLATNOST");
-	internal static readonly __Symbol DatumKoncaPlatnosti = new __Symbol("DATUMKONCAPLATNOSTI");
-	internal static readonly __Symbol DatumZaciatkuPlatnosti = new __Symbol("DATUMZACIATKUPLATNOSTI");
-	internal static readonly __Symbol RodCis1 = new __Symbol("RODCIS1");
-	internal static readonly __Symbol IdNehnutelnost = new __Symbol("IDNEHNUTELNOST");
-	internal static readonly __Symbol IdOdpadovaNadoba = new __Symbol("IDODPADOVANADOBA");
+	internal static readonly __Symbol _idsubjekterp = new __Symbol("IDSUBJEKTERP");
+	internal static readonly __Symbol _tmstodpady = new __Symbol("TMSTODPADY");
+	internal static readonly __Symbol _cislobytu = new __Symbol("CISLOBYTU");
+	internal static readonly __Symbol _stavspoplatnehnutelnosti = new __Symbol("STAVSPOPLATNEHNUTELNOSTI");
+	internal static readonly __Symbol _masubjektdohoduokompostovani = new __Symbol("MASUBJEKTDOHODUOKOMPOSTOVANI");
+	internal static readonly __Symbol _cislodohodyokompostovani = new __Symbol("CISLODOHODYOKOMPOSTOVANI");
+	internal static readonly __Symbol _masubjektvrecovyzberzko = new __Symbol("MASUBJEKTVRECOVYZBERZKO");
+	internal static readonly __Symbol _pocetosob = new __Symbol("POCETOSOB");
+	internal static readonly __Symbol _platnost = new __Symbol("PLATNOST");
+	internal static readonly __Symbol _datumkoncaplatnosti = new __Symbol("DATUMKONCAPLATNOSTI");
+	internal static readonly __Symbol _datumzaciatkuplatnosti = new __Symbol("DATUMZACIATKUPLATNOSTI");
+	internal static readonly __Symbol _rodcis1 = new __Symbol("RODCIS1");
+	internal static readonly __Symbol _idnehnutelnost = new __Symbol("IDNEHNUTELNOST");
+	internal static readonly __Symbol _idodpadovanadoba = new __Symbol("IDODPADOVANADOBA");
 }

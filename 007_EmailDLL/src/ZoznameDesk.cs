@@ -1,6 +1,6 @@
 using XSharp;
 
-public class ZoznameDesk : VO.DialogWindow
+public partial class ZoznameDesk : VO.DialogWindow
 {
 	protected VO.ListView oDCZoznamViev;
 	protected VO.PushButton oCCbtnNavrat;

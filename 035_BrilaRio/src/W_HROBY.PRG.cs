@@ -11,8 +11,6 @@ public partial class W_Hroby : DataWindow
 	private const int IconQuestion = 32;
 	private const int AnswerYes = 6;
 
-	protected SingleLineEdit oDCpriezv1;
-
 	/// <summary>
 	/// Turns a form value into text for a quoted SQL literal: NIL gives an empty string, and each
 	/// single quote is doubled so a name like O'Neil stays inside its quotes.

@@ -293,7 +293,7 @@ namespace EmailDLL
         /// </summary>
         private static XSharp.__Usual ToUsual(object value)
         {
-            XSharp.__Usual result = value;
+            XSharp.__Usual result = new __Usual(value);
             return result;
         }
 

@@ -64,7 +64,7 @@ namespace EmailDLL
                 return __Usual._NIL;
             }
 
-            return oTelverel;
+            return new __Usual(oTelverel);
         }
     }
 }

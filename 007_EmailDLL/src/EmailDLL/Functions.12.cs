@@ -170,7 +170,7 @@ namespace EmailDLL
                     oOdpadovaNadoba = __Usual.ToObject(XRT.__InternalSend(oTelverel, "Vytvor_RozhodnutieOdpadovaNadoba", new __Usual[0]));
                     int nIdNadoba = (int)oSelect.FIELDGET(SymbolNames._idodpadovanadoba);
                     XRT.IVarPut(oOdpadovaNadoba, "idOdpadovaNadoba", nIdNadoba);
-                    XRT.__InternalSend(oNehnutelnost, "Pridaj_RozhodnutieOdpadovaNadoba", new __Usual[] { oOdpadovaNadoba });
+                    XRT.__InternalSend(oNehnutelnost, "Pridaj_RozhodnutieOdpadovaNadoba", new __Usual[] { new __Usual(oOdpadovaNadoba) });
                     if (test)
                     {
                         cTestMess += "    Nehnutelnost:idNehnutelnost:" + XCore.AllTrim(XRT.Str(XRT.IVarGet(oNehnutelnost, "idNehnutelnost"))) + "\r\n";
@@ -182,7 +182,7 @@ namespace EmailDLL
                     // the attached properties can be fewer than nPocetNadob.
                     if (nIdNadoba > 0)
                     {
-                        XRT.__InternalSend(oRozhodnutie, "Pridaj_NehnutelnostBytNadoba", new __Usual[] { oNehnutelnost });
+                        XRT.__InternalSend(oRozhodnutie, "Pridaj_NehnutelnostBytNadoba", new __Usual[] { new __Usual(oNehnutelnost) });
                     }
 
                     oSelect.Skip();
@@ -227,7 +227,7 @@ namespace EmailDLL
                                             XRT.Str(XRT.IVarGet(oSplatka, "ciastkaSplatky"), 12, 2) + "          Splatky:datumSplatnosti:" +
                                             XRT.IVarGet(oSplatka, "datumSplatnosti") + "\r\n"));
                             }
-                            XRT.__InternalSend(oRozhodnutie, "Pridaj_Splatky", new __Usual[] { oSplatka });
+                            XRT.__InternalSend(oRozhodnutie, "Pridaj_Splatky", new __Usual[] { new __Usual(oSplatka) });
                         }
                     }
                     else
@@ -249,7 +249,7 @@ namespace EmailDLL
                                             XRT.Str(XRT.IVarGet(oSplatka, "ciastkaSplatky"), 12, 2) + "          Splatky:datumSplatnosti:" +
                                             XRT.IVarGet(oSplatka, "datumSplatnosti") + "\r\n"));
                             }
-                            XRT.__InternalSend(oRozhodnutie, "Pridaj_Splatky", new __Usual[] { oSplatka });
+                            XRT.__InternalSend(oRozhodnutie, "Pridaj_Splatky", new __Usual[] { new __Usual(oSplatka) });
                         }
                     }
                 }
@@ -304,7 +304,7 @@ namespace EmailDLL
 
                 // The decision goes into the list before the test preview, so a cancelled preview
                 // leaves it in the list unsent.
-                XRT.__InternalSend(oZoznam, "Add", new __Usual[] { oRozhodnutie });
+                XRT.__InternalSend(oZoznam, "Add", new __Usual[] { new __Usual(oRozhodnutie) });
                 int nVodic = (int)aRiadok[1];
                 __Array aRozhodnutieDataServer = new __Array(new __Usual[0]);
                 // Amounts are formatted to two decimals with any decimal comma replaced by a dot,
@@ -356,7 +356,7 @@ namespace EmailDLL
                             return false;
                         }
                     }
-                    oVysledok = __Usual.ToObject(XRT.__InternalSend(oTelverel, "AktualizujRozhodnutia", new __Usual[] { cCode, oZoznam }));
+                    oVysledok = __Usual.ToObject(XRT.__InternalSend(oTelverel, "AktualizujRozhodnutia", new __Usual[] { cCode, new __Usual(oZoznam) }));
                     // Any non-zero error code skips the marking and the journal call below, so the
                     // records stay unsent and are picked up again on a later run.
                     if (__Usual.__InexactNotEquals(XRT.IVarGet(oVysledok, "ErrorCode"), 0))
@@ -398,7 +398,7 @@ namespace EmailDLL
                                           nVodic,
                                           nPovRodcis,
                                           cTyp,
-                                          oRozhodnutie,
+                                          new __Usual(oRozhodnutie),
                                           0, "true", "", "", cStav, cDatumKonca);
                 }
                 else
@@ -408,7 +408,7 @@ namespace EmailDLL
                                           nVodic,
                                           nPovRodcis,
                                           cTyp,
-                                          oRozhodnutie,
+                                          new __Usual(oRozhodnutie),
                                           XRT.IVarGet(oVysledok, "ErrorCode"), "true", "", "", cStav, cDatumKonca);
                 }
             }

@@ -166,7 +166,7 @@ namespace EmailDLL
                             log = AppendLine(log, "             Nehnutelnost:DatumKoncaPLatnosti:", RT.IVarGet(estate, "DatumKOncaPLatnosti"));
                         }
 
-                        RT.Send(subject, "Pridaj_nehnutelnostByt", estate);
+                        RT.Send(subject, "Pridaj_nehnutelnostByt", new __Usual(estate));
                         query.Skip();
                     }
                 }
@@ -229,7 +229,7 @@ namespace EmailDLL
 
                 // The list is cleared after an error result and after a successful update. Each
                 // service call therefore carries only the current subject.
-                RT.Send(subjectList, "Add", subject);
+                RT.Send(subjectList, "Add", new __Usual(subject));
 
                 // In blocked mode the service is never called. Each subject is only recorded as a
                 // result.
@@ -295,7 +295,7 @@ namespace EmailDLL
 
                         // The result is kept outside the loop because its ErrorCode is read again
                         // when Telverel_Subjekty_MIM is called.
-                        result = __Usual.ToObject(RT.Send(telverel, "AktualizujSubjekty", companyCode, subjectList));
+                        result = __Usual.ToObject(RT.Send(telverel, "AktualizujSubjekty", companyCode, new __Usual(subjectList)));
                         if (__Usual.__InexactNotEquals(RT.IVarGet(result, "ErrorCode"), 0))
                         {
                             RT.Send(subjectList, "clear");
@@ -328,11 +328,11 @@ namespace EmailDLL
                 // result. Otherwise the ErrorCode of the last call is passed.
                 if (Global.Functions.G_THINK || Global.Functions.G_TelverelBlokujAktualizaciuCezWeb)
                 {
-                    Telverel_Subjekty_MIM(subject, init, row[1], withoutEstates, 0, validityFlag, validityEnd);
+                    Telverel_Subjekty_MIM(new __Usual(subject), init, row[1], withoutEstates, 0, validityFlag, validityEnd);
                 }
                 else
                 {
-                    Telverel_Subjekty_MIM(subject, init, row[1], withoutEstates, RT.IVarGet(result, "ErrorCode"), validityFlag, validityEnd);
+                    Telverel_Subjekty_MIM(new __Usual(subject), init, row[1], withoutEstates, RT.IVarGet(result, "ErrorCode"), validityFlag, validityEnd);
                 }
             }
 

@@ -227,7 +227,7 @@ namespace EmailDLL
 				XSharp.RT.Functions.IVarPut(credentials, "login", login);
 				XSharp.RT.Functions.IVarPut(credentials, "password", password);
 				service = XSharp.__Usual.ToObject(XSharp.RT.Functions.__InternalSend(Global.Functions.GOLEAutoObjectFenrevia, "CreateObject", new XSharp.__Usual[]{"vs2012lib.vsclass"}));
-				published = XSharp.RT.Functions.__InternalSend(service, "ZverejPes", new XSharp.__Usual[]{credentials, pOLE_EVIDENCIA});
+				published = XSharp.RT.Functions.__InternalSend(service, "ZverejPes", new XSharp.__Usual[]{new __Usual(credentials), pOLE_EVIDENCIA});
 				if (published)
 				{
 					UTILDZN.Functions.OZT(new XSharp.__Usual[]{"ZverejneniePes", "Zverejnenie úspešne vykonané"});
@@ -268,7 +268,7 @@ namespace EmailDLL
 			XSharp.RT.Functions.IVarPut(credentials, "login", login);
 			XSharp.RT.Functions.IVarPut(credentials, "password", password);
 			service = XSharp.__Usual.ToObject(XSharp.RT.Functions.__InternalSend(Global.Functions.GOLEAutoObjectFenrevia, "CreateObject", new XSharp.__Usual[]{"vs2012lib.vsclass"}));
-			published = XSharp.RT.Functions.__InternalSend(service, "ZverejPesFenrevia", new XSharp.__Usual[]{credentials, pOLE_EVIDENCIA});
+			published = XSharp.RT.Functions.__InternalSend(service, "ZverejPesFenrevia", new XSharp.__Usual[]{new __Usual(credentials), pOLE_EVIDENCIA});
 			XSharp.__Usual result;
 			if (published)
 			{
@@ -317,7 +317,7 @@ namespace EmailDLL
 			XSharp.RT.Functions.IVarPut(dog, "priezvisko", _ppriezvisko);
 			XSharp.RT.Functions.IVarPut(dog, "meno", _pmeno);
 			XSharp.RT.Functions.IVarPut(dog, "telefon", _ptelefon);
-			XSharp.RT.Functions.__InternalSend(pCOLLECTION, "Add", new XSharp.__Usual[]{dog});
+			XSharp.RT.Functions.__InternalSend(pCOLLECTION, "Add", new XSharp.__Usual[]{new __Usual(dog)});
 			return XSharp.__Usual._NIL;
 		}
 		[XSharp.Internal.ClipperCallingConvention(new string[] { "pa", "padresa", "porient", "pznamka", "pfarba", "prasa", "ppriezvisko", "pmeno", "ptelefon" })]
@@ -356,7 +356,7 @@ namespace EmailDLL
 			XSharp.RT.Functions.IVarPut(dog, "priezvisko", _ppriezvisko);
 			XSharp.RT.Functions.IVarPut(dog, "meno", _pmeno);
 			XSharp.RT.Functions.IVarPut(dog, "telefon", _ptelefon);
-			XSharp.RT.Functions.__InternalSend(pCOLLECTION, "Add", new XSharp.__Usual[]{dog});
+			XSharp.RT.Functions.__InternalSend(pCOLLECTION, "Add", new XSharp.__Usual[]{new __Usual(dog)});
 			return true;
 		}
 		[XSharp.Internal.ClipperCallingConvention(new string[] { "pSubject", "pEmailFrom", "pEmailTo", "pText", "aPrilohy", "pZobraz", "pBlokujOznamOK" })]

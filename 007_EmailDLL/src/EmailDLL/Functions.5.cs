@@ -108,7 +108,7 @@ namespace EmailDLL
                 }
                 // Returns the whole response container with errorCode, errorMessage and result,
                 // not just the result, so the caller reads the fields itself.
-                return oErrorContainer;
+                return new __Usual(oErrorContainer);
             }
             finally 
             {

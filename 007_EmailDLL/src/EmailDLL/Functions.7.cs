@@ -414,11 +414,11 @@ namespace EmailDLL
                                 // The timestamp appears only in the test text and is never sent.
                                 sStr = sStr + ("             tmst=" + aNehnutelnostKUID[iv - 1] + " iba pomocný text;" + "\r\n");
                             }
-                            Funcs.__InternalSend( oEoPovModel, "Pridaj_SubjektByt", oByt );
+                            Funcs.__InternalSend( oEoPovModel, "Pridaj_SubjektByt", new __Usual(oByt) );
                         }
-                        Funcs.__InternalSend( oNadoba, "Pridaj_nehnutelnostSubjekt", oEoPovModel );
+                        Funcs.__InternalSend( oNadoba, "Pridaj_nehnutelnostSubjekt", new __Usual(oEoPovModel) );
                     }
-                    Funcs.__InternalSend( oTELVERELNadoby, "Add", oNadoba );
+                    Funcs.__InternalSend( oTELVERELNadoby, "Add", new __Usual(oNadoba) );
                     // In test mode each container is shown before sending. Cancelling returns true
                     // at once, leaving this and later rows unsent and unmarked.
                     if ( ptest )
@@ -468,7 +468,7 @@ namespace EmailDLL
                                 return false;
                             }
                         }
-                        answerOdpNad = __Usual.ToObject( Funcs.__InternalSend( o_Telverel_Prihlasenie, "AktualizujOdpadoveNadoby", cCISSYS, oTELVERELNadoby ) );
+                        answerOdpNad = __Usual.ToObject( Funcs.__InternalSend( o_Telverel_Prihlasenie, "AktualizujOdpadoveNadoby", cCISSYS, new __Usual(oTELVERELNadoby) ) );
                         // On a non-zero code the list is cleared and the error journaled. The row
                         // is skipped without being marked sent, so it stays pending.
                         if ( __Usual.__InexactNotEquals( Funcs.IVarGet( answerOdpNad, "ErrorCode"), 0 ) )
@@ -507,7 +507,7 @@ namespace EmailDLL
                      {
                         UTILDZN.Functions.debugwrite( __Usual._NIL, "PREVOD_ROKU", "Telverel_Nadoby - pred Telverel_Nadoby_MIM ", "idnadoby:" + CoreFuncs.AllTrim( Funcs.Str( Funcs.IVarGet( oNadoba, "idOdpadovaNadoba" ) ) ) + "   Pocc:" + CoreFuncs.AllTrim( Funcs.Str( nIndex ) ) );
                         // No answer exists in blocked mode, so 0 is passed as the error code.
-                        Telverel_Nadoby_MIM( oNadoba, oEoPovModel, pinit, aNadoba[nIndex - 1][0], cDruh_odpadov_Id, idOdpadovaNadoba, cNazovZaznamu, aNadoba, nIndex, 0, aNehnutelnostKUID );
+                        Telverel_Nadoby_MIM( new __Usual(oNadoba), new __Usual(oEoPovModel), pinit, aNadoba[nIndex - 1][0], cDruh_odpadov_Id, idOdpadovaNadoba, cNazovZaznamu, aNadoba, nIndex, 0, aNehnutelnostKUID );
                     }
                     else
                     {
@@ -515,7 +515,7 @@ namespace EmailDLL
                         // oEoPovModel and aNehnutelnostKUID hold the last property handled. If
                         // this container had none, they still hold values from an earlier
                         // container.
-                        Telverel_Nadoby_MIM( oNadoba, oEoPovModel, pinit, aNadoba[nIndex - 1][0], cDruh_odpadov_Id, idOdpadovaNadoba, cNazovZaznamu, aNadoba, nIndex, Funcs.IVarGet( answerOdpNad, "ErrorCode"), aNehnutelnostKUID );
+                        Telverel_Nadoby_MIM( new __Usual(oNadoba), new __Usual(oEoPovModel), pinit, aNadoba[nIndex - 1][0], cDruh_odpadov_Id, idOdpadovaNadoba, cNazovZaznamu, aNadoba, nIndex, Funcs.IVarGet( answerOdpNad, "ErrorCode"), aNehnutelnostKUID );
                     }
                 }
                 // Closes the panel only on normal completion. The early returns at the test-cancel

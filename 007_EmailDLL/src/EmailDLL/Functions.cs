@@ -115,7 +115,7 @@ namespace EmailDLL
 					}
 
 					mpointer = __Usual.ToObject(IVarGet(objUri, "result"));
-					mpointer = __Usual.ToObject(Send(objIRSP, "preloz_identitydata", mpointer));
+					mpointer = __Usual.ToObject(Send(objIRSP, "preloz_identitydata", new __Usual(mpointer)));
 
 					// eDesk status Databox has not been activated=3
 					if (Global.Functions.G_RB_TEAM)
