@@ -77,6 +77,10 @@ namespace DANZNEH.Exe
 			G.G_EVIDOBYV = Prg("DbEvidObyv");
 			G.G_TEMP_TXT = Prg("Temp", Path.GetTempPath());
 			G.G_TalmelorVzor = Prg("Vzory");
+			G.GHttp_IXTATRO = Prg("Fenrevia");
+			G.G_IR_Work = G.GHttp_IXTATRO.Length > 0;
+			G.GEmail = Prg("Email");
+			G.GOLEAutoObjectFenrevia = new XSharp.OleAutoObject(new vs2012lib.vsclass());
 
 			oApp = new VO.App();
 			G.oShellOkno = new ShellOkno_external_class(new __Usual(oApp));

@@ -12,7 +12,7 @@ namespace VO
 		{
 		}
 
-		public bool Close(params __Usual[] x) => Close();
+		public bool Close(params __Usual[] x) => ((DataServer)this).Close();
 
 		public __Usual FIELDGET(params __Usual[] x) => FieldGet(x.Length > 0 ? x[0] : __Usual._NIL);
 	}

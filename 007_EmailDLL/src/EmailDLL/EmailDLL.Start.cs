@@ -158,7 +158,7 @@ namespace EmailDLL
             // id_ext_app in DMS_METADATA. Single quotes in messageid are doubled so the SQL
             // literal stays intact.
             sIdExtApp = (int)UTILDZN.Functions.SelectValueNumeric(Global.Functions.SQL_UCTZDROJ + ".dbo.DMS_METADATA_ext", "iddms", "ID_PODANIE='" + (messageid ?? "").Replace("'", "''") + "'");
-            sId = (string)UTILDZN.Functions.SelectValueNumeric(Global.Functions.SQL_UCTZDROJ + ".dbo.DMS_METADATA", "id_ext_app", "id=" + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(sIdExtApp)));
+            sId = XSharp.RT.Functions.AsString(UTILDZN.Functions.SelectValueNumeric(Global.Functions.SQL_UCTZDROJ + ".dbo.DMS_METADATA", "id_ext_app", "id=" + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(sIdExtApp))));
 
             // The lookups above run even when confirmation is blocked. The block returns true so
             // callers go on as if the filing had been confirmed.

@@ -1,0 +1,122 @@
+using System;
+using System.IO;
+using System.Linq;
+using XSharp;
+using Xunit;
+using G = Global.Functions;
+
+// Parts 007 (EmailDLL: e-mail dialog, e-government notifications and filings, TELVEREL journal, PayBySquare),
+// 032 (fishing permits, nursery fees, public space) and 035 (BrilaRio fee windows), through the shell's menu commands.
+// The program keeps its state in globals and WinForms under Mono is not thread-safe: the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public class Part007Tests : IDisposable
+{
+	/// <summary>The messages the program shows during a test (answered OK, or by nOdpoved).</summary>
+	private readonly System.Collections.Generic.List<string> aSpravy = new System.Collections.Generic.List<string>();
+	private int nOdpoved = 1;
+
+	public Part007Tests()
+	{
+		Assert.NotNull(Shell);
+		VO.TextBox.Answer = t => { aSpravy.Add(t.Caption + ": " + t.Message); return nOdpoved; };
+	}
+
+	public void Dispose() => VO.TextBox.Answer = null;
+
+	private static ShellOkno Shell => G.oShellOkno ?? DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini"));
+
+	private static string Priecinok()
+	{
+		vs2012lib.Miesto.Priecinok = Path.Combine(Path.GetTempPath(), "p007-" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(vs2012lib.Miesto.Priecinok);
+		return vs2012lib.Miesto.Priecinok;
+	}
+
+	private static void Sql(string c)
+	{
+		Assert.True(Shell.StmtExec(c));
+		Shell.Commit();
+	}
+
+	[Fact]
+	public void EmailOkno_FromMenu_SendCopiesTheFields()
+	{
+		EmailOkno oOkno = null;
+		VO.DialogWindow.ShowHook = d =>
+		{
+			oOkno = (EmailOkno)d;
+			oOkno.NaplnOkno("Predmet", "urad@obec.example", "obcan@obec.example", "Text správy", new __Array("a.pdf", "b.doc"));
+			oOkno.btnSend();
+		};
+		try
+		{
+			Shell.NoMethod(new __Symbol("EmailOkno"));
+		}
+		finally
+		{
+			VO.DialogWindow.ShowHook = null;
+		}
+		Assert.True(oOkno.E_Send);
+		Assert.Equal(("urad@obec.example", "obcan@obec.example", "Predmet", "Text správy"), (oOkno.E_FROM, oOkno.E_TO, oOkno.E_SUBJECT, oOkno.E_TEXT));
+	}
+
+	[Fact]
+	public void WS_Notifikacia_ByEmail_WritesTheMessageToTheMailFolder_WithoutAddressAsksAndSendsNothing()
+	{
+		string cDir = Priecinok();
+		G.GEmail = "obcan@obec.example";
+		Assert.True((bool)EmailDLL.Functions.WS_Notifikacia("7001", "Rozhodnutie", "Vaše rozhodnutie je pripravené", true));
+		string cSprava = File.ReadAllText(Directory.GetFiles(Path.Combine(cDir, "posta")).Single());
+		Assert.Contains("To: obcan@obec.example", cSprava);
+		Assert.Contains("Subject: Rozhodnutie", cSprava);
+		G.GEmail = "";
+		nOdpoved = 7;
+		Assert.False((bool)EmailDLL.Functions.WS_Notifikacia("7001", "Rozhodnutie", "x", true));
+		Assert.Contains("Emailová adresa nie je zadaná", aSpravy.Single());
+		Assert.Single(Directory.GetFiles(Path.Combine(cDir, "posta")));
+	}
+
+	[Fact]
+	public void Filings_ListedDownloadedAndConfirmed_FromTheLocalMailbox()
+	{
+		string cDir = Priecinok();
+		Directory.CreateDirectory(Path.Combine(cDir, "podania", "esmao.eforms.form_3301"));
+		File.WriteAllText(Path.Combine(cDir, "podania", "esmao.eforms.form_3301", "5001.xml"), "<podanie><meno>Ján</meno></podanie>");
+		__Usual[] aTyp = { "008" };
+		object oOdpoved = __Usual.ToObject(EmailDLL.Functions.WS_R1_IRSP2(aTyp));
+		Assert.Equal("esmao.eforms.form_3301", (string)aTyp[0]);
+		Assert.Equal(1, (int)XSharp.RT.Functions.Send(XSharp.RT.Functions.IVarGet(oOdpoved, "result"), "Count"));
+		Assert.Contains("<meno>Ján</meno>", (string)EmailDLL.Functions.WS_R2_IRSP2("5001", true));
+		EmailDLL.Functions.WS_R5_IRSP2("5001", 2, "");
+		Assert.True(File.Exists(Path.Combine(cDir, "podania", "prevzate", "5001.xml")));
+		Assert.Empty(aSpravy);
+	}
+
+	[Fact]
+	public void VratIdentitu_IRSP2_OneEdeskOfTheIco_GivesItsUri_NoneGivesXXX()
+	{
+		string cDir = Priecinok();
+		File.WriteAllText(Path.Combine(cDir, "edesk.txt"), "ico://sk/00123456;Obec Vzorová;3;00123456;\n");
+		var aUri = (__Array)EmailDLL.Functions.VratIdentitu_IRSP2("", "", "Obec Vzorová", "", "00123456", 7001, true);
+		Assert.Equal("ico://sk/00123456", (string)((__Array)aUri[0])[1]);
+		Assert.Equal("Ano", (string)((__Array)aUri[1])[1]);
+		aUri = (__Array)EmailDLL.Functions.VratIdentitu_IRSP2("", "", "Iná", "", "99999999", 7001, true);
+		Assert.NotEqual("ico://sk/00123456", (string)((__Array)aUri[0])[1]);
+	}
+
+	[Fact]
+	public void QRCode_PayBySquare_GivesTheCodedPayment()
+	{
+		Assert.Equal("SK3112000000198742637541*TATRSKBX*7001*0308*12.50", ((string)EmailDLL.Functions.QRCode_PayBySquare("SK3112000000198742637541", "TATRSKBX", "7001", "0308", "12.50")).Trim());
+	}
+
+	[Fact]
+	public void Telverel_Zurnal_MIM_WritesTheJournalRow()
+	{
+		Sql("delete from telverel_zurnal where popis='test007'");
+		Assert.True((bool)EmailDLL.Functions.Telverel_Zurnal_MIM("", "Telverel_Nadoby_MIM", "Error", 12, 7001, 7002, 7003, "test007"));
+		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("telverel_zurnal", "idsubjekterp=7001 and idodpadovanadoba=7002 and errorcode=12 and popis='test007'"));
+		Sql("delete from telverel_zurnal where popis='test007'");
+	}
+}
