@@ -119,4 +119,34 @@ public class Part007Tests : IDisposable
 		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("telverel_zurnal", "idsubjekterp=7001 and idodpadovanadoba=7002 and errorcode=12 and popis='test007'"));
 		Sql("delete from telverel_zurnal where popis='test007'");
 	}
+
+	[Fact]
+	public void W_Rybarsky133_FromMenu_EditRecalculatesAndSavesTheFee()
+	{
+		Sql("delete from rybarsky2026 where rodcis=7001; delete from zurnal where rodcis=7001");
+		Sql("insert into rybarsky2026 (tmst, rodcis, rodcis1, priezvisko, ks, combopopis, datplatod, datplatdo) values ('T007-1', 7001, 1, 'Rybár', '133', 'ročný', '01.03.2026', '')");
+		var oZoznam = (FishingForms.W_Rybarsky133)__Usual.ToObject(Shell.NoMethod(new __Symbol("W_Rybarsky133")));
+		var oServer = (VO.SQLSelect)__Usual.ToObject(oZoznam.Server);
+		while (!oServer.EoF && (int)oServer.FIELDGET(new __Symbol("rodcis")) != 7001)
+		{
+			oServer.Skip();
+		}
+		oZoznam.Rôzne_Oprava();
+		var oOprava = Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<FishingForms.W_Rybarsky133>().Single(w => w.Caption.StartsWith("[Správne poplatky - oprava]"));
+		SetValue(oOprava, "oDCSadzba", 20);
+		SetValue(oOprava, "oDCulavaperc", 50);
+		G.pFokusMenoDBFPrem = "combopopis";
+		Assert.Equal(10.0, (double)oOprava.PrepocetDane());
+		Assert.Equal("01.03.2027", XSharp.RT.Functions.DToC(GetValue(oOprava, "oDCdatplatdo")));
+		oOprava.OK();
+		Assert.True(aSpravy.Count == 0, string.Join("; ", aSpravy));
+		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("rybarsky2026", "rodcis=7001 and p_dan=10 and ulava=10 and datplatdo='01.03.2027'"));
+		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zurnal", "rodcis=7001 and hodnota=10"));
+		oZoznam.EndWindow();
+		Sql("delete from rybarsky2026 where rodcis=7001; delete from zurnal where rodcis=7001");
+	}
+
+	private static VO.Control Ovladac(object oOkno, string cPole) => (VO.Control)oOkno.GetType().GetField(cPole, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(oOkno);
+	private static void SetValue(object oOkno, string cPole, __Usual u) => Ovladac(oOkno, cPole).Value = u;
+	private static __Usual GetValue(object oOkno, string cPole) => Ovladac(oOkno, cPole).Value;
 }

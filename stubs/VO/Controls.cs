@@ -138,7 +138,7 @@ namespace VO
 		{
 			get
 			{
-				if (!Modified) return uValue;
+				if (!Modified) return FieldSpec?.ValType == "D" && uValue.IsString ? XSharp.RT.Functions.CToD((string)uValue) : uValue;
 				string c = __Control.Text;
 				string t = FieldSpec?.ValType ?? (uValue.IsNumeric ? "N" : uValue.IsDate ? "D" : uValue.IsLogic ? "L" : "C");
 				if (t == "N") return XSharp.RT.Functions.Val(c.Replace(" ", "").Replace(',', '.'));

@@ -1,5 +1,5 @@
 // Part 007's additions to the VO SQL classes stand-in: a SELECT built from a USUAL statement text, and
-// Close and FIELDGET called Clipper-style with an argument array; a window creating its control fields.
+// Close and FIELDGET called Clipper-style with an argument array, its fields as properties; a window creating its control fields.
 using System;
 using System.Reflection;
 using XSharp;
@@ -15,6 +15,14 @@ namespace VO
 		public bool Close(params __Usual[] x) => ((DataServer)this).Close();
 
 		public __Usual FIELDGET(params __Usual[] x) => FieldGet(x.Length > 0 ? x[0] : __Usual._NIL);
+
+		/// <summary>The name of the server: its table.</summary>
+		public virtual string Name => Table;
+
+		/// <summary>A field of the current row read or written as a property of the SELECT (oServer:rodcis).</summary>
+		public virtual __Usual NoIVarGet(__Usual cName) => FieldPos(cName) > 0 ? FieldGet(cName) : throw new MissingMemberException(nameof(SQLSelect), cName.ToString());
+
+		public virtual __Usual NoIVarPut(__Usual cName, __Usual uValue) => FieldPos(cName) > 0 ? FieldPut(cName, uValue) : throw new MissingMemberException(nameof(SQLSelect), cName.ToString());
 	}
 
 	public partial class Window

@@ -44,6 +44,9 @@ namespace FishingForms
 		{
 			__CreateControls();
 			Caption = "Správne poplatky";
+			oDCdatplatod.FieldSpec = new VO.FieldSpec(Usual._NIL, "D", 10);
+			oDCdatplatdo.FieldSpec = new VO.FieldSpec(Usual._NIL, "D", 10);
+			oDCComboPopis.FillUsing(new XSharp.__Array("trojročný", "ročný", "mesačný", "týždenný"));
 			if (RT.IsNil(VO.Window.Arg(x, 2)) && RT.IsNil(VO.Window.Arg(x, 3)))
 			{
 				Use(Glob.OtvorPoplatok("rybarsky", "133"));
@@ -57,14 +60,15 @@ namespace FishingForms
 		{
 			object oServer = Usual.ToObject(RT.IVarGet(oAktBrowser, "server"));
 			Usual nStaraDan = RT.IVarGet(oServer, "p_dan");
-			string[] aPolia = { "priezvisko", "ks", "ciskon", "evc_zaznam_D", "combopopis", "datum", "poplatok", "ulavaperc", "ulava", "p_dan", "uhrp_dan", "zvysp_dan",
-				"pokuty", "uhrpok", "zvyspok", "spolu", "pozn", "sadzba", "cislo", "cspisu", "datplatod", "datplatdo", "cis_op", "rok", "vydal", "dieta" };
-			VO.Control[] aOvladace = { oDCPRIEZVISKO, oDCKS, oDCciskon, oDCevc_zaznam_D, oDCComboPopis, oDCdatum, oDCPoplatok, oDCulavaperc, oDCulava, oDCP_DAN, oDCuhrp_dan, oDCzvysp_dan,
-				oDCPokuty, oDCuhrpok, oDCzvyspok, oDCspolu, oDCPOZN, oDCSadzba, oDCcislo, oDCcspisu, oDCdatplatod, oDCdatplatdo, oDCcis_op, oDCrok, oDCvydal, oDCdieta };
+			string[] aPolia = { "priezvisko", "ks", "ciskon", "evc_zaznam_D", "combopopis", "datum", "pozn", "cspisu", "datplatod", "datplatdo", "cis_op", "rok", "vydal", "dieta",
+				"poplatok", "ulavaperc", "ulava", "p_dan", "uhrp_dan", "zvysp_dan", "pokuty", "uhrpok", "zvyspok", "spolu", "sadzba", "cislo" };
+			VO.Control[] aOvladace = { oDCPRIEZVISKO, oDCKS, oDCciskon, oDCevc_zaznam_D, oDCComboPopis, oDCdatum, oDCPOZN, oDCcspisu, oDCdatplatod, oDCdatplatdo, oDCcis_op, oDCrok, oDCvydal, oDCdieta,
+				oDCPoplatok, oDCulavaperc, oDCulava, oDCP_DAN, oDCuhrp_dan, oDCzvysp_dan, oDCPokuty, oDCuhrpok, oDCzvyspok, oDCspolu, oDCSadzba, oDCcislo };
 			var aHodnoty = new System.Collections.Generic.List<Usual>();
-			foreach (VO.Control o in aOvladace)
+			for (int i = 0; i < aOvladace.Length; i++)
 			{
-				aHodnoty.Add(o.Value.IsString ? (Usual)XSharp.Core.Functions.AllTrim((string)o.Value) : o.Value);
+				Usual u = aOvladace[i].Value;
+				aHodnoty.Add(i >= 14 ? RT.Val(RT.AsString(u)) : u.IsDate ? (Usual)RT.DToC(u) : XSharp.Core.Functions.AllTrim(RT.AsString(u)));
 			}
 			aHodnoty.Add((bool)oDCprav.Value ? ".T." : ".F.");
 			aHodnoty.Add((bool)oDCchkStraz.Value ? ".T." : ".F.");
@@ -73,6 +77,7 @@ namespace FishingForms
 			Glob.oSpojenie1.BeginTransaction();
 			var oStmt = new VO.SQLStatement("update " + Glob.G_FORMAT[0] + " set " + string.Join(", ", System.Linq.Enumerable.Select(aPolia, c => c + "=?")) + ", prav=?, chkstraz=?, chkdieta=? where tmst=?", Glob.oSpojenie1);
 			bool lOk = oStmt.Execute(aHodnoty.ToArray());
+			string cChyba = oStmt.ErrInfo?.ErrorMessage ?? "";
 			oStmt.FreeStmt(1);
 			if (lOk && !Usual.__InexactEquals(nStaraDan, oDCP_DAN.Value))
 			{
@@ -85,7 +90,7 @@ namespace FishingForms
 			else
 			{
 				Glob.oShellOkno.Rollback();
-				UTILDZN.Functions.OZT("Chyba", "Záznam sa nepodarilo zapísať");
+				UTILDZN.Functions.OZT("Chyba", "Záznam sa nepodarilo zapísať " + cChyba);
 			}
 			return lOk;
 		}
