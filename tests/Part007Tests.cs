@@ -146,6 +146,49 @@ public class Part007Tests : IDisposable
 		Sql("delete from rybarsky2026 where rodcis=7001; delete from zurnal where rodcis=7001");
 	}
 
+	[Fact]
+	public void W_Verej_FromMenu_TaxOfTheFirstPeriodAndASundayPeriod_LessThePercentRelief()
+	{
+		G.G_A_POPIS = new __Array("Stánok");
+		G.G_A_PARAM1 = new __Array(2.0);
+		G.G_A_PARAM2 = new __Array(3.0);
+		var oOkno = (W_Verej)__Usual.ToObject(Shell.NoMethod(new __Symbol("W_Verej")));
+		SetValue(oOkno, "oDCpopis", "Stánok");
+		SetValue(oOkno, "oDCdatumod", new __Date(2026, 5, 1));
+		SetValue(oOkno, "oDCdatumdo", new __Date(2026, 5, 10));
+		SetValue(oOkno, "oDCVYMERA", 5);
+		SetValue(oOkno, "oDCDATUMOD1", new __Date(2026, 5, 3));
+		SetValue(oOkno, "oDCDATUMDO1", new __Date(2026, 5, 3));
+		SetValue(oOkno, "oDCchkNedela1", true);
+		SetValue(oOkno, "oDCVYMERA1", 5);
+		SetValue(oOkno, "oDCperc", 10);
+		Assert.Equal(103.5, (double)oOkno.PrepocetDane());
+		Assert.Equal((10, 1, 11.5), ((int)GetValue(oOkno, "oDCDNI"), (int)GetValue(oOkno, "oDCDNI1"), (double)GetValue(oOkno, "oDCulava")));
+		G.G_A_POPIS = new __Array("Lavica");
+		Assert.Equal(0.0, (double)oOkno.PrepocetDane(false));
+		Assert.Contains(aSpravy, c => c.Contains("Popis sa nenašiel v KOEF"));
+		oOkno.EndWindow();
+	}
+
+	[Fact]
+	public void W_JasleDS_FromMenu_ShowsTheMonthsOfTheRecord_DaysCountBothEnds()
+	{
+		Sql("delete from jasle2026 where rodcis=7002");
+		Sql("insert into jasle2026 (tmst, rodcis, rodcis1, priezvisko, datumod1, datumdo1) values ('T007-2', 7002, 1, 'Dieťa', '2026-01-05', '2026-01-31')");
+		var oOkno = (W_JasleDS)__Usual.ToObject(Shell.NoMethod(new __Symbol("W_JasleDS")));
+		var oServer = (VO.SQLSelect)__Usual.ToObject(oOkno.Server);
+		while (!oServer.EoF && (int)oServer.FIELDGET(new __Symbol("rodcis")) != 7002)
+		{
+			oServer.Skip();
+		}
+		oOkno.ViewForm();
+		Assert.Equal(new __Date(2026, 1, 5), (__Date)GetValue(oOkno, "oDCdatumod1"));
+		Assert.Equal(27, (int)oOkno.VypocetPoctuDni(GetValue(oOkno, "oDCdatumod1"), GetValue(oOkno, "oDCdatumdo1")));
+		Assert.Equal(0, (int)oOkno.VypocetPoctuDni(new __Date(2026, 2, 1), __Usual._NIL));
+		oOkno.EndWindow();
+		Sql("delete from jasle2026 where rodcis=7002");
+	}
+
 	private static VO.Control Ovladac(object oOkno, string cPole) => (VO.Control)oOkno.GetType().GetField(cPole, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(oOkno);
 	private static void SetValue(object oOkno, string cPole, __Usual u) => Ovladac(oOkno, cPole).Value = u;
 	private static __Usual GetValue(object oOkno, string cPole) => Ovladac(oOkno, cPole).Value;
