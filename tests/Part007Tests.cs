@@ -189,6 +189,30 @@ public class Part007Tests : IDisposable
 		Sql("delete from jasle2026 where rodcis=7002");
 	}
 
+	[Fact]
+	public void DialogTelverel_AsEvidOknoOpensIt_OkKeepsTheChoices_NavratLeaves()
+	{
+		VO.DialogWindow.ShowHook = d =>
+		{
+			SetValue(d, "oDCchkPorovnaj", true);
+			((DialogTelverel)d).btnOK();
+		};
+		try
+		{
+			var oDialog = new DialogTelverel(G.oShellOkno, XSharp.RT.Functions.Str(7001, 5) + "nadoba");
+			XSharp.RT.Functions.Send(oDialog, "show");
+			Assert.True(oDialog.E_Porovnaj);
+			Assert.False(oDialog.E_NAVRAT);
+			VO.DialogWindow.ShowHook = d => ((DialogTelverel)d).btnNavrat();
+			XSharp.RT.Functions.Send(oDialog, "show");
+			Assert.True(oDialog.E_NAVRAT);
+		}
+		finally
+		{
+			VO.DialogWindow.ShowHook = null;
+		}
+	}
+
 	private static VO.Control Ovladac(object oOkno, string cPole) => (VO.Control)oOkno.GetType().GetField(cPole, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(oOkno);
 	private static void SetValue(object oOkno, string cPole, __Usual u) => Ovladac(oOkno, cPole).Value = u;
 	private static __Usual GetValue(object oOkno, string cPole) => Ovladac(oOkno, cPole).Value;

@@ -11,7 +11,7 @@ using static XSharp.Core.Functions;
 #pragma warning disable RS0016
 #pragma warning disable RDE0050
 
-public class ExportSelectionDialog : DialogWindow {
+public partial class ExportSelectionDialog : DialogWindow {
 	protected ComboBox oDCComboBox1;
 	public string oExportValue;
 

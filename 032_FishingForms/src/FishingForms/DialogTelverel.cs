@@ -2,7 +2,7 @@
 /// Dialog that keeps the report choices in two forms: the protected controls shown to the user and
 /// the public E_ fields that hold the chosen values.
 /// </summary>
-public class DialogTelverel : VO.DialogWindow
+public partial class DialogTelverel : VO.DialogWindow
 {
 	protected VO.PushButton oCCbtnOK;
 	protected VO.SingleLineEdit oDCRodcis;
