@@ -64,7 +64,7 @@ namespace VO
 			set { __SetValue(value); Modified = true; oWin?.__WriteIfBound(this); }
 		}
 		internal virtual void __SetValue(__Usual v) { uValue = v; __Control.Text = __Text(v); }
-		protected string __Text(__Usual v) => FieldSpec != null ? (string)FieldSpec.Transform(v) : XSharp.RT.Functions.AsString(v);
+		protected string __Text(__Usual v) => FieldSpec != null ? (string)FieldSpec.Transform(v) : v.IsNil ? "" : XSharp.RT.Functions.AsString(v);
 		public virtual string TextValue { get => __Control.Text; set { __Control.Text = value ?? ""; __TextChanged(); } }
 		public virtual string CurrentText { get => __Control.Text; set => __Control.Text = value ?? ""; }
 		public virtual __Usual Caption { get => __Control.Text; set => __Control.Text = value.IsNil ? "" : value.ToString(); }
