@@ -1,6 +1,6 @@
 using XSharp;
 
-public partial class W_OpatrujDS : VO.DataWindow
+public partial class W_OpatrujDS
 {
     [XSharp.Internal.ClipperCallingConvention(new string[] { "BezZapisu", "pMesiac" })]
     public virtual __Usual xxxPrepocetDane(params __Usual[] x)
