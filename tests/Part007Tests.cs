@@ -6,10 +6,7 @@ using Xunit;
 using G = Global.Functions;
 
 // Parts 007 (EmailDLL: e-mail dialog, e-government notifications and filings, TELVEREL journal, PayBySquare),
-// 032 (fishing permits, nursery fees, public space) and 035 (BrilaRio fee windows), through the shell's menu commands.
-// The program keeps its state in globals and WinForms under Mono is not thread-safe: the tests run one at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
+// 032 (fishing permits, nursery fees, public space, TELVEREL options), through the shell's menu commands.
 public class Part007Tests : IDisposable
 {
 	/// <summary>The messages the program shows during a test (answered OK, or by nOdpoved).</summary>
