@@ -48,9 +48,6 @@ create table if not exists telverel_nehnutelnosti (idnehnutelnost numeric(10), s
 create table if not exists telverel_nadoby (idodpadovanadoba numeric(10), stav char(1));
 create table if not exists telverel_nehnutelnosti1 (idnehnutelnost numeric(10), idsubjekterp numeric(10));
 create table if not exists telverel_nadoby1 (idodpadovanadoba numeric(10), idsubjekterp numeric(10));
-create table if not exists odpady2026 (rodcis numeric(10));
-alter table odpady2026 add column if not exists lozkokap numeric(10) default 0;
-alter table odpady2026 add column if not exists id_ulica numeric(10) default 0;
 insert into paramsamo (kod, a_rok, hodnota) select 'btnTELVEREL_AktualizujVS', '',
 	'<BlokujEvidpopl>nie</BlokujEvidpopl><BlokujNehnutelnost>nie</BlokujNehnutelnost><BlokujNadoby>nie</BlokujNadoby><BlokujRozhodnutia>nie</BlokujRozhodnutia>'
 	where not exists (select 1 from paramsamo where kod = 'btnTELVEREL_AktualizujVS');

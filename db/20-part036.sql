@@ -19,6 +19,9 @@ create table if not exists odpady2026 (
 	pocetnadob numeric(6) default 0, pocet25 numeric(8,2) default 0, pocetnad numeric(6) default 0,
 	poc_nadob numeric(6) default 0, odberatel varchar(20) default '', cmbpripojenie varchar(20) default '',
 	odbmiesto varchar(60) default '');
+-- the containers and streets that the register's Telverel checks (part 008) read
+alter table odpady2026 add column if not exists lozkokap numeric(10) default 0;
+alter table odpady2026 add column if not exists id_ulica numeric(10) default 0;
 
 -- members of a household of a waste fee row (tmst)
 create table if not exists odpady_zoznam2026 (

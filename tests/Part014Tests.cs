@@ -26,6 +26,7 @@ public class Part014Tests : IDisposable
 	{
 		var s = oShell.Value;
 		G.G_RODCIS = RODCIS;
+		G.SQL_BYORDER = G.UnicavoFilter = "";	// the register's order and filter, which other tests leave set
 		TextBox.Answer = t => { cSprava += t.Caption + ": " + t.Message + "\n"; return 6; };
 		DialogWindow.ShowHook = d => { cSprava += "[dialog " + d.GetType().Name + "] "; };
 		Vymaz();

@@ -213,7 +213,7 @@ namespace VO
 		private WF.CheckBox Box => (WF.CheckBox)__Control;
 		public virtual bool Checked { get => Box.Checked; set => Box.Checked = value; }
 		public override __Usual Value { get => Box.Checked; set { __SetValue(value); Win?.__WriteIfBound(this); } }
-		internal override void __SetValue(__Usual v) => Box.Checked = v.IsLogic ? (bool)v : v.IsNumeric ? (int)v != 0 : v.IsString && ((string)v).Trim().ToUpperInvariant() is ".T." or "T" or "Y";
+		internal override void __SetValue(__Usual v) => Box.Checked = v.IsLogic ? (bool)v : v.IsNumeric ? (int)v != 0 : v.IsString && ((string)v ?? "").Trim().ToUpperInvariant() is ".T." or "T" or "Y";
 		internal override void __Click() { Win?.__WriteIfBound(this); base.__Click(); }
 	}
 
