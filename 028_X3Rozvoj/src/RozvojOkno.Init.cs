@@ -111,6 +111,8 @@ public partial class RozvojOkno
 		PostInit(x);
 	}
 
+	public virtual void WarningMessage(__Usual cTitle, __Usual cText) => Global.Functions.oShellOkno.WarningMessage(cTitle, cText);
+
 	/// <summary>Rôzne > Oprava: the chosen record in the correction form (PostInit's uExtra is this browser).</summary>
 	public virtual __Usual Rôzne_Oprava(params __Usual[] x)
 	{

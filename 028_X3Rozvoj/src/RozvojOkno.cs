@@ -116,7 +116,7 @@ public partial class RozvojOkno : DataWindow
 
             if (__StringEquals(G_VERSION, "Velrifen"))
             {
-                EnableRozvojVelrifen();
+                EnableRozvojSenec();
             }
             else
             {
