@@ -89,6 +89,7 @@ namespace DANZNEH.Exe
 			G.oShellOkno = new ShellOkno_external_class(new __Usual(oApp));
 			G.oHodinyOkno = new InfoOkno(new __Usual(G.oShellOkno));
 			G.oInfoOkno = new InfoOkno(new __Usual(G.oShellOkno));
+			G.oInfoKataster = new InfoOkno(new __Usual(G.oShellOkno));
 			return G.oShellOkno;
 		}
 

@@ -1,0 +1,99 @@
+using System;
+using System.IO;
+using System.Linq;
+using VO;
+using XSharp;
+using Xunit;
+using G = Global.Functions;
+using U = UTILDZN.Functions;
+
+// Part 028: the development levy window (RozvojOkno) opened from the shell's "Poplatky" menu for the current payer:
+// its rows, the correction form that computes the fee and saves it, a new row, the 60 m2 rule.
+[Collection("Part014")]
+public class Part028Tests : IDisposable
+{
+	private static readonly Lazy<ShellOkno> oShell = new Lazy<ShellOkno>(() => G.oShellOkno
+		?? DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini")));
+	private const int RODCIS = 28001;
+	private readonly string cRok;
+	private readonly string[] aFormat, aFormatBezRoku;
+	private string cSprava = "";
+
+	public Part028Tests()
+	{
+		var s = oShell.Value;
+		cRok = G.G_ROK; aFormat = G.G_FORMAT; aFormatBezRoku = G.G_FORMAT_BEZ_ROK;
+		G.G_ROK = "2026"; G.G_RODCIS = RODCIS; G.G_PRIEZV = "Test028"; G.PAR_INDEX = "";
+		TextBox.Answer = t => { cSprava += t.Caption + ": " + t.Message + "\n"; return 6; };
+		DialogWindow.ShowHook = d => { };
+		Sql("delete from rozvoj2026 where rodcis between 28000 and 28999");
+		Sql("insert into rozvoj2026 (tmst, rodcis, rodcis1, priezvisko, ks, prav, druh1, ulica, supis, parcela, popis, celkvymera1, znizenie1, sadzba1, uhrp_dan, p_dan, a_ins) "
+			+ "values ('T028-1', 28001, 0, 'Test028', '44', '.F.', '01 Stavba na bývanie', 'Hlavná', '12', 123450, 'dom', 0, 0, 0, 0, 0, '2026')");
+	}
+
+	public void Dispose()
+	{
+		Sql("delete from rozvoj2026 where rodcis between 28000 and 28999");
+		Sql("delete from zurnal where rodcis between 28000 and 28999");
+		G.G_ROK = cRok; G.G_FORMAT = aFormat; G.G_FORMAT_BEZ_ROK = aFormatBezRoku;
+		TextBox.Answer = null; DialogWindow.ShowHook = null;
+	}
+
+	private static void Sql(string c)
+	{
+		Assert.True(oShell.Value.StmtExec(c));
+		oShell.Value.Commit();
+	}
+
+	private static RozvojOkno Otvor() => (RozvojOkno)__Usual.ToObject(XSharp.RT.Functions.Send(oShell.Value, "Poplatok_za_rozvoj"));
+
+	private static RozvojOkno Oprava(RozvojOkno oZoznam)
+	{
+		oZoznam.Rôzne_Oprava();
+		return oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<RozvojOkno>().Last(w => w != oZoznam);
+	}
+
+	private static void Zadaj(RozvojOkno o, string cPole, string cHodnota) => ((Control)__Usual.ToObject(XSharp.RT.Functions.IVarGet(o, "oDC" + cPole))).TextValue = cHodnota;
+
+	[Fact]
+	public void Menu_OpensPayersRows_CorrectionComputesFeeAndSaves()
+	{
+		var oZoznam = Otvor();
+		Assert.Equal("ROZVOJ2026", G.G_FORMAT[0]);
+		Assert.Equal(1, ((SQLSelect)oZoznam.Server).RecCount);
+		var oOprava = Oprava(oZoznam);
+		Assert.Equal("Hlavná", ((Control)__Usual.ToObject(XSharp.RT.Functions.IVarGet(oOprava, "oDCulica"))).TextValue.Trim());
+		// 120.4 m2 less 20 m2 reduction = 100.4, rounded up to 101 m2 x 10 EUR; 10 % relief
+		Zadaj(oOprava, "celkvymera1", "120.4"); Zadaj(oOprava, "znizenie1", "20"); Zadaj(oOprava, "sadzba1", "10"); Zadaj(oOprava, "perc_znizenie", "10");
+		oOprava.PreValidate();
+		oOprava.OK();
+		Assert.Equal(909.0, (double)U.SelectValueNumeric("rozvoj2026", "p_dan", "tmst='T028-1'"));
+		Assert.Equal(1010.0, (double)U.SelectValueNumeric("rozvoj2026", "poplatok", "tmst='T028-1'"));
+		Assert.Equal(101.0, (double)U.SelectValueNumeric("rozvoj2026", "ulava", "tmst='T028-1'"));
+		Assert.Equal(1, (int)U.SelectPocet("zurnal", "tmst='T028-1' and operacia='U' and hodnota=909"));
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void NewRecord_InsertsPayersNextRowInTableOrder()
+	{
+		var oZoznam = Otvor();
+		oZoznam.Rôzne_Nová_veta();
+		Assert.Equal(1, (int)U.SelectPocet("rozvoj2026", "rodcis=28001 and rodcis1=1 and a_ins='_INS' and priezvisko='Test028'"));
+		Assert.Equal(1, (int)U.SelectPocet("zurnal", "rodcis=28001 and operacia='N' and tabulka='Rozvoj'"));
+		foreach (var o in oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<RozvojOkno>().ToList()) o.EndWindow();
+	}
+
+	[Fact]
+	public void ReductionsOver60m2_AreRefused()
+	{
+		var oZoznam = Otvor();
+		var oOprava = Oprava(oZoznam);
+		Zadaj(oOprava, "celkvymera1", "100"); Zadaj(oOprava, "znizenie1", "40"); Zadaj(oOprava, "znizenie2", "21"); Zadaj(oOprava, "sadzba1", "10");
+		oOprava.OK();
+		Assert.Contains("prevyšuje 60 m2", cSprava);
+		Assert.Equal(0.0, (double)U.SelectValueNumeric("rozvoj2026", "p_dan", "tmst='T028-1'"));
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+	}
+}
