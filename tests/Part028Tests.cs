@@ -15,14 +15,14 @@ public class Part028Tests : IDisposable
 	private static readonly Lazy<ShellOkno> oShell = new Lazy<ShellOkno>(() => G.oShellOkno
 		?? DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini")));
 	private const int RODCIS = 28001;
-	private readonly string cRok;
+	private readonly string cRok, cFormatName;
 	private readonly string[] aFormat, aFormatBezRoku;
 	private string cSprava = "";
 
 	public Part028Tests()
 	{
 		var s = oShell.Value;
-		cRok = G.G_ROK; aFormat = G.G_FORMAT; aFormatBezRoku = G.G_FORMAT_BEZ_ROK;
+		cRok = G.G_ROK; cFormatName = G.FORMATNAME; aFormat = G.G_FORMAT; aFormatBezRoku = G.G_FORMAT_BEZ_ROK;
 		G.G_ROK = "2026"; G.G_RODCIS = RODCIS; G.G_PRIEZV = "Test028"; G.PAR_INDEX = "";
 		TextBox.Answer = t => { cSprava += t.Caption + ": " + t.Message + "\n"; return 6; };
 		DialogWindow.ShowHook = d => { };
@@ -35,7 +35,8 @@ public class Part028Tests : IDisposable
 	{
 		Sql("delete from rozvoj2026 where rodcis between 28000 and 28999");
 		Sql("delete from zurnal where rodcis between 28000 and 28999");
-		G.G_ROK = cRok; G.G_FORMAT = aFormat; G.G_FORMAT_BEZ_ROK = aFormatBezRoku;
+		foreach (string t in new[] { "evidpopl", "nedopl", "uhrady" }) Sql("delete from " + t + " where rodcis between 28000 and 28999");
+		G.G_ROK = cRok; G.FORMATNAME = cFormatName; G.G_FORMAT = aFormat; G.G_FORMAT_BEZ_ROK = aFormatBezRoku;
 		TextBox.Answer = null; DialogWindow.ShowHook = null;
 	}
 
@@ -95,5 +96,18 @@ public class Part028Tests : IDisposable
 		Assert.Equal(0.0, (double)U.SelectValueNumeric("rozvoj2026", "p_dan", "tmst='T028-1'"));
 		oOprava.EndWindow();
 		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void Pom_nedopl_NewArrearsRowInsertedInTableOrder()
+	{
+		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav) values (28002, 'Test028', 'Ján', '.F.')");
+		G.G_RODCIS = 28002;
+		var oZoznam = (NedoplOkno)__Usual.ToObject(XSharp.RT.Functions.Send(oShell.Value, "Pom_nedopl"));
+		int nPred = (int)U.SelectPocet("nedopl", "rodcis=28002");
+		oZoznam.Rôzne_Nová_veta();
+		Assert.Equal(nPred + 1, (int)U.SelectPocet("nedopl", "rodcis=28002"));
+		Assert.Equal(nPred + 1, (int)U.SelectPocet("nedopl", "rodcis=28002 and a_rok='_INS' and priezvisko='Test028' and datvyrub<>''"));
+		foreach (var o in oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<NedoplOkno>().ToList()) o.EndWindow();
 	}
 }
