@@ -137,6 +137,10 @@ public class Part008Tests
 		oShell.Value.ToString();
 		TextBox.Answer = t => 6;
 		G.G_TEMP_TXT = Path.GetTempPath();
+		// the dog tax as the settings start it (other tests open other fees, which set these)
+		G.SQL_BYORDER = G.UnicavoFilter = "";
+		G.G_FORMAT_BEZ_ROK = new[] { "PES" }; G.G_FORMAT = new[] { "PES" + G.G_ROK }; G.G_INDKS = new[] { "31" };
+		G.G_KSPodmienka = G.G_KSPodmienkaHlavny = "ks='31'"; G.G_KSPodmienkaUhrady = "kspopl='31'"; G.G_DBUHRADY = "uhrady";
 		string cSplatne = XSharp.RT.Functions.DToC(new __Date(DateTime.Today.AddDays(-20)));
 		Sql("insert into evidpopl (rodcis, priezvisko, prav) values (8004, 'Dlžná', '.F.')");
 		Sql("insert into pes" + G.G_ROK + " (rodcis, rodcis1, priezvisko, p_dan) values (8004, 1, 'Dlžná', 40)");
