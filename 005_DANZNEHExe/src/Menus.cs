@@ -13,6 +13,8 @@ public class PonukaOkna : Menu
 	protected void Popup(string cCaption, params string[] aItems)
 	{
 		var oPopup = new Menu();
+		// the shell offers only what the program has: a method, window or function of the item's name
+		if (this is ShellMenu) aItems = System.Array.FindAll(aItems, ShellOkno.VieSpustit);
 		foreach (string cItem in aItems)
 		{
 			string cText = cItem.StartsWith(cCaption + "_") ? cItem.Substring(cCaption.Length + 1) : cItem;

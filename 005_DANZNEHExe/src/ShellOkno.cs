@@ -233,6 +233,15 @@ public partial class ShellOkno : ShellWindow
 		return new __Usual(oFunkcia.Invoke(null, oFunkcia.GetParameters().Length == 1 && oFunkcia.GetParameters()[0].ParameterType == typeof(__Usual[]) ? new object[] { aArgs } : new object[oFunkcia.GetParameters().Length]));
 	}
 
+	/// <summary>Whether the shell can run cName: its own method, a window class or a part's function of that name.</summary>
+	public static bool VieSpustit(string cName)
+	{
+		var aTypy = typeof(ShellOkno).Assembly.GetTypes();
+		return typeof(ShellOkno_external_class).GetMethod(cName, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.IgnoreCase) != null
+			|| aTypy.Any(t => string.Equals(t.Name, cName, StringComparison.OrdinalIgnoreCase) && typeof(Window).IsAssignableFrom(t) && t.GetConstructor(new[] { typeof(__Usual[]) }) != null)
+			|| aTypy.Any(t => t.Name == "Functions" && t.GetMethod(cName, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.IgnoreCase) != null);
+	}
+
 	/// <summary>A menu item of the shell runs the method of its name, else NoMethod opens what it names.</summary>
 	public override __Usual MenuCommand(params __Usual[] x) => NoMethod(new __Symbol(AsString(IVarGet(x[0], "Name"))));
 

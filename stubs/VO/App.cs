@@ -13,7 +13,13 @@ namespace VO
 		public App(params __Usual[] x) { oApp = this; }
 		public static implicit operator __Usual(App a) => new __Usual((object)a);
 
-		public virtual __Usual Exec(params __Usual[] x) { WF.Application.Run(); return __Usual._NIL; }
+		/// <summary>Runs the message loop; an error in a handler is shown, as VO's error dialog does, and the program goes on.</summary>
+		public virtual __Usual Exec(params __Usual[] x)
+		{
+			WF.Application.ThreadException += (s, e) => new ErrorBox(__Usual._NIL, e.Exception.GetType().Name + ": " + e.Exception.Message).Show();
+			WF.Application.Run();
+			return __Usual._NIL;
+		}
 		public virtual __Usual Quit(params __Usual[] x) { WF.Application.ExitThread(); return __Usual._NIL; }
 
 		public virtual int Run(string cCommand)

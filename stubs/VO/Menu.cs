@@ -13,6 +13,8 @@ namespace VO
 		private readonly Dictionary<int, WF.ToolStripMenuItem> aItems = new Dictionary<int, WF.ToolStripMenuItem>();
 		private readonly Dictionary<int, string> aNames = new Dictionary<int, string>();
 		private Window oWin;
+		private Menu oOwnerMenu;	// the menu a popup was appended to: its items run on that menu's window
+		private Window Win => oWin ?? oOwnerMenu?.Win;
 		public __Usual ToolBar, Accelerator;
 
 		public Menu(params __Usual[] x) { }
@@ -35,11 +37,11 @@ namespace VO
 			var it = new WF.ToolStripMenuItem();
 			string cName = "";
 			if (o is HyperLabel h) { it.Text = h.Caption; cName = h.Name; }
-			else if (o is Menu sub) { foreach (var s in sub.__Strip.Items.Cast<WF.ToolStripItem>().ToArray()) it.DropDownItems.Add(s); foreach (var kv in sub.aItems) aItems[kv.Key] = kv.Value; foreach (var kv in sub.aNames) aNames[kv.Key] = kv.Value; it.Text = x.Length > 2 && Window.Arg(x, 2).IsString ? (string)Window.Arg(x, 2) : ""; }
+			else if (o is Menu sub) { sub.oOwnerMenu = this; foreach (var s in sub.__Strip.Items.Cast<WF.ToolStripItem>().ToArray()) it.DropDownItems.Add(s); foreach (var kv in sub.aItems) aItems[kv.Key] = kv.Value; foreach (var kv in sub.aNames) aNames[kv.Key] = kv.Value; it.Text = x.Length > 2 && Window.Arg(x, 2).IsString ? (string)Window.Arg(x, 2) : ""; }
 			else it.Text = xItem.ToString();
 			int id = nID.IsNumeric ? (int)nID : aItems.Count + 1;
 			aItems[id] = it; aNames[id] = cName;
-			it.Click += (s, e) => __Command(id);
+			if (!(o is Menu)) it.Click += (s, e) => __Command(id);	// a popup's header only opens it
 			var parent = o is Menu ? null : Item(nParent);
 			if (parent != null) parent.DropDownItems.Add(it); else __Strip.Items.Add(it);
 			return true;
@@ -58,8 +60,9 @@ namespace VO
 
 		private void __Command(int id)
 		{
-			if (oWin == null) return;
-			if (!oWin.__CallNamed(aNames[id])) oWin.MenuCommand(new MenuCommandEvent(oWin, this, id, aNames[id]));
+			Window w = Win;
+			if (w == null) return;
+			if (!w.__CallNamed(aNames[id])) w.MenuCommand(new MenuCommandEvent(w, this, id, aNames[id]));
 		}
 
 		public virtual __Usual EnableItem(params __Usual[] x) { var i = Item(Window.Arg(x, 0)); if (i != null) i.Enabled = true; return i != null; }
