@@ -5,7 +5,7 @@ using XSharp;
 /// Summary dialog for one taxpayer: shows the decision total, additional assessments and their sum,
 /// hiding any row whose amount is zero.
 /// </summary>
-public class PrehladDzn1 : VO.DataDialog
+public partial class PrehladDzn1 : VO.DataDialog
 {
 	protected VO.FixedText oDCFixedText1;
 	protected VO.FixedText oDCFixedText2;

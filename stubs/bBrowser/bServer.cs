@@ -16,7 +16,7 @@ namespace bTools.bServer
 		public bArrayServer(__Usual aStruct, __Usual aData, __Usual kMode = default)
 		{
 			this.aData = aData.IsArray ? (__Array)aData : new __Array(new __Usual[0]);
-			if (aStruct.IsArray) foreach (__Usual f in (__Array)aStruct) aNames.Add((f.IsArray ? ((__Array)f)[1] : f).ToString().Trim().ToUpperInvariant());
+			if (aStruct.IsArray) foreach (__Usual f in (__Array)aStruct) aNames.Add((f.IsArray ? ((__Array)f)[0] : f).ToString().Trim().ToUpperInvariant());
 			if (this.aData.Length == 0) nRec = 1;
 		}
 		public static implicit operator __Usual(bArrayServer s) => new __Usual((object)s);
@@ -29,18 +29,18 @@ namespace bTools.bServer
 		public override string FieldName(int nPos) => nPos >= 1 && nPos <= aNames.Count ? aNames[nPos - 1] : "";
 		public override int FieldPos(__Usual uField) => uField.IsNumeric ? ((int)uField >= 1 && (int)uField <= aNames.Count ? (int)uField : 0) : aNames.IndexOf(uField.ToString().Trim().ToUpperInvariant()) + 1;
 
-		private __Array Row => nRec >= 1 && nRec <= RecCount ? (__Array)aData[nRec] : null;
+		private __Array Row => nRec >= 1 && nRec <= RecCount ? (__Array)aData[nRec - 1] : null;
 		public override __Usual FieldGet(__Usual uField)
 		{
 			int n = FieldPos(uField);
 			var r = Row;
-			return r != null && n > 0 && n <= r.Length ? r[n] : __Usual._NIL;
+			return r != null && n > 0 && n <= r.Length ? r[n - 1] : __Usual._NIL;
 		}
 		public override __Usual FieldPut(__Usual uField, __Usual uValue)
 		{
 			int n = FieldPos(uField);
 			var r = Row;
-			if (r != null && n > 0 && n <= r.Length) { r[n] = uValue; Notify(VO.Functions.NOTIFYFIELDCHANGE, new __Symbol(FieldName(n))); }
+			if (r != null && n > 0 && n <= r.Length) { r[n - 1] = uValue; Notify(VO.Functions.NOTIFYFIELDCHANGE, new __Symbol(FieldName(n))); }
 			return uValue;
 		}
 

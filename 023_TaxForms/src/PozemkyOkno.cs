@@ -1,0 +1,18 @@
+using XSharp;
+using XSharp.Internal;
+using VO;
+
+/// <summary>The land window of the tax on real estate (rows of the payer's object table), with its cadastre button.</summary>
+public partial class PozemkyOkno : DataWindow
+{
+	protected PushButton oCCbtnKataster;
+
+	[ClipperCallingConvention(new string[] { "oWindow", "iCtlID", "oServer", "uExtra" })]
+	public PozemkyOkno(params __Usual[] x) : base(x)
+	{
+		TaxForms.Prvky.Vytvor(this, typeof(TaxForms.LandControlIds));
+		Caption = "[Pozemky]";
+	}
+
+	public virtual __Usual HideBtnKataster(params __Usual[] x) => oCCbtnKataster.Hide();
+}

@@ -1,0 +1,53 @@
+using XSharp;
+using VO;
+using static XSharp.Core.Functions;
+using static XSharp.RT.Functions;
+using G = Global.Functions;
+
+namespace UTILDZN
+{
+	public partial class Functions
+	{
+		/// <summary>Moves the current row of the object table cTable (of the payer nRodcis) to another payer asked for; journals it and reopens the window.</summary>
+		public static __Usual F_ZmenaVlastnikaDzn(__Usual cTable, __Usual nRodcis, __Usual oOkno, __Usual oServer)
+		{
+			var oDlg = new Dialog1(new __Usual(G.oShellOkno));
+			oDlg.Caption = "Zmena vlastníka";
+			oDlg.SetText("Zadaj VS nového vlastníka (teraz " + AllTrim(AsString(nRodcis)) + ")");
+			oDlg.Show();
+			int nNovy = (int)Val(AsString(oDlg.P_DIALOG1));
+			if (nNovy == 0) return false;
+			var oSel = new SQLSelect("select priezvisko, prav from evidpopl where rodcis=?", G.oSpojenie1);
+			oSel.Execute(nNovy);
+			if (!(bool)ShowSelError_xide(false, false, oSel)) return false;
+			if (oSel.EoF)
+			{
+				OZT("Zmena vlastníka", "VS " + nNovy + " neexistuje v evidencii");
+				return false;
+			}
+			string cPriezvisko = AllTrim(AsString(oSel.FIELDGET(new __Symbol("priezvisko")))), cPrav = AllTrim(AsString(oSel.FIELDGET(new __Symbol("prav"))));
+			oSel.Close();
+			string cTmst = AllTrim(AsString(Send(oServer, "FIELDGET", new __Symbol("tmst"))));
+			G.oSpojenie1.BeginTransaction();
+			var oStmt = new SQLStatement("update " + AsString(cTable) + " set rodcis=?, priezvisko=?, prav=? where tmst=?", G.oSpojenie1);
+			oStmt.Execute(nNovy, cPriezvisko, cPrav, cTmst);
+			bool lOk = IsNil(oStmt.Status);
+			oStmt.FreeStmt(1);
+			if (!lOk || !(bool)Send(G.oShellOkno, "P_Zurnal", cTmst, __Usual._NIL, nNovy, "V", "Zmena vlastníka z " + AllTrim(AsString(nRodcis)), cTable, __Usual._NIL))
+			{
+				Send(G.oShellOkno, "Rollback");
+				return false;
+			}
+			Send(G.oShellOkno, "Commit");
+			SP4_ReOpenPoplatokOkno(__Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual.ToObject(oOkno));
+			return true;
+		}
+	
+
+		/// <summary>Shows the position of the window's record in its caption.</summary>
+		public static __Usual SP4_StavRiadok(__Usual oOkno) => Send(oOkno, "StavRiadok");
+
+		/// <summary>Runs the object window's select again and returns to the record nRecNo.</summary>
+		public static __Usual SP4_ReOpenDzNOkno(__Usual nRecNo, __Usual cTmst, __Usual oOkno) => SP4_ReOpenPoplatokOkno(nRecNo, cTmst, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual.ToObject(oOkno));
+	}
+}
