@@ -14,10 +14,14 @@ create table if not exists evidpopl (
 	e_rodcis numeric(10), nazov varchar(100), ico varchar(12), pozn varchar(254));
 
 -- fee/tax table named by G_FORMAT[0] (G_FORMAT_BEZ_ROK[0] + G_ROK): dog tax of 2026
+-- (the first 22 columns in the order of PesOkno2013.InsertPesRecord's positional insert)
 create table if not exists pes2026 (
-	tmst varchar(30), rodcis numeric(10), rodcis1 numeric(10), priezvisko varchar(60), prav varchar(3),
-	p_dan numeric(12,2), spolu numeric(12,2), vymera numeric(12,2), davka numeric(12,2), datvyst timestamp,
-	cfaktury varchar(20), a_ins varchar(30), primary key (rodcis, rodcis1));
+	tmst varchar(30), rodcis numeric(10), rodcis1 numeric(10), priezvisko varchar(60), ks varchar(10), prav varchar(3),
+	ztp_a_n varchar(3), chkvlastnik varchar(3), chkdrzitel varchar(3), pocet numeric(5) default 0, dat_uhryz varchar(10),
+	zvys numeric(12,2) default 0, predpis numeric(12,2) default 0, ulava numeric(12,2) default 0, p_dan numeric(12,2) default 0,
+	uhrp_dan numeric(12,2) default 0, zvysp_dan numeric(12,2) default 0, spolu numeric(12,2) default 0, pozn varchar(254),
+	nebezpecny varchar(60), dovuhryz varchar(100), znamka1 varchar(30), vymera numeric(12,2), davka numeric(12,2),
+	datvyst timestamp, cfaktury varchar(20), a_ins varchar(30), id_upvs varchar(60), primary key (rodcis, rodcis1));
 
 -- payments (G_DBUHRADY)
 create table if not exists uhrady (

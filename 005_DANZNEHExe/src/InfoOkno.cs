@@ -11,6 +11,7 @@ public class InfoOkno : DialogWindow
 	[ClipperCallingConvention(new string[] { "oOwner" })]
 	public InfoOkno(params __Usual[] x) : base(x)
 	{
+		IsModal = false;
 	}
 
 	public virtual __Usual Info(__Usual cTitle, __Usual cText = default)

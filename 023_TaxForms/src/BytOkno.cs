@@ -11,6 +11,7 @@ public partial class BytOkno : DataWindow
 	public BytOkno(params __Usual[] x) : base(x)
 	{
 		TaxForms.Prvky.Vytvor(this, typeof(TaxForms.ApartmentControlIds));
+		Menu = new UHRMENU();
 		Caption = "[Byt]";
 	}
 

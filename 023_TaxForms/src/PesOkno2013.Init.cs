@@ -13,10 +13,11 @@ public partial class PesOkno2013 : DataWindow
 	public PesOkno2013(params __Usual[] x) : base(x)
 	{
 		TaxForms.Prvky.Vytvor(this);
+		Menu = new UHRMENU();
 		Caption = "[Pes]";
 		auStruct = new __Array(new __Usual[] { "id", "tmst", "porcis", "rodcis", "rodcis1", "priezvisko", "znamka", "chovpr", "druh", "typ_majit",
 			"meno_psa", "farba", "dat_narpsa", "cip", "drzanie_od", "pohlavie", "zvlastne_znam", "datumod", "datumdo", "sadzba", "predpis",
-			"chkdodvymer", "splatka", "skusky", "predpis1", "datumodhl", "orientcislo", "vek", "poznamka", "datohlas", "kastracia", "utulok_od",
+			"dodvymer", "splatka", "skusky", "predpis1", "datumodhl", "orientcislo", "vek", "poznamka", "datohlas", "kastracia", "utulok_od",
 			"ulavaperc", "ulava", "aktualny" });
 		if (x.Length > 3 && __Usual.ToObject(x[3]) is DataWindow oZoznam)
 		{

@@ -11,6 +11,7 @@ public partial class PozemkyOkno : DataWindow
 	public PozemkyOkno(params __Usual[] x) : base(x)
 	{
 		TaxForms.Prvky.Vytvor(this, typeof(TaxForms.LandControlIds));
+		Menu = new UHRMENU();
 		Caption = "[Pozemky]";
 	}
 

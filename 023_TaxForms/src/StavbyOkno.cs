@@ -14,6 +14,7 @@ public partial class StavbyOkno : DataWindow
 	public StavbyOkno(params __Usual[] x) : base(x)
 	{
 		TaxForms.Prvky.Vytvor(this, typeof(TaxForms.BuildingFieldIds));
+		Menu = new UHRMENU();
 	}
 
 	public virtual string E_ULICA => AllTrim(AsString(FIELDGET(new __Symbol("ulica"))));

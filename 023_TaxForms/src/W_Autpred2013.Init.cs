@@ -25,6 +25,8 @@ public partial class W_Autpred2013 : DataWindow
 	public W_Autpred2013(params __Usual[] x) : base(x)
 	{
 		TaxForms.Prvky.Vytvor(this, typeof(TaxForms.VehicleFieldIds));
+		Menu = new UHRMENU();
+		if (x.Length > 3 && x[3].IsString) G.G_DBNAME = (string)x[3];
 		TimestampEdit = new SingleLineEdit(this, 0);
 		oSFSub_Autpred = new Sub_AutPredOkno(this);
 		string cDruh = __StringEquals(G.G_DBNAME, "AUTNEVYH") ? "Aut.nevýherné" : "Aut.predajné";
@@ -76,6 +78,16 @@ public partial class W_Autpred2013 : DataWindow
 		if (!lOk) oStmt.ErrInfo?.ShowErrorMsg();
 		oStmt.FreeStmt(1);
 		return lOk ? cTmst : "";
+	}
+
+	/// <summary>Saves the edit form and shows the list again.</summary>
+	public override __Usual OK(params __Usual[] x)
+	{
+		if (!(bool)UpdAutPred()) return false;
+		BolaZmena = false;
+		__Usual oZoznam = oAktBrowser;
+		EndWindow();
+		return Util.SP4_ReOpenPoplatokOkno(__Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual.ToObject(oZoznam));
 	}
 
 	public virtual __Usual OpenSub_AutPredOkno(params __Usual[] x) => oSFSub_Autpred.Otvor(x.Length > 0 ? x[0] : __Usual._NIL, x.Length > 1 ? x[1] : __Usual._NIL);

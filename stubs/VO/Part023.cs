@@ -1,4 +1,5 @@
-// Stand-in for ISSAMO.SQL.MSSQL (the SQL Server table-definition helper): a table template keeps its columns and indexes.
+// Stand-in for ISSAMO.SQL.MSSQL (the SQL Server table-definition helper): a table template keeps its columns and indexes;
+// and VO's SQLSelect:Name, the table its statement reads.
 using System.Collections.Generic;
 using System.Data;
 
@@ -49,5 +50,14 @@ namespace ISSAMO.SQL.MSSQL
 		{
 			Columns.Add(new HelperSQLColumn { Name = cName, Type = nType, Identity = lIdentity, Length = nLength, Precision = nPrecision, Scale = nScale, Nullable = lNullable, Default = cDefault });
 		}
+	}
+}
+
+namespace VO
+{
+	public partial class SQLSelect
+	{
+		/// <summary>The table of the statement (the word after FROM).</summary>
+		public virtual string Name => System.Text.RegularExpressions.Regex.Match(SQLString ?? "", @"\bfrom\s+([^\s,()]+)", System.Text.RegularExpressions.RegexOptions.IgnoreCase).Groups[1].Value;
 	}
 }

@@ -68,7 +68,7 @@ namespace TaxForms
             // G_RODCIS is recalculated.
             if (!Globals.G_DANZNEHN)
             {
-                if ((bool)RT.IVarGet(Globals.oEvidOkno, "CheckBox2"))
+                if (Globals.oEvidOkno != null && (bool)RT.IVarGet(Globals.oEvidOkno, "CheckBox2"))
                     RT.Send(shell, "AktualizujPoplatok");
                 else
                     RT.Send(shell, "AktualizujPoplatok", Globals.G_RODCIS);
@@ -221,7 +221,7 @@ namespace TaxForms
             // user is only told; otherwise a new record may be offered.
             if (bezZaznamov)
             {
-                if (Globals.G_IbaCitanie || (bool)RT.IVarGet(Globals.oEvidOkno, "CheckBox2"))
+                if (Globals.G_IbaCitanie || Globals.oEvidOkno != null && (bool)RT.IVarGet(Globals.oEvidOkno, "CheckBox2"))
                 {
                     Util.OZT("VS:" + RT.Str(Globals.G_RODCIS), "Poplatník " + Globals.G_PRIEZV + " nemá zadaný objekt " + format);
                     Globals.FORMATNAME = "EVIDPOPL";
