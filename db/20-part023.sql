@@ -74,8 +74,14 @@ create table if not exists sub_pes2026 (
 	dodvymer varchar(3) default '.F.', splatka numeric(5) default 0, chkskusky varchar(3) default '.F.', datumodhl varchar(10) default '',
 	poznamka varchar(254) default '', datohlas varchar(10) default '', utulok_od varchar(10) default '');
 
-create table if not exists pes_dovod_uhryz (id serial primary key, dovod varchar(100));
-create table if not exists pes_plemena (id serial primary key, dovod varchar(100));
+-- the code lists of W_DovodUhryz2013, keyed by the timestamp of the new row (an earlier load keyed them by number)
+do $$ begin
+	if exists (select 1 from information_schema.columns where table_name = 'pes_plemena' and column_name = 'id' and data_type = 'integer') then
+		drop table if exists pes_dovod_uhryz, pes_plemena;
+	end if;
+end $$;
+create table if not exists pes_dovod_uhryz (id varchar(30) primary key, dovod varchar(30));
+create table if not exists pes_plemena (id varchar(30) primary key, dovod varchar(40));
 
 -- vending (AUTPRED) and non-prize machines (AUTNEVYH): the payer's record and its machines
 create table if not exists autpred (

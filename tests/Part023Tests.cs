@@ -209,4 +209,23 @@ public class Part023Tests : IDisposable
 		}
 		Assert.Contains("Chyba SQL", cSprava);
 	}
+
+	[Fact]
+	public void DogBreeds_FromMenu_NewRowIsAddedToList()
+	{
+		var oZoznam = Otvor<TaxForms.W_DovodUhryz2013>("W_DovodUhryz2013");
+		int nPocet = Pocet("pes_plemena", "1=1");
+		Assert.Equal(nPocet, (int)IVarGet(oZoznam.Server, "RecCount"));
+		string cId = AsString(oZoznam.InsDovodUhryz());
+		oShell.Commit();
+		try
+		{
+			Assert.Equal(1, Pocet("pes_plemena", "id='" + cId + "'"));
+		}
+		finally
+		{
+			Sql("delete from pes_plemena where id='" + cId + "'");
+			oZoznam.EndWindow();
+		}
+	}
 }

@@ -46,7 +46,7 @@ public class ShellMenu : PonukaOkna
 			"W_StocneEvlaDor", "W_ZmluvyTorrolin", "W_JasleDS", "W_Rybarsky133", "W_JPD27", "ContractWindow", "ContractCorrectionWindow", "ZmluvyBP1");
 		Popup("Úhrady", "PaymentsDialog", "InfoBrowserUhr", "AutParovanieZhodnejSumy", "AutParovanieMensejSumy");
 		Popup("Účtovníctvo", "W_MesPredpisHlavny", "W_MesPredpisHlavny2013", "W_MesPredpisHlavny2019", "W_MesPredpisHlavnyPoplatok2015");
-		Popup("Číselníky", "W_CiselnikOkno", "W_CiselnikOkno_VZN", "NaplnComboPopis", "NaplnG_Zmluvy");
+		Popup("Číselníky", "W_CiselnikOkno", "W_CiselnikOkno_VZN", "W_DovodUhryz2013", "NaplnComboPopis", "NaplnG_Zmluvy");
 		Popup("Súbor", "Koniec");
 	}
 }

@@ -102,7 +102,7 @@ namespace TaxForms
             else
             {
                 NaplnOkno();
-                StavRiadok(oAktBrowser);
+                StavRiadok(new __Usual(oAktBrowser));
             }
             return __Usual._NIL;
         }
@@ -137,7 +137,7 @@ namespace TaxForms
             else
             {
                 NaplnOkno();
-                StavRiadok(oAktBrowser);
+                StavRiadok(new __Usual(oAktBrowser));
             }
             return __Usual._NIL;
         }
