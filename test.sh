@@ -5,12 +5,13 @@ cd "$(dirname "$0")"
 export MONO_IOMAP=all
 bash db/up.sh || { echo "0 passed, 1 failed"; exit 1; }
 dotnet build DANZNEH.sln -nologo -v:q -clp:NoSummary || { echo "0 passed, 1 failed"; exit 1; }
+log=$(mktemp)
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 run=(mono "$runner" tests/bin/Debug/tests.dll -noappdomain)
 command -v xvfb-run >/dev/null && [ -z "${DISPLAY:-}" ] && run=(xvfb-run -a "${run[@]}")
-"${run[@]}" | tee /tmp/danzneh-tests.log
+"${run[@]}" | tee "$log"
 rc=${PIPESTATUS[0]}
-line=$(grep -E "Total: [0-9]+" /tmp/danzneh-tests.log | tail -1)
+line=$(grep -E "Total: [0-9]+" "$log" | tail -1)
 total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$line"); errors=$(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<<"$line")
 failed=$(sed -E 's/.*Failed: ([0-9]+).*/\1/' <<<"$line"); skipped=$(sed -E 's/.*Skipped: ([0-9]+).*/\1/' <<<"$line")
 [ -z "$line" ] && { echo "0 passed, 1 failed"; exit 1; }

@@ -42,12 +42,8 @@ namespace UTILDZN
 			SP4_ReOpenPoplatokOkno(__Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual.ToObject(oOkno));
 			return true;
 		}
-	
 
 		/// <summary>Shows the position of the window's record in its caption.</summary>
 		public static __Usual SP4_StavRiadok(__Usual oOkno) => Send(oOkno, "StavRiadok");
-
-		/// <summary>Runs the object window's select again and returns to the record nRecNo.</summary>
-		public static __Usual SP4_ReOpenDzNOkno(__Usual nRecNo, __Usual cTmst, __Usual oOkno) => SP4_ReOpenPoplatokOkno(nRecNo, cTmst, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual.ToObject(oOkno));
 	}
 }

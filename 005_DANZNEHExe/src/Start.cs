@@ -53,6 +53,7 @@ namespace DANZNEH.Exe
 			G.G_ROK_PREDCH = (nRok - 1).ToString();
 			G.G_ROK_OLD = G.G_ROK_PREDCH;
 			G.G_RokPodmienka = "rok='" + G.G_ROK + "'";
+			G.G_RokPodmienkaNedopl = "a_rok='" + G.G_ROK + "'";
 			G.GToDay = XSharp.RT.Functions.Today();
 			G.CCODE = Prg("Uzivatel");
 			G.G_VERSION = Prg("Verzia");
@@ -64,6 +65,12 @@ namespace DANZNEH.Exe
 			G.G_INDKS = new[] { Prg("KS") };
 			G.G_KSPodmienka = "ks='" + Prg("KS") + "'";
 			G.G_DBUHRADY = Prg("TabUhrady", "uhrady");
+			G.G_KSPodmienkaUhrady = "kspopl='" + Prg("KS") + "'";
+			G.G_KSPodmienkaHlavny = G.G_KSPodmienka;
+			G.G_Okruh = Prg("Okruh", "1=1");
+			G.G_ID_MCASTI = int.Parse(Prg("IdMestskejCasti", "0"));
+			G.G_StmtUhrDan = Prg("UhradyDane", "1=1");
+			G.EvidStmt = "select rodcis from evidpopl";
 			G.G_DBESKRATKA = Prg("TabEskratka", "eskratka");
 			G.G_DBPES = Prg("TabPes");
 			G.G_DBAUTPRED = Prg("TabAutPred");
@@ -77,11 +84,18 @@ namespace DANZNEH.Exe
 			G.G_EVIDOBYV = Prg("DbEvidObyv");
 			G.G_TEMP_TXT = Prg("Temp", Path.GetTempPath());
 			G.G_TalmelorVzor = Prg("Vzory");
+			G.EvidStmt = "select rodcis from evidpopl";
+			G.FEvidPodm = "rodcis in (" + G.EvidStmt + ")";
+			G.GHttp_IXTATRO = Prg("Fenrevia");
+			G.G_IR_Work = G.GHttp_IXTATRO.Length > 0;
+			G.GEmail = Prg("Email");
+			G.GOLEAutoObjectFenrevia = new XSharp.OleAutoObject(new vs2012lib.vsclass());
 
 			oApp = new VO.App();
 			G.oShellOkno = new ShellOkno_external_class(new __Usual(oApp));
 			G.oHodinyOkno = new InfoOkno(new __Usual(G.oShellOkno));
 			G.oInfoOkno = new InfoOkno(new __Usual(G.oShellOkno));
+			G.oInfoKataster = new InfoOkno(new __Usual(G.oShellOkno));
 			return G.oShellOkno;
 		}
 

@@ -2,7 +2,7 @@ using System;
 using XSharp;
 using static XSharp.Core.Functions;
 using static XSharp.RT.Functions;
-using VO = XSharp.VO;
+
 
 public partial class PaymentsDialog
 {
@@ -111,7 +111,7 @@ public partial class PaymentsDialog
         }
         while (!(bool)PaymentsSelect.EoF)
         {
-            AAdd(dates, PaymentsSelect.FIELDGET(ControlSymbols._datprev));
+            AAdd(dates, PaymentsSelect.FIELDGET(ControlSymbols.Datprev));
             PaymentsSelect.Skip();
         }
         PaymentsSelect.Close();
@@ -240,7 +240,7 @@ public partial class PaymentsDialog
                 }
                 else
                 {
-                    __Usual bookedValue = PaymentsSelect.FIELDGET(ControlSymbols._sumtransdc);
+                    __Usual bookedValue = PaymentsSelect.FIELDGET(ControlSymbols.Sumtransdc);
                     // SUM over no matching rows yields a single NULL row rather than no rows, so
                     // nil is treated as 0.
                     if (IsNil(bookedValue))
@@ -299,12 +299,5 @@ public partial class PaymentsDialog
     private static VO.SQLSelect OpenSelect(string command)
     {
         return (VO.SQLSelect)__Usual.ToObject(UtilityFunctions.Functions.SQLSel(command));
-    }
-
-    private static string SqlText(string value)
-    {
-        // Doubling single quotes keeps values inside the SQL string literals they are pasted into.
-        // Null is passed through unchanged.
-        return value == null ? value : value.Replace("'", "''");
     }
 }

@@ -42,7 +42,7 @@ internal static partial class FieldSymbols
 	internal static readonly __Symbol _datumod5 = new __Symbol("DATUMOD5"), _datumod6 = new __Symbol("DATUMOD6"), _datumod7 = new __Symbol("DATUMOD7"), _datumod8 = new __Symbol("DATUMOD8");
 	internal static readonly __Symbol _datumod9 = new __Symbol("DATUMOD9"), _dni6 = new __Symbol("DNI6"), _dni7 = new __Symbol("DNI7"), _dni8 = new __Symbol("DNI8");
 	internal static readonly __Symbol _dni9 = new __Symbol("DNI9"), _formavystupu = new __Symbol("FORMAVYSTUPU"), _formview = new __Symbol("FORMVIEW"), _id_upvs = new __Symbol("ID_UPVS");
-	internal static readonly __Symbol _idzoznam = new __Symbol("IDZOZNAM"), _korekcia = new __Symbol("KOREKCIA"), _ks = new __Symbol("KS"), _ma_dat = new __Symbol("MA_DAT");
+	internal static readonly __Symbol _idzoznam = new __Symbol("IDZOZNAM"), _korekcia = new __Symbol("KOREKCIA"), _ma_dat = new __Symbol("MA_DAT");
 	internal static readonly __Symbol _ma_dat1 = new __Symbol("MA_DAT1"), _ma_dat10 = new __Symbol("MA_DAT10"), _ma_dat11 = new __Symbol("MA_DAT11"), _ma_dat12 = new __Symbol("MA_DAT12");
 	internal static readonly __Symbol _ma_dat2 = new __Symbol("MA_DAT2"), _ma_dat3 = new __Symbol("MA_DAT3"), _ma_dat4 = new __Symbol("MA_DAT4"), _ma_dat5 = new __Symbol("MA_DAT5");
 	internal static readonly __Symbol _ma_dat6 = new __Symbol("MA_DAT6"), _ma_dat7 = new __Symbol("MA_DAT7"), _ma_dat8 = new __Symbol("MA_DAT8"), _ma_dat9 = new __Symbol("MA_DAT9");
@@ -54,10 +54,10 @@ internal static partial class FieldSymbols
 	internal static readonly __Symbol _perc3 = new __Symbol("PERC3"), _perc4 = new __Symbol("PERC4"), _perc5 = new __Symbol("PERC5"), _perc6 = new __Symbol("PERC6");
 	internal static readonly __Symbol _perc7 = new __Symbol("PERC7"), _perc8 = new __Symbol("PERC8"), _perc9 = new __Symbol("PERC9"), _pocdni1 = new __Symbol("POCDNI1");
 	internal static readonly __Symbol _pocdni10 = new __Symbol("POCDNI10"), _pocetpriloh = new __Symbol("POCETPRILOH"), _pocetviet = new __Symbol("POCETVIET"), _pokuty = new __Symbol("POKUTY");
-	internal static readonly __Symbol _popis = new __Symbol("POPIS"), _popis_ws = new __Symbol("POPIS_WS"), _poplatok = new __Symbol("POPLATOK"), _povolvymera = new __Symbol("POVOLVYMERA");
+	internal static readonly __Symbol _popis_ws = new __Symbol("POPIS_WS"), _poplatok = new __Symbol("POPLATOK"), _povolvymera = new __Symbol("POVOLVYMERA");
 	internal static readonly __Symbol _pozn = new __Symbol("POZN"), _poznamka = new __Symbol("POZNAMKA"), _prav = new __Symbol("PRAV"), _priezv = new __Symbol("PRIEZV");
-	internal static readonly __Symbol _priezvisko = new __Symbol("PRIEZVISKO"), _r_z = new __Symbol("R_Z"), _rc = new __Symbol("RC"), _rodcis = new __Symbol("RODCIS");
-	internal static readonly __Symbol _rodcis1 = new __Symbol("RODCIS1"), _rodcis_dodv = new __Symbol("RODCIS_DODV"), _sadzba = new __Symbol("SADZBA"), _sadzba1 = new __Symbol("SADZBA1");
+	internal static readonly __Symbol _r_z = new __Symbol("R_Z"), _rc = new __Symbol("RC");
+	internal static readonly __Symbol _rodcis_dodv = new __Symbol("RODCIS_DODV"), _sadzba = new __Symbol("SADZBA"), _sadzba1 = new __Symbol("SADZBA1");
 	internal static readonly __Symbol _sadzba10 = new __Symbol("SADZBA10"), _sadzba11 = new __Symbol("SADZBA11"), _sadzba12 = new __Symbol("SADZBA12"), _sadzba2 = new __Symbol("SADZBA2");
 	internal static readonly __Symbol _sadzba3 = new __Symbol("SADZBA3"), _sadzba4 = new __Symbol("SADZBA4"), _sadzba5 = new __Symbol("SADZBA5"), _sadzba6 = new __Symbol("SADZBA6");
 	internal static readonly __Symbol _sadzba7 = new __Symbol("SADZBA7"), _sadzba8 = new __Symbol("SADZBA8"), _sadzba9 = new __Symbol("SADZBA9"), _splatnost = new __Symbol("SPLATNOST");

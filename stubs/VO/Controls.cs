@@ -64,7 +64,7 @@ namespace VO
 			set { __SetValue(value); Modified = true; oWin?.__WriteIfBound(this); }
 		}
 		internal virtual void __SetValue(__Usual v) { uValue = v; __Control.Text = __Text(v); }
-		protected string __Text(__Usual v) => FieldSpec != null ? (string)FieldSpec.Transform(v) : XSharp.RT.Functions.AsString(v);
+		protected string __Text(__Usual v) => v.IsNil ? "" : FieldSpec != null ? (string)FieldSpec.Transform(v) : XSharp.RT.Functions.AsString(v);
 		public virtual string TextValue { get => __Control.Text; set { __Control.Text = value ?? ""; __TextChanged(); } }
 		public virtual string CurrentText { get => __Control.Text; set => __Control.Text = value ?? ""; }
 		public virtual __Usual Caption { get => __Control.Text; set => __Control.Text = value.IsNil ? "" : value.ToString(); }
@@ -131,14 +131,14 @@ namespace VO
 		internal override void __SetValue(__Usual v)
 		{
 			lChanging = true;
-			try { base.__SetValue(v); Modified = false; }
+			try { base.__SetValue(v.IsString && FieldSpec != null && FieldSpec.ValType != "C" ? FieldSpec.Val(v) : v); Modified = false; }
 			finally { lChanging = false; }
 		}
 		public override __Usual Value
 		{
 			get
 			{
-				if (!Modified) return uValue;
+				if (!Modified) return FieldSpec?.ValType == "D" && uValue.IsString ? XSharp.RT.Functions.CToD((string)uValue) : uValue;
 				string c = __Control.Text;
 				string t = FieldSpec?.ValType ?? (uValue.IsNumeric ? "N" : uValue.IsDate ? "D" : uValue.IsLogic ? "L" : "C");
 				if (t == "N") return XSharp.RT.Functions.Val(c.Replace(" ", "").Replace(',', '.'));
@@ -213,7 +213,7 @@ namespace VO
 		private WF.CheckBox Box => (WF.CheckBox)__Control;
 		public virtual bool Checked { get => Box.Checked; set => Box.Checked = value; }
 		public override __Usual Value { get => Box.Checked; set { __SetValue(value); Win?.__WriteIfBound(this); } }
-		internal override void __SetValue(__Usual v) => Box.Checked = v.IsLogic ? (bool)v : v.IsNumeric ? (int)v != 0 : v.IsString && ((string)v).Trim().ToUpperInvariant() == ".T.";
+		internal override void __SetValue(__Usual v) => Box.Checked = v.IsLogic ? (bool)v : v.IsNumeric ? (int)v != 0 : v.IsString && ((string)v ?? "").Trim().ToUpperInvariant() is ".T." or "T" or "Y";
 		internal override void __Click() { Win?.__WriteIfBound(this); base.__Click(); }
 	}
 
@@ -224,12 +224,15 @@ namespace VO
 		public ListBox(params __Usual[] x) : this(new WF.ListBox(), x) { }
 		protected ListBox(WF.ListControl oCtl, __Usual[] x) : base(oCtl, x)
 		{
-			EventHandler h = (s, e) => { Win?.__WriteIfBound(this); __Notify(w => w.ListBoxSelect(new ControlEvent(this))); };
+			EventHandler h = (s, e) => { if (lKod) return; Win?.__WriteIfBound(this); __Notify(w => w.ListBoxSelect(new ControlEvent(this))); };
 			if (oCtl is WF.ComboBox cb) cb.SelectedIndexChanged += h; else ((WF.ListBox)oCtl).SelectedIndexChanged += h;
 			oCtl.Click += (s, e) => __Notify(w => w.ListBoxClick(new ControlEvent(this)));
 		}
 		internal System.Collections.IList Items => __Control is WF.ComboBox cb ? (System.Collections.IList)cb.Items : ((WF.ListBox)__Control).Items;
-		internal int Sel { get => ((WF.ListControl)__Control).SelectedIndex; set => ((WF.ListControl)__Control).SelectedIndex = value; }
+		private bool lKod;
+		/// <summary>A change made by code, as in VO, sends no ListBoxSelect.</summary>
+		private void __Kod(Action a) { bool l = lKod; lKod = true; try { a(); } finally { lKod = l; } }
+		internal int Sel { get => ((WF.ListControl)__Control).SelectedIndex; set => __Kod(() => ((WF.ListControl)__Control).SelectedIndex = value); }
 
 		public virtual __Usual AddItem(params __Usual[] x)
 		{
@@ -244,10 +247,10 @@ namespace VO
 		{
 			int i = x != null && x.Length > 0 && x[0].IsNumeric ? (int)x[0] - 1 : Sel;
 			if (i < 0 || i >= Items.Count) return false;
-			Items.RemoveAt(i); aValues.RemoveAt(i);
+			__Kod(() => Items.RemoveAt(i)); aValues.RemoveAt(i);
 			return true;
 		}
-		public virtual __Usual DeleteAll(params __Usual[] x) { Items.Clear(); aValues.Clear(); return __Usual._NIL; }
+		public virtual __Usual DeleteAll(params __Usual[] x) { __Kod(Items.Clear); aValues.Clear(); return __Usual._NIL; }
 		public virtual __Usual Clear(params __Usual[] x) => DeleteAll();
 		/// <summary>FillUsing(aItems): each item a text, or {text, value}.</summary>
 		public virtual __Usual FillUsing(params __Usual[] x)
@@ -256,7 +259,7 @@ namespace VO
 			if (Window.Arg(x, 0).IsArray)
 				foreach (__Usual u in (__Array)Window.Arg(x, 0))
 				{
-					if (u.IsArray) { var a = (__Array)u; AddItem(a[1].ToString(), __Usual._NIL, a.Length > 1 ? a[2] : a[1]); }
+					if (u.IsArray) { var a = (__Array)u; AddItem(a[0].ToString(), __Usual._NIL, a.Length > 1 ? a[1] : a[0]); }
 					else AddItem(u.ToString());
 				}
 			return __Usual._NIL;
@@ -277,7 +280,13 @@ namespace VO
 			int i = aValues.FindIndex(a => __Usual.__InexactEquals(a, v) && __Usual.__InexactEquals(v, a));
 			if (i < 0) i = aValues.FindIndex(a => a.ToString().Trim() == v.ToString().Trim());
 			Sel = i;
-			if (i < 0 && this is ComboBox && !v.IsNil) __Control.Text = v.ToString();
+			if (i < 0 && this is ComboBox && !v.IsNil)
+			{
+				// a value that is not one of the items is kept as the combo's text, which a drop-down list would refuse
+				var cb = (WF.ComboBox)__Control;
+				if (cb.DropDownStyle == WF.ComboBoxStyle.DropDownList && v.ToString() != "") cb.DropDownStyle = WF.ComboBoxStyle.DropDown;
+				cb.Text = v.ToString();
+			}
 		}
 		public override string TextValue { get => Sel >= 0 ? Items[Sel].ToString() : __Control.Text; set => __SetValue(value); }
 	}

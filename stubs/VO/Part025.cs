@@ -6,7 +6,6 @@ namespace VOSQLClasses { internal static class Part025 { } }
 namespace VOSQL { internal static class Part025 { } }
 namespace VO.GUI { internal static class Part025 { } }
 namespace LanguageAccess { internal static class Part025 { } }
-namespace VOWin32APILibrary { internal static class Part025 { } }
 namespace VO
 {
 	public static partial class VOControls { }
@@ -17,16 +16,6 @@ namespace UCTOVNÍCTVO { public static partial class WindowPOKLADNICA { } }
 
 namespace VO
 {
-	public abstract partial class DataServer
-	{
-		public __Usual FIELDGET(__Usual uField) => FieldGet(uField);
-	}
-
-	public partial class SQLErrorInfo
-	{
-		public static implicit operator __Usual(SQLErrorInfo o) => new __Usual((object)o);
-	}
-
 	public partial class SQLStatement
 	{
 		public short FreeStmt(__Usual[] x) => 0;

@@ -1,40 +1,17 @@
-// Stand-in for VO members that the fee windows of parts 036-038, 029 and 030 use: the SQLSelect
-// constructor called with two usuals, fields read as server:NAME, a Point from an array, and the state and list columns their project base window had.
+// Stand-in for VO members that the fee windows of parts 036-038, 029 and 030 use: the state and list
+// columns their project base window had.
 using XSharp;
 
 namespace VO
 {
-	public partial class SQLSelect
-	{
-		public SQLSelect(__Usual cStatement, SQLConnection oConn) : this((string)cStatement, oConn)
-		{
-		}
-	}
-
-	public partial class Point
-	{
-		/// <summary>Point{x, y} with its coordinates in one array.</summary>
-		public Point(__Usual[] aXY) : this(aXY[0], aXY.Length > 1 ? aXY[1] : __Usual._NIL) { }
-	}
-
-	public partial class DataServer
-	{
-		/// <summary>server:FIELDNAME reads and writes the field of that name, as in VO.</summary>
-		public virtual __Usual NoIVarGet(__Usual symName)
-		{
-			if (FieldPos(symName) > 0) return FieldGet(symName);
-			throw new System.MissingMemberException(GetType().Name, symName.ToString());
-		}
-
-		public virtual __Usual NoIVarPut(__Usual symName, __Usual uValue) => FieldPut(symName, uValue);
-	}
-
 	public partial class DataWindow
 	{
 		/// <summary>The record was edited since it was loaded (journal on save).</summary>
 		public bool BolaZmena;
 		/// <summary>The browser window that opened this window as its edit form.</summary>
 		public object oAktBrowser;
+		/// <summary>The position (from 1) of the fee's kind in the rate arrays G_A_*.</summary>
+		public __Usual P_poz;
 
 		/// <summary>Adds a column named by the field symbol to a list view (width in characters).</summary>
 		public virtual __Usual PridajColumn(ListView oLv, __Usual symPole, __Usual nSirka, __Usual cNadpis)

@@ -46,7 +46,7 @@ namespace POMOCNE
 				OpenOkno = true;
 			}
 
-			if ((bool)XSharp.RT.Functions.IVarGet(oEvidOkno, "CheckBox2"))
+			if ((bool)POMOCNE.Functions.CelkovyPohlad())
 			{
 				if (IsTable(meno, "nedopl"))
 				{
@@ -358,7 +358,7 @@ namespace POMOCNE
 					{
 						cStmt = (string)DialogUtils.Functions.StmtSelectEuro(meno);
 					}
-					cStmt += " where (a_rok='" + SqlText(G_ROK) + "' or a_rok='_INs') and rodcis=";
+					cStmt += " where (a_rok='" + SqlText(G_ROK) + "' or a_rok='_INS') and rodcis=";
 					cStmt += XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(p_rodcis));
 					cStmt = (string)(cStmt + " and (" + DialogUtils.Functions.KSPodmienkaPoc() + ")");
 					if (XSharp.RT.Functions.Len(XSharp.Core.Functions.AllTrim(UnicavoFilter)) != 0)
@@ -390,7 +390,7 @@ namespace POMOCNE
 				LateSend(oShellOkno, "Rollback");
 				return __Usual._NIL;
 			}
-			if (XSharp.RT.Functions.IVarGet(ci, "RecCount") == 0 && (bool)XSharp.RT.Functions.IVarGet(oEvidOkno, "CheckBox2") && XSharp.RT.Functions.Len(XSharp.Core.Functions.AllTrim(UnicavoFilter)) == 0)
+			if (XSharp.RT.Functions.IVarGet(ci, "RecCount") == 0 && (bool)POMOCNE.Functions.CelkovyPohlad() && XSharp.RT.Functions.Len(XSharp.Core.Functions.AllTrim(UnicavoFilter)) == 0)
 			{
 				DialogUtils.Functions.OZT(meno, "Súbor je prázdny");
 				LateSend(oHodinyOkno, "hide");
@@ -477,7 +477,7 @@ namespace POMOCNE
 
 				if (IsTable(meno, "nedopl"))
 				{
-					if ((bool)XSharp.RT.Functions.IVarGet(oEvidOkno, "CheckBox2"))
+					if ((bool)POMOCNE.Functions.CelkovyPohlad())
 					{
 						DisableMenuItem(cj, 13444);  // gchBlokujNedopl - zablokuj lubovolny nedoplatok
 						DisableMenuItem(cj, 13445);
@@ -486,7 +486,7 @@ namespace POMOCNE
 					}
 				}
 
-				if ((bool)XSharp.RT.Functions.IVarGet(oEvidOkno, "CheckBox2"))
+				if ((bool)POMOCNE.Functions.CelkovyPohlad())
 				{
 					DisableMenuItem(cj, 13419);  // gchInserNew
 					if (!IsTable(meno, "doklady") && !IsTable(meno, "penale"))
@@ -654,7 +654,7 @@ namespace POMOCNE
 				ci = new VO.SQLSelect(cStmt, oSpojenie1);
 				LateSend(ci, "execute");
 
-				if (!(bool)DialogUtils.Functions.ShowSelError_xide(false, false, ci))
+				if (!(bool)DialogUtils.Functions.ShowSelError_xide(false, false, new __Usual(ci)))
 				{
 					UnicavoFilter = "";
 					LateSend(oHodinyOkno, "hide");
@@ -698,11 +698,11 @@ namespace POMOCNE
 
 			LateSend(oShellOkno, "EnableSystemMenu", false);
 			LateSend(oHodinyOkno, "hide");
-			LateSend(cj, "Use", ci);         // DialogOkno na pouzitie
+			LateSend(cj, "Use", new __Usual(ci));         // DialogOkno na pouzitie
 			LateSend(cj, "show");            // Zobrazi DlgOkno
 
-			DialogUtils.Functions.SP4_StavRiadok(cj);
-			return cj;
+			DialogUtils.Functions.SP4_StavRiadok(new __Usual(cj));
+			return new __Usual(cj);
 		}
 
 		private static __Usual Arg(__Usual[] args, int index)
@@ -721,7 +721,7 @@ namespace POMOCNE
 
 		private static __Usual LateSend(object target, string method, params __Usual[] args)
 		{
-			__Usual receiver = target;
+			__Usual receiver = new __Usual(target);
 			return XSharp.RT.Functions.__InternalSend(receiver, method, args);
 		}
 

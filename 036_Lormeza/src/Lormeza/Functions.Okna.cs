@@ -114,6 +114,54 @@ namespace Lormeza
 			return UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, cTmst, __Usual._NIL, __Usual._NIL, __Usual._NIL, oOkno);
 		}
 
+		/// <summary>
+		/// HideShow of the waste windows: the kind of the waste (G_A_DRUH of the rate named in oTyp, else its first letter) decides
+		/// whether the collection and bin fields show - kinds a and b are charged by persons and hide them, kind c shows them.
+		/// </summary>
+		public static __Usual HideShow(Control oTyp, params Control[] aNadoby)
+		{
+			uint n = AScan(G.G_A_POPIS, oTyp.Value);
+			string cDruh = Lower(Left(AllTrim(AsString(n > 0 ? G.G_A_DRUH[(int)n - 1] : oTyp.Value)), 1));
+			foreach (Control o in aNadoby)
+			{
+				if (cDruh == "a" || cDruh == "b") o.Hide();
+				else if (cDruh == "c") o.Show();
+			}
+			return __Usual._NIL;
+		}
+
+		/// <summary>PostInit of the fee windows that have none, as their siblings': a list of the rows with the update menu, or with uExtra (the list) the edit form of its record.</summary>
+		public static __Usual PostInitPoplatku(DataWindow oOkno, __Usual[] x, string cCaption)
+		{
+			if (x.Length < 4 || x[3].IsNil)
+			{
+				Send(oOkno.Browser, "SetStandardStyle", 0);
+				oOkno.Menu = new Z_UPDATEMENU();
+				return false;
+			}
+			oOkno.Background = new Brush(new Color(190, 190, 190));
+			oOkno.oAktBrowser = __Usual.ToObject(x[3]);
+			oOkno.ViewAs(new __Symbol("FORMVIEW"));
+			oOkno.Menu = new UHRMENU();
+			oOkno.Caption = cCaption;
+			return true;
+		}
+
+		/// <summary>Rôzne_Oprava of the waste windows: opens the window's edit form over the list's current record.</summary>
+		public static __Usual OtvorOpravu(DataWindow oZoznam)
+		{
+			if ((bool)IVarGet(oZoznam.Server, "BOF") && (bool)IVarGet(oZoznam.Server, "EOF"))
+			{
+				UTILDZN.Functions.OZT("Oznam", "Prázdny výber");
+				return __Usual._NIL;
+			}
+			var oForm = (DataWindow)Activator.CreateInstance(oZoznam.GetType(), new object[] { new __Usual[] { oZoznam.Owner, __Usual._NIL, __Usual._NIL, new __Usual(oZoznam) } });
+			oForm.Size = G.G_POPL_SIZE;
+			oForm.Origin = new Point(1, 1);
+			oForm.Show();
+			return new __Usual(oZoznam);
+		}
+
 		/// <summary>Offers the waste kinds of the rate table (G_A_POPIS, loaded by NaplnKoef) in the combo box; other text may be typed.</summary>
 		public static __Usual NaplnOdpady(ComboBox oCombo)
 		{

@@ -40,5 +40,26 @@ namespace Lormeza
 			if (x.Length > 3 && x[2].IsNil && __Usual.ToObject(x[3]) is VO.DataWindow oZoznam) Use(oZoznam.Server);
 			PostInit(x);
 		}
+
+		public override __Usual PostInit(params __Usual[] x)
+		{
+			if ((bool)Functions.PostInitPoplatku(this, x, "[Odpady-oprava]")) HideShow();
+			return __Usual._NIL;
+		}
+
+		/// <summary>The fee of the form by the rate its waste kind names (as the Dravelin window dispatches); -1 for a kind not in the rates.</summary>
+		public virtual __Usual PrepocetDane(params __Usual[] x)
+		{
+			uint n = XSharp.RT.Functions.AScan(Global.Functions.G_A_POPIS, oDCtyp_odpad.Value);
+			if (XSharp.RT.Functions.Empty(oDCtyp_odpad.Value) || n == 0)
+			{
+				UTILDZN.Functions.OZT(oDCtyp_odpad.Value, "Nenašiel sa v číselníku");
+				return -1;
+			}
+			return prepocetDaneElberel(x.Length > 0 ? x[0] : __Usual._NIL, n);
+		}
+
+		public virtual __Usual Rôzne_Oprava(params __Usual[] x) => Functions.OtvorOpravu(this);
+		public virtual __Usual HideShow(params __Usual[] x) => Lormeza.Functions.HideShow(oDCtyp_odpad, oDCstolicky, oDCPocetNadob, oDCpoc_nadob);
 	}
 }

@@ -1,7 +1,7 @@
 using System;
 using XSharp;
 
-namespace App.Accommodation
+namespace Accommodation
 {
 	public static partial class Functions
 	{

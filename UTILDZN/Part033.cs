@@ -1,0 +1,68 @@
+using XSharp;
+using VO;
+using G = Global.Functions;
+using static XSharp.Core.Functions;
+using static XSharp.RT.Functions;
+
+namespace UTILDZN
+{
+	// The fee windows' selection of rows (payer or all, filter, order) and their search, filter, sort and return.
+	public partial class Functions
+	{
+
+		/// <summary>OpenPOplatokOknoSelect(lAll, cTable, nRodcis1): the executed select of a fee table, of the payer G_RODCIS unless lAll, under UnicavoFilter and SQL_BYORDER.</summary>
+		public static __Usual OpenPOplatokOknoSelect(params __Usual[] x)
+		{
+			bool lVsetky = Arg(x, 0).IsLogic && (bool)Arg(x, 0);
+			string cWhere = lVsetky ? "" : "(rodcis=" + AllTrim(Str(G.G_RODCIS)) + " or rodcis=-" + AllTrim(Str(G.G_RODCIS)) + ")";
+			if (!lVsetky && Arg(x, 2).IsNumeric && (int)Arg(x, 2) > 0) cWhere += " and rodcis1=" + AllTrim(Str(Arg(x, 2)));
+			if (!Empty(G.UnicavoFilter)) cWhere += (cWhere.Length > 0 ? " and " : "") + "(" + G.UnicavoFilter + ")";
+			string cTable = Empty(Arg(x, 1)) ? G.FORMATNAME : AsString(Arg(x, 1));
+			var oSel = new SQLSelect("select * from " + cTable + (cWhere.Length > 0 ? " where " + cWhere : "") + " order by " + (Empty(G.SQL_BYORDER) ? "rodcis,rodcis1" : G.SQL_BYORDER), G.oSpojenie1);
+			oSel.Execute();
+			ShowSelError_xide(false, false, oSel);
+			return new __Usual(oSel);
+		}
+
+		/// <summary>The column the user stands on: the browser's current column, else the last edit that had the focus.</summary>
+		public static __Usual ZistiMenoPola(params __Usual[] x)
+		{
+			object oWin = __Usual.ToObject(Arg(x, 0));
+			if (oWin is DataWindow w && AsString(w.CurrentView) == "BROWSEVIEW")
+			{
+				object oCol = __Usual.ToObject(IVarGet(w.Browser, "CurrentColumn"));
+				if (oCol != null) return Upper(AsString(IVarGet(oCol, "Name")));
+			}
+			return Upper(AllTrim(G.pFokusMenoDBFPrem));
+		}
+
+		/// <summary>JePomocna(cCaption): "pomocná" for a helper window (its caption says so), else "".</summary>
+		public static __Usual JePomocna(params __Usual[] x) => Lower(AsString(Arg(x, 0))).Contains("pomocn") ? "pomocná" : "";
+
+		/// <summary>_Filter(cCaption, NIL, lSkip, oWin): rows with the current column's value (again: all rows); true when the window must reopen.</summary>
+		public static __Usual _Filter(params __Usual[] x)
+		{
+			if (Arg(x, 2).IsLogic && (bool)Arg(x, 2)) return false;
+			if (!Empty(G.UnicavoFilter))
+			{
+				G.UnicavoFilter = "";
+				return true;
+			}
+			string cPole = AsString(ZistiMenoPola(Arg(x, 3)));
+			object oServer = __Usual.ToObject(IVarGet(Arg(x, 3), "Server"));
+			if (cPole.Length == 0 || oServer == null) return false;
+			__Usual u = Send(oServer, "FIELDGET", new __Symbol(cPole));
+			G.UnicavoFilter = cPole + (u.IsNumeric ? "=" + AllTrim(Str(u)) : "='" + AllTrim(AsString(u)).Replace("'", "''") + "'");
+			return true;
+		}
+
+		/// <summary>F_Index(cCaption, oWin): the rows ordered by the current column; true when the window must reopen.</summary>
+		public static __Usual F_Index(params __Usual[] x)
+		{
+			string cPole = AsString(ZistiMenoPola(Arg(x, 1)));
+			if (cPole.Length == 0) return false;
+			G.SQL_BYORDER = cPole + ",rodcis,rodcis1";
+			return true;
+		}
+	}
+}
