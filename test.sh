@@ -7,7 +7,7 @@ bash db/up.sh || { echo "0 passed, 1 failed"; exit 1; }
 dotnet build DANZNEH.sln -nologo -v:q -clp:NoSummary || { echo "0 passed, 1 failed"; exit 1; }
 log=$(mktemp)
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
-run=(mono "$runner" tests/bin/Debug/tests.dll -noappdomain)
+run=(timeout 1500 mono "$runner" tests/bin/Debug/tests.dll -noappdomain)
 command -v xvfb-run >/dev/null && [ -z "${DISPLAY:-}" ] && run=(xvfb-run -a "${run[@]}")
 "${run[@]}" | tee "$log"
 rc=${PIPESTATUS[0]}

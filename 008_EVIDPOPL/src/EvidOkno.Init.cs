@@ -72,10 +72,6 @@ public partial class EvidOkno
 
 		Menu = new EVIDMENU();
 		Size = new Dimension(990, 640);
-		if (RT.Empty(Glob.SQL_BYORDER))
-		{
-			Glob.SQL_BYORDER = "priezvisko,meno,rodcis";
-		}
 		if (Glob.GOLEAutoObjectFenrevia == null)
 		{
 			Glob.GOLEAutoObjectFenrevia = new OleAutoObject(new FenreviaProgress());
@@ -98,7 +94,7 @@ public partial class EvidOkno
 		Glob.oEvidOknoBr = oSFEvidOknoBr;
 	}
 
-	private static string SqlEvid() => "select * from evidpopl where rodcis in (" + Glob.EvidStmt + ") order by " + Glob.SQL_BYORDER;
+	private static string SqlEvid() => "select * from evidpopl where rodcis in (" + Glob.EvidStmt + ") order by priezvisko,meno,rodcis";
 
 	/// <summary>The switches make EvidFilter; EvidStmt (and FEvidPodm) select the payers it lets through.</summary>
 	public virtual __Usual NastavFilter(params __Usual[] x)
