@@ -13,6 +13,7 @@ static class Module1
    public static void RunInitProcs()
    {
       Obrazovky1024.Functions.ResetScreenState();
+      Uctovnictvo.Functions.NoOpStepOne();
    }
 
 }

@@ -9,6 +9,11 @@ namespace Uctovnictvo
         public static string STANICA = "";
         public static string uzivatel = "";
 
+        // the part's start-up step (Module1.RunInitProcs); it has nothing to set up
+        public static void NoOpStepOne()
+        {
+        }
+
         [XSharp.Internal.ClipperCallingConvention(new string[] { "pMesiac" })]
         public static __Usual VratNazovKSPreG_Rozdel(params __Usual[] args)
         {
