@@ -129,6 +129,8 @@ public partial class W_StocneEvlaDor : VO.DataWindow
 	private VO.SingleLineEdit Deduction => oDCuhrp_dan;
 	private __Float PreviousTax, P_PovVodsto, P_PovVodsto1, P_PovVodsto2, P_PovVodsto3;
 	public virtual __Usual EnableSto() => Lormeza.Functions.Odomkni(this);
+	public virtual void WarningMessage(__Usual cTitle, __Usual cText) => Global.Functions.oShellOkno.WarningMessage(cTitle, cText);
+
 	public virtual __Usual _Návrat(params __Usual[] x) => Utilities.Functions.F_Návrat(x.Length > 0 ? x[0] : __Usual._NIL, this);
 
 	/// <summary>Shows the record of the list in the form's fields.</summary>
