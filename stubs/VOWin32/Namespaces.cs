@@ -1,4 +1,4 @@
-// Namespaces of VOWin32APILibrary that Classmate's files import; their members are declared in Functions.
+// Stand-in declarations: the namespaces of VOWin32APILibrary that Classmate's files import; their members are declared in Functions.
 namespace VOWin32APILibrary
 {
 	/// <summary>The rebar and sizing constants the cool bar uses.</summary>
