@@ -70,6 +70,7 @@ public class Part014Tests : IDisposable
 		var oOkno = Okno<PaymentsWindow>("Pom_uhrady");
 		Assert.StartsWith("[Úhrady]", oOkno.Caption);
 		Assert.Equal(1, ((SQLSelect)oOkno.Server).RecCount);
+		((SQLSelect)oOkno.Server).GoTop();
 		Assert.Equal(25, (int)Pole(oOkno.Server, "SUMA"));
 		oOkno.EndWindow();
 	}
