@@ -60,9 +60,11 @@ namespace UTILDZN
 				return false;
 			}
 			string cWhere = G.oShellOkno.ZistiWhere(AsString(IVarGet(IVarGet(oWin, "Server"), "SQLString")));
-			string cSql = "update " + cTabulka + " set " + cStlpec + "=" + (uHodnota.IsNumeric ? AsString(uHodnota) : "'" + AsString(uHodnota).Replace("'", "''") + "'") + (Empty(cWhere) ? "" : " where " + cWhere);
-			if (!G.oShellOkno.StmtExec(cSql))
+			var oStmt = new SQLStatement("update " + cTabulka + " set " + cStlpec + "=?" + (Empty(cWhere) ? "" : " where " + cWhere), G.oSpojenie1);
+			oStmt.Execute(uHodnota);
+			if (!IsNil(oStmt.Status))
 			{
+				oStmt.ErrInfo.ShowErrorMsg();
 				G.oShellOkno.Rollback();
 				return false;
 			}
@@ -188,8 +190,9 @@ namespace UTILDZN
 				nByty = Math.Round(nSuma * aDane[0] / nSpolu, 2);
 				nStavby = Math.Round(nSuma * aDane[1] / nSpolu, 2);
 			}
-			string cSql = "update doklady set byty=" + Str(nByty, 14, 2) + ", stavby=" + Str(nStavby, 14, 2) + ", pozemky=" + Str(Math.Round(nSuma - nByty - nStavby, 2), 14, 2) + " where tmst='" + AsString(Arg(x, 1)).Replace("'", "''") + "'";
-			return G.oShellOkno.StmtExec(cSql);
+			var oStmt = new SQLStatement("update doklady set byty=?, stavby=?, pozemky=? where tmst=?", G.oSpojenie1);
+			oStmt.Execute(nByty, nStavby, Math.Round(nSuma - nByty - nStavby, 2), AsString(Arg(x, 1)));
+			return IsNil(oStmt.Status);
 		}
 
 		/// <summary>Opens (or only fetches, lShow false) a document stored by the DMS service: its file in G_TEMP_TALMELOR, "" when it is not there.</summary>
