@@ -11,7 +11,6 @@ namespace UTILDZN
 	/// <summary>The helpers that the sub-ledger windows (part 014) call: conditions, sums, search, fill and the window commands.</summary>
 	public partial class Functions
 	{
-		private static string cHladajStlpec = "", cHladajHodnota = "";
 
 		/// <summary>The condition on the fee code: of the payments (kspopl) when lUhrady, else of the sub-ledger tables (ks).</summary>
 		public static __Usual KSPodmienkaPoc(params __Usual[] x)
@@ -32,15 +31,6 @@ namespace UTILDZN
 			string cSql = AsString(IVarGet(IVarGet(oWin, "Server"), "SQLString"));
 			var m = System.Text.RegularExpressions.Regex.Match(cSql, @"\bfrom\s+([\w\.\[\]#]+)", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 			return m.Success ? m.Groups[1].Value : "";
-		}
-
-		/// <summary>_Návrat: back to the row nPocet of the window (its first row when none).</summary>
-		public static __Usual F_Návrat(params __Usual[] x)
-		{
-			__Usual oServer = IVarGet(Arg(x, 1), "Server");
-			if (Arg(x, 0).IsNumeric && (int)Arg(x, 0) > 0) Send(oServer, "GoTo", Arg(x, 0));
-			else Send(oServer, "GoTop");
-			return __Usual._NIL;
 		}
 
 		/// <summary>Rôzne_Vyplň: writes the value of the focused column of the current row into that column of all rows the window shows.</summary>
@@ -69,45 +59,6 @@ namespace UTILDZN
 				return false;
 			}
 			return G.oShellOkno.Commit();
-		}
-
-		/// <summary>_Hľadaj: the next row whose focused column holds the text of the field.</summary>
-		public static __Usual _Hladaj(params __Usual[] x)
-		{
-			cHladajStlpec = AllTrim(G.pFokusMenoDBFPrem);
-			object oWin = __Usual.ToObject(Arg(x, 0));
-			if (Empty(cHladajStlpec))
-			{
-				OZT("Hľadaj", "Najprv sa postav na pole, podľa ktorého sa má hľadať.");
-				return false;
-			}
-			cHladajHodnota = Upper(AllTrim(AsString(Send(Arg(x, 1), "FIELDGET", new __Symbol(cHladajStlpec)))));
-			return _Pokračuj(new __Usual(oWin));
-		}
-
-		/// <summary>_Pokračuj: the search goes on from the next row.</summary>
-		public static __Usual _Pokračuj(params __Usual[] x)
-		{
-			__Usual oServer = IVarGet(Arg(x, 0), "Server");
-			if (Empty(cHladajStlpec) || !IsObject(oServer)) return false;
-			__Usual nRec = IVarGet(oServer, "RecNo");
-			Send(oServer, "Skip", 1);
-			while (!(bool)IVarGet(oServer, "EoF"))
-			{
-				if (Upper(AsString(Send(oServer, "FIELDGET", new __Symbol(cHladajStlpec)))).Contains(cHladajHodnota)) return true;
-				Send(oServer, "Skip", 1);
-			}
-			Send(oServer, "GoTo", nRec);
-			OZT("Hľadaj", "Ďalšia veta sa nenašla.");
-			return false;
-		}
-
-		/// <summary>Rôzne_Info: the name, type and value of the field of the window.</summary>
-		public static __Usual InfoSQL(params __Usual[] x)
-		{
-			string cPole = AllTrim(AsString(Arg(x, 3)));
-			__Usual uHodnota = Empty(cPole) ? __Usual._NIL : Send(IVarGet(Arg(x, 0), "Server"), "FIELDGET", new __Symbol(cPole));
-			return OZT("Info: " + Tabulka(__Usual.ToObject(Arg(x, 0))), "Pole: " + cPole + "\nTyp: " + ValType(uHodnota) + "\nHodnota: " + AsString(uHodnota));
 		}
 
 		/// <summary>The caption of a window with its row counter.</summary>

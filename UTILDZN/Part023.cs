@@ -43,7 +43,5 @@ namespace UTILDZN
 			return true;
 		}
 
-		/// <summary>Shows the position of the window's record in its caption.</summary>
-		public static __Usual SP4_StavRiadok(__Usual oOkno) => Send(oOkno, "StavRiadok");
 	}
 }

@@ -56,6 +56,12 @@ namespace UTILDZN
 		/// <summary>Finds the next row of the last search.</summary>
 		public static __Usual _Pokračuj(__Usual oOkno) => Najdi(oOkno, true);
 
+		/// <summary>The Clipper forms (arguments in one array, or sent by name) of the search, return and info above.</summary>
+		public static __Usual _Hladaj(params __Usual[] x) => _Hladaj(Arg(x, 0), Arg(x, 1));
+		public static __Usual _Pokračuj(params __Usual[] x) => _Pokračuj(Arg(x, 0));
+		public static __Usual F_Návrat(params __Usual[] x) => F_Návrat(Arg(x, 0), Arg(x, 1));
+		public static __Usual InfoSQL(params __Usual[] x) => InfoSQL(Arg(x, 0), Arg(x, 1), Arg(x, 2), Arg(x, 3));
+
 		private static __Usual Najdi(__Usual oOkno, bool lDalsi)
 		{
 			object oServer = __Usual.ToObject(IVarGet(oOkno, "Server"));
