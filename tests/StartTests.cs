@@ -23,6 +23,13 @@ public class StartTests
 	}
 
 	[Fact]
+	public void ShellMenu_OpensRegister()
+	{
+		VO.TextBox.Answer = t => 6;
+		Assert.IsType<EvidOkno>(User.Menu(oShell.Value, "Evidencia", "EvidOkno"));
+	}
+
+	[Fact]
 	public void StmtExec_Rollback_LeavesNoRow_Commit_KeepsIt()
 	{
 		string cKod = "TEST_" + Guid.NewGuid().ToString("N").Substring(0, 12);

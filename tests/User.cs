@@ -1,0 +1,81 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using VO;
+using Xunit;
+using WF = System.Windows.Forms;
+
+// Drives the program's windows as a user does, through the Windows Forms events the VO stand-in listens to:
+// a menu item is clicked by its captions, a field is typed into and left, a button is pressed.
+public static class User
+{
+	private static void Raise(WF.Control c, string cOn) =>
+		typeof(WF.Control).GetMethod(cOn, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+
+	private static string Plain(string c) => (c ?? "").Replace("&", "").Trim();
+
+	/// <summary>Clicks the menu item reached by its captions (e.g. "Rôzne", "Ulož") in the window's menu; returns the window
+	/// that the click opened (the first new window, not one inside another), else the window itself.</summary>
+	public static Window Menu(Window w, params string[] aPath)
+	{
+		WF.ToolStripItemCollection items = w.Menu?.__Strip.Items ?? w.__Form.MainMenuStrip?.Items;
+		Assert.True(items != null, "the window has no menu");
+		WF.ToolStripMenuItem it = null;
+		foreach (string c in aPath)
+		{
+			it = items.OfType<WF.ToolStripMenuItem>().FirstOrDefault(i => string.Equals(Plain(i.Text), c, StringComparison.OrdinalIgnoreCase));
+			Assert.True(it != null, "no menu item " + c + " in " + string.Join(", ", items.OfType<WF.ToolStripMenuItem>().Select(i => Plain(i.Text))));
+			Assert.True(it.Enabled, "the menu item " + c + " is disabled");
+			items = it.DropDownItems;
+		}
+		return Opening(w, () => it.PerformClick());
+	}
+
+	/// <summary>Types the text into the field (an edit's text, a combo's item) and leaves it.</summary>
+	public static void Type(Window w, string cField, string cText)
+	{
+		var c = Control(w, cField).__Control;
+		if (c is WF.ComboBox cb && cb.Items.Count > 0)
+		{
+			int i = cb.FindStringExact(cText);
+			Assert.True(i >= 0 || cb.DropDownStyle != WF.ComboBoxStyle.DropDownList, "no item " + cText + " in " + cField);
+			if (i >= 0) cb.SelectedIndex = i; else cb.Text = cText;
+		}
+		else c.Text = cText;
+		Raise(c, "OnLeave");
+	}
+
+	/// <summary>Ticks or clears a check box as a click does.</summary>
+	public static void Check(Window w, string cField, bool lOn)
+	{
+		var c = (WF.CheckBox)Control(w, cField).__Control;
+		if (c.Checked != lOn) { c.Checked = lOn; Raise(c, "OnClick"); }
+	}
+
+	/// <summary>Presses the button; returns the window that the press opened, else the window itself.</summary>
+	public static Window Press(Window w, string cButton)
+	{
+		var c = Control(w, cButton).__Control;
+		Assert.True(c.Enabled, "the button " + cButton + " is disabled");
+		return Opening(w, () => Raise(c, "OnClick"));
+	}
+
+	public static VO.Control Control(Window w, string cField)
+	{
+		var c = w.GetControl(cField);
+		Assert.True(c != null, "no field " + cField + " in " + w.GetType().Name);
+		return c;
+	}
+
+	/// <summary>The open forms and the windows inside the shell.</summary>
+	private static System.Collections.Generic.IEnumerable<WF.Form> Forms() =>
+		WF.Application.OpenForms.Cast<WF.Form>().Concat(Global.Functions.oShellOkno?.__Form.MdiChildren ?? new WF.Form[0]).Distinct();
+
+	private static Window Opening(Window w, Action a)
+	{
+		var aBefore = Forms().ToList();
+		a();
+		var oNew = Forms().Where(f => !aBefore.Contains(f) && f.Tag is Window).OrderBy(f => f.TopLevel || f.IsMdiChild ? 0 : 1).FirstOrDefault();
+		return oNew?.Tag as Window ?? w;
+	}
+}
