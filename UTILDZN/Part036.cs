@@ -109,5 +109,21 @@ namespace UTILDZN
 			G.oInfoPanel.napln("Info", sb.ToString());
 			return G.oInfoPanel.Show();
 		}
+
+		/// <summary>ACIS_OBSAD(cRada, cMesiac, cRok): the next document number of the series in the year (Uctovnictvo's newACIS_OBSAD).</summary>
+		public static __Usual ACIS_OBSAD(params __Usual[] x) => Uctovnictvo.Functions.newACIS_OBSAD(Arg(x, 0), __Usual._NIL, Arg(x, 2));
+
+		/// <summary>
+		/// InsertAdresar(rodcis, lPrav, cMeno, cUlica, cPsc, cMesto, cNazov, cKrstne, cIco, cTitul, x, cFax, ...): adds the payer
+		/// to the accounting address book under the next id; that id as text, "" on failure.
+		/// </summary>
+		public static __Usual InsertAdresar(params __Usual[] x)
+		{
+			int nId = (int)Val(AsString(Uctovnictvo.Functions.SQLMAX_ID_ADR())) + 1;
+			bool lOk = Vykonaj("insert into " + G.SQL_UCTZDROJ + ".dbo.adresar (id_adr, ico, nazfir1, ulica, pscmes, fax, fofirma) values (?, ?, ?, ?, ?, ?, ?)",
+				nId, AllTrim(AsString(Arg(x, 8))), AllTrim(AsString(Arg(x, 6))), AllTrim(AsString(Arg(x, 3))), AllTrim(AsString(Arg(x, 4)) + " " + AsString(Arg(x, 5))),
+				AllTrim(AsString(Arg(x, 11))), Arg(x, 1).IsLogic && (bool)Arg(x, 1) ? ".T." : ".F.");
+			return lOk ? AllTrim(Str(nId)) : "";
+		}
 	}
 }

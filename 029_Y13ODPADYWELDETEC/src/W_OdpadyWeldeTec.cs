@@ -12,6 +12,7 @@ public partial class W_OdpadyWeldeTec : VO.DataWindow
     {
         int nArgs = args == null ? 0 : args.Length;
         __Usual pstring = nArgs >= 1 ? args[0] : __Usual._NIL;
+        if (pstring.IsNil) pstring = XSharp.RT.Functions.IVarGet(__Usual.ToObject(Server), "SQLString"); // the menu item passes no select: the window's rows
         __Usual ibaKontrola = nArgs >= 2 ? args[1] : __Usual._NIL;
         __Usual bezDialogu = nArgs >= 3 ? args[2] : __Usual._NIL;
 

@@ -5,9 +5,10 @@ public partial class W_OdpadyBeltabex : VO.DataWindow
 {
 	private VO.ListView oDCZoznamView;
 	private VO.PushButton oCCbtnKoef, oCCbtnPridat, oCCbtnUpravit, oCCbtnVymazat, oCCbtnNuluj;
-	private VO.SingleLineEdit oDCulava, oDCdruh, oDCpoplatok, oDCtxtRC, oDCtxtPoznamka, oDCpriezv1, oDCmeno1, oDCdatnar1, oDCulica1, oDCrc, oDCpoznamka, oDCtyp_odpad, oDCsadzba, oDCmnozstvo, oDCpocet, oDCpovpopl, oDCzvysp_dan, oDCpokuty, oDCuhrp_dan, oDCspolu, oDCpoplnadoba, oDCpopluloz, oDCstolicky, oDClozkokap, oDCzvyspok, oDCkg, oDCPocetVyvozov, oDCdruhnadoby, oDCdo1, oDCod1, oDCtxtsadzba, oDCtxtsadzba1, oDCalikvod, oDCalikvdo, oDCRODCIS, oDCpoceta, oDCsadzba1, oDCP_DAN, oDCuhrpok;
+	private VO.SingleLineEdit oDCulava, oDCdruh, oDCpoplatok, oDCtxtRC, oDCtxtPoznamka, oDCpriezv1, oDCmeno1, oDCdatnar1, oDCulica1, oDCrc, oDCpoznamka, oDCsadzba, oDCmnozstvo, oDCpocet, oDCpovpopl, oDCzvysp_dan, oDCpokuty, oDCuhrp_dan, oDCspolu, oDCpoplnadoba, oDCpopluloz, oDCstolicky, oDClozkokap, oDCzvyspok, oDCkg, oDCPocetVyvozov, oDCdruhnadoby, oDCdo1, oDCod1, oDCtxtsadzba, oDCtxtsadzba1, oDCalikvod, oDCalikvdo, oDCRODCIS, oDCpoceta, oDCsadzba1, oDCP_DAN, oDCuhrpok;
 	private VO.FixedText oDCFixedText21, oDCFixedTextpriezv, oDCFixedTextmeno, oDCFixedTextdatnar, oDCobdobie;
 	private VO.CheckBox oDCkorekcia;
+	private VO.ComboBox oDCtyp_odpad;
 
 	[ClipperCallingConvention(new string[] { "oWindow", "iCtlID", "oServer", "uExtra" })]
 	public W_OdpadyBeltabex(params __Usual[] x) : base(x)
@@ -34,7 +35,7 @@ public partial class W_OdpadyBeltabex : VO.DataWindow
 		oCCbtnUpravit = new VO.PushButton(this, 920);
 		oCCbtnVymazat = new VO.PushButton(this, 921);
 		oCCbtnNuluj = new VO.PushButton(this, 922);
-		oDCtyp_odpad = new VO.SingleLineEdit(this, 923);
+		oDCtyp_odpad = new VO.ComboBox(this, 923);
 		oDCsadzba = new VO.SingleLineEdit(this, 924);
 		oDCmnozstvo = new VO.SingleLineEdit(this, 925);
 		oDCpocet = new VO.SingleLineEdit(this, 926);
@@ -68,5 +69,9 @@ public partial class W_OdpadyBeltabex : VO.DataWindow
 		PostInit(x);
 	}
 
+	public virtual __Usual NaplnOdpady() => Lormeza.Functions.NaplnOdpady(oDCtyp_odpad);
+	public virtual __Usual NaplnZoznam(__Usual cTmst) => Lormeza.Functions.NaplnZoznam(cTmst, oDCZoznamView);
+	/// <summary>Kind d (legal persons): W_OdpadyDorvelix's rule, the only one for legal persons over these fields (no file holds Beltabex's own).</summary>
+	public virtual __Usual PrepocetDanePrav(params __Usual[] x) => Lormeza.Functions.PravidloSurodenca(this, typeof(W_OdpadyDorvelix), "PrepocetDanePrav", x);
 	public virtual __Usual HideShow(params __Usual[] x) => Lormeza.Functions.HideShow(oDCtyp_odpad, oDCstolicky, oDCdruhnadoby, oDCPocetVyvozov);
 }

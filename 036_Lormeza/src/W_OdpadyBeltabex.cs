@@ -109,7 +109,7 @@ public partial class W_OdpadyBeltabex : DataWindow
         __Usual param13 = oDCpovpopl.Value, param14 = oDCulava.Value, param15 = oDCzvysp_dan.Value, param16 = oDCpokuty.Value, param17 = oDCuhrp_dan.Value;
         __Usual param18 = oDCspolu.Value, param19 = oDCpoplnadoba.Value, param20 = oDCpopluloz.Value, param21 = oDCpoplatok.Value;
         // The day count of the year G_ROK, so that proration handles leap years (366 or 365).
-        __Usual dniRoka = Core.Functions.CToD("31.12." + Global.Functions.G_ROK) - Core.Functions.CToD("01.01." + Global.Functions.G_ROK) + 1;
+        __Usual dniRoka = CToD("31.12." + Global.Functions.G_ROK) - CToD("01.01." + Global.Functions.G_ROK) + 1;
         __Usual param22 = 0, param22dni = 0; // param22dni pre plany s mesiacmi
         int param23 = 0;
         __Usual param33 = oDCstolicky.Value, param34 = oDClozkokap.Value, param35 = 0;
@@ -126,7 +126,7 @@ public partial class W_OdpadyBeltabex : DataWindow
         param23 = 0;
         // No proration applies when either date is empty or when the period covers the whole year
         // G_ROK. In those cases param22 stays 0 and the full-year fee is kept.
-        if ((__Usual.__InexactEquals(oDCdo1.Value, __Date.NullDate()) || __Usual.__InexactEquals(oDCod1.Value, __Date.NullDate())) || (__Usual.__InexactEquals(oDCod1.Value, Core.Functions.CToD("01.01." + Global.Functions.G_ROK)) && __Usual.__InexactEquals(oDCdo1.Value, Core.Functions.CToD("31.12." + Global.Functions.G_ROK))))
+        if ((__Usual.__InexactEquals(oDCdo1.Value, __Date.NullDate()) || __Usual.__InexactEquals(oDCod1.Value, __Date.NullDate())) || (__Usual.__InexactEquals(oDCod1.Value, CToD("01.01." + Global.Functions.G_ROK)) && __Usual.__InexactEquals(oDCdo1.Value, CToD("31.12." + Global.Functions.G_ROK))))
         {
             param22 = 0;
         }

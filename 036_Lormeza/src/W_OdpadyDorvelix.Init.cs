@@ -46,6 +46,7 @@ public partial class W_OdpadyDorvelix : VO.DataWindow
 
 	public override __Usual PostInit(params __Usual[] x) => Lormeza.Functions.PostInitPoplatku(this, x, "[Odpady-oprava]");
 	public virtual __Usual Rôzne_Oprava(params __Usual[] x) => Lormeza.Functions.OtvorOpravu(this);
+	public virtual __Usual Rôzne_Nová_veta(params __Usual[] x) => Lormeza.Functions.NovaVeta(this);
 
 	/// <summary>As the sibling windows: the edit form recalculates the fee when a field is left.</summary>
 	public override __Usual PreValidate(params __Usual[] x)

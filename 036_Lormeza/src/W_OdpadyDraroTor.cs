@@ -4,7 +4,7 @@ using VO;
 using static XSharp.Core.Functions;
 using static XSharp.RT.Functions;
 
-public partial class W_OdpadyDraroTor : DataWindow
+public partial class W_OdpadyDraroTor : Lormeza.W_OdpadyElberel
 {
     /// <summary>
     /// Doubles single quotes so names and notes containing an apostrophe stay inside their SQL

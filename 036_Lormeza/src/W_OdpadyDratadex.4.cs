@@ -135,6 +135,7 @@ public partial class W_OdpadyDratadex : DataWindow
     {
         int nArgs = args != null ? args.Length : 0;
         __Usual pstring = nArgs >= 1 ? args[0] : __Usual._NIL;
+        if (pstring.IsNil) pstring = XSharp.RT.Functions.IVarGet(__Usual.ToObject(Server), "SQLString"); // the menu item passes no select: the window's rows
         __Usual IbaKontrola = nArgs >= 2 ? args[1] : __Usual._NIL;
         __Usual BezDialogu = nArgs >= 3 ? args[2] : __Usual._NIL;
         string cText = "";

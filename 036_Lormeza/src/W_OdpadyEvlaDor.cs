@@ -11,6 +11,7 @@ public partial class W_OdpadyEvlaDor : VO.DataWindow
 	{
 		int nArgs = args == null ? 0 : args.Length;
 		__Usual pstring = nArgs > 0 ? args[0] : __Usual._NIL;
+		if (pstring.IsNil) pstring = XSharp.RT.Functions.IVarGet(__Usual.ToObject(Server), "SQLString"); // the menu item passes no select: the window's rows
 		__Usual IbaKontrola = nArgs > 1 ? args[1] : __Usual._NIL;
 		__Usual BezDialogu = nArgs > 2 ? args[2] : __Usual._NIL;
 

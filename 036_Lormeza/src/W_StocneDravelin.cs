@@ -24,6 +24,7 @@ public partial class W_StocneDravelin : DataWindow
         else
             xCount = x.Count();
         __Usual pstring = xCount < 1 ? __Usual._NIL : x[0];
+        if (pstring.IsNil) pstring = XSharp.RT.Functions.IVarGet(__Usual.ToObject(Server), "SQLString"); // the menu item passes no select: the window's rows
         __Usual IbaKontrola = xCount < 2 ? __Usual._NIL : x[1];
         __Usual BezDialogu = xCount < 3 ? __Usual._NIL : x[2];
         __Usual pMesiac = xCount < 4 ? __Usual._NIL : x[3];

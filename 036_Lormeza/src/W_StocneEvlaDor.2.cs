@@ -156,7 +156,7 @@ public partial class W_StocneEvlaDor : VO.DataWindow
 		RT.IVarPut(oWindow, "Size", new __Usual(Global.Functions.G_POPL_SIZE));
 		oWindow.Origin = new VO.Point(1, 1);
 
-		RT.Send(Server, "CelkPrepocet", RT.IVarGet(__Usual.ToObject(Server), "SQLString"));
+		RT.Send(oWindow, "CelkPrepocet", RT.IVarGet(__Usual.ToObject(Server), "SQLString"));
 
 		Utilities.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, new __Usual(this));
 

@@ -4,7 +4,8 @@ using XSharp.Internal;
 public partial class W_OdpadyWeldator : VO.DataWindow
 {
 	private VO.ListView oDCZoznamView;
-	private VO.SingleLineEdit oDCdatstorno, oDCulava, oDCpriezv1, oDCtxtRC, oDCtxtPoznamka, oDCmeno1, oDCdatnar1, oDCulica1, oDCrc, oDCpoznamka, oDCdatumod1, oDCdatumdo1, oDCtyp_odpad, oDCmnozstvo, oDCstolicky, oDCsadzba, oDCzvysp_dan, oDCuhrp_dan, oDCdo1, oDCod1, oDCPocetNadob, oDCpoplatok, oDCpoplatok_predch_rok, oDCvyuctovanie_predch_rok, oDCRODCIS, oDCsadzba1, oDCP_DAN, oDCdruh;
+	private VO.SingleLineEdit oDCdatstorno, oDCulava, oDCpriezv1, oDCtxtRC, oDCtxtPoznamka, oDCmeno1, oDCdatnar1, oDCulica1, oDCrc, oDCpoznamka, oDCdatumod1, oDCdatumdo1, oDCmnozstvo, oDCstolicky, oDCsadzba, oDCzvysp_dan, oDCuhrp_dan, oDCdo1, oDCod1, oDCPocetNadob, oDCpoplatok, oDCpoplatok_predch_rok, oDCvyuctovanie_predch_rok, oDCRODCIS, oDCsadzba1, oDCP_DAN, oDCdruh;
+	private VO.ComboBox oDCtyp_odpad;
 	private VO.PushButton oCCbtnKoef, oCCbtnPridat, oCCbtnUpravit, oCCbtnVymazat, oCCbtnNuluj;
 	private VO.FixedText oDCFixedTextpriezv, oDCFixedTextmeno, oDCFixedTextdatnar;
 
@@ -32,7 +33,7 @@ public partial class W_OdpadyWeldator : VO.DataWindow
 		oCCbtnUpravit = new VO.PushButton(this, 919);
 		oCCbtnVymazat = new VO.PushButton(this, 920);
 		oCCbtnNuluj = new VO.PushButton(this, 921);
-		oDCtyp_odpad = new VO.SingleLineEdit(this, 922);
+		oDCtyp_odpad = new VO.ComboBox(this, 922);
 		oDCmnozstvo = new VO.SingleLineEdit(this, 923);
 		oDCstolicky = new VO.SingleLineEdit(this, 924);
 		oDCsadzba = new VO.SingleLineEdit(this, 925);
@@ -51,6 +52,25 @@ public partial class W_OdpadyWeldator : VO.DataWindow
 		// An edit form opened from a list (uExtra) shows the list's record.
 		if (x.Length > 3 && x[2].IsNil && __Usual.ToObject(x[3]) is VO.DataWindow oZoznam) Use(oZoznam.Server);
 		PostInit(x);
+	}
+
+	public virtual __Usual NaplnOdpady() => Lormeza.Functions.NaplnOdpady(oDCtyp_odpad);
+	/// <summary>From 2024: the rule of the earlier years (no file holds a 2024 change).</summary>
+	public virtual __Usual PrepocetDaneWeldator2024(params __Usual[] x) => PrepocetDaneWeldator(x);
+
+	/// <summary>Saves the form into its row (oServer, else the list's) and journals the fee, as the sibling windows' UpdOdpady.</summary>
+	public virtual __Usual UpdOdpady(params __Usual[] x)
+	{
+		__Usual oServer = x.Length > 0 && !x[0].IsNil ? x[0] : XSharp.RT.Functions.IVarGet(oAktBrowser, "server");
+		__Usual nPovodna = XSharp.RT.Functions.IVarGet(__Usual.ToObject(oServer), "p_dan");
+		if (__Usual.ToObject(oServer) != __Usual.ToObject(Server)) Use(oServer);
+		foreach (__Usual u in GetAllChildren()) if (__Usual.ToObject(u) is VO.Edit o) FIELDPUT(o.Name, o.Value);
+		if (!(bool)XSharp.RT.Functions.Send(oServer, "Commit") || !(bool)Global.Functions.oShellOkno.P_Zurnal(XSharp.RT.Functions.IVarGet(__Usual.ToObject(oServer), "tmst"), Global.Functions.CCODE, oDCRODCIS.Value, "U", "M", "odpady", oDCP_DAN.Value, __Usual._NIL, nPovodna))
+		{
+			Global.Functions.oShellOkno.Rollback();
+			return false;
+		}
+		return Global.Functions.oShellOkno.Commit();
 	}
 
 	public virtual __Usual HideShow(params __Usual[] x) => Lormeza.Functions.HideShow(oDCtyp_odpad, oDCstolicky, oDCPocetNadob);

@@ -162,6 +162,35 @@ namespace Lormeza
 			return new __Usual(oZoznam);
 		}
 
+		/// <summary>Rôzne_Nová_veta of the waste windows that have none, as W_OdpadyElberel's: an empty row of the payer with the next number, shown in the list and opened in the edit form.</summary>
+		public static __Usual NovaVeta(DataWindow oZoznam)
+		{
+			string cTmst = AsString(InsPoplatok(__Usual._NIL));
+			if (Len(cTmst) == 0)
+			{
+				G.oShellOkno.Rollback();
+				return __Usual._NIL;
+			}
+			G.oShellOkno.Commit();
+			UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, cTmst, __Usual._NIL, __Usual._NIL, __Usual._NIL, oZoznam);
+			return OtvorOpravu(oZoznam);
+		}
+
+		/// <summary>
+		/// A sibling window's fee rule on the fields of oOkno (for a window whose own rule no file holds): a form of the
+		/// class oTrieda gets the values of the fields both have, runs cPravidlo, and without an argument gives its results back.
+		/// </summary>
+		public static __Usual PravidloSurodenca(DataWindow oOkno, Type oTrieda, string cPravidlo, __Usual[] x)
+		{
+			var oSurodenec = (DataWindow)Activator.CreateInstance(oTrieda, new object[] { new __Usual[] { oOkno.Owner } });
+			var aPary = oSurodenec.GetAllChildren().Select(u => (Control)__Usual.ToObject(u)).Where(c => c.Name != "").Select(c => (c, oOkno.GetControl(c.Name))).Where(p => p.Item2 != null).ToList();
+			foreach (var p in aPary) p.Item1.Value = p.Item2.Value;
+			__Usual nDan = Send(oSurodenec, cPravidlo, x.Length > 0 ? x[0] : __Usual._NIL);
+			if (x.Length == 0 || x[0].IsNil) foreach (var p in aPary) p.Item2.Value = p.Item1.Value;
+			oSurodenec.Destroy();
+			return nDan;
+		}
+
 		/// <summary>Offers the waste kinds of the rate table (G_A_POPIS, loaded by NaplnKoef) in the combo box; other text may be typed.</summary>
 		public static __Usual NaplnOdpady(ComboBox oCombo)
 		{

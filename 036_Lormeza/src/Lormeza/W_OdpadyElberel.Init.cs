@@ -5,9 +5,9 @@ namespace Lormeza
 {
 	public partial class W_OdpadyElberel : VO.DataWindow
 	{
-		private VO.SingleLineEdit oDCmnozstvo, oDCstolicky, oDCtyp_odpad, oDCsadzba, oDCPocetNadob, oDCpoc_nadob, oDCulava, oDCperc, oDCperc30, oDCprirazka, oDCzvysp_dan, oDCuhrp_dan, oDCP_DAN, oDCdo1, oDCod1, oDCpocet, oDCpoplatok, oDCspolu, oDCRODCIS, oDCtxtperc, oDCdatstorno;
-		private VO.FixedText oDCFixedText22, oDCFixedText24;
-		private VO.CheckBox oDCkorekcia;
+		protected VO.SingleLineEdit oDCmnozstvo, oDCstolicky, oDCtyp_odpad, oDCsadzba, oDCPocetNadob, oDCpoc_nadob, oDCulava, oDCperc, oDCperc30, oDCprirazka, oDCzvysp_dan, oDCuhrp_dan, oDCP_DAN, oDCdo1, oDCod1, oDCpocet, oDCpoplatok, oDCspolu, oDCRODCIS, oDCtxtperc, oDCdatstorno;
+		protected VO.FixedText oDCFixedText22, oDCFixedText24;
+		protected VO.CheckBox oDCkorekcia;
 
 		[ClipperCallingConvention(new string[] { "oWindow", "iCtlID", "oServer", "uExtra" })]
 		public W_OdpadyElberel(params __Usual[] x) : base(x)

@@ -13,6 +13,7 @@ namespace Lormeza
 		{
 			int pocetArg = args == null ? 0 : args.Length;
 			__Usual pstring = pocetArg >= 1 ? args[0] : __Usual._NIL;
+			if (pstring.IsNil) pstring = XSharp.RT.Functions.IVarGet(__Usual.ToObject(Server), "SQLString"); // the menu item passes no select: the window's rows
 			__Usual IbaKontrola = pocetArg >= 2 ? args[1] : __Usual._NIL;
 			__Usual BezDialogu = pocetArg >= 3 ? args[2] : __Usual._NIL;
 			string psuma = "", psp_cd = "", psporov_txt = "", otxt = "";

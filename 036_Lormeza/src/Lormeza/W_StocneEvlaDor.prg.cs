@@ -12,6 +12,7 @@ using static Lormeza.Functions;
         {
             int argCount = args == null ? 0 : args.Length;
             __Usual pstring = argCount < 1 ? __Usual._NIL : args[0];
+            if (pstring.IsNil) pstring = XSharp.RT.Functions.IVarGet(__Usual.ToObject(Server), "SQLString"); // the menu item passes no select: the window's rows
             __Usual IbaKontrola = argCount < 2 ? __Usual._NIL : args[1];
             __Usual BezDialogu = argCount < 3 ? __Usual._NIL : args[2];
             // A missing argument counts as false.

@@ -9,5 +9,15 @@ namespace Z23_pelnevik
 
 		/// <summary>Lists the household members of a fee row: see Lormeza.Functions.NaplnZoznam.</summary>
 		public static __Usual NaplnZoznam(__Usual cTmst, __Usual oZoznam) => Lormeza.Functions.NaplnZoznam(cTmst, oZoznam);
+
+		/// <summary>HladajFakt(cObjednavka): an issued invoice of that order number (the fee's invoice number) stands in the accounting book.</summary>
+		public static __Usual HladajFakt(__Usual cObjednavka)
+		{
+			var oSel = new VO.SQLSelect("select count(*) from " + Global.Functions.SQL_UCTZDROJ + ".dbo.predpisy where trim(objed)=?", Global.Functions.oSpojenie1);
+			oSel.Execute(XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.AsString(cObjednavka)));
+			bool lJe = !oSel.EoF && (int)oSel.FieldGet(1) > 0;
+			oSel.Close();
+			return lJe;
+		}
 	}
 }
