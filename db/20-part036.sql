@@ -108,3 +108,39 @@ alter table stocne2026 add column if not exists pdo3 date;
 alter table stocne2026 add column if not exists pausal3 numeric(12,2) default 0;
 alter table stocne2026 add column if not exists chkvodne3 varchar(3) default '.F.';
 alter table stocne2026 add column if not exists chkstocne3 varchar(3) default '.F.';
+
+-- the DraroTor waste window: the house number and kind it saves
+alter table odpady2026 add column if not exists supcis numeric(10) default 0;
+
+-- contracts of 2026 (zmluvy + G_ROK): the Torrolin window (fee, relief, purpose, variable symbol) and the contract
+-- window of part 037 (parties, subject, six periods of area x rate, validity)
+create table if not exists zmluvy2026 (
+	tmst varchar(30) primary key, rodcis numeric(10), rodcis1 numeric(10), priezvisko varchar(60), ks varchar(10),
+	prav varchar(3) default '.F.', ulica varchar(60), korekcia varchar(3) default '.F.', vs varchar(20) default '',
+	poplatok numeric(12,2) default 0, ulava numeric(12,2) default 0, ulava_perc numeric(6,2) default 0, pov_ucel varchar(60) default '',
+	p_dan numeric(12,2) default 0, uhrp_dan numeric(12,2) default 0, zvysp_dan numeric(12,2) default 0, spolu numeric(12,2) default 0,
+	pokuty numeric(12,2) default 0, uhrpok numeric(12,2) default 0, zvyspok numeric(12,2) default 0, supisne numeric(10) default 0,
+	evc varchar(20) default '', predmet varchar(254) default '', druh varchar(10) default '', cis_druh varchar(10) default '',
+	popis_druh varchar(60) default '', oddelenie varchar(20) default '', dodatok varchar(3) default '.F.', vymera numeric(13,2) default 0,
+	sadzba numeric(12,3) default 0, platnod date, platndo date, platzml date, dat_podpis date, prev_prav date, pov_dat date,
+	pozn varchar(254) default '', pov_evc varchar(20) default '', parccislo varchar(60) default '', celk_cena numeric(13,2) default 0,
+	perc1 numeric(13,2) default 0, perc2 numeric(13,2) default 0, zpnazov varchar(60) default '', zpico varchar(12) default '',
+	zpulica varchar(60) default '', zpmesto varchar(60) default '', zpnazov1 varchar(60) default '', zpico1 varchar(12) default '',
+	zpulica1 varchar(60) default '', zpmesto1 varchar(60) default '',
+	od1 date, do1 date, vymera1 numeric(13,2) default 0, sadzba1 numeric(12,3) default 0, sum1 numeric(13,2) default 0,
+	od2 date, do2 date, vymera2 numeric(13,2) default 0, sadzba2 numeric(12,3) default 0, sum2 numeric(13,2) default 0,
+	od3 date, do3 date, vymera3 numeric(13,2) default 0, sadzba3 numeric(12,3) default 0, sum3 numeric(13,2) default 0,
+	od4 date, do4 date, vymera4 numeric(13,2) default 0, sadzba4 numeric(12,3) default 0, sum4 numeric(13,2) default 0,
+	od5 date, do5 date, vymera5 numeric(13,2) default 0, sadzba5 numeric(12,3) default 0, sum5 numeric(13,2) default 0,
+	od6 date, do6 date, vymera6 numeric(13,2) default 0, sadzba6 numeric(12,3) default 0, sum6 numeric(13,2) default 0);
+
+-- the accounting database's contracts, whose house number (pc) the Torrolin list shows by the fee row (iddap = tmst)
+create table if not exists uctzdroj.zmluvy (iddap varchar(30), pc numeric(10));
+
+-- the constant symbols (KS) of the waste, sewage and contract fees in the accounting code list; new fee rows take them
+insert into uctzdroj.cispopl (rok, ks, kspopl, nazov, popis, p_udal, p_umd, pol, zdroj, prog, hsro, ana)
+	select v.* from (values
+		('2026', 'odpady', '32', 'Odpady', 'Poplatok za komunálne odpady', '633', '318', '133', '41', '0', '', ''),
+		('2026', 'stocne', '38', 'Stočné', 'Vodné a stočné', '633', '318', '223', '41', '0', '', ''),
+		('2026', 'zmluvy', '45', 'Zmluvy', 'Nájomné zo zmlúv', '633', '318', '212', '41', '0', '', '')) v(rok, ks, kspopl, nazov, popis, p_udal, p_umd, pol, zdroj, prog, hsro, ana)
+	where not exists (select 1 from uctzdroj.cispopl c where c.rok = v.rok and c.ks = v.ks);

@@ -137,6 +137,7 @@ namespace Lormeza
 			{
 				Send(oOkno.Browser, "SetStandardStyle", 0);
 				oOkno.Menu = new Z_UPDATEMENU();
+				oOkno.Caption = cCaption.Replace("-oprava", "");
 				return false;
 			}
 			oOkno.Background = new Brush(new Color(190, 190, 190));
@@ -165,6 +166,7 @@ namespace Lormeza
 		/// <summary>Rôzne_Nová_veta of the waste windows that have none, as W_OdpadyElberel's: an empty row of the payer with the next number, shown in the list and opened in the edit form.</summary>
 		public static __Usual NovaVeta(DataWindow oZoznam)
 		{
+			G.oShellOkno.ZistiIdentUdaje(IVarGet(__Usual.ToObject(oZoznam.Server), "ks"));
 			string cTmst = AsString(InsPoplatok(__Usual._NIL));
 			if (Len(cTmst) == 0)
 			{
