@@ -144,3 +144,32 @@ insert into uctzdroj.cispopl (rok, ks, kspopl, nazov, popis, p_udal, p_umd, pol,
 		('2026', 'stocne', '38', 'Stočné', 'Vodné a stočné', '633', '318', '223', '41', '0', '', ''),
 		('2026', 'zmluvy', '45', 'Zmluvy', 'Nájomné zo zmlúv', '633', '318', '212', '41', '0', '', '')) v(rok, ks, kspopl, nazov, popis, p_udal, p_umd, pol, zdroj, prog, hsro, ana)
 	where not exists (select 1 from uctzdroj.cispopl c where c.rok = v.rok and c.ks = v.ks);
+
+-- the EvlaDor sewage window's save (meter, connection, invoices and their dates, deduction dates) and the Beltabex
+-- sewage invoices of three periods (number and issue date); dates written as 'dd.mm.yyyy' text
+alter table stocne2026 add column if not exists dico varchar(12) default '';
+alter table stocne2026 add column if not exists vyrcislo varchar(30) default '';
+alter table stocne2026 add column if not exists datmontaze varchar(10) default '';
+alter table stocne2026 add column if not exists datpripojky varchar(10) default '';
+alter table stocne2026 add column if not exists doklad varchar(30) default '';
+alter table stocne2026 add column if not exists obdobie varchar(30) default '';
+alter table stocne2026 add column if not exists odbmiesto varchar(60) default '';
+alter table stocne2026 add column if not exists pozn varchar(254) default '';
+alter table stocne2026 add column if not exists supcis numeric(10) default 0;
+alter table stocne2026 add column if not exists splatnost varchar(10) default '';
+alter table stocne2026 add column if not exists datvyst varchar(10) default '';
+alter table stocne2026 add column if not exists cfaktury varchar(20) default '';
+alter table stocne2026 add column if not exists datfaktury varchar(10) default '';
+alter table stocne2026 add column if not exists datodcit varchar(10) default '';
+alter table stocne2026 add column if not exists cfaktury1 varchar(20) default '';
+alter table stocne2026 add column if not exists datfaktury1 varchar(10) default '';
+alter table stocne2026 add column if not exists datodcit1 varchar(10) default '';
+alter table stocne2026 add column if not exists datvyst1 varchar(10) default '';
+alter table stocne2026 add column if not exists cfaktury2 varchar(20) default '';
+alter table stocne2026 add column if not exists datfaktury2 varchar(10) default '';
+alter table stocne2026 add column if not exists datodcit2 varchar(10) default '';
+alter table stocne2026 add column if not exists datvyst2 varchar(10) default '';
+alter table stocne2026 add column if not exists cfaktury3 varchar(20) default '';
+alter table stocne2026 add column if not exists datfaktury3 varchar(10) default '';
+alter table stocne2026 add column if not exists datodcit3 varchar(10) default '';
+alter table stocne2026 add column if not exists datvyst3 varchar(10) default '';

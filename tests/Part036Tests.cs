@@ -263,4 +263,94 @@ public class Part036Tests : IDisposable
 		oOprava.EndWindow();
 		oZoznam.EndWindow();
 	}
+
+	// Issue 15: the jobs of the waste, sewage and contract windows as the menu reaches them.
+	private static Window Zoznam(string cPolozka) => User.Menu(oShell.Value, "Poplatky", cPolozka);
+
+	[Fact]
+	public void NewRow_FromTheListMenu_InsertsThePayersNextRowWithTheFeesKs_OpensItsEditForm()
+	{
+		var oZoznam = Zoznam("W OdpadyDratadex");
+		Assert.Equal("[Odpady]", oZoznam.Caption);
+		var oOprava = User.Menu(oZoznam, "Rôzne", "Nová veta");
+		Assert.IsType<W_OdpadyDratadex>(oOprava);
+		Assert.Equal("[Odpady-oprava]", oOprava.Caption);
+		Assert.Equal(1, (int)U.SelectPocet("odpady2026", "rodcis=36001 and rodcis1=2 and ks='32'"));
+		Assert.Equal(1, (int)U.SelectPocet("zurnal", "rodcis=36001 and operacia='N'"));
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void DraroTorBulkRecalculation_FromTheMenu_SavesTheFeesByTheRates()
+	{
+		Sql("update odpady2026 set poc_nadob=2 where tmst='T036-1'");
+		var oZoznam = Zoznam("W OdpadyDraroTor");
+		User.Menu(oZoznam, "Užívateľ", "1");
+		// two bins of 36.50 for the whole year, 25.00 paid
+		Assert.Equal(73.0, (double)Pole("p_dan"));
+		Assert.Equal(48.0, (double)Pole("zvysp_dan"));
+		Assert.Equal(1, (int)U.SelectPocet("zurnal", "tmst='T036-1' and operacia='U' and hodnota=73"));
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void DraroTorOwnerChange_FromTheMenu_MovesTheRowAndJournalsIt()
+	{
+		var oZoznam = Zoznam("W OdpadyDraroTor");
+		G.G_RODCIS = 36002;
+		User.Menu(oZoznam, "Užívateľ", "7");
+		Assert.Equal(36002, (int)Pole("rodcis"));
+		Assert.Equal(1, (int)U.SelectPocet("zurnal", "tmst='T036-1' and operacia='U' and druh='V' and rodcis=36002"));
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void CelkPrepocetMenuItem_ChecksTheWindowsRows()
+	{
+		Sql("update odpady2026 set poc_nadob=1 where tmst='T036-1'");
+		var oZoznam = Zoznam("W OdpadyElberel");
+		User.Menu(oZoznam, "Užívateľ", "CelkPrepocet");
+		Assert.DoesNotContain("Bez závad", cSprava);
+		Assert.Equal(36.5, (double)Pole("p_dan"));
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void EvlaDorSewageBulkRecalculation_FromTheMenu_SavesTheFee()
+	{
+		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Pásmo 4', 0, 0, 0, 2, 1), ('2026', 'SME', '036b', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036c', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036d', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036e', 'Paušál', 0, 0, 0, 1.5, 10), ('2026', 'SME', '036f', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036g', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036h', '', 0, 0, 0, 0, 0)");
+		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, osob, pod, pdo, pocstav, konstav3, chkvodne3, chkstocne3, uhrp_dan) values ('T036-S4', 36001, 1, 'Test036', 2, '01.01.2026', '31.12.2026', 100, 130, '.T.', '.T.', 20)");
+		var oZoznam = Zoznam("W StocneEvlaDor");
+		User.Menu(oZoznam, "Užívateľ", "1");
+		Assert.Equal(120.0, (double)U.SelectValueNumeric("stocne2026", "p_dan", "tmst='T036-S4'"));
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void WindowsBroughtIntoTheBuild_OpenFromTheMenuOverThePayersRows()
+	{
+		foreach (string c in new[] { "W OdpadyBeltabex", "W OdpadyPrinomex", "W OdpadyWeldator", "W StocneBeltabex", "W ZmluvyTorrolin" })
+		{
+			var oZoznam = Zoznam(c);
+			Assert.Equal(c.Replace(' ', '_'), oZoznam.GetType().Name);
+			Assert.NotNull(oZoznam.Menu);
+			oZoznam.EndWindow();
+		}
+		Assert.Equal("", cSprava);
+	}
+
+	[Fact]
+	public void ContractNewRow_FromTheMenu_OpensTheContractForm()
+	{
+		Sql("delete from zmluvy2026 where rodcis between 36000 and 36999");
+		var oZoznam = Zoznam("W ZmluvyTorrolin");
+		User.Menu(oZoznam, "Rôzne", "Nová veta");
+		var oOprava = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_ZmluvyTorrolin>().Last();
+		Assert.Equal("[Zmluvy-oprava]", oOprava.Caption);
+		Assert.Equal(1, (int)U.SelectPocet("zmluvy2026", "rodcis=36001 and ks='45'"));
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+		Sql("delete from zmluvy2026 where rodcis between 36000 and 36999");
+	}
 }

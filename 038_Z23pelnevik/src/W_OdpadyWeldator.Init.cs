@@ -54,24 +54,14 @@ public partial class W_OdpadyWeldator : VO.DataWindow
 		PostInit(x);
 	}
 
+	public virtual __Usual Rôzne_Nová_veta(params __Usual[] x) => Lormeza.Functions.NovaVeta(this);
+	public virtual __Usual Rôzne_Oprava(params __Usual[] x) => Lormeza.Functions.OtvorOpravu(this);
 	public virtual __Usual NaplnOdpady() => Lormeza.Functions.NaplnOdpady(oDCtyp_odpad);
 	/// <summary>From 2024: the rule of the earlier years (no file holds a 2024 change).</summary>
 	public virtual __Usual PrepocetDaneWeldator2024(params __Usual[] x) => PrepocetDaneWeldator(x);
 
 	/// <summary>Saves the form into its row (oServer, else the list's) and journals the fee, as the sibling windows' UpdOdpady.</summary>
-	public virtual __Usual UpdOdpady(params __Usual[] x)
-	{
-		__Usual oServer = x.Length > 0 && !x[0].IsNil ? x[0] : XSharp.RT.Functions.IVarGet(oAktBrowser, "server");
-		__Usual nPovodna = XSharp.RT.Functions.IVarGet(__Usual.ToObject(oServer), "p_dan");
-		if (__Usual.ToObject(oServer) != __Usual.ToObject(Server)) Use(oServer);
-		foreach (__Usual u in GetAllChildren()) if (__Usual.ToObject(u) is VO.Edit o) FIELDPUT(o.Name, o.Value);
-		if (!(bool)XSharp.RT.Functions.Send(oServer, "Commit") || !(bool)Global.Functions.oShellOkno.P_Zurnal(XSharp.RT.Functions.IVarGet(__Usual.ToObject(oServer), "tmst"), Global.Functions.CCODE, oDCRODCIS.Value, "U", "M", "odpady", oDCP_DAN.Value, __Usual._NIL, nPovodna))
-		{
-			Global.Functions.oShellOkno.Rollback();
-			return false;
-		}
-		return Global.Functions.oShellOkno.Commit();
-	}
+	public virtual __Usual UpdOdpady(params __Usual[] x) => Lormeza.Functions.UlozPoplatok(this, x.Length > 0 ? x[0] : __Usual._NIL);
 
 	public virtual __Usual HideShow(params __Usual[] x) => Lormeza.Functions.HideShow(oDCtyp_odpad, oDCstolicky, oDCPocetNadob);
 }

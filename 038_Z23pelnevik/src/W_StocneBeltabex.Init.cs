@@ -4,6 +4,7 @@ using XSharp.Internal;
 public partial class W_StocneBeltabex : VO.DataWindow
 {
 	private VO.SingleLineEdit oDCRODCIS, oDCDATVYST1, oDCrodcis1, oDCcfaktury1, oDCvodsto1, oDCobdobie1, oDCDATVYST2, oDCcfaktury2, oDCvodsto2, oDCobdobie2, oDCDATVYST3, oDCcfaktury3, oDCvodsto3, oDCobdobie3;
+	private VO.PushButton oCCZapisFaktury1, oCCZapisFaktury2, oCCZapisFaktury3;
 
 	[ClipperCallingConvention(new string[] { "oWindow", "iCtlID", "oServer", "uExtra" })]
 	public W_StocneBeltabex(params __Usual[] x) : base(x)
@@ -22,8 +23,16 @@ public partial class W_StocneBeltabex : VO.DataWindow
 		oDCcfaktury3 = new VO.SingleLineEdit(this, 912);
 		oDCvodsto3 = new VO.SingleLineEdit(this, 913);
 		oDCobdobie3 = new VO.SingleLineEdit(this, 914);
+		// the invoice of each of the three periods is written by the button of its name
+		oCCZapisFaktury1 = new VO.PushButton(this, 915);
+		oCCZapisFaktury2 = new VO.PushButton(this, 916);
+		oCCZapisFaktury3 = new VO.PushButton(this, 917);
 		// An edit form opened from a list (uExtra) shows the list's record.
 		if (x.Length > 3 && x[2].IsNil && __Usual.ToObject(x[3]) is VO.DataWindow oZoznam) Use(oZoznam.Server);
 		PostInit(x);
 	}
+
+	public override __Usual PostInit(params __Usual[] x) => Lormeza.Functions.PostInitPoplatku(this, x, "[Stočné-oprava]");
+	public virtual __Usual Rôzne_Nová_veta(params __Usual[] x) => Lormeza.Functions.NovaVeta(this);
+	public virtual __Usual Rôzne_Oprava(params __Usual[] x) => Lormeza.Functions.OtvorOpravu(this);
 }

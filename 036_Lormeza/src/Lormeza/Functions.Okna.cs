@@ -56,9 +56,28 @@ namespace Lormeza
 					return true;
 				case "update":
 					string cUloz = new[] { "UpdOdpady", "UpdateStockRecord", "SaveMeterReadings", "UlozZaznam" }.FirstOrDefault(m => IsMethod(new __Usual(oOkno), m));
-					return cUloz == null ? (__Usual)false : Send(oOkno, cUloz, uSel);
+					return cUloz == null ? UlozPoplatok((DataWindow)oOkno, uSel) : Send(oOkno, cUloz, uSel);
 			}
 			return __Usual._NIL;
+		}
+
+		/// <summary>
+		/// The save of a fee window that has no UpdOdpady of its own: its fields (bound to the row) go into the row of oServer
+		/// (else the list's) and are committed, the fee journaled when the form was edited, as the siblings' UpdOdpady do.
+		/// </summary>
+		public static __Usual UlozPoplatok(DataWindow oOkno, __Usual oServer)
+		{
+			if (oServer.IsNil) oServer = IVarGet(oOkno.oAktBrowser, "server");
+			__Usual nPovodna = IVarGet(__Usual.ToObject(oServer), "p_dan");
+			if (__Usual.ToObject(oServer) != __Usual.ToObject(oOkno.Server)) oOkno.Use(oServer);
+			foreach (__Usual u in oOkno.GetAllChildren()) if (__Usual.ToObject(u) is Edit o) oOkno.FIELDPUT(o.Name, o.Value);
+			if (!(bool)Send(oServer, "Commit") || oOkno.BolaZmena && !(bool)G.oShellOkno.P_Zurnal(IVarGet(__Usual.ToObject(oServer), "tmst"), G.CCODE, IVarGet(__Usual.ToObject(oServer), "rodcis"), "U", "M", G.G_FORMAT_BEZ_ROK[0], oOkno.FIELDGET(new __Symbol("p_dan")), __Usual._NIL, nPovodna))
+			{
+				G.oShellOkno.Rollback();
+				return false;
+			}
+			oOkno.BolaZmena = false;
+			return G.oShellOkno.Commit();
 		}
 
 		/// <summary>Opens the fee window of the current format (see Y4_VEREJNE.Functions.F_OpenPoplatokOkno).</summary>
@@ -137,7 +156,6 @@ namespace Lormeza
 			{
 				Send(oOkno.Browser, "SetStandardStyle", 0);
 				oOkno.Menu = new Z_UPDATEMENU();
-				oOkno.Caption = cCaption.Replace("-oprava", "");
 				return false;
 			}
 			oOkno.Background = new Brush(new Color(190, 190, 190));
