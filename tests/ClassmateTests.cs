@@ -95,6 +95,29 @@ public class ClassmateTests
 	}
 
 	[Fact]
+	public void DbServerSkipsUnderAFilterAndAScopeToTheEnd()
+	{
+		string cFile = WriteDbf("Novak        12.50T", "Horvath     100.00F", "Kral          0.75T", "Zelena        3.00T");
+		var oServer = new cDBServer();
+		Assert.True(oServer.Open(cFile, ""));
+		Assert.True(oServer.SetFilter(new __Usual(new __Codeblock((Func<__Usual[], __Usual>)(a => oServer.FieldGetSym("PAID")))), "PAID"));
+		oServer.GoTop();
+		var aVisited = new System.Collections.Generic.List<int>();
+		for (int i = 0; i < 10 && !oServer.Eof; i++, oServer.Skip(1)) aVisited.Add(oServer.RecNo);
+		Assert.Equal(new[] { 1, 3, 4 }, aVisited);
+		Assert.True(oServer.ClearFilter());
+		Assert.True(oServer.OrdCreate("", "NAME", "NAME", __Usual._NIL, false, null));
+		oServer.OrdScope(0, "Kral");
+		oServer.OrdScope(1, "Novak");
+		oServer.GoTop();
+		aVisited.Clear();
+		for (int i = 0; i < 10 && !oServer.Eof; i++, oServer.Skip(1)) aVisited.Add(oServer.RecNo);
+		Assert.Equal(new[] { 3, 1 }, aVisited);
+		oServer.Close();
+		File.Delete(cFile);
+	}
+
+	[Fact]
 	public void DbServerDoesNotOpenAMissingFile()
 	{
 		Assert.False(new cDBServer().Open(Path.Combine(Path.GetTempPath(), "missing-cm.dbf"), ""));

@@ -37,6 +37,24 @@ public unsafe class LzssTests
 	}
 
 	[Fact]
+	public void RunsOfOneByteAndOfAShortPatternPackToAFraction()
+	{
+		foreach (byte[] source in new[] { new byte[200000], Encoding.ASCII.GetBytes(new StringBuilder().Insert(0, "abc", 50000).ToString()) })
+		{
+			byte[] packed = new byte[source.Length * 2];
+			byte[] restored = new byte[source.Length];
+			uint nPacked, nRestored;
+			fixed (byte* pSource = source, pPacked = packed, pRestored = restored)
+			{
+				nPacked = Functions.LZSSCompressBuffer(pSource, (uint)source.Length, pPacked, (uint)packed.Length);
+				nRestored = Functions.LZSSExpandBuffer(pPacked, nPacked, pRestored, (uint)restored.Length);
+			}
+			Assert.True(nPacked < source.Length / 10, "a repeated run packs well: " + nPacked);
+			Assert.Equal(source, restored);
+		}
+	}
+
+	[Fact]
 	public void FileRoundTripGivesTheBytesBack()
 	{
 		string dir = Path.Combine(Path.GetTempPath(), "lzss" + Guid.NewGuid().ToString("N"));

@@ -155,8 +155,10 @@ namespace XSharp.RT
 			return (bool)Eval(a.Filter);
 		}
 
+		/// <summary>The visible records in order; the record pointer stays where it was.</summary>
 		private static List<int> Seq(DbfWorkarea a)
 		{
+			int nSave = a.RecNo;
 			List<int> l;
 			if (a.Order != null)
 			{
@@ -170,7 +172,9 @@ namespace XSharp.RT
 				l = new List<int>(a.RecCount);
 				for (int n = 1; n <= a.RecCount; n++) l.Add(n);
 			}
-			return a.Filter.IsNil ? l : l.FindAll(n => Visible(a, n));
+			if (!a.Filter.IsNil) l = l.FindAll(n => Visible(a, n));
+			if (a.RecNo != nSave) a.GoTo(nSave);
+			return l;
 		}
 
 		public static bool VoDbGoTop()

@@ -214,12 +214,16 @@ namespace ReportPro3
 					{
 						pRoot->sParent = pParent;
 					}
-					// A parentless node is a root, filed under the old byte at n1. That is why
-					// deletion must come before the new byte is read.
+					// A parentless node is a root, filed under the old byte at n1, unless it is in no
+					// tree at all (never inserted, or replaced): then that byte's tree stays. Deletion
+					// must come before the new byte is read.
 					if (pParent == null)
 					{
 						bFirst = this.pWindow[n1];
-						this.pRoots[bFirst] = pRoot;
+						if (this.pRoots[bFirst] == pNode)
+						{
+							this.pRoots[bFirst] = pRoot;
+						}
 					}
 					else if (pParent->sSmallerChild == pNode)
 					{
