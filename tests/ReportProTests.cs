@@ -82,3 +82,21 @@ public class ReportProTests
 		Assert.Equal("", ControlWithReport(out rpReport oReport).BuildDataString());
 	}
 }
+
+// The program's report preview (024 PrezeranieZostavy, reached from the payments dialog and the accounting transfers)
+// hands the report file to the engine.
+public class ReportPreviewTests
+{
+	[Fact]
+	public void PreviewLoadsAnExistingReportIntoTheEngineAndReleasesIt()
+	{
+		string cFile = Path.Combine(Path.GetTempPath(), "zostava" + Guid.NewGuid().ToString("N") + ".rpt");
+		File.WriteAllText(cFile, "report");
+		try
+		{
+			Assert.True((bool)TALMELOR.Functions.PrezeranieZostavy(cFile));
+			Assert.Equal(0, ReportPro3_Designer.Functions.nInitCount);
+		}
+		finally { File.Delete(cFile); }
+	}
+}

@@ -33,8 +33,11 @@ namespace ReportPro3_Rdd
 		{
 			{ 4002, "Cancel" }, { 4005, "OK" }, { 4285, "Configuration" }, { 4286, "Report" }, { 4287, "Print" },
 			{ 4288, "Preview" }, { 4289, "Export" }, { 4290, "Report file" }, { 4291, "Report title" },
-			{ 4292, "Report description" }, { 4300, "Print job" }, { 4301, "Dialog caption" }, { 4302, "Dialog message" },
+			{ 4292, "Report description" }, { 4293, "Open report" }, { 4294, "Report files" }, { 4295, "*.rpt" },
+			{ 4296, "Error" }, { 4297, "The report cannot be closed" }, { 4298, "Error" }, { 4299, "The file is not a valid report" },
+			{ 4300, "Print job" }, { 4301, "Dialog caption" }, { 4302, "Dialog message" },
 			{ 4303, "Copies" }, { 4304, "Dialog caption" }, { 4305, "Zoom mode" }, { 4306, "Zoom" }, { 4307, "Two page" },
+			{ 4308, "Whole page" }, { 4309, "Page width" }, { 4310, "Zoom percent" },
 			{ 4311, "File name" }, { 4312, "Save dialog caption" }, { 4313, "Save dialog message" },
 		};
 
