@@ -10,18 +10,21 @@ namespace UTILDZN
 	public partial class Functions
 	{
 
-		/// <summary>OpenPOplatokOknoSelect(lAll, cTable, nRodcis1): the executed select of a fee table, of the payer G_RODCIS unless lAll, under UnicavoFilter and SQL_BYORDER.</summary>
+		/// <summary>OpenPOplatokOknoSelect(lAll, cTable, nRodcis1): the executed select of a fee table (cTable, else G_FORMAT[0]), of
+		/// the payer G_RODCIS (either sign) and row nRodcis1 unless lAll, under UnicavoFilter, ordered by SQL_BYORDER (else by
+		/// PAR_INDEX: surname or payer); NIL when the select fails.</summary>
 		public static __Usual OpenPOplatokOknoSelect(params __Usual[] x)
 		{
 			bool lVsetky = Arg(x, 0).IsLogic && (bool)Arg(x, 0);
-			string cWhere = lVsetky ? "" : "(rodcis=" + AllTrim(Str(G.G_RODCIS)) + " or rodcis=-" + AllTrim(Str(G.G_RODCIS)) + ")";
-			if (!lVsetky && Arg(x, 2).IsNumeric && (int)Arg(x, 2) > 0) cWhere += " and rodcis1=" + AllTrim(Str(Arg(x, 2)));
+			string cRodcis = AllTrim(Str(Val(AsString(G.G_RODCIS))));
+			string cWhere = lVsetky ? "" : "(rodcis=" + cRodcis + " or rodcis=-" + cRodcis + ")";
+			if (!lVsetky && !Empty(Arg(x, 2))) cWhere += " and rodcis1=" + AllTrim(Str(Val(AsString(Arg(x, 2)))));
 			if (!Empty(G.UnicavoFilter)) cWhere += (cWhere.Length > 0 ? " and " : "") + "(" + G.UnicavoFilter + ")";
-			string cTable = Empty(Arg(x, 1)) ? G.FORMATNAME : AsString(Arg(x, 1));
-			var oSel = new SQLSelect("select * from " + cTable + (cWhere.Length > 0 ? " where " + cWhere : "") + " order by " + (Empty(G.SQL_BYORDER) ? "rodcis,rodcis1" : G.SQL_BYORDER), G.oSpojenie1);
+			string cTable = Empty(Arg(x, 1)) ? G.G_FORMAT[0] : AsString(Arg(x, 1));
+			string cOrder = !Empty(G.SQL_BYORDER) ? G.SQL_BYORDER : G.PAR_INDEX == "priezv" ? "priezvisko,rodcis1" : "rodcis,rodcis1";
+			var oSel = new SQLSelect("select * from " + cTable + (cWhere.Length > 0 ? " where " + cWhere : "") + " order by " + cOrder, G.oSpojenie1);
 			oSel.Execute();
-			ShowSelError_xide(false, false, oSel);
-			return new __Usual(oSel);
+			return (bool)ShowSelError_xide(false, false, oSel) ? new __Usual(oSel) : __Usual._NIL;
 		}
 
 		/// <summary>The column the user stands on: the browser's current column, else the last edit that had the focus.</summary>
@@ -56,12 +59,17 @@ namespace UTILDZN
 			return true;
 		}
 
-		/// <summary>F_Index(cCaption, oWin): the rows ordered by the current column; true when the window must reopen.</summary>
+		/// <summary>F_Index(cCaption, oWin): the rows ordered by the column the user stands on; true when the window must reopen.</summary>
 		public static __Usual F_Index(params __Usual[] x)
 		{
 			string cPole = AsString(ZistiMenoPola(Arg(x, 1)));
-			if (cPole.Length == 0) return false;
-			G.SQL_BYORDER = cPole + ",rodcis,rodcis1";
+			object oServer = __Usual.ToObject(IVarGet(Arg(x, 1), "Server"));
+			if (cPole.Length == 0 || oServer == null || (int)Send(oServer, "FieldPos", new __Symbol(cPole)) == 0)
+			{
+				OZT(Arg(x, 0), "Nastav kurzor na položku, podľa ktorej chceš triediť!");
+				return false;
+			}
+			G.SQL_BYORDER = Lower(cPole) + ",rodcis,rodcis1";
 			return true;
 		}
 	}

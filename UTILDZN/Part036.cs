@@ -12,37 +12,8 @@ namespace UTILDZN
 	{
 		private static string cHladajPole = "", cHladajHodnotu = "";
 
-		/// <summary>The rows of the fee table G_FORMAT[0]: all (lCelkovy) or of the payer G_RODCIS (and row nRodcis1), in PAR_INDEX order.</summary>
-		public static __Usual OpenPOplatokOknoSelect(__Usual lCelkovy, __Usual cFormat = default, __Usual nRodcis1 = default)
-		{
-			string cSql = "select * from " + G.G_FORMAT[0];
-			if (!(lCelkovy.IsLogic && (bool)lCelkovy))
-			{
-				cSql += " where rodcis=" + AllTrim(Str(Val(AsString(G.G_RODCIS))));
-				if (!Empty(nRodcis1)) cSql += " and rodcis1=" + AllTrim(Str(Val(AsString(nRodcis1))));
-			}
-			cSql += " order by " + (Empty(G.PAR_INDEX) ? "rodcis, rodcis1" : G.PAR_INDEX);
-			var oSel = new SQLSelect(cSql, G.oSpojenie1);
-			oSel.Execute();
-			return (bool)ShowSelError_xide(false, false, oSel) ? new __Usual(oSel) : __Usual._NIL;
-		}
-
 		/// <summary>SP4_ReOpenPoplatokOkno with its six arguments in one array.</summary>
 		public static __Usual SP4_ReOpenPoplatokOkno(params __Usual[] x) => SP4_ReOpenPoplatokOkno(Arg(x, 0), Arg(x, 1), Arg(x, 2), Arg(x, 3), Arg(x, 4), __Usual.ToObject(Arg(x, 5)));
-
-		/// <summary>Sorts the fee window by the field that has the focus (pFokusMenoDBFPrem); true when the order changed.</summary>
-		public static __Usual F_Index(__Usual cCaption, __Usual oOkno)
-		{
-			string cPole = AllTrim(G.pFokusMenoDBFPrem);
-			object oServer = __Usual.ToObject(IVarGet(oOkno, "Server"));
-			if (cPole.Length == 0 || oServer == null || (int)Send(oServer, "FieldPos", new __Symbol(cPole)) == 0)
-			{
-				OZT(cCaption, "Nastav kurzor na položku, podľa ktorej chceš triediť!");
-				return false;
-			}
-			G.PAR_INDEX = Lower(cPole);
-			return true;
-		}
 
 		/// <summary>Finds the first row whose focused field begins with the value typed into it.</summary>
 		public static __Usual _Hladaj(__Usual oOkno, __Usual oServer = default)
