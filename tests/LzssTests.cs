@@ -22,24 +22,8 @@ public unsafe class LzssTests
 	[Fact]
 	public void BufferRoundTripGivesTheBytesBackSmaller()
 	{
-		byte[] source = Sample(20000);
-		byte[] packed = new byte[source.Length * 2];
-		byte[] restored = new byte[source.Length];
-		uint nPacked, nRestored;
-		fixed (byte* pSource = source, pPacked = packed, pRestored = restored)
-		{
-			nPacked = Functions.LZSSCompressBuffer(pSource, (uint)source.Length, pPacked, (uint)packed.Length);
-			nRestored = Functions.LZSSExpandBuffer(pPacked, nPacked, pRestored, (uint)restored.Length);
-		}
-		Assert.True(nPacked < source.Length / 2, "repetitive input gets smaller: " + nPacked);
-		Assert.Equal((uint)source.Length, nRestored);
-		Assert.Equal(source, restored);
-	}
-
-	[Fact]
-	public void RunsOfOneByteAndOfAShortPatternPackToAFraction()
-	{
-		foreach (byte[] source in new[] { new byte[200000], Encoding.ASCII.GetBytes(new StringBuilder().Insert(0, "abc", 50000).ToString()) })
+		// text, a run of one byte, a short pattern repeated: each packs to the share given
+		foreach (var (source, nShare) in new[] { (Sample(20000), 2), (new byte[200000], 10), (Encoding.ASCII.GetBytes(new StringBuilder().Insert(0, "abc", 50000).ToString()), 10) })
 		{
 			byte[] packed = new byte[source.Length * 2];
 			byte[] restored = new byte[source.Length];
@@ -49,7 +33,8 @@ public unsafe class LzssTests
 				nPacked = Functions.LZSSCompressBuffer(pSource, (uint)source.Length, pPacked, (uint)packed.Length);
 				nRestored = Functions.LZSSExpandBuffer(pPacked, nPacked, pRestored, (uint)restored.Length);
 			}
-			Assert.True(nPacked < source.Length / 10, "a repeated run packs well: " + nPacked);
+			Assert.True(nPacked < source.Length / nShare, "repetitive input gets smaller: " + nPacked);
+			Assert.Equal((uint)source.Length, nRestored);
 			Assert.Equal(source, restored);
 		}
 	}
