@@ -17,6 +17,7 @@ namespace VO
 		public int ControlID;
 		public FieldSpec FieldSpec;
 		public bool Modified;
+		internal bool lTyped;	// the user changed the value (typed, chose, clicked) since it was last validated
 		protected __Usual uValue;
 		private Window oWin;
 
@@ -69,7 +70,18 @@ namespace VO
 		public virtual string CurrentText { get => __Control.Text; set => __Control.Text = value ?? ""; }
 		public virtual __Usual Caption { get => __Control.Text; set => __Control.Text = value.IsNil ? "" : value.ToString(); }
 		protected virtual void __TextChanged() { }
-		internal virtual void __Leave() { }
+		/// <summary>A NULL string read from a server shows empty, as NIL.</summary>
+		protected static __Usual __Nil(__Usual v) => v.IsString && (string)v == null ? __Usual._NIL : v;
+		/// <summary>Writes a value the user changed to the window's server; true when there was one.</summary>
+		internal virtual bool __Commit()
+		{
+			if (!lTyped) return false;
+			lTyped = false;
+			oWin?.__WriteIfBound(this);
+			return true;
+		}
+		/// <summary>VO's DataWindow validates a changed control that is left: it calls the window's PreValidate.</summary>
+		internal virtual void __Leave() { if (__Commit()) (oWin as DataWindow)?.PreValidate(); }
 
 		public virtual __Usual Show(params __Usual[] x) { lShown = true; __Control.Visible = true; return __Usual._NIL; }
 		public virtual __Usual Hide(params __Usual[] x) { lShown = false; __Control.Visible = false; return __Usual._NIL; }
@@ -124,13 +136,14 @@ namespace VO
 		private bool lChanging;
 		protected Edit(WF.TextBoxBase oCtl, __Usual[] x) : base(oCtl, x)
 		{
-			oCtl.TextChanged += (s, e) => { if (!lChanging) { Modified = true; __Notify(w => w.EditChange(new ControlEvent(this))); } };
+			oCtl.TextChanged += (s, e) => { if (!lChanging) { Modified = lTyped = true; __Notify(w => w.EditChange(new ControlEvent(this))); } };
 			oCtl.Enter += (s, e) => __Notify(w => w.EditFocusChange(new EditFocusChangeEvent(this, true)));
 		}
 		internal WF.TextBoxBase Box => (WF.TextBoxBase)__Control;
 		internal override void __SetValue(__Usual v)
 		{
 			lChanging = true;
+			v = __Nil(v);
 			try { base.__SetValue(v.IsString && FieldSpec != null && FieldSpec.ValType != "C" ? FieldSpec.Val(v) : v); Modified = false; }
 			finally { lChanging = false; }
 		}
@@ -148,9 +161,14 @@ namespace VO
 			}
 			set => base.Value = value;
 		}
+		internal override bool __Commit()
+		{
+			if (lTyped) { uValue = Value; Modified = false; }
+			return base.__Commit();
+		}
 		internal override void __Leave()
 		{
-			if (Modified) { uValue = Value; Modified = false; Win?.__WriteIfBound(this); }
+			base.__Leave();
 			__Notify(w => w.EditFocusChange(new EditFocusChangeEvent(this, false)));
 		}
 		public override bool ReadOnly { get => Box.ReadOnly; set => Box.ReadOnly = value; }
@@ -214,7 +232,7 @@ namespace VO
 		public virtual bool Checked { get => Box.Checked; set => Box.Checked = value; }
 		public override __Usual Value { get => Box.Checked; set { __SetValue(value); Win?.__WriteIfBound(this); } }
 		internal override void __SetValue(__Usual v) => Box.Checked = v.IsLogic ? (bool)v : v.IsNumeric ? (int)v != 0 : v.IsString && ((string)v ?? "").Trim().ToUpperInvariant() is ".T." or "T" or "Y";
-		internal override void __Click() { Win?.__WriteIfBound(this); base.__Click(); }
+		internal override void __Click() { lTyped = true; Win?.__WriteIfBound(this); base.__Click(); }
 	}
 
 	/// <summary>A list of items, each with its text and its value (the value defaults to the text).</summary>
@@ -224,7 +242,7 @@ namespace VO
 		public ListBox(params __Usual[] x) : this(new WF.ListBox(), x) { }
 		protected ListBox(WF.ListControl oCtl, __Usual[] x) : base(oCtl, x)
 		{
-			EventHandler h = (s, e) => { if (lKod) return; Win?.__WriteIfBound(this); __Notify(w => w.ListBoxSelect(new ControlEvent(this))); };
+			EventHandler h = (s, e) => { if (lKod) return; lTyped = true; Win?.__WriteIfBound(this); __Notify(w => w.ListBoxSelect(new ControlEvent(this))); };
 			if (oCtl is WF.ComboBox cb) cb.SelectedIndexChanged += h; else ((WF.ListBox)oCtl).SelectedIndexChanged += h;
 			oCtl.Click += (s, e) => __Notify(w => w.ListBoxClick(new ControlEvent(this)));
 		}
@@ -277,8 +295,9 @@ namespace VO
 		}
 		internal override void __SetValue(__Usual v)
 		{
+			v = __Nil(v);
 			int i = aValues.FindIndex(a => __Usual.__InexactEquals(a, v) && __Usual.__InexactEquals(v, a));
-			if (i < 0) i = aValues.FindIndex(a => a.ToString().Trim() == v.ToString().Trim());
+			if (i < 0) i = aValues.FindIndex(a => (a.ToString() ?? "").Trim() == v.ToString().Trim());
 			Sel = i;
 			if (i < 0 && this is ComboBox && !v.IsNil)
 			{

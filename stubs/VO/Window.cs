@@ -157,6 +157,7 @@ namespace VO
 		/// <summary>Runs the window method named cName (a push button's or menu item's name); false when there is none.</summary>
 		internal bool __CallNamed(string cName)
 		{
+			__CommitEdits();
 			if (string.IsNullOrEmpty(cName) || !XSharp.RT.Functions.IsMethod(new __Usual((object)this), cName)) return false;
 			XSharp.RT.Functions.Send(this, cName);
 			return true;
@@ -164,6 +165,15 @@ namespace VO
 
 		// ---- controls ------------------------------------------------------------------------------
 		internal virtual void __WriteIfBound(Control c) { }
+
+		/// <summary>A menu command or a button first takes the value still being typed, as leaving its field does.</summary>
+		internal void __CommitEdits()
+		{
+			bool l = false;
+			foreach (var c in aControls.ToArray()) l |= c.__Commit();
+			if (l) (this as DataWindow)?.PreValidate();
+			foreach (var f in __Canvas.Controls.OfType<WF.Form>()) (f.Tag as Window)?.__CommitEdits();	// its sub windows
+		}
 
 		internal void __Add(Control c)
 		{
