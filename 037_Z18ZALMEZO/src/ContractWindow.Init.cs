@@ -88,4 +88,29 @@ public partial class ContractWindow : VO.DataWindow
 	}
 
 	public virtual __Usual PoplZmenaVlastnika(__Usual nRodcis) => Lormeza.Functions.PoplZmenaVlastnika(this, nRodcis);
+
+	// Opened from the shell over the contracts of the year (zmluvy + G_ROK) as the other fee windows: the list's menu
+	// reaches the new contract, the edit form, the bulk recalculation (Užívateľ 1, 2) and the owner change (Užívateľ 7);
+	// the form saves through SaveContract.
+	public override __Usual PostInit(params __Usual[] x) => Lormeza.Functions.PostInitPoplatku(this, x, "[Zmluvy-oprava]");
+	public virtual __Usual Rôzne_Nová_veta(params __Usual[] x) => Lormeza.Functions.NovaVeta(this);
+	public virtual __Usual Rôzne_Oprava(params __Usual[] x) => Lormeza.Functions.OtvorOpravu(this);
+	public virtual __Usual Užívateľ__1(params __Usual[] x) => OpenTotalRecalculation(x);
+	public virtual __Usual Užívateľ__2(params __Usual[] x) => OpenTotalRecalculationFlagged(x);
+	public virtual __Usual Užívateľ__7(params __Usual[] x) => ChangeOwner(x);
+	public virtual __Usual CelkPrepocet(params __Usual[] x) => new Lormeza.W_OdpadyElberel(Owner).CelkPrepocet(x);
+
+	/// <summary>The rent of the contract: area x rate of each of the six periods, their total less what is paid (no file holds the rule).</summary>
+	public virtual __Usual PrepocetDane(params __Usual[] x)
+	{
+		var aObdobia = new[] { (oDCVymera1, oDCsadzba1, oDCsum1), (oDCVymera2, oDCsadzba2, oDCsum2), (oDCVymera3, oDCsadzba3, oDCsum3), (oDCVymera4, oDCsadzba4, oDCsum4), (oDCVymera5, oDCsadzba5, oDCsum5), (oDCVymera6, oDCsadzba6, oDCsum6) };
+		__Usual nDan = 0;
+		foreach (var o in aObdobia) nDan += UTILDZN.Functions.EuroOdsekni(o.Item1.Value * o.Item2.Value);
+		if (x.Length > 0 && !x[0].IsNil) return nDan;
+		foreach (var o in aObdobia) o.Item3.Value = UTILDZN.Functions.EuroOdsekni(o.Item1.Value * o.Item2.Value);
+		oDCp_dan.Value = nDan;
+		oDCzvysp_dan.Value = nDan - oDCuhrp_dan.Value;
+		oDCspolu.Value = oDCzvysp_dan.Value + oDCzvyspok.Value;
+		return nDan;
+	}
 }

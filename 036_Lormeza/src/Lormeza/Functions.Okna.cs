@@ -23,7 +23,7 @@ namespace Lormeza
 			string cDruh = new[] { "odpady", "stocne", "zmluvy", "opatruj" }.FirstOrDefault(k => Lower(AllTrim(cFormat)).StartsWith(k));
 			if (cDruh == null) return null;
 			string cVerzia = G.G_VERSION == "Talrivik" ? "Dratadex" : G.G_VERSION == "Malé Leváre" || G.G_VERSION == "Šaštín-Stráže" ? "Dravelin" : G.G_VERSION;
-			string cMeno = cTriedaOkna != null && cTriedaOkna.StartsWith("W_" + cDruh, StringComparison.OrdinalIgnoreCase) ? cTriedaOkna : "W_" + cDruh + cVerzia;
+			string cMeno = cTriedaOkna != null && (cTriedaOkna.StartsWith("W_" + cDruh, StringComparison.OrdinalIgnoreCase) || cDruh == "zmluvy" && cTriedaOkna == nameof(ContractWindow)) ? cTriedaOkna : "W_" + cDruh + cVerzia;
 			return typeof(Functions).Assembly.GetTypes().FirstOrDefault(t => string.Equals(t.Name, cMeno, StringComparison.OrdinalIgnoreCase) && typeof(DataWindow).IsAssignableFrom(t))
 				?? (cDruh == "opatruj" ? typeof(W_OpatrujDS) : null);
 		}
@@ -55,7 +55,7 @@ namespace Lormeza
 					Send(oOkno, "Use", uSel);
 					return true;
 				case "update":
-					string cUloz = new[] { "UpdOdpady", "UpdateStockRecord", "SaveMeterReadings", "UlozZaznam" }.FirstOrDefault(m => IsMethod(new __Usual(oOkno), m));
+					string cUloz = new[] { "UpdOdpady", "UpdateStockRecord", "SaveMeterReadings", "SaveContract", "UlozZaznam" }.FirstOrDefault(m => IsMethod(new __Usual(oOkno), m));
 					return cUloz == null ? UlozPoplatok((DataWindow)oOkno, uSel) : Send(oOkno, cUloz, uSel);
 			}
 			return __Usual._NIL;
