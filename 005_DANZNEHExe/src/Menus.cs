@@ -8,7 +8,19 @@ using VO;
 /// </summary>
 public class PonukaOkna : Menu
 {
-	private int nId = 13400;
+	private int nId = 13455;
+
+	/// <summary>The ids that the windows' code enables, disables and deletes (one layout for every record menu):
+	/// Nová veta, Oprava, Vymaž vetu, Vyplň; the edit form's record steps Späť, Dopredu; Užívateľ N is 13443+N and the
+	/// Užívateľ popup 13455 (deleted by the windows that have no user commands). The rest are numbered after them.</summary>
+	private static readonly System.Collections.Generic.Dictionary<string, int> aIds = new System.Collections.Generic.Dictionary<string, int>
+	{
+		{ "Rôzne_Nová_veta", 13419 }, { "Rôzne_Oprava", 13420 }, { "Rôzne_Vymaž_vetu", 13427 }, { "Rôzne_Vyplň", 13428 },
+		{ "_Späť", 13435 }, { "_Dopredu", 13436 }, { "Užívateľ", 13455 }
+	};
+
+	private int Id(string cItem) => aIds.TryGetValue(cItem, out int n) ? n
+		: cItem.StartsWith("Užívateľ__") && int.TryParse(cItem.Substring(10), out n) ? 13443 + n : ++nId;
 
 	protected void Popup(string cCaption, params string[] aItems)
 	{
@@ -19,9 +31,9 @@ public class PonukaOkna : Menu
 		{
 			string cText = cItem.StartsWith(cCaption + "_") ? cItem.Substring(cCaption.Length + 1) : cItem;
 			cText = cText.Replace("__", " ").Replace('_', ' ').Trim();
-			oPopup.RegisterItem(++nId, new __Usual(new HyperLabel(new __Symbol(cItem), cText)));
+			oPopup.RegisterItem(Id(cItem), new __Usual(new HyperLabel(new __Symbol(cItem), cText)));
 		}
-		AppendItem(++nId, oPopup, cCaption);
+		AppendItem(Id(cCaption), oPopup, cCaption);
 	}
 
 	protected void Zaznamy(params string[] aUzivatel)
@@ -30,7 +42,8 @@ public class PonukaOkna : Menu
 			"Rôzne_Začiatok_súboru", "Rôzne_Späť", "Rôzne_Dopredu", "Rôzne_Koniec_súboru", "Rôzne_Žurnál_práce");
 		Popup("Hľadanie", "_Hľadaj", "_Pokračuj", "_Filter", "_Index", "_Suma", "_Tlač", "_Späť", "_Dopredu", "_Návrat");
 		Popup("Užívateľ", aUzivatel);
-		Popup("Okno", "HelpPreOkno", "Opustiť");
+		// the edit forms' menus (UHRMENU, PaymentMenu) offer the window's OK
+		Popup("Okno", this is UHRMENU || this is PaymentMenu ? new[] { "HelpPreOkno", "OK", "Opustiť" } : new[] { "HelpPreOkno", "Opustiť" });
 	}
 }
 

@@ -192,7 +192,7 @@ namespace VO
 					string n = f.Name;
 					if (n.Length > 3 && (n.StartsWith("oDC", StringComparison.Ordinal) || n.StartsWith("oCC", StringComparison.Ordinal))) n = n.Substring(3);
 					c.cName = n.ToUpperInvariant();
-					if (c is FixedText || c is GroupBox || c is Button) { if (string.IsNullOrEmpty(c.__Control.Text)) c.__Control.Text = n; }
+					if (c is Button && string.IsNullOrEmpty(c.__Control.Text)) c.__Control.Text = n;
 				}
 		}
 
@@ -205,35 +205,73 @@ namespace VO
 		}
 		public virtual __Array GetAllChildren(params __Usual[] x) => new __Array(aControls.Select(c => new __Usual((object)c)).ToArray());
 
-		/// <summary>Places controls created without a position: rows in creation order, a label before its field.</summary>
+		/// <summary>Places controls created without a position: rows in creation order, each field with its label
+		/// before it. A field's label is the text named SC_FIELD or TXTFIELD, else a text with a caption just before
+		/// it, else one the window adds; a label without a caption shows the field's caption (its field spec's
+		/// HyperLabel) or name. Texts that label nothing and have no caption go last, empty until the code fills them.</summary>
 		internal void __Layout()
 		{
 			lLaidOut = true;
 			__NameControls();
-			int y = 8, nRowH = 0, x = 8;
-			bool lAfterLabel = false;
-			foreach (Control c in aControls)
+			var aFree = aControls.Where(c => !c.lPlaced).ToList();
+			var aLabel = new Dictionary<Control, Control>();
+			foreach (var f in aFree.OfType<FixedText>())
 			{
-				if (c.lPlaced) continue;
+				string n = __Labelled(f.Name);
+				var c = n == null ? null : aFree.FirstOrDefault(o => __Field(o) && o.Name == n);
+				if (c != null && !aLabel.ContainsKey(c)) aLabel[c] = f;
+			}
+			for (int i = 0; i + 1 < aFree.Count; i++)
+				if (aFree[i] is FixedText f && !__Placeholder(f) && !aLabel.ContainsValue(f) && !(aFree[i + 1] is FixedText || aFree[i + 1] is GroupBox) && !aLabel.ContainsKey(aFree[i + 1]))
+					aLabel[aFree[i + 1]] = f;
+			int y = 8;
+			var aRest = new List<Control>();
+			foreach (Control c in aFree)
+			{
 				var w = c.__Control;
-				if (c is FixedText)
+				if (c is GroupBox && __Placeholder(c)) w.Text = "";
+				if (c is FixedText && aLabel.ContainsValue(c)) continue;
+				if (c is FixedText && __Placeholder(c)) { aRest.Add(c); continue; }
+				if (!aLabel.TryGetValue(c, out Control oLabel) && __Field(c))
 				{
-					y += nRowH; nRowH = 0;
-					w.Location = new SD.Point(8, y); w.Size = new SD.Size(150, 22);
-					nRowH = 28; lAfterLabel = true;
-					continue;
+					if (!aAdded.TryGetValue(c, out var l))
+					{
+						aAdded[c] = l = new WF.Label { AutoEllipsis = true, Visible = c.lShown };
+						__Canvas.Controls.Add(l);
+						w.VisibleChanged += (s, e) => l.Visible = c.lShown && (w.Parent == null || !w.Parent.Visible || w.Visible);
+					}
+					l.Text = __Caption(c);
+					l.SetBounds(8, y, 150, 22);
 				}
-				if (!lAfterLabel) { y += nRowH; nRowH = 0; }
-				x = 165;
-				if (c is Button && !lAfterLabel) x = 8;
-				w.Location = new SD.Point(x, y);
-				if (c is ListView || c is DataBrowser || c is MultiLineEdit || c is ListBox && !(c is ComboBox)) w.Size = new SD.Size(440, 120);
-				else if (c is GroupBox) w.Size = new SD.Size(440, 8);
-				else w.Size = new SD.Size(c is Button ? 150 : 200, 22);
-				nRowH = Math.Max(nRowH, w.Height + 6);
-				lAfterLabel = false;
+				else if (oLabel != null)
+				{
+					if (__Placeholder(oLabel)) oLabel.__Control.Text = __Caption(c);
+					oLabel.__Control.SetBounds(8, y, 150, 22);
+				}
+				int x = oLabel != null || __Field(c) ? 165 : 8;
+				if (c is ListView || c is DataBrowser || c is MultiLineEdit || c is ListBox && !(c is ComboBox)) w.SetBounds(x, y, 440, 120);
+				else if (c is GroupBox) w.SetBounds(x, y, 440, 8);
+				else if (c is FixedText) w.SetBounds(x, y, 440, 22);
+				else w.SetBounds(x, y, c is Button ? 150 : 200, 22);
+				y += w.Height + 6;
+			}
+			for (int i = 0; i < aRest.Count; i++)
+			{
+				aRest[i].__Control.Text = "";
+				aRest[i].__Control.SetBounds(8 + i % 4 * 157, y + i / 4 * 28, 150, 22);
 			}
 		}
+		private readonly Dictionary<Control, WF.Label> aAdded = new Dictionary<Control, WF.Label>();
+		private static bool __Field(Control c) => c is Edit || c is ListBox;
+		/// <summary>A text or group without a caption of its own: empty, or its control name.</summary>
+		private static bool __Placeholder(Control c)
+		{
+			string t = c.__Control.Text.Trim().ToUpperInvariant(), n = c.Name;
+			return t == "" || t == n || t == __Labelled(n);
+		}
+		/// <summary>The field that a text named SC_FIELD or TXTFIELD labels.</summary>
+		private static string __Labelled(string n) => n.StartsWith("SC_") || n.StartsWith("TXT") ? n.Substring(3) : null;
+		private static string __Caption(Control c) => c.FieldSpec?.HyperLabel?.Caption is string h && h != "" ? h : c.Name;
 	}
 
 	public partial class AppWindow : Window
@@ -246,14 +284,14 @@ namespace VO
 		public ChildAppWindow(params __Usual[] x) : base(x) { }
 	}
 
-	/// <summary>The MDI shell: the other windows it owns open inside it.</summary>
+	/// <summary>The MDI shell, as large as the screen: the other windows it owns open inside it.</summary>
 	public partial class ShellWindow : AppWindow
 	{
 		public ShellWindow(params __Usual[] x) : base(x)
 		{
 			__Form.Controls.Remove(__Canvas);
 			__Form.IsMdiContainer = true;
-			__Form.Size = new SD.Size(1024, 740);
+			__Form.Bounds = WF.Screen.PrimaryScreen.WorkingArea;	// the screen, so the menus merged from a window fit
 		}
 
 		/// <summary>The shell's children are the windows open inside it.</summary>
