@@ -178,4 +178,51 @@ public class Part014Tests : IDisposable
 		Assert.Equal("6", U.SelectValueString("uhrady", "druh", "id='01.01.2026  10:00:08.014'"));
 		Assert.Equal(2, (int)U.SelectValueNumeric("uhrady", "rodcis1", "id='01.01.2026  10:00:08.014'"));
 	}
+
+	/// <summary>The menu item a window's code disables by its id (DokladOkno.2.Designer.cs: Užívateľ 2-5, Hľadanie's record steps) is
+	/// that item; its popup and the other items stay enabled.</summary>
+	[Fact]
+	public void Doklady_MenuFromShell_CodeDisablesItsItemsNotPopups()
+	{
+		User.Menu(oShell.Value, "Pomocné", "Pom doklady");
+		var oZoznam = Okno<DokladOkno>();
+		Assert.True(Polozka(oZoznam, "Užívateľ").Enabled);
+		Assert.Equal(new[] { true, false, false, false, false, true }, Enumerable.Range(1, 6).Select(n => Polozka(oZoznam, "Užívateľ", n.ToString()).Enabled));
+		Assert.True(Polozka(oZoznam, "Hľadanie").Enabled);
+		Assert.False(Polozka(oZoznam, "Hľadanie", "Dopredu").Enabled);
+		Assert.True(Polozka(oZoznam, "Rôzne", "Nová veta").Enabled);
+		oZoznam.EndWindow();
+	}
+
+	/// <summary>The edit form opened from the list's menu has each field's label beside it: the SC_ label of KS reads the field's
+	/// name (it has no caption), and no label shows a control's name.</summary>
+	[Fact]
+	public void Doklady_EditForm_LabelBesideEachField()
+	{
+		User.Menu(oShell.Value, "Pomocné", "Pom doklady");
+		var oZoznam = Okno<DokladOkno>();
+		User.Menu(oZoznam, "Rôzne", "Oprava");
+		var oForm = Oprava<DokladOkno>();
+		var oKS = User.Control(oForm, "KS").__Control;
+		var aTexty = oForm.__Canvas.Controls.OfType<System.Windows.Forms.Label>().ToList();
+		Assert.Equal("KS", aTexty.Single(l => l.Top == oKS.Top && l.Right <= oKS.Left).Text);
+		Assert.DoesNotContain(aTexty, l => l.Text.StartsWith("SC_") || l.Text.StartsWith("txt") || l.Text.StartsWith("FixedText"));
+		oForm.EndWindow();
+		oZoznam.EndWindow();
+	}
+
+	/// <summary>The list window of type T open in the shell.</summary>
+	private static T Okno<T>() where T : Window => oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<T>().Last();
+
+	private static System.Windows.Forms.ToolStripMenuItem Polozka(Window w, params string[] aCesta)
+	{
+		var aItems = w.Menu.__Strip.Items;
+		System.Windows.Forms.ToolStripMenuItem it = null;
+		foreach (string c in aCesta)
+		{
+			it = aItems.OfType<System.Windows.Forms.ToolStripMenuItem>().First(i => i.Text == c);
+			aItems = it.DropDownItems;
+		}
+		return it;
+	}
 }
