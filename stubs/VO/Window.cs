@@ -230,6 +230,7 @@ namespace VO
 			{
 				var w = c.__Control;
 				if (c is GroupBox && __Placeholder(c)) w.Text = "";
+				if (c is Button && w.Text == "") w.Text = __Caption(c);
 				if (c is FixedText && aLabel.ContainsValue(c)) continue;
 				if (c is FixedText && __Placeholder(c)) { aRest.Add(c); continue; }
 				if (!aLabel.TryGetValue(c, out Control oLabel) && __Field(c))
