@@ -353,4 +353,24 @@ public class Part036Tests : IDisposable
 		oZoznam.EndWindow();
 		Sql("delete from zmluvy2026 where rodcis between 36000 and 36999");
 	}
+
+	[Fact]
+	public void ContractWindow_FromTheMenu_NewContractSavedByOK_BulkRecalculationSavesTheRent()
+	{
+		Sql("delete from zmluvy2026 where rodcis between 36000 and 36999");
+		var oZoznam = Zoznam("ContractWindow");
+		Assert.IsType<ContractWindow>(oZoznam);
+		User.Menu(oZoznam, "Rôzne", "Nová veta");
+		var oOprava = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<ContractWindow>().Last();
+		User.Type(oOprava, "PREDMET", "Pozemok 036");
+		User.Type(oOprava, "VYMERA1", "10");
+		User.Type(oOprava, "SADZBA1", "2.5");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal(1, (int)U.SelectPocet("zmluvy2026", "rodcis=36001 and predmet='Pozemok 036' and vymera1=10 and sadzba1=2.5"));
+		User.Menu(oZoznam, "Užívateľ", "1");
+		// 10 m2 x 2.50 in the first period
+		Assert.Equal(25.0, (double)U.SelectValueNumeric("zmluvy2026", "p_dan", "rodcis=36001"));
+		oZoznam.EndWindow();
+		Sql("delete from zmluvy2026 where rodcis between 36000 and 36999");
+	}
 }

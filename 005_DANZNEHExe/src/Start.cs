@@ -59,6 +59,7 @@ namespace DANZNEH.Exe
 			G.G_VERSION = Prg("Verzia");
 			G.G_DANZNEHN = Prg("DanZNehnutelnosti", "0") == "1";
 			G.G_InfoDoklady = Prg("InfoDoklady", "0") == "1";
+			G.PAR_CPREPOCET = Prg("CelkPrepocet", "1") == "1"; // the fee windows' bulk recalculation, unless the settings say 0
 			G.GKontrolaSplatnosti = Prg("KontrolaSplatnosti");
 			G.G_FORMAT_BEZ_ROK = new[] { Prg("Format") };
 			G.G_FORMAT = new[] { Prg("Format") + G.G_ROK };
