@@ -373,4 +373,16 @@ public class Part036Tests : IDisposable
 		oZoznam.EndWindow();
 		Sql("delete from zmluvy2026 where rodcis between 36000 and 36999");
 	}
+
+	[Fact]
+	public void W_VerejJalmetia_OpensFromTheMenu_AsThePublicSpaceTaxWindowWithTheRatesKinds()
+	{
+		G.G_A_POPIS = new __Array("Stánok", "Lavica");
+		var oOkno = Zoznam("W VerejJalmetia");
+		Assert.IsType<W_VerejJalmetia>(oOkno);
+		Assert.Equal("Verejné priestranstvo", oOkno.Caption);
+		User.Type(oOkno, "POPIS", "Lavica");
+		Assert.Equal("Lavica", (string)((W_VerejJalmetia)oOkno).popis);
+		oOkno.EndWindow();
+	}
 }

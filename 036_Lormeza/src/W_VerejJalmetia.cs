@@ -1,6 +1,6 @@
 using XSharp;
 
-public partial class W_VerejJalmetia : VO.DataWindow
+public partial class W_VerejJalmetia : W_Verej
 {
 	/// <summary>
 	/// Every property here has the same shape. The getter passes a one-element array holding only

@@ -1,7 +1,7 @@
 using VO;
 using XSharp;
 
-public partial class W_VerejJalmetia : DataWindow
+public partial class W_VerejJalmetia : W_Verej
 {
     /// <summary>
     /// Each property here keeps no C# backing field. Reads and writes go through FIELDGET and
