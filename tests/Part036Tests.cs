@@ -385,4 +385,20 @@ public class Part036Tests : IDisposable
 		Assert.Equal("Lavica", (string)((W_VerejJalmetia)oOkno).popis);
 		oOkno.EndWindow();
 	}
+
+	[Fact]
+	public void HouseholdMember_AddedByTheEditFormsButton_ListedUnderTheFeeRow()
+	{
+		var oZoznam = Zoznam("W OdpadyDratadex");
+		User.Menu(oZoznam, "Rôzne", "Oprava");
+		var oOprava = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_OdpadyDratadex>().Last(w => w != oZoznam);
+		User.Type(oOprava, "PRIEZV1", "kovacova");
+		User.Type(oOprava, "MENO1", "anna");
+		User.Press(oOprava, "BTNPRIDAT");
+		Assert.Equal(1, (int)U.SelectPocet("odpady_zoznam2026", "tmst='T036-1' and priezv='Kovacova' and meno='Anna'"));
+		Assert.Equal(1, ((ListView)User.Control(oOprava, "ZOZNAMVIEW")).ItemCount);
+		Sql("delete from odpady_zoznam2026 where tmst='T036-1'");
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+	}
 }

@@ -9,6 +9,9 @@ public partial class W_OdpadyDratadex : VO.DataWindow
 	private VO.ListView oDCZoznamView;
 	private VO.PushButton oCCbtnKoef, oCCbtnstorno, oCCbtnPridat, oCCbtnUpravit, oCCbtnVymazat, oCCbtnNuluj;
 	private VO.FixedText oDCFixedTextpriezv, oDCFixedTextmeno, oDCFixedTextdatnar;
+	// the household list's chosen member and the fee row it belongs to, and the buttons that end an edit of a member
+	private VO.SingleLineEdit oDCidzoznam, oDCtmst;
+	private VO.PushButton oCCbtnOK, oCCbtnOpustit;
 
 	[ClipperCallingConvention(new string[] { "oWindow", "iCtlID", "oServer", "uExtra" })]
 	public W_OdpadyDratadex(params __Usual[] x) : base(x)
@@ -67,6 +70,12 @@ public partial class W_OdpadyDratadex : VO.DataWindow
 		oDCzvysp_dan = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.SurchargeTax);
 		oDCod1 = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.From);
 		oDCdo1 = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.To);
+		oDCidzoznam = new VO.SingleLineEdit(this, 990);
+		oDCtmst = new VO.SingleLineEdit(this, 991);
+		oCCbtnOK = new VO.PushButton(this, 992);
+		oCCbtnOpustit = new VO.PushButton(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_BTNOPUSTIT);
+		oCCbtnOK.Hide();
+		oCCbtnOpustit.Hide();
 		NaplnOdpady();
 		// An edit form opened from a list (uExtra) shows the list's record.
 		if (x.Length > 3 && x[2].IsNil && __Usual.ToObject(x[3]) is VO.DataWindow oZoznam) Use(oZoznam.Server);
@@ -87,6 +96,14 @@ public partial class W_OdpadyDratadex : VO.DataWindow
 	public virtual __Usual Rôzne_Oprava(params __Usual[] x) => Lormeza.Functions.OtvorOpravu(this);
 
 	public virtual __Usual PoplZmenaVlastnika(__Usual nRodcis) => Lormeza.Functions.PoplZmenaVlastnika(this, nRodcis);
+
+	// The household list of the fee row: the buttons run Lormeza's list commands over the form's fields.
+	public virtual __Usual btnPridat(params __Usual[] x) => Lormeza.Functions.btnPridat(oDCZoznamView, oDCpriezv1, oDCmeno1, oDCdatnar1, oDCulica1, oDCrc, oDCpoznamka, oDCtmst);
+	public virtual __Usual btnUpravit(params __Usual[] x) => Lormeza.Functions.btnUpravit(oDCZoznamView, oDCidzoznam, oDCpriezv1, oDCmeno1, oDCrc, oDCdatnar1, oDCulica1, oDCpoznamka, oCCbtnPridat, oCCbtnVymazat, oCCbtnUpravit, oCCbtnOK, oCCbtnOpustit);
+	public virtual __Usual btnOK(params __Usual[] x) => Lormeza.Functions.btnOK(oDCZoznamView, oDCpriezv1, oDCmeno1, oDCdatnar1, oDCulica1, oDCrc, oDCpoznamka, oDCidzoznam, oDCtmst, oCCbtnPridat, oCCbtnVymazat, oCCbtnUpravit, oCCbtnOK, oCCbtnOpustit);
+	public virtual __Usual btnOpustit(params __Usual[] x) => Lormeza.Functions.btnOpustit(oDCpriezv1, oDCmeno1, oDCdatnar1, oDCulica1, oDCrc, oDCpoznamka, oCCbtnPridat, oCCbtnVymazat, oCCbtnUpravit, oCCbtnOK, oCCbtnOpustit);
+	public virtual __Usual btnVymazat(params __Usual[] x) => Lormeza.Functions.btnVymazat(oDCtmst, oDCZoznamView);
+	public virtual __Usual btnNuluj(params __Usual[] x) => Lormeza.Functions.btnNuluj(oDCpriezv1, oDCmeno1, oDCdatnar1, oDCulica1, oDCrc, oDCpoznamka);
 
 	public virtual __Usual NaplnZoznam(__Usual cTmst) => Lormeza.Functions.NaplnZoznam(cTmst, oDCZoznamView);
 
