@@ -184,8 +184,7 @@ public class Part014Tests : IDisposable
 	[Fact]
 	public void Doklady_MenuFromShell_CodeDisablesItsItemsNotPopups()
 	{
-		User.Menu(oShell.Value, "Pomocné", "Pom doklady");
-		var oZoznam = Okno<DokladOkno>();
+		var oZoznam = (DokladOkno)User.Menu(oShell.Value, "Pomocné", "Pom doklady");
 		Assert.True(Polozka(oZoznam, "Užívateľ").Enabled);
 		Assert.Equal(new[] { true, false, false, false, false, true }, Enumerable.Range(1, 6).Select(n => Polozka(oZoznam, "Užívateľ", n.ToString()).Enabled));
 		Assert.True(Polozka(oZoznam, "Hľadanie").Enabled);
@@ -199,10 +198,8 @@ public class Part014Tests : IDisposable
 	[Fact]
 	public void Doklady_EditForm_LabelBesideEachField()
 	{
-		User.Menu(oShell.Value, "Pomocné", "Pom doklady");
-		var oZoznam = Okno<DokladOkno>();
-		User.Menu(oZoznam, "Rôzne", "Oprava");
-		var oForm = Oprava<DokladOkno>();
+		var oZoznam = (DokladOkno)User.Menu(oShell.Value, "Pomocné", "Pom doklady");
+		var oForm = (DokladOkno)User.Menu(oZoznam, "Rôzne", "Oprava");
 		var oKS = User.Control(oForm, "KS").__Control;
 		var aTexty = oForm.__Canvas.Controls.OfType<System.Windows.Forms.Label>().ToList();
 		Assert.Equal("KS", aTexty.Single(l => l.Top == oKS.Top && l.Right <= oKS.Left).Text);
