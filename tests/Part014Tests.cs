@@ -216,7 +216,7 @@ public class Part014Tests : IDisposable
 
 	private static System.Windows.Forms.ToolStripMenuItem Polozka(Window w, params string[] aCesta)
 	{
-		var aItems = w.Menu.__Strip.Items;
+		var aItems = User.MenuItems(w);
 		System.Windows.Forms.ToolStripMenuItem it = null;
 		foreach (string c in aCesta)
 		{

@@ -18,7 +18,7 @@ public static class User
 	/// that the click opened (the first new window, not one inside another), else the window itself.</summary>
 	public static Window Menu(Window w, params string[] aPath)
 	{
-		WF.ToolStripItemCollection items = w.Menu?.__Strip.Items ?? w.__Form.MainMenuStrip?.Items;
+		WF.ToolStripItemCollection items = MenuItems(w);
 		Assert.True(items != null, "the window has no menu");
 		WF.ToolStripMenuItem it = null;
 		foreach (string c in aPath)
@@ -29,6 +29,13 @@ public static class User
 			items = it.DropDownItems;
 		}
 		return Opening(w, () => it.PerformClick());
+	}
+
+	/// <summary>The items of the window's menu; while the window is the shell's active child they stand merged in the shell's menu.</summary>
+	public static WF.ToolStripItemCollection MenuItems(Window w)
+	{
+		WF.ToolStripItemCollection items = w.Menu?.__Strip.Items ?? w.__Form.MainMenuStrip?.Items;
+		return items != null && items.Count == 0 && w.__Form.MdiParent?.MainMenuStrip != null ? w.__Form.MdiParent.MainMenuStrip.Items : items;
 	}
 
 	/// <summary>Types the text into the field (an edit's text, a combo's item) and leaves it.</summary>
