@@ -48,7 +48,7 @@ public partial class ShellOkno_external_class : ShellOkno
         // BIO coefficients are loaded before the window is built.
         XSharp.RT.Functions.__InternalSend(Global.Functions.oShellOkno, "NaplnKoef", "BIO");
         oObj = new global::W_BioOdpadyWeldeTec(this);
-        return oObj;
+        return new __Usual(oObj);
     }
 
 }

@@ -238,7 +238,7 @@ namespace Z23_pelnevik
 
                 // The status line is updated only after the window is shown.
                 RT.Send(F_POplatok, "StavRiadok");
-                return F_POplatok;
+                return new __Usual(F_POplatok);
             }
             else
             {
