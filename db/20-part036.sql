@@ -164,12 +164,40 @@ alter table stocne2026 add column if not exists datodcit varchar(10) default '';
 alter table stocne2026 add column if not exists cfaktury1 varchar(20) default '';
 alter table stocne2026 add column if not exists datfaktury1 varchar(10) default '';
 alter table stocne2026 add column if not exists datodcit1 varchar(10) default '';
-alter table stocne2026 add column if not exists datvyst1 varchar(10) default '';
+alter table stocne2026 add column if not exists datvyst1 date;
 alter table stocne2026 add column if not exists cfaktury2 varchar(20) default '';
 alter table stocne2026 add column if not exists datfaktury2 varchar(10) default '';
 alter table stocne2026 add column if not exists datodcit2 varchar(10) default '';
-alter table stocne2026 add column if not exists datvyst2 varchar(10) default '';
+alter table stocne2026 add column if not exists datvyst2 date;
 alter table stocne2026 add column if not exists cfaktury3 varchar(20) default '';
 alter table stocne2026 add column if not exists datfaktury3 varchar(10) default '';
 alter table stocne2026 add column if not exists datodcit3 varchar(10) default '';
-alter table stocne2026 add column if not exists datvyst3 varchar(10) default '';
+alter table stocne2026 add column if not exists datvyst3 date;
+
+-- the Beltabex sewage window's three periods: the amount and the period text of each invoice
+alter table stocne2026 add column if not exists obdobie1 varchar(30) default '';
+alter table stocne2026 add column if not exists obdobie2 varchar(30) default '';
+alter table stocne2026 add column if not exists obdobie3 varchar(30) default '';
+
+-- the accounting book that the sewage invoices are written into (038 Zapis_fakturu -> zapFAK_VELRIFEN -> part 025's
+-- zapisFAK, zapPOLFAK, zapTRANS_HL, zapisPOL): the banks, the due days and the owner's ICO of the accounting
+-- installation, the issued invoices (PREDPISY) and their items (POLOZKY) in the columns' positional order the inserts use
+create table if not exists uctzdroj.banky (ban_dd varchar(5), ban_kod varchar(10), ban_naz varchar(60), ban_ucet varchar(34));
+insert into uctzdroj.banky select 'BA2', '0900', 'Banka obce', 'SK0000000000000000000002' where not exists (select 1 from uctzdroj.banky where ban_dd='BA2');
+alter table uctzdroj.vlasql add column if not exists f_spla varchar(5) default '14';
+alter table uctzdroj.vlasql add column if not exists ico_vla varchar(12) default '00000001';
+create table if not exists uctzdroj.predpisy (id varchar(20), typ varchar(3), dd varchar(3), stavuhr varchar(3), evc varchar(10),
+	objed varchar(20), akcia varchar(11), varsym varchar(20), konsym varchar(10), dat_vys varchar(10), dat_spl varchar(10),
+	dat_pln varchar(10), textfa text, poznfa text, podnik varchar(40), ico varchar(12), fu varchar(5), sk_tot numeric(14,2),
+	uhradene numeric(14,2), kuhrade numeric(14,2), bkod varchar(4), banka varchar(60), bucet varchar(34), spesym varchar(10),
+	tefa text, hs varchar(10), dokuhr varchar(20), datuhr varchar(10), zal_total numeric(14,2), automat varchar(3), dph numeric(14,2),
+	typ_fpz varchar(3), dat_prij varchar(10), valuta numeric(12,2), mena varchar(3), atext varchar(60), neuct varchar(3),
+	dat_hk varchar(10), idfaro varchar(20), x2 varchar(10), x3 varchar(10), x4 varchar(10), x5 varchar(10), x6 varchar(10),
+	x7 varchar(10), x8 varchar(10), x9 varchar(10), x10 varchar(10));
+create table if not exists uctzdroj.polozky (typ varchar(3), idvl varchar(20), idpredp varchar(20), kod varchar(20), polozka varchar(40),
+	dph varchar(5), mnozstvo numeric(8,2), mj varchar(5), jed_cena numeric(12,2), celkom numeric(12,2), umd varchar(20), udal varchar(20),
+	poradie numeric(3), pozn varchar(60), suma_zret numeric(12,2), idpar varchar(20), parco varchar(20), hs_md varchar(10), hs_dal varchar(10),
+	pocs numeric(8), kons numeric(8), valuta numeric(12,2), mena varchar(3), akcia varchar(11), dphupl varchar(3), ico numeric(12), cispol varchar(10));
+-- the invoices' accounts, bank and constant symbol (read by VYB_PARAM from the setting SpracujIni)
+insert into paramsamo (kod, a_rok, hodnota, rok) select 'SpracujIni', '2026', '<BANKA>BA2</BANKA><KONSYM>0308</KONSYM><UMD>311 000</UMD><UDAL>600 000</UDAL>', '2026'
+	where not exists (select 1 from paramsamo where kod='SpracujIni');

@@ -401,4 +401,31 @@ public class Part036Tests : IDisposable
 		oOprava.EndWindow();
 		oZoznam.EndWindow();
 	}
+
+	[Fact]
+	public void SewageInvoice_ByTheFormsButton_WrittenIntoTheAccountingBook()
+	{
+		Sql("delete from evidpopl where rodcis=36001; delete from uctzdroj.adresar where nazfir1 like 'Test036%'");
+		Sql("insert into evidpopl (rodcis, priezvisko, meno, ulica, psc, prav) values (36001, 'Test036', 'Jan', 'Hlavna 1', '90101', '.F.')");
+		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, vodsto1, obdobie1, datvyst1) values ('T036-S5', 36001, 1, 'Test036', 50, 'I. štvrťrok', '15.03.2026')");
+		var oZoznam = Zoznam("W StocneBeltabex");
+		User.Menu(oZoznam, "Rôzne", "Oprava");
+		var oOprava = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_StocneBeltabex>().Last(w => w != oZoznam);
+		User.Press(oOprava, "ZAPISFAKTURY1");
+		Assert.Contains("Faktúra bola zapísaná", cSprava);
+		// the invoice of the order 6 + KS 38 + rodcis1 + slot 1 + rodcis, its item, the journal header and two ledger lines
+		string cEvc = U.SelectValueString("uctzdroj.predpisy", "evc", "objed='6381136001'").ToString();
+		Assert.Equal(50.0, (double)U.SelectValueNumeric("uctzdroj.predpisy", "sk_tot", "objed='6381136001'"));
+		Assert.Equal(1, (int)U.SelectPocet("uctzdroj.polozky", "idpredp=(select id from uctzdroj.predpisy where objed='6381136001') and celkom=50"));
+		Assert.Equal(2, (int)U.SelectPocet("uctzdroj.trans_dc2026", "suma=50 and trim(evcdc)='" + cEvc.Trim() + "'"));
+		Assert.Equal(cEvc.Trim(), U.SelectValueString("stocne2026", "cfaktury1", "tmst='T036-S5'").ToString().Trim());
+		Assert.True((int)U.SelectValueNumeric("evidpopl", "idca", "rodcis=36001") > 0);
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+		Sql("delete from uctzdroj.polozky where idpredp in (select id from uctzdroj.predpisy where objed='6381136001')");
+		Sql("delete from uctzdroj.trans_dc2026 where idhldc in (select id from uctzdroj.predpisy where objed='6381136001')");
+		Sql("delete from uctzdroj.trans_hl2026 where id in (select id from uctzdroj.predpisy where objed='6381136001')");
+		Sql("delete from uctzdroj.predpisy where objed='6381136001'");
+		Sql("delete from evidpopl where rodcis=36001; delete from uctzdroj.adresar where nazfir1 like 'Test036%'");
+	}
 }

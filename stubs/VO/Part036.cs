@@ -1,5 +1,5 @@
 // Stand-in for VO members that the fee windows of parts 036-038, 029 and 030 use: the state and list
-// columns their project base window had.
+// columns their project base window had, and the select's error check and the connection's login that the accounting transfer reads.
 using XSharp;
 
 namespace VO
@@ -25,5 +25,22 @@ namespace VO
 			StatusBar = DS == null ? "" : XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(DS.RecNo)) + "/" + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(DS.RecCount));
 			return StatusBar;
 		}
+	}
+
+	public partial class SQLSelect
+	{
+		/// <summary>ShowSelError(lA, lB) (part 025's address-book number): true when the select ran, otherwise shows its error.</summary>
+		public virtual __Usual ShowSelError(params __Usual[] x)
+		{
+			if (XSharp.RT.Functions.IsNil(Status)) return true;
+			ErrInfo?.ShowErrorMsg();
+			return false;
+		}
+	}
+
+	public partial class SQLConnection
+	{
+		/// <summary>The login the connection was opened with (the accounting rows' operator).</summary>
+		public string USERID => _conn?.UserName ?? "";
 	}
 }
