@@ -221,20 +221,17 @@ namespace UTILDZN
 
 		public static __Usual OZT_INI(params __Usual[] x) => OZT("Nastavenie", Arg(x, 0));
 
-		/// <summary>Opens a file (or an address) in the program that the system associates with it.</summary>
+		/// <summary>Opens a file (or an address) in the program that the system associates with it (the shell's "open":
+		/// a text file shows in a window).</summary>
 		public static __Usual FileOpen(params __Usual[] x)
 		{
 			string cSubor = AsString(Arg(x, 0)).Replace('\\', System.IO.Path.DirectorySeparatorChar);
-			try
+			if ((long)VOWin32APILibrary.Functions.ShellExecute(null, new XSharp.__Psz("open"), new XSharp.__Psz(cSubor), IntPtr.Zero, IntPtr.Zero, 1) > 32)
 			{
-				System.Diagnostics.Process.Start(Environment.OSVersion.Platform == PlatformID.Unix ? "xdg-open" : cSubor, Environment.OSVersion.Platform == PlatformID.Unix ? "\"" + cSubor + "\"" : "");
 				return true;
 			}
-			catch (Exception e)
-			{
-				OZT(cSubor, e.Message);
-				return false;
-			}
+			OZT(cSubor, System.IO.File.Exists(cSubor) ? "Súbor sa nedá otvoriť" : "Súbor sa nenašiel");
+			return false;
 		}
 
 		public static __Usual btnHelp(params __Usual[] x) => FileOpen(x);

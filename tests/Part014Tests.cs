@@ -174,7 +174,8 @@ public class Part014Tests : IDisposable
 	{
 		Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, p_dan) values ('01.01.2026  10:00:06.014', 14001, 1, 'Test014', 30), ('01.01.2026  10:00:07.014', 14001, 2, 'Test014', 25)");
 		Sql("insert into uhrady (id, rodcis, rodcis1, ks, kspopl, druh, dd, suma, datuhr, popis, a_rok) values ('01.01.2026  10:00:08.014', 14001, 0, '31', '31', '', 'DaP', 25, '20.03.2026', 'Platba 014', '2026')");
-		XSharp.RT.Functions.Send(oShell.Value, "AutParovanieZhodnejSumy", RODCIS);
+		User.Menu(oShell.Value, "Úhrady", "AutParovanieZhodnejSumy");
+		Assert.DoesNotContain("[dialog ProgressOkno]", cSprava);	// the progress window shows without blocking the run
 		Assert.Equal("6", U.SelectValueString("uhrady", "druh", "id='01.01.2026  10:00:08.014'"));
 		Assert.Equal(2, (int)U.SelectValueNumeric("uhrady", "rodcis1", "id='01.01.2026  10:00:08.014'"));
 	}

@@ -31,10 +31,11 @@ public static class User
 		return Opening(w, () => it.PerformClick());
 	}
 
-	/// <summary>Types the text into the field (an edit's text, a combo's item) and leaves it.</summary>
+	/// <summary>Enters the field, types the text into it (an edit's text, a combo's item) and leaves it.</summary>
 	public static void Type(Window w, string cField, string cText)
 	{
 		var c = Control(w, cField).__Control;
+		Raise(c, "OnEnter");
 		if (c is WF.ComboBox cb && cb.Items.Count > 0)
 		{
 			int i = cb.FindStringExact(cText);

@@ -31,7 +31,7 @@ public class VoWindowTests : IDisposable
 
 	private static void Vymaz()
 	{
-		foreach (string t in new[] { "evidpopl", "urok", "zurnal", "rybarsky" + G.G_ROK }) Sql("delete from " + t + " where rodcis between 10000 and 10099");
+		foreach (string t in new[] { "evidpopl", "urok", "zurnal", "rybarsky" + G.G_ROK, "doklady", "splatky", "pes" + G.G_ROK }) Sql("delete from " + t + " where rodcis between 10000 and 10099");
 		Sql("delete from zurnal where rodcis in (select rodcis from evidpopl where priezvisko='Ulož010')");
 		Sql("delete from evidpopl where priezvisko='Ulož010'");
 	}
@@ -83,5 +83,63 @@ public class VoWindowTests : IDisposable
 		Assert.Equal("", User.Control(oForm, "COMBOPOPIS").__Control.Text);
 		oForm.EndWindow();
 		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void ClickingAPayerInTheRegister_MakesHimTheCurrentPayer()
+	{
+		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav) values (10011, 'Test010a', 'Ján', '.F.'), (10012, 'Test010b', 'Eva', '.F.')");
+		var oOkno = User.Menu(oShell.Value, "Evidencia", "EvidOkno");
+		var oGrid = ((DataBrowser)__Usual.ToObject(((DataWindow)G.oEvidOknoBr).Browser)).Grid;
+		var oRiadok = oGrid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(r => ((string)r.Cells[0].Value).Trim() == "10012");
+		oGrid.CurrentCell = oRiadok.Cells[1];
+		Assert.Equal(10012, (int)G.G_RODCIS);
+		oOkno.EndWindow();
+	}
+
+	[Fact]
+	public void ReminderMark_EditedInTheGrid_TurnsFromAToN()
+	{
+		G.G_TEMP_TXT = Path.GetTempPath();
+		// the dog tax as the settings start it (other tests open other fees, which set these)
+		G.SQL_BYORDER = G.UnicavoFilter = "";
+		G.G_FORMAT_BEZ_ROK = new[] { "PES" }; G.G_FORMAT = new[] { "PES" + G.G_ROK }; G.G_INDKS = new[] { "31" };
+		G.G_KSPodmienka = G.G_KSPodmienkaHlavny = "ks='31'"; G.G_KSPodmienkaUhrady = "kspopl='31'"; G.G_DBUHRADY = "uhrady";
+		Sql("insert into evidpopl (rodcis, priezvisko, prav) values (10031, 'Dlžná010', '.F.')");
+		Sql("insert into pes" + G.G_ROK + " (rodcis, rodcis1, priezvisko, p_dan) values (10031, 1, 'Dlžná010', 40)");
+		Sql("insert into splatky (rok, ks, rodcis, pov_rodcis, priezvisko, suma, spl1, datspl1, splzvys1) values ('" + G.G_ROK + "', '31', 10031, 1, 'Dlžná010', 40, 40, '"
+			+ XSharp.RT.Functions.DToC(new __Date(DateTime.Today.AddDays(-20))) + "', 40)");
+		G.GKontrolaSplatnosti = "1";
+		try
+		{
+			User.Menu(oShell.Value, "Evidencia", "InfoUpomienkyInit");
+			var oGrid = ((DataBrowser)__Usual.ToObject(XSharp.RT.Functions.IVarGet(G.oInfoUpomienky, "oDCbBrowser1"))).Grid;
+			int nRiadok = oGrid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(r => ((string)r.Cells[0].Value).Trim() == "10031").Index;
+			oGrid.CurrentCell = oGrid.Rows[nRiadok].Cells[7];	// 1.upom.
+			Assert.True(oGrid.BeginEdit(true));	// F2 or a double click: InfoUpomienky.CellEdit turns A to N
+			Assert.True(oGrid.EndEdit());
+			Assert.Equal("N", (string)((__Array)G.auData[nRiadok])[9]);
+			oGrid.CurrentCell = oGrid.Rows[nRiadok].Cells[2];	// the payer's name is not edited
+			Assert.False(oGrid.BeginEdit(true));
+		}
+		finally
+		{
+			G.GKontrolaSplatnosti = __Usual._NIL;
+			XSharp.RT.Functions.Send(G.oInfoUpomienky, "EndWindow");
+		}
+	}
+
+	[Fact]
+	public void CheckFindings_ShowInAWindow()
+	{
+		G.G_TEMP_TXT = Path.GetTempPath();
+		Sql("insert into evidpopl (rodcis, priezvisko, prav) values (10041, 'Test010', '.F.')");
+		Sql("insert into doklady (tmst, rok, ks, rodcis, rodcis1) values ('t10041', '" + G.G_ROK + "', '31', 10041, 1500)");
+		var oOkno = User.Menu(oShell.Value, "Evidencia", "EvidOkno");
+		User.Menu(oOkno, "Rôzne", "Kontrola Rodcis1 tabuliek");
+		var oZobraz = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Last(f => f.Text.EndsWith("kontrola.txt"));
+		Assert.Contains(" 10041", oZobraz.Controls[0].Text);
+		oZobraz.Close();
+		oOkno.EndWindow();
 	}
 }

@@ -3,13 +3,13 @@ using VO;
 
 /// <summary>
 /// The progress dialog of long jobs: NastavRange(nMax, cTitle) sets the count and the title, NastavPocet(n)
-/// moves the bar.
+/// moves the bar. It is modeless: Show returns and the job runs while it shows, until EndDialog closes it.
 /// </summary>
 public class ProgressOkno : DialogWindow
 {
 	protected ProgressBar oDCProgress;
 
-	public ProgressOkno(object oOwner) : base(oOwner is __Usual u ? u : new __Usual(oOwner))
+	public ProgressOkno(object oOwner) : base(oOwner is __Usual u ? u : new __Usual(oOwner), __Usual._NIL, false)
 	{
 		oDCProgress = new ProgressBar(new __Usual(this), 100);
 	}
@@ -25,6 +25,7 @@ public class ProgressOkno : DialogWindow
 	public virtual __Usual NastavPocet(__Usual nPocet)
 	{
 		oDCProgress.Position = (int)nPocet;
+		Refresh();
 		return __Usual._NIL;
 	}
 }

@@ -130,7 +130,7 @@ namespace VO
 		protected TextControl(WF.Control oCtl, __Usual[] x) : base(oCtl, x) { }
 	}
 
-	/// <summary>An edit field. Leaving it writes a changed value to the window's server and sends EditFocusChange.</summary>
+	/// <summary>An edit field. Leaving it writes a changed value to the window's server, calls PreValidate and sends EditFocusChange.</summary>
 	public partial class Edit : TextControl
 	{
 		private bool lChanging;
@@ -312,7 +312,12 @@ namespace VO
 
 	public partial class ComboBox : ListBox
 	{
-		public ComboBox(params __Usual[] x) : base(new WF.ComboBox { DropDownStyle = WF.ComboBoxStyle.DropDownList }, x) { }
+		/// <summary>A combo, like an edit, tells its window of gaining and losing the focus.</summary>
+		public ComboBox(params __Usual[] x) : base(new WF.ComboBox { DropDownStyle = WF.ComboBoxStyle.DropDownList }, x)
+		{
+			__Control.Enter += (s, e) => __Notify(w => w.EditFocusChange(new EditFocusChangeEvent(this, true)));
+		}
+		internal override void __Leave() { base.__Leave(); __Notify(w => w.EditFocusChange(new EditFocusChangeEvent(this, false))); }
 		public override string CurrentText { get => __Control.Text; set { var cb = (WF.ComboBox)__Control; if (cb.DropDownStyle == WF.ComboBoxStyle.DropDownList) __SetValue(value); else cb.Text = value ?? ""; } }
 	}
 }

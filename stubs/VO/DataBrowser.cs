@@ -62,7 +62,7 @@ namespace VO
 	public partial class DataBrowser : Control
 	{
 		private readonly List<DataColumn> aColumns = new List<DataColumn>();
-		private List<__Usual[]> aRows = new List<__Usual[]>();
+		protected List<__Usual[]> aRows = new List<__Usual[]>();
 		private List<SD.Color?[]> aStyles = new List<SD.Color?[]>();
 		public DataServer oServer;
 		private bool lLoading;
@@ -81,7 +81,8 @@ namespace VO
 			Grid.CurrentCellChanged += (s, e) =>
 			{
 				if (lLoading || Grid.CurrentCell == null || oServer == null) return;
-				if (oServer.RecNo != Grid.CurrentCell.RowIndex + 1) { oServer.GoTo(Grid.CurrentCell.RowIndex + 1); (Win as DataWindow)?.__Refresh(); }
+				// as VO's browser: the server moves and tells its clients (the owner window among them)
+				if (oServer.RecNo != Grid.CurrentCell.RowIndex + 1) { oServer.GoTo(Grid.CurrentCell.RowIndex + 1); oServer.Notify(Functions.NOTIFYRECORDCHANGE); }
 			};
 			Grid.CellDoubleClick += (s, e) =>
 			{

@@ -12,7 +12,35 @@ namespace bTools.bBrowser
 	public partial class bBrowser : DataBrowser
 	{
 		/// <summary>bBrowser(oOwner, xID, oPoint, oDimension).</summary>
-		public bBrowser(params __Usual[] x) : base(x, 0) { }
+		public bBrowser(params __Usual[] x) : base(x, 0)
+		{
+			// an owner with CellEdit edits cells (a double click, F2 or a key): it is asked whether the column may be
+			// edited (EditMode 1), gets the edit control with the cell's text (2), and hears of the end (3)
+			if (!XSharp.RT.Functions.IsMethod(Owner, "CellEdit")) return;
+			Grid.ReadOnly = false;
+			Grid.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0) Grid.BeginEdit(true); };
+			Grid.CellBeginEdit += (s, e) => e.Cancel = !__CellEdit(e.ColumnIndex, e.RowIndex);
+			Grid.CellValuePushed += (s, e) =>
+			{
+				var c = __Columns[e.ColumnIndex];
+				if (oServer == null || e.RowIndex >= aRows.Count || c.NameSym.ToString() == "") return;
+				if (oServer.RecNo != e.RowIndex + 1) oServer.GoTo(e.RowIndex + 1);
+				oServer.FieldPut(c.NameSym, aRows[e.RowIndex][e.ColumnIndex] = e.Value?.ToString() ?? "");
+				XSharp.RT.Functions.Send(Owner, "CellEdit", new bCellEditEvent(this, 3, e.ColumnIndex, e.RowIndex));
+			};
+		}
+
+		private bool __CellEdit(int nCol, int nRow)
+		{
+			if (nRow >= aRows.Count || nCol >= __Columns.Count) return false;
+			var ev = new bCellEditEvent(this, 1, nCol, nRow);
+			if (XSharp.RT.Functions.Send(Owner, "CellEdit", ev) is var l && l.IsLogic && !(bool)l) return false;
+			ev.EditMode = 2;
+			ev.EditControl = new bEditControl { TextValue = XSharp.RT.Functions.AsString(aRows[nRow][nCol]).TrimEnd() };
+			if (XSharp.RT.Functions.Send(Owner, "CellEdit", ev) is var l2 && l2.IsLogic && !(bool)l2) return false;
+			aRows[nRow][nCol] = ev.EditControl.TextValue;
+			return true;
+		}
 		public static implicit operator __Usual(bBrowser b) => new __Usual((object)b);
 
 		public int RowHeight { get => Grid.RowTemplate.Height; set => Grid.RowTemplate.Height = Math.Max(value, 1); }
@@ -43,6 +71,22 @@ namespace bTools.bBrowser
 			return __Usual._NIL;
 		}
 	}
+
+	/// <summary>What the owner's CellEdit gets: the mode, the cell (1-based column and row), the edit control and the browser.</summary>
+	public partial class bCellEditEvent
+	{
+		public int EditMode;
+		public readonly bCell EditCell;
+		public bEditControl EditControl;
+		public readonly bBrowser Control;
+		public bCellEditEvent(bBrowser oBrowser, int nMode, int nCol, int nRow) { Control = oBrowser; EditMode = nMode; EditCell = new bCell { Column = nCol + 1, Row = nRow + 1 }; }
+		public static implicit operator __Usual(bCellEditEvent e) => new __Usual((object)e);
+	}
+
+	public partial class bCell { public int Column, Row; }
+
+	/// <summary>The cell's edit control: the text it starts with, which the owner may change.</summary>
+	public partial class bEditControl { public string TextValue = ""; }
 
 	public partial class bBrowserColumn : DataColumn
 	{
