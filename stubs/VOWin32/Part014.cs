@@ -22,6 +22,9 @@ namespace VOWin32APILibrary
 					var oBox = new WF.TextBox { Multiline = true, ReadOnly = true, ScrollBars = WF.ScrollBars.Both, WordWrap = false, Dock = WF.DockStyle.Fill, Font = new System.Drawing.Font(System.Drawing.FontFamily.GenericMonospace, 9), Text = cText.Replace("\r\n", "\n").Replace("\n", "\r\n") };
 					var oForm = new WF.Form { Text = cSubor, Size = new System.Drawing.Size(800, 600), StartPosition = WF.FormStartPosition.CenterScreen };
 					oForm.Controls.Add(oBox);
+					// inside the program's main window (an MDI shell), where it can be moved and closed like the program's windows
+					foreach (WF.Form f in WF.Application.OpenForms) if (f.IsMdiContainer) { oForm.MdiParent = f; break; }
+					oForm.Shown += (s, e) => oBox.Select(0, 0);
 					oForm.Show();
 					return new IntPtr(33);
 				}
