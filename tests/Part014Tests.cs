@@ -92,15 +92,13 @@ public class Part014Tests : IDisposable
 	[Fact]
 	public void Splatky_NewPlan_InstalmentsSummedAndSaved()
 	{
-		var oZoznam = Okno<SplatkyOkno>("Pom_splatky");
-		XSharp.RT.Functions.Send(oZoznam, "Rôzne_Oprava");
-		var oForm = Oprava<SplatkyOkno>();
-		XSharp.RT.Functions.IVarPut(oForm, "POCET", "2");
-		XSharp.RT.Functions.IVarPut(oForm, "SPL1", 30);
-		XSharp.RT.Functions.IVarPut(oForm, "DATSPL1", XSharp.RT.Functions.CToD("31.05.2026"));
-		XSharp.RT.Functions.IVarPut(oForm, "SPL2", 12.5);
-		XSharp.RT.Functions.IVarPut(oForm, "DATSPL2", XSharp.RT.Functions.CToD("30.09.2026"));
-		XSharp.RT.Functions.Send(oForm, "PrepocetSplatok");
+		var oZoznam = User.Menu(oShell.Value, "Pomocné", "Pom splatky");
+		var oForm = User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Type(oForm, "POCET", "2");
+		User.Type(oForm, "SPL1", "30");
+		User.Type(oForm, "DATSPL1", "31.05.2026");
+		User.Type(oForm, "SPL2", "12.5");
+		User.Type(oForm, "DATSPL2", "30.09.2026");
 		Assert.Equal(42.5, (double)Pole(oForm, "SUMA"));
 		XSharp.RT.Functions.Send(oForm, "OK");
 		Assert.Equal(42.5, (double)U.SelectValueNumeric("splatky", "suma", "rodcis=14001 and a_rok='2026' and spl2=12.5 and datspl2='30.09.2026'"));
@@ -110,14 +108,12 @@ public class Part014Tests : IDisposable
 	[Fact]
 	public void Urok_NewRecord_DailyInterestCalculatedAndSaved()
 	{
-		var oZoznam = Okno<UrokOkno>("Pom_urok");
-		XSharp.RT.Functions.Send(oZoznam, "Rôzne_Oprava");
-		var oForm = Oprava<UrokOkno>();
-		XSharp.RT.Functions.IVarPut(oForm, "ODL1", 1000);
-		XSharp.RT.Functions.IVarPut(oForm, "DATOD1", XSharp.RT.Functions.CToD("01.03.2026"));
-		XSharp.RT.Functions.IVarPut(oForm, "DATODL1", XSharp.RT.Functions.CToD("31.03.2026"));
-		XSharp.RT.Functions.IVarPut(oForm, "UPERC1", 0.05);
-		XSharp.RT.Functions.Send(oForm, "PrepocetDane");
+		var oZoznam = User.Menu(oShell.Value, "Pomocné", "Pom urok");
+		var oForm = User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Type(oForm, "DATOD1", "01.03.2026");
+		User.Type(oForm, "DATODL1", "31.03.2026");
+		User.Type(oForm, "UPERC1", "0.05");
+		User.Type(oForm, "ODL1", "1000");	// leaving the field recalculates (PreValidate)
 		Assert.Equal(15.5, (double)Pole(oForm, "UROK1"));
 		XSharp.RT.Functions.Send(oForm, "OK");
 		Assert.Equal(15.5, (double)U.SelectValueNumeric("urok", "urokcelkom", "rodcis=14001 and a_rok='2026'"));

@@ -31,7 +31,7 @@ public class VoWindowTests : IDisposable
 
 	private static void Vymaz()
 	{
-		foreach (string t in new[] { "evidpopl", "urok", "zurnal", "rybarsky" + G.G_ROK, "doklady", "splatky", "pes" + G.G_ROK }) Sql("delete from " + t + " where rodcis between 10000 and 10099");
+		foreach (string t in new[] { "evidpopl", "zurnal", "rybarsky" + G.G_ROK, "doklady", "splatky", "pes" + G.G_ROK }) Sql("delete from " + t + " where rodcis between 10000 and 10099");
 		Sql("delete from zurnal where rodcis in (select rodcis from evidpopl where priezvisko='Ulož010')");
 		Sql("delete from evidpopl where priezvisko='Ulož010'");
 	}
@@ -40,23 +40,6 @@ public class VoWindowTests : IDisposable
 	{
 		Assert.True(oShell.Value.StmtExec(c));
 		oShell.Value.Commit();
-	}
-
-	[Fact]
-	public void LeavingAChangedField_RecalculatesTheForm()
-	{
-		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav) values (10001, 'Test010', 'Ján', '.F.')");
-		G.G_RODCIS = 10001;
-		var oZoznam = User.Menu(oShell.Value, "Pomocné", "Pom urok");
-		var oForm = User.Menu(oZoznam, "Rôzne", "Oprava");
-		Assert.Contains("oprava", oForm.Caption);
-		User.Type(oForm, "DATOD1", "01.03.2026");
-		User.Type(oForm, "DATODL1", "31.03.2026");
-		User.Type(oForm, "UPERC1", "0.05");
-		User.Type(oForm, "ODL1", "1000");
-		Assert.Equal(15.5, (double)User.Control(oForm, "UROK1").Value);
-		oForm.EndWindow();
-		oZoznam.EndWindow();
 	}
 
 	[Fact]
