@@ -100,7 +100,7 @@ public class Part014Tests : IDisposable
 		User.Type(oForm, "SPL2", "12.5");
 		User.Type(oForm, "DATSPL2", "30.09.2026");
 		Assert.Equal(42.5, (double)Pole(oForm, "SUMA"));
-		XSharp.RT.Functions.Send(oForm, "OK");
+		User.Menu(oForm, "Okno", "OK");
 		Assert.Equal(42.5, (double)U.SelectValueNumeric("splatky", "suma", "rodcis=14001 and a_rok='2026' and spl2=12.5 and datspl2='30.09.2026'"));
 		oZoznam.EndWindow();
 	}
@@ -115,7 +115,7 @@ public class Part014Tests : IDisposable
 		User.Type(oForm, "UPERC1", "0.05");
 		User.Type(oForm, "ODL1", "1000");	// leaving the field recalculates (PreValidate)
 		Assert.Equal(15.5, (double)Pole(oForm, "UROK1"));
-		XSharp.RT.Functions.Send(oForm, "OK");
+		User.Menu(oForm, "Okno", "OK");
 		Assert.Equal(15.5, (double)U.SelectValueNumeric("urok", "urokcelkom", "rodcis=14001 and a_rok='2026'"));
 		oZoznam.EndWindow();
 	}
