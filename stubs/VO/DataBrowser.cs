@@ -1,6 +1,6 @@
 // Stand-in for VO's DataBrowser and DataColumn on a Windows Forms DataGridView: the browser shows
 // every record of its server (read once per Refresh), a column shows a field or a code block's
-// result; picking a row moves the server there.
+// result; picking a row moves the server there and tells its clients.
 using System;
 using System.Collections.Generic;
 using System.Linq;

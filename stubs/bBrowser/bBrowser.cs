@@ -1,6 +1,7 @@
 // Stand-in for bBrowser (bTools.bBrowser): bBrowser, bBrowserColumn/bDataColumn and bColorCondition,
 // on the VO stand-in's DataBrowser. A colour condition is a VO expression over the server's fields
 // ("server:a<>0 .and. server:b=server:a"); the first condition that holds colours the cell.
+// An owner with CellEdit edits the cells (bCellEditEvent).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
