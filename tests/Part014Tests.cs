@@ -78,13 +78,13 @@ public class Part014Tests : IDisposable
 	[Fact]
 	public void Doklady_NewDocumentFromMenu_EditedAndSaved()
 	{
-		var oZoznam = Okno<DokladOkno>("Pom_doklady");
+		var oZoznam = User.Menu(oShell.Value, "Pomocné", "Pom doklady");
 		Assert.Contains("chceš nový", cSprava);
-		XSharp.RT.Functions.Send(oZoznam, "Rôzne_Nová_veta");
+		User.Menu(oZoznam, "Rôzne", "Nová veta");
 		var oForm = Oprava<DokladOkno>();
-		XSharp.RT.Functions.IVarPut(oForm, "CISDOKL", "014/N");
-		XSharp.RT.Functions.IVarPut(oForm, "SUMADOKL", 40);
-		XSharp.RT.Functions.Send(oForm, "OK");
+		User.Type(oForm, "CISDOKL", "014/N");
+		User.Type(oForm, "SUMADOKL", "40");
+		User.Menu(oForm, "Okno", "OK");
 		Assert.Equal(40, (int)U.SelectValueNumeric("doklady", "sumadokl", "rodcis=14001 and a_rok='2026' and cisdokl='014/N' and druhdokl='Rozhodnutie'"));
 		oZoznam.EndWindow();
 	}
