@@ -428,4 +428,15 @@ public class Part036Tests : IDisposable
 		Sql("delete from uctzdroj.predpisy where objed='6381136001'");
 		Sql("delete from evidpopl where rodcis=36001; delete from uctzdroj.adresar where nazfir1 like 'Test036%'");
 	}
+
+	[Fact]
+	public void BioWasteWindow_OpensFromTheMenuOverThePayersRowsOfTheFee()
+	{
+		Zoznam("W OdpadyDratadex").EndWindow();
+		var oOkno = Zoznam("W BioOdpadyWeldeTec");
+		Assert.IsType<W_BioOdpadyWeldeTec>(oOkno);
+		Assert.Equal(1, ((SQLSelect)((DataWindow)oOkno).Server).RecCount);
+		Assert.NotNull(oOkno.Menu);
+		oOkno.EndWindow();
+	}
 }
