@@ -439,4 +439,23 @@ public class Part036Tests : IDisposable
 		Assert.NotNull(oOkno.Menu);
 		oOkno.EndWindow();
 	}
+
+	[Fact]
+	public void BeltabexLegalPersonsKind_ChargedByTheDorvelixRule()
+	{
+		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SMK', 'd1', 'firma 036', 12, 0, 0, 1100, 1)");
+		Sql("update odpady2026 set typ_odpad='firma 036', mnozstvo=2, stolicky=26 where tmst='T036-1'");
+		var aDan = new[] { "W OdpadyBeltabex", "W OdpadyDorvelix" }.Select(c =>
+		{
+			var oZoznam = Zoznam(c);
+			User.Menu(oZoznam, "Rôzne", "Oprava");
+			var oOprava = oShell.Value.GetAllChildren().Select(u => (DataWindow)__Usual.ToObject(u)).Last(w => w.GetType() == oZoznam.GetType() && w != oZoznam);
+			double nDan = (double)XSharp.RT.Functions.Send(oOprava, "PrepocetDane");
+			oOprava.EndWindow();
+			oZoznam.EndWindow();
+			return nDan;
+		}).ToArray();
+		Assert.NotEqual(0.0, aDan[1]);
+		Assert.Equal(aDan[1], aDan[0]);
+	}
 }

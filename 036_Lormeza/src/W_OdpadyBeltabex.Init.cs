@@ -69,6 +69,8 @@ public partial class W_OdpadyBeltabex : VO.DataWindow
 		PostInit(x);
 	}
 
+	public virtual __Usual Rôzne_Nová_veta(params __Usual[] x) => Lormeza.Functions.NovaVeta(this);
+	public virtual __Usual Rôzne_Oprava(params __Usual[] x) => Lormeza.Functions.OtvorOpravu(this);
 	public virtual __Usual NaplnOdpady() => Lormeza.Functions.NaplnOdpady(oDCtyp_odpad);
 	public virtual __Usual NaplnZoznam(__Usual cTmst) => Lormeza.Functions.NaplnZoznam(cTmst, oDCZoznamView);
 	/// <summary>Kind d (legal persons): W_OdpadyDorvelix's rule, the only one for legal persons over these fields (no file holds Beltabex's own).</summary>

@@ -205,6 +205,7 @@ namespace Lormeza
 			var oSurodenec = (DataWindow)Activator.CreateInstance(oTrieda, new object[] { new __Usual[] { oOkno.Owner } });
 			var aPary = oSurodenec.GetAllChildren().Select(u => (Control)__Usual.ToObject(u)).Where(c => c.Name != "").Select(c => (c, oOkno.GetControl(c.Name))).Where(p => p.Item2 != null).ToList();
 			foreach (var p in aPary) p.Item1.Value = p.Item2.Value;
+			oSurodenec.P_poz = oOkno.P_poz;
 			__Usual nDan = Send(oSurodenec, cPravidlo, x.Length > 0 ? x[0] : __Usual._NIL);
 			if (x.Length == 0 || x[0].IsNil) foreach (var p in aPary) p.Item2.Value = p.Item1.Value;
 			oSurodenec.Destroy();
