@@ -458,4 +458,17 @@ public class Part036Tests : IDisposable
 		Assert.NotEqual(0.0, aDan[1]);
 		Assert.Equal(aDan[1], aDan[0]);
 	}
+
+	[Fact]
+	public void WeldatorEditForm_OK_SavesTheTypedFieldsIntoTheRow()
+	{
+		var oZoznam = Zoznam("W OdpadyWeldator");
+		User.Menu(oZoznam, "Rôzne", "Oprava");
+		var oOprava = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_OdpadyWeldator>().Last(w => w != oZoznam);
+		User.Type(oOprava, "ULAVA", "5");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal(5.0, (double)Pole("ulava"));
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+	}
 }

@@ -56,6 +56,8 @@ public partial class W_OdpadyWeldator : VO.DataWindow
 
 	public virtual __Usual Rôzne_Nová_veta(params __Usual[] x) => Lormeza.Functions.NovaVeta(this);
 	public virtual __Usual Rôzne_Oprava(params __Usual[] x) => Lormeza.Functions.OtvorOpravu(this);
+	/// <summary>The list reads its rows again and shows the row nRecNo (sent by its edit form after OK or Opustiť).</summary>
+	public virtual __Usual ReOpenPoplatokOkno(params __Usual[] x) => Utilities.Functions.SP4_ReOpenPoplatokOkno(x.Length > 0 ? x[0] : __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, this);
 	public virtual __Usual NaplnOdpady() => Lormeza.Functions.NaplnOdpady(oDCtyp_odpad);
 	/// <summary>From 2024: the rule of the earlier years (no file holds a 2024 change).</summary>
 	public virtual __Usual PrepocetDaneWeldator2024(params __Usual[] x) => PrepocetDaneWeldator(x);
