@@ -90,7 +90,13 @@ create table if not exists autpred (
 	ulavaperc numeric(5,2) default 0, ulava numeric(12,2) default 0, predpis numeric(12,2) default 0, p_dan numeric(12,2) default 0,
 	pozn varchar(254) default '', uhrp_dan numeric(12,2) default 0, zvysp_dan numeric(12,2) default 0, spolu numeric(12,2) default 0,
 	dop_vym varchar(3) default '.F.', tmstuprav varchar(30), id_upvs varchar(60));
-create table if not exists autnevyh (like autpred);
+create table if not exists autnevyh (like autpred including defaults);
+-- a table made by an earlier load without the defaults gets them
+do $$ declare c record; begin
+	for c in select column_name, column_default from information_schema.columns where table_name = 'autpred' and column_default is not null loop
+		execute format('alter table autnevyh alter column %I set default %s', c.column_name, c.column_default);
+	end loop;
+end $$;
 create table if not exists sub_autpred (
 	id serial primary key, tmst varchar(30), rodcis numeric(10), rodcis1 numeric(10), porcis numeric(5) default 0,
 	priezvisko varchar(60) default '', druh varchar(60) default '', druh_tovarov varchar(100) default '', adresa_prev varchar(100) default '',

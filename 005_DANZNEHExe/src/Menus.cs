@@ -40,7 +40,7 @@ public class ShellMenu : PonukaOkna
 	public ShellMenu()
 	{
 		Popup("Evidencia", "EvidOkno", "EvidOknoBr", "InfoDokladyInit", "InfoUpomienkyInit", "AktualizujEvidpoplZEvidObyv", "EmailOkno");
-		Popup("Daň z nehnuteľností", "InsertApartmentRecords", "InsertBuildingRecords", "InsertLandRecords", "BytOkno", "StavbyOkno", "PozemkyOkno");
+		Popup("Daň z nehnuteľností", "InsertApartmentRecords", "InsertBuildingRecords", "InsertLandRecords", "BytOkno", "StavbyOkno", "PozemkyOkno", "OpenPrehladDzn");
 		Popup("Poplatky", "PesOkno", "ShowDogWindow", "W_AutPred", "W_Autpred2013", "W_AutNevyh", "ShowCarsNotVat", "W_Alkohol", "W_Reklama", "W_Verej",
 			"W_VerejJalmetia", "W_Ubyt", "W_UbytCytatia", "W_Priestupky", "W_OdpadyCytatia", "W_BioOdpadyWeldeTec", "W_OdpadyBeltabex",
 			"W_OdpadyDorvelix", "W_OdpadyDraroTor", "W_OdpadyDratadex", "W_OdpadyDravelin", "W_OdpadyElberel", "W_OdpadyEvlaDor",

@@ -3,17 +3,20 @@ using static Global.Functions;
 
 public partial class ShellOkno
 {
-	/// <summary>Opens the object window of the table cTabulka for the current payer through part 023's opener.</summary>
-	public virtual __Usual OtvorObjekt(string cTabulka)
+	/// <summary>Opens the object window of the table cTabulka (fee code cKs) for the current payer through part 023's opener;
+	/// all payers when the register's check box CheckBox2 is ticked.</summary>
+	public virtual __Usual OtvorObjekt(string cTabulka, string cKs)
 	{
 		FORMATNAME = cTabulka;
+		G_CelkovyPohlad = oEvidOkno != null && XSharp.RT.Functions.IVarGet(oEvidOkno, "CheckBox2") == true;
+		ZistiIdentUdaje(cKs);
 		return TaxForms.Functions.SP4_OpenObjekt(G_CelkovyPohlad, cTabulka, true, __Usual._NIL, true);
 	}
 
-	public virtual __Usual PesOkno() => OtvorObjekt(G_DBPES);
-	public virtual __Usual W_Autpred2013() => OtvorObjekt(G_DBAUTPRED);
-	public virtual __Usual W_AutNevyh() => OtvorObjekt(G_DBAUTNEVYH);
-	public virtual __Usual BytOkno() => OtvorObjekt(G_DBBYT);
-	public virtual __Usual StavbyOkno() => OtvorObjekt(G_DBSTAVBY);
-	public virtual __Usual PozemkyOkno() => OtvorObjekt(G_DBPOZEMKY);
+	public virtual __Usual PesOkno() => OtvorObjekt(G_DBPES, "31");
+	public virtual __Usual W_Autpred2013() => OtvorObjekt(G_DBAUTPRED, "23");
+	public virtual __Usual W_AutNevyh() => OtvorObjekt(G_DBAUTNEVYH, "24");
+	public virtual __Usual BytOkno() => OtvorObjekt(G_DBBYT, "02");
+	public virtual __Usual StavbyOkno() => OtvorObjekt(G_DBSTAVBY, "02");
+	public virtual __Usual PozemkyOkno() => OtvorObjekt(G_DBPOZEMKY, "02");
 }

@@ -3,10 +3,8 @@ using XSharp.Internal;
 using VO;
 
 /// <summary>The flats window of the tax on real estate (rows of the payer's object table), with its cadastre button.</summary>
-public partial class BytOkno : DataWindow
+public partial class BytOkno : ObjektOkno
 {
-	protected PushButton oCCbtnKataster;
-
 	[ClipperCallingConvention(new string[] { "oWindow", "iCtlID", "oServer", "uExtra" })]
 	public BytOkno(params __Usual[] x) : base(x)
 	{
@@ -14,6 +12,4 @@ public partial class BytOkno : DataWindow
 		Menu = new UHRMENU();
 		Caption = "[Byt]";
 	}
-
-	public virtual __Usual HideBtnKataster(params __Usual[] x) => oCCbtnKataster.Hide();
 }

@@ -3,10 +3,8 @@ using XSharp.Internal;
 using VO;
 
 /// <summary>The land window of the tax on real estate (rows of the payer's object table), with its cadastre button.</summary>
-public partial class PozemkyOkno : DataWindow
+public partial class PozemkyOkno : ObjektOkno
 {
-	protected PushButton oCCbtnKataster;
-
 	[ClipperCallingConvention(new string[] { "oWindow", "iCtlID", "oServer", "uExtra" })]
 	public PozemkyOkno(params __Usual[] x) : base(x)
 	{
@@ -14,6 +12,4 @@ public partial class PozemkyOkno : DataWindow
 		Menu = new UHRMENU();
 		Caption = "[Pozemky]";
 	}
-
-	public virtual __Usual HideBtnKataster(params __Usual[] x) => oCCbtnKataster.Hide();
 }

@@ -17,6 +17,10 @@ public partial class ShellOkno_external_class : ShellOkno
     public virtual __Usual InsertApartmentRecords(params __Usual[] args)
     {
         __Usual pRodcis = (args != null && args.Length >= 1) ? args[0] : __Usual._NIL;
+        if (!VymazBytStaPoz("BYT", pRodcis))
+        {
+            return false;
+        }
         bool lOk;
         string cSql1;
 
@@ -81,11 +85,12 @@ public partial class ShellOkno_external_class : ShellOkno
             cSql1 += " and rodcis=" + AllTrim(Str(pRodcis));
         }
 
-        // Each insert runs on its own. If the second one fails, the first one's rows are already
-        // inserted, and the method returns false.
+        // Both inserts run in one transaction: if the second one fails, the first one's rows are
+        // rolled back too, and the method returns false.
         lOk = (bool)Send(oShellOkno, "StmtExec", cSql1);
         if (!lOk)
         {
+            Rollback();
             return false;
         }
 
@@ -148,16 +153,21 @@ public partial class ShellOkno_external_class : ShellOkno
         lOk = (bool)Send(oShellOkno, "StmtExec", cSql1);
         if (!lOk)
         {
+            Rollback();
             return false;
         }
 
-        return true;
+        return Commit();
     }
 
     [ClipperCallingConvention(new string[] { "pRodcis" })]
     public virtual __Usual InsertLandRecords(params __Usual[] args)
     {
         __Usual pRodcis = (args != null && args.Length >= 1) ? args[0] : __Usual._NIL;
+        if (!VymazBytStaPoz("POZEMOK", pRodcis))
+        {
+            return false;
+        }
         bool lOk;
         string cSql1;
 
@@ -221,16 +231,21 @@ public partial class ShellOkno_external_class : ShellOkno
         lOk = (bool)Send(oShellOkno, "StmtExec", cSql1);
         if (!lOk)
         {
+            Rollback();
             return false;
         }
 
-        return true;
+        return Commit();
     }
 
     [ClipperCallingConvention(new string[] { "pRodcis" })]
     public virtual __Usual InsertBuildingRecords(params __Usual[] args)
     {
         __Usual pRodcis = (args != null && args.Length >= 1) ? args[0] : __Usual._NIL;
+        if (!VymazBytStaPoz("STAVBA", pRodcis))
+        {
+            return false;
+        }
         bool lOk;
         string cSql1;
 
@@ -292,10 +307,11 @@ public partial class ShellOkno_external_class : ShellOkno
         lOk = (bool)Send(oShellOkno, "StmtExec", cSql1);
         if (!lOk)
         {
+            Rollback();
             return false;
         }
 
-        return true;
+        return Commit();
     }
 
     [ClipperCallingConvention(new string[] { "pfree1", "prodcis" })]
@@ -695,6 +711,18 @@ public partial class ShellOkno_external_class : ShellOkno
 
         oSelect.Close();
         return __Usual._NIL;
+    }
+
+    /// <summary>Deletes the rows of one kind of object (of the payer pRodcis, else all) from the year table, before they are inserted again.</summary>
+    private bool VymazBytStaPoz(string cObjekt, __Usual pRodcis)
+    {
+        oSpojenie1.BeginTransaction();
+        var oStmt = new SQLStatement("delete from BytStaPoz" + (G_ROK == "2011" ? "" : G_ROK) + " where objekt=?" + (IsNil(pRodcis) ? "" : " and rodcis=?"), oSpojenie1);
+        oStmt.Execute(IsNil(pRodcis) ? new __Usual[] { cObjekt } : new __Usual[] { cObjekt, pRodcis });
+        bool lOk = IsNil(oStmt.Status);
+        if (!lOk) Rollback();
+        oStmt.FreeStmt(1);
+        return lOk;
     }
 
     private static string SqlQuoted(__Usual value)

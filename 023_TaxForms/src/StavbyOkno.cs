@@ -5,10 +5,9 @@ using static XSharp.Core.Functions;
 using static XSharp.RT.Functions;
 
 /// <summary>The buildings' window (G_DBSTAVBY rows of the payer): street and parcel of the row, its sheet of rows 15-29, the cadastre button.</summary>
-public partial class StavbyOkno : DataWindow
+public partial class StavbyOkno : ObjektOkno
 {
 	protected PushButton oCCbtnZobrazViac;
-	protected PushButton oCCbtnKataster;
 
 	[ClipperCallingConvention(new string[] { "oWindow", "iCtlID", "oServer", "uExtra" })]
 	public StavbyOkno(params __Usual[] x) : base(x)
@@ -28,6 +27,4 @@ public partial class StavbyOkno : DataWindow
 		oOkno.Show();
 		return oOkno;
 	}
-
-	public virtual __Usual HideBtnKataster(params __Usual[] x) => oCCbtnKataster.Hide();
 }

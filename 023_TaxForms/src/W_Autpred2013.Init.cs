@@ -68,17 +68,7 @@ public partial class W_Autpred2013 : DataWindow
 	}
 
 	/// <summary>Inserts an empty record nRodcis1 of the payer G_RODCIS; its tmst, "" when it fails.</summary>
-	public virtual __Usual Ins(__Usual nRodcis1)
-	{
-		string cTmst = AsString(Util.ZistiTimeStamp());
-		G.oSpojenie1.BeginTransaction();
-		var oStmt = new SQLStatement("insert into " + G.G_DBNAME + " (tmst, rodcis, rodcis1, priezvisko, ks, prav) values (?, ?, ?, ?, ?, ?)", G.oSpojenie1);
-		oStmt.Execute(cTmst, G.G_RODCIS, nRodcis1.IsNil ? (__Usual)1 : nRodcis1, G.G_PRIEZV, G.G_KSYMBOL, G.G_PRAV);
-		bool lOk = IsNil(oStmt.Status);
-		if (!lOk) oStmt.ErrInfo?.ShowErrorMsg();
-		oStmt.FreeStmt(1);
-		return lOk ? cTmst : "";
-	}
+	public virtual __Usual Ins(__Usual nRodcis1) => TaxForms.Prvky.Ins(G.G_DBNAME, nRodcis1);
 
 	/// <summary>Saves the edit form and shows the list again.</summary>
 	public override __Usual OK(params __Usual[] x)

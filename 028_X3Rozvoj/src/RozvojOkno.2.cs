@@ -450,7 +450,8 @@ partial class RozvojOkno
             RT.__InternalSend(Owner, "Commit");
 
             Util.SP4_ReOpenPoplatokOkno(__Usual._NIL, cID_Veta, __Usual._NIL, __Usual._NIL, __Usual._NIL, new __Usual(this));
-            Rôzne_Oprava();
+            // the form knows its fresh record, so that Opustiť removes it again
+            if (__Usual.ToObject(Rôzne_Oprava()) is RozvojOkno oOprava) oOprava.P_InsertTimestamp = cID_Veta;
 
             // The progress window is hidden on both paths.
             RT.__InternalSend(new __Usual(G.oHodinyOkno), "hide");

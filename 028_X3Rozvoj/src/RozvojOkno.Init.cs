@@ -19,7 +19,7 @@ public partial class RozvojOkno
 	[ClipperCallingConvention(new string[] { "oWindow", "iCtlID", "oServer", "uExtra" })]
 	public RozvojOkno(params __Usual[] x) : base(x)
 	{
-		Caption = "Poplatok za rozvoj";
+		Caption = "[Rozvoj]";
 		oDCGroupUpvs = new GroupBox(this, "GROUPUPVS", __Usual._NIL, __Usual._NIL, "");
 		oDCCasPodania = new SingleLineEdit(this, "CASPODANIA");
 		oDCCiskon = new SingleLineEdit(this, "CISKON");

@@ -78,14 +78,14 @@ public partial class ShellOkno_external_class : ShellOkno
 	public virtual __Usual ShowDogWindow(params __Usual[] x)
 	{
 		NaplnKoef("PES");
-		return __Usual._NIL;
+		return PesOkno();
 	}
 
 	[ClipperCallingConvention(new string[] { })]
 	public virtual __Usual ShowCarsNotVat(params __Usual[] x)
 	{
 		NaplnKoef("AUV");
-		return __Usual._NIL;
+		return W_AutNevyh();
 	}
 
 	[ClipperCallingConvention(new string[] { })]
@@ -99,7 +99,7 @@ public partial class ShellOkno_external_class : ShellOkno
 		{
 			NaplnKoef("AUZ");
 		}
-		return __Usual._NIL;
+		return W_Autpred2013();
 	}
 
 	[ClipperCallingConvention(new string[] { })]
@@ -246,4 +246,18 @@ public partial class ShellOkno_external_class : ShellOkno
 	{
 		return value == null ? "" : value.Replace("'", "''");
 	}
+}
+
+/// <summary>The accommodation window of Cytatia: W_Ubyt over G_FORMAT[0] (its insert InsUbytCytatia fills more columns, W_Ubyt reads its own by name).</summary>
+public class W_UbytCytatia : W_Ubyt
+{
+	[ClipperCallingConvention(new string[] { "oWindow", "iCtlID", "oServer", "uExtra" })]
+	public W_UbytCytatia(params __Usual[] x) : base(x) { }
+}
+
+/// <summary>The waste window of Cytatia: the common odpady row and SMK rates of W_OdpadyDratadex.</summary>
+public class W_OdpadyCytatia : W_OdpadyDratadex
+{
+	[ClipperCallingConvention(new string[] { "oWindow", "iCtlID", "oServer", "uExtra" })]
+	public W_OdpadyCytatia(params __Usual[] x) : base(x) { }
 }

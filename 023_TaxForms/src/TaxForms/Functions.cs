@@ -225,6 +225,7 @@ namespace TaxForms
                 {
                     Util.OZT("VS:" + RT.Str(Globals.G_RODCIS), "Poplatník " + Globals.G_PRIEZV + " nemá zadaný objekt " + format);
                     Globals.FORMATNAME = "EVIDPOPL";
+                    RT.Send(new __Usual(okno), "EndWindow");
                     HideHodinyOkno();
                     return __Usual._NIL;
                 }
@@ -232,6 +233,7 @@ namespace TaxForms
                 if (!(bool)Util.OznamOtazka(RT.Str(Globals.G_RODCIS), "Poplatník " + Globals.G_PRIEZV + " nemá zadaný objekt " + format + "  , chceš nový  ?"))
                 {
                     Globals.FORMATNAME = "EVIDPOPL";
+                    RT.Send(new __Usual(okno), "EndWindow");
                     HideHodinyOkno();
                     return __Usual._NIL;
                 }
@@ -249,6 +251,7 @@ namespace TaxForms
                 if (RT.Len(Core.AllTrim(insResult)) == 0)
                 {
                     RT.Send(shell, "Rollback");
+                    RT.Send(new __Usual(okno), "EndWindow");
                     HideHodinyOkno();
                     return __Usual._NIL;
                 }

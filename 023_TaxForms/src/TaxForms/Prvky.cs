@@ -9,6 +9,19 @@ namespace TaxForms
 	/// <summary>The control creation of the window editor: each control field a window declares, with its id from the id class.</summary>
 	internal static class Prvky
 	{
+		/// <summary>Inserts an empty record nRodcis1 (1 without) of the payer G_RODCIS into cTabulka; its tmst, "" when it fails.</summary>
+		internal static __Usual Ins(string cTabulka, __Usual nRodcis1)
+		{
+			string cTmst = XSharp.RT.Functions.AsString(UTILDZN.Functions.ZistiTimeStamp());
+			Global.Functions.oSpojenie1.BeginTransaction();
+			var oStmt = new VO.SQLStatement("insert into " + cTabulka + " (tmst, rodcis, rodcis1, priezvisko, ks, prav) values (?, ?, ?, ?, ?, ?)", Global.Functions.oSpojenie1);
+			oStmt.Execute(cTmst, Global.Functions.G_RODCIS, nRodcis1.IsNil ? (__Usual)1 : nRodcis1, Global.Functions.G_PRIEZV, Global.Functions.G_KSYMBOL, Global.Functions.G_PRAV);
+			bool lOk = XSharp.RT.Functions.IsNil(oStmt.Status);
+			if (!lOk) oStmt.ErrInfo?.ShowErrorMsg();
+			oStmt.FreeStmt(1);
+			return lOk ? cTmst : "";
+		}
+
 		/// <summary>Creates the window's empty control fields in declaration order; the id is the constant cPredpona_NAME of oIds (0 without).</summary>
 		internal static void Vytvor(VO.Window oOkno, Type oIds = null, string cPredpona = null)
 		{

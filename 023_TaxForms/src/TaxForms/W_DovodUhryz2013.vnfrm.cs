@@ -95,7 +95,7 @@ namespace TaxForms
             RT.Send(Global.Functions.oHodinyOkno, "Hide");
             // Skip past the last row leaves the cursor at EOF. It only beeps and keeps the current
             // text and status line.
-            if ((bool)RT.IVarGet(oAktBrowser, "EOF"))
+            if ((bool)RT.IVarGet(ServerOf(oAktBrowser), "EOF"))
             {
                 RT.Tone(100, 3);
             }
@@ -130,7 +130,7 @@ namespace TaxForms
             RT.Send(oAktBrowser, "skip", -1);
             RT.Send(Global.Functions.oHodinyOkno, "Hide");
             // Same rule as _Dopredu, but at the start of the list.
-            if ((bool)RT.IVarGet(oAktBrowser, "BOF"))
+            if ((bool)RT.IVarGet(ServerOf(oAktBrowser), "BOF"))
             {
                 RT.Tone(100, 3);
             }
@@ -145,9 +145,9 @@ namespace TaxForms
         [ClipperCallingConvention(new string[] { })]
         public override __Usual OK(params __Usual[] x)
         {
-            // The tmst value is read before the window closes, so the parent list can be reopened
+            // The id value is read before the window closes, so the parent list can be reopened
             // on the same row.
-            __Usual id = RT.IVarGet(ServerOf(oAktBrowser), "tmst");
+            __Usual id = RT.IVarGet(ServerOf(oAktBrowser), "id");
             UpdateOkno();
             RT.Send(Global.Functions.oShellOkno, "Commit");
             EndWindow(true);
@@ -298,14 +298,14 @@ namespace TaxForms
             }
 
             object server = __Usual.ToObject(this.Server);
-            idx = Core.AllTrim(RT.Str(RT.IVarGet(server, "id")));
+            idx = Core.AllTrim(RT.AsString(RT.IVarGet(server, "id")));
             // Reads the id of the row that follows before the delete, so the list can be
             // repositioned afterwards. The skip back returns the cursor to the chosen row, but
             // only when a next row exists.
             RT.Send(this.Server, "skip");
             if (!(bool)RT.IVarGet(server, "EOF"))
             {
-                cLastId = Core.AllTrim(RT.Str(RT.IVarGet(server, "id")));
+                cLastId = Core.AllTrim(RT.AsString(RT.IVarGet(server, "id")));
                 RT.Send(this.Server, "skip", -1);
             }
             else
@@ -361,11 +361,11 @@ namespace TaxForms
             }
             else
             {
-                cSql = "update pes_plemena set plemeno='" +
+                cSql = "update pes_plemena set dovod='" +
                     SqlText(Core.AllTrim((string)oDCDovod.CurrentText));
             }
             // The row is found by the parent server's id, not by this dialog's own server.
-            cSql += "' where id='" + Core.AllTrim(RT.Str(RT.IVarGet(ServerOf(oAktBrowser), "id"))) + "'";
+            cSql += "' where id='" + Core.AllTrim(RT.AsString(RT.IVarGet(ServerOf(oAktBrowser), "id"))) + "'";
 
             lOK = (bool)RT.Send(Global.Functions.oShellOkno, "StmtExec", cSql);
             if (!lOK)
