@@ -19,4 +19,11 @@ public partial class ShellOkno
 	public virtual __Usual BytOkno() => OtvorObjekt(G_DBBYT, "02");
 	public virtual __Usual StavbyOkno() => OtvorObjekt(G_DBSTAVBY, "02");
 	public virtual __Usual PozemkyOkno() => OtvorObjekt(G_DBPOZEMKY, "02");
+
+	/// <summary>Číselníky > W_DovodUhryz2013: the list of breeds (the dog form's button btnEditDovod opens the bite reasons).</summary>
+	public virtual __Usual W_DovodUhryz2013()
+	{
+		TaxForms.Functions.Ciselnik = "";
+		return NoMethod(new __Symbol("W_DovodUhryz2013"));
+	}
 }

@@ -13,6 +13,12 @@ public partial class PesOkno2013 : DataWindow
 	public PesOkno2013(params __Usual[] x) : base(x)
 	{
 		TaxForms.Prvky.Vytvor(this);
+		// the buttons of the list of dogs run the methods of their names in the window editor
+		foreach (var (oTlacidlo, cMeno) in new[] { (DeleteSubButton, "btnsubVymaz"), (ChangeSubButton, "btnSubZmena") })
+		{
+			oTlacidlo.HyperLabel = new HyperLabel(new __Symbol(cMeno));
+			oTlacidlo.Caption = cMeno;
+		}
 		Menu = new UHRMENU();
 		Caption = "[Pes]";
 		auStruct = new __Array(new __Usual[] { "id", "tmst", "porcis", "rodcis", "rodcis1", "priezvisko", "znamka", "chovpr", "druh", "typ_majit",
@@ -52,10 +58,30 @@ public partial class PesOkno2013 : DataWindow
 	public virtual __Usual _Návrat(params __Usual[] x) => UTILDZN.Functions.F_Návrat(x.Length > 0 ? x[0] : __Usual._NIL, this);
 
 	/// <summary>Opens the dog nId of the record's list of dogs (cCinnost "Zmena"/"Pridaj"/...).</summary>
-	public virtual __Usual OpenSub_PesOkno(__Usual nId, __Usual cCinnost)
+	public virtual __Usual OpenSub_PesOkno(__Usual nId, __Usual cCinnost) => new PolozkaOkno("sub_PES" + Global.Functions.G_ROK, P_MainTMST, nId, AsString(cCinnost),
+		IVarGet(oAktBrowser, "server"), new[] { "znamka", "meno_psa", "druh", "pohlavie", "farba", "dat_narpsa", "cip", "datumod", "datumdo", "sadzba", "predpis", "ulavaperc", "poznamka" },
+		() => { bBrowserPesView(P_MainTMST); PreValidate(); });
+
+	/// <summary>The dog chosen in the list of dogs opened for cCinnost.</summary>
+	private __Usual OpenVybratyPes(string cCinnost)
 	{
-		var oOkno = new Sub_PesOkno(Owner, __Usual._NIL, __Usual._NIL, this);
-		Send(oOkno, "Otvor", nId, cCinnost);
+		int n = (int)oDCbBrowserPes.SelectionFirstRow();
+		if (n < 1 || n > Global.Functions.auData.Length) return UTILDZN.Functions.OZT("Upozornenie", "Žiadny riadok nebol označený");
+		return OpenSub_PesOkno(((IIndexer)Global.Functions.auData[n - 1])[0], cCinnost);
+	}
+
+	public virtual __Usual btnsubPridaj(params __Usual[] x) => OpenSub_PesOkno(0, "Pridaj");
+	public virtual __Usual btnSubZmena(params __Usual[] x) => OpenVybratyPes("Zmena");
+	public virtual __Usual btnsubVymaz(params __Usual[] x) => OpenVybratyPes("Vymazanie");
+	public virtual __Usual btnsubKopia(params __Usual[] x) => OpenVybratyPes("Kopia");
+	public virtual __Usual btnSubZanik(params __Usual[] x) => OpenVybratyPes("Zánik");
+
+	/// <summary>The list of bite reasons (Ciselnik "DOVOD") that the reason combo offers.</summary>
+	public virtual __Usual btnEditDovod(params __Usual[] x)
+	{
+		TaxForms.Functions.Ciselnik = "DOVOD";
+		var oOkno = new TaxForms.W_DovodUhryz2013(Owner);
+		oOkno.Show();
 		return oOkno;
 	}
 }

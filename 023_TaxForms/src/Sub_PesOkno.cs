@@ -15,20 +15,6 @@ public partial class Sub_PesOkno : DataWindow
 		if (x.Length > 3 && __Usual.ToObject(x[3]) is DataWindow oZoznam) oAktBrowser = oZoznam;
 	}
 
-	/// <summary>Shows the dog nId in the list of its record's dogs.</summary>
-	public virtual __Usual Otvor(__Usual nId, __Usual cCinnost)
-	{
-		var oSel = new SQLSelect("select * from sub_PES" + G.G_ROK + " where tmst=(select tmst from sub_PES" + G.G_ROK + " where id=?) order by porcis,id", G.oSpojenie1);
-		oSel.Execute(nId);
-		if (!(bool)UTILDZN.Functions.ShowSelError_xide(false, false, oSel)) return false;
-		Use(oSel);
-		while (!oSel.EoF && oSel.FIELDGET(new __Symbol("id")) != nId) oSel.Skip();
-		Caption = "[Pes-" + AsString(cCinnost) + "]";
-		ViewAs(new __Symbol("BROWSEVIEW"));
-		Show();
-		return true;
-	}
-
 	/// <summary>Recalculates the dog-tax records whose dogs the select cSql lists (their tax from the dogs' charges).</summary>
 	public virtual __Usual CelkPrepocet_SubPes(__Usual cSql, __Usual lIbaKontrola)
 	{

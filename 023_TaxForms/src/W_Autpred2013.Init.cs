@@ -122,16 +122,14 @@ public partial class Sub_AutPredOkno : DataWindow
 		Caption = "[Automaty]";
 	}
 
-	/// <summary>Shows the machine nId among its record's machines.</summary>
+	/// <summary>The machine nId of the record shown in the form (its owner) opened for cCinnost ("Pridaj", "Zmena", "Vymazanie", ...).</summary>
 	public virtual __Usual Otvor(__Usual nId, __Usual cCinnost)
 	{
-		if (Server.IsNil) return false;
-		Send(Server, "GoTop");
-		while (!(bool)IVarGet(__Usual.ToObject(Server), "EoF") && Send(Server, "FIELDGET", new __Symbol("id")) != nId) Send(Server, "Skip");
+		var oForm = (W_Autpred2013)__Usual.ToObject(Owner);
 		P_SubID = nId;
-		Caption = "[Automaty-" + AsString(cCinnost) + "]";
-		ViewAs(new __Symbol("BROWSEVIEW"));
-		return Show();
+		return new PolozkaOkno("sub_" + G.G_DBNAME, oForm.P_MainTMST, nId, AsString(cCinnost), oForm.Server,
+			new[] { "druh", "druh_tovarov", "adresa_prev", "vyrob_cislo", "ident_cislo", "datumod", "datumdo", "sadzba", "predpis" },
+			() => { oForm.NaplnSubAutpred(); oForm.PreValidate(); });
 	}
 
 	public virtual __Usual CelkPrepocet_SubAut(__Usual cSql, __Usual lIbaKontrola)
