@@ -14,8 +14,18 @@ public class PrehladDzN : DialogWindow
 	public PrehladDzN(params __Usual[] x) : base(x)
 	{
 		Caption = "Prehľad daní z nehnuteľností";
+		IsModal = false;	// OpenPrehladDzn fills its lists after showing it
 		aSub = aNazvy.Select(c => new DataWindow(this) { Caption = c }).ToArray();
-		foreach (var o in aSub) o.ViewAs(new __Symbol("BROWSEVIEW"));
+		__Form.ClientSize = new System.Drawing.Size(890, 680);
+		for (int i = 0; i < aSub.Length; i++)
+		{
+			// the lists stand in the dialog, two to a row, as its sub-windows
+			aSub[i].ViewAs(new __Symbol("BROWSEVIEW"));
+			aSub[i].__Form.TopLevel = false;
+			aSub[i].__Form.SetBounds(i % 2 * 445, i / 2 * 225, 440, 220);
+			__Form.Controls.Add(aSub[i].__Form);
+			aSub[i].Show();
+		}
 		G.G_oSub_Byt = aSub[0]; G.G_oSub_Stavby = aSub[1]; G.G_oSub_Pozemky = aSub[2];
 		G.G_oSub_Pes = aSub[3]; G.G_oSub_Autpred = aSub[4]; G.G_oSub_Autnevyh = aSub[5];
 	}

@@ -524,7 +524,8 @@ namespace TaxForms
 
             rodcis = Core.AllTrim(RT.Str(Globals.G_RODCIS));
             // Buildings are copied into the global temporary table ##bsp, visible to the whole
-            // connection; a second call on the same connection fails if the table still exists.
+            // connection; the copy of an earlier call is dropped first.
+            RT.Send(shell, "StmtExec", "drop table if exists ##bsp");
             sqlTemp = "select * into ##bsp from " + Globals.G_DBSTAVBY + " where rodcis=" + rodcis;
             if (!(bool)RT.Send(shell, "StmtExec", sqlTemp))
             {
