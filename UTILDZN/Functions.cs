@@ -187,7 +187,9 @@ namespace UTILDZN
 			Send(oServer, "GoTop");
 			if (!Empty(cTmst))
 			{
-				while (!(bool)IVarGet(oServer, "EoF") && !__StringEquals(AllTrim(AsString(Send(oServer, "FIELDGET", new __Symbol("tmst")))), AllTrim(AsString(cTmst))))
+				// the key is tmst, in the code lists (pes_plemena ...) the timestamp id
+				var sKluc = new __Symbol((int)Send(oServer, "FieldPos", new __Symbol("tmst")) > 0 ? "tmst" : "id");
+				while (!(bool)IVarGet(oServer, "EoF") && !__StringEquals(AllTrim(AsString(Send(oServer, "FIELDGET", sKluc))), AllTrim(AsString(cTmst))))
 				{
 					Send(oServer, "Skip");
 				}

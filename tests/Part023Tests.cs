@@ -31,6 +31,8 @@ public class Part023Tests : IDisposable
 	public Part023Tests()
 	{
 		Dispose();
+		Sql("insert into evidpopl (rodcis, priezvisko, prav) values (" + VS + ", 'Test023', '.F.'), (" + (VS + 1) + ", 'Test023b', '.F.')");
+		G.G_RODCIS = VS;
 		Sql("insert into byt2026 (tmst, rodcis, priezvisko, druh, ulica, r15a, r15b, p_dan_byt, p_dan_nebyt) values ('01.01.2026  10:00:00.001', " + VS + ", 'Test023', 'byt', 'Hlavná 1', 50, 10, 5, 2)");
 		Sql("insert into byt2026 (tmst, rodcis, priezvisko, druh, ulica, r15a, r15b, p_dan_byt) values ('01.01.2026  10:00:00.002', " + VS + ", 'Test023', 'byt', 'Hlavná 3', 40, 0, 4)");
 		Sql("insert into pozemky2026 (tmst, rodcis, priezvisko, druh, parcela, r13, r16, p_dan) values ('01.01.2026  10:00:00.003', " + VS + ", 'Test023', 'záhrada', '12/3', 300, 900, 9)");
@@ -41,21 +43,26 @@ public class Part023Tests : IDisposable
 
 	public void Dispose()
 	{
-		foreach (string t in new[] { "byt2026", "pozemky2026", "stavby2026", "bytstapoz2026", "pes2026", "sub_pes2026", "autpred", "sub_autpred", "zurnal" })
+		foreach (string t in new[] { "byt2026", "pozemky2026", "stavby2026", "bytstapoz2026", "pes2026", "sub_pes2026", "autpred", "sub_autpred", "autnevyh", "zurnal", "evidpopl" })
 		{
-			oShell.StmtExec("delete from " + t + " where rodcis=" + VS);
+			oShell.StmtExec("delete from " + t + " where rodcis in (" + VS + ", " + (VS + 1) + ")");
 		}
 		oShell.Commit();
+		VO.TextBox.Answer = null;
+		VO.DialogWindow.ShowHook = null;
 	}
 
 	[Fact]
-	public void InsertRecords_FromMenu_FillBytStaPozPerObject()
+	public void InsertRecords_FromMenu_FillBytStaPozPerObjectCommittedOnce()
 	{
-		foreach (string cPolozka in new[] { "InsertApartmentRecords", "InsertBuildingRecords", "InsertLandRecords" })
+		for (int i = 0; i < 2; i++)
 		{
-			Assert.True((bool)Send(oShell, cPolozka, VS));
+			foreach (string cPolozka in new[] { "InsertApartmentRecords", "InsertBuildingRecords", "InsertLandRecords" })
+			{
+				User.Menu(oShell, "Daň z nehnuteľností", cPolozka);
+			}
 		}
-		oShell.Commit();
+		oShell.Rollback();
 		Assert.Equal(3, Pocet("bytstapoz2026", "rodcis=" + VS + " and objekt='BYT'"));
 		Assert.Equal(2, Pocet("bytstapoz2026", "rodcis=" + VS + " and objekt='STAVBA'"));
 		Assert.Equal(1, Pocet("bytstapoz2026", "rodcis=" + VS + " and objekt='POZEMOK' and p_dan=9 and cena_pozemku=900"));
@@ -68,27 +75,17 @@ public class Part023Tests : IDisposable
 		Assert.True((bool)Send(oShell, "InsertApartmentRecords", VS));
 		Assert.Equal(0, Pocet("bytstapoz2026", "rodcis=" + VS + " and tmst='01.01.2026  10:00:00.002' and p_dan=0"));
 		Assert.Equal(1, Pocet("bytstapoz2026", "rodcis=" + VS + " and tmst='01.01.2026  10:00:00.001' and p_dan=2 and plocha=10"));
-		oShell.Rollback();
 	}
 
 	[Fact]
-	public void StavbyOkno_ZobrazViac_ShowsRows15To29OfDeclaration()
+	public void StavbyOkno_FromMenu_FormViewShowsRows15To29OfDeclaration()
 	{
 		G.G_RODCIS = VS;
-		G.G_PRIEZV = "Test023";
-		var oSel = new VO.SQLSelect("select * from stavby2026 where rodcis=" + VS + " order by tmst", G.oSpojenie1);
-		oSel.Execute();
-		var oStavby = new StavbyOkno(oShell, __Usual._NIL, oSel);
+		var oStavby = User.Menu(oShell, "Daň z nehnuteľností", "StavbyOkno");
+		User.Menu(oStavby, "Rôzne", "Obraz");
 		VO.DialogWindow oSheet = null;
 		VO.DialogWindow.ShowHook = d => oSheet = d;
-		try
-		{
-			Send(oStavby, "btnZobrazViac");
-		}
-		finally
-		{
-			VO.DialogWindow.ShowHook = null;
-		}
+		User.Press(oStavby, "btnZobrazViac");
 		Assert.IsType<ZobrazOkno2015>(oSheet);
 		string Pole(string c) => AllTrim(AsString(IVarGet(IVarGet(oSheet, c), "TextValue")));
 		Assert.Equal("100.00", Pole("PubField15"));
@@ -97,6 +94,45 @@ public class Part023Tests : IDisposable
 		Assert.Equal("garáž", Pole("ContractText18a"));
 		Assert.Equal("Ulica:Hlavná 1", Pole("oDCtxtUlica"));
 		oStavby.EndWindow();
+	}
+
+	[Fact]
+	public void RealEstate_PayerWithoutObject_YesInsertsNamedRowWithFeeCode_NewRecordNext()
+	{
+		G.G_RODCIS = VS + 1;
+		string cOtazka = "";
+		VO.TextBox.Answer = t => { cOtazka += t.Message; return 6; };
+		var oPozemky = User.Menu(oShell, "Daň z nehnuteľností", "PozemkyOkno");
+		Assert.Contains("Poplatník Test023b nemá zadaný objekt POZEMKY2026", cOtazka);
+		Assert.Equal(1, Pocet("pozemky2026", "rodcis=" + (VS + 1) + " and rodcis1=1 and ks='02' and priezvisko='Test023b'"));
+		User.Menu(oPozemky, "Rôzne", "Nová veta");
+		Assert.Equal(1, Pocet("pozemky2026", "rodcis=" + (VS + 1) + " and rodcis1=2 and ks='02'"));
+		Assert.Equal("FORMVIEW", AsString(((VO.DataWindow)oPozemky).CurrentView));
+		oPozemky.EndWindow();
+	}
+
+	[Fact]
+	public void Opener_NoToNewRecord_LeavesNoWindowAndNoRow()
+	{
+		G.G_RODCIS = VS + 1;
+		int nOkien = oShell.__Form.MdiChildren.Length;
+		VO.TextBox.Answer = t => 7;
+		User.Menu(oShell, "Poplatky", "PesOkno");
+		Assert.Equal(nOkien, oShell.__Form.MdiChildren.Length);
+		Assert.Equal(0, Pocet("pes2026", "rodcis=" + (VS + 1)));
+	}
+
+	[Fact]
+	public void OpenPrehladDzn_FromMenu_ListsPayersObjects()
+	{
+		G.G_RODCIS = VS;
+		var oPrehlad = User.Menu(oShell, "Daň z nehnuteľností", "OpenPrehladDzn");
+		Assert.IsType<PrehladDzN>(oPrehlad);
+		Assert.Equal(2, (int)IVarGet(IVarGet(G.G_oSub_Stavby, "Server"), "RecCount"));
+		Assert.Equal(2, (int)IVarGet(IVarGet(G.G_oSub_Byt, "Server"), "RecCount"));
+		oPrehlad.EndWindow();
+		// a second opening finds the buildings' copy of the first one gone
+		User.Menu(oShell, "Daň z nehnuteľností", "OpenPrehladDzn").EndWindow();
 	}
 
 	[Fact]
@@ -115,8 +151,6 @@ public class Part023Tests : IDisposable
 		Assert.Equal("Neexistuje 1.záznam", cNadpis);
 	}
 
-	private static T Otvor<T>(string cPolozka) where T : class => __Usual.ToObject(Send(oShell, cPolozka)) as T;
-
 	private static void Dogs()
 	{
 		G.G_RODCIS = VS;
@@ -125,58 +159,60 @@ public class Part023Tests : IDisposable
 			+ "('01.02.2026  10:00:00.023', " + VS + ", 1, 1, 'jazvečík', 'Rex', 0, 0), ('01.02.2026  10:00:00.023', " + VS + ", 1, 2, 'pudel', 'Bella', 12, 12)");
 	}
 
+	private static double Hodnota(VO.Window w, string cPole) => (double)Val(AsString(User.Control(w, cPole).Value));
+
 	[Fact]
-	public void PesOkno_FromMenu_EditFormComputesTaxFromDogsAndSaves()
+	public void PesOkno_FromMenu_DogsAddedAndDeletedInEditForm_TaxComputedAndSaved()
 	{
 		Dogs();
-		var oZoznam = Otvor<PesOkno2013>("PesOkno");
-		Assert.Equal(1, (int)IVarGet(oZoznam.Server, "RecCount"));
-		oZoznam.Rôzne_Oprava();
-		var oOprava = (PesOkno2013)G.oAktualneOkno;
-		// two dogs in three rows, charges 32, relief 50 % of them
-		Assert.Equal(3, G.auData.Length);
-		Assert.Equal(16.0, (double)oOprava.PrepocetDane(), 2);
+		var oZoznam = User.Menu(oShell, "Poplatky", "ShowDogWindow");
+		Assert.Equal(1, (int)IVarGet(((PesOkno2013)oZoznam).Server, "RecCount"));
+		var oOprava = (PesOkno2013)User.Menu(oZoznam, "Rôzne", "Oprava");
+		var oPes = User.Press(oOprava, "btnsubPridaj");
+		User.Type(oPes, "meno_psa", "Max");
+		User.Type(oPes, "sadzba", "15");
+		User.Type(oPes, "predpis", "15");
+		User.Press(oPes, "OK");
+		Assert.Equal(1, Pocet("sub_pes2026", "tmst='01.02.2026  10:00:00.023' and rodcis=" + VS + " and porcis=3 and meno_psa='Max' and predpis=15"));
+		// three dogs in four rows, charges 47, relief 50 %
+		Assert.Equal(4, G.auData.Length);
+		Assert.Equal(47.0, Hodnota(oOprava, "predpis"));
+		VO.TextBox.Answer = t => 6;
+		User.Press(oOprava, "btnsubVymaz");
+		Assert.Equal(3, Pocet("sub_pes2026", "tmst='01.02.2026  10:00:00.023'"));
 		oOprava.OK();
-		Assert.Equal(1, Pocet("pes2026", "tmst='01.02.2026  10:00:00.023' and pocet=2 and predpis=32 and ulava=16 and p_dan=16"));
+		Assert.Equal(1, Pocet("pes2026", "tmst='01.02.2026  10:00:00.023' and pocet=3 and predpis=27 and ulava=13.5 and p_dan=13.5"));
 		oZoznam.EndWindow();
 	}
 
 	[Fact]
 	public void PesOkno_PayerWithoutRecord_OffersNewOneAndInsertsIt()
 	{
-		G.G_RODCIS = VS;
 		VO.TextBox.Answer = t => 6;
-		try
-		{
-			var oZoznam = Otvor<PesOkno2013>("PesOkno");
-			Assert.Equal(1, (int)IVarGet(oZoznam.Server, "RecCount"));
-			oZoznam.EndWindow();
-		}
-		finally
-		{
-			VO.TextBox.Answer = null;
-		}
-		Assert.Equal(1, Pocet("pes2026", "rodcis=" + VS + " and rodcis1=0 and p_dan=0"));
+		var oZoznam = User.Menu(oShell, "Poplatky", "PesOkno");
+		Assert.Equal(1, (int)IVarGet(((PesOkno2013)oZoznam).Server, "RecCount"));
+		oZoznam.EndWindow();
+		Assert.Equal(1, Pocet("pes2026", "rodcis=" + VS + " and rodcis1=0 and p_dan=0 and ks='31' and priezvisko='Test023'"));
 	}
 
 	[Fact]
-	public void W_Autpred2013_FromMenu_RecalculationSavesTaxOfMachines()
+	public void W_Autpred2013_FromMenu_MachineAddedInEditForm_RecalculationSavesTax()
 	{
-		G.G_RODCIS = VS;
 		Sql("insert into autpred (tmst, rodcis, rodcis1, priezvisko, ks, prav, ulavaperc, p_dan) values ('01.02.2026  10:00:01.023', " + VS + ", 1, 'Test023', '31', '.F.', 10, 0)");
-		Sql("insert into sub_autpred (tmst, rodcis, rodcis1, porcis, druh, sadzba, predpis) values ('01.02.2026  10:00:01.023', " + VS + ", 1, 1, 'nápoje', 100, 100), ('01.02.2026  10:00:01.023', " + VS + ", 1, 2, 'cukrovinky', 60, 50)");
-		var oZoznam = Otvor<W_Autpred2013>("W_Autpred2013");
+		Sql("insert into sub_autpred (tmst, rodcis, rodcis1, porcis, druh, sadzba, predpis) values ('01.02.2026  10:00:01.023', " + VS + ", 1, 1, 'nápoje', 100, 100)");
+		var oZoznam = User.Menu(oShell, "Poplatky", "W AutPred");
 		Assert.Equal("AUTPRED", G.G_DBNAME);
-		Assert.Equal(1, (int)IVarGet(oZoznam.Server, "RecCount"));
+		var oOprava = User.Menu(oZoznam, "Rôzne", "Oprava");
+		var oAutomat = User.Press(oOprava, "btnsubPridaj");
+		User.Type(oAutomat, "druh", "cukrovinky");
+		User.Type(oAutomat, "sadzba", "60");
+		User.Type(oAutomat, "predpis", "50");
+		User.Press(oAutomat, "OK");
+		Assert.Equal(1, Pocet("sub_autpred", "tmst='01.02.2026  10:00:01.023' and porcis=2 and druh='cukrovinky' and predpis=50"));
+		Assert.Equal(150.0, Hodnota(oOprava, "predpis"));
+		oOprava.EndWindow();
 		VO.TextBox.Answer = t => 1;
-		try
-		{
-			oZoznam.Užívateľ__1();
-		}
-		finally
-		{
-			VO.TextBox.Answer = null;
-		}
+		User.Menu(oZoznam, "Užívateľ", "1");
 		// machines 150, relief 10 %
 		Assert.Equal(1, Pocet("autpred", "tmst='01.02.2026  10:00:01.023' and pocet=2 and predpis=150 and ulava=15 and p_dan=135"));
 		Assert.Contains("135.00", System.IO.File.ReadAllText(Path.Combine(G.G_TEMP_TXT, "zobraz.txt")));
@@ -184,12 +220,26 @@ public class Part023Tests : IDisposable
 	}
 
 	[Fact]
+	public void W_AutNevyh_NewRecordKeepsDefaults_CheckOnlyListsDifference()
+	{
+		G.G_RODCIS = VS + 1;
+		VO.TextBox.Answer = t => 6;
+		var oZoznam = User.Menu(oShell, "Poplatky", "ShowCarsNotVat");
+		Assert.Equal(1, Pocet("autnevyh", "rodcis=" + (VS + 1) + " and pocet=0 and ulavaperc=0 and p_dan=0 and ks='24'"));
+		Sql("insert into sub_autnevyh (tmst, rodcis, rodcis1, porcis, druh, sadzba, predpis) select tmst, rodcis, 1, 1, 'hra', 300, 300 from autnevyh where rodcis=" + (VS + 1));
+		User.Menu(oZoznam, "Užívateľ", "2");
+		Sql("delete from sub_autnevyh where rodcis=" + (VS + 1));
+		Assert.Contains("300.00", System.IO.File.ReadAllText(Path.Combine(G.G_TEMP_TXT, "zobraz.txt")));
+		Assert.Equal(1, Pocet("autnevyh", "rodcis=" + (VS + 1) + " and p_dan=0"));
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
 	public void RealEstateWindows_OpenThroughOpenerWithPayersObjects()
 	{
-		G.G_RODCIS = VS;
-		Assert.Equal(2, (int)IVarGet(Otvor<StavbyOkno>("StavbyOkno").Server, "RecCount"));
-		Assert.Equal(2, (int)IVarGet(Otvor<BytOkno>("BytOkno").Server, "RecCount"));
-		var oPozemky = Otvor<PozemkyOkno>("PozemkyOkno");
+		Assert.Equal(2, (int)IVarGet(((StavbyOkno)User.Menu(oShell, "Daň z nehnuteľností", "StavbyOkno")).Server, "RecCount"));
+		Assert.Equal(2, (int)IVarGet(((BytOkno)User.Menu(oShell, "Daň z nehnuteľností", "BytOkno")).Server, "RecCount"));
+		var oPozemky = (PozemkyOkno)User.Menu(oShell, "Daň z nehnuteľností", "PozemkyOkno");
 		Assert.Equal("12/3", AllTrim(AsString(oPozemky.FIELDGET(new __Symbol("parcela")))));
 	}
 
@@ -211,21 +261,38 @@ public class Part023Tests : IDisposable
 	}
 
 	[Fact]
-	public void DogBreeds_FromMenu_NewRowIsAddedToList()
+	public void DogBreeds_FromMenu_NewRowSaved_BiteReasonsFromDogForm()
 	{
-		var oZoznam = Otvor<TaxForms.W_DovodUhryz2013>("W_DovodUhryz2013");
-		int nPocet = Pocet("pes_plemena", "1=1");
-		Assert.Equal(nPocet, (int)IVarGet(oZoznam.Server, "RecCount"));
-		string cId = AsString(oZoznam.InsDovodUhryz());
-		oShell.Commit();
+		var oZoznam = User.Menu(oShell, "Číselníky", "W DovodUhryz2013");
+		Assert.Equal(Pocet("pes_plemena", "1=1"), (int)IVarGet(((VO.DataWindow)oZoznam).Server, "RecCount"));
+		var oOprava = User.Menu(oZoznam, "Rôzne", "Nová veta");
+		User.Type(oOprava, "Dovod", "Test023 hladkosrstý");
+		((VO.DataWindow)oOprava).OK();
+		Assert.Equal(1, Pocet("pes_plemena", "dovod='Test023 hladkosrstý'"));
+		Sql("delete from pes_plemena where dovod like 'Test023%'");
+		oZoznam.EndWindow();
+		Dogs();
+		var oPes = User.Menu(User.Menu(oShell, "Poplatky", "PesOkno"), "Rôzne", "Oprava");
+		var oDovody = (VO.DataWindow)User.Press(oPes, "btnEditDovod");
+		Assert.Equal(Pocet("pes_dovod_uhryz", "1=1"), (int)IVarGet(oDovody.Server, "RecCount"));
+		Assert.Equal("DOVOD", TaxForms.Functions.Ciselnik);
+	}
+
+	[Fact]
+	public void NaplnG_Zmluvy_FromMenu_FillsContractsOfFeeShown()
+	{
+		string[] aKs = G.G_INDKS;
+		G.G_INDKS = new[] { "31" };
+		Sql("insert into ciszml31 (popis) values ('Test023 zmluva')");
 		try
 		{
-			Assert.Equal(1, Pocet("pes_plemena", "id='" + cId + "'"));
+			User.Menu(oShell, "Číselníky", "NaplnG Zmluvy");
+			Assert.Equal("Test023 zmluva", AllTrim(AsString(G.G_ZMLUVY[(int)ALen(G.G_ZMLUVY) - 1])));
 		}
 		finally
 		{
-			Sql("delete from pes_plemena where id='" + cId + "'");
-			oZoznam.EndWindow();
+			Sql("delete from ciszml31 where popis='Test023 zmluva'");
+			G.G_INDKS = aKs;
 		}
 	}
 }

@@ -76,13 +76,16 @@ public class Part028Tests : IDisposable
 	}
 
 	[Fact]
-	public void NewRecord_InsertsPayersNextRowInTableOrder()
+	public void NewRecord_FromMenu_InsertsPayersNextRow_OpustitRemovesIt()
 	{
-		var oZoznam = Otvor();
-		oZoznam.Rôzne_Nová_veta();
+		var oZoznam = User.Menu(oShell.Value, "Poplatky", "Poplatok za rozvoj");
+		var oOprava = User.Menu(oZoznam, "Rôzne", "Nová veta");
 		Assert.Equal(1, (int)U.SelectPocet("rozvoj2026", "rodcis=28001 and rodcis1=1 and a_ins='_INS' and priezvisko='Test028'"));
 		Assert.Equal(1, (int)U.SelectPocet("zurnal", "rodcis=28001 and operacia='N' and tabulka='Rozvoj'"));
-		foreach (var o in oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<RozvojOkno>().ToList()) o.EndWindow();
+		User.Menu(oOprava, "Okno", "Opustiť");
+		Assert.Equal(0, (int)U.SelectPocet("rozvoj2026", "rodcis=28001 and rodcis1=1"));
+		Assert.DoesNotContain("caption", cSprava);
+		oZoznam.EndWindow();
 	}
 
 	[Fact]

@@ -122,14 +122,14 @@ public partial class Sub_AutPredOkno : DataWindow
 		Caption = "[Automaty]";
 	}
 
-	/// <summary>The machine nId of the record shown in the form (its owner) opened for cCinnost ("Pridaj", "Zmena", "Vymazanie", ...).</summary>
+	/// <summary>The machine nId of the record shown in the form (its owner, on the record's row) opened for cCinnost ("Pridaj", "Zmena", "Vymazanie", ...).</summary>
 	public virtual __Usual Otvor(__Usual nId, __Usual cCinnost)
 	{
 		var oForm = (W_Autpred2013)__Usual.ToObject(Owner);
 		P_SubID = nId;
-		return new PolozkaOkno("sub_" + G.G_DBNAME, oForm.P_MainTMST, nId, AsString(cCinnost), oForm.Server,
+		return new PolozkaOkno("sub_" + G.G_DBNAME, AsString(Send(oForm.Server, "FIELDGET", new __Symbol("tmst"))), nId, AsString(cCinnost), oForm.Server,
 			new[] { "druh", "druh_tovarov", "adresa_prev", "vyrob_cislo", "ident_cislo", "datumod", "datumdo", "sadzba", "predpis" },
-			() => { oForm.NaplnSubAutpred(); oForm.PreValidate(); });
+			() => oForm.PreValidate());
 	}
 
 	public virtual __Usual CelkPrepocet_SubAut(__Usual cSql, __Usual lIbaKontrola)
