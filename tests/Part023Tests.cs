@@ -180,7 +180,7 @@ public class Part023Tests : IDisposable
 		VO.TextBox.Answer = t => 6;
 		User.Press(oOprava, "btnsubVymaz");
 		Assert.Equal(3, Pocet("sub_pes2026", "tmst='01.02.2026  10:00:00.023'"));
-		oOprava.OK();
+		User.Menu(oOprava, "Okno", "OK");
 		Assert.Equal(1, Pocet("pes2026", "tmst='01.02.2026  10:00:00.023' and pocet=3 and predpis=27 and ulava=13.5 and p_dan=13.5"));
 		oZoznam.EndWindow();
 	}
@@ -212,7 +212,11 @@ public class Part023Tests : IDisposable
 		Assert.Equal(150.0, Hodnota(oOprava, "predpis"));
 		oOprava.EndWindow();
 		VO.TextBox.Answer = t => 1;
+		G.PAR_CPREPOCET = true;		// the installation lets the user recalculate all records
+		oZoznam.EndWindow();
+		oZoznam = User.Menu(oShell, "Poplatky", "W Autpred2013");
 		User.Menu(oZoznam, "Užívateľ", "1");
+		G.PAR_CPREPOCET = false;
 		// machines 150, relief 10 %
 		Assert.Equal(1, Pocet("autpred", "tmst='01.02.2026  10:00:01.023' and pocet=2 and predpis=150 and ulava=15 and p_dan=135"));
 		Assert.Contains("135.00", System.IO.File.ReadAllText(Path.Combine(G.G_TEMP_TXT, "zobraz.txt")));
@@ -267,7 +271,7 @@ public class Part023Tests : IDisposable
 		Assert.Equal(Pocet("pes_plemena", "1=1"), (int)IVarGet(((VO.DataWindow)oZoznam).Server, "RecCount"));
 		var oOprava = User.Menu(oZoznam, "Rôzne", "Nová veta");
 		User.Type(oOprava, "Dovod", "Test023 hladkosrstý");
-		((VO.DataWindow)oOprava).OK();
+		User.Menu(oOprava, "Okno", "OK");
 		Assert.Equal(1, Pocet("pes_plemena", "dovod='Test023 hladkosrstý'"));
 		Sql("delete from pes_plemena where dovod like 'Test023%'");
 		oZoznam.EndWindow();

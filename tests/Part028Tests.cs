@@ -46,15 +46,10 @@ public class Part028Tests : IDisposable
 		oShell.Value.Commit();
 	}
 
-	private static RozvojOkno Otvor() => (RozvojOkno)__Usual.ToObject(XSharp.RT.Functions.Send(oShell.Value, "Poplatok_za_rozvoj"));
+	private static RozvojOkno Otvor() => (RozvojOkno)User.Menu(oShell.Value, "Poplatky", "Poplatok za rozvoj");
 
-	private static RozvojOkno Oprava(RozvojOkno oZoznam)
-	{
-		oZoznam.Rôzne_Oprava();
-		return oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<RozvojOkno>().Last(w => w != oZoznam);
-	}
+	private static RozvojOkno Oprava(RozvojOkno oZoznam) => (RozvojOkno)User.Menu(oZoznam, "Rôzne", "Oprava");
 
-	private static void Zadaj(RozvojOkno o, string cPole, string cHodnota) => ((Control)__Usual.ToObject(XSharp.RT.Functions.IVarGet(o, "oDC" + cPole))).TextValue = cHodnota;
 
 	[Fact]
 	public void Menu_OpensPayersRows_CorrectionComputesFeeAndSaves()
@@ -65,9 +60,9 @@ public class Part028Tests : IDisposable
 		var oOprava = Oprava(oZoznam);
 		Assert.Equal("Hlavná", ((Control)__Usual.ToObject(XSharp.RT.Functions.IVarGet(oOprava, "oDCulica"))).TextValue.Trim());
 		// 120.4 m2 less 20 m2 reduction = 100.4, rounded up to 101 m2 x 10 EUR; 10 % relief
-		Zadaj(oOprava, "celkvymera1", "120.4"); Zadaj(oOprava, "znizenie1", "20"); Zadaj(oOprava, "sadzba1", "10"); Zadaj(oOprava, "perc_znizenie", "10");
-		oOprava.PreValidate();
-		oOprava.OK();
+		foreach (var (cPole, cHodnota) in new[] { ("celkvymera1", "120.4"), ("znizenie1", "20"), ("sadzba1", "10"), ("perc_znizenie", "10") })
+			User.Type(oOprava, cPole, cHodnota);
+		User.Menu(oOprava, "Okno", "OK");
 		Assert.Equal(909.0, (double)U.SelectValueNumeric("rozvoj2026", "p_dan", "tmst='T028-1'"));
 		Assert.Equal(1010.0, (double)U.SelectValueNumeric("rozvoj2026", "poplatok", "tmst='T028-1'"));
 		Assert.Equal(101.0, (double)U.SelectValueNumeric("rozvoj2026", "ulava", "tmst='T028-1'"));
@@ -93,8 +88,9 @@ public class Part028Tests : IDisposable
 	{
 		var oZoznam = Otvor();
 		var oOprava = Oprava(oZoznam);
-		Zadaj(oOprava, "celkvymera1", "100"); Zadaj(oOprava, "znizenie1", "40"); Zadaj(oOprava, "znizenie2", "21"); Zadaj(oOprava, "sadzba1", "10");
-		oOprava.OK();
+		foreach (var (cPole, cHodnota) in new[] { ("celkvymera1", "100"), ("znizenie1", "40"), ("znizenie2", "21"), ("sadzba1", "10") })
+			User.Type(oOprava, cPole, cHodnota);
+		User.Menu(oOprava, "Okno", "OK");
 		Assert.Contains("prevyšuje 60 m2", cSprava);
 		Assert.Equal(0.0, (double)U.SelectValueNumeric("rozvoj2026", "p_dan", "tmst='T028-1'"));
 		oOprava.EndWindow();
