@@ -136,19 +136,20 @@ public class Part023Tests : IDisposable
 	}
 
 	[Fact]
-	public void ViacNaplnPUB2015_WithoutDeclaration_IsFalseAndSaysSo()
+	public void StavbyOkno_RowWithoutDeclaration_SheetSaysSoAndStaysShut()
 	{
+		G.G_RODCIS = VS + 1;
+		Sql("insert into stavby2026 (tmst, rodcis, rodcis1, priezvisko, druh, free1) values ('01.01.2026  10:00:00.006', " + (VS + 1) + ", 1, 'Test023b', 'a) garáž', 'INA')");
 		string cNadpis = null;
-		VO.TextBox.Answer = t => { cNadpis = AsString(IVarGet(t, "Caption")); return 1; };
-		try
-		{
-			Assert.False((bool)Send(oShell, "ViacNaplnPUB2015", "INA", VS.ToString()));
-		}
-		finally
-		{
-			VO.TextBox.Answer = null;
-		}
+		VO.TextBox.Answer = t => { cNadpis = t.Caption; return 1; };
+		VO.DialogWindow oSheet = null;
+		VO.DialogWindow.ShowHook = d => oSheet = d;
+		var oStavby = User.Menu(oShell, "Daň z nehnuteľností", "StavbyOkno");
+		User.Menu(oStavby, "Rôzne", "Obraz");
+		User.Press(oStavby, "btnZobrazViac");
 		Assert.Equal("Neexistuje 1.záznam", cNadpis);
+		Assert.Null(oSheet);
+		oStavby.EndWindow();
 	}
 
 	private static void Dogs()
