@@ -92,17 +92,15 @@ public class Part014Tests : IDisposable
 	[Fact]
 	public void Splatky_NewPlan_InstalmentsSummedAndSaved()
 	{
-		var oZoznam = Okno<SplatkyOkno>("Pom_splatky");
-		XSharp.RT.Functions.Send(oZoznam, "Rôzne_Oprava");
-		var oForm = Oprava<SplatkyOkno>();
-		XSharp.RT.Functions.IVarPut(oForm, "POCET", "2");
-		XSharp.RT.Functions.IVarPut(oForm, "SPL1", 30);
-		XSharp.RT.Functions.IVarPut(oForm, "DATSPL1", XSharp.RT.Functions.CToD("31.05.2026"));
-		XSharp.RT.Functions.IVarPut(oForm, "SPL2", 12.5);
-		XSharp.RT.Functions.IVarPut(oForm, "DATSPL2", XSharp.RT.Functions.CToD("30.09.2026"));
-		XSharp.RT.Functions.Send(oForm, "PrepocetSplatok");
+		var oZoznam = User.Menu(oShell.Value, "Pomocné", "Pom splatky");
+		var oForm = User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Type(oForm, "POCET", "2");
+		User.Type(oForm, "SPL1", "30");
+		User.Type(oForm, "DATSPL1", "31.05.2026");
+		User.Type(oForm, "SPL2", "12.5");
+		User.Type(oForm, "DATSPL2", "30.09.2026");
 		Assert.Equal(42.5, (double)Pole(oForm, "SUMA"));
-		XSharp.RT.Functions.Send(oForm, "OK");
+		User.Menu(oForm, "Okno", "OK");
 		Assert.Equal(42.5, (double)U.SelectValueNumeric("splatky", "suma", "rodcis=14001 and a_rok='2026' and spl2=12.5 and datspl2='30.09.2026'"));
 		oZoznam.EndWindow();
 	}
@@ -110,16 +108,14 @@ public class Part014Tests : IDisposable
 	[Fact]
 	public void Urok_NewRecord_DailyInterestCalculatedAndSaved()
 	{
-		var oZoznam = Okno<UrokOkno>("Pom_urok");
-		XSharp.RT.Functions.Send(oZoznam, "Rôzne_Oprava");
-		var oForm = Oprava<UrokOkno>();
-		XSharp.RT.Functions.IVarPut(oForm, "ODL1", 1000);
-		XSharp.RT.Functions.IVarPut(oForm, "DATOD1", XSharp.RT.Functions.CToD("01.03.2026"));
-		XSharp.RT.Functions.IVarPut(oForm, "DATODL1", XSharp.RT.Functions.CToD("31.03.2026"));
-		XSharp.RT.Functions.IVarPut(oForm, "UPERC1", 0.05);
-		XSharp.RT.Functions.Send(oForm, "PrepocetDane");
+		var oZoznam = User.Menu(oShell.Value, "Pomocné", "Pom urok");
+		var oForm = User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Type(oForm, "DATOD1", "01.03.2026");
+		User.Type(oForm, "DATODL1", "31.03.2026");
+		User.Type(oForm, "UPERC1", "0.05");
+		User.Type(oForm, "ODL1", "1000");	// leaving the field recalculates (PreValidate)
 		Assert.Equal(15.5, (double)Pole(oForm, "UROK1"));
-		XSharp.RT.Functions.Send(oForm, "OK");
+		User.Menu(oForm, "Okno", "OK");
 		Assert.Equal(15.5, (double)U.SelectValueNumeric("urok", "urokcelkom", "rodcis=14001 and a_rok='2026'"));
 		oZoznam.EndWindow();
 	}
@@ -174,7 +170,8 @@ public class Part014Tests : IDisposable
 	{
 		Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, p_dan) values ('01.01.2026  10:00:06.014', 14001, 1, 'Test014', 30), ('01.01.2026  10:00:07.014', 14001, 2, 'Test014', 25)");
 		Sql("insert into uhrady (id, rodcis, rodcis1, ks, kspopl, druh, dd, suma, datuhr, popis, a_rok) values ('01.01.2026  10:00:08.014', 14001, 0, '31', '31', '', 'DaP', 25, '20.03.2026', 'Platba 014', '2026')");
-		XSharp.RT.Functions.Send(oShell.Value, "AutParovanieZhodnejSumy", RODCIS);
+		User.Menu(oShell.Value, "Úhrady", "AutParovanieZhodnejSumy");
+		Assert.DoesNotContain("[dialog ProgressOkno]", cSprava);	// the progress window shows without blocking the run
 		Assert.Equal("6", U.SelectValueString("uhrady", "druh", "id='01.01.2026  10:00:08.014'"));
 		Assert.Equal(2, (int)U.SelectValueNumeric("uhrady", "rodcis1", "id='01.01.2026  10:00:08.014'"));
 	}
