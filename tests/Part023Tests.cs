@@ -130,6 +130,7 @@ public class Part023Tests : IDisposable
 		Assert.IsType<PrehladDzN>(oPrehlad);
 		Assert.Equal(2, (int)IVarGet(IVarGet(G.G_oSub_Stavby, "Server"), "RecCount"));
 		Assert.Equal(2, (int)IVarGet(IVarGet(G.G_oSub_Byt, "Server"), "RecCount"));
+		Assert.True(((VO.Window)G.G_oSub_Stavby).__Form.Visible);
 		oPrehlad.EndWindow();
 		// a second opening finds the buildings' copy of the first one gone
 		User.Menu(oShell, "Daň z nehnuteľností", "OpenPrehladDzn").EndWindow();

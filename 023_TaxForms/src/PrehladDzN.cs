@@ -16,15 +16,17 @@ public class PrehladDzN : DialogWindow
 		Caption = "Prehľad daní z nehnuteľností";
 		IsModal = false;	// OpenPrehladDzn fills its lists after showing it
 		aSub = aNazvy.Select(c => new DataWindow(this) { Caption = c }).ToArray();
+		// the lists stand in the dialog, two to a row, as its sub-windows
 		__Form.ClientSize = new System.Drawing.Size(890, 680);
-		for (int i = 0; i < aSub.Length; i++)
+		var oMriezka = new System.Windows.Forms.TableLayoutPanel { Dock = System.Windows.Forms.DockStyle.Fill, ColumnCount = 2, RowCount = 3 };
+		__Canvas.Controls.Add(oMriezka);
+		foreach (var o in aSub)
 		{
-			// the lists stand in the dialog, two to a row, as its sub-windows
-			aSub[i].ViewAs(new __Symbol("BROWSEVIEW"));
-			aSub[i].__Form.TopLevel = false;
-			aSub[i].__Form.SetBounds(i % 2 * 445, i / 2 * 225, 440, 220);
-			__Form.Controls.Add(aSub[i].__Form);
-			aSub[i].Show();
+			o.ViewAs(new __Symbol("BROWSEVIEW"));
+			o.__Form.TopLevel = false;
+			o.__Form.Dock = System.Windows.Forms.DockStyle.Fill;
+			oMriezka.Controls.Add(o.__Form);
+			o.Show();
 		}
 		G.G_oSub_Byt = aSub[0]; G.G_oSub_Stavby = aSub[1]; G.G_oSub_Pozemky = aSub[2];
 		G.G_oSub_Pes = aSub[3]; G.G_oSub_Autpred = aSub[4]; G.G_oSub_Autnevyh = aSub[5];
