@@ -14,8 +14,20 @@ public class PrehladDzN : DialogWindow
 	public PrehladDzN(params __Usual[] x) : base(x)
 	{
 		Caption = "Prehľad daní z nehnuteľností";
+		IsModal = false;	// OpenPrehladDzn fills its lists after showing it
 		aSub = aNazvy.Select(c => new DataWindow(this) { Caption = c }).ToArray();
-		foreach (var o in aSub) o.ViewAs(new __Symbol("BROWSEVIEW"));
+		// the lists stand in the dialog, two to a row, as its sub-windows
+		__Form.ClientSize = new System.Drawing.Size(890, 680);
+		var oMriezka = new System.Windows.Forms.TableLayoutPanel { Dock = System.Windows.Forms.DockStyle.Fill, ColumnCount = 2, RowCount = 3 };
+		__Canvas.Controls.Add(oMriezka);
+		foreach (var o in aSub)
+		{
+			o.ViewAs(new __Symbol("BROWSEVIEW"));
+			o.__Form.TopLevel = false;
+			o.__Form.Dock = System.Windows.Forms.DockStyle.Fill;
+			oMriezka.Controls.Add(o.__Form);
+			o.Show();
+		}
 		G.G_oSub_Byt = aSub[0]; G.G_oSub_Stavby = aSub[1]; G.G_oSub_Pozemky = aSub[2];
 		G.G_oSub_Pes = aSub[3]; G.G_oSub_Autpred = aSub[4]; G.G_oSub_Autnevyh = aSub[5];
 	}
