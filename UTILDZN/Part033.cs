@@ -9,6 +9,8 @@ namespace UTILDZN
 	// The fee windows' selection of rows (payer or all, filter, order) and their search, filter, sort and return.
 	public partial class Functions
 	{
+		/// <summary>NaplnCisVerej(): the code list of the public-space kinds (KOEF "VER" of the year) into G_CISELNIK.</summary>
+		public static __Usual NaplnCisVerej(params __Usual[] x) => G.oShellOkno.NaplnCiselnik("koef where " + G.G_RokPodmienka + " and skratka='VER' order by druh");
 
 		/// <summary>OpenPOplatokOknoSelect(lAll, cTable, nRodcis1): the executed select of a fee table, of the payer G_RODCIS unless lAll, under UnicavoFilter and SQL_BYORDER.</summary>
 		public static __Usual OpenPOplatokOknoSelect(params __Usual[] x)

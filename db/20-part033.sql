@@ -41,3 +41,7 @@ create table if not exists ubytkap2026 (
 	p_dan numeric(12,2) default 0, splatnost varchar(10), znak20 varchar(20), uhrp_dan numeric(12,2) default 0,
 	zvysp_dan numeric(12,2) default 0, pokuty numeric(12,2) default 0, uhrpok numeric(12,2) default 0,
 	zvyspok numeric(12,2) default 0, spolu numeric(12,2) default 0);
+-- the grave kinds and their rates (KOEF "HRO", param1 the fee of a ten-year lease), as the grave window lists them
+insert into koef (rok, skratka, druh, popis, param1)
+	select '2026', 'HRO', d, p, s from (values ('01', 'Jednohrob', 20.50), ('02', 'Dvojhrob', 35.00)) v(d, p, s)
+	where not exists (select 1 from koef where rok = '2026' and skratka = 'HRO' and druh in ('01', '02'));

@@ -92,6 +92,7 @@ public partial class W_Hroby
 		oDCGroupBox6 = new VO.GroupBox(this, "GroupBox6");
 		oDCGroupBox7 = new VO.GroupBox(this, "GroupBox7");
 		oDCspec_hrobu = new VO.ComboBox(this, "spec_hrobu");
+		oDCspec_hrobu.FillUsing(Global.Functions.G_A_POPIS);	// the grave kinds of KOEF "HRO" (NaplnKoef of the opener)
 		oDCtxtStrana = new VO.FixedText(this, "txtStrana");
 		oDCcintorin = new VO.ComboBox(this, "cintorin");
 		oDCtxtRozloha = new VO.FixedText(this, "txtRozloha");

@@ -16,11 +16,19 @@ partial class W_JasleDS
 	{
 		__CreateControls(typeof(FishingForms.NurseryFormIds), "W_JASLEDS_");
 		Caption = "Jasle";
+		Menu = new VEREJMENU();
 		if (XSharp.RT.Functions.IsNil(Arg(x, 2)))
 		{
 			Use(Global.Functions.OtvorPoplatok("jasle", "JAS"));
 		}
 	}
+
+	// its only fee rule, xxxPrepocetDane, was retired by its author: the form is saved as typed
+	public virtual __Usual Rôzne_Nová_veta(params __Usual[] x) => FishingForms.Functions.NovaVeta(this);
+	public virtual __Usual Rôzne_Obraz(params __Usual[] x) => ViewForm();
+	public virtual __Usual Rôzne_Riadok(params __Usual[] x) => ViewTable();
+	public override __Usual OK(params __Usual[] x) => FishingForms.Functions.Uloz(this);
+	public virtual __Usual Opustiť(params __Usual[] x) => EndWindow();
 
 	/// <summary>The days from dOd to dDo, both counted; 0 when either is empty or dDo is before dOd.</summary>
 	public virtual __Usual VypocetPoctuDni(__Usual dOd, __Usual dDo)

@@ -22,7 +22,24 @@ public partial class W_Verej
 		__CreateControls();
 		Caption = "Verejné priestranstvo";
 		oDCpopis.FillUsing(Global.Functions.G_A_POPIS);
+		Menu = new VEREJMENU();
+		if (XSharp.RT.Functions.IsNil(Arg(x, 2)))
+		{
+			Use(Global.Functions.OtvorPoplatok("verej", "34"));
+		}
 	}
+
+	/// <summary>Leaving a changed field recomputes the tax of the form.</summary>
+	public override __Usual PreValidate(params __Usual[] x) => PrepocetDane();
+	public virtual __Usual Rôzne_Nová_veta(params __Usual[] x) => FishingForms.Functions.NovaVeta(this);
+	public virtual __Usual Rôzne_Obraz(params __Usual[] x) => ViewForm();
+	public virtual __Usual Rôzne_Riadok(params __Usual[] x) => ViewTable();
+	public override __Usual OK(params __Usual[] x)
+	{
+		PrepocetDane();
+		return FishingForms.Functions.Uloz(this);
+	}
+	public virtual __Usual Opustiť(params __Usual[] x) => EndWindow();
 
 	/// <summary>The days of period nObdobie (0 the first, 1-10 the others) from its dates, both counted; 0 without both dates.</summary>
 	public virtual __Usual VypocetPoctuDni(params __Usual[] x)

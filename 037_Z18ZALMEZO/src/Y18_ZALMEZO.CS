@@ -14,19 +14,7 @@ public class DataWindow_external_class : VO.DataWindow {
 
 public partial class ShellOkno_external_class : ShellOkno {
 	[XSharp.Internal.ClipperCallingConvention(new string[] { })]
-	public virtual XSharp.__Usual PesOkno(params XSharp.__Usual[] _p) {
-		this.NaplnKoef("PES");
-		return XSharp.__Usual._NIL;
-	}
-
-	[XSharp.Internal.ClipperCallingConvention(new string[] { })]
 	public virtual XSharp.__Usual W_Alkohol(params XSharp.__Usual[] _p) {
-		return XSharp.__Usual._NIL;
-	}
-
-	[XSharp.Internal.ClipperCallingConvention(new string[] { })]
-	public virtual XSharp.__Usual W_AutNevyh(params XSharp.__Usual[] _p) {
-		this.NaplnKoef("AUZ");
 		return XSharp.__Usual._NIL;
 	}
 
@@ -223,10 +211,5 @@ public partial class ShellOkno_external_class : ShellOkno {
 		this.P_Zurnal(cTimestamp, Global.Functions.CCODE, Global.Functions.G_RODCIS, "N", "M", "Priestupky", 0);
 
 		return cTimestamp;
-	}
-
-	[XSharp.Internal.ClipperCallingConvention(new string[] { })]
-	public virtual XSharp.__Usual W_Priestupky(params XSharp.__Usual[] _p) {
-		return new global::W_Priestupky(this);
 	}
 }

@@ -158,7 +158,9 @@ namespace VO
 		internal bool __CallNamed(string cName)
 		{
 			if (string.IsNullOrEmpty(cName) || !XSharp.RT.Functions.IsMethod(new __Usual((object)this), cName)) return false;
-			XSharp.RT.Functions.Send(this, cName);
+			__Usual u = XSharp.RT.Functions.Send(this, cName);
+			// a shell command that makes a window (W_Verej, W_Ubyt) opens it, as VO's shell does
+			if (this is ShellWindow && __Usual.ToObject(u) is DataWindow w && w != this && !w.__Form.Visible && !w.lClosing) w.Show();
 			return true;
 		}
 

@@ -13,7 +13,7 @@ namespace FishingForms
 			string cTmst = (string)UTILDZN.Functions.ZistiTimeStamp();
 			__Usual nRodcis1 = (int)UTILDZN.Functions.SelectValueNumeric(Glob.G_FORMAT[0], "max(rodcis1)", "rodcis=" + AsString(Val(AsString(Glob.G_RODCIS)))) + 1;
 			Glob.oSpojenie1.BeginTransaction();
-			var oStmt = new VO.SQLStatement("insert into " + Glob.G_FORMAT[0] + " (tmst, rodcis, rodcis1, priezvisko, prav, ks, rok, datum, p_dan, uhrp_dan, zvysp_dan, spolu) values (?, ?, ?, ?, ?, ?, ?, ?, 0, 0, 0, 0)", Glob.oSpojenie1);
+			var oStmt = new VO.SQLStatement("insert into " + Glob.G_FORMAT[0] + " (tmst, rodcis, rodcis1, priezvisko, prav, ks, rok, datum, p_dan, uhrp_dan, zvysp_dan, spolu, combopopis) values (?, ?, ?, ?, ?, ?, ?, ?, 0, 0, 0, 0, '')", Glob.oSpojenie1);
 			bool lOk = oStmt.Execute(cTmst, Val(AsString(Glob.G_RODCIS)), nRodcis1, Glob.G_PRIEZV, Glob.G_PRAV, Glob.G_INDKS[0], Glob.G_ROK, DToC(Today()));
 			oStmt.FreeStmt(1);
 			if (!lOk || !(bool)Glob.oShellOkno.P_Zurnal(cTmst, Glob.CCODE, Glob.G_RODCIS, "N", "M", Glob.G_FORMAT[0], 0))
@@ -22,5 +22,40 @@ namespace FishingForms
 			}
 			return cTmst;
 		}
+
+		/// <summary>Rôzne/Nová veta of the windows over their own year's table (W_Verej, W_JasleDS): a blank row of the current
+		/// payer, committed; the window reads its rows again and shows the new one as a form.</summary>
+		internal static __Usual NovaVeta(VO.DataWindow oOkno)
+		{
+			Glob.oShellOkno.ZistiIdentUdaje(Glob.G_INDKS[0]);
+			__Usual cTmst = Z04_Pribevex.Functions.InsRiadok((int)UTILDZN.Functions.SelectValueNumeric(Glob.G_FORMAT[0], "max(rodcis1)", "rodcis=" + AsString(Val(AsString(Glob.G_RODCIS)))) + 1);
+			if (Empty(cTmst))
+			{
+				return Glob.oShellOkno.Rollback();
+			}
+			Glob.oShellOkno.Commit();
+			UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, cTmst, __Usual._NIL, __Usual._NIL, __Usual._NIL, oOkno);
+			return oOkno.ViewForm();
+		}
+
+		/// <summary>OK of those windows: the form's row (its fields were written to the row when left) into the table.</summary>
+		internal static __Usual Uloz(VO.DataWindow oOkno)
+		{
+			if (!(bool)oOkno.Commit())
+			{
+				return UTILDZN.Functions.OZT("Chyba zápisu", AsString(IVarGet(oOkno.Server, "Name")));
+			}
+			return oOkno.ViewTable();
+		}
+	}
+}
+
+/// <summary>The menu of the windows over their own year's table (W_Verej, W_JasleDS): new row, form or list, save, leave.</summary>
+public class VEREJMENU : PonukaOkna
+{
+	public VEREJMENU()
+	{
+		Popup("Rôzne", "Rôzne_Nová_veta", "Rôzne_Obraz", "Rôzne_Riadok");
+		Popup("Okno", "OK", "Opustiť");
 	}
 }

@@ -49,6 +49,7 @@ namespace Z04_Pribevex
 				case "JPD27": cTrieda = "W_JPD27"; cNapln = "Naplnjpd27"; cUpdate = "Updjpd27"; break;
 				case "JPDFV": cTrieda = "JpdfDetailWindow"; cNapln = "NaplnJPDFV"; cUpdate = "UpdJPDFV"; break;
 				case "SOCIALNEP": cTrieda = "W_SocialneP"; cNapln = "NaplnSocialne"; cUpdate = "UpdSocialne"; break;
+				case "UBYTKAP": return Accommodation.Functions.F1_CaseFormat_ubytkap(x);	// the accommodation window of part 031
 				default:
 					Send(G.oShellOkno, "WarningMessage", cFormat, "Neexistuje v OpenPoplatokOkno");
 					return __Usual._NIL;

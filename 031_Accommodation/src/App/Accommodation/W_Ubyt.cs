@@ -207,4 +207,69 @@ public partial class W_Ubyt : DataWindow
 		IVarPut(pp, "Caption", cText);
 		return __Usual._NIL;
 	}
+
+	// ---- the list's commands that its menus (Z_UPDATEMENU, PaymentMenu) offer, as the other fee windows have them ----
+	private __Usual Znova(__Usual cTmst) => UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, cTmst, __Usual._NIL, __Usual._NIL, __Usual._NIL, this);
+
+	/// <summary>A blank row of the current payer (the next rodcis1), journaled; the list shows it and its edit form opens.</summary>
+	public virtual __Usual Rôzne_Nová_veta(params __Usual[] x)
+	{
+		Send(Owner, "ZistiIdentUdaje", G.G_INDKS.Length > 0 ? G.G_INDKS[0] : __Usual._NIL);
+		__Usual cTmst = Accommodation.Functions.InsUbyt((int)UTILDZN.Functions.SelectValueNumeric(G.G_FORMAT[0], "max(rodcis1)", "rodcis=" + AllTrim(Str(G.G_RODCIS))) + 1);
+		if (Empty(cTmst))
+		{
+			return Send(Owner, "Rollback");
+		}
+		Send(Owner, "Commit");
+		Znova(cTmst);
+		return Rôzne_Oprava();
+	}
+
+	/// <summary>Deletes the current row after a question, journaled; the list is read again.</summary>
+	public virtual __Usual Rôzne_Vymaž_vetu(params __Usual[] x)
+	{
+		if (!(bool)UTILDZN.Functions.OznamOtazka("Vymazanie", "Skutocne chceš vymazať?"))
+		{
+			return __Usual._NIL;
+		}
+		__Usual cTmst = IVarGet(Server, "tmst");
+		G.oSpojenie1.BeginTransaction();
+		if (!new SQLStatement("delete from " + G.G_FORMAT[0] + " where tmst=?", G.oSpojenie1).Execute(cTmst)
+			|| !(bool)Send(Owner, "P_Zurnal", cTmst, G.CCODE, IVarGet(Server, "rodcis"), "V", "M", G.G_FORMAT[0], 0, __Usual._NIL, IVarGet(Server, "p_dan")))
+		{
+			return Send(Owner, "Rollback");
+		}
+		Send(Owner, "Commit");
+		return Znova(__Usual._NIL);
+	}
+
+	/// <summary>A copy of the current row as the payer's next row (rodcis1), with a new tmst; the list shows it.</summary>
+	public virtual __Usual KopiaZaznamu(params __Usual[] x)
+	{
+		__Usual nRodcis = Abs(IVarGet(Server, "rodcis"));
+		if (!(bool)UTILDZN.Functions.OznamOtazka("Kópia záznamu", "Chceš naozaj kópiu záznamu " + AllTrim(AsString(IVarGet(Server, "priezvisko"))) + ",VS=" + AllTrim(Str(nRodcis))))
+		{
+			return __Usual._NIL;
+		}
+		string cKopia = "dbo." + G.G_FORMAT[0] + "_KOPIA";
+		__Usual cTmst = UTILDZN.Functions.ZistiTimeStamp();
+		__Usual nRodcis1 = UTILDZN.Functions.SelectValueNumeric(G.G_FORMAT[0], "max(rodcis1)", "abs(rodcis)=" + AllTrim(Str(nRodcis))) + 1;
+		G.oSpojenie1.BeginTransaction();
+		bool lOk = new SQLStatement("select * into " + cKopia + " from " + G.G_FORMAT[0] + " where tmst=?", G.oSpojenie1).Execute(IVarGet(Server, "tmst"))
+			&& new SQLStatement("update " + cKopia + " set tmst=?, rodcis=abs(rodcis), rodcis1=?", G.oSpojenie1).Execute(cTmst, nRodcis1)
+			&& new SQLStatement("insert into " + G.G_FORMAT[0] + " select * from " + cKopia, G.oSpojenie1).Execute()
+			&& new SQLStatement("drop table " + cKopia, G.oSpojenie1).Execute();
+		Send(Owner, lOk ? "Commit" : "Rollback");
+		return lOk ? Znova(cTmst) : __Usual._NIL;
+	}
+
+	/// <summary>CelkPrepocet(cSelect, lIbaKontrola, lBezDialogu): every row of the select recomputed through this window (JpdfDetailWindow's run).</summary>
+	public virtual __Usual CelkPrepocet(params __Usual[] x) => new JpdfDetailWindow(Owner).CelkPrepocet(x);
+	public virtual __Usual Užívateľ__1(params __Usual[] x)
+	{
+		CelkPrepocet(IVarGet(Server, "SQLString"));
+		return Znova(__Usual._NIL);
+	}
+	public virtual __Usual Užívateľ__2(params __Usual[] x) => CelkPrepocet(IVarGet(Server, "SQLString"), true);
+	public virtual __Usual Užívateľ__7(params __Usual[] x) => UTILDZN.Functions.F_ZmenaVlastnikaDzn(G.G_FORMAT[0], IVarGet(Server, "rodcis"), this, Server);
 }
