@@ -33,7 +33,7 @@ namespace UTILDZN
 			oStmt.Execute(nNovy, cPriezvisko, cPrav, cTmst);
 			bool lOk = IsNil(oStmt.Status);
 			oStmt.FreeStmt(1);
-			if (!lOk || !(bool)Send(G.oShellOkno, "P_Zurnal", cTmst, __Usual._NIL, nNovy, "V", "Zmena vlastníka z " + AllTrim(AsString(nRodcis)), cTable, __Usual._NIL))
+			if (!lOk || !(bool)Send(G.oShellOkno, "P_Zurnal", cTmst, __Usual._NIL, nNovy, "U", "Z", cTable, __Usual._NIL))
 			{
 				Send(G.oShellOkno, "Rollback");
 				return false;

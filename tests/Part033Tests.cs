@@ -209,3 +209,61 @@ public class Part033Tests
 		Zmaz();
 	}
 }
+
+// Part 031: the accommodation list's commands that its menus offer (new row, copy, delete, whole recalculation, owner change).
+[Collection("Part033")]
+public class Part031Tests : IDisposable
+{
+	private const int RODCIS = 31001, RODCIS2 = 31002;
+	private static ShellOkno Shell => G.oShellOkno ?? DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini"));
+	private static int Pocet(string cWhere) => (int)UTILDZN.Functions.SelectPocet("ubytkap" + G.G_ROK, cWhere);
+
+	private static void Sql(string c)
+	{
+		Assert.True(Shell.StmtExec(c));
+		Shell.Commit();
+	}
+
+	public Part031Tests()
+	{
+		Dispose();
+		Sql("insert into evidpopl (tmst, rodcis, priezvisko, prav) values ('T031A', " + RODCIS + ", 'Penzión', '.F.'), ('T031B', " + RODCIS2 + ", 'Hotel', '.F.')");
+		VO.TextBox.Answer = t => 6;
+		G.G_RODCIS = RODCIS;
+	}
+
+	public void Dispose()
+	{
+		VO.TextBox.Answer = null;
+		VO.DialogWindow.ShowHook = null;
+		foreach (var u in Shell.GetAllChildren()) Send(u, "EndWindow");
+		foreach (string c in new[] { "ubytkap" + G.G_ROK, "evidpopl", "zurnal" }) Sql("delete from " + c + " where rodcis in (" + RODCIS + "," + RODCIS2 + ")");
+	}
+
+	[Fact]
+	public void NovaVeta_KopiaZaznamu_VymazVetu_FromTheListMenus()
+	{
+		var oZoznam = User.Menu(Shell, "Poplatky", "UBYTKAP");
+		User.Menu(oZoznam, "Rôzne", "Nová veta");
+		Assert.Equal(1, Pocet("rodcis=" + RODCIS + " and rodcis1=1 and priezvisko='Penzión'"));
+		Assert.True(System.Linq.Enumerable.Any(Shell.GetAllChildren(), u => AsString(IVarGet(u, "Caption")).StartsWith("[Ubytovanie-oprava]")));
+		User.Menu(oZoznam, "Užívateľ", "KopiaZaznamu");
+		Assert.Equal(1, Pocet("rodcis=" + RODCIS + " and rodcis1=2"));
+		User.Menu(oZoznam, "Rôzne", "Vymaž vetu");
+		Assert.Equal(1, Pocet("rodcis=" + RODCIS));
+		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zurnal", "rodcis=" + RODCIS + " and operacia='V'"));
+	}
+
+	[Fact]
+	public void Uzivatel1_RecomputesEveryRow_Uzivatel7_MovesTheRow()
+	{
+		Sql("insert into ubytkap" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, ubytkap, sadzba, ulava) values ('T031U', " + RODCIS + ", 1, 'Penzión', '99', '.F.', 10, 1.5, 2)");
+		var oZoznam = User.Menu(Shell, "Poplatky", "UBYTKAP");
+		VO.DialogWindow.ShowHook = d => Send(d, "Vsetky");
+		User.Menu(oZoznam, "Užívateľ", "1");
+		Assert.Equal((13.0, 13.0), ((double)UTILDZN.Functions.SelectValueNumeric("ubytkap" + G.G_ROK, "p_dan", "rodcis=" + RODCIS), (double)UTILDZN.Functions.SelectValueNumeric("ubytkap" + G.G_ROK, "spolu", "rodcis=" + RODCIS)));
+		VO.DialogWindow.ShowHook = d => { Send(d, "SetValue", RODCIS2); Send(d, "PBOK"); };
+		User.Menu(oZoznam, "Užívateľ", "7");
+		Assert.Equal(1, Pocet("rodcis=" + RODCIS2 + " and priezvisko='Hotel'"));
+	}
+}

@@ -1,0 +1,120 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using VO;
+using XSharp;
+using Xunit;
+using G = Global.Functions;
+using static XSharp.RT.Functions;
+
+// Part 015: the graves (Poplatky > HROBY) as a user works them: a new grave of a kind, the list's commands.
+[Collection("Part033")]
+public class Part015Tests : IDisposable
+{
+	private const int RODCIS = 15001, RODCIS2 = 15002;
+	private readonly List<string> aSpravy = new List<string>();
+
+	private static ShellOkno Shell => G.oShellOkno ?? DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini"));
+
+	private static void Sql(string c)
+	{
+		Assert.True(Shell.StmtExec(c));
+		Shell.Commit();
+	}
+
+	private static int Pocet(string cWhere) => (int)UTILDZN.Functions.SelectPocet("hroby" + G.G_ROK, cWhere);
+
+	public Part015Tests()
+	{
+		Zmaz();
+		Sql("insert into evidpopl (tmst, rodcis, priezvisko, prav) values ('T015A', " + RODCIS + ", 'Hrobár', '.F.'), ('T015B', " + RODCIS2 + ", 'Kopáč', '.F.')");
+		Sql("insert into eskratka (rodcis, ks) values (" + RODCIS2 + ", '" + G.G_INDKS[0] + "')");
+		VO.TextBox.Answer = t => { aSpravy.Add(t.Caption + ": " + t.Message); return 6; };
+		G.G_RODCIS = RODCIS;
+	}
+
+	public void Dispose()
+	{
+		VO.TextBox.Answer = null;
+		VO.DialogWindow.ShowHook = null;
+		foreach (var u in Shell.GetAllChildren())
+		{
+			Send(u, "EndWindow");
+		}
+		Zmaz();
+	}
+
+	private static void Zmaz()
+	{
+		Sql("delete from hroby" + (Shell != null ? G.G_ROK : "") + " where rodcis in (" + RODCIS + "," + RODCIS2 + ")");
+		Sql("delete from evidpopl where rodcis in (" + RODCIS + "," + RODCIS2 + ")");
+		Sql("delete from eskratka where rodcis in (" + RODCIS + "," + RODCIS2 + ")");
+		Sql("delete from zurnal where rodcis in (" + RODCIS + "," + RODCIS2 + ")");
+	}
+
+	/// <summary>The payer's grave list of the menu with one new grave (Rôzne > Nová veta), its edit form closed.</summary>
+	private Window Zoznam()
+	{
+		var oZoznam = User.Menu(Shell, "Poplatky", "HROBY");
+		User.Menu(oZoznam, "Rôzne", "Nová veta");
+		Oprava().EndWindow();
+		return oZoznam;
+	}
+
+	/// <summary>The grave edit form that the list opened.</summary>
+	private static W_Hroby Oprava() => System.Linq.Enumerable.Single(System.Linq.Enumerable.OfType<W_Hroby>(System.Linq.Enumerable.Select(Shell.GetAllChildren(), u => __Usual.ToObject(u))), w => w.Caption.StartsWith("[Hroby-oprava]"));
+
+	[Fact]
+	public void NovaVeta_KindChosenInTheForm_FeeOfTheKindSaved()
+	{
+		var oZoznam = User.Menu(Shell, "Poplatky", "HROBY");
+		User.Menu(oZoznam, "Rôzne", "Nová veta");
+		var oOprava = Oprava();
+		User.Type(oOprava, "spec_hrobu", "Dvojhrob");
+		User.Type(oOprava, "datumod", "01.03." + G.G_ROK);
+		Send(oOprava, "OK");
+		Assert.Equal(1, Pocet("rodcis=" + RODCIS + " and spec_hrobu='Dvojhrob' and p_dan=35 and datumdo='01.03." + (int.Parse(G.G_ROK) + 10) + "'"));
+	}
+
+	[Fact]
+	public void Uzivatel7_MovesTheGraveToAnotherPayer()
+	{
+		var oZoznam = Zoznam();
+		VO.DialogWindow.ShowHook = d => { Send(d, "SetText", RODCIS2); Send(d, "PBOK"); };
+		User.Menu(oZoznam, "Užívateľ", "7");
+		Assert.Equal(1, Pocet("rodcis=" + RODCIS2 + " and priezvisko='Kopáč'"));
+	}
+
+	[Fact]
+	public void KopiaZaznamu_ThenVymazVetu()
+	{
+		var oZoznam = Zoznam();
+		User.Menu(oZoznam, "Užívateľ", "KopiaZaznamu");
+		Assert.Equal(2, Pocet("rodcis=" + RODCIS));
+		User.Menu(oZoznam, "Rôzne", "Vymaž vetu");
+		Assert.Equal(1, Pocet("rodcis=" + RODCIS));
+	}
+
+	[Fact]
+	public void Vypln_Suma_Tlac_Uzivatel6_FillTheColumnAndShowTheirWindows()
+	{
+		User.Menu(Shell, "Evidencia", "EvidOkno");	// the register the list's reopening asks whether all payers are shown
+		G.G_RODCIS = RODCIS;
+		var oZoznam = Zoznam();
+		G.pFokusMenoDBFPrem = "pozn";
+		Send(oZoznam, "ViewForm");
+		VO.DialogWindow.ShowHook = d => { IVarPut(d, "Vyraz", "Rad 3"); Send(d, "OK"); };
+		User.Menu(oZoznam, "Rôzne", "Vyplň");
+		Assert.Equal(1, Pocet("rodcis=" + RODCIS + " and pozn='Rad 3'"));
+		string cSuma = null;
+		VO.DialogWindow.ShowHook = d => cSuma = d.Caption;
+		oZoznam = User.Menu(Shell, "Poplatky", "HROBY");
+		Send(oZoznam, "ViewForm");
+		G.pFokusMenoDBFPrem = "p_dan";
+		User.Menu(oZoznam, "Hľadanie", "Suma");
+		Assert.Equal("Suma", cSuma);
+		User.Menu(oZoznam, "Hľadanie", "Tlač");
+		User.Menu(oZoznam, "Užívateľ", "6");
+		Assert.Equal("Úhrady", cSuma);
+	}
+}
