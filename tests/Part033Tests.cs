@@ -267,3 +267,49 @@ public class Part031Tests : IDisposable
 		Assert.Equal(1, Pocet("rodcis=" + RODCIS2 + " and priezvisko='Hotel'"));
 	}
 }
+
+// Part 033: the social benefits JPD27, JPDFV and social care from the menu: a new row, its form computes and saves.
+[Collection("Part033")]
+public class Part033MenuTests : IDisposable
+{
+	private const int RODCIS = 33101;
+	private static ShellOkno Shell => G.oShellOkno ?? DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini"));
+
+	private static void Sql(string c)
+	{
+		Assert.True(Shell.StmtExec(c));
+		Shell.Commit();
+	}
+
+	public Part033MenuTests()
+	{
+		Dispose();
+		Sql("insert into evidpopl (tmst, rodcis, priezvisko, prav) values ('T033M', " + RODCIS + ", 'Odkázaný', '.F.')");
+		G.G_RODCIS = RODCIS;
+		VO.TextBox.Answer = t => 1;
+	}
+
+	public void Dispose()
+	{
+		VO.TextBox.Answer = null;
+		foreach (var u in Shell.GetAllChildren()) Send(u, "EndWindow");
+		foreach (string c in new[] { "jpd27" + G.G_ROK, "jpdfv" + G.G_ROK, "socialnep" + G.G_ROK, "evidpopl", "zurnal" }) Sql("delete from " + c + " where rodcis=" + RODCIS);
+	}
+
+	[Theory]
+	[InlineData("JPD27", 100.0)]
+	[InlineData("JPDFV", 100.0)]
+	[InlineData("SOCIALNEP", 0.0)]
+	public void NovaVeta_FormComputesTheBenefitAndSaves(string cMenu, double nPDan)
+	{
+		var oZoznam = User.Menu(Shell, "Poplatky", cMenu);
+		User.Menu(oZoznam, "Rôzne", "Nová veta");
+		var oOprava = (VO.Window)System.Linq.Enumerable.Single(System.Linq.Enumerable.Select(Shell.GetAllChildren(), u => __Usual.ToObject(u)), w => ((VO.Window)w).Caption.StartsWith("[Soc.dávky-oprava]"));
+		User.Type(oOprava, "pravoplatnost", "01." + G.G_ROK.Substring(2));
+		User.Type(oOprava, "uhrp_dan", "30");
+		if (cMenu != "SOCIALNEP") User.Type(oOprava, "davkaHot", "100");
+		Send(oOprava, "PreValidate");
+		Send(oOprava, "OK");
+		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet(cMenu + G.G_ROK, "rodcis=" + RODCIS + " and p_dan=" + nPDan + " and spolu=" + (nPDan - 30)));
+	}
+}

@@ -45,7 +45,7 @@ public class ShellMenu : PonukaOkna
 			"W_VerejJalmetia", "W_Ubyt", "W_UbytCytatia", "W_Priestupky", "W_OdpadyCytatia", "W_BioOdpadyWeldeTec", "W_OdpadyBeltabex",
 			"W_OdpadyDorvelix", "W_OdpadyDraroTor", "W_OdpadyDratadex", "W_OdpadyDravelin", "W_OdpadyElberel", "W_OdpadyEvlaDor",
 			"W_OdpadyPrinomex", "W_OdpadyWeldator", "W_StocneBeltabex", "W_StocneDratadex", "W_StocneDravelin", "W_StocneElberel",
-			"W_StocneEvlaDor", "W_ZmluvyTorrolin", "W_JasleDS", "W_Rybarsky133", "W_JPD27", "JPD24", "JPD27", "JPDFV", "SOCIALNEP", "HROBY", "UBYTKAP", "ContractWindow", "ContractCorrectionWindow", "ZmluvyBP1",
+			"W_StocneEvlaDor", "W_ZmluvyTorrolin", "W_JasleDS", "W_Rybarsky133", "JPD24", "JPD27", "JPDFV", "SOCIALNEP", "HROBY", "UBYTKAP", "ContractWindow", "ContractCorrectionWindow", "ZmluvyBP1",
 			"Poplatok_za_rozvoj");
 		Popup("Úhrady", "PaymentsDialog", "InfoBrowserUhr", "AutParovanieZhodnejSumy", "AutParovanieMensejSumy");
 		Popup("Pomocné", "Pom_doklady", "Pom_uhrady", "Pom_splatky", "Pom_nedopl", "Pom_nv_nedopl", "Pom_dovpredpis", "Pom_pokuty", "Pom_penale", "Pom_urok", "Pom_urok1", "PnlSadzbaECB");
