@@ -45,3 +45,29 @@ create table if not exists ubytkap2026 (
 insert into koef (rok, skratka, druh, popis, param1)
 	select '2026', 'HRO', d, p, s from (values ('01', 'Jednohrob', 20.50), ('02', 'Dvojhrob', 35.00)) v(d, p, s)
 	where not exists (select 1 from koef where rok = '2026' and skratka = 'HRO' and druh in ('01', '02'));
+-- rental contracts (ZMLUVYNAJB, the form ZmluvyBP1): the contract, twelve months of rent and services, the tenants and
+-- the household, as UpdZmluvy writes them; the register's column that it takes the contract's VS from
+create table if not exists zmluvynajb2026 (
+	tmst varchar(30) primary key, rodcis numeric(10), rodcis1 numeric(10), priezvisko varchar(100), ks varchar(10), prav varchar(3),
+	a_rok char(4), vs varchar(20), evc varchar(30), pov_ucel varchar(100), predmet varchar(100), platnod varchar(10), platndo varchar(10),
+	aktod varchar(10), aktdo varchar(10), p_dan numeric(12,2) default 0, uhrp_dan numeric(12,2) default 0, zvysp_dan numeric(12,2) default 0,
+	pokuty numeric(12,2) default 0, uhrpok numeric(12,2) default 0, zvyspok numeric(12,2) default 0, ulava_perc numeric(6,2) default 0,
+	ulava numeric(12,2) default 0, spolu numeric(12,2) default 0, pozn varchar(254), korekcia varchar(3));
+do $$ declare s text; begin
+	for i in 1..12 loop
+		execute format('alter table zmluvynajb2026 add column if not exists najom%1$s numeric(12,2) default 0,
+			add column if not exists sluzby%1$s numeric(12,2) default 0, add column if not exists mesiac%1$s numeric(12,2) default 0', i);
+	end loop;
+	foreach s in array array['', '1', '2', '3', '4'] loop
+		execute format('alter table zmluvynajb2026 add column if not exists meno_naj%1$s varchar(60), add column if not exists datnar_n%1$s varchar(10),
+			add column if not exists pozn_naj%1$s varchar(100), add column if not exists meno_byt%1$s varchar(60),
+			add column if not exists datnar_b%1$s varchar(10), add column if not exists vztah_byt%1$s varchar(30),
+			add column if not exists pozn_byt%1$s varchar(100)', s);
+	end loop;
+end $$;
+alter table evidpopl add column if not exists datum_podania varchar(20);
+-- the purposes and the subjects of the rental contracts (the shell's NaplnG_Zmluvy reads ciszml/cispredmet + the fee code)
+create table if not exists ciszmlnajb (popis varchar(100));
+create table if not exists cispredmetnajb (popis varchar(100));
+insert into ciszmlnajb select 'Nájom bytu' where not exists (select 1 from ciszmlnajb);
+insert into cispredmetnajb select 'Byt' where not exists (select 1 from cispredmetnajb);

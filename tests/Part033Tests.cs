@@ -293,7 +293,7 @@ public class Part033MenuTests : IDisposable
 	{
 		VO.TextBox.Answer = null;
 		foreach (var u in Shell.GetAllChildren()) Send(u, "EndWindow");
-		foreach (string c in new[] { "jpd27" + G.G_ROK, "jpdfv" + G.G_ROK, "socialnep" + G.G_ROK, "evidpopl", "zurnal" }) Sql("delete from " + c + " where rodcis=" + RODCIS);
+		foreach (string c in new[] { "zmluvynajb" + G.G_ROK, "jpd27" + G.G_ROK, "jpdfv" + G.G_ROK, "socialnep" + G.G_ROK, "evidpopl", "zurnal" }) Sql("delete from " + c + " where rodcis=" + RODCIS);
 	}
 
 	[Theory]
@@ -311,5 +311,20 @@ public class Part033MenuTests : IDisposable
 		Send(oOprava, "PreValidate");
 		Send(oOprava, "OK");
 		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet(cMenu + G.G_ROK, "rodcis=" + RODCIS + " and p_dan=" + nPDan + " and spolu=" + (nPDan - 30)));
+	}
+
+	[Fact]
+	public void ZmluvyBP1_NewContract_FormSavesTheRent()
+	{
+		User.Menu(Shell, "Evidencia", "EvidOkno");	// the register, whose row gives the contract's VS
+		G.G_RODCIS = RODCIS;
+		var oZoznam = User.Menu(Shell, "Poplatky", "ZmluvyBP1");
+		Assert.StartsWith("[Zmluvy]", oZoznam.Caption);
+		User.Menu(oZoznam, "Rôzne", "Nová veta");
+		var oOprava = (VO.Window)System.Linq.Enumerable.Single(System.Linq.Enumerable.Select(Shell.GetAllChildren(), u => __Usual.ToObject(u)), w => ((VO.Window)w).Caption.StartsWith("[Zmluvy-oprava]"));
+		User.Type(oOprava, "najom1", "120");
+		User.Type(oOprava, "EVC", "B-7");
+		Send(oOprava, "OK");
+		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zmluvynajb" + G.G_ROK, "rodcis=" + RODCIS + " and najom1=120 and evc='B-7' and priezvisko='Odkázaný'"));
 	}
 }

@@ -34,5 +34,46 @@ public partial class ZmluvyBP1
 			__Usual xId = oId != null ? (__Usual)(int)oId.GetValue(null) : (__Usual)cName;
 			f.SetValue(this, Activator.CreateInstance(f.FieldType, new object[] { new __Usual[] { new __Usual(this), xId } }));
 		}
+		if (!XSharp.RT.Functions.IsNil(Window.Arg(x, 3))) DialogControlIds.Functions.NaplnG_Zmluvy();	// the purposes and subjects of contracts
+		oDCpov_ucel.FillUsing(Global.Functions.G_ZMLUVY);
+		oDCpredmet.FillUsing(Global.Functions.G_CIS_ROZNE);
+		PostInit(x);
+	}
+
+	/// <summary>Without uExtra the list of the rental contracts (ZMLUVYNAJB of the year), with uExtra (that list) the form of its current row.</summary>
+	public override __Usual PostInit(params __Usual[] x)
+	{
+		__Usual uExtra = Window.Arg(x, 3);
+		if (uExtra.IsNil)
+		{
+			Caption = "[Zmluvy]";
+			Menu = new Z_UPDATEMENU();
+			if (Window.Arg(x, 2).IsNil) Use(Global.Functions.OtvorPoplatok("ZMLUVYNAJB", "NAJB"));
+			return ViewTable();
+		}
+		oAktBrowser = __Usual.ToObject(uExtra);
+		Use(XSharp.RT.Functions.IVarGet(oAktBrowser, "Server"));
+		ViewForm();
+		Menu = new UHRMENU();
+		Caption = "[Zmluvy-oprava]";
+		return NaplnZmluvy1();
+	}
+
+	/// <summary>The form of the list's current row.</summary>
+	public virtual __Usual Rôzne_Oprava(params __Usual[] x)
+	{
+		var oOprava = new ZmluvyBP1(Owner, __Usual._NIL, __Usual._NIL, this);
+		oOprava.Show();
+		return oOprava;
+	}
+
+	/// <summary>A blank contract of the current payer (the next rodcis1), journaled; its form opens.</summary>
+	public virtual __Usual Rôzne_Nová_veta(params __Usual[] x)
+	{
+		XSharp.RT.Functions.Send(Owner, "ZistiIdentUdaje", Global.Functions.G_INDKS[0]);
+		__Usual cTmst = Z04_Pribevex.Functions.InsZmluvy((int)UTILDZN.Functions.SelectValueNumeric(Global.Functions.G_FORMAT[0], "max(rodcis1)", "rodcis=" + XSharp.RT.Functions.AsString(Global.Functions.G_RODCIS)) + 1);
+		XSharp.RT.Functions.Send(Owner, XSharp.RT.Functions.Empty(cTmst) ? "Rollback" : "Commit");
+		UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, cTmst, __Usual._NIL, __Usual._NIL, __Usual._NIL, this);
+		return Rôzne_Oprava();
 	}
 }
