@@ -72,7 +72,7 @@ public class Part015Tests : IDisposable
 		var oOprava = Oprava();
 		User.Type(oOprava, "spec_hrobu", "Dvojhrob");
 		User.Type(oOprava, "datumod", "01.03." + G.G_ROK);
-		Send(oOprava, "OK");
+		User.Menu(oOprava, "Okno", "OK");
 		Assert.Equal(1, Pocet("rodcis=" + RODCIS + " and spec_hrobu='Dvojhrob' and p_dan=35 and datumdo='01.03." + (int.Parse(G.G_ROK) + 10) + "'"));
 	}
 

@@ -258,7 +258,9 @@ public class Part031Tests : IDisposable
 	public void Uzivatel1_RecomputesEveryRow_Uzivatel7_MovesTheRow()
 	{
 		Sql("insert into ubytkap" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, ubytkap, sadzba, ulava) values ('T031U', " + RODCIS + ", 1, 'Penzión', '99', '.F.', 10, 1.5, 2)");
+		G.PAR_CPREPOCET = true;	// the installation allows the whole recalculation (its opener disables Užívateľ 1 otherwise)
 		var oZoznam = User.Menu(Shell, "Poplatky", "UBYTKAP");
+		G.PAR_CPREPOCET = false;
 		VO.DialogWindow.ShowHook = d => Send(d, "Vsetky");
 		User.Menu(oZoznam, "Užívateľ", "1");
 		Assert.Equal((13.0, 13.0), ((double)UTILDZN.Functions.SelectValueNumeric("ubytkap" + G.G_ROK, "p_dan", "rodcis=" + RODCIS), (double)UTILDZN.Functions.SelectValueNumeric("ubytkap" + G.G_ROK, "spolu", "rodcis=" + RODCIS)));
@@ -308,8 +310,7 @@ public class Part033MenuTests : IDisposable
 		User.Type(oOprava, "pravoplatnost", "01." + G.G_ROK.Substring(2));
 		User.Type(oOprava, "uhrp_dan", "30");
 		if (cMenu != "SOCIALNEP") User.Type(oOprava, "davkaHot", "100");
-		Send(oOprava, "PreValidate");
-		Send(oOprava, "OK");
+		User.Menu(oOprava, "Okno", "OK");
 		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet(cMenu + G.G_ROK, "rodcis=" + RODCIS + " and p_dan=" + nPDan + " and spolu=" + (nPDan - 30)));
 	}
 
@@ -324,7 +325,7 @@ public class Part033MenuTests : IDisposable
 		var oOprava = (VO.Window)System.Linq.Enumerable.Single(System.Linq.Enumerable.Select(Shell.GetAllChildren(), u => __Usual.ToObject(u)), w => ((VO.Window)w).Caption.StartsWith("[Zmluvy-oprava]"));
 		User.Type(oOprava, "najom1", "120");
 		User.Type(oOprava, "EVC", "B-7");
-		Send(oOprava, "OK");
+		User.Menu(oOprava, "Okno", "OK");
 		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zmluvynajb" + G.G_ROK, "rodcis=" + RODCIS + " and najom1=120 and evc='B-7' and priezvisko='Odkázaný'"));
 	}
 }
