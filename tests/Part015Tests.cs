@@ -73,7 +73,7 @@ public class Part015Tests : IDisposable
 		User.Type(oOprava, "spec_hrobu", "Dvojhrob");
 		User.Type(oOprava, "datumod", "01.03." + G.G_ROK);
 		User.Menu(oOprava, "Okno", "OK");
-		Assert.Equal(1, Pocet("rodcis=" + RODCIS + " and spec_hrobu='Dvojhrob' and p_dan=35 and datumdo='01.03." + (int.Parse(G.G_ROK) + 10) + "'"));
+		Assert.Equal(1, Pocet("rodcis=" + RODCIS + " and spec_hrobu='Dvojhrob' and p_dan=35 and datumod='01.03." + G.G_ROK + "' and datumdo='01.03." + (int.Parse(G.G_ROK) + 10) + "'"));
 	}
 
 	[Fact]
