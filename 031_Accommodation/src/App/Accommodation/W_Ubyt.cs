@@ -271,5 +271,11 @@ public partial class W_Ubyt : DataWindow
 		return Znova(__Usual._NIL);
 	}
 	public virtual __Usual Užívateľ__2(params __Usual[] x) => CelkPrepocet(IVarGet(Server, "SQLString"), true);
+	public virtual __Usual Užívateľ__6(params __Usual[] x)
+	{
+		var oDlg = new DlgUhrady(this);	// the payments of the row
+		oDlg.NaplnView(IVarGet(Server, "rodcis"), IVarGet(Server, "rodcis1"));
+		return oDlg.Show();
+	}
 	public virtual __Usual Užívateľ__7(params __Usual[] x) => UTILDZN.Functions.F_ZmenaVlastnikaDzn(G.G_FORMAT[0], IVarGet(Server, "rodcis"), this, Server);
 }
