@@ -56,10 +56,11 @@ public class Part032Tests : IDisposable
 	{
 		var oOkno = User.Menu(Shell, "Poplatky", "W JasleDS");
 		User.Menu(oOkno, "Rôzne", "Nová veta");
+		User.Type(oOkno, "datumod1", "05.01." + G.G_ROK);
 		User.Type(oOkno, "POCDNI1", "20");
 		User.Type(oOkno, "Pausal1", "250");
 		User.Menu(oOkno, "Okno", "OK");
-		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("jasle" + G.G_ROK, "rodcis=" + RODCIS + " and rodcis1=1 and pocdni1=20 and pausal1=250 and priezvisko='Trhovník'"));
+		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("jasle" + G.G_ROK, "rodcis=" + RODCIS + " and rodcis1=1 and datumod1='" + G.G_ROK + "-01-05' and pocdni1=20 and pausal1=250 and priezvisko='Trhovník'"));
 	}
 
 	[Fact]

@@ -15,6 +15,7 @@ partial class W_JasleDS
 	public W_JasleDS(params __Usual[] x) : base(x)
 	{
 		__CreateControls(typeof(FishingForms.NurseryFormIds), "W_JASLEDS_");
+		FishingForms.Functions.Datumy(this);
 		Caption = "Jasle";
 		Menu = new VEREJMENU();
 		if (XSharp.RT.Functions.IsNil(Arg(x, 2)))

@@ -20,10 +20,7 @@ public partial class W_Verej
 	public W_Verej(params __Usual[] x) : base(x)
 	{
 		__CreateControls();
-		foreach (var f in typeof(W_Verej).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic))
-		{
-			if (f.Name.StartsWith("oDCdatum", System.StringComparison.OrdinalIgnoreCase)) ((VO.SingleLineEdit)f.GetValue(this)).FieldSpec = new VO.FieldSpec(__Usual._NIL, "D", 10, 0);	// the periods' dates
-		}
+		FishingForms.Functions.Datumy(this);
 		Caption = "Verejné priestranstvo";
 		oDCpopis.FillUsing(Global.Functions.G_A_POPIS);
 		Menu = new VEREJMENU();

@@ -38,6 +38,15 @@ namespace FishingForms
 			return oOkno.ViewForm();
 		}
 
+		/// <summary>The date edits of those windows (oDCdatum...) read what is typed as a date.</summary>
+		internal static void Datumy(VO.DataWindow oOkno)
+		{
+			foreach (var f in oOkno.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic))
+			{
+				if (f.Name.StartsWith("oDCdatum", System.StringComparison.OrdinalIgnoreCase)) ((VO.SingleLineEdit)f.GetValue(oOkno)).FieldSpec = new VO.FieldSpec(__Usual._NIL, "D", 10, 0);
+			}
+		}
+
 		/// <summary>OK of those windows: the form's row (its fields were written to the row when left) into the table.</summary>
 		internal static __Usual Uloz(VO.DataWindow oOkno)
 		{
