@@ -134,7 +134,8 @@ namespace VO
 			if (!nLen.IsNil) Length = (int)nLen;
 			if (!nDec.IsNil) Decimals = (int)nDec;
 		}
-		public virtual __Usual Transform(__Usual uValue) => uValue.IsNil ? "" : Picture != "" ? XSharp.RT.Functions.Transform(uValue, Picture) : ValType == "N" ? XSharp.RT.Functions.Str(uValue, Length, Decimals) : uValue.ToString();
+		public virtual __Usual Transform(__Usual uValue) => uValue.IsNil ? "" : Picture != "" ? XSharp.RT.Functions.Transform(uValue, Picture) : ValType == "N" ? XSharp.RT.Functions.Str(uValue, Length, Decimals)
+			: ValType == "D" && uValue.IsString ? ((string)uValue ?? "").Trim() : uValue.ToString();	// a date kept as text: a blank one shows empty
 		public virtual __Usual Val(__Usual cText) => ValType == "N" ? XSharp.RT.Functions.Val(cText) : ValType == "D" ? (__Usual)XSharp.RT.Functions.CToD(cText) : ValType == "L" ? (__Usual)((string)cText).Trim().StartsWith("T", StringComparison.OrdinalIgnoreCase) : cText;
 		public static implicit operator __Usual(FieldSpec f) => new __Usual((object)f);
 	}
