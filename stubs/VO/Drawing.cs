@@ -135,7 +135,7 @@ namespace VO
 			if (!nDec.IsNil) Decimals = (int)nDec;
 		}
 		public virtual __Usual Transform(__Usual uValue) => uValue.IsNil ? "" : Picture != "" ? XSharp.RT.Functions.Transform(uValue, Picture) : ValType == "N" ? XSharp.RT.Functions.Str(uValue, Length, Decimals)
-			: ValType == "D" && uValue.IsString ? ((string)uValue ?? "").Trim() : uValue.ToString();	// a date kept as text: a blank one shows empty
+			: uValue.IsDate && ((__Date)uValue).IsEmpty ? "" : uValue.ToString();	// an empty date shows empty, so a typed one is not put after blanks
 		public virtual __Usual Val(__Usual cText) => ValType == "N" ? XSharp.RT.Functions.Val(cText) : ValType == "D" ? (__Usual)XSharp.RT.Functions.CToD(cText) : ValType == "L" ? (__Usual)((string)cText).Trim().StartsWith("T", StringComparison.OrdinalIgnoreCase) : cText;
 		public static implicit operator __Usual(FieldSpec f) => new __Usual((object)f);
 	}
