@@ -29,7 +29,7 @@ public class Part014Tests : IDisposable
 		// the dog tax as the settings start it, without the register's order and filter (other tests leave other values)
 		G.SQL_BYORDER = G.UnicavoFilter = "";
 		G.G_FORMAT_BEZ_ROK = new[] { "PES" }; G.G_FORMAT = new[] { "PES" + G.G_ROK }; G.G_INDKS = new[] { "31" };
-		G.G_KSPodmienka = G.G_KSPodmienkaHlavny = "ks='31'"; G.G_KSPodmienkaUhrady = "kspopl='31'"; G.G_DBUHRADY = "uhrady";
+		G.G_KSPodmienka = G.G_KSPodmienkaHlavny = "ks='31'"; G.G_KSPodmienkaUhrady = "kspopl='31'"; G.G_DBUHRADY = "uhrady"; G.G_Okruh = "1=1";
 		TextBox.Answer = t => { cSprava += t.Caption + ": " + t.Message + "\n"; return 6; };
 		DialogWindow.ShowHook = d => { cSprava += "[dialog " + d.GetType().Name + "] "; };
 		Vymaz();
@@ -78,13 +78,13 @@ public class Part014Tests : IDisposable
 	[Fact]
 	public void Doklady_NewDocumentFromMenu_EditedAndSaved()
 	{
-		var oZoznam = Okno<DokladOkno>("Pom_doklady");
+		var oZoznam = User.Menu(oShell.Value, "Pomocné", "Pom doklady");
 		Assert.Contains("chceš nový", cSprava);
-		XSharp.RT.Functions.Send(oZoznam, "Rôzne_Nová_veta");
+		User.Menu(oZoznam, "Rôzne", "Nová veta");
 		var oForm = Oprava<DokladOkno>();
-		XSharp.RT.Functions.IVarPut(oForm, "CISDOKL", "014/N");
-		XSharp.RT.Functions.IVarPut(oForm, "SUMADOKL", 40);
-		XSharp.RT.Functions.Send(oForm, "OK");
+		User.Type(oForm, "CISDOKL", "014/N");
+		User.Type(oForm, "SUMADOKL", "40");
+		User.Menu(oForm, "Okno", "OK");
 		Assert.Equal(40, (int)U.SelectValueNumeric("doklady", "sumadokl", "rodcis=14001 and a_rok='2026' and cisdokl='014/N' and druhdokl='Rozhodnutie'"));
 		oZoznam.EndWindow();
 	}
