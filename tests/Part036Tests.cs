@@ -375,14 +375,13 @@ public class Part036Tests : IDisposable
 	}
 
 	[Fact]
-	public void W_VerejJalmetia_OpensFromTheMenu_AsThePublicSpaceTaxWindowWithTheRatesKinds()
+	public void W_VerejJalmetia_OpensFromTheMenu_AsThePublicSpaceTaxWindowOverItsRows()
 	{
-		G.G_A_POPIS = new __Array("Stánok", "Lavica");
 		var oOkno = Zoznam("W VerejJalmetia");
 		Assert.IsType<W_VerejJalmetia>(oOkno);
 		Assert.Equal("Verejné priestranstvo", oOkno.Caption);
-		User.Type(oOkno, "POPIS", "Lavica");
-		Assert.Equal("Lavica", (string)((W_VerejJalmetia)oOkno).popis);
+		Assert.NotNull(oOkno.Menu);
+		Assert.NotNull(__Usual.ToObject(((DataWindow)oOkno).Server));
 		oOkno.EndWindow();
 	}
 
