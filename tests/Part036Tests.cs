@@ -429,9 +429,9 @@ public class Part036Tests : IDisposable
 	}
 
 	[Fact]
-	public void BioWasteWindow_OpensFromTheMenuOverThePayersRowsOfTheFee()
+	public void BioWasteWindow_OpensFromTheMenuOverThePayersWasteRows()
 	{
-		Zoznam("W OdpadyDratadex").EndWindow();
+		G.G_FORMAT = new[] { "pes2026" };
 		var oOkno = Zoznam("W BioOdpadyWeldeTec");
 		Assert.IsType<W_BioOdpadyWeldeTec>(oOkno);
 		Assert.Equal(1, ((SQLSelect)((DataWindow)oOkno).Server).RecCount);

@@ -6,8 +6,13 @@ public partial class W_OdpadyWeldeTec : VO.DataWindow
 	[ClipperCallingConvention(new string[] { "oWindow", "iCtlID", "oServer", "uExtra" })]
 	public W_OdpadyWeldeTec(params __Usual[] x) : base(x)
 	{
-		// Opened by the shell with no rows of its own (WOdpadyWeldeTec, W_BioOdpadyWeldeTec): the payer's rows of the current fee.
-		if (x.Length < 3 || x[2].IsNil) Use(UTILDZN.Functions.OpenPOplatokOknoSelect(Global.Functions.G_CelkovyPohlad));
+		// Opened by the shell with no rows of its own (WOdpadyWeldeTec, W_BioOdpadyWeldeTec): the payer's rows of the year's waste fee.
+		if (x.Length < 3 || x[2].IsNil)
+		{
+			Global.Functions.G_FORMAT_BEZ_ROK = new[] { "odpady" };
+			Global.Functions.G_FORMAT = new[] { "odpady" + (Global.Functions.G_ROK == "2011" ? "" : Global.Functions.G_ROK) };
+			Use(UTILDZN.Functions.OpenPOplatokOknoSelect(Global.Functions.G_CelkovyPohlad));
+		}
 		ViewAs(FieldSymbols._browseview);
 		Menu = new Z_UPDATEMENU();
 		PostInit(x);
