@@ -214,11 +214,9 @@ public class Part023Tests : IDisposable
 		Assert.Equal(150.0, Hodnota(oOprava, "predpis"));
 		oOprava.EndWindow();
 		VO.TextBox.Answer = t => 1;
-		G.PAR_CPREPOCET = true;		// the installation lets the user recalculate all records
 		oZoznam.EndWindow();
 		oZoznam = User.Menu(oShell, "Poplatky", "W Autpred2013");
-		User.Menu(oZoznam, "Užívateľ", "1");
-		G.PAR_CPREPOCET = false;
+		User.Menu(oZoznam, "Užívateľ", "1");	// the settings (CelkovyPrepocet) let the user recalculate all records
 		// machines 150, relief 10 %
 		Assert.Equal(1, Pocet("autpred", "tmst='01.02.2026  10:00:01.023' and pocet=2 and predpis=150 and ulava=15 and p_dan=135"));
 		Assert.Contains("135.00", System.IO.File.ReadAllText(Path.Combine(G.G_TEMP_TXT, "zobraz.txt")));

@@ -258,9 +258,7 @@ public class Part031Tests : IDisposable
 	public void Uzivatel1_RecomputesEveryRow_Uzivatel7_MovesTheRow()
 	{
 		Sql("insert into ubytkap" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, ubytkap, sadzba, ulava) values ('T031U', " + RODCIS + ", 1, 'Penzión', '99', '.F.', 10, 1.5, 2)");
-		G.PAR_CPREPOCET = true;	// the installation allows the whole recalculation (its opener disables Užívateľ 1 otherwise)
-		var oZoznam = User.Menu(Shell, "Poplatky", "UBYTKAP");
-		G.PAR_CPREPOCET = false;
+		var oZoznam = User.Menu(Shell, "Poplatky", "UBYTKAP");	// the settings (CelkovyPrepocet) allow the whole recalculation
 		VO.DialogWindow.ShowHook = d => Send(d, "Vsetky");
 		User.Menu(oZoznam, "Užívateľ", "1");
 		Assert.Equal((13.0, 13.0), ((double)UTILDZN.Functions.SelectValueNumeric("ubytkap" + G.G_ROK, "p_dan", "rodcis=" + RODCIS), (double)UTILDZN.Functions.SelectValueNumeric("ubytkap" + G.G_ROK, "spolu", "rodcis=" + RODCIS)));

@@ -60,6 +60,7 @@ namespace DANZNEH.Exe
 			G.G_DANZNEHN = Prg("DanZNehnutelnosti", "0") == "1";
 			G.G_InfoDoklady = Prg("InfoDoklady", "0") == "1";
 			G.GKontrolaSplatnosti = Prg("KontrolaSplatnosti");
+			G.PAR_CPREPOCET = Prg("CelkovyPrepocet", "0") == "1";
 			G.G_FORMAT_BEZ_ROK = new[] { Prg("Format") };
 			G.G_FORMAT = new[] { Prg("Format") + G.G_ROK };
 			G.G_INDKS = new[] { Prg("KS") };
