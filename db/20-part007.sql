@@ -43,3 +43,11 @@ insert into uctzdroj.paramsam (kod, hodnota) values ('IRSP_DAP_MENO', ''), ('IRS
 -- the document register of the accounting database: e-filings (EmailDLL.WS_R5_*)
 create table if not exists uctzdroj.dms_metadata (id numeric(12) primary key, id_ext_app numeric(12));
 create table if not exists uctzdroj.dms_metadata_ext (iddms numeric(12), id_podanie varchar(60));
+
+-- the office's bank accounts by fee code (KS as "<31>") and validity, for the PAY by square code (EmailDLL.QRCode_PayBySquare)
+create table if not exists cisbanucet (tmst varchar(30), ucet varchar(40), banka varchar(60), popis varchar(100));
+alter table cisbanucet add column if not exists ks varchar(10), add column if not exists rozdel numeric(5),
+	add column if not exists iban varchar(34), add column if not exists bic varchar(11), add column if not exists konsym varchar(4),
+	add column if not exists datplatod varchar(10), add column if not exists datplatdo varchar(10) default '';
+-- the streets' ids of the dog register (EmailDLL.ZverejneniePesTriedaCifer)
+create table if not exists ulice_id (id numeric(10), ulica varchar(60));

@@ -225,13 +225,12 @@ namespace DANZNEH.Exe
             {
                 string novaUlica = (string)aNovaUlica[v];
                 // Rebuilds the street in the same form the query compared for that style, so the
-                // next run does not find the row again. Jahodná is compared with its numbers in
-                // pass 2 but rebuilt by the final branch here.
+                // next run does not find the row again.
                 if (Core.At("mesto drarolia stred a", Core.Lower(novaUlica)) == 0 && XSharp.__Usual.__InexactEquals(aCisloOr[v], "0") && XSharp.__Usual.__InexactEquals(aCisloSup[v], "0"))
                 {
                     ulica = Core.AllTrim(novaUlica);
                 }
-                else if (Core.At("mliečany", Core.Lower(novaUlica)) > 0 || Core.At("čotfa", Core.Lower(novaUlica)) != 0)
+                else if (Core.At("mliečany", Core.Lower(novaUlica)) > 0 || Core.At("čotfa", Core.Lower(novaUlica)) != 0 || Core.At("jahodná", Core.Lower(novaUlica)) != 0)
                 {
                     ulica = Core.AllTrim(novaUlica) + " " + (string)aCisloSup[v];
                 }

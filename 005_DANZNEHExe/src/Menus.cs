@@ -51,6 +51,7 @@ public class ShellMenu : PonukaOkna
 		Popup("Pomocné", "Pom_doklady", "Pom_uhrady", "Pom_splatky", "Pom_nedopl", "Pom_nv_nedopl", "Pom_dovpredpis", "Pom_pokuty", "Pom_penale", "Pom_urok", "Pom_urok1", "PnlSadzbaECB");
 		Popup("Účtovníctvo", "W_MesPredpisHlavny", "W_MesPredpisHlavny2013", "W_MesPredpisHlavny2019", "W_MesPredpisHlavnyPoplatok2015");
 		Popup("Číselníky", "Číselník_VZN", "Číselník_bankových_účtov", "W_DovodUhryz2013", "NaplnComboPopis", "NaplnG_Zmluvy");
+		Popup("ÚPVS", "WS_R1_IRSP2", "Nacitaj_eForm", "ZverejneniePes", "ZverejneniePesCifer");
 		Popup("Súbor", "Koniec");
 	}
 }
@@ -121,6 +122,7 @@ public class EVIDMENU : PonukaOkna
 			: new[] { "InfoDoklady", "Pom_doklady", "Pom_splatky", "Pom_uhrady", "Pom_nedopl", "Pom_dovpredpis", "Pom_pokuty", "Pom_penale", "Pom_urok", "Pom_urok1" });
 		Popup("Telverel", "Telverel_Evidpopl_iba_VS", "Telverel_Evidpopl_iba_VS_2025", "Telverel_Subjekt", "Telverel_Nehnutelnost", "Telverel_SubjektNehnutelnost",
 			"Telverel_Nadoba", "Telverel_Rozhodnutie", "Telverel_tri_kontroly");
+		Popup("ÚPVS", "VratIdentitu", "VratIdentitu_IRSP2", "VratIdentitu_ZENMENEX", "WS_Notifikacia", "QRCode_PayBySquare", "SQLExportDoCSV");
 		Popup("Pomoc", "PriruckaPouzivatela", "PriruckaPouzivatelaUPVS", "SpravcaSystemu", "SpravcaSystemuUPVS", "PrepojeniesUctovnictvom");
 	}
 }

@@ -16,4 +16,7 @@ public partial class ShellOkno
 		oOkno.Show();
 		return oOkno;
 	}
+
+	/// <summary>The register sync; an open register shows the updated payers.</summary>
+	public virtual __Usual AktualizujEvidpoplZEvidObyv(params __Usual[] x) => oEvidOkno is EvidOkno o ? o.AktualizujEvidpoplZEvidObyv() : DANZNEH.Exe.Functions.AktualizujEvidpoplZEvidObyv();
 }

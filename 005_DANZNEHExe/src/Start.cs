@@ -19,6 +19,10 @@ namespace DANZNEH.Exe
 		public static int Main(string[] args)
 		{
 			ShellOkno oShell = Spusti(args.Length > 0 ? args[0] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DANZNEH.ini"));
+			if (oShell == null)
+			{
+				return 1;
+			}
 			oShell.Show();
 			foreach (string cOkno in new[] { "InfoUpomienkyInit", "InfoDokladyInit" })
 			{
@@ -34,15 +38,26 @@ namespace DANZNEH.Exe
 			return 0;
 		}
 
-		/// <summary>Everything up to the shown main window: settings, connection, globals, App and ShellOkno.</summary>
+		/// <summary>Everything up to the shown main window: settings, connection, globals, App and ShellOkno; null (after a
+		/// message saying why) when the settings file is missing or the database does not answer.</summary>
 		public static ShellOkno Spusti(string cIni)
 		{
+			if (!File.Exists(cIni))
+			{
+				UTILDZN.Functions.OZT("DANZNEH - chyba pri štarte", "Súbor nastavení " + cIni + " neexistuje.");
+				return null;
+			}
 			var oIni = CitajIni(cIni);
 			string Sql(string k, string d = "") => oIni.TryGetValue("SQL." + k, out string v) && v.Length > 0 ? v : d;
 			string Prg(string k, string d = "") => oIni.TryGetValue("Program." + k, out string v) && v.Length > 0 ? v : d;
 
 			G.oSpojenie1 = new SQLConnection(Sql("Host", "127.0.0.1"), int.Parse(Sql("Port", "5432")), Sql("Database", "danzneh"), Sql("User"), Sql("Password"));
 			G.oSpojenie = G.oSpojenie1;
+			if (!G.oSpojenie1.Connected)
+			{
+				UTILDZN.Functions.OZT("DANZNEH - chyba pri štarte", "Databáza " + Sql("Database", "danzneh") + " na " + Sql("Host", "127.0.0.1") + ":" + Sql("Port", "5432") + " neodpovedá:\r\n" + G.oSpojenie1.ErrInfo?.ErrorMessage);
+				return null;
+			}
 			G.SQL_KOD_LOGIN = Sql("User");
 			G.SQL_DATABAZA = Sql("Database", "danzneh");
 

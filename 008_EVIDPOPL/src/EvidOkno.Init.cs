@@ -151,6 +151,7 @@ public partial class EvidOkno
 		{
 			return false;
 		}
+		int nRec = (int)oEvidServer.RecNo;
 		for (int i = 1; i <= oEvidServer.RecCount; i++)
 		{
 			oEvidServer.GoTo(i);
@@ -161,6 +162,7 @@ public partial class EvidOkno
 				return true;
 			}
 		}
+		oEvidServer.GoTo(nRec);
 		return false;
 	}
 

@@ -124,7 +124,8 @@ public partial class InfoUpomienky : DialogWindow
             }
             RT.Send(new __Usual(oObrazovka), "endwindow", true);
 
-            for (i = 1; i <= RT.ALen(aServer); i++)
+            // a preview writes nothing
+            for (i = 1; !(bool)pPohlad && i <= RT.ALen(aServer); i++)
             {
                 u_konst1 = (string)aServer[(int)i - 1];
                 u_konst2 = (string)aServer1[(int)i - 1];
@@ -190,13 +191,14 @@ public partial class InfoUpomienky : DialogWindow
 
             G.G_TLACKNIZNICA = false;
             object obj = new TlacOkno(oObrazovka);
-            RT.IVarPut(obj, "zapdodokl", true);
+            RT.IVarPut(obj, "zapdodokl", !(bool)pPohlad);
             RT.IVarPut(obj, "Check_OpakTalmelor", true);
             RT.Send(new __Usual(obj), "UseDBTLAC", new __Usual(oUpomSQL), true);
-            RT.Send(new __Usual(obj), "btnTalmelor");
+            RT.Send(new __Usual(obj), "btnTalmelor", __Usual._NIL, pPohlad);
             RT.Send(new __Usual(oObrazovka), "endwindow", true);
 
-            for (i = 1; i <= RT.ALen(aServer); i++)
+            // a preview writes nothing
+            for (i = 1; !(bool)pPohlad && i <= RT.ALen(aServer); i++)
             {
                 u_konst1 = (string)aServer[(int)i - 1];
                 u_konst2 = (string)aServer1[(int)i - 1];

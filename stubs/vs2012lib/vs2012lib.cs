@@ -1,6 +1,6 @@
 // Stand-in for the COM library vs2012lib (reached by ProgID through OleAutoObject: the Fenrevia e-government clients
 // IRSP, IRSP2, TUCS and Registratura.UPVS, the TELVEREL waste-register client, PayBySquare, ZXing, vsclass) and
-// vs2008lib.vsclass. Nothing is sent anywhere: the service address given to VytvorKlienta is only kept. Everything is
+// vs2008lib.vsclass (with its task-progress window, VO.FenreviaProgress). Nothing is sent anywhere: the service address given to VytvorKlienta is only kept. Everything is
 // answered from the folder Miesto.Priecinok (DANZNEH_VS2012LIB, else <temp>/danzneh-vs2012lib): e-mail notifications
 // are written to posta/*.eml instead of being sent by SMTP, incoming filings are podania/<form type>/<id>.xml,
 // eDesks are the lines "URI;name;status;ICO;RC" of edesk.txt; TELVEREL keeps what it is sent in memory.
@@ -186,10 +186,32 @@ namespace vs2012lib.HIM.TELVEREL
 
 namespace vs2012lib.PayBySquare
 {
-	/// <summary>Gives the payment text IBAN*SWIFT*VS*KS*amount (not the PayBySquare encoding).</summary>
+	/// <summary>Generate(IBAN, SWIFT, VS, KS, SS, amount, due date, note): the PAY by square code of one payment order in EUR:
+	/// the tab-separated fields after their CRC32, LZMA-compressed (SharpCompress), behind the 4-byte header, in base32hex.</summary>
 	public class Generator : vs2012lib.Objekt
 	{
-		public __Usual Generate(params __Usual[] x) => new vs2012lib.Vysledok(string.Join("*", new[] { 0, 1, 2, 3, 5 }.Select(i => x.Length > i ? x[i].ToString().Trim() : "")));
+		public __Usual Generate(params __Usual[] x)
+		{
+			string P(int i) => x.Length > i && !x[i].IsNil ? x[i].ToString().Trim() : "";
+			double nSuma = x.Length > 5 && !x[5].IsNil ? (double)XSharp.RT.Functions.Val(x[5].IsNumeric ? x[5] : (__Usual)P(5).Replace(',', '.')) : 0;
+			byte[] aData = System.Text.Encoding.UTF8.GetBytes(string.Join("\t", "", "1", "1", nSuma.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), "EUR",
+				P(6), P(2), P(3), P(4), "", P(7), "1", P(0).Replace(" ", ""), P(1), "0", "0"));
+			byte[] aVstup = BitConverter.GetBytes(SharpCompress.Crypto.Crc32Stream.Compute(aData)).Concat(aData).ToArray();
+			var oVystup = new MemoryStream();
+			using (var oLzma = new SharpCompress.Compressors.LZMA.LzmaStream(new SharpCompress.Compressors.LZMA.LzmaEncoderProperties(true, 1 << 17), false, oVystup))
+			{
+				oLzma.Write(aVstup, 0, aVstup.Length);
+			}
+			byte[] a = new byte[] { 0, 0, (byte)aVstup.Length, (byte)(aVstup.Length >> 8) }.Concat(oVystup.ToArray()).ToArray();
+			var cKod = new System.Text.StringBuilder();
+			for (int nBit = 0; nBit < a.Length * 8; nBit += 5)
+			{
+				int n = 0;
+				for (int i = nBit; i < nBit + 5; i++) n = n << 1 | (i < a.Length * 8 ? a[i / 8] >> (7 - i % 8) & 1 : 0);
+				cKod.Append("0123456789ABCDEFGHIJKLMNOPQRSTUV"[n]);
+			}
+			return new vs2012lib.Vysledok(cKod.ToString());
+		}
 	}
 }
 
@@ -216,6 +238,12 @@ namespace vs2012lib
 		}
 
 		public __Usual ZverejPesFenrevia(__Usual oCredentials, __Usual oZoznam) => ZverejPes(oCredentials, oZoznam);
+
+		/// <summary>The library's task-progress window (Show(cTitle, cText, lCancel), Hide(), Canceled()).</summary>
+		private readonly VO.FenreviaProgress oPriebeh = new VO.FenreviaProgress();
+		public bool CAVO_TaskProgressWindow_Show(__Usual cTitle, __Usual cText, __Usual lCancel = default) => oPriebeh.CAVO_TaskProgressWindow_Show(cTitle, cText, lCancel);
+		public bool CAVO_TaskProgressWindow_Hide() => oPriebeh.CAVO_TaskProgressWindow_Hide();
+		public bool CAVO_TaskProgressWindow_Canceled() => oPriebeh.CAVO_TaskProgressWindow_Canceled();
 
 		public class Credentials : Objekt { }
 		public class Pes : Objekt { }

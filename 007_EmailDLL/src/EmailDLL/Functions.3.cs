@@ -221,7 +221,10 @@ namespace EmailDLL
 				url = XSharp.Core.Functions.AllTrim((string)UTILDZN.Functions.SelectValueString(new XSharp.__Usual[]{Global.Functions.SQL_UCTZDROJ + ".dbo.paramsam", "HODNOTA", "kod='ZVER_PES_URL'"}));
 				login = XSharp.Core.Functions.AllTrim((string)UTILDZN.Functions.SelectValueString(new XSharp.__Usual[]{Global.Functions.SQL_UCTZDROJ + ".dbo.paramsam", "HODNOTA", "kod='ZVER_MENO'"}));
 				password = XSharp.Core.Functions.AllTrim((string)UTILDZN.Functions.SelectValueString(new XSharp.__Usual[]{Global.Functions.SQL_UCTZDROJ + ".dbo.paramsam", "HODNOTA", "kod='ZVER_HESLO'"}));
-				password = XSharp.VO.Functions.Crypt(password, "<crypt-key>");
+				if (password.Length > 0)
+				{
+					password = XSharp.VO.Functions.Crypt(password, "<crypt-key>");
+				}
 				credentials = XSharp.__Usual.ToObject(XSharp.RT.Functions.__InternalSend(Global.Functions.GOLEAutoObjectFenrevia, "CreateObject", new XSharp.__Usual[]{"vs2012lib.vsclass+Credentials"}));
 				XSharp.RT.Functions.IVarPut(credentials, "url", url);
 				XSharp.RT.Functions.IVarPut(credentials, "login", login);

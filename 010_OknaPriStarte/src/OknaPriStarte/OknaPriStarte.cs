@@ -170,24 +170,19 @@ namespace OknaPriStarte
         [XSharp.Internal.ClipperCallingConvention(new string[] { })]
         public static __Usual InfoDokladyInit(params __Usual[] args)
         {
-            if (G.G_InfoDoklady)
+            // The window lists the current payer's documents each time it shows; no payer yet, no window.
+            if (G.G_InfoDoklady && !RT.IsNil(G.G_RODCIS))
             {
-                // The window is created and filled only once. Later calls just show the existing
-                // instance without reloading it for the current G_RODCIS.
                 if (G.oInfoDoklady == null)
                 {
                     G.oInfoDoklady = new InfoDoklady(G.oShellOkno);
-                    Send(G.oInfoDoklady, "InfoDokladyListview", G.G_RODCIS);
                     if (__Usual.__InexactEquals(G.G_FORMAT_BEZ_ROK[0], "VEREJ"))
                     {
                         Send(G.oInfoDoklady, "AlterSize");
                     }
-                    Send(G.oInfoDoklady, "show");
                 }
-                else
-                {
-                    Send(G.oInfoDoklady, "show");
-                }
+                Send(G.oInfoDoklady, "InfoDokladyListview", G.G_RODCIS);
+                Send(G.oInfoDoklady, "show");
             }
             return __Usual._NIL;
         }

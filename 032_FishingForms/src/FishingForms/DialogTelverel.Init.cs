@@ -23,10 +23,11 @@ public partial class DialogTelverel
 		oDCchkPorovnaj = new CheckBox(this, __Usual._NIL, __Usual._NIL, __Usual._NIL, "Tri kontroly (porovnaj)");
 		oCCbtnOK = new PushButton(this, __Usual._NIL, __Usual._NIL, __Usual._NIL, "OK");
 		oCCbtnNavrat = new PushButton(this, __Usual._NIL, __Usual._NIL, __Usual._NIL, "Návrat");
-		oDCchkSubjekt.Checked = cDruh == "subjekt" || cDruh == "subjektnehnutelnost";
-		oDCchkNehnutelnost.Checked = cDruh == "nehnutelnost" || cDruh == "subjektnehnutelnost";
+		// the three checks compare the subject, its properties and its containers with the register
+		oDCchkSubjekt.Checked = cDruh == "subjekt" || cDruh == "subjektnehnutelnost" || cDruh == "tri kontroly";
+		oDCchkNehnutelnost.Checked = cDruh == "nehnutelnost" || cDruh == "subjektnehnutelnost" || cDruh == "tri kontroly";
 		oDCchkSubjektNehnutelnost.Checked = cDruh == "subjektnehnutelnost";
-		oDCchkNadoba.Checked = cDruh == "nadoba";
+		oDCchkNadoba.Checked = cDruh == "nadoba" || cDruh == "tri kontroly";
 		oDCchkRozhodnutie.Checked = cDruh == "rozhodnutie";
 		oDCchkPorovnaj.Checked = E_Porovnaj = cDruh == "tri kontroly";
 		E_NAVRAT = true;
