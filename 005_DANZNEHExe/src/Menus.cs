@@ -117,7 +117,7 @@ public class EVIDMENU : PonukaOkna
 	{
 		Popup("Rôzne", "Rôzne_Nová_veta", "Rôzne_Oprava", "Rôzne_Ulož", "Rôzne_Vymaž_vetu", "Rôzne_Obraz", "Rôzne_Žurnál_práce", "Rôzne_Kontrola_splátok",
 			"Rôzne_Kontroly_výmerov_Existencia_výmeru_pre_nenulovú_daň", "Rôzne_Kontroly_výmerov_Rozdielna_suma_výmeru_a_dane", "Rôzne_Kontrola_Rodcis1_tabuliek",
-			"AktualizujEvidpoplZEvidObyv");
+			"AktualizujEvidpoplZEvidObyv", "EO_KontrolaNeexistujucich", "EO_VratDatumUmrtia", "EO_OpravDatumZmeny", "EO_VymazChybneZaznamy", "btnVymer_1");
 		Popup("Poplatník", EvidOkno.OpenPomSQL() == null ? new[] { "InfoDoklady" }
 			: new[] { "InfoDoklady", "Pom_doklady", "Pom_splatky", "Pom_uhrady", "Pom_nedopl", "Pom_dovpredpis", "Pom_pokuty", "Pom_penale", "Pom_urok", "Pom_urok1" });
 		Popup("Telverel", "Telverel_Evidpopl_iba_VS", "Telverel_Evidpopl_iba_VS_2025", "Telverel_Subjekt", "Telverel_Nehnutelnost", "Telverel_SubjektNehnutelnost",

@@ -97,6 +97,7 @@ namespace DANZNEH.Exe
 			G.G_POSTA_DATABAZA = Prg("DbPosta");
 			G.GCryptZdroj = Sql("GCryptZdroj");
 			G.G_EVIDOBYV = Prg("DbEvidObyv");
+			G.G_Aktualizuj_Evidpopl_z_EO = G.G_EVIDOBYV.Length > 0;
 			G.G_TEMP_TXT = Prg("Temp", Path.GetTempPath());
 			G.G_TalmelorVzor = Prg("Vzory");
 			G.EvidStmt = "select rodcis from evidpopl";

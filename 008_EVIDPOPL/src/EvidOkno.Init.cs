@@ -62,13 +62,24 @@ public partial class EvidOkno
 		oDCchk_eDesk_Ano = new CheckBox(this, __Usual._NIL, __Usual._NIL, __Usual._NIL, "eDesk áno");
 		oDCchk_eDesk_Nie = new CheckBox(this, __Usual._NIL, __Usual._NIL, __Usual._NIL, "eDesk nie");
 		oDCchkIbaUpvs = new CheckBox(this, __Usual._NIL, __Usual._NIL, __Usual._NIL, "Iba ÚPVS");
-		oDCCheckBox2 = new CheckBox(this, __Usual._NIL, __Usual._NIL, __Usual._NIL, "Iba evidované doklady");
+		// the overall view: the fee windows opened from the register show all payers (read by the parts as CheckBox2)
+		oDCCheckBox2 = new CheckBox(this, __Usual._NIL, __Usual._NIL, __Usual._NIL, "Celkový pohľad");
 		oDCtxtRok = new FixedText(this, __Usual._NIL, __Usual._NIL, __Usual._NIL, "Rok");
 		oDCcmbRok = new ComboBox(this);
 		oDCtxtZmena = new FixedText(this, __Usual._NIL, __Usual._NIL, __Usual._NIL, "Zmena");
 		oDCcmbZmena = new ComboBox(this);
 		oDCcmbRok.AddItem(Glob.G_ROK);
+		foreach (__Usual cRok in (__Array)Util.SelectPole("doklady", "distinct rok", "rok<>'" + Glob.G_ROK + "' order by rok desc"))
+		{
+			oDCcmbRok.AddItem(Core.AllTrim(RT.AsString(cRok)));
+		}
 		oDCcmbRok.CurrentText = Glob.G_ROK;
+		// the kinds of the population register's changes not yet dealt with
+		oDCcmbZmena.AddItem("");
+		foreach (__Usual cTyp in RT.Empty(Glob.G_EVIDOBYV) ? new __Array() : (__Array)Util.SelectPole(Glob.G_EVIDOBYV + ".dbo.evobyvzmeny", "distinct typzmeny", "stav='N' order by typzmeny"))
+		{
+			oDCcmbZmena.AddItem(Core.AllTrim(RT.AsString(cTyp)));
+		}
 
 		Menu = new EVIDMENU();
 		Size = new Dimension(990, 640);
@@ -101,7 +112,7 @@ public partial class EvidOkno
 	{
 		var aPodm = new System.Collections.Generic.List<string>();
 		void Ak(CheckBox o, string c) { if (o.Checked) aPodm.Add(c); }
-		string cVymer = "select rodcis from doklady where " + Glob.G_RokPodmienka + " and ks='" + Glob.G_INDKS[0] + "'";
+		string cVymer = "select rodcis from doklady where rok='" + Core.AllTrim(oDCcmbRok.CurrentText) + "' and ks='" + Glob.G_INDKS[0] + "'";
 		Ak(oDCCheckBoxFyz, "prav='.F.'");
 		Ak(oDCCheckBoxPrav, "prav='.T.'");
 		Ak(oDCCheckBoxDP, "chkdp='.T.'");
@@ -111,6 +122,17 @@ public partial class EvidOkno
 		Ak(oDCCheckBoxVymer, "rodcis in (" + cVymer + ")");
 		Ak(oDCCheckBoxBezVymeru, "rodcis not in (" + cVymer + ")");
 		Ak(oDCchk_Iba_Dan, "rodcis in (select rodcis from " + Glob.G_FORMAT[0] + ")");
+		Ak(oDCchk_eDesk_Ano, "coalesce(idgovis,'') like '%://%'");
+		Ak(oDCchk_eDesk_Nie, "coalesce(idgovis,'') not like '%://%'");
+		Ak(oDCchkIbaUpvs, "rodcis in (select rodcis from " + Glob.G_FORMAT[0] + " where coalesce(id_upvs,'')<>'')");
+		if (oDCIbaJeden.Checked)
+		{
+			aPodm.Add("rodcis=" + Core.AllTrim(RT.Str(RT.Val(RT.AsString(Aktualny())))));
+		}
+		if (Core.AllTrim(oDCcmbZmena.CurrentText).Length > 0)
+		{
+			aPodm.Add("rc in (select rc from " + Glob.G_EVIDOBYV + ".dbo.evobyvzmeny where stav='N' and typzmeny='" + Core.AllTrim(oDCcmbZmena.CurrentText).Replace("'", "''") + "')");
+		}
 		Glob.EvidFilter = string.Join(" and ", aPodm);
 		Glob.EvidStmt = "select rodcis from evidpopl" + (aPodm.Count == 0 ? "" : " where " + Glob.EvidFilter);
 		Glob.FEvidPodm = "rodcis in (" + Glob.EvidStmt + ")";
@@ -126,12 +148,16 @@ public partial class EvidOkno
 	public override __Usual ButtonClick(params __Usual[] x)
 	{
 		object o = (__Usual.ToObject(x[0]) as ControlEvent)?.Control;
-		if (new Control[] { oDCCheckBoxFyz, oDCCheckBoxPrav, oDCCheckBoxDP, oDCCheckBoxBezDP, oDCCheckBoxFA, oDCCheckBoxBezFA, oDCCheckBoxVymer, oDCCheckBoxBezVymeru, oDCchk_Iba_Dan }.Contains(o))
+		if (new Control[] { oDCCheckBoxFyz, oDCCheckBoxPrav, oDCCheckBoxDP, oDCCheckBoxBezDP, oDCCheckBoxFA, oDCCheckBoxBezFA, oDCCheckBoxVymer, oDCCheckBoxBezVymeru, oDCchk_Iba_Dan,
+			oDCchk_eDesk_Ano, oDCchk_eDesk_Nie, oDCchkIbaUpvs, oDCIbaJeden }.Contains(o))
 		{
 			NastavFilter();
 		}
 		return __Usual._NIL;
 	}
+
+	/// <summary>Choosing a year (of the assessments) or a kind of change filters the register again.</summary>
+	public override __Usual ListBoxSelect(params __Usual[] x) => NastavFilter();
 
 	/// <summary>Typing in a search field puts the register on the first payer whose surname (birth number) starts so.</summary>
 	public override __Usual EditChange(params __Usual[] x)
@@ -173,11 +199,7 @@ public partial class EvidOkno
 		return Glob.G_RODCIS;
 	}
 
-	public virtual __Usual Rôzne_Obraz(params __Usual[] x)
-	{
-		oSFEvidOknoBr.ViewAs(new __Symbol(oSFEvidOknoBr.CurrentView.ToString() == "BROWSEVIEW" ? "FORMVIEW" : "BROWSEVIEW"));
-		return __Usual._NIL;
-	}
+	public virtual __Usual Rôzne_Obraz(params __Usual[] x) => oSFEvidOknoBr.Rôzne_Obraz();
 
 	[ClipperCallingConvention(new string[] { "cPole" })]
 	public virtual __Usual NastavFocus(params __Usual[] x)
@@ -350,6 +372,30 @@ public partial class EvidOkno
 		__Usual uVysledok = DANZNEH.Exe.Functions.AktualizujEvidpoplZEvidObyv();
 		Obnov(Aktualny());
 		return uVysledok;
+	}
+
+	/// <summary>The population register's changes (of the kind chosen in Zmena, else all) whose person is no payer: counted,
+	/// then marked as dealt with when the user agrees.</summary>
+	public virtual __Usual EO_KontrolaNeexistujucich(params __Usual[] x)
+	{
+		string cTyp = Core.AllTrim(oDCcmbZmena.CurrentText);
+		__Array aTypy = cTyp.Length > 0 ? new __Array(cTyp) : new __Array();
+		__Usual nPocet = EVIDPOPL.Functions.EO_KontrolaNeexistujucich(aTypy, true, true);
+		if ((int)nPocet > 0 && (bool)Util.OznamOtazka("Zmeny v Evidencii obyvateľstva", "Zmien osôb, ktoré nie sú poplatníkmi: " + Core.AllTrim(RT.Str(nPocet)) + "\r\nOznačiť ako vybavené?"))
+		{
+			EVIDPOPL.Functions.EO_KontrolaNeexistujucich(aTypy, false, true);
+			NastavFilter();
+		}
+		return nPocet;
+	}
+
+	/// <summary>The current payer's date of death from the population register.</summary>
+	public virtual __Usual EO_VratDatumUmrtia(params __Usual[] x)
+	{
+		Aktualny();
+		string cDatum = RT.AsString(EVIDPOPL.Functions.EO_VratDatumUmrtia(Core.AllTrim(RT.AsString(oEvidServer.FieldGet("rc")))));
+		Util.OZT("Dátum úmrtia VS " + Core.AllTrim(RT.Str(Glob.G_RODCIS)), cDatum.Length > 0 ? cDatum : "Nie je v Evidencii obyvateľstva");
+		return cDatum;
 	}
 
 	public override __Usual Close(params __Usual[] x)

@@ -82,7 +82,19 @@ public partial class EvidOknoBr
 			oBr.AddColumn(new DataColumn(int.Parse(a[2]), new __Symbol(a[0])) { Caption = a[1] });
 		}
 		ViewAs(new __Symbol("BROWSEVIEW"));
+		if (__Usual.ToObject(x.Length > 0 ? x[0] : __Usual._NIL) is ShellOkno)
+		{
+			Menu = new EvidOknoBrMenu();
+		}
 	}
+
+	public virtual __Usual Rôzne_Obraz(params __Usual[] x)
+	{
+		ViewAs(new __Symbol(CurrentView.ToString() == "BROWSEVIEW" ? "FORMVIEW" : "BROWSEVIEW"));
+		return __Usual._NIL;
+	}
+
+	public virtual __Usual Rôzne_Ulož(params __Usual[] x) => btnUloz();
 
 	/// <summary>The current payer's number (oSFEvidOknoBr:RODCIS).</summary>
 	public virtual __Usual RODCIS => FIELDGET(new __Symbol("RODCIS"));
@@ -97,5 +109,14 @@ public partial class EvidOknoBr
 		RT.Send(Server, "Execute");
 		GoTo(nRec);
 		return __Usual._NIL;
+	}
+}
+
+/// <summary>The menu of the register as a window of its own (opened from the shell): browse or form, and save.</summary>
+public class EvidOknoBrMenu : PonukaOkna
+{
+	public EvidOknoBrMenu()
+	{
+		Popup("Rôzne", "Rôzne_Obraz", "Rôzne_Ulož");
 	}
 }

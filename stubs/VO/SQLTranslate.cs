@@ -32,6 +32,8 @@ namespace VO
 			c = Convert(c);
 			c = Alias(c);
 			c = Regex.Replace(c, @"\b(small)?datetime\b", "timestamp", I);
+			c = Regex.Replace(c, @"\btry_cast\s*\(([^()]*?)\s+as\s+timestamp\s*\)", "try_timestamp($1)", I);   // stubs/sql/part008.sql
+			c = Regex.Replace(c, @"\bformat\s*\(\s*(?=try_timestamp\()", "tsql_format(", I);
 			c = Regex.Replace(c, @"\bn(varchar|char|text)\b", "$1", I);
 			c = Regex.Replace(c, @"\btinyint\b", "smallint", I);
 			c = Regex.Replace(c, @"\bmoney\b", "numeric(19,4)", I);
