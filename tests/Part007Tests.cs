@@ -37,8 +37,9 @@ public class Part007Tests : IDisposable
 	}
 
 	[Fact]
-	public void EmailOkno_FromMenu_SendCopiesTheFields()
+	public void EmailOkno_FromMenu_SendWritesTheMessage()
 	{
+		Priecinok();
 		EmailOkno oOkno = null;
 		VO.DialogWindow.ShowHook = d =>
 		{
@@ -48,7 +49,7 @@ public class Part007Tests : IDisposable
 		};
 		try
 		{
-			Shell.NoMethod(new __Symbol("EmailOkno"));
+			User.Menu(Shell, "Evidencia", "EmailOkno");
 		}
 		finally
 		{
@@ -56,6 +57,9 @@ public class Part007Tests : IDisposable
 		}
 		Assert.True(oOkno.E_Send);
 		Assert.Equal(("urad@obec.example", "obcan@obec.example", "Predmet", "Text správy"), (oOkno.E_FROM, oOkno.E_TO, oOkno.E_SUBJECT, oOkno.E_TEXT));
+		string cSprava = File.ReadAllText(Directory.GetFiles(Path.Combine(vs2012lib.Miesto.Priecinok, "posta")).Single());
+		Assert.Contains("To: obcan@obec.example", cSprava);
+		Assert.Contains("Text správy", cSprava);
 	}
 
 	[Fact]
@@ -80,32 +84,111 @@ public class Part007Tests : IDisposable
 		string cDir = Priecinok();
 		Directory.CreateDirectory(Path.Combine(cDir, "podania", "esmao.eforms.form_3301"));
 		File.WriteAllText(Path.Combine(cDir, "podania", "esmao.eforms.form_3301", "5001.xml"), "<podanie><meno>Ján</meno></podanie>");
-		__Usual[] aTyp = { "008" };
-		object oOdpoved = __Usual.ToObject(EmailDLL.Functions.WS_R1_IRSP2(aTyp));
-		Assert.Equal("esmao.eforms.form_3301", (string)aTyp[0]);
-		Assert.Equal(1, (int)XSharp.RT.Functions.Send(XSharp.RT.Functions.IVarGet(oOdpoved, "result"), "Count"));
-		Assert.Contains("<meno>Ján</meno>", (string)EmailDLL.Functions.WS_R2_IRSP2("5001", true));
-		EmailDLL.Functions.WS_R5_IRSP2("5001", 2, "");
+		VO.DialogWindow.ShowHook = d => { ((Dialog1)d).SetValue("008"); User.Press(d, "PBOK"); };
+		nOdpoved = 6;
+		try
+		{
+			User.Menu(Shell, "ÚPVS", "WS R1 IRSP2");
+		}
+		finally
+		{
+			VO.DialogWindow.ShowHook = null;
+		}
+		Assert.Contains(aSpravy, c => c.Contains("<meno>Ján</meno>"));
+		Assert.Contains("Počet podaní: 1", aSpravy.Last());
 		Assert.True(File.Exists(Path.Combine(cDir, "podania", "prevzate", "5001.xml")));
-		Assert.Empty(aSpravy);
+	}
+
+	/// <summary>The register on payer 7050 (an office with IČO and eDesk), for the commands of its ÚPVS menu.</summary>
+	private static EvidOkno Platitel()
+	{
+		Sql("delete from evidpopl where rodcis=7050");
+		Sql("insert into evidpopl (rodcis, priezvisko, prav, ico, idgovis) values (7050, 'Obec Vzorová007', '.T.', '00123456', 'ico://sk/00123456')");
+		var oOkno = (EvidOkno)User.Menu(Shell, "Evidencia", "EvidOkno");
+		User.Type(oOkno, "PRIEZVHLADAJ", "Obec Vzorová007");
+		return oOkno;
 	}
 
 	[Fact]
-	public void VratIdentitu_IRSP2_OneEdeskOfTheIco_GivesItsUri_NoneGivesXXX()
+	public void Register_IdentityNotificationPaymentCodeAndExport_ForThePayer()
 	{
 		string cDir = Priecinok();
 		File.WriteAllText(Path.Combine(cDir, "edesk.txt"), "ico://sk/00123456;Obec Vzorová;3;00123456;\n");
-		var aUri = (__Array)EmailDLL.Functions.VratIdentitu_IRSP2("", "", "Obec Vzorová", "", "00123456", 7001, true);
-		Assert.Equal("ico://sk/00123456", (string)((__Array)aUri[0])[1]);
-		Assert.Equal("Ano", (string)((__Array)aUri[1])[1]);
-		aUri = (__Array)EmailDLL.Functions.VratIdentitu_IRSP2("", "", "Iná", "", "99999999", 7001, true);
-		Assert.NotEqual("ico://sk/00123456", (string)((__Array)aUri[0])[1]);
+		Sql("delete from cisbanucet where ks='<31>'");
+		Sql("insert into cisbanucet (ks, iban, bic, konsym, datplatod, datplatdo) values ('<31>', 'SK3112000000198742637541', 'TATRSKBX', '0308', '01.01.2020', '')");
+		Sql("delete from pes" + G.G_ROK + " where rodcis=7050");
+		Sql("insert into pes" + G.G_ROK + " (rodcis, rodcis1, priezvisko, p_dan) values (7050, 1, 'Obec Vzorová007', 12.5)");
+		G.G_TEMP_TXT = cDir;
+		EvidOkno oOkno = Platitel();
+		try
+		{
+			User.Menu(oOkno, "ÚPVS", "VratIdentitu IRSP2");
+			Assert.Contains("URI: ico://sk/00123456\r\neDesk: Ano", aSpravy.Last());
+
+			VO.DialogWindow.ShowHook = d => { User.Type((VO.Window)d, "EmailSubject", "Výmer"); User.Type((VO.Window)d, "EmailText", "Váš výmer je pripravený"); ((EmailOkno)d).btnSend(); };
+			User.Menu(oOkno, "ÚPVS", "WS Notifikacia");
+			VO.DialogWindow.ShowHook = null;
+			string cSprava = File.ReadAllText(Directory.GetFiles(Path.Combine(cDir, "posta")).Single());
+			Assert.Contains("To: ico://sk/00123456", cSprava);
+			Assert.Contains("Váš výmer je pripravený", cSprava);
+
+			User.Menu(oOkno, "ÚPVS", "QRCode PayBySquare");
+			Assert.Equal("\t1\t1\t12.50\tEUR\t\t7050\t0308\t\t\t\t1\tSK3112000000198742637541\tTATRSKBX\t0\t0", PayBySquare(aSpravy.Last().Split(' ').Last().Trim()));
+
+			User.Menu(oOkno, "ÚPVS", "SQLExportDoCSV");
+			Assert.Contains(";7050;", File.ReadAllText(Path.Combine(cDir, "evidpopl.csv")));
+		}
+		finally
+		{
+			VO.DialogWindow.ShowHook = null;
+			oOkno.EndWindow();
+			Sql("delete from pes" + G.G_ROK + " where rodcis=7050");
+			Sql("delete from evidpopl where rodcis=7050");
+			Sql("delete from cisbanucet where ks='<31>'");
+		}
+	}
+
+	/// <summary>The payment of a PAY by square code: base32hex, the 4-byte header, raw LZMA (lc 3, lp 0, pb 2, 128 kB), the CRC32 before the fields.</summary>
+	private static string PayBySquare(string cKod)
+	{
+		var aBity = cKod.SelectMany(c => Enumerable.Range(0, 5).Select(i => ("0123456789ABCDEFGHIJKLMNOPQRSTUV".IndexOf(c) >> (4 - i) & 1) == 1)).ToArray();
+		byte[] a = Enumerable.Range(0, aBity.Length / 8).Select(n => (byte)Enumerable.Range(0, 8).Sum(i => aBity[n * 8 + i] ? 128 >> i : 0)).ToArray();
+		int nDlzka = a[2] | a[3] << 8;
+		byte[] aData = new byte[nDlzka];
+		using (var oLzma = new SharpCompress.Compressors.LZMA.LzmaStream(new byte[] { 0x5D, 0, 0, 2, 0 }, new MemoryStream(a, 4, a.Length - 4), a.Length - 4, nDlzka))
+		{
+			for (int n = 0; n < nDlzka;) n += oLzma.Read(aData, n, nDlzka - n);
+		}
+		Assert.Equal(BitConverter.ToUInt32(aData, 0), SharpCompress.Crypto.Crc32Stream.Compute(aData.Skip(4).ToArray()));
+		return System.Text.Encoding.UTF8.GetString(aData, 4, nDlzka - 4);
 	}
 
 	[Fact]
-	public void QRCode_PayBySquare_GivesTheCodedPayment()
+	public void Shell_DogsPublishedWithoutPassword_StoredEformRead()
 	{
-		Assert.Equal("SK3112000000198742637541*TATRSKBX*7001*0308*12.50", ((string)EmailDLL.Functions.QRCode_PayBySquare("SK3112000000198742637541", "TATRSKBX", "7001", "0308", "12.50")).Trim());
+		string cDir = Priecinok();
+		Sql("delete from evidpopl where rodcis=7051");
+		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, telefon) values (7051, 'Psíčkar007', 'Jano', '.F.', 'Lipová 1', '0900')");
+		Sql("delete from pes" + G.G_ROK + " where rodcis=7051");
+		Sql("insert into pes" + G.G_ROK + " (rodcis, rodcis1, priezvisko, znamka1) values (7051, 1, 'Psíčkar007', 'Z-77')");
+		G.G_DBPES = "pes" + G.G_ROK;
+		G.G_TalmelorVzor = cDir;
+		File.WriteAllText(Path.Combine(cDir, "eformtest.xml"), "<eform>skúška</eform>");
+		try
+		{
+			User.Menu(Shell, "ÚPVS", "ZverejneniePes");
+			Assert.Contains("Zverejnenie úspešne vykonané", aSpravy.Last());
+			Assert.Contains("Z-77;Jano;Psíčkar007;;;Lipová 1;0900", File.ReadAllLines(Path.Combine(cDir, "zverejnenie", "psy.txt")));
+			VO.DialogWindow.ShowHook = d => { ((Dialog1)d).SetValue("test"); User.Press(d, "PBOK"); };
+			User.Menu(Shell, "ÚPVS", "Nacitaj eForm");
+			Assert.Contains("<eform>skúška</eform>", aSpravy.Last());
+		}
+		finally
+		{
+			VO.DialogWindow.ShowHook = null;
+			Sql("delete from pes" + G.G_ROK + " where rodcis=7051");
+			Sql("delete from evidpopl where rodcis=7051");
+		}
 	}
 
 	[Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using XSharp;
 using VO;
 using Xunit;
@@ -171,6 +172,269 @@ public class Part008Tests
 			G.GKontrolaSplatnosti = __Usual._NIL;
 			G.G_InfoDoklady = false;
 			if (G.oInfoDoklady != null) XSharp.RT.Functions.Send(G.oInfoDoklady, "EndWindow");
+			Zmaz();
+		}
+	}
+
+	/// <summary>Two payers of the register, opened at the first (rodcis, surname, extra columns and values).</summary>
+	private static EvidOkno DvajaPlatci(string cStlpce = "", params __Usual[] aHodnoty)
+	{
+		Zmaz();
+		Sql("insert into evidpopl (rodcis, priezvisko, prav" + cStlpce + ") values (8010, 'Alfa008', '.F.'" + string.Concat(Enumerable.Repeat(", ?", aHodnoty.Length / 2)) + ")", aHodnoty.Take(aHodnoty.Length / 2).ToArray());
+		Sql("insert into evidpopl (rodcis, priezvisko, prav" + cStlpce + ") values (8011, 'Beta008', '.F.'" + string.Concat(Enumerable.Repeat(", ?", aHodnoty.Length / 2)) + ")", aHodnoty.Skip(aHodnoty.Length / 2).ToArray());
+		EvidOkno oOkno = Register();
+		User.Type(oOkno, "PRIEZVHLADAJ", "Alfa008");
+		return oOkno;
+	}
+
+	private static System.Collections.Generic.List<int> Riadky(EvidOkno oOkno)
+	{
+		var oSel = (SQLSelect)XSharp.__Usual.ToObject(oOkno.Server);
+		var a = new System.Collections.Generic.List<int>();
+		for (int i = 1; i <= oSel.RecCount; i++) { oSel.GoTo(i); a.Add((int)oSel.FieldGet("rodcis")); }
+		return a;
+	}
+
+	[Fact]
+	public void Register_SearchThatFindsNothing_StaysOnThePayer()
+	{
+		EvidOkno oOkno = DvajaPlatci();
+		try
+		{
+			User.Type(oOkno, "PRIEZVHLADAJ", "Beta008");
+			User.Type(oOkno, "PRIEZVHLADAJ", "Qqq008");
+			Assert.Equal(8011, (int)((EvidOknoBr)G.oEvidOknoBr).RODCIS);
+			Assert.Equal(8011, (int)oOkno.Aktualny());
+		}
+		finally
+		{
+			oOkno.EndWindow();
+			Zmaz();
+		}
+	}
+
+	[Fact]
+	public void Telverel_BatchFromTheRow_SendsEachPayer_ThreeChecksCompareTheSubject()
+	{
+		EvidOkno oOkno = DvajaPlatci();
+		TelverelSluzba.Odoslane.Clear();
+		try
+		{
+			DialogWindow.ShowHook = d => { if (d is Dialog1) { ((Dialog1)d).SetValue("2"); User.Press(d, "PBOK"); } else ((DialogTelverel)d).btnOK(); };
+			User.Menu(oOkno, "Telverel", "Evidpopl iba VS 2025");
+			Assert.Contains(TelverelSluzba.Odoslane, c => c.StartsWith("Subjekt:8010 "));
+			Assert.Contains(TelverelSluzba.Odoslane, c => c.StartsWith("Subjekt:8011 "));
+			TelverelSluzba.Odoslane.Clear();
+			User.Menu(oOkno, "Telverel", "tri kontroly");
+			Assert.Contains(TelverelSluzba.Odoslane, c => c.StartsWith("Subjekt:8010 (test)"));
+		}
+		finally
+		{
+			DialogWindow.ShowHook = null;
+			oOkno.EndWindow();
+			Zmaz();
+		}
+	}
+
+	[Fact]
+	public void InfoDokladyInit_NoPayerShowsNothing_ThenListsThePayerChosenEachTime()
+	{
+		EvidOkno oOkno = DvajaPlatci();
+		Sql("insert into doklady (tmst, rok, ks, rodcis, rodcis1, priezvisko, sumadokl, sumazost, druhdokl, popis) values ('t8010', ?, ?, 8010, 1, 'Alfa008', 10, 10, 'Výmer', 'Výmer Alfa'), ('t8011', ?, ?, 8011, 1, 'Beta008', 20, 20, 'Výmer', 'Výmer Beta')",
+			G.G_ROK, G.G_INDKS[0], G.G_ROK, G.G_INDKS[0]);
+		G.G_InfoDoklady = true;
+		try
+		{
+			if (G.oInfoDoklady != null) XSharp.RT.Functions.Send(G.oInfoDoklady, "EndWindow");
+			G.G_RODCIS = __Usual._NIL;
+			XSharp.RT.Functions.Send(oShell.Value, "InfoDokladyInit");
+			Assert.Null(G.oInfoDoklady);
+			User.Type(oOkno, "PRIEZVHLADAJ", "Alfa008");
+			User.Menu(oShell.Value, "Evidencia", "InfoDokladyInit");
+			Assert.Contains(G.auData, r => (string)((__Array)r)[11] == "Výmer Alfa");
+			User.Type(oOkno, "PRIEZVHLADAJ", "Beta008");
+			User.Menu(oShell.Value, "Evidencia", "InfoDokladyInit");
+			Assert.Contains(G.auData, r => (string)((__Array)r)[11] == "Výmer Beta");
+			Assert.DoesNotContain(G.auData, r => (string)((__Array)r)[11] == "Výmer Alfa");
+		}
+		finally
+		{
+			G.G_InfoDoklady = false;
+			if (G.oInfoDoklady != null) XSharp.RT.Functions.Send(G.oInfoDoklady, "EndWindow");
+			oOkno.EndWindow();
+			Zmaz();
+		}
+	}
+
+	[Fact]
+	public void InfoUpomienky_Preview_WritesNoSecondReminder()
+	{
+		Zmaz();
+		TextBox.Answer = t => 6;
+		G.G_TEMP_TXT = Path.GetTempPath();
+		G.SQL_BYORDER = G.UnicavoFilter = "";
+		G.G_FORMAT_BEZ_ROK = new[] { "PES" }; G.G_FORMAT = new[] { "PES" + G.G_ROK }; G.G_INDKS = new[] { "31" };
+		G.G_KSPodmienka = G.G_KSPodmienkaHlavny = "ks='31'"; G.G_KSPodmienkaUhrady = "kspopl='31'"; G.G_DBUHRADY = "uhrady";
+		string Den(int n) => XSharp.RT.Functions.DToC(new __Date(DateTime.Today.AddDays(-n)));
+		Sql("insert into evidpopl (rodcis, priezvisko, prav) values (8005, 'Neplatič', '.F.')");
+		Sql("insert into pes" + G.G_ROK + " (rodcis, rodcis1, priezvisko, p_dan) values (8005, 1, 'Neplatič', 40)");
+		Sql("insert into splatky (rok, ks, rodcis, pov_rodcis, priezvisko, suma, spl1, datspl1, splzvys1) values (?, ?, 8005, 1, 'Neplatič', 40, 40, ?, 40)", G.G_ROK, G.G_INDKS[0], Den(90));
+		Sql("insert into doklady (tmst, rok, ks, rodcis, rodcis1, rodcis2, priezvisko, datum, popis) values ('t8005', ?, ?, 8005, 2, 1, 'Neplatič', ?, 'Upomienka 1 splátka 1')", G.G_ROK, G.G_INDKS[0], Den(60));
+		try
+		{
+			G.GKontrolaSplatnosti = "1";
+			XSharp.RT.Functions.Send(oShell.Value, "InfoUpomienkyInit");
+			Assert.Contains(G.auData, r => (int)((__Array)r)[1] == 8005 && (string)((__Array)r)[10] == "A");
+			XSharp.RT.Functions.Send(G.oInfoUpomienky, "btnTalmelor", true);
+			Assert.Equal(0, (int)U.SelectPocet("doklady", "rodcis=8005 and popis like 'Upomienka 2%'"));
+			Assert.Equal("Upomienka 1 splátka 1", Hodnota("doklady", "popis", "rodcis=8005"));
+		}
+		finally
+		{
+			G.GKontrolaSplatnosti = __Usual._NIL;
+			XSharp.RT.Functions.Send(G.oInfoUpomienky, "EndWindow");
+			Zmaz();
+		}
+	}
+
+	[Fact]
+	public void Sync_JahodnaPayer_SecondRunChangesNothing_FromTheShellTheOpenRegisterShowsIt()
+	{
+		Zmaz();
+		Sql("insert into evidpopl (rodcis, rc, priezvisko, meno, titul, prav, ulica, psc, nazov, idgovis) values (8006, '008006/0001', 'Jahodová', 'Eva', '', '.F.', 'Jahodná 1', '81101', 'Drarolia', 'Trvalý pobyt 01.02.2020')");
+		Sql("insert into evidobyv.evidobyv (rodcis, pobyt, priezvisko, meno, titul_pred, trv_ulica, trv_cislo_sup, trv_cislo_or, trv_psc, trv_mesto, dat_prihlasenia)"
+			+ " values ('008006/0001', 'T', 'Jahodová', 'Eva', '', 'Jahodná', 7, 2, '81101', 'Drarolia', '2020-02-01')");
+		EvidOkno oOkno = Register();
+		try
+		{
+			User.Menu(oShell.Value, "Evidencia", "AktualizujEvidpoplZEvidObyv");
+			Assert.Equal("Jahodná 7", Hodnota("evidpopl", "ulica", "rodcis=8006"));
+			User.Type(oOkno, "PRIEZVHLADAJ", "Jahodová");
+			Assert.Equal("Jahodná 7", XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.AsString(((EvidOknoBr)G.oEvidOknoBr).FIELDGET(new __Symbol("ULICA")))));
+			User.Menu(oShell.Value, "Evidencia", "AktualizujEvidpoplZEvidObyv");
+			Assert.Equal(1, (int)U.SelectPocet("ezurnal", "rodcis=8006"));
+		}
+		finally
+		{
+			oOkno.EndWindow();
+			Zmaz();
+		}
+	}
+
+	[Fact]
+	public void Register_Switches_eDeskUpvsOnePayerYearAndChange_Filter()
+	{
+		Sql("delete from evidobyv.evobyvzmeny where rc like '008%'");
+		Sql("insert into evidobyv.evobyvzmeny (tmst, typzmeny, datumzmeny, rc, stav) values ('2026-01-05 10:00', 'U', '05.01.2026', '008011/0001', 'N')");
+		EvidOkno oOkno = DvajaPlatci(", idgovis, rc", "rc://sk/8010", "008010/0001", "", "008011/0001");
+		Sql("insert into pes" + G.G_ROK + " (rodcis, rodcis1, priezvisko, p_dan, id_upvs) values (8011, 1, 'Beta008', 10, 'upvs-8011')");
+		Sql("insert into doklady (tmst, rok, ks, rodcis, rodcis1) values ('t8010', '2024', ?, 8010, 1)", G.G_INDKS[0]);
+		oOkno.EndWindow();
+		oOkno = Register();
+		try
+		{
+			User.Check(oOkno, "CHK_EDESK_ANO", true);
+			Assert.Contains(8010, Riadky(oOkno)); Assert.DoesNotContain(8011, Riadky(oOkno));
+			User.Check(oOkno, "CHK_EDESK_ANO", false);
+			User.Check(oOkno, "CHK_EDESK_NIE", true);
+			Assert.Contains(8011, Riadky(oOkno)); Assert.DoesNotContain(8010, Riadky(oOkno));
+			User.Check(oOkno, "CHK_EDESK_NIE", false);
+			User.Check(oOkno, "CHKIBAUPVS", true);
+			Assert.Contains(8011, Riadky(oOkno)); Assert.DoesNotContain(8010, Riadky(oOkno));
+			User.Check(oOkno, "CHKIBAUPVS", false);
+			User.Type(oOkno, "CMBROK", "2024");
+			User.Check(oOkno, "CHECKBOXVYMER", true);
+			Assert.Contains(8010, Riadky(oOkno)); Assert.DoesNotContain(8011, Riadky(oOkno));
+			User.Check(oOkno, "CHECKBOXVYMER", false);
+			User.Type(oOkno, "CMBZMENA", "U");
+			Assert.Equal(new[] { 8011 }, Riadky(oOkno));
+			User.Type(oOkno, "CMBZMENA", "");
+			User.Type(oOkno, "PRIEZVHLADAJ", "Alfa008");
+			User.Check(oOkno, "IBAJEDEN", true);
+			Assert.Equal(new[] { 8010 }, Riadky(oOkno));
+		}
+		finally
+		{
+			oOkno.EndWindow();
+			Sql("delete from evidobyv.evobyvzmeny where rc like '008%'");
+			Zmaz();
+		}
+	}
+
+	[Fact]
+	public void EvidOknoBr_FromTheShell_FormAndSave()
+	{
+		EvidOkno oRegister = DvajaPlatci();
+		oRegister.EndWindow();
+		Window oOkno = User.Menu(oShell.Value, "Evidencia", "EvidOknoBr");
+		try
+		{
+			Assert.IsType<EvidOknoBr>(oOkno);
+			var oSel = (SQLSelect)XSharp.__Usual.ToObject(((EvidOknoBr)oOkno).Server);
+			((EvidOknoBr)oOkno).GoTo(Enumerable.Range(1, oSel.RecCount).First(i => { oSel.GoTo(i); return (int)oSel.FieldGet("rodcis") == 8010; }));
+			User.Menu(oOkno, "Rôzne", "Obraz");
+			Assert.Equal("FORMVIEW", ((DataWindow)oOkno).CurrentView.ToString());
+			User.Type(oOkno, "POZN", "z okna 008");
+			User.Menu(oOkno, "Rôzne", "Ulož");
+			Assert.Equal("z okna 008", Hodnota("evidpopl", "pozn", "rodcis=8010"));
+		}
+		finally
+		{
+			oOkno.EndWindow();
+			Zmaz();
+		}
+	}
+
+	[Fact]
+	public void PopulationChanges_OfNonPayersMarkedDone_DateRepairedFromTmst_DeathDateShown()
+	{
+		Sql("delete from evidobyv.evobyvzmeny where rc like '008%'");
+		Sql("insert into evidobyv.evobyvzmeny (tmst, typzmeny, datumzmeny, rc, stav) values ('2026-01-05 10:00', 'U', '', '008099/0001', 'N'), ('2026-01-06 10:00', 'U', '06.01.2026', '008010/0001', 'N')");
+		EvidOkno oOkno = DvajaPlatci(", rc", "008010/0001", "008011/0001");
+		Sql("insert into evidobyv.evidobyv (rodcis, pobyt, priezvisko, dat_umrtia) values ('008010/0001', 'Z', 'Alfa008', '02.01.2026')");
+		var aSpravy = new System.Collections.Generic.List<string>();
+		TextBox.Answer = t => { aSpravy.Add(t.Message); return 6; };
+		try
+		{
+			User.Menu(oOkno, "Rôzne", "EO OpravDatumZmeny");
+			Assert.Equal("05.01.2026", Hodnota("evidobyv.evobyvzmeny", "datumzmeny", "rc='008099/0001'"));
+			User.Menu(oOkno, "Rôzne", "EO KontrolaNeexistujucich");
+			Assert.Equal("V", Hodnota("evidobyv.evobyvzmeny", "stav", "rc='008099/0001'"));
+			Assert.Equal("N", Hodnota("evidobyv.evobyvzmeny", "stav", "rc='008010/0001'"));
+			User.Menu(oOkno, "Rôzne", "EO VratDatumUmrtia");
+			Assert.Contains("02.01.2026", aSpravy.Last());
+		}
+		finally
+		{
+			oOkno.EndWindow();
+			Sql("delete from evidobyv.evobyvzmeny where rc like '008%'");
+			Zmaz();
+		}
+	}
+
+	[Fact]
+	public void Document_DeliveryDateChanged_GivesTheDatesOfLegalEffect()
+	{
+		EvidOkno oOkno = DvajaPlatci();
+		Sql("insert into doklady (tmst, rok, ks, rodcis, rodcis1, priezvisko, datum, datdor, sumadokl, sumazost, druhdokl, popis) values ('t8010', ?, ?, 8010, 1, 'Alfa008', '05.01.2026', '', 10, 10, 'Výmer', 'Výmer Alfa')", G.G_ROK, G.G_INDKS[0]);
+		G.G_InfoDoklady = true;
+		try
+		{
+			var oDoklady = User.Menu(oOkno, "Poplatník", "InfoDoklady");
+			DialogWindow oDoklad = null;
+			DialogWindow.ShowHook = d => oDoklad = d;
+			XSharp.RT.Functions.Send(G.oInfoDoklady, "ZobrazDoklad", 8010, 1);
+			DialogWindow.ShowHook = null;
+			User.Type(oDoklad, "DATDOR", "12.01.2026");
+			oDoklad.EndDialog();
+			Assert.Equal("12.01.2026", Hodnota("doklady", "datdor", "tmst='t8010'"));
+			Assert.Equal("11.02.2026", Hodnota("doklady", "datprav", "tmst='t8010'"));
+		}
+		finally
+		{
+			G.G_InfoDoklady = false;
+			if (G.oInfoDoklady != null) XSharp.RT.Functions.Send(G.oInfoDoklady, "EndWindow");
+			oOkno.EndWindow();
 			Zmaz();
 		}
 	}

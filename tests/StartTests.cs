@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using XSharp;
 using Xunit;
 using G = Global.Functions;
@@ -60,5 +61,27 @@ public class StartTests
 		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zurnal", "tmst='" + cTmst + "' and pouzivatel='TEST' and rodcis=7 and hodnota=12.5"));
 		oShell.Value.StmtExec("delete from zurnal where tmst='" + cTmst + "'");
 		oShell.Value.Commit();
+	}
+
+	[Fact]
+	public void Start_MissingSettingsOrSilentDatabase_SaysWhyAndStops()
+	{
+		Assert.NotNull(oShell.Value);
+		var aSpravy = new System.Collections.Generic.List<string>();
+		VO.TextBox.Answer = t => { aSpravy.Add(t.Message); return 1; };
+		string cIni = Path.Combine(Path.GetTempPath(), "danzneh-start-" + Guid.NewGuid().ToString("N") + ".ini");
+		try
+		{
+			Assert.Null(DANZNEH.Exe.Start.Spusti(cIni));
+			Assert.Contains(cIni, aSpravy.Single());
+			File.WriteAllText(cIni, "[SQL]\nHost=127.0.0.1\nPort=1\nDatabase=danzneh\nUser=danzneh\n");
+			Assert.Null(DANZNEH.Exe.Start.Spusti(cIni));
+			Assert.Contains("neodpovedá", aSpravy.Last());
+		}
+		finally
+		{
+			VO.TextBox.Answer = null;
+			File.Delete(cIni);
+		}
 	}
 }

@@ -45,11 +45,11 @@ public static class User
 		Raise(c, "OnLeave");
 	}
 
-	/// <summary>Ticks or clears a check box as a click does.</summary>
+	/// <summary>Ticks or clears a check box as a click does (the click turns it over).</summary>
 	public static void Check(Window w, string cField, bool lOn)
 	{
 		var c = (WF.CheckBox)Control(w, cField).__Control;
-		if (c.Checked != lOn) { c.Checked = lOn; Raise(c, "OnClick"); }
+		if (c.Checked != lOn) Raise(c, "OnClick");
 	}
 
 	/// <summary>Presses the button; returns the window that the press opened, else the window itself.</summary>

@@ -51,13 +51,14 @@ namespace DANZNEH.Exe
 			string Sql(string k, string d = "") => oIni.TryGetValue("SQL." + k, out string v) && v.Length > 0 ? v : d;
 			string Prg(string k, string d = "") => oIni.TryGetValue("Program." + k, out string v) && v.Length > 0 ? v : d;
 
-			G.oSpojenie1 = new SQLConnection(Sql("Host", "127.0.0.1"), int.Parse(Sql("Port", "5432")), Sql("Database", "danzneh"), Sql("User"), Sql("Password"));
-			G.oSpojenie = G.oSpojenie1;
-			if (!G.oSpojenie1.Connected)
+			var oSpojenie = new SQLConnection(Sql("Host", "127.0.0.1"), int.Parse(Sql("Port", "5432")), Sql("Database", "danzneh"), Sql("User"), Sql("Password"));
+			if (!oSpojenie.Connected)
 			{
-				UTILDZN.Functions.OZT("DANZNEH - chyba pri štarte", "Databáza " + Sql("Database", "danzneh") + " na " + Sql("Host", "127.0.0.1") + ":" + Sql("Port", "5432") + " neodpovedá:\r\n" + G.oSpojenie1.ErrInfo?.ErrorMessage);
+				UTILDZN.Functions.OZT("DANZNEH - chyba pri štarte", "Databáza " + Sql("Database", "danzneh") + " na " + Sql("Host", "127.0.0.1") + ":" + Sql("Port", "5432") + " neodpovedá:\r\n" + oSpojenie.ErrInfo?.ErrorMessage);
 				return null;
 			}
+			G.oSpojenie1 = oSpojenie;
+			G.oSpojenie = G.oSpojenie1;
 			G.SQL_KOD_LOGIN = Sql("User");
 			G.SQL_DATABAZA = Sql("Database", "danzneh");
 

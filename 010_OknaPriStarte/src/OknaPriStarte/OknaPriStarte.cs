@@ -36,28 +36,19 @@ public class ZobrazDoklad_external_class : ZobrazDoklad
     public override __Usual Close(params __Usual[] args)
     {
         __Usual oEvent = args != null && args.Length >= 1 ? args[0] : __Usual._NIL;
-        string cval = "";
         base.Close(oEvent);
         // Runs after the base close. The date is saved only when the control text differs from the
         // date loaded in NaplnZobrazDoklad, which avoids an update when nothing changed.
         if (__Usual.__InexactNotEquals(oDCDATDOR.CurrentText, __Usual._NIL) && P_DATDOR != RT.CToD((string)oDCDATDOR.CurrentText))
         {
-            // Single quotes in the text are doubled by QuoteSql so the value stays one SQL string
-            // literal.
-            cval = "update doklady set datdor='" + OknaPriStarte.Functions.QuoteSql((string)oDCDATDOR.CurrentText) + "'";
-            // The row is found by rodcis and rodcis1 only.
-            cval = cval + " where rodcis=" + Core.AllTrim(RT.Str(oDCRODCIS.Value));
-            cval = cval + " and rodcis1=" + Core.AllTrim(RT.Str(oDCrodcis1.Value));
-            if (!(bool)OknaPriStarte.Functions.Send(Owner, "StmtExec", cval))
+            // The delivery date is written with the dates of legal effect it gives, as the register's documents' cell edit
+            // does (column 6); the row is found by rodcis and rodcis1 of the year.
+            string cTmst = (string)Util.SelectValueString("doklady", "tmst", G.G_RokPodmienka + " and rodcis=" + Core.AllTrim(RT.Str(oDCRODCIS.Value)) + " and rodcis1=" + Core.AllTrim(RT.Str(oDCrodcis1.Value)));
+            if (!(bool)OknaPriStarte.Functions.EvidOkno_DokladyCellEdit(oDCDATDOR.CurrentText, 6, cTmst))
             {
                 // On failure the method returns before P_DATDOR is updated, so a later close tries
                 // the same update again.
-                OknaPriStarte.Functions.Send(Owner, "Rollback");
                 return __Usual._NIL;
-            }
-            else
-            {
-                OknaPriStarte.Functions.Send(Owner, "Commit");
             }
             // Keeps P_DATDOR equal to the stored value after a commit.
             P_DATDOR = RT.CToD((string)oDCDATDOR.CurrentText);
