@@ -122,20 +122,20 @@ public class Part007Tests : IDisposable
 		EvidOkno oOkno = Platitel();
 		try
 		{
-			User.Menu(oOkno, "ÚPVS", "VratIdentitu IRSP2");
+			User.Menu(oOkno, "ÚPVS poplatníka", "VratIdentitu IRSP2");
 			Assert.Contains("URI: ico://sk/00123456\r\neDesk: Ano", aSpravy.Last());
 
 			VO.DialogWindow.ShowHook = d => { User.Type((VO.Window)d, "EmailSubject", "Výmer"); User.Type((VO.Window)d, "EmailText", "Váš výmer je pripravený"); ((EmailOkno)d).btnSend(); };
-			User.Menu(oOkno, "ÚPVS", "WS Notifikacia");
+			User.Menu(oOkno, "ÚPVS poplatníka", "WS Notifikacia");
 			VO.DialogWindow.ShowHook = null;
 			string cSprava = File.ReadAllText(Directory.GetFiles(Path.Combine(cDir, "posta")).Single());
 			Assert.Contains("To: ico://sk/00123456", cSprava);
 			Assert.Contains("Váš výmer je pripravený", cSprava);
 
-			User.Menu(oOkno, "ÚPVS", "QRCode PayBySquare");
+			User.Menu(oOkno, "ÚPVS poplatníka", "QRCode PayBySquare");
 			Assert.Equal("\t1\t1\t12.50\tEUR\t\t7050\t0308\t\t\t\t1\tSK3112000000198742637541\tTATRSKBX\t0\t0", PayBySquare(aSpravy.Last().Split(' ').Last().Trim()));
 
-			User.Menu(oOkno, "ÚPVS", "SQLExportDoCSV");
+			User.Menu(oOkno, "ÚPVS poplatníka", "SQLExportDoCSV");
 			Assert.Contains(";7050;", File.ReadAllText(Path.Combine(cDir, "evidpopl.csv")));
 		}
 		finally

@@ -122,7 +122,7 @@ public class EVIDMENU : PonukaOkna
 			: new[] { "InfoDoklady", "Pom_doklady", "Pom_splatky", "Pom_uhrady", "Pom_nedopl", "Pom_dovpredpis", "Pom_pokuty", "Pom_penale", "Pom_urok", "Pom_urok1" });
 		Popup("Telverel", "Telverel_Evidpopl_iba_VS", "Telverel_Evidpopl_iba_VS_2025", "Telverel_Subjekt", "Telverel_Nehnutelnost", "Telverel_SubjektNehnutelnost",
 			"Telverel_Nadoba", "Telverel_Rozhodnutie", "Telverel_tri_kontroly");
-		Popup("ÚPVS", "VratIdentitu", "VratIdentitu_IRSP2", "VratIdentitu_ZENMENEX", "WS_Notifikacia", "QRCode_PayBySquare", "SQLExportDoCSV");
+		Popup("ÚPVS poplatníka", "VratIdentitu", "VratIdentitu_IRSP2", "VratIdentitu_ZENMENEX", "WS_Notifikacia", "QRCode_PayBySquare", "SQLExportDoCSV");
 		Popup("Pomoc", "PriruckaPouzivatela", "PriruckaPouzivatelaUPVS", "SpravcaSystemu", "SpravcaSystemuUPVS", "PrepojeniesUctovnictvom");
 	}
 }

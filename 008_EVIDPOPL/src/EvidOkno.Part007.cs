@@ -5,7 +5,7 @@ using Util = UTILDZN.Functions;
 using Glob = Global.Functions;
 using E = EmailDLL.Functions;
 
-/// <summary>Part 007's e-government calls for the register's current payer (its ÚPVS menu).</summary>
+/// <summary>Part 007's e-government calls for the register's current payer (its menu ÚPVS poplatníka).</summary>
 public partial class EvidOkno
 {
 	/// <summary>The payer's values in the order the identity calls take them: eDesk, name, surname, birth number, IČO, VS, repeat.</summary>
