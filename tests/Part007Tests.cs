@@ -124,6 +124,10 @@ public class Part007Tests : IDisposable
 		{
 			User.Menu(oOkno, "ÚPVS poplatníka", "VratIdentitu IRSP2");
 			Assert.Contains("URI: ico://sk/00123456\r\neDesk: Ano", aSpravy.Last());
+			File.WriteAllText(Path.Combine(cDir, "edesk.txt"), "ico://sk/00123456_1;Obec Vzorová, úrad;3;00123456;\nico://sk/00123456;Obec Vzorová;3;00123456;\n");
+			VO.DialogWindow.ShowHook = d => ((ZoznameDesk)d).btnVyber();
+			User.Menu(oOkno, "ÚPVS poplatníka", "VratIdentitu IRSP2");
+			Assert.Contains("URI: ico://sk/00123456_1\r\neDesk: Ano", aSpravy.Last());
 
 			VO.DialogWindow.ShowHook = d => { User.Type((VO.Window)d, "EmailSubject", "Výmer"); User.Type((VO.Window)d, "EmailText", "Váš výmer je pripravený"); ((EmailOkno)d).btnSend(); };
 			User.Menu(oOkno, "ÚPVS poplatníka", "WS Notifikacia");
