@@ -118,7 +118,9 @@ public class Part007Tests : IDisposable
 		Sql("insert into cisbanucet (ks, iban, bic, konsym, datplatod, datplatdo) values ('<31>', 'SK3112000000198742637541', 'TATRSKBX', '0308', '01.01.2020', '')");
 		Sql("delete from pes" + G.G_ROK + " where rodcis=7050");
 		Sql("insert into pes" + G.G_ROK + " (rodcis, rodcis1, priezvisko, p_dan) values (7050, 1, 'Obec Vzorová007', 12.5)");
+		var aPred = (G.G_TEMP_TXT, G.G_FORMAT_BEZ_ROK, G.G_FORMAT, G.G_INDKS);
 		G.G_TEMP_TXT = cDir;
+		G.G_FORMAT_BEZ_ROK = new[] { "PES" }; G.G_FORMAT = new[] { "PES" + G.G_ROK }; G.G_INDKS = new[] { "31" };
 		EvidOkno oOkno = Platitel();
 		try
 		{
@@ -149,6 +151,7 @@ public class Part007Tests : IDisposable
 			Sql("delete from pes" + G.G_ROK + " where rodcis=7050");
 			Sql("delete from evidpopl where rodcis=7050");
 			Sql("delete from cisbanucet where ks='<31>'");
+			(G.G_TEMP_TXT, G.G_FORMAT_BEZ_ROK, G.G_FORMAT, G.G_INDKS) = aPred;
 		}
 	}
 
@@ -175,6 +178,7 @@ public class Part007Tests : IDisposable
 		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, telefon) values (7051, 'Psíčkar007', 'Jano', '.F.', 'Lipová 1', '0900')");
 		Sql("delete from pes" + G.G_ROK + " where rodcis=7051");
 		Sql("insert into pes" + G.G_ROK + " (rodcis, rodcis1, priezvisko, znamka1) values (7051, 1, 'Psíčkar007', 'Z-77')");
+		var aPred = (G.G_DBPES, G.G_TalmelorVzor);
 		G.G_DBPES = "pes" + G.G_ROK;
 		G.G_TalmelorVzor = cDir;
 		File.WriteAllText(Path.Combine(cDir, "eformtest.xml"), "<eform>skúška</eform>");
@@ -192,6 +196,7 @@ public class Part007Tests : IDisposable
 			VO.DialogWindow.ShowHook = null;
 			Sql("delete from pes" + G.G_ROK + " where rodcis=7051");
 			Sql("delete from evidpopl where rodcis=7051");
+			(G.G_DBPES, G.G_TalmelorVzor) = aPred;
 		}
 	}
 

@@ -352,6 +352,7 @@ public class Part008Tests
 			User.Type(oOkno, "PRIEZVHLADAJ", "Alfa008");
 			User.Check(oOkno, "IBAJEDEN", true);
 			Assert.Equal(new[] { 8010 }, Riadky(oOkno));
+			User.Check(oOkno, "IBAJEDEN", false);
 		}
 		finally
 		{
