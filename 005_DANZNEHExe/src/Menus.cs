@@ -64,6 +64,7 @@ public class ShellMenu : PonukaOkna
 		Popup("Pomocné", "Pom_doklady", "Pom_uhrady", "Pom_splatky", "Pom_nedopl", "Pom_nv_nedopl", "Pom_dovpredpis", "Pom_pokuty", "Pom_penale", "Pom_urok", "Pom_urok1", "PnlSadzbaECB");
 		Popup("Účtovníctvo", "W_MesPredpisHlavny", "W_MesPredpisHlavny2013", "W_MesPredpisHlavny2019", "W_MesPredpisHlavnyPoplatok2015");
 		Popup("Číselníky", "Číselník_VZN", "Číselník_bankových_účtov", "W_DovodUhryz2013", "NaplnComboPopis", "NaplnG_Zmluvy");
+		Popup("ÚPVS", "WS_R1_IRSP2", "Nacitaj_eForm", "ZverejneniePes", "ZverejneniePesCifer");
 		Popup("Súbor", "Koniec");
 	}
 }
@@ -129,11 +130,12 @@ public class EVIDMENU : PonukaOkna
 	{
 		Popup("Rôzne", "Rôzne_Nová_veta", "Rôzne_Oprava", "Rôzne_Ulož", "Rôzne_Vymaž_vetu", "Rôzne_Obraz", "Rôzne_Žurnál_práce", "Rôzne_Kontrola_splátok",
 			"Rôzne_Kontroly_výmerov_Existencia_výmeru_pre_nenulovú_daň", "Rôzne_Kontroly_výmerov_Rozdielna_suma_výmeru_a_dane", "Rôzne_Kontrola_Rodcis1_tabuliek",
-			"AktualizujEvidpoplZEvidObyv");
+			"AktualizujEvidpoplZEvidObyv", "EO_KontrolaNeexistujucich", "EO_VratDatumUmrtia", "EO_OpravDatumZmeny", "EO_VymazChybneZaznamy", "btnVymer_1");
 		Popup("Poplatník", EvidOkno.OpenPomSQL() == null ? new[] { "InfoDoklady" }
 			: new[] { "InfoDoklady", "Pom_doklady", "Pom_splatky", "Pom_uhrady", "Pom_nedopl", "Pom_dovpredpis", "Pom_pokuty", "Pom_penale", "Pom_urok", "Pom_urok1" });
 		Popup("Telverel", "Telverel_Evidpopl_iba_VS", "Telverel_Evidpopl_iba_VS_2025", "Telverel_Subjekt", "Telverel_Nehnutelnost", "Telverel_SubjektNehnutelnost",
 			"Telverel_Nadoba", "Telverel_Rozhodnutie", "Telverel_tri_kontroly");
+		Popup("ÚPVS poplatníka", "VratIdentitu", "VratIdentitu_IRSP2", "VratIdentitu_ZENMENEX", "WS_Notifikacia", "QRCode_PayBySquare", "SQLExportDoCSV");
 		Popup("Pomoc", "PriruckaPouzivatela", "PriruckaPouzivatelaUPVS", "SpravcaSystemu", "SpravcaSystemuUPVS", "PrepojeniesUctovnictvom");
 	}
 }
