@@ -65,8 +65,7 @@ namespace UTILDZN
 		public static __Usual F_Index(params __Usual[] x)
 		{
 			string cPole = AsString(ZistiMenoPola(Arg(x, 1)));
-			object oServer = __Usual.ToObject(IVarGet(Arg(x, 1), "Server"));
-			if (cPole.Length == 0 || oServer == null || (int)Send(oServer, "FieldPos", new __Symbol(cPole)) == 0)
+			if (cPole.Length == 0)
 			{
 				OZT(Arg(x, 0), "Nastav kurzor na položku, podľa ktorej chceš triediť!");
 				return false;

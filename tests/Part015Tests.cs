@@ -117,4 +117,25 @@ public class Part015Tests : IDisposable
 		User.Menu(oZoznam, "Užívateľ", "6");
 		Assert.Equal("Úhrady", cSuma);
 	}
+
+	/// <summary>Hľadanie > Index in the edit form sorts the reopened list by the field the user stands on (UTILDZN F_Index and
+	/// OpenPOplatokOknoSelect).</summary>
+	[Fact]
+	public void Index_OnTheFieldOfTheForm_ReopensTheListSortedByIt()
+	{
+		Sql("insert into hroby" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, c_hrobu) values ('T015C', " + RODCIS + ", 1, 'Hrobár', '99', '.F.', 90), ('T015D', " + RODCIS + ", 2, 'Hrobár', '99', '.F.', 12)");
+		User.Menu(Shell, "Evidencia", "EvidOkno");	// the register the list's reopening asks whether all payers are shown
+		G.G_RODCIS = RODCIS;
+		var oZoznam = User.Menu(Shell, "Poplatky", "HROBY");
+		User.Menu(oZoznam, "Rôzne", "Oprava");
+		var oOprava = Oprava();
+		User.Type(oOprava, "c_hrobu", "90");
+		try
+		{
+			var oNovy = User.Menu(oOprava, "Hľadanie", "Index");
+			Assert.Equal("c_hrobu,rodcis,rodcis1", G.SQL_BYORDER);
+			Assert.Equal(12, (int)Send(IVarGet(oNovy, "Server"), "FIELDGET", new __Symbol("C_HROBU")));
+		}
+		finally { G.SQL_BYORDER = ""; }
+	}
 }
