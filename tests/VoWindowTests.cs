@@ -6,6 +6,7 @@ using XSharp;
 using Xunit;
 using G = Global.Functions;
 using U = UTILDZN.Functions;
+using WF = System.Windows.Forms;
 
 // The windows' event path as a user meets it (issue 10): leaving a changed field recalculates, a menu command
 // takes the field still being typed, an empty value shows empty. Payers 10000..10099.
@@ -77,6 +78,45 @@ public class VoWindowTests : IDisposable
 		var oRiadok = oGrid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(r => ((string)r.Cells[0].Value).Trim() == "10012");
 		oGrid.CurrentCell = oRiadok.Cells[1];
 		Assert.Equal(10012, (int)G.G_RODCIS);
+		oOkno.EndWindow();
+	}
+
+	[Fact]
+	public void OpeningTheRegister_OrClickingItsCurrentRow_MakesThatPayerCurrent()
+	{
+		Sql("insert into evidpopl (rodcis, priezvisko, prav) values (10061, 'Test010d', '.F.')");
+		G.G_RODCIS = __Usual._NIL;
+		var oOkno = User.Menu(oShell.Value, "Evidencia", "EvidOkno");
+		var oBr = (EvidOknoBr)G.oEvidOknoBr;
+		Assert.Equal((int)oBr.RODCIS, (int)G.G_RODCIS);
+		G.G_RODCIS = __Usual._NIL;
+		var oGrid = ((DataBrowser)__Usual.ToObject(oBr.Browser)).Grid;
+		typeof(WF.DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+			.Invoke(oGrid, new object[] { new WF.DataGridViewCellEventArgs(1, oGrid.CurrentCell.RowIndex) });
+		Assert.Equal((int)oBr.RODCIS, (int)G.G_RODCIS);
+		oOkno.EndWindow();
+	}
+
+	[Fact]
+	public void MessageBoxOverTheRegister_LeavesItsMenusEnabled()
+	{
+		Sql("insert into evidpopl (rodcis, priezvisko, prav) values (10051, 'Test010c', '.F.')");
+		oShell.Value.Show();
+		var oOkno = User.Menu(oShell.Value, "Evidencia", "EvidOkno");
+		User.Type(oOkno, "PRIEZVHLADAJ", "Test010c");
+		var oRozne = User.MenuItems(oOkno).OfType<WF.ToolStripMenuItem>().First(i => i.Text == "Rôzne");
+		bool? lSive = null;
+		WF.PaintEventHandler h = (s, e) => lSive = !oRozne.Enabled;
+		oShell.Value.__Form.MainMenuStrip.Paint += h;
+		TextBox.Answer = null;	// a real message box, answered No by the user
+		var oCas = new WF.Timer { Interval = 300 };
+		oCas.Tick += (s, e) => { oCas.Stop(); WF.Application.OpenForms.Cast<WF.Form>().Last(f => f.Modal).Controls.OfType<WF.Button>().First(b => b.Text == "No").PerformClick(); };
+		oCas.Start();
+		User.Menu(oOkno, "Rôzne", "Vymaž vetu");
+		for (int i = 0; i < 25; i++) { WF.Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+		oShell.Value.__Form.MainMenuStrip.Paint -= h;
+		Assert.Equal(1, (int)U.SelectPocet("evidpopl", "rodcis=10051"));
+		Assert.False(lSive, "the register's menus are painted grey after the box");
 		oOkno.EndWindow();
 	}
 

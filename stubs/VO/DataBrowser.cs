@@ -65,7 +65,7 @@ namespace VO
 		protected List<__Usual[]> aRows = new List<__Usual[]>();
 		private List<SD.Color?[]> aStyles = new List<SD.Color?[]>();
 		public DataServer oServer;
-		private bool lLoading;
+		private bool lLoading, lTold;
 
 		public DataBrowser(params __Usual[] x) : this(x, 0) { }
 		protected DataBrowser(__Usual[] x, int _) : base(new WF.DataGridView { ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, SelectionMode = WF.DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, RowHeadersWidth = 20, VirtualMode = true }, x)
@@ -82,8 +82,11 @@ namespace VO
 			{
 				if (lLoading || Grid.CurrentCell == null || oServer == null) return;
 				// as VO's browser: the server moves and tells its clients (the owner window among them)
-				if (oServer.RecNo != Grid.CurrentCell.RowIndex + 1) { oServer.GoTo(Grid.CurrentCell.RowIndex + 1); oServer.Notify(Functions.NOTIFYRECORDCHANGE); }
+				if (oServer.RecNo != Grid.CurrentCell.RowIndex + 1) { oServer.GoTo(Grid.CurrentCell.RowIndex + 1); oServer.Notify(Functions.NOTIFYRECORDCHANGE); lTold = true; }
 			};
+			// a click on the row already current tells them too (a click on another row told them as it moved)
+			Grid.MouseDown += (s, e) => lTold = false;
+			Grid.CellClick += (s, e) => { if (!lTold && e.RowIndex >= 0 && oServer?.RecNo == e.RowIndex + 1) oServer.Notify(Functions.NOTIFYRECORDCHANGE); lTold = false; };
 			Grid.CellDoubleClick += (s, e) =>
 			{
 				if (XSharp.RT.Functions.IsMethod(new __Usual((object)this), "CellDoubleClick")) XSharp.RT.Functions.Send(this, "CellDoubleClick");
@@ -93,7 +96,8 @@ namespace VO
 		public WF.DataGridView Grid => (WF.DataGridView)__Control;
 
 		public virtual __Usual Server => new __Usual((object)oServer);
-		public virtual __Usual Use(params __Usual[] x) { oServer = __Usual.ToObject(Window.Arg(x, 0)) as DataServer; Refresh(); return oServer != null; }
+		/// <summary>Opens the browser on the server; as VO's, the server's clients (the owner window) hear of its current record.</summary>
+		public virtual __Usual Use(params __Usual[] x) { oServer = __Usual.ToObject(Window.Arg(x, 0)) as DataServer; Refresh(); oServer?.Notify(Functions.NOTIFYRECORDCHANGE); return oServer != null; }
 		public virtual __Usual AddColumn(params __Usual[] x)
 		{
 			var c = (DataColumn)__Usual.ToObject(Window.Arg(x, 0));

@@ -42,6 +42,8 @@ namespace VO
 			__Form.KeyUp += (s, e) => KeyUp(new KeyEvent(this, e.KeyValue));
 			__Canvas.MouseDoubleClick += (s, e) => MouseButtonDoubleClick(new MouseEvent(this, null, e));
 			__Form.Resize += (s, e) => Resize(new Event(this));
+			// a modal box disables the shell, then this window; the items this window merged into the shell's menu grey with it
+			__Form.EnabledChanged += (s, e) => __Form.MdiParent?.MainMenuStrip?.Invalidate();
 			__Form.Shown += (s, e) => { foreach (var c in aControls) if (c.__Control.Visible && c.__Control.CanFocus) { c.__Control.Focus(); break; } };
 		}
 
@@ -274,11 +276,11 @@ namespace VO
 		}
 		private readonly Dictionary<Control, WF.Label> aAdded = new Dictionary<Control, WF.Label>();
 		private static bool __Field(Control c) => c is Edit || c is ListBox;
-		/// <summary>A text or group without a caption of its own: empty, or its control name.</summary>
+		/// <summary>A text or group without a caption of its own: empty, its control name, or (in capitals, as names are) the field it labels.</summary>
 		private static bool __Placeholder(Control c)
 		{
-			string t = c.__Control.Text.Trim().ToUpperInvariant(), n = c.Name;
-			return t == "" || t == n || t == __Labelled(n);
+			string t = c.__Control.Text.Trim(), n = c.Name;
+			return t == "" || t.ToUpperInvariant() == n || t == __Labelled(n);
 		}
 		/// <summary>The field that a text named SC_FIELD or TXTFIELD labels.</summary>
 		private static string __Labelled(string n) => n.StartsWith("SC_") || n.StartsWith("TXT") ? n.Substring(3) : null;
