@@ -209,3 +209,123 @@ public class Part033Tests
 		Zmaz();
 	}
 }
+
+// Part 031: the accommodation list's commands that its menus offer (new row, copy, delete, whole recalculation, owner change).
+[Collection("Part033")]
+public class Part031Tests : IDisposable
+{
+	private const int RODCIS = 31001, RODCIS2 = 31002;
+	private static ShellOkno Shell => G.oShellOkno ?? DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini"));
+	private static int Pocet(string cWhere) => (int)UTILDZN.Functions.SelectPocet("ubytkap" + G.G_ROK, cWhere);
+
+	private static void Sql(string c)
+	{
+		Assert.True(Shell.StmtExec(c));
+		Shell.Commit();
+	}
+
+	public Part031Tests()
+	{
+		Dispose();
+		Sql("insert into evidpopl (tmst, rodcis, priezvisko, prav) values ('T031A', " + RODCIS + ", 'Penzión', '.F.'), ('T031B', " + RODCIS2 + ", 'Hotel', '.F.')");
+		VO.TextBox.Answer = t => 6;
+		G.G_RODCIS = RODCIS;
+	}
+
+	public void Dispose()
+	{
+		VO.TextBox.Answer = null;
+		VO.DialogWindow.ShowHook = null;
+		foreach (var u in Shell.GetAllChildren()) Send(u, "EndWindow");
+		foreach (string c in new[] { "ubytkap" + G.G_ROK, "evidpopl", "zurnal" }) Sql("delete from " + c + " where rodcis in (" + RODCIS + "," + RODCIS2 + ")");
+	}
+
+	[Fact]
+	public void NovaVeta_KopiaZaznamu_VymazVetu_FromTheListMenus()
+	{
+		var oZoznam = User.Menu(Shell, "Poplatky", "UBYTKAP");
+		User.Menu(oZoznam, "Rôzne", "Nová veta");
+		Assert.Equal(1, Pocet("rodcis=" + RODCIS + " and rodcis1=1 and priezvisko='Penzión'"));
+		Assert.True(System.Linq.Enumerable.Any(Shell.GetAllChildren(), u => AsString(IVarGet(u, "Caption")).StartsWith("[Ubytovanie-oprava]")));
+		User.Menu(oZoznam, "Užívateľ", "KopiaZaznamu");
+		Assert.Equal(1, Pocet("rodcis=" + RODCIS + " and rodcis1=2"));
+		User.Menu(oZoznam, "Rôzne", "Vymaž vetu");
+		Assert.Equal(1, Pocet("rodcis=" + RODCIS));
+		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zurnal", "rodcis=" + RODCIS + " and operacia='V'"));
+	}
+
+	[Fact]
+	public void Uzivatel1_RecomputesEveryRow_Uzivatel7_MovesTheRow()
+	{
+		Sql("insert into ubytkap" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, ubytkap, sadzba, ulava) values ('T031U', " + RODCIS + ", 1, 'Penzión', '99', '.F.', 10, 1.5, 2)");
+		G.PAR_CPREPOCET = true;	// the installation allows the whole recalculation (its opener disables Užívateľ 1 otherwise)
+		var oZoznam = User.Menu(Shell, "Poplatky", "UBYTKAP");
+		G.PAR_CPREPOCET = false;
+		VO.DialogWindow.ShowHook = d => Send(d, "Vsetky");
+		User.Menu(oZoznam, "Užívateľ", "1");
+		Assert.Equal((13.0, 13.0), ((double)UTILDZN.Functions.SelectValueNumeric("ubytkap" + G.G_ROK, "p_dan", "rodcis=" + RODCIS), (double)UTILDZN.Functions.SelectValueNumeric("ubytkap" + G.G_ROK, "spolu", "rodcis=" + RODCIS)));
+		VO.DialogWindow.ShowHook = d => { Send(d, "SetValue", RODCIS2); Send(d, "PBOK"); };
+		User.Menu(oZoznam, "Užívateľ", "7");
+		Assert.Equal(1, Pocet("rodcis=" + RODCIS2 + " and priezvisko='Hotel'"));
+	}
+}
+
+// Part 033: the social benefits JPD27, JPDFV and social care from the menu: a new row, its form computes and saves.
+[Collection("Part033")]
+public class Part033MenuTests : IDisposable
+{
+	private const int RODCIS = 33101;
+	private static ShellOkno Shell => G.oShellOkno ?? DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini"));
+
+	private static void Sql(string c)
+	{
+		Assert.True(Shell.StmtExec(c));
+		Shell.Commit();
+	}
+
+	public Part033MenuTests()
+	{
+		Dispose();
+		Sql("insert into evidpopl (tmst, rodcis, priezvisko, prav) values ('T033M', " + RODCIS + ", 'Odkázaný', '.F.')");
+		G.G_RODCIS = RODCIS;
+		VO.TextBox.Answer = t => 1;
+	}
+
+	public void Dispose()
+	{
+		VO.TextBox.Answer = null;
+		foreach (var u in Shell.GetAllChildren()) Send(u, "EndWindow");
+		foreach (string c in new[] { "zmluvynajb" + G.G_ROK, "jpd27" + G.G_ROK, "jpdfv" + G.G_ROK, "socialnep" + G.G_ROK, "evidpopl", "zurnal" }) Sql("delete from " + c + " where rodcis=" + RODCIS);
+	}
+
+	[Theory]
+	[InlineData("JPD27", 100.0)]
+	[InlineData("JPDFV", 100.0)]
+	[InlineData("SOCIALNEP", 0.0)]
+	public void NovaVeta_FormComputesTheBenefitAndSaves(string cMenu, double nPDan)
+	{
+		var oZoznam = User.Menu(Shell, "Poplatky", cMenu);
+		User.Menu(oZoznam, "Rôzne", "Nová veta");
+		var oOprava = (VO.Window)System.Linq.Enumerable.Single(System.Linq.Enumerable.Select(Shell.GetAllChildren(), u => __Usual.ToObject(u)), w => ((VO.Window)w).Caption.StartsWith("[Soc.dávky-oprava]"));
+		User.Type(oOprava, "pravoplatnost", "01." + G.G_ROK.Substring(2));
+		User.Type(oOprava, "uhrp_dan", "30");
+		if (cMenu != "SOCIALNEP") User.Type(oOprava, "davkaHot", "100");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet(cMenu + G.G_ROK, "rodcis=" + RODCIS + " and p_dan=" + nPDan + " and spolu=" + (nPDan - 30)));
+	}
+
+	[Fact]
+	public void ZmluvyBP1_NewContract_FormSavesTheRent()
+	{
+		User.Menu(Shell, "Evidencia", "EvidOkno");	// the register, whose row gives the contract's VS
+		G.G_RODCIS = RODCIS;
+		var oZoznam = User.Menu(Shell, "Poplatky", "ZmluvyBP1");
+		Assert.StartsWith("[Zmluvy]", oZoznam.Caption);
+		User.Menu(oZoznam, "Rôzne", "Nová veta");
+		var oOprava = (VO.Window)System.Linq.Enumerable.Single(System.Linq.Enumerable.Select(Shell.GetAllChildren(), u => __Usual.ToObject(u)), w => ((VO.Window)w).Caption.StartsWith("[Zmluvy-oprava]"));
+		User.Type(oOprava, "najom1", "120");
+		User.Type(oOprava, "EVC", "B-7");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zmluvynajb" + G.G_ROK, "rodcis=" + RODCIS + " and najom1=120 and evc='B-7' and priezvisko='Odkázaný'"));
+	}
+}
