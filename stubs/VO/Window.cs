@@ -42,7 +42,7 @@ namespace VO
 			__Form.KeyUp += (s, e) => KeyUp(new KeyEvent(this, e.KeyValue));
 			__Canvas.MouseDoubleClick += (s, e) => MouseButtonDoubleClick(new MouseEvent(this, null, e));
 			__Form.Resize += (s, e) => Resize(new Event(this));
-			// a modal box disables the shell, then this window; the items this window merged into the shell's menu grey with it
+			// after a modal box Mono enables the shell before this window: the items merged into the shell's menu are repainted with this window
 			__Form.EnabledChanged += (s, e) => __Form.MdiParent?.MainMenuStrip?.Invalidate();
 			__Form.Shown += (s, e) => { foreach (var c in aControls) if (c.__Control.Visible && c.__Control.CanFocus) { c.__Control.Focus(); break; } };
 		}
