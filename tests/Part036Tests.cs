@@ -405,7 +405,7 @@ public class Part036Tests : IDisposable
 	public void SewageInvoice_ByTheFormsButton_WrittenIntoTheAccountingBook()
 	{
 		Sql("delete from evidpopl where rodcis=36001; delete from uctzdroj.adresar where nazfir1 like 'Test036%'");
-		Sql("insert into evidpopl (rodcis, priezvisko, meno, ulica, psc, prav) values (36001, 'Test036', 'Jan', 'Hlavna 1', '90101', '.F.')");
+		Sql("insert into evidpopl (rodcis, rc, priezvisko, meno, ulica, psc, prav) values (36001, '036001/0001', 'Test036', 'Jan', 'Hlavna 1', '90101', '.F.')");
 		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, vodsto1, obdobie1, datvyst1) values ('T036-S5', 36001, 1, 'Test036', 50, 'I. štvrťrok', '15.03.2026')");
 		var oZoznam = Zoznam("W StocneBeltabex");
 		User.Menu(oZoznam, "Rôzne", "Oprava");
