@@ -470,4 +470,20 @@ public class Part036Tests : IDisposable
 		oOprava.EndWindow();
 		oZoznam.EndWindow();
 	}
+
+	[Fact]
+	public void DorvelixEditForm_OkFromTheMenu_SavesTheFieldBeingTyped_ClosesTheForm()
+	{
+		var oZoznam = Zoznam("W OdpadyDorvelix");
+		User.Menu(oZoznam, "Rôzne", "Oprava");
+		var oOprava = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_OdpadyDorvelix>().Last(w => w != oZoznam);
+		User.Type(oOprava, "ULAVA", "5");
+		// leaving the field writes it into the list's row only; the table gets it from the form's OK
+		Assert.Equal(0.0, (double)Pole("ulava"));
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal(5.0, (double)Pole("ulava"));
+		Assert.Equal(1, (int)U.SelectPocet("zurnal", "rodcis=36001 and operacia='U'"));
+		Assert.DoesNotContain(oShell.Value.GetAllChildren(), u => __Usual.ToObject(u) == oOprava);
+		oZoznam.EndWindow();
+	}
 }

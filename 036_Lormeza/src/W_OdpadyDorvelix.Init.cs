@@ -75,4 +75,6 @@ public partial class W_OdpadyDorvelix : VO.DataWindow
 		if (XSharp.Core.Functions.Left((string)oDCdruh.Value, 1) == "d") return nRok >= 2024 ? PrepocetDanePrav2024(uBezZapisu) : PrepocetDanePrav(uBezZapisu);
 		return nRok >= 2016 ? PrepocetDaneFyz2016(uBezZapisu) : PrepocetDaneFyz(uBezZapisu);
 	}
+	public override __Usual OK(params __Usual[] x) => Lormeza.Functions.OK(this);
+	public virtual __Usual Opustiť(params __Usual[] x) => Lormeza.Functions.Opustiť(this);
 }

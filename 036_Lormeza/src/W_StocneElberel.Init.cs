@@ -67,4 +67,6 @@ public partial class W_StocneElberel : VO.DataWindow
 	public virtual __Usual _Návrat(params __Usual[] x) => Utilities.Functions.F_Návrat(x.Length > 0 ? x[0] : __Usual._NIL, this);
 
 	public virtual __Usual EnableSto() => Lormeza.Functions.Odomkni(this);
+	public override __Usual OK(params __Usual[] x) => Lormeza.Functions.OK(this);
+	public virtual __Usual Opustiť(params __Usual[] x) => Lormeza.Functions.Opustiť(this);
 }
