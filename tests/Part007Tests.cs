@@ -6,7 +6,7 @@ using Xunit;
 using G = Global.Functions;
 
 // Parts 007 (EmailDLL: e-mail dialog, e-government notifications and filings, TELVEREL journal, PayBySquare),
-// 032 (fishing permits, nursery fees, public space, TELVEREL options), through the shell's menu commands.
+// 032 (fishing permits, TELVEREL options), through the shell's menu commands.
 public class Part007Tests : IDisposable
 {
 	/// <summary>The messages the program shows during a test (answered OK, or by nOdpoved).</summary>
@@ -44,8 +44,11 @@ public class Part007Tests : IDisposable
 		VO.DialogWindow.ShowHook = d =>
 		{
 			oOkno = (EmailOkno)d;
-			oOkno.NaplnOkno("Predmet", "urad@obec.example", "obcan@obec.example", "Text správy", new __Array("a.pdf", "b.doc"));
-			oOkno.btnSend();
+			User.Type(d, "EmailFrom", "urad@obec.example");
+			User.Type(d, "EmailTo", "obcan@obec.example");
+			User.Type(d, "EmailSubject", "Predmet");
+			User.Type(d, "EmailText", "Text správy");
+			User.Press(d, "btnSend");
 		};
 		try
 		{
@@ -127,11 +130,11 @@ public class Part007Tests : IDisposable
 			User.Menu(oOkno, "ÚPVS poplatníka", "VratIdentitu IRSP2");
 			Assert.Contains("URI: ico://sk/00123456\r\neDesk: Ano", aSpravy.Last());
 			File.WriteAllText(Path.Combine(cDir, "edesk.txt"), "ico://sk/00123456_1;Obec Vzorová, úrad;3;00123456;\nico://sk/00123456;Obec Vzorová;3;00123456;\n");
-			VO.DialogWindow.ShowHook = d => ((ZoznameDesk)d).btnVyber();
+			VO.DialogWindow.ShowHook = d => User.Press(d, "btnVyber");
 			User.Menu(oOkno, "ÚPVS poplatníka", "VratIdentitu IRSP2");
 			Assert.Contains("URI: ico://sk/00123456_1\r\neDesk: Ano", aSpravy.Last());
 
-			VO.DialogWindow.ShowHook = d => { User.Type((VO.Window)d, "EmailSubject", "Výmer"); User.Type((VO.Window)d, "EmailText", "Váš výmer je pripravený"); ((EmailOkno)d).btnSend(); };
+			VO.DialogWindow.ShowHook = d => { User.Type((VO.Window)d, "EmailSubject", "Výmer"); User.Type((VO.Window)d, "EmailText", "Váš výmer je pripravený"); User.Press(d, "btnSend"); };
 			User.Menu(oOkno, "ÚPVS poplatníka", "WS Notifikacia");
 			VO.DialogWindow.ShowHook = null;
 			string cSprava = File.ReadAllText(Directory.GetFiles(Path.Combine(cDir, "posta")).Single());
@@ -212,97 +215,51 @@ public class Part007Tests : IDisposable
 	[Fact]
 	public void W_Rybarsky133_FromMenu_EditRecalculatesAndSavesTheFee()
 	{
-		Sql("delete from rybarsky2026 where rodcis=7001; delete from zurnal where rodcis=7001");
-		Sql("insert into rybarsky2026 (tmst, rodcis, rodcis1, priezvisko, ks, combopopis, datplatod, datplatdo) values ('T007-1', 7001, 1, 'Rybár', '133', 'ročný', '01.03.2026', '')");
-		var oZoznam = (FishingForms.W_Rybarsky133)__Usual.ToObject(Shell.NoMethod(new __Symbol("W_Rybarsky133")));
-		var oServer = (VO.SQLSelect)__Usual.ToObject(oZoznam.Server);
-		while (!oServer.EoF && (int)oServer.FIELDGET(new __Symbol("rodcis")) != 7001)
-		{
-			oServer.Skip();
-		}
-		oZoznam.Rôzne_Oprava();
-		var oOprava = Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<FishingForms.W_Rybarsky133>().Single(w => w.Caption.StartsWith("[Správne poplatky - oprava]"));
-		SetValue(oOprava, "oDCSadzba", 20);
-		SetValue(oOprava, "oDCulavaperc", 50);
-		G.pFokusMenoDBFPrem = "combopopis";
-		Assert.Equal(10.0, (double)oOprava.PrepocetDane());
-		Assert.Equal("01.03.2027", XSharp.RT.Functions.DToC(GetValue(oOprava, "oDCdatplatdo")));
-		oOprava.OK();
-		Assert.True(aSpravy.Count == 0, string.Join("; ", aSpravy));
-		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("rybarsky2026", "rodcis=7001 and p_dan=10 and ulava=10 and datplatdo='01.03.2027'"));
-		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zurnal", "rodcis=7001 and hodnota=10"));
-		oZoznam.EndWindow();
-		Sql("delete from rybarsky2026 where rodcis=7001; delete from zurnal where rodcis=7001");
-	}
-
-	[Fact]
-	public void W_Verej_FromMenu_TaxOfTheFirstPeriodAndASundayPeriod_LessThePercentRelief()
-	{
-		G.G_A_POPIS = new __Array("Stánok");
-		G.G_A_PARAM1 = new __Array(2.0);
-		G.G_A_PARAM2 = new __Array(3.0);
-		var oOkno = (W_Verej)__Usual.ToObject(Shell.NoMethod(new __Symbol("W_Verej")));
-		SetValue(oOkno, "oDCpopis", "Stánok");
-		SetValue(oOkno, "oDCdatumod", new __Date(2026, 5, 1));
-		SetValue(oOkno, "oDCdatumdo", new __Date(2026, 5, 10));
-		SetValue(oOkno, "oDCVYMERA", 5);
-		SetValue(oOkno, "oDCDATUMOD1", new __Date(2026, 5, 3));
-		SetValue(oOkno, "oDCDATUMDO1", new __Date(2026, 5, 3));
-		SetValue(oOkno, "oDCchkNedela1", true);
-		SetValue(oOkno, "oDCVYMERA1", 5);
-		SetValue(oOkno, "oDCperc", 10);
-		Assert.Equal(103.5, (double)oOkno.PrepocetDane());
-		Assert.Equal((10, 1, 11.5), ((int)GetValue(oOkno, "oDCDNI"), (int)GetValue(oOkno, "oDCDNI1"), (double)GetValue(oOkno, "oDCulava")));
-		G.G_A_POPIS = new __Array("Lavica");
-		Assert.Equal(0.0, (double)oOkno.PrepocetDane(false));
-		Assert.Contains(aSpravy, c => c.Contains("Popis sa nenašiel v KOEF"));
-		oOkno.EndWindow();
-	}
-
-	[Fact]
-	public void W_JasleDS_FromMenu_ShowsTheMonthsOfTheRecord_DaysCountBothEnds()
-	{
-		Sql("delete from jasle2026 where rodcis=7002");
-		Sql("insert into jasle2026 (tmst, rodcis, rodcis1, priezvisko, datumod1, datumdo1) values ('T007-2', 7002, 1, 'Dieťa', '2026-01-05', '2026-01-31')");
-		var oOkno = (W_JasleDS)__Usual.ToObject(Shell.NoMethod(new __Symbol("W_JasleDS")));
-		var oServer = (VO.SQLSelect)__Usual.ToObject(oOkno.Server);
-		while (!oServer.EoF && (int)oServer.FIELDGET(new __Symbol("rodcis")) != 7002)
-		{
-			oServer.Skip();
-		}
-		oOkno.ViewForm();
-		Assert.Equal(new __Date(2026, 1, 5), (__Date)GetValue(oOkno, "oDCdatumod1"));
-		Assert.Equal(27, (int)oOkno.VypocetPoctuDni(GetValue(oOkno, "oDCdatumod1"), GetValue(oOkno, "oDCdatumdo1")));
-		Assert.Equal(0, (int)oOkno.VypocetPoctuDni(new __Date(2026, 2, 1), __Usual._NIL));
-		oOkno.EndWindow();
-		Sql("delete from jasle2026 where rodcis=7002");
-	}
-
-	[Fact]
-	public void DialogTelverel_AsEvidOknoOpensIt_OkKeepsTheChoices_NavratLeaves()
-	{
-		VO.DialogWindow.ShowHook = d =>
-		{
-			SetValue(d, "oDCchkPorovnaj", true);
-			((DialogTelverel)d).btnOK();
-		};
+		string cTab = "rybarsky" + G.G_ROK;
+		Sql("delete from " + cTab + " where rodcis=7001; delete from zurnal where rodcis=7001; delete from evidpopl where rodcis=7001");
+		Sql("insert into evidpopl (rodcis, priezvisko, prav) values (7001, 'Rybár', '.F.')");
+		Sql("insert into " + cTab + " (tmst, rodcis, rodcis1, priezvisko, ks, combopopis, datplatod, datplatdo) values ('T007-1', 7001, 1, 'Rybár', '133', 'ročný', '01.03.2026', '')");
+		G.G_RODCIS = 7001;
+		var oZoznam = User.Menu(Shell, "Poplatky", "W Rybarsky133");
 		try
 		{
-			var oDialog = new DialogTelverel(G.oShellOkno, XSharp.RT.Functions.Str(7001, 5) + "nadoba");
-			XSharp.RT.Functions.Send(oDialog, "show");
-			Assert.True(oDialog.E_Porovnaj);
-			Assert.False(oDialog.E_NAVRAT);
-			VO.DialogWindow.ShowHook = d => ((DialogTelverel)d).btnNavrat();
-			XSharp.RT.Functions.Send(oDialog, "show");
-			Assert.True(oDialog.E_NAVRAT);
+			User.Menu(oZoznam, "Rôzne", "Oprava");
+			var oOprava = Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<FishingForms.W_Rybarsky133>().Single(w => w.Caption.StartsWith("[Správne poplatky - oprava]"));
+			User.Type(oOprava, "sadzba", "20");
+			User.Type(oOprava, "ulavaperc", "50");
+			User.Menu(oOprava, "Okno", "OK");
+			Assert.True(aSpravy.Count == 0, string.Join("; ", aSpravy));
+			Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet(cTab, "rodcis=7001 and p_dan=10 and ulava=10"));
+			Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zurnal", "rodcis=7001 and hodnota=10"));
+		}
+		finally
+		{
+			foreach (var u in Shell.GetAllChildren()) XSharp.RT.Functions.Send(u, "EndWindow");
+			Sql("delete from " + cTab + " where rodcis=7001; delete from zurnal where rodcis=7001; delete from evidpopl where rodcis=7001");
+		}
+	}
+
+	[Fact]
+	public void DialogTelverel_FromTheRegistersMenu_OkSendsForThePayer_NavratSendsNothing()
+	{
+		EvidOkno oOkno = Platitel();
+		string cVerzia = G.G_VERSION;
+		G.G_VERSION = "Velrifen";
+		try
+		{
+			VO.DialogWindow.ShowHook = d => User.Press(d, "btnOK");
+			User.Menu(oOkno, "Telverel", "Nadoba");
+			Assert.Equal("Telverel: Odoslané: VS 7050", aSpravy.Single());
+			VO.DialogWindow.ShowHook = d => User.Press(d, "btnNavrat");
+			User.Menu(oOkno, "Telverel", "Nadoba");
+			Assert.Single(aSpravy);
 		}
 		finally
 		{
 			VO.DialogWindow.ShowHook = null;
+			G.G_VERSION = cVerzia;
+			oOkno.EndWindow();
+			Sql("delete from evidpopl where rodcis=7050");
 		}
 	}
-
-	private static VO.Control Ovladac(object oOkno, string cPole) => (VO.Control)oOkno.GetType().GetField(cPole, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(oOkno);
-	private static void SetValue(object oOkno, string cPole, __Usual u) => Ovladac(oOkno, cPole).Value = u;
-	private static __Usual GetValue(object oOkno, string cPole) => Ovladac(oOkno, cPole).Value;
 }

@@ -42,35 +42,36 @@ public class Part008Tests
 	{
 		oShell.Value.ToString();
 		TextBox.Answer = t => 6;
-		return (EvidOkno)XSharp.__Usual.ToObject(oShell.Value.NoMethod(new __Symbol("EvidOkno")));
+		return (EvidOkno)User.Menu(oShell.Value, "Evidencia", "EvidOkno");
 	}
 
 	[Fact]
 	public void Register_InsertFindEditDelete()
 	{
 		EvidOkno oOkno = Register();
-		int nRodcis = (int)oOkno.Rôzne_Nová_veta();
+		User.Menu(oOkno, "Rôzne", "Nová veta");
+		var oBr = (EvidOknoBr)G.oEvidOknoBr;
+		int nRodcis = (int)oBr.RODCIS;
 		try
 		{
-			var oBr = (EvidOknoBr)G.oEvidOknoBr;
-			oBr.FIELDPUT(new __Symbol("PRIEZVISKO"), "Žltohlávková008");
-			oBr.FIELDPUT(new __Symbol("MENO"), "Anna");
-			Assert.True((bool)oOkno.Rôzne_Ulož());
+			User.Type(oBr, "PRIEZVISKO", "Žltohlávková008");
+			User.Type(oBr, "MENO", "Anna");
+			User.Menu(oOkno, "Rôzne", "Ulož");
 			Assert.Equal("Žltohlávková008", Hodnota("evidpopl", "priezvisko", "rodcis=" + nRodcis));
 
-			oOkno.Rôzne_Nová_veta();
-			((Control)oOkno.GetControl("PRIEZVHLADAJ")).TextValue = "žltohlávková0";
+			User.Menu(oOkno, "Rôzne", "Nová veta");
+			User.Type(oOkno, "PRIEZVHLADAJ", "žltohlávková0");
 			Assert.Equal(nRodcis, (int)oBr.RODCIS);
 
-			oBr.FIELDPUT(new __Symbol("MENO"), "Berta");
-			oOkno.Rôzne_Ulož();
+			User.Type(oBr, "MENO", "Berta");
+			User.Menu(oOkno, "Rôzne", "Ulož");
 			Assert.Equal("Berta", Hodnota("evidpopl", "meno", "rodcis=" + nRodcis));
 
-			Assert.True((bool)oOkno.Rôzne_Vymaž_vetu());
-			Assert.Equal(0, (int)U.SelectPocet("evidpopl", "rodcis=" + nRodcis));
-			var oZurnal = (DataWindow)XSharp.__Usual.ToObject(oOkno.Rôzne_Žurnál_práce(Hodnota("zurnal", "tmst", "rodcis=" + nRodcis)));
-			Assert.Equal(4, ((SQLSelect)XSharp.__Usual.ToObject(oZurnal.Server)).RecCount);
+			var oZurnal = (DataWindow)User.Menu(oOkno, "Rôzne", "Žurnál práce");
+			Assert.Equal(3, ((SQLSelect)XSharp.__Usual.ToObject(oZurnal.Server)).RecCount);
 			oZurnal.EndWindow();
+			User.Menu(oOkno, "Rôzne", "Vymaž vetu");
+			Assert.Equal(0, (int)U.SelectPocet("evidpopl", "rodcis=" + nRodcis));
 		}
 		finally
 		{
@@ -84,7 +85,7 @@ public class Part008Tests
 	public void KontrolaSplatok_WritesKontrolaTxt_AndIsBlockedByFilter()
 	{
 		Zmaz();
-		G.G_TEMP_TXT = Path.GetTempPath();
+		G.G_TEMP_TXT = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "p008-" + Guid.NewGuid().ToString("N"))).FullName;
 		string cSubor = Path.Combine(G.G_TEMP_TXT, "kontrola.txt");
 		File.Delete(cSubor);
 		Sql("insert into evidpopl (rodcis, priezvisko, prav) values (8001, 'Splátková', '.F.')");
@@ -92,11 +93,14 @@ public class Part008Tests
 		EvidOkno oOkno = Register();
 		try
 		{
-			G.EvidFilter = "prav='.T.'";
-			Assert.False((bool)oOkno.Rôzne_Kontrola_splátok(true, true));
+			string cSpravy = "";
+			TextBox.Answer = t => { cSpravy += t.Message; return 6; };
+			User.Check(oOkno, "CheckBoxPrav", true);
+			User.Menu(oOkno, "Rôzne", "Kontrola splátok");
+			Assert.Contains("Kontrola blokovaná", cSpravy);
 			Assert.False(File.Exists(cSubor));
-			oOkno.NastavFilter();
-			Assert.False((bool)oOkno.Rôzne_Kontrola_splátok(true, true));
+			User.Check(oOkno, "CheckBoxPrav", false);
+			User.Menu(oOkno, "Rôzne", "Kontrola splátok");
 			Assert.Contains("/  8001", File.ReadAllText(cSubor));
 		}
 		finally
@@ -119,7 +123,7 @@ public class Part008Tests
 		}
 		try
 		{
-			oShell.Value.NoMethod(new __Symbol("AktualizujEvidpoplZEvidObyv"));
+			User.Menu(oShell.Value, "Evidencia", "AktualizujEvidpoplZEvidObyv");
 			Assert.Equal("Nová", Hodnota("evidpopl", "priezvisko", "rodcis=8002"));
 			Assert.Equal("Stará", Hodnota("ezurnal", "priezvisko", "rodcis=8002"));
 			Assert.Equal("Rovná", Hodnota("evidpopl", "priezvisko", "rodcis=8003"));

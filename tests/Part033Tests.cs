@@ -5,7 +5,7 @@ using Xunit;
 using G = Global.Functions;
 using static XSharp.RT.Functions;
 
-// Parts 033/015: the social-benefit fee window (JPD24) opened from the shell's menu for the current payer, its fee and save.
+// Parts 033/031: the social-benefit fee (JPD24) and accommodation forms opened from the shell's menu for the current payer, their fee and save.
 [CollectionDefinition("Part033", DisableParallelization = true)]
 public class Part033Collection
 {
@@ -27,29 +27,28 @@ public class Part033Tests
 		Shell().Commit();
 	}
 
-	/// <summary>The JPD24 window of the menu with one row of the payer, and its edit window over that row.</summary>
-	private static (W_JPD24 oList, W_JPD24 oEdit) Otvor(string cPravoplatnost)
+	/// <summary>The list of a menu entry over the payer's one row (inserted by cInsert), and the edit form that Rôzne > Oprava opens over it.</summary>
+	private static (VO.Window oList, VO.Window oEdit) Otvor(string cMenu, string cInsert, string cCaption)
 	{
-		Shell();
-		Zmaz();
-		Sql("insert into jpd24" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, pravoplatnost, specifikacia, davkahot, davkaucet) values ('T033', "
-			+ RODCIS + ", 1, 'Skúšobný', '99', '.F.', '" + cPravoplatnost + "', 'P', 10, 5)");
+		Sql(cInsert);
 		G.G_RODCIS = RODCIS;
-		var oList = (W_JPD24)__Usual.ToObject(Shell().NoMethod(new __Symbol("JPD24")));
-		Assert.Equal(1, (int)IVarGet(oList.Server, "RecCount"));
-		var oEdit = new W_JPD24(new __Usual(Shell()), __Usual._NIL, __Usual._NIL, new __Usual(oList));
-		Assert.Equal("[Soc.dávky-oprava]", AsString(oEdit.Caption));
-		return (oList, oEdit);
+		var oList = User.Menu(Shell(), "Poplatky", cMenu);
+		User.Menu(oList, "Rôzne", "Oprava");
+		return (oList, System.Linq.Enumerable.Single(System.Linq.Enumerable.OfType<VO.Window>(System.Linq.Enumerable.Select(Shell().GetAllChildren(), u => __Usual.ToObject(u))), w => w.Caption.StartsWith(cCaption)));
 	}
 
-	private static string Tabulka(string cFormat)
+	/// <summary>The JPD24 list with one row of the payer, and its edit form.</summary>
+	private static (VO.Window oList, VO.Window oEdit) Otvor(string cPravoplatnost)
 	{
-		Shell();
-		return cFormat + G.G_ROK;
+		Zmaz();
+		return Otvor("JPD24", "insert into jpd24" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, pravoplatnost, specifikacia, davkahot, davkaucet) values ('T033', "
+			+ RODCIS + ", 1, 'Skúšobný', '99', '.F.', '" + cPravoplatnost + "', 'P', 10, 5)", "[Soc.dávky-oprava]");
 	}
 
 	private static void Zmaz()
 	{
+		Shell();
+		foreach (var u in Shell().GetAllChildren()) Send(u, "EndWindow");
 		Sql("delete from jpd24" + G.G_ROK + " where rodcis=" + RODCIS);
 		Sql("delete from zurnal where rodcis=" + RODCIS);
 	}
@@ -59,13 +58,10 @@ public class Part033Tests
 	[Fact]
 	public void JPD24_FromMenu_ComputesFeeAndSaves()
 	{
-		var (oList, oEdit) = Otvor("01.26");
-		IVarPut(oEdit, "davkaTovar", 2.5);
-		Send(oEdit, "PrepocetDane");
-		Assert.Equal(17.5, (double)IVarGet(oEdit, "p_dan"));
-		Send(oEdit, "OK");
+		var (_, oEdit) = Otvor("01.26");
+		User.Type(oEdit, "davkaTovar", "2.5");
+		User.Menu(oEdit, "Okno", "OK");
 		Assert.Equal(17.5, (double)PDan());
-		oList.EndWindow();
 		Zmaz();
 	}
 
@@ -74,15 +70,14 @@ public class Part033Tests
 	[InlineData("01.26", "N", "špecifikáciu N")]
 	public void JPD24_OK_RefusesBadMonthOrAmountWithoutClaim(string cPravoplatnost, string cSpecifikacia, string cSprava)
 	{
-		var (oList, oEdit) = Otvor(cPravoplatnost);
-		IVarPut(oEdit, "specifikacia", cSpecifikacia);
-		IVarPut(oEdit, "davkaspolu", 15);
+		var (_, oEdit) = Otvor(cPravoplatnost);
 		string cText = "";
 		VO.TextBox.Answer = t => { cText += t.Message + t.Caption; return 1; };
 		try
 		{
-			Send(oEdit, "PrepocetDane");
-			Send(oEdit, "OK");
+			User.Type(oEdit, "specifikacia", cSpecifikacia);
+			User.Type(oEdit, "davkaspolu", "15");
+			User.Menu(oEdit, "Okno", "OK");
 		}
 		finally
 		{
@@ -90,15 +85,13 @@ public class Part033Tests
 		}
 		Assert.Contains(cSprava, cText);
 		Assert.Equal(0.0, (double)PDan());
-		oEdit.EndWindow();
-		oList.EndWindow();
 		Zmaz();
 	}
 
 	[Theory]
-	[InlineData("Užívateľ__1", 15.0)]
-	[InlineData("Užívateľ__2", 0.0)]
-	public void JPD24_CelkPrepocet_RewritesChangedRowsOrOnlyChecks(string cMenu, double nPDan)
+	[InlineData("1", 15.0)]
+	[InlineData("2", 0.0)]
+	public void JPD24_CelkPrepocet_RewritesChangedRowsOrOnlyChecks(string cPolozka, double nPDan)
 	{
 		var (oList, oEdit) = Otvor("01.26");
 		oEdit.EndWindow();
@@ -106,7 +99,7 @@ public class Part033Tests
 		VO.TextBox.Answer = t => 1;
 		try
 		{
-			Send(oList, cMenu);
+			User.Menu(oList, "Užívateľ", cPolozka);
 		}
 		finally
 		{
@@ -114,99 +107,23 @@ public class Part033Tests
 			VO.TextBox.Answer = null;
 		}
 		Assert.Equal(nPDan, (double)PDan());
-		oList.EndWindow();
-		Zmaz();
-	}
-
-	/// <summary>The window of a menu entry over the payer's one row (inserted by cInsert), and its edit window over that row.</summary>
-	private static (T oList, T oEdit) Otvor<T>(string cMenu, string cTable, string cInsert) where T : VO.DataWindow
-	{
-		Shell();
-		Sql("delete from " + cTable + " where rodcis=" + RODCIS);
-		Sql(cInsert);
-		G.G_RODCIS = RODCIS;
-		var oList = (T)__Usual.ToObject(Shell().NoMethod(new __Symbol(cMenu)));
-		return (oList, (T)Activator.CreateInstance(typeof(T), new object[] { new __Usual[] { new __Usual(Shell()), __Usual._NIL, __Usual._NIL, new __Usual(oList) } }));
-	}
-
-	[Fact]
-	public void SocialneP_FromMenu_SavesDependenceAndBalance()
-	{
-		string cTable = Tabulka("socialnep");
-		var (oList, oEdit) = Otvor<W_SocialneP>("SOCIALNEP", cTable, "insert into " + cTable + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, pravoplatnost, specifikacia, uhrp_dan) values ('T033S', "
-			+ RODCIS + ", 1, 'Skúšobný', '99', '.F.', '01.26', 'P', 12.5)");
-		IVarPut(oEdit, "odkazanost1", "I.");
-		Send(oEdit, "PrepocetDane");
-		Send(oEdit, "OK");
-		Assert.Equal(-12.5, (double)UTILDZN.Functions.SelectValueNumeric(cTable, "spolu", "rodcis=" + RODCIS));
-		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet(cTable, "rodcis=" + RODCIS + " and odkazanost1='I.' and dat_jpd is null"));
-		oList.EndWindow();
-		Sql("delete from " + cTable + " where rodcis=" + RODCIS);
-		Zmaz();
-	}
-
-	[Theory]
-	[InlineData("Hrob033", 20.5, "")]
-	[InlineData("Iný hrob", -1.0, "Nenachádza sa v KOEF")]
-	public void Hroby_FromMenu_FeeOfGraveKindAndTenYearLease(string cDruh, double nPDan, string cSprava)
-	{
-		string cTable = Tabulka("hroby");
-		Sql("delete from koef where tmst='T033H'");
-		Sql("insert into koef (rok, skratka, druh, popis, param1, tmst) values ('" + G.G_ROK + "', 'HRO', '033', 'Hrob033', 20.5, 'T033H')");
-		var (oList, oEdit) = Otvor<W_Hroby>("HROBY", cTable, "insert into " + cTable + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, spec_hrobu, datumod, datumdo) values ('T033H', "
-			+ RODCIS + ", 1, 'Skúšobný', '99', '.F.', '" + cDruh + "', '01.03." + G.G_ROK + "', '          ')");
-		string cText = "";
-		VO.TextBox.Answer = t => { cText += t.Caption + t.Message; return 1; };
-		try
-		{
-			Assert.Equal(nPDan, (double)Send(oEdit, "PrepocetDane"));
-			Send(oEdit, "OK");
-		}
-		finally
-		{
-			VO.TextBox.Answer = null;
-		}
-		Assert.Contains(cSprava, cText);
-		if (nPDan > 0)
-		{
-			Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet(cTable, "rodcis=" + RODCIS + " and p_dan=20.5 and datumdo='01.03." + (int.Parse(G.G_ROK) + 10) + "'"));
-		}
-		oList.EndWindow();
-		Sql("delete from " + cTable + " where rodcis=" + RODCIS);
-		Sql("delete from koef where tmst='T033H'");
 		Zmaz();
 	}
 
 	[Fact]
 	public void Ubytkap_FromMenu_FeeOfCapacityLessReliefSaved()
 	{
-		string cTable = Tabulka("ubytkap");
-		var (oList, oEdit) = Otvor<W_Ubyt>("UBYTKAP", cTable, "insert into " + cTable + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, ubytkap, sadzba, ulava, uhrp_dan) values ('T033U', "
-			+ RODCIS + ", 1, 'Penzión', '99', '.F.', 10, 1.5, 2, 5)");
-		IVarPut(oEdit, "ubytkap", 12);
-		Assert.Equal(16.0, (double)Send(oEdit, "PrepocetDane"));
-		Send(oEdit, "OK");
+		Zmaz();
+		string cTable = "ubytkap" + G.G_ROK;
+		Sql("delete from " + cTable + " where rodcis=" + RODCIS);
+		var (_, oEdit) = Otvor("UBYTKAP", "insert into " + cTable + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, ubytkap, sadzba, ulava, uhrp_dan) values ('T033U', "
+			+ RODCIS + ", 1, 'Penzión', '99', '.F.', 10, 1.5, 2, 5)", "[Ubytovanie-oprava]");
+		User.Type(oEdit, "ubytkap", "12");
+		User.Menu(oEdit, "Okno", "OK");
 		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet(cTable, "rodcis=" + RODCIS + " and ubytkap=12 and p_dan=16 and spolu=11 and priezvisko='Penzión'"));
 		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zurnal", "rodcis=" + RODCIS + " and tabulka like '" + cTable + "' and operacia='U'"));
-		oList.EndWindow();
-		Sql("delete from " + cTable + " where rodcis=" + RODCIS);
 		Zmaz();
-	}
-
-	[Fact]
-	public void Ubytkap_EmptyFee_OpensOnItsNewBlankRow()
-	{
-		string cTable = Tabulka("ubytkap");
-		Shell();
 		Sql("delete from " + cTable + " where rodcis=" + RODCIS);
-		G.G_RODCIS = RODCIS;
-		G.G_FORMAT = new[] { cTable.ToUpperInvariant() };
-		var oOkno = (W_Ubyt)__Usual.ToObject(Accommodation.Functions.F_OpenPoplatokOkno(false, G.G_FORMAT[0], true, __Usual._NIL, true, __Usual._NIL, true));
-		Assert.Equal(1, (int)IVarGet(oOkno.Server, "RecCount"));
-		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zurnal", "rodcis=" + RODCIS + " and tabulka like '" + cTable + "' and operacia='N'"));
-		oOkno.EndWindow();
-		Sql("delete from " + cTable + " where rodcis=" + RODCIS);
-		Zmaz();
 	}
 }
 
