@@ -263,4 +263,211 @@ public class Part036Tests : IDisposable
 		oOprava.EndWindow();
 		oZoznam.EndWindow();
 	}
+
+	// Issue 15: the jobs of the waste, sewage and contract windows as the menu reaches them.
+	private static Window Zoznam(string cPolozka) => User.Menu(oShell.Value, "Poplatky", cPolozka);
+
+	[Fact]
+	public void NewRow_FromTheListMenu_InsertsThePayersNextRowWithTheFeesKs_OpensItsEditForm()
+	{
+		var oZoznam = Zoznam("W OdpadyDratadex");
+		Assert.Equal("[Odpady]", oZoznam.Caption);
+		var oOprava = User.Menu(oZoznam, "Rôzne", "Nová veta");
+		Assert.IsType<W_OdpadyDratadex>(oOprava);
+		Assert.Equal("[Odpady-oprava]", oOprava.Caption);
+		Assert.Equal(1, (int)U.SelectPocet("odpady2026", "rodcis=36001 and rodcis1=2 and ks='32'"));
+		Assert.Equal(1, (int)U.SelectPocet("zurnal", "rodcis=36001 and operacia='N'"));
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void DraroTorBulkRecalculation_FromTheMenu_SavesTheFeesByTheRates()
+	{
+		Sql("update odpady2026 set poc_nadob=2 where tmst='T036-1'");
+		var oZoznam = Zoznam("W OdpadyDraroTor");
+		User.Menu(oZoznam, "Užívateľ", "1");
+		// two bins of 36.50 for the whole year, 25.00 paid
+		Assert.Equal(73.0, (double)Pole("p_dan"));
+		Assert.Equal(48.0, (double)Pole("zvysp_dan"));
+		Assert.Equal(1, (int)U.SelectPocet("zurnal", "tmst='T036-1' and operacia='U' and hodnota=73"));
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void DraroTorOwnerChange_FromTheMenu_MovesTheRowAndJournalsIt()
+	{
+		var oZoznam = Zoznam("W OdpadyDraroTor");
+		G.G_RODCIS = 36002;
+		User.Menu(oZoznam, "Užívateľ", "7");
+		Assert.Equal(36002, (int)Pole("rodcis"));
+		Assert.Equal(1, (int)U.SelectPocet("zurnal", "tmst='T036-1' and operacia='U' and druh='V' and rodcis=36002"));
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void CelkPrepocetMenuItem_ChecksTheWindowsRows()
+	{
+		Sql("update odpady2026 set poc_nadob=1 where tmst='T036-1'");
+		var oZoznam = Zoznam("W OdpadyElberel");
+		User.Menu(oZoznam, "Užívateľ", "CelkPrepocet");
+		Assert.DoesNotContain("Bez závad", cSprava);
+		Assert.Equal(36.5, (double)Pole("p_dan"));
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void EvlaDorSewageBulkRecalculation_FromTheMenu_SavesTheFee()
+	{
+		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Pásmo 4', 0, 0, 0, 2, 1), ('2026', 'SME', '036b', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036c', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036d', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036e', 'Paušál', 0, 0, 0, 1.5, 10), ('2026', 'SME', '036f', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036g', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036h', '', 0, 0, 0, 0, 0)");
+		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, osob, pod, pdo, pocstav, konstav3, chkvodne3, chkstocne3, uhrp_dan) values ('T036-S4', 36001, 1, 'Test036', 2, '01.01.2026', '31.12.2026', 100, 130, '.T.', '.T.', 20)");
+		var oZoznam = Zoznam("W StocneEvlaDor");
+		User.Menu(oZoznam, "Užívateľ", "1");
+		Assert.Equal(120.0, (double)U.SelectValueNumeric("stocne2026", "p_dan", "tmst='T036-S4'"));
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void WindowsBroughtIntoTheBuild_OpenFromTheMenuOverThePayersRows()
+	{
+		foreach (string c in new[] { "W OdpadyBeltabex", "W OdpadyPrinomex", "W OdpadyWeldator", "W StocneBeltabex", "W ZmluvyTorrolin" })
+		{
+			var oZoznam = Zoznam(c);
+			Assert.Equal(c.Replace(' ', '_'), oZoznam.GetType().Name);
+			Assert.NotNull(oZoznam.Menu);
+			oZoznam.EndWindow();
+		}
+		Assert.Equal("", cSprava);
+	}
+
+	[Fact]
+	public void ContractNewRow_FromTheMenu_OpensTheContractForm()
+	{
+		Sql("delete from zmluvy2026 where rodcis between 36000 and 36999");
+		var oZoznam = Zoznam("W ZmluvyTorrolin");
+		User.Menu(oZoznam, "Rôzne", "Nová veta");
+		var oOprava = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_ZmluvyTorrolin>().Last();
+		Assert.Equal("[Zmluvy-oprava]", oOprava.Caption);
+		Assert.Equal(1, (int)U.SelectPocet("zmluvy2026", "rodcis=36001 and ks='45'"));
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+		Sql("delete from zmluvy2026 where rodcis between 36000 and 36999");
+	}
+
+	[Fact]
+	public void ContractWindow_FromTheMenu_NewContractSavedByOK_BulkRecalculationSavesTheRent()
+	{
+		Sql("delete from zmluvy2026 where rodcis between 36000 and 36999");
+		var oZoznam = Zoznam("ContractWindow");
+		Assert.IsType<ContractWindow>(oZoznam);
+		User.Menu(oZoznam, "Rôzne", "Nová veta");
+		var oOprava = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<ContractWindow>().Last();
+		User.Type(oOprava, "PREDMET", "Pozemok 036");
+		User.Type(oOprava, "VYMERA1", "10");
+		User.Type(oOprava, "SADZBA1", "2.5");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal(1, (int)U.SelectPocet("zmluvy2026", "rodcis=36001 and predmet='Pozemok 036' and vymera1=10 and sadzba1=2.5"));
+		User.Menu(oZoznam, "Užívateľ", "1");
+		// 10 m2 x 2.50 in the first period
+		Assert.Equal(25.0, (double)U.SelectValueNumeric("zmluvy2026", "p_dan", "rodcis=36001"));
+		oZoznam.EndWindow();
+		Sql("delete from zmluvy2026 where rodcis between 36000 and 36999");
+	}
+
+	[Fact]
+	public void W_VerejJalmetia_OpensFromTheMenu_AsThePublicSpaceTaxWindowOverItsRows()
+	{
+		var oOkno = Zoznam("W VerejJalmetia");
+		Assert.IsType<W_VerejJalmetia>(oOkno);
+		Assert.Equal("Verejné priestranstvo", oOkno.Caption);
+		Assert.NotNull(oOkno.Menu);
+		Assert.NotNull(__Usual.ToObject(((DataWindow)oOkno).Server));
+		oOkno.EndWindow();
+	}
+
+	[Fact]
+	public void HouseholdMember_AddedByTheEditFormsButton_ListedUnderTheFeeRow()
+	{
+		var oZoznam = Zoznam("W OdpadyDratadex");
+		User.Menu(oZoznam, "Rôzne", "Oprava");
+		var oOprava = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_OdpadyDratadex>().Last(w => w != oZoznam);
+		User.Type(oOprava, "PRIEZV1", "kovacova");
+		User.Type(oOprava, "MENO1", "anna");
+		User.Press(oOprava, "BTNPRIDAT");
+		Assert.Equal(1, (int)U.SelectPocet("odpady_zoznam2026", "tmst='T036-1' and priezv='Kovacova' and meno='Anna'"));
+		Assert.Equal(1, ((ListView)User.Control(oOprava, "ZOZNAMVIEW")).ItemCount);
+		Sql("delete from odpady_zoznam2026 where tmst='T036-1'");
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void SewageInvoice_ByTheFormsButton_WrittenIntoTheAccountingBook()
+	{
+		Sql("delete from evidpopl where rodcis=36001; delete from uctzdroj.adresar where nazfir1 like 'Test036%'");
+		Sql("insert into evidpopl (rodcis, rc, priezvisko, meno, ulica, psc, prav) values (36001, '036001/0001', 'Test036', 'Jan', 'Hlavna 1', '90101', '.F.')");
+		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, vodsto1, obdobie1, datvyst1) values ('T036-S5', 36001, 1, 'Test036', 50, 'I. štvrťrok', '15.03.2026')");
+		var oZoznam = Zoznam("W StocneBeltabex");
+		User.Menu(oZoznam, "Rôzne", "Oprava");
+		var oOprava = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_StocneBeltabex>().Last(w => w != oZoznam);
+		User.Press(oOprava, "ZAPISFAKTURY1");
+		Assert.Contains("Faktúra bola zapísaná", cSprava);
+		// the invoice of the order 6 + KS 38 + rodcis1 + slot 1 + rodcis, its item, the journal header and two ledger lines
+		string cEvc = U.SelectValueString("uctzdroj.predpisy", "evc", "objed='6381136001'").ToString();
+		Assert.Equal(50.0, (double)U.SelectValueNumeric("uctzdroj.predpisy", "sk_tot", "objed='6381136001'"));
+		Assert.Equal(1, (int)U.SelectPocet("uctzdroj.polozky", "idpredp=(select id from uctzdroj.predpisy where objed='6381136001') and celkom=50"));
+		Assert.Equal(2, (int)U.SelectPocet("uctzdroj.trans_dc2026", "suma=50 and trim(evcdc)='" + cEvc.Trim() + "'"));
+		Assert.Equal(cEvc.Trim(), U.SelectValueString("stocne2026", "cfaktury1", "tmst='T036-S5'").ToString().Trim());
+		Assert.True((int)U.SelectValueNumeric("evidpopl", "idca", "rodcis=36001") > 0);
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+		Sql("delete from uctzdroj.polozky where idpredp in (select id from uctzdroj.predpisy where objed='6381136001')");
+		Sql("delete from uctzdroj.trans_dc2026 where idhldc in (select id from uctzdroj.predpisy where objed='6381136001')");
+		Sql("delete from uctzdroj.trans_hl2026 where id in (select id from uctzdroj.predpisy where objed='6381136001')");
+		Sql("delete from uctzdroj.predpisy where objed='6381136001'");
+		Sql("delete from evidpopl where rodcis=36001; delete from uctzdroj.adresar where nazfir1 like 'Test036%'");
+	}
+
+	[Fact]
+	public void BioWasteWindow_OpensFromTheMenuOverThePayersWasteRows()
+	{
+		G.G_FORMAT = new[] { "pes2026" };
+		var oOkno = Zoznam("W BioOdpadyWeldeTec");
+		Assert.IsType<W_BioOdpadyWeldeTec>(oOkno);
+		Assert.Equal(1, ((SQLSelect)((DataWindow)oOkno).Server).RecCount);
+		Assert.NotNull(oOkno.Menu);
+		oOkno.EndWindow();
+	}
+
+	[Fact]
+	public void BeltabexLegalPersonsKind_ChargedByTheDorvelixRule()
+	{
+		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SMK', 'd1', 'firma 036', 12, 0, 0, 1100, 1)");
+		Sql("update odpady2026 set typ_odpad='firma 036', mnozstvo=2, stolicky=26 where tmst='T036-1'");
+		var aDan = new[] { "W OdpadyBeltabex", "W OdpadyDorvelix" }.Select(c =>
+		{
+			var oZoznam = Zoznam(c);
+			User.Menu(oZoznam, "Rôzne", "Oprava");
+			var oOprava = oShell.Value.GetAllChildren().Select(u => (DataWindow)__Usual.ToObject(u)).Last(w => w.GetType() == oZoznam.GetType() && w != oZoznam);
+			double nDan = (double)XSharp.RT.Functions.Send(oOprava, "PrepocetDane");
+			oOprava.EndWindow();
+			oZoznam.EndWindow();
+			return nDan;
+		}).ToArray();
+		Assert.NotEqual(0.0, aDan[1]);
+		Assert.Equal(aDan[1], aDan[0]);
+	}
+
+	[Fact]
+	public void WeldatorEditForm_OK_SavesTheTypedFieldsIntoTheRow()
+	{
+		var oZoznam = Zoznam("W OdpadyWeldator");
+		User.Menu(oZoznam, "Rôzne", "Oprava");
+		var oOprava = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_OdpadyWeldator>().Last(w => w != oZoznam);
+		User.Type(oOprava, "ULAVA", "5");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal(5.0, (double)Pole("ulava"));
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+	}
 }

@@ -4,7 +4,8 @@ using XSharp.Internal;
 public partial class W_OdpadyWeldator : VO.DataWindow
 {
 	private VO.ListView oDCZoznamView;
-	private VO.SingleLineEdit oDCdatstorno, oDCulava, oDCpriezv1, oDCtxtRC, oDCtxtPoznamka, oDCmeno1, oDCdatnar1, oDCulica1, oDCrc, oDCpoznamka, oDCdatumod1, oDCdatumdo1, oDCtyp_odpad, oDCmnozstvo, oDCstolicky, oDCsadzba, oDCzvysp_dan, oDCuhrp_dan, oDCdo1, oDCod1, oDCPocetNadob, oDCpoplatok, oDCpoplatok_predch_rok, oDCvyuctovanie_predch_rok, oDCRODCIS, oDCsadzba1, oDCP_DAN, oDCdruh;
+	private VO.SingleLineEdit oDCdatstorno, oDCulava, oDCpriezv1, oDCtxtRC, oDCtxtPoznamka, oDCmeno1, oDCdatnar1, oDCulica1, oDCrc, oDCpoznamka, oDCdatumod1, oDCdatumdo1, oDCmnozstvo, oDCstolicky, oDCsadzba, oDCzvysp_dan, oDCuhrp_dan, oDCdo1, oDCod1, oDCPocetNadob, oDCpoplatok, oDCpoplatok_predch_rok, oDCvyuctovanie_predch_rok, oDCRODCIS, oDCsadzba1, oDCP_DAN, oDCdruh;
+	private VO.ComboBox oDCtyp_odpad;
 	private VO.PushButton oCCbtnKoef, oCCbtnPridat, oCCbtnUpravit, oCCbtnVymazat, oCCbtnNuluj;
 	private VO.FixedText oDCFixedTextpriezv, oDCFixedTextmeno, oDCFixedTextdatnar;
 
@@ -32,7 +33,7 @@ public partial class W_OdpadyWeldator : VO.DataWindow
 		oCCbtnUpravit = new VO.PushButton(this, 919);
 		oCCbtnVymazat = new VO.PushButton(this, 920);
 		oCCbtnNuluj = new VO.PushButton(this, 921);
-		oDCtyp_odpad = new VO.SingleLineEdit(this, 922);
+		oDCtyp_odpad = new VO.ComboBox(this, 922);
 		oDCmnozstvo = new VO.SingleLineEdit(this, 923);
 		oDCstolicky = new VO.SingleLineEdit(this, 924);
 		oDCsadzba = new VO.SingleLineEdit(this, 925);
@@ -52,6 +53,17 @@ public partial class W_OdpadyWeldator : VO.DataWindow
 		if (x.Length > 3 && x[2].IsNil && __Usual.ToObject(x[3]) is VO.DataWindow oZoznam) Use(oZoznam.Server);
 		PostInit(x);
 	}
+
+	public virtual __Usual Rôzne_Nová_veta(params __Usual[] x) => Lormeza.Functions.NovaVeta(this);
+	public virtual __Usual Rôzne_Oprava(params __Usual[] x) => Lormeza.Functions.OtvorOpravu(this);
+	/// <summary>The list reads its rows again and shows the row nRecNo (sent by its edit form after OK or Opustiť).</summary>
+	public virtual __Usual ReOpenPoplatokOkno(params __Usual[] x) => Utilities.Functions.SP4_ReOpenPoplatokOkno(x.Length > 0 ? x[0] : __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, this);
+	public virtual __Usual NaplnOdpady() => Lormeza.Functions.NaplnOdpady(oDCtyp_odpad);
+	/// <summary>From 2024: the rule of the earlier years (no file holds a 2024 change).</summary>
+	public virtual __Usual PrepocetDaneWeldator2024(params __Usual[] x) => PrepocetDaneWeldator(x);
+
+	/// <summary>Saves the form into its row (oServer, else the list's) and journals the fee, as the sibling windows' UpdOdpady.</summary>
+	public virtual __Usual UpdOdpady(params __Usual[] x) => Lormeza.Functions.UlozPoplatok(this, x.Length > 0 ? x[0] : __Usual._NIL);
 
 	public virtual __Usual HideShow(params __Usual[] x) => Lormeza.Functions.HideShow(oDCtyp_odpad, oDCstolicky, oDCPocetNadob);
 }
