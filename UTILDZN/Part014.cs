@@ -120,9 +120,9 @@ namespace UTILDZN
 		public static __Usual InsertIntoDoklady(params __Usual[] x)
 		{
 			string cTmst = AsString(ZistiTimeStamp());
-			var oStmt = new SQLStatement("insert into doklady (tmst, rodcis, rodcis1, a_rok, ks, datum) values (?, ?, 0, '_INS', ?, ?)", G.oSpojenie1);
+			var oStmt = new SQLStatement("insert into doklady (tmst, rodcis, rodcis1, a_rok, ks, datum, priezvisko, prav) values (?, ?, 0, '_INS', ?, ?, ?, ?)", G.oSpojenie1);
 			G.oSpojenie1.BeginTransaction();
-			oStmt.Execute(cTmst, Val(AsString(G.G_RODCIS)), G.G_INDKS[0], DToC(Today()));
+			oStmt.Execute(cTmst, Val(AsString(G.G_RODCIS)), G.G_INDKS[0], DToC(Today()), AllTrim(G.G_PRIEZV), G.G_PRAV);
 			bool lOk = IsNil(oStmt.Status);
 			oStmt.FreeStmt(1);
 			return lOk ? (__Usual)cTmst : "";

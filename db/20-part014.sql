@@ -56,8 +56,8 @@ select pom014_stlpce('pokuty', array['rodcis numeric(10)', 'popis varchar(100)',
 create table if not exists dovpredpis (tmst varchar(30));
 select pom014_stlpce('dovpredpis', array['rodcis numeric(10)', 'popis varchar(100)', 'ks varchar(30)', 'prav varchar(3)', 'dovpredpis numeric(14,2)',
 	'rok varchar(30)', 'datstorno varchar(10)', 'a_rok varchar(30)', 'priezvisko varchar(100)', 'uhrady numeric(14,2)', 'rodcis1 numeric(10)',
-	'zvysok numeric(14,2)', 'ulava numeric(14,2)', 'datvyrub varchar(10)', 'povdovpredpis numeric(14,2)', 'rodcis2 numeric(10)', 'ciskon varchar(30)',
-	'datrozh varchar(10)', 'cisrozh numeric(10)', 'id_mcasti numeric(10)', 'byty numeric(14,2)', 'stavby numeric(14,2)', 'pozemky numeric(14,2)',
+	'zvysok numeric(14,2)', 'ulava numeric(14,2)', 'datvyrub varchar(10)', 'povdovpredpis numeric(14,2)', 'rodcis2 varchar(30)', 'ciskon varchar(30)',
+	'datrozh varchar(10)', 'cisrozh varchar(30)', 'id_mcasti numeric(10)', 'byty numeric(14,2)', 'stavby numeric(14,2)', 'pozemky numeric(14,2)',
 	'pes numeric(14,2)', 'aup numeric(14,2)', 'aun numeric(14,2)', 'preplatok numeric(14,2)']);
 create table if not exists nv_nedopl (tmst varchar(30));
 select pom014_stlpce('nv_nedopl', array['rodcis numeric(10)', 'popis varchar(100)', 'ks varchar(30)', 'prav varchar(3)', 'nedopl numeric(14,2)',
@@ -74,7 +74,7 @@ select pom014_stlpce('nedopl', array['rodcis numeric(10)', 'popis varchar(100)',
 	'datpar varchar(30)', 'byty numeric(14,2)', 'stavby numeric(14,2)', 'pozemky numeric(14,2)', 'ciskon varchar(30)', 'pes numeric(14,2)',
 	'aup numeric(14,2)', 'aun numeric(14,2)', 'cisrozh varchar(30)', 'id_mcasti numeric(10)']);
 create table if not exists uhrady (tmst varchar(30));
-select pom014_stlpce('uhrady', array['priezvisko varchar(100)', 'pes numeric(14,2)', 'aup numeric(14,2)', 'aun numeric(14,2)']);
+select pom014_stlpce('uhrady', array['priezvisko varchar(100)', 'pes numeric(14,2)', 'aup numeric(14,2)', 'aun numeric(14,2)', 'kspopl1 varchar(10)']);
 create table if not exists cisnedopl (tmst varchar(30));
 select pom014_stlpce('cisnedopl', array['ks varchar(30)', 'druh varchar(30)', 'popis varchar(100)']);
 create table if not exists cisdoklady (tmst varchar(30));
@@ -94,8 +94,16 @@ do $$ begin
 		alter table splatky alter column pocet type varchar(30) using trim(pocet::text);
 	end if;
 end $$;
--- the ECB rates (inserted as datumod, datumdo, sadzba, zvys_sadzba)
+-- the additional assessment window reads its rodcis2 and cisrozh as text (an earlier load made them numbers)
+alter table dovpredpis alter column rodcis2 type varchar(30) using trim(rodcis2::text), alter column cisrozh type varchar(30) using trim(cisrozh::text);
+-- the ECB rates (inserted as datumod, datumdo, sadzba, zvys_sadzba); the window orders and keys them by id, which the database gives
 create table if not exists sadzbaecb (datumod varchar(10), datumdo varchar(10), sadzba numeric(8,3), zvys_sadzba numeric(8,3));
+alter table sadzbaecb add column if not exists id serial;
+-- the interest rows of each instalment of the interest (urok1) and penalty (penale1) records of the year (G_UROK_BROWSER, G_PENALE_BROWSER)
+create table if not exists urok_browser2026 (vla_tmst varchar(30), rodcis numeric(10), priezvisko varchar(100), ks varchar(30), indurok varchar(30),
+	i_splatka varchar(30), zo_sumy numeric(14,2), datspl varchar(10), uhrspl numeric(14,2), datuhr varchar(10), dni numeric(10), dsadzba numeric(8,3),
+	vsadzba numeric(8,3), urok numeric(14,2), rok varchar(30));
+create table if not exists penale_browser2026 (like urok_browser2026);
 -- the rate table (its discount rate URO/di is kept with these columns too)
 create table if not exists koef (rok char(4), skratka varchar(5), druh varchar(10), popis varchar(60), pzakl numeric(12,4),
 	ppodn numeric(12,4), pobyv numeric(12,4), param1 numeric(12,4), param2 numeric(12,4));
@@ -117,3 +125,11 @@ insert into sadzbaecb (datumod, datumdo, sadzba, zvys_sadzba)
 -- the document kinds of the documents window (the office fills its own; the window needs at least one)
 insert into cisdoklady (tmst, ks, druh, popis)
 	select '01.01.2000  00:00:00.000', '', '1', 'Rozhodnutie' where not exists (select 1 from cisdoklady);
+-- the descriptions the arrears, fines, additional assessment and penalty windows offer (the texts the windows give each kind)
+insert into cisnedopl (tmst, ks, druh, popis) select t, '', d, p from (values ('01.01.2000  00:00:00.001', '6', 'Nedoplatok dane/poplatku'),
+	('01.01.2000  00:00:00.002', '8', 'Nedoplatok pokuty'), ('01.01.2000  00:00:00.003', '7', 'Nedoplatok sankčného úroku'),
+	('01.01.2000  00:00:00.004', '4', 'Nedoplatok úroku'), ('01.01.2000  00:00:00.005', '3', 'Nedoplatok dovyrubeného predpisu')) v (t, d, p)
+	where not exists (select 1 from cisnedopl);
+insert into cispokuta (tmst, ks, druh, popis) select '01.01.2000  00:00:00.000', '', '', 'Pokuta' where not exists (select 1 from cispokuta);
+insert into cisdovpredpis (tmst, ks, druh, popis) select '01.01.2000  00:00:00.000', '', '', 'Dovyrubený predpis' where not exists (select 1 from cisdovpredpis);
+insert into cispenale (tmst, ks, druh, popis) select '01.01.2000  00:00:00.000', '', '', 'Sankčný úrok' where not exists (select 1 from cispenale);

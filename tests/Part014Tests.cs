@@ -66,7 +66,7 @@ public class Part014Tests : IDisposable
 	[Fact]
 	public void Uhrady_MenuShowsPaymentsOfPayer()
 	{
-		Sql("insert into uhrady (id, rodcis, rodcis1, ks, kspopl, druh, dd, suma, datuhr, popis, a_rok) values ('01.01.2026  10:00:02.014', 14001, 0, '31', '31', ' ', 'DaP', 25, '20.03.2026', 'Platba 014', '2026')");
+		Sql("insert into uhrady (id, rodcis, rodcis1, ks, kspopl, druh, okruh, dd, suma, datuhr, popis, a_rok) values ('01.01.2026  10:00:02.014', 14001, 0, '31', '31', ' ', 'DA', 'DaP', 25, '20.03.2026', 'Platba 014', '2026')");
 		var oOkno = Okno<PaymentsWindow>("Pom_uhrady");
 		Assert.StartsWith("[Úhrady]", oOkno.Caption);
 		Assert.Equal(1, ((SQLSelect)oOkno.Server).RecCount);
@@ -173,7 +173,7 @@ public class Part014Tests : IDisposable
 	public void AutParovanieZhodnejSumy_PairsPaymentWithFeeRowOfEqualTax()
 	{
 		Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, p_dan) values ('01.01.2026  10:00:06.014', 14001, 1, 'Test014', 30), ('01.01.2026  10:00:07.014', 14001, 2, 'Test014', 25)");
-		Sql("insert into uhrady (id, rodcis, rodcis1, ks, kspopl, druh, dd, suma, datuhr, popis, a_rok) values ('01.01.2026  10:00:08.014', 14001, 0, '31', '31', '', 'DaP', 25, '20.03.2026', 'Platba 014', '2026')");
+		Sql("insert into uhrady (id, rodcis, rodcis1, ks, kspopl, druh, okruh, dd, suma, datuhr, popis, a_rok) values ('01.01.2026  10:00:08.014', 14001, 0, '31', '31', '', 'DA', 'DaP', 25, '20.03.2026', 'Platba 014', '2026')");
 		XSharp.RT.Functions.Send(oShell.Value, "AutParovanieZhodnejSumy", RODCIS);
 		Assert.Equal("6", U.SelectValueString("uhrady", "druh", "id='01.01.2026  10:00:08.014'"));
 		Assert.Equal(2, (int)U.SelectValueNumeric("uhrady", "rodcis1", "id='01.01.2026  10:00:08.014'"));

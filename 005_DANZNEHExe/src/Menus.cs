@@ -118,7 +118,7 @@ public class EVIDMENU : PonukaOkna
 			"Rôzne_Kontroly_výmerov_Existencia_výmeru_pre_nenulovú_daň", "Rôzne_Kontroly_výmerov_Rozdielna_suma_výmeru_a_dane", "Rôzne_Kontrola_Rodcis1_tabuliek",
 			"AktualizujEvidpoplZEvidObyv");
 		Popup("Poplatník", EvidOkno.OpenPomSQL() == null ? new[] { "InfoDoklady" }
-			: new[] { "InfoDoklady", "Pom_doklady", "Pom_splatky", "Pom_uhrady", "Pom_nedopl", "Pom_dovpredpis", "Pom_pokuty", "Pom_penale", "Pom_urok", "Pom_urok1" });
+			: new[] { "InfoDoklady", "Pom_doklady", "Pom_splatky", "Pom_uhrady", "Pom_nedopl", "Pom_nv_nedopl", "Pom_dovpredpis", "Pom_pokuty", "Pom_penale", "Pom_urok", "Pom_urok1" });
 		Popup("Telverel", "Telverel_Evidpopl_iba_VS", "Telverel_Evidpopl_iba_VS_2025", "Telverel_Subjekt", "Telverel_Nehnutelnost", "Telverel_SubjektNehnutelnost",
 			"Telverel_Nadoba", "Telverel_Rozhodnutie", "Telverel_tri_kontroly");
 		Popup("Pomoc", "PriruckaPouzivatela", "PriruckaPouzivatelaUPVS", "SpravcaSystemu", "SpravcaSystemuUPVS", "PrepojeniesUctovnictvom");

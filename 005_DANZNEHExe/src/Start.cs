@@ -70,6 +70,7 @@ namespace DANZNEH.Exe
 			G.G_Okruh = Prg("Okruh", "1=1");
 			G.G_ID_MCASTI = int.Parse(Prg("IdMestskejCasti", "0"));
 			G.G_StmtUhrDan = Prg("UhradyDane", "1=1");
+			G.G_UROK_BROWSER = "urok_browser" + G.G_ROK; G.G_PENALE_BROWSER = "penale_browser" + G.G_ROK;
 			G.EvidStmt = "select rodcis from evidpopl";
 			G.G_DBESKRATKA = Prg("TabEskratka", "eskratka");
 			G.G_DBPES = Prg("TabPes");

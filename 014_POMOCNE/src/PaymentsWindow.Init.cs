@@ -85,6 +85,9 @@ public partial class PaymentsWindow
 		PostInit(x);
 	}
 
+	/// <summary>The edit form (opened with the list as uExtra, without a server of its own) works on the list's row: its commands read the list's server.</summary>
+	public override __Usual Server { get => base.Server.IsNil && oAktBrowser != null ? XSharp.RT.Functions.IVarGet(oAktBrowser, "Server") : base.Server; set => base.Server = value; }
+
 	/// <summary>Splits payments of the property tax into flats, buildings and land by the payer's tax of each (one payment: lJeden, rodcis, rodcis1, amount, ..., kind; else all payments of the window).</summary>
 	[ClipperCallingConvention(new string[] { "lJeden", "cRodcis", "cRodcis1", "nSuma", "x5", "x6", "x7", "cDruh" })]
 	public virtual __Usual RozdelenieDzn2013(params __Usual[] x)

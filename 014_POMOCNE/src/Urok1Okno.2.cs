@@ -212,7 +212,7 @@ public partial class Urok1Okno : DataWindow
 		}
 		else
 		{
-			if (!G_DANZNEHN && Len(G_FORMAT_BEZ_ROK) > 1)
+			if (!G_DANZNEHN && G_FORMAT_BEZ_ROK.Length > 1)
 			{
 				OZT("Upozornenie", "Hromadné vytvorenie úrokov nie je možné pre viac poplatkov, je nutné prihlásiť sa na konkrétny poplatok");
 				return -1;

@@ -5,16 +5,16 @@ using XSharp.Internal;
 public partial class Urok1Okno : VO.DataWindow
 {
     [ClipperCallingConvention(new string[] { "pKS", "pindurok", "ppoc", "prokspl", "minurok", "sumpenale", "pchkDoklady" })]
-    public virtual object? HromadnyPrepocetIbaZostava(params object?[] x)
+    public virtual object? HromadnyPrepocetIbaZostava(params XSharp.__Usual[] x)
     {
         int ap = x?.Length ?? 0;
-        object? pKS = (ap >= 1) ? x[0] : null;
-        object? pindurok = (ap >= 2) ? x[1] : null;
-        object? ppoc = (ap >= 3) ? x[2] : null;
-        object? prokspl = (ap >= 4) ? x[3] : null;
-        object? minurok = (ap >= 5) ? x[4] : null;
-        object? sumpenale = (ap >= 6) ? x[5] : null;
-        object? pchkDoklady = (ap >= 7) ? x[6] : null;
+        object? pKS = (ap >= 1) ? XSharp.__Usual.ToObject(x[0]) : null;
+        object? pindurok = (ap >= 2) ? XSharp.__Usual.ToObject(x[1]) : null;
+        object? ppoc = (ap >= 3) ? XSharp.__Usual.ToObject(x[2]) : null;
+        object? prokspl = (ap >= 4) ? XSharp.__Usual.ToObject(x[3]) : null;
+        object? minurok = (ap >= 5) ? XSharp.__Usual.ToObject(x[4]) : null;
+        object? sumpenale = (ap >= 6) ? XSharp.__Usual.ToObject(x[5]) : null;
+        object? pchkDoklady = (ap >= 7) ? XSharp.__Usual.ToObject(x[6]) : null;
         try
         {
             string xksql = "";
@@ -68,13 +68,13 @@ public partial class Urok1Okno : VO.DataWindow
                 XSharp.RT.Functions.Send(this.Owner, "commit");
             }
 
-            xksql = (string)this.InsertHromadnePenale(false, new XSharp.__Usual(pindurok), new XSharp.__Usual(pKS), new XSharp.__Usual(prokspl), null, new XSharp.__Usual(pchkDoklady));
+            xksql = (string)this.InsertHromadnePenale(false, new XSharp.__Usual(pindurok), new XSharp.__Usual(pKS), new XSharp.__Usual(prokspl), XSharp.__Usual._NIL, new XSharp.__Usual(pchkDoklady));
             Urok1Okno urok1Okno = this;
-            object[] args = new object[7] { false, xksql, pKS, pindurok, prokspl, sumpenale, minurok };
+            XSharp.__Usual[] args = { false, xksql, new XSharp.__Usual(pKS), new XSharp.__Usual(pindurok), new XSharp.__Usual(prokspl), new XSharp.__Usual(sumpenale), new XSharp.__Usual(minurok) };
             urok1Okno.InsertHromadnePenaleBrowser(args);
             // The browser insert returns the interest total through its argument array, so it has
             // to be read back from slot 5 and not from the local.
-            sumpenale = args[5];
+            sumpenale = XSharp.__Usual.ToObject(args[5]);
             // Zero-interest rows are removed before the commit, so the count below sees only rows
             // to print.
             xprik = "delete from urok1Talmelor where sumapen=0";
@@ -101,12 +101,12 @@ public partial class Urok1Okno : VO.DataWindow
             // and the sumpenale total from the browser insert; other arguments are not returned.
             if (ap >= 1)
             {
-                x[0] = pKS;
+                x[0] = new XSharp.__Usual(pKS);
             }
 
             if (ap >= 6)
             {
-                x[5] = sumpenale;
+                x[5] = new XSharp.__Usual(sumpenale);
             }
         }
     }

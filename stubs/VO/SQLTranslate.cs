@@ -49,7 +49,8 @@ namespace VO
 		// Several statements on separate lines, as SQL Server runs them in one batch.
 		private static string SplitBatch(string c)
 		{
-			return Regex.Replace(c, @"[ \t]*\r?\n\s*(?=(insert|update|delete|drop|create|truncate|alter)\b)", m =>
+			// and a statement glued to the closing quote of the one before (...='x'delete from ...)
+			return Regex.Replace(c, @"[ \t]*\r?\n\s*(?=(insert|update|delete|drop|create|truncate|alter)\b)|(?<=\u0002)(?=(insert|update|delete|drop|create|truncate|alter)\b)", m =>
 			{
 				string cBefore = c.Substring(0, m.Index).TrimEnd();
 				return Depth(cBefore) == 0 && cBefore.Length > 0 && !cBefore.EndsWith(";") ? ";\n" : m.Value;

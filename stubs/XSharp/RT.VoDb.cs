@@ -92,6 +92,13 @@ namespace XSharp.RT
 			return a;
 		}
 
+		/// <summary>alias->field: the field of the open table cAlias; NIL when no table has that alias.</summary>
+		public static __Usual __FieldGetWa(string cAlias, string cField)
+		{
+			uint n = Select(cAlias);
+			return n == 0 ? __Usual._NIL : __AreaEval((int)n, () => { __Usual u = __Usual._NIL; VoDbFieldGet(FieldPos(cField), ref u); return u; });
+		}
+
 		public static bool VoDbFieldGet(uint nField, ref __Usual xValue)
 		{
 			if (Cur == null || nField < 1 || nField > Cur.Fields.Count) return false;

@@ -27,7 +27,7 @@ namespace POMOCNE
 			G_SUMASPL = new __Array();
 			if (lShow) oList.DeleteAll();
 			var oSel = new SQLSelect("select * from splatky where rodcis=? and rodcis1=? and " + G_KSPodmienka + " and a_rok=?", oSpojenie1);
-			oSel.Execute(nRodcis, nPovRodcis, G_ROK);
+			oSel.Execute(Val(AsString(nRodcis)), Val(AsString(nPovRodcis)), G_ROK);
 			if (!(bool)UTILDZN.Functions.ShowSelError_xide(false, false, oSel)) return null;
 			for (int i = 0; i < 12; i++)
 			{
@@ -152,6 +152,16 @@ namespace POMOCNE
 			return true;
 		}
 
+		/// <summary>For a plan of an earlier year nRok (rok, cKs, lUhradene, rodcis, dDo): the payers who paid (lUhradene) or did not pay the fee cKs
+		/// after that year, up to dDo; added to the instalments' condition of the bulk interest run (Urok1Okno.3.cs).</summary>
+		public static __Usual HladajUhradenyNedoplatok(params __Usual[] x)
+		{
+			string cUhrady = "select rodcis from " + G_DBUHRADY + " where kspopl='" + AllTrim(AsString(x[1])).Replace("'", "''") + "' and " + G_Okruh + " and " + G_StmtUhrDan
+				+ " and convert(datetime,datuhr,103)>convert(datetime,'31.12." + AllTrim(AsString(x[0])) + "',103)"
+				+ (x.Length > 4 && !Empty(x[4]) ? " and convert(datetime,datuhr,103)<=convert(datetime,'" + DToC(x[4]) + "',103)" : "");
+			return ((bool)x[2] ? " or rodcis in (" : " and rodcis not in (") + cUhrady + ")";
+		}
+
 		/// <summary>Nets the overpayments (negative amounts) against the following amounts (@n1, @n2, ...).</summary>
 		public static __Usual OdcitajPreplatky(params __Usual[] x)
 		{
@@ -198,6 +208,10 @@ namespace TALMELOR
 			System.IO.File.WriteAllText(cFile, oText.ToString());
 			return RunWord(__Usual._NIL, cFile, "TalmelorDzN", true);
 		}
+
+		/// <summary>The report of the bulk interest run (lIbaUhradene, nRokSpl): its rows are in urok1Talmelor (Urok1Okno.HromadnyPrepocetIbaZostava); true when there are any to print.</summary>
+		public static __Usual Urok1Talmelor_zostava(params __Usual[] x) => (int)UTILDZN.Functions.SelectPocet("urok1Talmelor", "") > 0;
+		public static __Usual Urok1Talmelor_zostavaDzn2013(params __Usual[] x) => Urok1Talmelor_zostava(x);
 
 		/// <summary>Opens a document in the word processor (stand-in: the desktop's opener of the file).</summary>
 		[ClipperCallingConvention(new string[] { "oWord", "cFile", "cVzor", "lTlac" })]
