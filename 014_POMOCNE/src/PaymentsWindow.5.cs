@@ -197,6 +197,8 @@ public partial class PaymentsWindow : VO.DataWindow
                 Functions.IVarGet(__Usual.ToObject(Functions.IVarGet(oAktBrowser, "server")), "dd"),
                 Functions.SubStr(Functions.IVarGet(__Usual.ToObject(Functions.IVarGet(oAktBrowser, "server")), "stav"), 5, 1),
                 Functions.IVarGet(__Usual.ToObject(Functions.IVarGet(oAktBrowser, "server")), "druh"));
+            // the payer's receivables beside the payment, for pairing from this form (Užívateľ)
+            PridajListBoxy();
             // In correction mode these buttons are always hidden, whatever the state of CheckBox2.
             BtnTax.Hide();
             oCCbtnPenale.Hide();
