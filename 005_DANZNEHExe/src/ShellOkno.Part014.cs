@@ -14,6 +14,7 @@ public partial class ShellOkno
 	public virtual __Usual Pom_penale() => OtvorPomocne("penale");
 	public virtual __Usual Pom_urok() => OtvorPomocne("urok");
 	public virtual __Usual Pom_urok1() => OtvorPomocne("urok1");
+	public virtual __Usual PnlSadzbaECB() => btnSadzbaECB();
 
 	private __Usual OtvorPomocne(string cTabulka)
 	{

@@ -245,8 +245,13 @@ public partial class ShellOkno : ShellWindow
 	/// <summary>A menu item of the shell runs the method of its name, else NoMethod opens what it names.</summary>
 	public override __Usual MenuCommand(params __Usual[] x) => NoMethod(new __Symbol(AsString(IVarGet(x[0], "Name"))));
 
-	/// <summary>The panel of the ECB rates (UrokOkno's button).</summary>
-	public virtual __Usual btnSadzbaECB() => NoMethod(new __Symbol("PnlSadzbaECB"));
+	/// <summary>The panel of the ECB rates (UrokOkno's button), kept in oMainWindow as the other windows keep it (its edit dialog refreshes it there).</summary>
+	public virtual __Usual btnSadzbaECB()
+	{
+		__Usual oPanel = NoMethod(new __Symbol("PnlSadzbaECB"));
+		oMainWindow = __Usual.ToObject(oPanel);
+		return oPanel;
+	}
 
 	public virtual __Usual Koniec() => EndWindow();
 }
