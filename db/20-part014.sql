@@ -19,7 +19,8 @@ select pom014_stlpce('doklady', array['rodcis numeric(10)', 'rodcis1 numeric(10)
 	'druhpredpisu varchar(30)', 'popis varchar(100)', 'prijata varchar(3)', 'datposta varchar(10)', 'cisposta varchar(30)', 'datstorno varchar(10)',
 	'datpredpis varchar(10)', 'stavregzaznamu varchar(30)', 'typginis varchar(30)', 'pidginis varchar(30)', 'obalka varchar(30)', 'kodobalka numeric(10)',
 	'tlactyp varchar(30)', 'byty numeric(14,2)', 'stavby numeric(14,2)', 'pozemky numeric(14,2)', 'pes numeric(14,2)', 'autpred numeric(14,2)',
-	'autnevyh numeric(14,2)', 'a_rok varchar(30)', 'idplatobnymodul varchar(30)', 'id_upvs varchar(30)', 'talmelortyp varchar(30)', 'rok varchar(30)']);
+	'autnevyh numeric(14,2)', 'a_rok varchar(30)', 'idplatobnymodul varchar(30)', 'id_upvs varchar(30)', 'talmelortyp varchar(30)', 'rok varchar(30)',
+	'nazov1 varchar(100)', 'ulica varchar(100)']);
 create table if not exists penale (tmst varchar(30));
 select pom014_stlpce('penale', array['rodcis numeric(10)', 'rodcis1 numeric(10)', 'pov_rodcis numeric(10)', 'ks varchar(30)', 'prav varchar(3)',
 	'priezvisko varchar(100)'] || array(select unnest(array[format('pen%s numeric(14,2)', i), format('dsadzba%s numeric(8,3)', i), format('vsadzba%s numeric(8,3)', i), format('datspl%s varchar(10)', i), format('datuhr%s varchar(10)', i), format('dni%s numeric(10)', i), format('i_spl%s varchar(30)', i), format('uhr%s numeric(14,2)', i), format('zo_sumy%s numeric(14,2)', i)]) from generate_series(1, 12) i) || array['sumapen numeric(14,2)',

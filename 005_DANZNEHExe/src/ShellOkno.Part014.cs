@@ -16,6 +16,13 @@ public partial class ShellOkno
 	public virtual __Usual Pom_urok1() => OtvorPomocne("urok1");
 	public virtual __Usual PnlSadzbaECB() => btnSadzbaECB();
 
+	/// <summary>Writes the user's action on a row into the work journal ({cAkcia, cText}: "Vymazanie"/"Stornovanie" and the payer, his VS first).</summary>
+	public virtual __Usual Zaloguj(params __Usual[] x)
+	{
+		__Array a = x[0];
+		return P_Zurnal(UTILDZN.Functions.ZistiTimeStamp(), CCODE, XSharp.RT.Functions.Val(XSharp.RT.Functions.AsString(a[1])), XSharp.Core.Functions.Left(XSharp.RT.Functions.AsString(a[0]), 1), "M", a[0]);
+	}
+
 	private __Usual OtvorPomocne(string cTabulka)
 	{
 		if (XSharp.RT.Functions.Empty(G_RODCIS))

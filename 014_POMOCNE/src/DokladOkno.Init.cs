@@ -158,6 +158,9 @@ public partial class DokladOkno
 		return oText.ToString();
 	}
 
+	/// <summary>The edit form (opened with the list as uExtra, without a server of its own) works on the list's documents: its commands read the list's server.</summary>
+	public override __Usual Server { get => base.Server.IsNil && oAktBrowser != null ? XSharp.RT.Functions.IVarGet(oAktBrowser, "Server") : base.Server; set => base.Server = value; }
+
 	/// <summary>Sending documents to the mail register of the installation "Dralatix": it has no variant of its own in the program, so the common register path runs.</summary>
 	public virtual __Usual Užívateľ__2_Petrzalka(params __Usual[] x) => Užívateľ__2_R_IMPORT();
 }

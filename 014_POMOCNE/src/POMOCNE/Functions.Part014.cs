@@ -123,7 +123,7 @@ namespace POMOCNE
 		{
 			string cWhere = AsString(x[3]);
 			string cSql = "select count(*) as pocet from (select d.tmst from doklady d join " + G_DBUHRADY + " u on u.idparuj=d.tmst where u.druh='" + AsString(x[2]) + "'"
-				+ (Empty(cWhere) ? "" : " and d." + cWhere) + " group by d.tmst having " + AsString(x[1]) + ") k";
+				+ (Empty(cWhere) ? "" : " and d.tmst in (select tmst from doklady where " + cWhere + ")") + " group by d.tmst having " + AsString(x[1]) + ") k";
 			__Usual nPocet = UTILDZN.Functions.SelectValueNumeric("(" + cSql + ") p", "pocet", __Usual._NIL);
 			x[0] = AsString(x[0]) + "Druh " + AsString(x[2]) + "  " + AsString(x[1]) + " : " + AllTrim(Str(nPocet)) + "\r\n";
 			return x[0];
