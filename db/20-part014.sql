@@ -31,17 +31,24 @@ select pom014_stlpce('penale', array['rodcis numeric(10)', 'rodcis1 numeric(10)'
 create table if not exists urok1 (tmst varchar(30));
 select pom014_stlpce('urok1', array['rodcis numeric(10)', 'rodcis1 numeric(10)', 'priezvisko varchar(100)', 'ks varchar(30)', 'prav varchar(3)',
 	'pov_rodcis numeric(10)', 'datprep varchar(10)', 'datstorno varchar(10)', 'a_rok varchar(30)', 'sumapen numeric(14,2)', 'uhrady numeric(14,2)',
-	'zvysok numeric(14,2)', 'indurok varchar(30)', 'autprepocet varchar(3)', 'manprepocet varchar(3)', 'nulujpenale varchar(3)', 'dvoj_sadzba varchar(3)',
-	'ibauhradene varchar(3)', 'datum_od varchar(10)', 'povpenale numeric(14,2)', 'ulava numeric(14,2)', 'ciskon varchar(30)', 'cisrozh varchar(30)',
-	'sumaspl numeric(14,2)', 'datrozh varchar(10)', 'pozn varchar(100)', 'hromadny varchar(30)', 'chkpenale varchar(30)', 'rokspl numeric(14,2)',
+	'zvysok numeric(14,2)', 'chkpenale varchar(30)', 'autprepocet varchar(3)', 'manprepocet varchar(3)', 'nulujpenale varchar(3)', 'dvoj_sadzba varchar(3)',
+	'ibauhradene varchar(3)', 'datum_od varchar(10)', 'povpenale numeric(14,2)', 'ulava numeric(14,2)', 'ciskon varchar(30)', 'hromadny varchar(30)',
+	'sumaspl numeric(14,2)', 'datrozh varchar(10)', 'pozn varchar(100)', 'cisrozh varchar(30)', 'indurok varchar(30)', 'rokspl numeric(14,2)',
 	'ks1 numeric(10)', 'pol_sadzba varchar(3)', 'id_mcasti numeric(10)', 'rok varchar(30)']);
 create table if not exists penale1 (tmst varchar(30));
 select pom014_stlpce('penale1', array['rodcis numeric(10)', 'rodcis1 numeric(10)', 'priezvisko varchar(100)', 'ks varchar(30)', 'prav varchar(3)',
 	'pov_rodcis numeric(10)', 'datprep varchar(10)', 'datstorno varchar(10)', 'a_rok varchar(30)', 'sumapen numeric(14,2)', 'uhrady numeric(14,2)',
-	'zvysok numeric(14,2)', 'indurok varchar(30)', 'autprepocet varchar(3)', 'manprepocet varchar(3)', 'nulujpenale varchar(3)', 'dvoj_sadzba varchar(3)',
-	'ibauhradene varchar(3)', 'datum_od varchar(10)', 'povpenale numeric(14,2)', 'ulava numeric(14,2)', 'ciskon varchar(30)', 'cisrozh varchar(30)',
-	'sumaspl numeric(14,2)', 'datrozh varchar(10)', 'pozn varchar(100)', 'hromadny varchar(30)', 'chkpenale varchar(30)', 'rokspl numeric(14,2)',
+	'zvysok numeric(14,2)', 'chkpenale varchar(30)', 'autprepocet varchar(3)', 'manprepocet varchar(3)', 'nulujpenale varchar(3)', 'dvoj_sadzba varchar(3)',
+	'ibauhradene varchar(3)', 'datum_od varchar(10)', 'povpenale numeric(14,2)', 'ulava numeric(14,2)', 'ciskon varchar(30)', 'hromadny varchar(30)',
+	'sumaspl numeric(14,2)', 'datrozh varchar(10)', 'pozn varchar(100)', 'cisrozh varchar(30)', 'indurok varchar(30)', 'rokspl numeric(14,2)',
 	'ks1 numeric(10)', 'pol_sadzba varchar(3)', 'id_mcasti numeric(10)', 'rok varchar(30)']);
+-- the bulk run inserts the kind of interest (indurok) 29th and 'HR' (hromadny) 24th: an earlier load had them swapped with chkpenale and cisrozh
+do $$ declare t text; begin foreach t in array array['urok1', 'penale1'] loop
+	if (select ordinal_position from information_schema.columns where table_name = t and column_name = 'indurok') = 14 then
+		execute format('alter table %I rename indurok to x_indurok', t); execute format('alter table %I rename chkpenale to indurok', t);
+		execute format('alter table %I rename x_indurok to chkpenale', t); execute format('alter table %I rename hromadny to x_hromadny', t);
+		execute format('alter table %I rename cisrozh to hromadny', t); execute format('alter table %I rename x_hromadny to cisrozh', t);
+	end if; end loop; end $$;
 create table if not exists urok (tmst varchar(30));
 select pom014_stlpce('urok', array['rodcis numeric(10)', 'ks varchar(30)', 'prav varchar(3)',
 	'priezvisko varchar(100)'] || array(select unnest(array[format('odl%s numeric(14,2)', i), format('datodl%s varchar(10)', i), format('datod%s varchar(10)', i), format('uperc%s numeric(8,3)', i), format('urok%s numeric(14,2)', i), format('pocdni%s numeric(10)', i)]) from generate_series(1, 12) i) || array['urokcelkom numeric(14,2)',

@@ -44,7 +44,7 @@ public class Part014Tests : IDisposable
 
 	private static void Vymaz()
 	{
-		foreach (string t in new[] { "evidpopl", "doklady", "splatky", "nedopl", "nv_nedopl", "dovpredpis", "pokuty", "penale", "urok", "urok1", "uhrady", "zurnal", "pes2026" })
+		foreach (string t in new[] { "evidpopl", "doklady", "splatky", "nedopl", "nv_nedopl", "dovpredpis", "pokuty", "penale", "penale1", "urok", "urok1", "uhrady", "zurnal", "pes2026" })
 		{
 			Sql("delete from " + t + " where rodcis between 14000 and 14999");
 		}
@@ -56,18 +56,27 @@ public class Part014Tests : IDisposable
 		oShell.Value.Commit();
 	}
 
-	private static T Okno<T>(string cPrikaz) where T : class => __Usual.ToObject(XSharp.RT.Functions.Send(oShell.Value, cPrikaz)) as T;
+	/// <summary>Pomocné > the item: the list window of the payer that it opened.</summary>
+	private static T Otvor<T>(string cPolozka) where T : Window
+	{
+		User.Menu(oShell.Value, "Pomocné", cPolozka);
+		return oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<T>().Last(w => !w.Caption.Contains("oprava"));
+	}
 
 	/// <summary>The edit form the list opened (its caption ends "-oprava]").</summary>
 	private static T Oprava<T>() where T : Window => oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<T>().LastOrDefault(w => w.Caption.Contains("oprava"));
 
 	private static __Usual Pole(object oOkno, string cPole) => XSharp.RT.Functions.IVarGet(oOkno, cPole);
 
+	private static string Hodnota(string cTab, string cStlpec) => XSharp.RT.Functions.AsString(U.SelectValueString(cTab, cStlpec, "rodcis=14001 and a_rok='2026'"));
+
+	private const string PLATBA = "insert into uhrady (id, rodcis, rodcis1, ks, kspopl, druh, okruh, dd, stav, idbadc, suma, datuhr, popis, a_rok) values ('01.01.2026  10:00:02.014', 14001, 0, '31', '31', ' ', 'DA', 'DaP', 'E    ', '', ";
+
 	[Fact]
 	public void Uhrady_MenuShowsPaymentsOfPayer()
 	{
-		Sql("insert into uhrady (id, rodcis, rodcis1, ks, kspopl, druh, okruh, dd, suma, datuhr, popis, a_rok) values ('01.01.2026  10:00:02.014', 14001, 0, '31', '31', ' ', 'DA', 'DaP', 25, '20.03.2026', 'Platba 014', '2026')");
-		var oOkno = Okno<PaymentsWindow>("Pom_uhrady");
+		Sql(PLATBA + "25, '20.03.2026', 'Platba 014', '2026')");
+		var oOkno = Otvor<PaymentsWindow>("Pom uhrady");
 		Assert.StartsWith("[Úhrady]", oOkno.Caption);
 		Assert.Equal(1, ((SQLSelect)oOkno.Server).RecCount);
 		((SQLSelect)oOkno.Server).GoTop();
@@ -76,62 +85,182 @@ public class Part014Tests : IDisposable
 	}
 
 	[Fact]
-	public void Doklady_NewDocumentFromMenu_EditedAndSaved()
+	public void Uhrady_EditForm_PairsPaymentWithInstalment()
 	{
-		var oZoznam = Okno<DokladOkno>("Pom_doklady");
+		Sql("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, splzvysok, spl1, datspl1, spl2, datspl2, a_rok, rok, pocet) values ('01.01.2026  10:00:01.014', 14001, 1, 1, '31', '.F.', 'Test014', 42.5, 42.5, 30, '15.03.2026', 12.5, '15.09.2026', '2026', '2026', '2')");
+		Sql(PLATBA + "30, '20.03.2026', 'Platba 014', '2026')");
+		var oZoznam = Otvor<PaymentsWindow>("Pom uhrady");
+		var oForm = (PaymentsWindow)User.Menu(oZoznam, "Rôzne", "Oprava");
+		Assert.Equal("[Úhrady-oprava]", oForm.Caption);
+		User.Menu(oForm, "Užívateľ", "2");
+		Assert.Equal("6/1", U.SelectValueString("uhrady", "trim(druh)||'/'||rodcis1", "id='01.01.2026  10:00:02.014'"));
+		oForm.EndWindow();
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void Doklady_NewDocument_DatesAndRestComputed_Saved()
+	{
+		var oZoznam = Otvor<DokladOkno>("Pom doklady");
 		Assert.Contains("chceš nový", cSprava);
-		XSharp.RT.Functions.Send(oZoznam, "Rôzne_Nová_veta");
-		var oForm = Oprava<DokladOkno>();
-		XSharp.RT.Functions.IVarPut(oForm, "CISDOKL", "014/N");
-		XSharp.RT.Functions.IVarPut(oForm, "SUMADOKL", 40);
-		XSharp.RT.Functions.Send(oForm, "OK");
-		Assert.Equal(40, (int)U.SelectValueNumeric("doklady", "sumadokl", "rodcis=14001 and a_rok='2026' and cisdokl='014/N' and druhdokl='Rozhodnutie'"));
+		var oForm = (DokladOkno)User.Menu(oZoznam, "Rôzne", "Nová veta");
+		User.Type(oForm, "CISDOKL", "014/N");
+		User.Type(oForm, "SUMADOKL", "40");
+		User.Type(oForm, "DATDOR", "15.12.2026");
+		Assert.Equal("14.01.2027", XSharp.RT.Functions.DToC(Pole(oForm, "DATPRAV")));
+		User.Menu(oForm, "Okno", "OK");
+		Assert.Equal("014/N|14.01.2027|40.00|Test014|Rozhodnutie", Hodnota("doklady", "cisdokl||'|'||datprav||'|'||sumazost||'|'||priezvisko||'|'||druhdokl"));
 		oZoznam.EndWindow();
 	}
 
 	[Fact]
 	public void Splatky_NewPlan_InstalmentsSummedAndSaved()
 	{
-		var oZoznam = Okno<SplatkyOkno>("Pom_splatky");
-		XSharp.RT.Functions.Send(oZoznam, "Rôzne_Oprava");
-		var oForm = Oprava<SplatkyOkno>();
-		XSharp.RT.Functions.IVarPut(oForm, "POCET", "2");
-		XSharp.RT.Functions.IVarPut(oForm, "SPL1", 30);
-		XSharp.RT.Functions.IVarPut(oForm, "DATSPL1", XSharp.RT.Functions.CToD("31.05.2026"));
-		XSharp.RT.Functions.IVarPut(oForm, "SPL2", 12.5);
-		XSharp.RT.Functions.IVarPut(oForm, "DATSPL2", XSharp.RT.Functions.CToD("30.09.2026"));
-		XSharp.RT.Functions.Send(oForm, "PrepocetSplatok");
+		var oZoznam = Otvor<SplatkyOkno>("Pom splatky");
+		var oForm = (SplatkyOkno)User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Type(oForm, "POCET", "2");
+		User.Type(oForm, "SPL1", "30");
+		User.Type(oForm, "DATSPL1", "31.05.2026");
+		User.Type(oForm, "SPL2", "12.5");
+		User.Type(oForm, "DATSPL2", "30.09.2026");
 		Assert.Equal(42.5, (double)Pole(oForm, "SUMA"));
-		XSharp.RT.Functions.Send(oForm, "OK");
-		Assert.Equal(42.5, (double)U.SelectValueNumeric("splatky", "suma", "rodcis=14001 and a_rok='2026' and spl2=12.5 and datspl2='30.09.2026'"));
+		User.Menu(oForm, "Okno", "OK");
+		Assert.Equal("42.50|12.50|30.09.2026", Hodnota("splatky", "suma||'|'||spl2||'|'||datspl2"));
 		oZoznam.EndWindow();
 	}
 
 	[Fact]
-	public void Urok_NewRecord_DailyInterestCalculatedAndSaved()
+	public void Urok_NewRecord_DaysAndInterestCalculated_Saved()
 	{
-		var oZoznam = Okno<UrokOkno>("Pom_urok");
-		XSharp.RT.Functions.Send(oZoznam, "Rôzne_Oprava");
-		var oForm = Oprava<UrokOkno>();
-		XSharp.RT.Functions.IVarPut(oForm, "ODL1", 1000);
-		XSharp.RT.Functions.IVarPut(oForm, "DATOD1", XSharp.RT.Functions.CToD("01.03.2026"));
-		XSharp.RT.Functions.IVarPut(oForm, "DATODL1", XSharp.RT.Functions.CToD("31.03.2026"));
-		XSharp.RT.Functions.IVarPut(oForm, "UPERC1", 0.05);
-		XSharp.RT.Functions.Send(oForm, "PrepocetDane");
+		var oZoznam = Otvor<UrokOkno>("Pom urok");
+		var oForm = (UrokOkno)User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Type(oForm, "ODL1", "1000");
+		User.Type(oForm, "DATOD1", "01.03.2026");
+		User.Type(oForm, "DATODL1", "31.03.2026");
+		User.Type(oForm, "UPERC1", "0.05");
+		Assert.Equal(31, (int)User.Control(oForm, "DayCount1Edit").Value);
 		Assert.Equal(15.5, (double)Pole(oForm, "UROK1"));
-		XSharp.RT.Functions.Send(oForm, "OK");
-		Assert.Equal(15.5, (double)U.SelectValueNumeric("urok", "urokcelkom", "rodcis=14001 and a_rok='2026'"));
+		User.Menu(oForm, "Okno", "OK");
+		Assert.Equal("31|15.50", Hodnota("urok", "pocdni1||'|'||urokcelkom"));
 		oZoznam.EndWindow();
 	}
 
 	[Fact]
-	public void Nedopl_MenuShowsArrearsOfPayer()
+	public void Nedopl_NewArrear_DescriptionFromList_Saved()
 	{
-		Sql("insert into nedopl (tmst, rodcis, rodcis1, ks, a_rok, priezvisko, nedopl, zvysok, typ) values ('01.01.2026  10:00:04.014', 14001, 1, '31', '2026', 'Test014', 12, 12, 'vymožiteľné')");
-		var oOkno = Okno<NedoplOkno>("Pom_nedopl");
-		Assert.StartsWith("[Nedoplatok]", oOkno.Caption);
-		Assert.Equal(12, (int)Pole(oOkno.Server, "NEDOPL"));
-		oOkno.EndWindow();
+		var oZoznam = Otvor<NedoplOkno>("Pom nedopl");
+		var oForm = (NedoplOkno)User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Type(oForm, "NEDOPL", "50");
+		User.Type(oForm, "ROK", "2025");
+		User.Type(oForm, "POPIS", "Nedoplatok dane/poplatku");
+		User.Menu(oForm, "Okno", "OK");
+		Assert.Equal("50.00|2025|Nedoplatok dane/poplatku", Hodnota("nedopl", "nedopl||'|'||rok||'|'||popis"));
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void NvNedopl_FromRegistersPoplatnikMenu_NewArrearSaved()
+	{
+		var oRegister = User.Menu(oShell.Value, "Evidencia", "EvidOkno");
+		User.Menu(oRegister, "Poplatník", "Pom nv nedopl");
+		var oZoznam = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<NedoplOkno_nv>().Last();
+		var oForm = (NedoplOkno_nv)User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Type(oForm, "NEDOPL", "20");
+		User.Type(oForm, "ROK", "2024");
+		User.Type(oForm, "POPIS", "Nedoplatok pokuty");
+		User.Menu(oForm, "Okno", "OK");
+		Assert.Equal("20.00|2024|Nedoplatok pokuty", Hodnota("nv_nedopl", "nedopl||'|'||rok||'|'||popis"));
+		oZoznam.EndWindow();
+		oRegister.EndWindow();
+	}
+
+	[Fact]
+	public void DovPredpis_EditFormOpens_AssessmentSaved()
+	{
+		var oZoznam = Otvor<DovPredpis>("Pom dovpredpis");
+		var oForm = (DovPredpis)User.Menu(oZoznam, "Rôzne", "Oprava");
+		Assert.Equal("Dovyrubený predpis", (string)Pole(oForm, "POPIS"));
+		User.Type(oForm, "DOVPREDPIS", "15");
+		User.Menu(oForm, "Okno", "OK");
+		Assert.Equal("15.00", Hodnota("dovpredpis", "dovpredpis"));
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void Pokuty_EditForm_FineOfDaysLate_Saved()
+	{
+		var oZoznam = Otvor<PokutaOkno>("Pom pokuty");
+		var oForm = (PokutaOkno)User.Menu(oZoznam, "Rôzne", "Oprava");
+		Assert.Equal("Pokuta", (string)Pole(oForm, "POPIS"));
+		User.Type(oForm, "DATOD", "01.03.2026");
+		User.Type(oForm, "DATDO", "20.03.2026");
+		User.Type(oForm, "ZOSUMY", "1000");
+		Assert.Equal(40, (double)User.Control(oForm, "POKUTA").Value);
+		User.Menu(oForm, "Okno", "OK");
+		Assert.Equal("40.00|20|Pokuta", Hodnota("pokuty", "pokuta||'|'||pocdni||'|'||popis"));
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void Urok1_Opustit_RemovesTheNewRecord()
+	{
+		var oZoznam = Otvor<Urok1Okno>("Pom urok1");
+		Assert.Equal(1, (int)U.SelectPocet("urok1", "rodcis=14001 and a_rok='_INS'"));
+		var oForm = User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Menu(oForm, "Okno", "Opustiť");
+		Assert.Equal(0, (int)U.SelectPocet("urok1", "rodcis=14001"));
+	}
+
+	[Fact]
+	public void Urok1_HromadnyPrepocet_OverRegistersPayers_SelectsTheirPlans()
+	{
+		Sql("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, splzvysok, spl1, datspl1, a_rok, rok, pocet) values ('01.01.2026  10:00:01.014', 14001, 1, 1, '31', '.F.', 'Test014', 300, 300, 300, '15.03.2026', '2026', '2026', '1')");
+		var oRegister = User.Menu(oShell.Value, "Evidencia", "EvidOkno");
+		var oZoznam = Otvor<Urok1Okno>("Pom urok1");
+		DialogWindow.ShowHook = d =>
+		{
+			cSprava += "[dialog " + d.GetType().Name + "] ";
+			if (!(d is DialogUrok1)) return;
+			User.Type(d, "DATUM", "30.11.2026");
+			User.Check(d, "chkd4", true);
+			User.Check(d, "IbaUhradene", false);
+			User.Press(d, "btnOK");
+		};
+		User.Menu(oZoznam, "Užívateľ", "HromadnyPrepocet");
+		Assert.Contains("Chceš naozaj vytvoriť záznamy sankčného úroku", cSprava);
+		// the plan was selected into penale1 (its kind D4 read back) and, with no late payment, gives no interest
+		Assert.Contains("D4: Žiaden úrok", cSprava);
+		Assert.DoesNotContain("žiadne záznamy", cSprava);
+		oZoznam.EndWindow();
+		oRegister.EndWindow();
+	}
+
+	[Fact]
+	public void SadzbaECB_ListsRates_EditAndDelete()
+	{
+		Sql("delete from sadzbaecb where datumod like '%.2001'");
+		Sql("insert into sadzbaecb (datumod, datumdo, sadzba, zvys_sadzba) values ('01.01.2001', '30.06.2001', 3.5, 8)");
+		try
+		{
+			var oPanel = User.Menu(oShell.Value, "Pomocné", "PnlSadzbaECB");
+			var oList = (ListView)User.Control(oPanel, "CisKoefList");
+			Assert.Equal((int)U.SelectPocet("sadzbaecb", ""), oList.ItemCount);
+			int nId = (int)U.SelectValueNumeric("sadzbaecb", "id", "datumod='01.01.2001'");
+			int nPolozka = Enumerable.Range(1, oList.ItemCount).First(i => ((string)((ListViewItem)__Usual.ToObject(oList.GetItemAttributes(i))).GetText(new __Symbol("ID"))).Trim() == nId.ToString());
+			oList.SelectItem(nPolozka);
+			var oDialog = User.Press(oPanel, "btnUpravit");
+			Assert.IsType<CisSadzbaECB>(oDialog);
+			User.Type(oDialog, "SADZBAECB", "3.75");
+			User.Press(oDialog, "btnOK");
+			Assert.Equal(3.75, (double)U.SelectValueNumeric("sadzbaecb", "sadzba", "id=" + nId));
+			oList.SelectItem(nPolozka);
+			User.Press(oPanel, "btnVymazat");
+			Assert.Equal(0, (int)U.SelectPocet("sadzbaecb", "id=" + nId));
+		}
+		finally
+		{
+			Sql("delete from sadzbaecb where datumod like '%.2001'");
+		}
 	}
 
 	[Fact]
@@ -154,14 +283,13 @@ public class Part014Tests : IDisposable
 	}
 
 	[Fact]
-	public void Penale_EditFormShowsInstalmentsOfPlan()
+	public void Penale_EditForm_InstalmentsOfPlanFromMenu()
 	{
 		Sql("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, spl1, datspl1, spl2, datspl2, a_rok, rok, pocet) values ('01.01.2026  10:00:01.014', 14001, 1, 1, '31', '.F.', 'Test014', 45, 20, '15.03.2026', 25, '15.09.2026', '2026', '2026', '2')");
 		Sql("insert into penale (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, a_rok, rok, datprep, sumapen, ulava, uhrady, zvysok, povpenale) values ('01.01.2026  10:00:05.014', 14001, 1, 1, '31', '.F.', 'Test014', '2026', '2026', '30.11.2026', 0, 0, 0, 0, 0)");
-		var oZoznam = Okno<PenaleOkno>("Pom_penale");
-		XSharp.RT.Functions.Send(oZoznam, "Rôzne_Oprava");
-		var oForm = Oprava<PenaleOkno>();
-		XSharp.RT.Functions.Send(oForm, "ZobrazViewSplatky");
+		var oZoznam = Otvor<PenaleOkno>("Pom penale");
+		var oForm = (PenaleOkno)User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Menu(oForm, "Užívateľ", "ZobrazViewSplatky");
 		Assert.Equal(new[] { 20.0, 25.0, 0.0 }, G.G_SUMASPL.Take(3).Select(u => (double)u));
 		Assert.Equal("15.09.2026", (string)Pole(oForm, "P_DATSPL2"));
 		Assert.Equal(2, ((ListView)__Usual.ToObject(Pole(oForm, "oDCsplview"))).ItemCount);
@@ -173,10 +301,10 @@ public class Part014Tests : IDisposable
 	public void AutParovanieZhodnejSumy_PairsPaymentWithFeeRowOfEqualTax()
 	{
 		Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, p_dan) values ('01.01.2026  10:00:06.014', 14001, 1, 'Test014', 30), ('01.01.2026  10:00:07.014', 14001, 2, 'Test014', 25)");
-		Sql("insert into uhrady (id, rodcis, rodcis1, ks, kspopl, druh, okruh, dd, suma, datuhr, popis, a_rok) values ('01.01.2026  10:00:08.014', 14001, 0, '31', '31', '', 'DA', 'DaP', 25, '20.03.2026', 'Platba 014', '2026')");
-		XSharp.RT.Functions.Send(oShell.Value, "AutParovanieZhodnejSumy", RODCIS);
-		Assert.Equal("6", U.SelectValueString("uhrady", "druh", "id='01.01.2026  10:00:08.014'"));
-		Assert.Equal(2, (int)U.SelectValueNumeric("uhrady", "rodcis1", "id='01.01.2026  10:00:08.014'"));
+		Sql(PLATBA + "25, '20.03.2026', 'Platba 014', '2026')");
+		User.Menu(oShell.Value, "Úhrady", "AutParovanieZhodnejSumy");
+		Assert.Equal("6", U.SelectValueString("uhrady", "druh", "id='01.01.2026  10:00:02.014'").ToString().Trim());
+		Assert.Equal(2, (int)U.SelectValueNumeric("uhrady", "rodcis1", "id='01.01.2026  10:00:02.014'"));
 	}
 
 	/// <summary>The menu item a window's code disables by its id (DokladOkno.2.Designer.cs: Užívateľ 2-5, Hľadanie's record steps) is

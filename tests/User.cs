@@ -56,7 +56,7 @@ public static class User
 	public static void Check(Window w, string cField, bool lOn)
 	{
 		var c = (WF.CheckBox)Control(w, cField).__Control;
-		if (c.Checked != lOn) { c.Checked = lOn; Raise(c, "OnClick"); }
+		if (c.Checked != lOn) Raise(c, "OnClick");   // the click ticks or clears it (AutoCheck)
 	}
 
 	/// <summary>Presses the button; returns the window that the press opened, else the window itself.</summary>
