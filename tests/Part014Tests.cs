@@ -29,7 +29,7 @@ public class Part014Tests : IDisposable
 		// the dog tax as the settings start it, without the register's order and filter (other tests leave other values)
 		G.SQL_BYORDER = G.UnicavoFilter = "";
 		G.G_FORMAT_BEZ_ROK = new[] { "PES" }; G.G_FORMAT = new[] { "PES" + G.G_ROK }; G.G_INDKS = new[] { "31" };
-		G.G_KSPodmienka = G.G_KSPodmienkaHlavny = "ks='31'"; G.G_KSPodmienkaUhrady = "kspopl='31'"; G.G_DBUHRADY = "uhrady";
+		G.G_KSPodmienka = G.G_KSPodmienkaHlavny = "ks='31'"; G.G_KSPodmienkaUhrady = "kspopl='31'"; G.G_DBUHRADY = "uhrady"; G.G_Okruh = "1=1";
 		TextBox.Answer = t => { cSprava += t.Caption + ": " + t.Message + "\n"; return 6; };
 		DialogWindow.ShowHook = d => { cSprava += "[dialog " + d.GetType().Name + "] "; };
 		Vymaz();
@@ -303,6 +303,7 @@ public class Part014Tests : IDisposable
 		Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, p_dan) values ('01.01.2026  10:00:06.014', 14001, 1, 'Test014', 30), ('01.01.2026  10:00:07.014', 14001, 2, 'Test014', 25)");
 		Sql(PLATBA + "25, '20.03.2026', 'Platba 014', '2026')");
 		User.Menu(oShell.Value, "Úhrady", "AutParovanieZhodnejSumy");
+		Assert.DoesNotContain("[dialog ProgressOkno]", cSprava);	// the progress window shows without blocking the run
 		Assert.Equal("6", U.SelectValueString("uhrady", "druh", "id='01.01.2026  10:00:02.014'").ToString().Trim());
 		Assert.Equal(2, (int)U.SelectValueNumeric("uhrady", "rodcis1", "id='01.01.2026  10:00:02.014'"));
 	}
