@@ -162,6 +162,7 @@ public class Part014Tests : IDisposable
 	public void NvNedopl_FromRegistersPoplatnikMenu_NewArrearSaved()
 	{
 		var oRegister = User.Menu(oShell.Value, "Evidencia", "EvidOkno");
+		User.Type(oRegister, "PriezvHladaj", "Test014");
 		User.Menu(oRegister, "Poplatník", "Pom nv nedopl");
 		var oZoznam = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<NedoplOkno_nv>().Last();
 		var oForm = (NedoplOkno_nv)User.Menu(oZoznam, "Rôzne", "Oprava");
@@ -216,6 +217,7 @@ public class Part014Tests : IDisposable
 	{
 		Sql("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, splzvysok, spl1, datspl1, a_rok, rok, pocet) values ('01.01.2026  10:00:01.014', 14001, 1, 1, '31', '.F.', 'Test014', 300, 300, 300, '15.03.2026', '2026', '2026', '1')");
 		var oRegister = User.Menu(oShell.Value, "Evidencia", "EvidOkno");
+		User.Type(oRegister, "PriezvHladaj", "Test014");
 		var oZoznam = Otvor<Urok1Okno>("Pom urok1");
 		DialogWindow.ShowHook = d =>
 		{
