@@ -300,7 +300,7 @@ public class Part014Tests : IDisposable
 	}
 
 	[Fact]
-	public void AutParovanieZhodnejSumy_PairsPaymentWithFeeRowOfEqualTax()
+	public void AutParovanie_PairsPaymentsWithFeeRowsOfEqualAndLargerTax()
 	{
 		Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, p_dan) values ('01.01.2026  10:00:06.014', 14001, 1, 'Test014', 30), ('01.01.2026  10:00:07.014', 14001, 2, 'Test014', 25)");
 		Sql(PLATBA + "25, '20.03.2026', 'Platba 014', '2026')");
@@ -308,6 +308,10 @@ public class Part014Tests : IDisposable
 		Assert.DoesNotContain("[dialog ProgressOkno]", cSprava);	// the progress window shows without blocking the run
 		Assert.Equal("6", U.SelectValueString("uhrady", "druh", "id='01.01.2026  10:00:02.014'").ToString().Trim());
 		Assert.Equal(2, (int)U.SelectValueNumeric("uhrady", "rodcis1", "id='01.01.2026  10:00:02.014'"));
+		// a smaller payment goes to the fee row it does not exceed
+		Sql(PLATBA.Replace("10:00:02.014", "10:00:03.014") + "10, '21.03.2026', 'Platba 014', '2026')");
+		User.Menu(oShell.Value, "Úhrady", "AutParovanieMensejSumy");
+		Assert.Equal("6/1", U.SelectValueString("uhrady", "trim(druh)||'/'||rodcis1", "id='01.01.2026  10:00:03.014'"));
 	}
 
 	/// <summary>The menu item a window's code disables by its id (DokladOkno.2.Designer.cs: Užívateľ 2-5, Hľadanie's record steps) is
