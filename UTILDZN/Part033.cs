@@ -9,6 +9,8 @@ namespace UTILDZN
 	// The fee windows' selection of rows (payer or all, filter, order) and their search, filter, sort and return.
 	public partial class Functions
 	{
+		/// <summary>NaplnCisVerej(): the code list of the public-space kinds (KOEF "VER" of the year) into G_CISELNIK.</summary>
+		public static __Usual NaplnCisVerej(params __Usual[] x) => G.oShellOkno.NaplnCiselnik("koef where " + G.G_RokPodmienka + " and skratka='VER' order by druh");
 
 		/// <summary>OpenPOplatokOknoSelect(lAll, cTable, nRodcis1): the executed select of a fee table (cTable, else G_FORMAT[0]), of
 		/// the payer G_RODCIS (either sign) and row nRodcis1 unless lAll, under UnicavoFilter, ordered by SQL_BYORDER (else by
@@ -63,8 +65,7 @@ namespace UTILDZN
 		public static __Usual F_Index(params __Usual[] x)
 		{
 			string cPole = AsString(ZistiMenoPola(Arg(x, 1)));
-			object oServer = __Usual.ToObject(IVarGet(Arg(x, 1), "Server"));
-			if (cPole.Length == 0 || oServer == null || (int)Send(oServer, "FieldPos", new __Symbol(cPole)) == 0)
+			if (cPole.Length == 0)
 			{
 				OZT(Arg(x, 0), "Nastav kurzor na položku, podľa ktorej chceš triediť!");
 				return false;

@@ -68,17 +68,7 @@ public partial class W_Autpred2013 : DataWindow
 	}
 
 	/// <summary>Inserts an empty record nRodcis1 of the payer G_RODCIS; its tmst, "" when it fails.</summary>
-	public virtual __Usual Ins(__Usual nRodcis1)
-	{
-		string cTmst = AsString(Util.ZistiTimeStamp());
-		G.oSpojenie1.BeginTransaction();
-		var oStmt = new SQLStatement("insert into " + G.G_DBNAME + " (tmst, rodcis, rodcis1, priezvisko, ks, prav) values (?, ?, ?, ?, ?, ?)", G.oSpojenie1);
-		oStmt.Execute(cTmst, G.G_RODCIS, nRodcis1.IsNil ? (__Usual)1 : nRodcis1, G.G_PRIEZV, G.G_KSYMBOL, G.G_PRAV);
-		bool lOk = IsNil(oStmt.Status);
-		if (!lOk) oStmt.ErrInfo?.ShowErrorMsg();
-		oStmt.FreeStmt(1);
-		return lOk ? cTmst : "";
-	}
+	public virtual __Usual Ins(__Usual nRodcis1) => TaxForms.Prvky.Ins(G.G_DBNAME, nRodcis1);
 
 	/// <summary>Saves the edit form and shows the list again.</summary>
 	public override __Usual OK(params __Usual[] x)
@@ -132,16 +122,14 @@ public partial class Sub_AutPredOkno : DataWindow
 		Caption = "[Automaty]";
 	}
 
-	/// <summary>Shows the machine nId among its record's machines.</summary>
+	/// <summary>The machine nId of the record shown in the form (its owner, on the record's row) opened for cCinnost ("Pridaj", "Zmena", "Vymazanie", ...).</summary>
 	public virtual __Usual Otvor(__Usual nId, __Usual cCinnost)
 	{
-		if (Server.IsNil) return false;
-		Send(Server, "GoTop");
-		while (!(bool)IVarGet(__Usual.ToObject(Server), "EoF") && Send(Server, "FIELDGET", new __Symbol("id")) != nId) Send(Server, "Skip");
+		var oForm = (W_Autpred2013)__Usual.ToObject(Owner);
 		P_SubID = nId;
-		Caption = "[Automaty-" + AsString(cCinnost) + "]";
-		ViewAs(new __Symbol("BROWSEVIEW"));
-		return Show();
+		return new PolozkaOkno("sub_" + G.G_DBNAME, AsString(Send(oForm.Server, "FIELDGET", new __Symbol("tmst"))), nId, AsString(cCinnost), oForm.Server,
+			new[] { "druh", "druh_tovarov", "adresa_prev", "vyrob_cislo", "ident_cislo", "datumod", "datumdo", "sadzba", "predpis" },
+			() => oForm.PreValidate());
 	}
 
 	public virtual __Usual CelkPrepocet_SubAut(__Usual cSql, __Usual lIbaKontrola)

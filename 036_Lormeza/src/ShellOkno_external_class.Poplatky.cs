@@ -10,12 +10,20 @@ public partial class ShellOkno_external_class
 		G_FORMAT_BEZ_ROK = new[] { cFormat };
 		G_FORMAT = new[] { cFormat + (G_ROK == "2011" ? "" : G_ROK) };
 		FORMATNAME = G_FORMAT[0];
+		// new rows get the fee's constant symbol from the accounting code list of the year
+		var oKs = new VO.SQLSelect("select kspopl from " + SQL_UCTZDROJ + ".dbo.cispopl where ks=? and rok=?", oSpojenie1);
+		oKs.Execute(cFormat, G_ROK);
+		G_KSYMBOL = oKs.EoF ? "" : XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.AsString(oKs.FIELDGET(1)));
+		oKs.Close();
 		if (cSkratka != null && !(bool)NaplnKoef(cSkratka))
 		{
 			return false;
 		}
 		Lormeza.Functions.cTriedaOkna = cTrieda;
-		return Lormeza.Functions.F_OpenPoplatokOkno(G_CelkovyPohlad, G_FORMAT[0], true, __Usual._NIL, true);
+		__Usual oOkno = Lormeza.Functions.F_OpenPoplatokOkno(G_CelkovyPohlad, G_FORMAT[0], true, __Usual._NIL, true);
+		// the list's caption names the fee, as the edit forms' "[Odpady-oprava]" do
+		if (__Usual.ToObject(oOkno) is VO.Window oZoznam) oZoznam.Caption = cFormat == "stocne" ? "[Stočné]" : "[" + UTILDZN.Functions.PrveVelke(cFormat) + "]";
+		return oOkno;
 	}
 
 	public virtual __Usual W_OdpadyBeltabex() => OtvorPoplatok("W_OdpadyBeltabex", "odpady", "SMK");
@@ -33,4 +41,5 @@ public partial class ShellOkno_external_class
 	public virtual __Usual W_StocneElberel() => OtvorPoplatok("W_StocneElberel", "stocne", "SME");
 	public virtual __Usual W_StocneEvlaDor() => OtvorPoplatok("W_StocneEvlaDor", "stocne", "SME");
 	public virtual __Usual W_ZmluvyTorrolin() => OtvorPoplatok("W_ZmluvyTorrolin", "zmluvy", null);
+	public virtual __Usual ContractWindow() => OtvorPoplatok("ContractWindow", "zmluvy", null);
 }

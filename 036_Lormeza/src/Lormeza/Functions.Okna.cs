@@ -23,7 +23,7 @@ namespace Lormeza
 			string cDruh = new[] { "odpady", "stocne", "zmluvy", "opatruj" }.FirstOrDefault(k => Lower(AllTrim(cFormat)).StartsWith(k));
 			if (cDruh == null) return null;
 			string cVerzia = G.G_VERSION == "Talrivik" ? "Dratadex" : G.G_VERSION == "Malé Leváre" || G.G_VERSION == "Šaštín-Stráže" ? "Dravelin" : G.G_VERSION;
-			string cMeno = cTriedaOkna != null && cTriedaOkna.StartsWith("W_" + cDruh, StringComparison.OrdinalIgnoreCase) ? cTriedaOkna : "W_" + cDruh + cVerzia;
+			string cMeno = cTriedaOkna != null && (cTriedaOkna.StartsWith("W_" + cDruh, StringComparison.OrdinalIgnoreCase) || cDruh == "zmluvy" && cTriedaOkna == nameof(ContractWindow)) ? cTriedaOkna : "W_" + cDruh + cVerzia;
 			return typeof(Functions).Assembly.GetTypes().FirstOrDefault(t => string.Equals(t.Name, cMeno, StringComparison.OrdinalIgnoreCase) && typeof(DataWindow).IsAssignableFrom(t))
 				?? (cDruh == "opatruj" ? typeof(W_OpatrujDS) : null);
 		}
@@ -55,10 +55,29 @@ namespace Lormeza
 					Send(oOkno, "Use", uSel);
 					return true;
 				case "update":
-					string cUloz = new[] { "UpdOdpady", "UpdateStockRecord", "SaveMeterReadings", "UlozZaznam" }.FirstOrDefault(m => IsMethod(new __Usual(oOkno), m));
-					return cUloz == null ? (__Usual)false : Send(oOkno, cUloz, uSel);
+					string cUloz = new[] { "UpdOdpady", "UpdateStockRecord", "SaveMeterReadings", "SaveContract", "UlozZaznam" }.FirstOrDefault(m => IsMethod(new __Usual(oOkno), m));
+					return cUloz == null ? UlozPoplatok((DataWindow)oOkno, uSel) : Send(oOkno, cUloz, uSel);
 			}
 			return __Usual._NIL;
+		}
+
+		/// <summary>
+		/// The save of a fee window that has no UpdOdpady of its own: its fields (bound to the row) go into the row of oServer
+		/// (else the list's) and are committed, the fee journaled when the form was edited, as the siblings' UpdOdpady do.
+		/// </summary>
+		public static __Usual UlozPoplatok(DataWindow oOkno, __Usual oServer)
+		{
+			if (oServer.IsNil) oServer = IVarGet(oOkno.oAktBrowser, "server");
+			__Usual nPovodna = IVarGet(__Usual.ToObject(oServer), "p_dan");
+			if (__Usual.ToObject(oServer) != __Usual.ToObject(oOkno.Server)) oOkno.Use(oServer);
+			foreach (__Usual u in oOkno.GetAllChildren()) if (__Usual.ToObject(u) is Edit o) oOkno.FIELDPUT(o.Name, o.Value);
+			if (!(bool)Send(oServer, "Commit") || oOkno.BolaZmena && !(bool)G.oShellOkno.P_Zurnal(IVarGet(__Usual.ToObject(oServer), "tmst"), G.CCODE, IVarGet(__Usual.ToObject(oServer), "rodcis"), "U", "M", G.G_FORMAT_BEZ_ROK[0], oOkno.FIELDGET(new __Symbol("p_dan")), __Usual._NIL, nPovodna))
+			{
+				G.oShellOkno.Rollback();
+				return false;
+			}
+			oOkno.BolaZmena = false;
+			return G.oShellOkno.Commit();
 		}
 
 		/// <summary>Opens the fee window of the current format (see Y4_VEREJNE.Functions.F_OpenPoplatokOkno).</summary>
@@ -160,6 +179,37 @@ namespace Lormeza
 			oForm.Origin = new Point(1, 1);
 			oForm.Show();
 			return new __Usual(oZoznam);
+		}
+
+		/// <summary>Rôzne_Nová_veta of the waste windows that have none, as W_OdpadyElberel's: an empty row of the payer with the next number, shown in the list and opened in the edit form.</summary>
+		public static __Usual NovaVeta(DataWindow oZoznam)
+		{
+			G.oShellOkno.ZistiIdentUdaje(IVarGet(__Usual.ToObject(oZoznam.Server), "ks"));
+			string cTmst = AsString(InsPoplatok(__Usual._NIL));
+			if (Len(cTmst) == 0)
+			{
+				G.oShellOkno.Rollback();
+				return __Usual._NIL;
+			}
+			G.oShellOkno.Commit();
+			UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, cTmst, __Usual._NIL, __Usual._NIL, __Usual._NIL, oZoznam);
+			return OtvorOpravu(oZoznam);
+		}
+
+		/// <summary>
+		/// A sibling window's fee rule on the fields of oOkno (for a window whose own rule no file holds): a form of the
+		/// class oTrieda gets the values of the fields both have, runs cPravidlo, and without an argument gives its results back.
+		/// </summary>
+		public static __Usual PravidloSurodenca(DataWindow oOkno, Type oTrieda, string cPravidlo, __Usual[] x)
+		{
+			var oSurodenec = (DataWindow)Activator.CreateInstance(oTrieda, new object[] { new __Usual[] { oOkno.Owner } });
+			var aPary = oSurodenec.GetAllChildren().Select(u => (Control)__Usual.ToObject(u)).Where(c => c.Name != "").Select(c => (c, oOkno.GetControl(c.Name))).Where(p => p.Item2 != null).ToList();
+			foreach (var p in aPary) p.Item1.Value = p.Item2.Value;
+			oSurodenec.P_poz = oOkno.P_poz;
+			__Usual nDan = Send(oSurodenec, cPravidlo, x.Length > 0 ? x[0] : __Usual._NIL);
+			if (x.Length == 0 || x[0].IsNil) foreach (var p in aPary) p.Item2.Value = p.Item1.Value;
+			oSurodenec.Destroy();
+			return nDan;
 		}
 
 		/// <summary>Offers the waste kinds of the rate table (G_A_POPIS, loaded by NaplnKoef) in the combo box; other text may be typed.</summary>
