@@ -227,9 +227,10 @@ public class Part007Tests : IDisposable
 			var oOprava = Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<FishingForms.W_Rybarsky133>().Single(w => w.Caption.StartsWith("[Správne poplatky - oprava]"));
 			User.Type(oOprava, "sadzba", "20");
 			User.Type(oOprava, "ulavaperc", "50");
+			User.Type(oOprava, "combopopis", "trojročný");	// the period chosen sets the end date
 			User.Menu(oOprava, "Okno", "OK");
 			Assert.True(aSpravy.Count == 0, string.Join("; ", aSpravy));
-			Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet(cTab, "rodcis=7001 and p_dan=10 and ulava=10"));
+			Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet(cTab, "rodcis=7001 and p_dan=10 and ulava=10 and datplatdo='01.03.2029'"));
 			Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zurnal", "rodcis=7001 and hodnota=10"));
 		}
 		finally

@@ -40,6 +40,14 @@ namespace FishingForms
 		/// <summary>W_Rybarsky133(oOwner, iCtlID, oServer, oListWindow): the list over the fishing-permit fees of the year
 		/// (its own SELECT when none is given), or, with the list window, the edit form of its record.</summary>
 		[XSharp.Internal.ClipperCallingConvention(new string[] { "oWindow", "iCtlID", "oServer", "uExtra" })]
+		/// <summary>The field that gets the focus is the one PrepocetDane asks about (the period combo), as in the other fee windows.</summary>
+		public override Usual EditFocusChange(params Usual[] x)
+		{
+			base.EditFocusChange(x);
+			if (x.Length > 0 && (bool)RT.IVarGet(x[0], "GotFocus")) Glob.pFokusMenoDBFPrem = (string)RT.IVarGet(x[0], "Name");
+			return Usual._NIL;
+		}
+
 		public W_Rybarsky133(params Usual[] x) : base(x)
 		{
 			__CreateControls();
