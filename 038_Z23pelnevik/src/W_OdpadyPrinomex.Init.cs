@@ -59,4 +59,6 @@ public partial class W_OdpadyPrinomex : VO.DataWindow
 	public override __Usual PostInit(params __Usual[] x) => Lormeza.Functions.PostInitPoplatku(this, x, "[Odpady-oprava]");
 	public virtual __Usual Rôzne_Nová_veta(params __Usual[] x) => Lormeza.Functions.NovaVeta(this);
 	public virtual __Usual Rôzne_Oprava(params __Usual[] x) => Lormeza.Functions.OtvorOpravu(this);
+	public override __Usual OK(params __Usual[] x) => Lormeza.Functions.OK(this);
+	public virtual __Usual Opustiť(params __Usual[] x) => Lormeza.Functions.Opustiť(this);
 }
