@@ -15,6 +15,22 @@ namespace UTILDZN
 		/// <summary>SP4_ReOpenPoplatokOkno with its six arguments in one array.</summary>
 		public static __Usual SP4_ReOpenPoplatokOkno(params __Usual[] x) => SP4_ReOpenPoplatokOkno(Arg(x, 0), Arg(x, 1), Arg(x, 2), Arg(x, 3), Arg(x, 4), __Usual.ToObject(Arg(x, 5)));
 
+		/// <summary>Okno > Opustiť of the fee edit forms that have none, as W_OdpadyWeldator's and W_Hroby's: after an edit only when the user confirms leaving without saving.</summary>
+		public static __Usual Opustiť(DataWindow oOkno)
+		{
+			object oZoznam = oOkno.oAktBrowser ?? __Usual.ToObject(oOkno.uExtra);
+			__Usual nRecno = IVarGet(__Usual.ToObject(IVarGet(oZoznam, "server")), "RECNO");
+			if (oOkno.BolaZmena)
+			{
+				var oBox = new TextBox(oOkno.Owner, "Varovanie", "Chceš skutočne návrat bez zápisu ?");
+				oBox.Type = VOWin32APILibrary.Functions.MB_YESNO + VOWin32APILibrary.Functions.MB_ICONQUESTION;
+				if (oBox.Show() != VOWin32APILibrary.Functions.IDYES) return __Usual._NIL;
+				Send(oOkno.Owner, "Rollback");
+			}
+			oOkno.EndWindow(true);
+			return SP4_ReOpenPoplatokOkno(nRecno, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, oZoznam);
+		}
+
 		/// <summary>Finds the first row whose focused field begins with the value typed into it.</summary>
 		public static __Usual _Hladaj(__Usual oOkno, __Usual oServer = default)
 		{

@@ -486,4 +486,18 @@ public class Part036Tests : IDisposable
 		Assert.DoesNotContain(oShell.Value.GetAllChildren(), u => __Usual.ToObject(u) == oOprava);
 		oZoznam.EndWindow();
 	}
+
+	[Fact]
+	public void DorvelixEditForm_OpustitAfterAnEdit_AsksThenLeavesTheTableUnchanged()
+	{
+		var oZoznam = Zoznam("W OdpadyDorvelix");
+		User.Menu(oZoznam, "Rôzne", "Oprava");
+		var oOprava = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_OdpadyDorvelix>().Last(w => w != oZoznam);
+		User.Type(oOprava, "ULAVA", "5");
+		User.Menu(oOprava, "Okno", "Opustiť");
+		Assert.Contains("bez zápisu", cSprava);
+		Assert.Equal(0.0, (double)Pole("ulava"));
+		Assert.DoesNotContain(oShell.Value.GetAllChildren(), u => __Usual.ToObject(u) == oOprava);
+		oZoznam.EndWindow();
+	}
 }

@@ -84,4 +84,5 @@ public partial class PesOkno2013 : DataWindow
 		oOkno.Show();
 		return oOkno;
 	}
+	public virtual __Usual Opustiť(params __Usual[] x) => UTILDZN.Functions.Opustiť(this);
 }

@@ -152,4 +152,5 @@ public class CisKoefPnl : DataWindow
 		if ((bool)Util.ShowSelError_xide(false, false, oSel)) Use(oSel);
 		ViewAs(new __Symbol("BROWSEVIEW"));
 	}
+	public virtual __Usual Opustiť(params __Usual[] x) => UTILDZN.Functions.Opustiť(this);
 }

@@ -77,5 +77,5 @@ public partial class W_OdpadyBeltabex : VO.DataWindow
 	public virtual __Usual PrepocetDanePrav(params __Usual[] x) => Lormeza.Functions.PravidloSurodenca(this, typeof(W_OdpadyDorvelix), "PrepocetDanePrav", x);
 	public virtual __Usual HideShow(params __Usual[] x) => Lormeza.Functions.HideShow(oDCtyp_odpad, oDCstolicky, oDCdruhnadoby, oDCPocetVyvozov);
 	public override __Usual OK(params __Usual[] x) => Lormeza.Functions.OK(this);
-	public virtual __Usual Opustiť(params __Usual[] x) => Lormeza.Functions.Opustiť(this);
+	public virtual __Usual Opustiť(params __Usual[] x) => UTILDZN.Functions.Opustiť(this);
 }

@@ -76,5 +76,5 @@ public partial class W_OdpadyDorvelix : VO.DataWindow
 		return nRok >= 2016 ? PrepocetDaneFyz2016(uBezZapisu) : PrepocetDaneFyz(uBezZapisu);
 	}
 	public override __Usual OK(params __Usual[] x) => Lormeza.Functions.OK(this);
-	public virtual __Usual Opustiť(params __Usual[] x) => Lormeza.Functions.Opustiť(this);
+	public virtual __Usual Opustiť(params __Usual[] x) => UTILDZN.Functions.Opustiť(this);
 }

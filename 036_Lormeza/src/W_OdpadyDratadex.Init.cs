@@ -110,5 +110,5 @@ public partial class W_OdpadyDratadex : VO.DataWindow
 	/// <summary>Talrivik from 2025 on: the 2024 rules with the year's rates from the rate table.</summary>
 	public virtual __Usual prepocetDaneTalrivik2025(params __Usual[] x) => prepocetDaneTalrivik2024(x);
 	public override __Usual OK(params __Usual[] x) => Lormeza.Functions.OK(this);
-	public virtual __Usual Opustiť(params __Usual[] x) => Lormeza.Functions.Opustiť(this);
+	public virtual __Usual Opustiť(params __Usual[] x) => UTILDZN.Functions.Opustiť(this);
 }

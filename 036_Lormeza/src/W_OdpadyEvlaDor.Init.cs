@@ -48,5 +48,5 @@ public partial class W_OdpadyEvlaDor : VO.DataWindow
 	public virtual __Usual Rôzne_Nová_veta(params __Usual[] x) => Lormeza.Functions.NovaVeta(this);
 	public virtual __Usual HideShow(params __Usual[] x) => Lormeza.Functions.HideShow(oDCtyp_odpad, oDCstolicky, oDCPocetNadob, oDCpoc_nadob);
 	public override __Usual OK(params __Usual[] x) => Lormeza.Functions.OK(this);
-	public virtual __Usual Opustiť(params __Usual[] x) => Lormeza.Functions.Opustiť(this);
+	public virtual __Usual Opustiť(params __Usual[] x) => UTILDZN.Functions.Opustiť(this);
 }

@@ -68,5 +68,5 @@ public partial class W_StocneElberel : VO.DataWindow
 
 	public virtual __Usual EnableSto() => Lormeza.Functions.Odomkni(this);
 	public override __Usual OK(params __Usual[] x) => Lormeza.Functions.OK(this);
-	public virtual __Usual Opustiť(params __Usual[] x) => Lormeza.Functions.Opustiť(this);
+	public virtual __Usual Opustiť(params __Usual[] x) => UTILDZN.Functions.Opustiť(this);
 }

@@ -136,5 +136,5 @@ public partial class W_StocneEvlaDor : VO.DataWindow
 	/// <summary>Shows the record of the list in the form's fields.</summary>
 	public virtual __Usual NaplnSto() => Use(Server);
 	public override __Usual OK(params __Usual[] x) => Lormeza.Functions.OK(this);
-	public virtual __Usual Opustiť(params __Usual[] x) => Lormeza.Functions.Opustiť(this);
+	public virtual __Usual Opustiť(params __Usual[] x) => UTILDZN.Functions.Opustiť(this);
 }

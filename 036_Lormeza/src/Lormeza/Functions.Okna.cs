@@ -192,22 +192,6 @@ namespace Lormeza
 			return UTILDZN.Functions.SP4_ReOpenPoplatokOkno(nRecno, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, oZoznam);
 		}
 
-		/// <summary>Okno > Opustiť of the fee edit forms that have none, as W_OdpadyWeldator's: after an edit only when the user confirms leaving without saving.</summary>
-		public static __Usual Opustiť(DataWindow oOkno)
-		{
-			object oZoznam = oOkno.oAktBrowser ?? __Usual.ToObject(oOkno.uExtra);
-			__Usual nRecno = IVarGet(__Usual.ToObject(IVarGet(oZoznam, "server")), "RECNO");
-			if (oOkno.BolaZmena)
-			{
-				var oBox = new TextBox(oOkno.Owner, "Varovanie", "Chceš skutočne návrat bez zápisu ?");
-				oBox.Type = VOWin32APILibrary.Functions.MB_YESNO + VOWin32APILibrary.Functions.MB_ICONQUESTION;
-				if (oBox.Show() != VOWin32APILibrary.Functions.IDYES) return __Usual._NIL;
-				Send(oOkno.Owner, "Rollback");
-			}
-			oOkno.EndWindow(true);
-			return UTILDZN.Functions.SP4_ReOpenPoplatokOkno(nRecno, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, oZoznam);
-		}
-
 		/// <summary>Rôzne_Nová_veta of the waste windows that have none, as W_OdpadyElberel's: an empty row of the payer with the next number, shown in the list and opened in the edit form.</summary>
 		public static __Usual NovaVeta(DataWindow oZoznam)
 		{

@@ -62,6 +62,6 @@ namespace Lormeza
 		public virtual __Usual Rôzne_Oprava(params __Usual[] x) => Functions.OtvorOpravu(this);
 		public virtual __Usual HideShow(params __Usual[] x) => Lormeza.Functions.HideShow(oDCtyp_odpad, oDCstolicky, oDCPocetNadob, oDCpoc_nadob);
 		public override __Usual OK(params __Usual[] x) => Functions.OK(this);
-		public virtual __Usual Opustiť(params __Usual[] x) => Functions.Opustiť(this);
+		public virtual __Usual Opustiť(params __Usual[] x) => UTILDZN.Functions.Opustiť(this);
 	}
 }
