@@ -22,6 +22,10 @@ begin
 		alter table uhrady alter column datuhr type varchar(10) using to_char(datuhr, 'DD/MM/YYYY'),
 			alter column datprev type varchar(10) using to_char(datprev, 'DD/MM/YYYY');
 	end if;
+	-- the kind of payment is one letter (HromadneUhrady Pole_DRUHUhr), put in front of the variable symbol
+	if (select character_maximum_length from information_schema.columns where table_schema = 'public' and table_name = 'uhrady' and column_name = 'druh') <> 1 then
+		alter table uhrady alter column druh type char(1);
+	end if;
 end $$;
 
 -- bank and cash documents of the accounting (SQL_UCTZDROJ.dbo.dd)
@@ -40,6 +44,10 @@ insert into cispristup (a_rok, ksymbol, skratka, format, popis, pristup) select 
 create table if not exists e_skratka2026 (rodcis numeric(10), rodcis1 numeric(10), ks varchar(10));
 create table if not exists cisvzn (tmst varchar(30), ks varchar(10), rozdel varchar(40), kod varchar(20), cislo varchar(20), text varchar(100), datplatod varchar(10), datplatdo varchar(10));
 create table if not exists cisbanucet (tmst varchar(30), ucet varchar(40), banka varchar(60), popis varchar(100));
+-- the bank account of a fee (KS, ROZDEL) for a period, as the pay-by-square code reads it (007 Functions.2.cs)
+alter table cisbanucet add column if not exists ks varchar(10), add column if not exists rozdel varchar(40), add column if not exists kod varchar(20),
+	add column if not exists datplatod varchar(10), add column if not exists datplatdo varchar(10), add column if not exists iban varchar(34),
+	add column if not exists bic varchar(11), add column if not exists konsym varchar(10);
 -- instalment calendar (parts 008/014 give it in full): the payment checks select it by a_rok
 create table if not exists splatky (tmst varchar(30), rok char(4), ks varchar(10), rodcis numeric(10), pov_rodcis numeric(10),
 	suma numeric(12,2) default 0, uhrady numeric(12,2) default 0, splzvysok numeric(12,2) default 0, splzvys1 numeric(12,2) default 0,

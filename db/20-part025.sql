@@ -19,6 +19,13 @@ begin
 			menadc varchar(3), popisdc varchar(60), stavdc varchar(5), poradie numeric(4), varsymdc varchar(10), konsymdc varchar(10),
 			icodc varchar(11), menodc varchar(40), idpar varchar(20), parco varchar(20), iddc varchar(20), vyp varchar(10),
 			typdph varchar(10), akciadc varchar(11), x1 varchar(1), x2 varchar(1))', r);
+		-- the budget lines (TRANS_RO<yyyy>, zapisTRANS_RO's positional insert); the check before it wants the year's table to have a row
+		execute format('create table if not exists uctzdroj.trans_ro%s (idhl varchar(20), idfa varchar(20), idpol varchar(20), dd varchar(5),
+			evc varchar(10), datum varchar(10), fk varchar(10), ek varchar(10), zdroj varchar(10), prog varchar(10), ana varchar(10), hs varchar(10),
+			fku varchar(10), kluc varchar(60), suma numeric(14,2), valuta numeric(14,2), mena varchar(3), popis varchar(60), poradie numeric(4),
+			stav varchar(5), x1 varchar(10), apredk varchar(20), ico varchar(11))', r);
+		execute format('insert into uctzdroj.trans_ro%s (idhl, idpol, popis, suma, valuta, poradie) select ''0'', ''0'', ''Počiatočný stav'', 0, 0, 0
+			where not exists (select 1 from uctzdroj.trans_ro%s)', r, r);
 	end loop;
 end $$;
 insert into uctzdroj.cispopl (rok, ks, kspopl, nazov, popis, p_udal, p_umd, pol, zdroj, prog, hsro, ana)
@@ -49,3 +56,6 @@ alter table doklady add column if not exists aun numeric(12,2);
 -- the accounting address book (the partner pickers AdresyOkno/AdresarOkno)
 create table if not exists uctzdroj.adresar (id_adr integer primary key, ico varchar(12), dic varchar(15), nazfir1 varchar(60),
 	nazfir2 varchar(60), ulica varchar(60), ua varchar(60), pscmes varchar(60), pc varchar(10), fax varchar(30), ucet varchar(30), fofirma varchar(3));
+-- the start rows of the fees (here and in the other parts' files) get the text and the accounts a transfer posts
+update uctzdroj.cispopl set popis = coalesce(popis, nazov), p_udal = coalesce(p_udal, '633'), p_umd = coalesce(p_umd, '318'),
+	pol = coalesce(pol, '133'), zdroj = coalesce(zdroj, '41'), prog = coalesce(prog, '0') where rok = '2026';

@@ -26,6 +26,21 @@ public partial class ShellOkno
 		return oOkno;
 	}
 
+	/// <summary>The prescriptions and instalments of the current payer (G_RODCIS, asked for when none) for the fee shown (G_INDKS).</summary>
+	public virtual __Usual InfoBrowserUhr()
+	{
+		if (XSharp.RT.Functions.Empty(G_RODCIS))
+		{
+			new Dialog(this).Show();
+			if (XSharp.RT.Functions.Empty(G_RODCIS)) return __Usual._NIL;
+		}
+		var oSel = new VO.SQLSelect("select kspopl from " + SQL_UCTZDROJ + ".dbo.CISPOPL where ks=? and rok=?", oSpojenie1);
+		oSel.Execute(G_INDKS[0], G_ROK);
+		string cKsPopl = oSel.EoF ? "" : XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.AsString(oSel.FieldGet(1)));
+		oSel.Close();
+		return KontrUhrady.Functions.InfoBrowserUhrInit(oSpojenie1, G_ROK, XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.AsString(G_RODCIS)), SQL_DATABAZA, G_PRIEZV, cKsPopl, G_INDKS[0], this);
+	}
+
 	public virtual __Usual Číselník_VZN() => Ciselnik("CISVZN", "VZN");
 
 	public virtual __Usual Číselník_bankových_účtov() => Ciselnik("CISBANUCET", "Bankové účty");

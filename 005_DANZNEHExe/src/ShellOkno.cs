@@ -237,7 +237,7 @@ public partial class ShellOkno : ShellWindow
 	public static bool VieSpustit(string cName)
 	{
 		var aTypy = typeof(ShellOkno).Assembly.GetTypes();
-		return typeof(ShellOkno_external_class).GetMethod(cName, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.IgnoreCase) != null
+		return typeof(ShellOkno_external_class).GetMethods(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).Any(m => string.Equals(m.Name, cName, StringComparison.OrdinalIgnoreCase))
 			|| aTypy.Any(t => string.Equals(t.Name, cName, StringComparison.OrdinalIgnoreCase) && typeof(Window).IsAssignableFrom(t) && t.GetConstructor(new[] { typeof(__Usual[]) }) != null)
 			|| aTypy.Any(t => t.Name == "Functions" && t.GetMethod(cName, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.IgnoreCase) != null);
 	}

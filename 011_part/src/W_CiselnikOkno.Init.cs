@@ -27,6 +27,12 @@ public partial class W_CiselnikOkno
 		oDCCislo = new SingleLineEdit(this, ControlSymbols._cislo);
 		oDCtxtText = new FixedText(this, 0, __Usual._NIL, __Usual._NIL, "Text");
 		oDCText = new SingleLineEdit(this, ControlSymbols._text);
+		oDCtxtIban = new FixedText(this, 0, __Usual._NIL, __Usual._NIL, "IBAN");
+		oDCIban = new SingleLineEdit(this, "IBAN");
+		oDCtxtBic = new FixedText(this, 0, __Usual._NIL, __Usual._NIL, "BIC");
+		oDCBic = new SingleLineEdit(this, "BIC");
+		oDCtxtKonsym = new FixedText(this, 0, __Usual._NIL, __Usual._NIL, "Konštantný symbol");
+		oDCKonsym = new SingleLineEdit(this, "KONSYM");
 		oCCbtnAdd = new PushButton(this, "BTNADD", __Usual._NIL, __Usual._NIL, "Pridať");
 		oCCbtnEdit = new PushButton(this, "BTNEDIT", __Usual._NIL, __Usual._NIL, "Opraviť");
 		oCCbtnSave = new PushButton(this, "BTNSAVE", __Usual._NIL, __Usual._NIL, "Zapísať");

@@ -39,6 +39,10 @@ public partial class W_CiselnikOkno : DataDialog
     protected CheckBox BspCheckBox;
     protected W_CiselnikOkno_BanUcet oSFW_CiselnikOkno_BanUcet;
     protected PushButton oCCbtnSave;
+    protected SingleLineEdit oDCIban, oDCBic, oDCKonsym;
+    protected FixedText oDCtxtIban, oDCtxtBic, oDCtxtKonsym;
+    // the tmst of the row Pridať made, written by Zapísať; "" when a row of the list is edited
+    internal string cNovyTmst = "";
 
     internal string lTable;
     internal __Usual lBrowser;
@@ -238,7 +242,9 @@ public partial class W_CiselnikOkno : DataDialog
     [ClipperCallingConvention(new string[] { })]
     public virtual __Usual btnAdd(params __Usual[] args)
     {
-        OZT("Nová položka", "...");
+        // The new row gets its tmst now and is inserted by Zapísať.
+        this.PripravPole(__Usual._NIL);
+        cNovyTmst = (string)ZistiTimeStamp();
         return __Usual._NIL;
     }
 
@@ -291,9 +297,13 @@ public partial class W_CiselnikOkno : DataDialog
         cUpdate += "[KOD]=" + (Len(CodeEdit.CurrentText) == 0 ? "NULL" : "'" + SqlText(CodeEdit.CurrentText) + "'") + ", ";
         // No box checked, or a symbol other than "<02>", stores NULL rather than an empty string.
         cUpdate += "[ROZDEL]= " + (cRozdelenie.Length == 0 ? "NULL" : "'" + cRozdelenie + "'") + ", ";
-        // Only CISVZN can be saved. For any other table nothing is executed and the window stays
+        // Only CISVZN and CISBANUCET can be saved. For any other table nothing is executed and the window stays
         // open.
-        if (Upper(lTable) == "CISVZN")
+        if (Upper(lTable) == "CISBANUCET")
+        {
+            cUpdate += "[IBAN]='" + SqlText(oDCIban.CurrentText) + "', [BIC]='" + SqlText(oDCBic.CurrentText) + "', [KONSYM]='" + SqlText(oDCKonsym.CurrentText) + "', ";
+        }
+        else if (Upper(lTable) == "CISVZN")
         {
             // An empty number or text is stored as '' here, while an empty code above becomes
             // NULL.
@@ -311,9 +321,16 @@ public partial class W_CiselnikOkno : DataDialog
 
         // The row is matched by the TMST of the browser's current record, so that record must
         // still be the one loaded by PripravPole.
-        cUpdate += "WHERE [TMST]='" + SqlText(Member(Member(lBrowser, "Server"), "Tmst")) + "'";
+        cUpdate += "WHERE [TMST]='" + SqlText(cNovyTmst != "" ? cNovyTmst : Member(Member(lBrowser, "Server"), "Tmst")) + "'";
 
         Konzola.WriteLine("W_Ciselnik.btnSave()", cUpdate);
+        if (cNovyTmst != "")
+        {
+            var oStmt = new SQLStatement("INSERT INTO [" + lTable + "] ([TMST], [KS]) VALUES (?, ?)", oSpojenie1);
+            oSpojenie1.BeginTransaction();
+            oStmt.Execute(cNovyTmst, AsString(SymbolCombo.Value));
+            oStmt.FreeStmt(1);
+        }
 
         // On failure the statement is rolled back and the window stays open with the edits in
         // place. On success the window closes.
@@ -390,6 +407,13 @@ public partial class W_CiselnikOkno : DataDialog
             // Naplnenie vstupných polí
             oDCText.CurrentText = Member(values, "Text");
             oDCCislo.CurrentText = Member(values, "Cislo");
+        }
+        else if (Upper(lTable) == "CISBANUCET")
+        {
+            oDCIban.Show(); oDCtxtIban.Show(); oDCBic.Show(); oDCtxtBic.Show(); oDCKonsym.Show(); oDCtxtKonsym.Show();
+            oDCIban.CurrentText = Member(values, "Iban");
+            oDCBic.CurrentText = Member(values, "Bic");
+            oDCKonsym.CurrentText = Member(values, "Konsym");
         }
         else
         {
@@ -514,6 +538,8 @@ public partial class W_CiselnikOkno : DataDialog
         oDCText.CurrentText = "";
         oDCText.Hide();
         oDCtxtText.Hide();
+        oDCIban.Hide(); oDCtxtIban.Hide(); oDCBic.Hide(); oDCtxtBic.Hide(); oDCKonsym.Hide(); oDCtxtKonsym.Hide();
+        cNovyTmst = "";
 
         return __Usual._NIL;
     }
@@ -524,7 +550,8 @@ public partial class W_CiselnikOkno : DataDialog
     /// </summary>
     private static __Usual Member(__Usual target, string name)
     {
-        return IVarGet(__Usual.ToObject(target), name);
+        // Pridať prepares the fields with no row (NIL): they stay empty.
+        return IsNil(target) ? __Usual._NIL : IVarGet(__Usual.ToObject(target), name);
     }
 
     private static string SqlText(__Usual value)

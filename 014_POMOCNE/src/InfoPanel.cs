@@ -11,6 +11,7 @@ public class InfoPanel : DialogWindow
 	public InfoPanel(object oOwner) : base(oOwner is __Usual u ? u : new __Usual(oOwner))
 	{
 		oDCText = new MultiLineEdit(new __Usual(this), 100);
+		new PushButton(this, "INFOPANEL_OK", __Usual._NIL, __Usual._NIL, "OK");
 	}
 
 	public virtual __Usual napln(__Usual cTitle, __Usual cText = default)

@@ -59,6 +59,7 @@ public partial class PaymentsDialog
 		oDCPamatajDruh = new CheckBox(this, "PAMATAJDRUH", __Usual._NIL, __Usual._NIL, "Pamätaj druh");
 		CompanyIdEdit = Sle("ICOM", "Variabilný symbol", "N");
 		ContractCodeEdit = Sle("PCM", "Poradové číslo", "N");
+		CompanyIdEdit.FieldSpec = ContractCodeEdit.FieldSpec = new FieldSpec(__Usual._NIL, "N", 10, 0);
 		BirthNumberEdit = Sle("RC", "Rodné číslo");
 		oDCPoplatnik = Sle("POPLATNIK", "Poplatník");
 		LegalEntityCheckBox = new CheckBox(this, "CBPO", __Usual._NIL, __Usual._NIL, "Právnická osoba");
@@ -133,6 +134,44 @@ public partial class PaymentsDialog
 		EnDisableBtn();
 		EnDisablePolia();
 		NewButton.SetFocus();
+		return this;
+	}
+
+	/// <summary>Vymaž: deletes the chosen payment not yet exported (an exported one is reversed by Storno).</summary>
+	public virtual __Usual btnVYMAZ(params __Usual[] x)
+	{
+		object oServer = __Usual.ToObject(oSFW_UHRADY_SUB.Server);
+		if (oServer == null || IVarGet(oServer, "RECCOUNT") == 0)
+		{
+			return UtilityFunctions.Functions.OZT("Upozornenie", "Nie je označená žiadna úhrada");
+		}
+		if (XSharp.Core.Functions.Left(AsString(IVarGet(oServer, "STAV")), 1) != "N")
+		{
+			return UtilityFunctions.Functions.OZT("Upozornenie", "Úhrada už bola exportovaná, možno ju len stornovať.");
+		}
+		string cId = AsString(IVarGet(oServer, "ID"));
+		if (!(bool)UtilityFunctions.Functions.OznamOtazka("Vymazanie úhrady", "Poplatník " + XSharp.Core.Functions.AllTrim(Str(IVarGet(oServer, "RODCIS"))) + ", suma " + XSharp.Core.Functions.AllTrim(Str(IVarGet(oServer, "SUMA"), 12, 2)) + ", vymazať?"))
+		{
+			return this;
+		}
+		Global.Functions.oSpojenie1.BeginTransaction();
+		var oStmt = new SQLStatement("delete from " + Global.Functions.G_DBUHRADY + " where id=?", Global.Functions.oSpojenie1);
+		bool lOk = oStmt.Execute(cId) && (bool)Global.Functions.oShellOkno.P_Zurnal(cId, Global.Functions.CCODE, IVarGet(oServer, "RODCIS"), "D", "M", "uhrady", IVarGet(oServer, "SUMA"));
+		oStmt.FreeStmt(1);
+		Send(Global.Functions.oShellOkno, lOk ? "Commit" : "Rollback");
+		MetRefres();
+		return this;
+	}
+
+	/// <summary>Neznámy: the payment is keyed in for the unknown payer 99999 (F_KontrUhrady's "zapísať ako neznámy").</summary>
+	public virtual __Usual btnNEZNAMY(params __Usual[] x)
+	{
+		CompanyIdEdit.Value = 99999;
+		ContractCodeEdit.Value = 0;
+		oDCPoplatnik.Value = "Neznámy poplatník";
+		oDCUlica.Value = "";
+		oDCPSCMesto.Value = "";
+		AmountField.SetFocus();
 		return this;
 	}
 

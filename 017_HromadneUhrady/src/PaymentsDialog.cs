@@ -16,8 +16,11 @@ public partial class PaymentsDialog : VO.DataDialog
     [XSharp.Internal.ClipperCallingConvention(new string[] { })]
     public virtual XSharp.__Usual btnOpusti(params XSharp.__Usual[] f)
     {
-        // The evidence window gets NastavPrav before this dialog closes.
-        XSharp.RT.Functions.Send(new XSharp.__Usual(Global.Functions.oEvidOknoBr), "NastavPrav");
+        // The evidence window, when open, gets NastavPrav before this dialog closes.
+        if (Global.Functions.oEvidOknoBr != null)
+        {
+            XSharp.RT.Functions.Send(new XSharp.__Usual(Global.Functions.oEvidOknoBr), "NastavPrav");
+        }
         this.EndWindow();
         return new XSharp.__Usual(this);
     }

@@ -17,12 +17,12 @@ public partial class PaymentsDialog : VO.DataDialog
 		return value == null ? "" : value.Replace("'", "''");
 	}
 
-	[XSharp.Internal.ClipperCallingConvention(new string[] { "pwhat", "ppole", "zmenfocus" })]
+	[XSharp.Internal.ClipperCallingConvention(new string[] { "ppole", "pwhat", "zmenfocus" })]
 	public virtual __Usual Hladaj_EVIDPOPL(params __Usual[] args)
 	{
 		int argCount = args == null ? 0 : args.Length;
-		__Usual pwhat = argCount < 1 ? __Usual._NIL : args[0];
-		__Usual pPole = argCount < 2 ? __Usual._NIL : args[1];
+		__Usual pPole = argCount < 1 ? __Usual._NIL : args[0];
+		__Usual pwhat = argCount < 2 ? __Usual._NIL : args[1];
 		__Usual zmenfocus = argCount < 3 ? __Usual._NIL : args[2];
 		VO.SQLSelect oSel;
 		string cSql = "";

@@ -127,7 +127,7 @@ public partial class PaymentsDialog : DataDialog
 		pcKSl = " ";
 		// One ID ties all ledger lines and the header of this run together; each group line gets
 		// its own ID and a line number stepping by ten.
-		String pcod1 = (String)UtilityFunctions.Functions.Pridel_ID();
+		String pcod1 = (String)Uctovnictvo.Functions.Pridel_ID();
 		int lo = 0;
 		while (true)
 		{
@@ -156,7 +156,7 @@ public partial class PaymentsDialog : DataDialog
 				}
 
 				lo += 10;
-				String pcod2 = (String)UtilityFunctions.Functions.Pridel_ID();
+				String pcod2 = (String)Uctovnictvo.Functions.Pridel_ID();
 				Uctovnictvo.Functions.zapisPOL("DA", pcod1, pcEVCm, pcDatda, pcduet, pckod1, pcmi2, pcmi1, pjuhrsum, 0, "EUR", "Uhrady za " + pcDatD + ", KS " + pcKSl, "V    ", lo, " ", " ", " ", " ", " ", " ", pcod2, " ", " ", " ", "D_" + pcKSl, 0, "BK");
 				Uctovnictvo.Functions.zapisTRANS_RO(pcod1, pcod1, pcod2, XSharp.Core.Functions.Left(DDpl, 3), pcEVCm, pcDatda, " ", pckod2, pcZdroj, pckod3, pckod5, pckod4, " ", pjuhrsum, 0, "EUR", "Uhrady za " + pcDatD + ", KS " + pcKSl, lo, "N", "D_" + pcKSl, "BK");
 				pjuhrsum = new __Float(0d, 0, 2);

@@ -30,13 +30,14 @@ public partial class InfoBrowserUhr
 		oFont = new VO.Font(__Usual._NIL, 8, "Microsoft Sans Serif");
 		var oServer = new bTools.bServer.bArrayServer(auStruct, App.auDataUhr, 2);
 		oDCbBrowser1.Use(oServer, new __Array());
+		while (oDCbBrowser1.ColumnCount > 0) oDCbBrowser1.RemoveColumn(1);
 		var aStlpce = new System.Collections.Generic.List<string> { "DRUH", "PC", "SUMA", "PREDPIS" };
 		for (int i = 1; i <= nSplatok; i++) aStlpce.Add("SPL" + i);
 		__Usual nPoradie = 0;
 		foreach (string c in aStlpce)
 		{
 			var oColumn = new bTools.bBrowser.bDataColumn(oDCbBrowser1, oServer, new __Symbol(c));
-			var aPar = new __Usual[] { nPoradie, c == "DRUH" ? "Druh" : c, c.StartsWith("SPL") || c == "PC" || c == "DRUH" ? "C" : "N", c == "DRUH" ? 40 : 12, oColumn };
+			var aPar = new __Usual[] { nPoradie, c == "DRUH" ? "Druh" : c, c.StartsWith("SPL") || c == "PC" || c == "DRUH" ? "C" : "N", c == "DRUH" ? 280 : 84, oColumn };
 			DoplnColumn(aPar);
 			nPoradie = aPar[0];
 		}

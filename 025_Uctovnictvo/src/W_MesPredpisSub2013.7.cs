@@ -135,7 +135,7 @@ public partial class W_MesPredpisSub2013 : DataWindow
         // first run does not stop the rebuild; only the create below can abort.
         mSQL = "drop table dbo.PrenosDoUctovnictva";
         Send(new __Usual(oShellOkno), "StmtExec", mSQL, false);
-        mSQL = "create table dbo.PrenosDoUctovnictva (id int identity,mesiac char(10),suma numeric(10,2),ks char(10),kspopl int,popis char(40)";
+        mSQL = "create table dbo.PrenosDoUctovnictva (id int identity,mesiac char(10),suma numeric(10,2),ks char(10),kspopl char(10),popis char(40)";
         mSQL += ",sumauct numeric(10,2),evc char(10),datumuct char(10),popisuct char(60))";
         if (!Send(new __Usual(oShellOkno), "StmtExec", mSQL))
         {

@@ -146,6 +146,7 @@ public partial class W_MesPredpisSub2013 : VO.DataWindow
                     // item values are used only to compute the sum.
                     if (Empty(selectedSymbol))
                     {
+                        JedinaPolozka(itemsDan4, itemsDan5, itemsDan6);
                         symbol = ConstantSymbol;
                         description = P_POPIS;
                     }
@@ -185,6 +186,7 @@ public partial class W_MesPredpisSub2013 : VO.DataWindow
                     }
                     else
                     {
+                        __Float UCT_SUMA_KV2 = this.UCT_SUMA_KV2 + ZauctovaneMesiace(4, symbol);
                         if (UCT_SUMA_KV2 != (__Float)0)
                         {
                             documentAmount = amount;

@@ -43,7 +43,7 @@ namespace VO
 		{
 			string k = symColumn.ToString();
 			aValue[k] = uValue;
-			aText[k] = uValue.IsNil ? "" : XSharp.RT.Functions.AsString(uValue).Trim();
+			aText[k] = uValue.IsNil ? "" : (XSharp.RT.Functions.AsString(uValue) ?? "").Trim();
 			return __Usual._NIL;
 		}
 		public virtual string GetText(__Usual symColumn) => aText.TryGetValue(symColumn.ToString(), out var c) ? c : "";

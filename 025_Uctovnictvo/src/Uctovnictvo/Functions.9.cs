@@ -114,12 +114,36 @@ namespace Uctovnictvo
 			return true;
 		}
 	
+		/// <summary>SQLzmen(cTab, cStlpec, uHodnota, cTyp, cPodmienka): sets one column of the rows under the condition in the open
+		/// transaction, to the value ("S") or to the SQL expression ("N"); the caller commits.</summary>
+		public static __Usual SQLzmen(params __Usual[] k)
+		{
+			bool lText = AsString(Par(k, 3)) == "S";
+			Global.Functions.oSpojenie1.BeginTransaction();
+			var oStmt = new SQLStatement("update " + AsString(Par(k, 0)) + " set " + AsString(Par(k, 1)) + "=" + (lText ? "?" : AsString(Par(k, 2))) + " where " + AsString(Par(k, 4)), Global.Functions.oSpojenie1);
+			bool lOk = lText ? oStmt.Execute(Par(k, 2)) : oStmt.Execute();
+			if (!lOk)
+			{
+				oStmt.ErrInfo?.ShowErrorMsg();
+			}
+			oStmt.FreeStmt(1);
+			return lOk;
+		}
+
+		/// <summary>DO_PROT(cOkruh, cUser, cText, cRok): a line of the accounting protocol (protokol.txt in G_TEMP_TXT).</summary>
+		public static __Usual DO_PROT(params __Usual[] k)
+		{
+			System.IO.File.AppendAllText(System.IO.Path.Combine(Global.Functions.G_TEMP_TXT, "protokol.txt"), DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss") + " " + AsString(Par(k, 3)) + " "
+				+ AsString(Par(k, 0)) + " " + AsString(Par(k, 1)) + " " + AsString(Par(k, 2)) + Environment.NewLine);
+			return true;
+		}
+
 		/// <summary>NacitajCispopl(cPodmienka, aKs, aKspopl, aPopis, aUdal, aUmd, aHsdal, aPol, aZdroj, aProg, aHsro, aAna): creates the transfer
 		/// table PrenosDoUctovnictva anew and fills the arrays from the year's fee code list (cispopl) under the condition.</summary>
 		public static bool NacitajCispopl(string cPodmienka, params __Array[] a)
 		{
 			Global.Functions.oShellOkno.StmtExec("drop table dbo.PrenosDoUctovnictva", false);
-			if (!Global.Functions.oShellOkno.StmtExec("create table dbo.PrenosDoUctovnictva (id int identity,mesiac char(10),suma numeric(10,2),ks char(10),kspopl int,popis char(40),sumauct numeric(10,2),evc char(10),datumuct char(10),popisuct char(60))"))
+			if (!Global.Functions.oShellOkno.StmtExec("create table dbo.PrenosDoUctovnictva (id int identity,mesiac char(10),suma numeric(10,2),ks char(10),kspopl char(10),popis char(40),sumauct numeric(10,2),evc char(10),datumuct char(10),popisuct char(60))"))
 			{
 				Global.Functions.oShellOkno.Rollback();
 				return false;
@@ -136,7 +160,8 @@ namespace Uctovnictvo
 			{
 				for (int i = 0; i < a.Length; i++)
 				{
-					a[i].Add(aStlpce[i] == "" ? (__Usual)" " : AllTrim(AsString(oSel.FIELDGET(new __Symbol(aStlpce[i])))));
+					__Usual u = aStlpce[i] == "" ? (__Usual)" " : oSel.FIELDGET(new __Symbol(aStlpce[i]));
+					a[i].Add(IsNil(u) ? "" : AllTrim(AsString(u)));
 				}
 				oSel.Skip();
 			}

@@ -28,7 +28,7 @@ using Functions = Uctovnictvo.Functions;
             // create that follows.
             lcSelect1 = "drop table dbo.PrenosDoUctovnictva";
             Send(oShellOkno, "StmtExec", lcSelect1, false);
-            lcSelect = "create table dbo.PrenosDoUctovnictva (id int identity,mesiac char(10),suma numeric(10,2),ks char(10),kspopl int,popis char(40)";
+            lcSelect = "create table dbo.PrenosDoUctovnictva (id int identity,mesiac char(10),suma numeric(10,2),ks char(10),kspopl char(10),popis char(40)";
             lcSelect += ",sumauct numeric(10,2),evc char(10),datumuct char(10),popisuct char(60))";
             // If the create fails, the work is rolled back and the window stays empty. Nothing
             // below runs without the transfer table, because the monthly sums read from it.
