@@ -30,6 +30,7 @@ end $$;
 
 -- bank and cash documents of the accounting (SQL_UCTZDROJ.dbo.dd)
 create table if not exists uctzdroj.dd (rok char(4), dd varchar(5), popis varchar(60), ucet varchar(30), primary key (rok, dd));
+create or replace view dd as select * from uctzdroj.dd;  -- read as DD on the main connection (the export of payments)
 insert into uctzdroj.dd (rok, dd, popis, ucet) select '2026', 'B01', 'Bankový výpis', '221000' where not exists (select 1 from uctzdroj.dd where rok = '2026' and dd = 'B01');
 insert into uctzdroj.cispopl (rok, ks, kspopl, nazov) select '2026', '31', '31', 'Daň za psa' where not exists (select 1 from uctzdroj.cispopl where rok = '2026' and ks = '31');
 
@@ -43,9 +44,9 @@ insert into cispristup (a_rok, ksymbol, skratka, format, popis, pristup) select 
 -- payers registered for a fee in a year (e_skratka<rok>), read by the payment checks
 create table if not exists e_skratka2026 (rodcis numeric(10), rodcis1 numeric(10), ks varchar(10));
 create table if not exists cisvzn (tmst varchar(30), ks varchar(10), rozdel varchar(40), kod varchar(20), cislo varchar(20), text varchar(100), datplatod varchar(10), datplatdo varchar(10));
-create table if not exists cisbanucet (tmst varchar(30), ucet varchar(40), banka varchar(60), popis varchar(100));
 -- the bank account of a fee (KS, ROZDEL) for a period, as the pay-by-square code reads it (007 Functions.2.cs)
-alter table cisbanucet add column if not exists ks varchar(10), add column if not exists rozdel varchar(40), add column if not exists kod varchar(20),
+create table if not exists cisbanucet (tmst varchar(30));
+alter table cisbanucet drop column if exists ucet, drop column if exists banka, drop column if exists popis, add column if not exists ks varchar(10), add column if not exists rozdel varchar(40), add column if not exists kod varchar(20),
 	add column if not exists datplatod varchar(10), add column if not exists datplatdo varchar(10), add column if not exists iban varchar(34),
 	add column if not exists bic varchar(11), add column if not exists konsym varchar(10);
 -- instalment calendar (parts 008/014 give it in full): the payment checks select it by a_rok

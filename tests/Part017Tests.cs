@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using XSharp;
 using VO;
 using Xunit;
@@ -33,7 +34,19 @@ public class Part017Tests : IDisposable
 		{
 			Sql("delete from " + c + " where rodcis between 17000 and 17999");
 		}
-		Sql("delete from cisvzn where tmst like '017-%'");
+		Sql("delete from cisvzn where tmst like '017-%' or kod = 'K17N'");
+		Sql("delete from cisbanucet where tmst like '017-%'");
+		foreach (string c in new[] { "trans_dc2026 where popisdc", "trans_ro2026 where popis", "trans_hl2026 where popis" })
+		{
+			Sql("delete from uctzdroj." + c + " like 'Uhrady za 17/11/2026%'");
+		}
+	}
+
+	// the window the menu item opened (the payments window shows the clock window too)
+	private static T Otvor<T>(params string[] aMenu) where T : Window
+	{
+		User.Menu(oShell.Value, aMenu);
+		return System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Concat(oShell.Value.__Form.MdiChildren).Select(f => f.Tag).OfType<T>().Last();
 	}
 
 	private static int Pocet(string cTab, string cWhere) => (int)UTILDZN.Functions.SelectPocet(cTab, cWhere);
@@ -143,6 +156,26 @@ public class Part017Tests : IDisposable
 		}
 		RT.Send(oOkno, "btnDelete");
 		Assert.Equal(0, Pocet("cisvzn", "tmst='017-1'"));
+		oOkno.EndWindow();
+	}
+
+	// Úhrady > PaymentsDialog: the day's payments of the bank document go to the accounting journal (one line per KS), marked exported
+	[Fact]
+	public void ExportDoUctovnictva_WritesJournalOfTheDay_MarksPaymentsExported()
+	{
+		foreach (int n in new[] { 12, 13 })
+		{
+			Sql("insert into uhrady (id, datuhr, datprev, suma, rodcis, rodcis1, kspopl, ks, okruh, dd, druh, stav) values ('"
+				+ (string)UTILDZN.Functions.ZistiTimeStamp() + "', '16/11/2026', '17/11/2026', " + n + ", 17001, 1, '31', 'pes', 'DA', 'B01', ' ', 'N')");
+		}
+		var oOkno = Otvor<PaymentsDialog>("Úhrady", "PaymentsDialog");
+		User.Type(oOkno, "DEN", "17");
+		User.Type(oOkno, "MESIAC", "11");
+		User.Type(oOkno, "EVCM", "E17");
+		User.Press(oOkno, "BTNEXPUCT");
+		Assert.True(1 == Pocet("uctzdroj.trans_dc2026", "popisdc='Uhrady za 17/11/2026, KS pes' and suma=25 and umd='221000' and udal='318'"), string.Join(" | ", aSpravy));
+		Assert.Equal(1, Pocet("uctzdroj.trans_hl2026", "popis='Uhrady za 17/11/2026' and suma=25"));
+		Assert.Equal(2, Pocet("uhrady", "rodcis=17001 and stav like 'E%' and trim(evc)='E17'"));
 		oOkno.EndWindow();
 	}
 }

@@ -42,7 +42,9 @@ public partial class PaymentsDialog
 			new FixedText(this, 0, __Usual._NIL, __Usual._NIL, cText);
 			return new ComboBox(this, cName);
 		}
-		PushButton Btn(string cName, string cText) => new PushButton(this, cName, __Usual._NIL, __Usual._NIL, cText);
+		// the buttons stand in a column right of the fields, reached without scrolling
+		int nTlacidlo = 0;
+		PushButton Btn(string cName, string cText) => new PushButton(this, cName, new Point(420, 8 + 28 * nTlacidlo++), new Dimension(160, 22), cText);
 		oDCden = Cmb("DEN", "Deň prevodu");
 		oDCmesiac = Cmb("MESIAC", "Mesiac prevodu");
 		KsCombo = Cmb("KS", "Konštantný symbol");
@@ -60,6 +62,7 @@ public partial class PaymentsDialog
 		CompanyIdEdit = Sle("ICOM", "Variabilný symbol", "N");
 		ContractCodeEdit = Sle("PCM", "Poradové číslo", "N");
 		CompanyIdEdit.FieldSpec = ContractCodeEdit.FieldSpec = new FieldSpec(__Usual._NIL, "N", 10, 0);
+		CompanyIdEdit.Value = ContractCodeEdit.Value = 0;
 		BirthNumberEdit = Sle("RC", "Rodné číslo");
 		oDCPoplatnik = Sle("POPLATNIK", "Poplatník");
 		LegalEntityCheckBox = new CheckBox(this, "CBPO", __Usual._NIL, __Usual._NIL, "Právnická osoba");

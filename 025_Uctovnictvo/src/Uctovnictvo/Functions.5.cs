@@ -147,7 +147,7 @@ namespace Uctovnictvo
                 // be a string ending in the year, e.g. "31.12.2016" targets TRANS_RO2016. A
                 // missing table and a table with no rows both fail the check below.
                 cSQL = "select top 1 * from " + Global.Functions.SQL_UCTZDROJ + ".dbo.TRANS_RO" + XSharp.Core.Functions.Right((string)DATUMrop, 4);
-                oSel = (SQLdbPred)(object)UTILDZN.Functions.SQLSel(cSQL);
+                oSel = (SQLdbPred)__Usual.ToObject(UTILDZN.Functions.SQLSel(cSQL));
                 if (oSel == null || (bool)oSel.EoF)
                 {
                     // Toto je chyba - neexistujuca tabulka TRANS_RO
