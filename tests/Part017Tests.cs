@@ -36,6 +36,8 @@ public class Part017Tests : IDisposable
 		}
 		Sql("delete from cisvzn where tmst like '017-%' or kod = 'K17N'");
 		Sql("delete from cisbanucet where tmst like '017-%'");
+		Sql("delete from zurnal where rodcis=99999 and tmst in (select id from uhrady where rodcis=99999 and suma=17.17)");
+		Sql("delete from uhrady where rodcis=99999 and suma=17.17");
 		foreach (string c in new[] { "trans_dc2026 where popisdc", "trans_ro2026 where popis", "trans_hl2026 where popis" })
 		{
 			Sql("delete from uctzdroj." + c + " like 'Uhrady za 17/11/2026%'");
@@ -177,5 +179,128 @@ public class Part017Tests : IDisposable
 		Assert.Equal(1, Pocet("uctzdroj.trans_hl2026", "popis='Uhrady za 17/11/2026' and suma=25"));
 		Assert.Equal(2, Pocet("uhrady", "rodcis=17001 and stav like 'E%' and trim(evc)='E17'"));
 		oOkno.EndWindow();
+	}
+
+	private static string Platba(int nRodcis, decimal nSuma, string cStav)
+	{
+		string cId = (string)UTILDZN.Functions.ZistiTimeStamp();
+		Sql("insert into uhrady (id, datuhr, datprev, suma, rodcis, rodcis1, kspopl, ks, okruh, dd, druh, stav, varsym, ico) values ('" + cId + "', '"
+			+ DateTime.Today.ToString("dd/MM/yyyy") + "', '" + DateTime.Today.ToString("dd/MM/yyyy") + "', " + nSuma + ", " + nRodcis + ", 2, '31', 'pes', 'DA', 'B01', ' ', '"
+			+ cStav + "', ' 31 2" + nRodcis + "', '      " + nRodcis + "')");
+		return cId;
+	}
+
+	// the payments window with the list's current row on the payment cId, as a click on it
+	private static PaymentsDialog NaRiadku(string cId)
+	{
+		var oOkno = Otvor<PaymentsDialog>("Úhrady", "PaymentsDialog");
+		var oSrv = (DataServer)__Usual.ToObject(((DataWindow)__Usual.ToObject(RT.IVarGet(oOkno, "oSFW_UHRADY_SUB"))).Server);
+		oSrv.GoTop();
+		while (!oSrv.EoF && RT.AsString(oSrv.FieldGet("ID")).Trim() != cId)
+		{
+			oSrv.Skip();
+		}
+		return oOkno;
+	}
+
+	[Fact]
+	public void Zmena_Zapis_FindsPayerByVS_KeepsVarsymAndIco()
+	{
+		string cId = Platba(17002, 15m, "N    ");
+		var oOkno = NaRiadku(cId);
+		User.Press(oOkno, "BTNZMENA");
+		Assert.Equal("Platiteľ", RT.AsString(oOkno.FIELDGET("POPLATNIK")).Trim());
+		User.Type(oOkno, "SUMAM", "40");
+		User.Press(oOkno, "BTNZAPIS");
+		Assert.True(1 == Pocet("uhrady", "id='" + cId + "' and suma=40 and varsym=' 31 217002' and ico='      17002' and podnik like 'Platiteľ%'"), string.Join(" | ", aSpravy));
+		oOkno.EndWindow();
+	}
+
+	[Fact]
+	public void Vymaz_DeletesPaymentNotExported_RefusesExported()
+	{
+		string cId1 = Platba(17002, 15m, "N    "), cId2 = Platba(17002, 16m, "E    ");
+		var oOkno = NaRiadku(cId1);
+		User.Press(oOkno, "BTNVYMAZ");
+		Assert.Equal(0, Pocet("uhrady", "id='" + cId1 + "'"));
+		Assert.Equal(1, Pocet("zurnal", "tmst='" + cId1 + "' and operacia='D'"));
+		oOkno.EndWindow();
+		oOkno = NaRiadku(cId2);
+		User.Press(oOkno, "BTNVYMAZ");
+		Assert.Equal(1, Pocet("uhrady", "id='" + cId2 + "'"));
+		Assert.Contains(aSpravy, c => c.Contains("možno ju len stornovať"));
+		oOkno.EndWindow();
+	}
+
+	[Fact]
+	public void Neznamy_SavesPaymentOfUnknownPayer_OpustiClosesWithoutRegister()
+	{
+		var oOkno = Otvor<PaymentsDialog>("Úhrady", "PaymentsDialog");
+		User.Press(oOkno, "BTNNOVY");
+		User.Type(oOkno, "KS", "pes");
+		User.Press(oOkno, "BTNNEZNAMY");
+		User.Type(oOkno, "SUMAM", "17.17");
+		User.Press(oOkno, "BTNZAPIS");
+		Assert.True(1 == Pocet("uhrady", "rodcis=99999 and suma=17.17 and podnik='Neznámy poplatník'"), string.Join(" | ", aSpravy));
+		Global.Functions.oEvidOknoBr = null;
+		User.Press(oOkno, "BTNOPUSTI");
+		Assert.DoesNotContain(oOkno, oShell.Value.__Form.MdiChildren.Select(f => f.Tag));
+	}
+
+	// Úhrady > InfoBrowserUhr: the prescriptions of the payer chosen in the register, each column once
+	[Fact]
+	public void InfoBrowserUhr_FromMenu_ShowsCurrentPayer_AllKeepsColumns()
+	{
+		Sql("insert into splatky (a_rok, rok, ks, rodcis, pov_rodcis, suma, splzvysok, splzvys1) values ('2026', '2026', '02', 17002, 2, 40, 40, 20)");
+		Global.Functions.G_RODCIS = 17002;
+		try
+		{
+			var oOkno = Otvor<InfoBrowserUhr>("Úhrady", "InfoBrowserUhr");
+			var oBrowser = (bTools.bBrowser.bBrowser)__Usual.ToObject(RT.IVarGet(oOkno, "oDCbBrowser1"));
+			Assert.Equal(8, oBrowser.ColumnCount);
+			Assert.Equal(1, ((DataServer)__Usual.ToObject(oBrowser.Server)).RecCount);
+			User.Menu(oOkno, "Všetky", "Aj zaplatený predpis");
+			Assert.Equal(8, oBrowser.ColumnCount);
+			oOkno.EndWindow();
+		}
+		finally
+		{
+			Global.Functions.G_RODCIS = __Usual._NIL;
+		}
+	}
+
+	// Číselníky > Číselník VZN: Pridať, the fields, Zapísať
+	[Fact]
+	public void CiselnikVZN_Pridat_InsertsRow()
+	{
+		var oOkno = Otvor<W_CiselnikOkno>("Číselníky", "Číselník VZN");
+		User.Press(oOkno, "BTNADD");
+		User.Type(oOkno, "KS", "<02>");
+		User.Type(oOkno, "KOD", "K17N");
+		User.Type(oOkno, "CISLO", "17/2026");
+		User.Type(oOkno, "TEXT", "VZN 017");
+		User.Type(oOkno, "DATPLATOD", "01.01.2026");
+		User.Press(oOkno, "BTNSAVE");
+		Assert.Equal(1, Pocet("cisvzn", "kod='K17N' and ks='<02>' and cislo='17/2026' and text='VZN 017' and datplatod='01.01.2026'"));
+	}
+
+	// Číselníky > Číselník bankových účtov: Opraviť a row, Zapísať
+	[Fact]
+	public void CiselnikBankovychUctov_Opravit_UpdatesAccount()
+	{
+		Sql("insert into cisbanucet (tmst, ks, iban, bic, konsym, datplatod, datplatdo) values ('017-B1', '<31>', 'SK3112000000198742637541', 'SUBASKBX', '0558', '01.01.2026', '')");
+		var oOkno = Otvor<W_CiselnikOkno>("Číselníky", "Číselník bankových účtov");
+		var oSrv = (DataServer)__Usual.ToObject(RT.IVarGet(RT.IVarGet(oOkno, "oSFW_CiselnikOkno_BanUcet"), "Server"));
+		oSrv.GoTop();
+		while (!oSrv.EoF && RT.AsString(oSrv.FieldGet("TMST")).Trim() != "017-B1")
+		{
+			oSrv.Skip();
+		}
+		User.Press(oOkno, "BTNEDIT");
+		Assert.Equal("SUBASKBX", User.Control(oOkno, "BIC").__Control.Text);
+		User.Type(oOkno, "BIC", "TATRSKBX");
+		User.Type(oOkno, "DATPLATDO", "31.12.2026");
+		User.Press(oOkno, "BTNSAVE");
+		Assert.Equal(1, Pocet("cisbanucet", "tmst='017-B1' and bic='TATRSKBX' and iban='SK3112000000198742637541' and datplatdo='31.12.2026'"));
 	}
 }

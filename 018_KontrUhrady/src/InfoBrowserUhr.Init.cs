@@ -11,7 +11,7 @@ public partial class InfoBrowserUhr
 	public InfoBrowserUhr(params __Usual[] x) : base(x.Length > 0 ? x[0] : __Usual._NIL, __Usual._NIL, false)
 	{
 		Caption = "Predpisy a splátky poplatníka";
-		oDCbBrowser1 = new bTools.bBrowser.bBrowser(this, 1);
+		oDCbBrowser1 = new bTools.bBrowser.bBrowser(this, 1, new VO.Point(8, 8), new VO.Dimension(600, 380));
 		var oPopup = new VO.Menu();
 		oPopup.RegisterItem(App.IDM_ContextMenuUhr_Menu_ID, new __Usual(new VO.HyperLabel(new __Symbol("Menu_VsetkyPredpisy"), "Aj zaplatený predpis")));
 		Menu = new VO.Menu();

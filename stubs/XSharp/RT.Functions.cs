@@ -88,7 +88,7 @@ namespace XSharp.RT
 			switch (u.Type)
 			{
 				case __UsualType.Void: return true;
-				case __UsualType.String: return ((string)u).Trim(' ', '\t', '\r', '\n', '\0').Length == 0;
+				case __UsualType.String: return ((string)u ?? "").Trim(' ', '\t', '\r', '\n', '\0').Length == 0;
 				case __UsualType.Long: case __UsualType.Int64: case __UsualType.Float: case __UsualType.Decimal: return u.AsDouble() == 0;
 				case __UsualType.Logic: return !(bool)u;
 				case __UsualType.Date: return ((__Date)u).IsEmpty;
