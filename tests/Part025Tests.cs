@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using XSharp;
 using VO;
@@ -31,8 +32,9 @@ public class Part025Tests : IDisposable
 		DialogWindow.ShowHook = null;
 		Sql("delete from uctzdroj.adresar where id_adr between 25000 and 25999");
 		Sql("delete from doklady where rodcis between 25000 and 25999");
-		Sql("delete from uctzdroj.trans_hl" + G.G_ROK + " where id in (select idhldc from uctzdroj.trans_dc" + G.G_ROK + " where popisdc like '(Predpis dzn% za 3.mesiac%' and suma=120.5)");
-		Sql("delete from uctzdroj.trans_dc" + G.G_ROK + " where " + MAREC);
+		string cPrenosy = "(" + MAREC + " or popisdc like '(Predpis dzn% za I.kvartál%' and suma=120.5 or popisdc like '(Predpis 133% za 6.mesiac%' and suma=10.25)";
+		Sql("delete from uctzdroj.trans_hl" + G.G_ROK + " where id in (select idhldc from uctzdroj.trans_dc" + G.G_ROK + " where " + cPrenosy + ")");
+		Sql("delete from uctzdroj.trans_dc" + G.G_ROK + " where " + cPrenosy);
 	}
 
 	private static void Sql(string cSql)
@@ -108,5 +110,47 @@ public class Part025Tests : IDisposable
 		};
 		Assert.Equal("02500001", (string)Uctovnictvo.Functions.HladajAdresyNazov("Firma025"));
 		Assert.Equal("", (string)Uctovnictvo.Functions.HladajAdresyNazov("NieJeFirma025"));
+	}
+
+	// the transfer window of its menu item (Účtovníctvo) and its month sub-window
+	private static TSub Okno<THlavny, TSub>(string cPolozka) where THlavny : Window
+	{
+		User.Menu(oShell.Value, "Účtovníctvo", cPolozka);
+		THlavny oOkno = oShell.Value.__Form.MdiChildren.Select(f => f.Tag).OfType<THlavny>().Last();
+		return (TSub)typeof(THlavny).GetFields(BindingFlags.Instance | BindingFlags.NonPublic).First(f => f.FieldType == typeof(TSub)).GetValue(oOkno);
+	}
+
+	[Fact]
+	public void Okno2013_Kvartal_NothingSelected_PostsTheItemsKS()
+	{
+		var oSub = Okno<W_MesPredpisHlavny2013, W_MesPredpisSub2013>("W MesPredpisHlavny2013");
+		User.Press(oSub, "BTNKVARTAL1");
+		Assert.True(1 == Pocet("trans_dc", "popisdc like '(Predpis dzn za I.kvartál%' and suma=120.5 and umd='318' and udal='633'"), string.Join(" | ", aOznamy));
+	}
+
+	[Fact]
+	public void Okno2013_Kvartal_AfterTheMonthPosted_IsBlocked()
+	{
+		var oSub = Okno<W_MesPredpisHlavny2013, W_MesPredpisSub2013>("W MesPredpisHlavny2013");
+		((ListView)oSub.GetControl("LISTVIEWDAN3")).SelectItem(1);
+		User.Press(oSub, "BTNMAREC");
+		Assert.Equal(1, Pocet("trans_dc", MAREC));
+		oSub = Okno<W_MesPredpisHlavny2013, W_MesPredpisSub2013>("W MesPredpisHlavny2013");
+		User.Press(oSub, "BTNKVARTAL1");
+		Assert.Contains(aOznamy, c => c.Contains("zaúčtovanie je blokované"));
+		Assert.Equal(0, Pocet("trans_dc", "popisdc like '(Predpis dzn% za I.kvartál%' and suma=120.5"));
+	}
+
+	// the fees' window: a fee whose code is not a number (RYB) is listed and transferred
+	[Fact]
+	public void OknoPoplatky2015_FeeRYB_ListedAndTransferred()
+	{
+		Sql("insert into doklady (rodcis, a_rok, datdokl, druh, kspopl, suma) values (25002, '" + G.G_ROK + "', '" + G.G_ROK + "-06-10', '6', 'RYB', 10.25)");
+		var oSub = Okno<W_MesPredpisHlavnyPoplatok2015, W_MesPredpisSubPoplatok2015>("W MesPredpisHlavnyPoplatok2015");
+		Assert.DoesNotContain(aOznamy, c => c.StartsWith("Chyba SQL"));
+		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("PrenosDoUctovnictva", "kspopl='RYB' and suma=10.25"));
+		((ListView)oSub.GetControl("LISTVIEWDAN6")).SelectItem(1);
+		User.Press(oSub, "BTNJUN");
+		Assert.True(1 == Pocet("trans_dc", "popisdc like '(Predpis 133% za 6.mesiac%' and suma=10.25 and umd='318' and udal='633'"), string.Join(" | ", aOznamy));
 	}
 }
