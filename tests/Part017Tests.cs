@@ -303,4 +303,18 @@ public class Part017Tests : IDisposable
 		User.Press(oOkno, "BTNSAVE");
 		Assert.Equal(1, Pocet("cisbanucet", "tmst='017-B1' and bic='TATRSKBX' and iban='SK3112000000198742637541' and datplatdo='31.12.2026'"));
 	}
+
+	// Nový: leaving the VS looks the payer up; the kind chosen in the combo gives its code
+	[Fact]
+	public void Novy_LeavingVS_FindsPayer_KindComboSetsCode()
+	{
+		var oOkno = Otvor<PaymentsDialog>("Úhrady", "PaymentsDialog");
+		User.Press(oOkno, "BTNNOVY");
+		User.Type(oOkno, "ICOM", "17002");
+		Assert.Equal("Platiteľ", RT.AsString(oOkno.FIELDGET("POPLATNIK")).Trim());
+		Assert.Equal("Hlavná 1", RT.AsString(oOkno.FIELDGET("ULICA")).Trim());
+		User.Type(oOkno, "DRUHUHR", "6 Predpis");
+		Assert.Equal("6", RT.AsString(oOkno.FIELDGET("DRUHM")).Trim());
+		oOkno.EndWindow();
+	}
 }

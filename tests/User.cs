@@ -42,6 +42,7 @@ public static class User
 	public static void Type(Window w, string cField, string cText)
 	{
 		var c = Control(w, cField).__Control;
+		Raise(c, "OnEnter");	// the user clicks into the field first
 		if (c is WF.ComboBox cb && cb.Items.Count > 0)
 		{
 			int i = cb.FindStringExact(cText);

@@ -57,6 +57,7 @@ public partial class PaymentsDialog
 		PaymentTypeComboBox = Cmb("DRUHUHR", "Druh úhrady");
 		HromadneUhrady.Functions.Pole_DRUHUhr = new __Array(" Úhrada", "3 Dodatočný predpis", "4 Úrok", "6 Predpis", "7 Penále", "8 Pokuta", "9 Nedoplatok");
 		PaymentTypeComboBox.FillUsing(HromadneUhrady.Functions.Pole_DRUHUhr);
+		PaymentTypeComboBox.__Control.Enter += (s, e) => Global.Functions.pFokusMenoDBFPrem = "DRUHUHR";	// a combo has no EditFocusChange
 		PaymentTypeCodeField = Sle("DRUHM", "Druh");
 		oDCPamatajDruh = new CheckBox(this, "PAMATAJDRUH", __Usual._NIL, __Usual._NIL, "Pamätaj druh");
 		CompanyIdEdit = Sle("ICOM", "Variabilný symbol", "N");
@@ -116,6 +117,17 @@ public partial class PaymentsDialog
 		oSFW_UHRADY_SUB.ViewAs(new __Symbol("BROWSEVIEW"));
 		Size = new Dimension(760, 720);
 		PostInit(x);
+	}
+
+	/// <summary>The field gaining focus is the one PreValidate checks when it is left (pFokusMenoDBFPrem).</summary>
+	public override __Usual EditFocusChange(params __Usual[] x)
+	{
+		base.EditFocusChange(x);
+		if ((bool)IVarGet(__Usual.ToObject(x[0]), "GotFocus"))
+		{
+			Global.Functions.pFokusMenoDBFPrem = (string)IVarGet(__Usual.ToObject(x[0]), "Name");
+		}
+		return __Usual._NIL;
 	}
 
 	/// <summary>Nový: an empty payment to key in (BtnZAPIS inserts it).</summary>
