@@ -57,7 +57,6 @@ public partial class PaymentsDialog
 		PaymentTypeComboBox = Cmb("DRUHUHR", "Druh úhrady");
 		HromadneUhrady.Functions.Pole_DRUHUhr = new __Array(" Úhrada", "3 Dodatočný predpis", "4 Úrok", "6 Predpis", "7 Penále", "8 Pokuta", "9 Nedoplatok");
 		PaymentTypeComboBox.FillUsing(HromadneUhrady.Functions.Pole_DRUHUhr);
-		PaymentTypeComboBox.__Control.Enter += (s, e) => Global.Functions.pFokusMenoDBFPrem = "DRUHUHR";	// a combo has no EditFocusChange
 		PaymentTypeCodeField = Sle("DRUHM", "Druh");
 		oDCPamatajDruh = new CheckBox(this, "PAMATAJDRUH", __Usual._NIL, __Usual._NIL, "Pamätaj druh");
 		CompanyIdEdit = Sle("ICOM", "Variabilný symbol", "N");
