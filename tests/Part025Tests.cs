@@ -31,6 +31,7 @@ public class Part025Tests : IDisposable
 		TextBox.Answer = null;
 		DialogWindow.ShowHook = null;
 		Sql("delete from uctzdroj.adresar where id_adr between 25000 and 25999");
+		Sql("delete from uctzdroj.cispopl where ks='025'");
 		Sql("delete from doklady where rodcis between 25000 and 25999");
 		string cPrenosy = "(" + MAREC + " or popisdc like '(Predpis dzn% za I.kvartál%' and suma=120.5 or popisdc like '(Predpis 133% za 6.mesiac%' and suma=10.25)";
 		Sql("delete from uctzdroj.trans_hl" + G.G_ROK + " where id in (select idhldc from uctzdroj.trans_dc" + G.G_ROK + " where " + cPrenosy + ")");
@@ -152,5 +153,18 @@ public class Part025Tests : IDisposable
 		((ListView)oSub.GetControl("LISTVIEWDAN6")).SelectItem(1);
 		User.Press(oSub, "BTNJUN");
 		Assert.True(1 == Pocet("trans_dc", "popisdc like '(Predpis 133% za 6.mesiac%' and suma=10.25 and umd='318' and udal='633'"), string.Join(" | ", aOznamy));
+	}
+
+	// a fee of the code list without text and accounts is listed, and its transfer is refused without posting
+	[Fact]
+	public void OknoPoplatky2015_FeeWithoutAccounts_TransferRefused()
+	{
+		Sql("insert into uctzdroj.cispopl (rok, ks, kspopl, nazov) values ('" + G.G_ROK + "', '025', 'T25', 'Test 025')");
+		Sql("insert into doklady (rodcis, a_rok, datdokl, druh, kspopl, suma) values (25002, '" + G.G_ROK + "', '" + G.G_ROK + "-06-10', '6', 'T25', 7.25)");
+		var oSub = Okno<W_MesPredpisHlavnyPoplatok2015, W_MesPredpisSubPoplatok2015>("W MesPredpisHlavnyPoplatok2015");
+		((ListView)oSub.GetControl("LISTVIEWDAN6")).SelectItem(1);
+		User.Press(oSub, "BTNJUN");
+		Assert.Contains(aOznamy, c => c.Contains("nie je v číselníku poplatkov nastavená predkontácia"));
+		Assert.Equal(0, Pocet("trans_dc", "suma=7.25 or umd='NIL' or udal='NIL'"));
 	}
 }
