@@ -111,6 +111,9 @@ public class Part025Tests : IDisposable
 		};
 		Assert.Equal("02500001", (string)Uctovnictvo.Functions.HladajAdresyNazov("Firma025"));
 		Assert.Equal("", (string)Uctovnictvo.Functions.HladajAdresyNazov("NieJeFirma025"));
+		// the invoice's lookup of the payer in the address book (038 Zapis_fakturu): the chosen row's id
+		Assert.Equal(25001, (int)Uctovnictvo.Functions.HladajAdresyNazov_A("Firma025"));
+		Assert.Equal(0, (int)Uctovnictvo.Functions.HladajAdresyNazov_A("NieJeFirma025"));
 	}
 
 	// the transfer window of its menu item (Účtovníctvo) and its month sub-window
