@@ -69,6 +69,7 @@ public class Part025Tests : IDisposable
 		var oMarec = (ListView)oSub.GetControl("LISTVIEWDAN3");
 		Assert.Equal(1, oMarec.ItemCount);
 		Assert.Equal(120.5, (double)((ListViewItem)oMarec.GetAllItems()[0]).GetValue(new __Symbol("SUMA")));
+		Assert.DoesNotContain(aOznamy, c => c.Contains("Neexistujúce case"));	// G_ROZDEL is set at the start
 		Prenes(oSub, 1);
 		Assert.Equal(1, Pocet("trans_dc", MAREC + " and umd='318' and udal='633'"));
 		Assert.Equal(1, Pocet("trans_hl", "id in (select idhldc from uctzdroj.trans_dc" + G.G_ROK + " where suma=120.5) and dd='ID' and okruh='DA'"));
