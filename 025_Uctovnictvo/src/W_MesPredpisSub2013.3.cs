@@ -165,10 +165,11 @@ public partial class W_MesPredpisSub2013 : DataWindow
 			return __Usual._NIL;
 		}
 
-		// Without a selection, the form's own constant symbol and description are used for the
-		// export instead of the row values.
+		// Without a selection, the form's constant symbol and description, set from the quarter's
+		// single item, are used for the export.
 		if (RT.Empty(vsDan))
 		{
+			JedinaPolozka(zaznamy7, zaznamy8, zaznamy9);
 			cRadky7 = ConstantSymbol;
 			cRadky8 = P_POPIS;
 		}
@@ -205,6 +206,7 @@ public partial class W_MesPredpisSub2013 : DataWindow
 		}
 		else
 		{
+			__Float UCT_SUMA_KV3 = this.UCT_SUMA_KV3 + ZauctovaneMesiace(7, cRadky7);
 			if (UCT_SUMA_KV3 != 0)
 			{
 				povodnaSuma = suma;

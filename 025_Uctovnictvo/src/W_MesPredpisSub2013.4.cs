@@ -103,9 +103,10 @@ public partial class W_MesPredpisSub2013 : VO.DataWindow
 			OZT("Upozornenie", "Žiadny predpis pre IV. kvartál");
 			return __Usual._NIL;
 		}
-		// Without a selected row the window's own symbol and description are posted.
+		// Without a selected row the window's symbol and description, set from the quarter's single item, are posted.
 		if (Empty(aks))
 		{
+			JedinaPolozka(aira, aicc, arcp);
 			ks = ConstantSymbol;
 			popis = P_POPIS;
 		}
@@ -139,6 +140,7 @@ public partial class W_MesPredpisSub2013 : VO.DataWindow
 		}
 		else
 		{
+			__Float UCT_SUMA_KV4 = this.UCT_SUMA_KV4 + ZauctovaneMesiace(10, ks);
 			if (UCT_SUMA_KV4 != 0)
 			{
 				rozdiel = uctSuma;

@@ -142,8 +142,8 @@ public partial class W_MesPredpisSub2013 : VO.DataWindow
                 }
                 else
                 {
-                    // With no selection, the form-level ConstantSymbol and P_POPIS are posted. The
-                    // item values are used only to compute the sum.
+                    // With no selection, the form-level ConstantSymbol and P_POPIS, set from the
+                    // quarter's single item, are posted.
                     if (Empty(selectedSymbol))
                     {
                         JedinaPolozka(itemsDan4, itemsDan5, itemsDan6);

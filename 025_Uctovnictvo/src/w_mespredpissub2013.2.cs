@@ -146,8 +146,8 @@ public partial class W_MesPredpisSub2013 : VO.DataWindow
 			return __Usual._NIL;
 		}
 
-		// Without a selection the posting uses the window's own constant symbol and description
-		// rather than a row's.
+		// Without a selection the quarter has one kind of prescription: the window's constant symbol
+		// and description are set from its item.
 		if (XSharp.RT.Functions.Empty(cOznacenyKS))
 		{
 			JedinaPolozka(aPolozky1, aPolozky2, aPolozky3);
