@@ -5,10 +5,9 @@ using static XSharp.Core.Functions;
 using static XSharp.RT.Functions;
 
 /// <summary>The buildings' window (G_DBSTAVBY rows of the payer): street and parcel of the row, its sheet of rows 15-29, the cadastre button.</summary>
-public partial class StavbyOkno : DataWindow
+public partial class StavbyOkno : ObjektOkno
 {
 	protected PushButton oCCbtnZobrazViac;
-	protected PushButton oCCbtnKataster;
 
 	[ClipperCallingConvention(new string[] { "oWindow", "iCtlID", "oServer", "uExtra" })]
 	public StavbyOkno(params __Usual[] x) : base(x)
@@ -24,10 +23,11 @@ public partial class StavbyOkno : DataWindow
 	/// <summary>The sheet of rows 15-29 of the declaration (free1) of the current row.</summary>
 	public virtual __Usual btnZobrazViac(params __Usual[] x)
 	{
+		// a row without a declaration (no rows 15-29) is only reported, the sheet has nothing to show
+		__Usual lNaplnene = Send(Global.Functions.oShellOkno, "ViacNaplnPUB2015", AllTrim(AsString(FIELDGET(new __Symbol("free1")))), AllTrim(Str(Global.Functions.G_RODCIS)));
+		if (lNaplnene.IsLogic && !(bool)lNaplnene) return false;
 		var oOkno = new ZobrazOkno2015(this, AllTrim(AsString(FIELDGET(new __Symbol("free1")))));
 		oOkno.Show();
 		return oOkno;
 	}
-
-	public virtual __Usual HideBtnKataster(params __Usual[] x) => oCCbtnKataster.Hide();
 }
