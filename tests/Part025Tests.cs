@@ -171,4 +171,42 @@ public class Part025Tests : IDisposable
 		Assert.Contains(aOznamy, c => c.Contains("nie je v číselníku poplatkov nastavená predkontácia"));
 		Assert.Equal(0, Pocet("trans_dc", "suma=7.25 or umd='NIL' or udal='NIL'"));
 	}
+
+	// Poplatky > W StocneBeltabex, Oprava, the invoice button: the payer, not yet linked to the accounting address book,
+	// is found there by name and chosen in the picker (AdresarOkno); the link is kept in the register
+	[Fact]
+	public void SewageInvoice_PayerChosenInTheAddressBookPicker()
+	{
+		Sql("insert into uctzdroj.adresar (id_adr, ico, nazfir1, ulica, pscmes) values (25003, '02500003', 'Test025 Firma', 'Hlavna 3', '90101 Mesto')");
+		Sql("insert into evidpopl (rodcis, rc, priezvisko, meno, ulica, psc, prav) values (25003, '025003/0003', 'Test025', 'Jan', 'Hlavna 3', '90101', '.F.')");
+		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, vodsto1, obdobie1, datvyst1) values ('T025-S1', 25003, 1, 'Test025', 30, 'I. štvrťrok', '15.03.2026')");
+		__Usual nRodcis = G.G_RODCIS;
+		G.G_RODCIS = 25003;
+		DialogWindow.ShowHook = d =>
+		{
+			((ListView)d.GetControl("LISTADRESY")).SelectItem(1);
+			XSharp.RT.Functions.Send(d, "btnVyber");
+		};
+		try
+		{
+			var oZoznam = User.Menu(oShell.Value, "Poplatky", "W StocneBeltabex");
+			User.Menu(oZoznam, "Rôzne", "Oprava");
+			var oOprava = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_StocneBeltabex>().Last(w => w != oZoznam);
+			User.Press(oOprava, "ZAPISFAKTURY1");
+			Assert.True(25003 == (int)UTILDZN.Functions.SelectValueNumeric("evidpopl", "idca", "rodcis=25003"), string.Join(" | ", aOznamy));
+			oOprava.EndWindow();
+			oZoznam.EndWindow();
+		}
+		finally
+		{
+			G.G_RODCIS = nRodcis;
+			foreach (string c in new[] { "uctzdroj.polozky where idpredp in (select id from uctzdroj.predpisy where objed='6381125003')",
+				"uctzdroj.trans_dc" + G.G_ROK + " where idhldc in (select id from uctzdroj.predpisy where objed='6381125003')",
+				"uctzdroj.trans_hl" + G.G_ROK + " where id in (select id from uctzdroj.predpisy where objed='6381125003')",
+				"uctzdroj.predpisy where objed='6381125003'", "stocne2026 where tmst='T025-S1'", "evidpopl where rodcis=25003", "uctzdroj.adresar where id_adr=25003" })
+			{
+				Sql("delete from " + c);
+			}
+		}
+	}
 }
