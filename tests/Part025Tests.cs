@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using XSharp;
 using VO;
@@ -30,9 +31,11 @@ public class Part025Tests : IDisposable
 		TextBox.Answer = null;
 		DialogWindow.ShowHook = null;
 		Sql("delete from uctzdroj.adresar where id_adr between 25000 and 25999");
+		Sql("delete from uctzdroj.cispopl where ks='025'");
 		Sql("delete from doklady where rodcis between 25000 and 25999");
-		Sql("delete from uctzdroj.trans_hl" + G.G_ROK + " where id in (select idhldc from uctzdroj.trans_dc" + G.G_ROK + " where popisdc like '(Predpis dzn% za 3.mesiac%' and suma=120.5)");
-		Sql("delete from uctzdroj.trans_dc" + G.G_ROK + " where " + MAREC);
+		string cPrenosy = "(" + MAREC + " or popisdc like '(Predpis dzn% za I.kvartál%' and suma=120.5 or popisdc like '(Predpis 133% za 6.mesiac%' and suma=10.25)";
+		Sql("delete from uctzdroj.trans_hl" + G.G_ROK + " where id in (select idhldc from uctzdroj.trans_dc" + G.G_ROK + " where " + cPrenosy + ")");
+		Sql("delete from uctzdroj.trans_dc" + G.G_ROK + " where " + cPrenosy);
 	}
 
 	private static void Sql(string cSql)
@@ -66,6 +69,7 @@ public class Part025Tests : IDisposable
 		var oMarec = (ListView)oSub.GetControl("LISTVIEWDAN3");
 		Assert.Equal(1, oMarec.ItemCount);
 		Assert.Equal(120.5, (double)((ListViewItem)oMarec.GetAllItems()[0]).GetValue(new __Symbol("SUMA")));
+		Assert.DoesNotContain(aOznamy, c => c.Contains("Neexistujúce case"));	// G_ROZDEL is set at the start
 		Prenes(oSub, 1);
 		Assert.Equal(1, Pocet("trans_dc", MAREC + " and umd='318' and udal='633'"));
 		Assert.Equal(1, Pocet("trans_hl", "id in (select idhldc from uctzdroj.trans_dc" + G.G_ROK + " where suma=120.5) and dd='ID' and okruh='DA'"));
@@ -108,5 +112,101 @@ public class Part025Tests : IDisposable
 		};
 		Assert.Equal("02500001", (string)Uctovnictvo.Functions.HladajAdresyNazov("Firma025"));
 		Assert.Equal("", (string)Uctovnictvo.Functions.HladajAdresyNazov("NieJeFirma025"));
+		// the invoice's lookup of the payer in the address book (038 Zapis_fakturu): the chosen row's id
+		Assert.Equal(25001, (int)Uctovnictvo.Functions.HladajAdresyNazov_A("Firma025"));
+		Assert.Equal(0, (int)Uctovnictvo.Functions.HladajAdresyNazov_A("NieJeFirma025"));
+	}
+
+	// the transfer window of its menu item (Účtovníctvo) and its month sub-window
+	private static TSub Okno<THlavny, TSub>(string cPolozka) where THlavny : Window
+	{
+		User.Menu(oShell.Value, "Účtovníctvo", cPolozka);
+		THlavny oOkno = oShell.Value.__Form.MdiChildren.Select(f => f.Tag).OfType<THlavny>().Last();
+		return (TSub)typeof(THlavny).GetFields(BindingFlags.Instance | BindingFlags.NonPublic).First(f => f.FieldType == typeof(TSub)).GetValue(oOkno);
+	}
+
+	[Fact]
+	public void Okno2013_Kvartal_NothingSelected_PostsTheItemsKS()
+	{
+		var oSub = Okno<W_MesPredpisHlavny2013, W_MesPredpisSub2013>("W MesPredpisHlavny2013");
+		User.Press(oSub, "BTNKVARTAL1");
+		Assert.True(1 == Pocet("trans_dc", "popisdc like '(Predpis dzn za I.kvartál%' and suma=120.5 and umd='318' and udal='633'"), string.Join(" | ", aOznamy));
+	}
+
+	[Fact]
+	public void Okno2013_Kvartal_AfterTheMonthPosted_IsBlocked()
+	{
+		var oSub = Okno<W_MesPredpisHlavny2013, W_MesPredpisSub2013>("W MesPredpisHlavny2013");
+		((ListView)oSub.GetControl("LISTVIEWDAN3")).SelectItem(1);
+		User.Press(oSub, "BTNMAREC");
+		Assert.Equal(1, Pocet("trans_dc", MAREC));
+		oSub = Okno<W_MesPredpisHlavny2013, W_MesPredpisSub2013>("W MesPredpisHlavny2013");
+		User.Press(oSub, "BTNKVARTAL1");
+		Assert.Contains(aOznamy, c => c.Contains("zaúčtovanie je blokované"));
+		Assert.Equal(0, Pocet("trans_dc", "popisdc like '(Predpis dzn% za I.kvartál%' and suma=120.5"));
+	}
+
+	// the fees' window: a fee whose code is not a number (RYB) is listed and transferred
+	[Fact]
+	public void OknoPoplatky2015_FeeRYB_ListedAndTransferred()
+	{
+		Sql("insert into doklady (rodcis, a_rok, datdokl, druh, kspopl, suma) values (25002, '" + G.G_ROK + "', '" + G.G_ROK + "-06-10', '6', 'RYB', 10.25)");
+		var oSub = Okno<W_MesPredpisHlavnyPoplatok2015, W_MesPredpisSubPoplatok2015>("W MesPredpisHlavnyPoplatok2015");
+		Assert.DoesNotContain(aOznamy, c => c.StartsWith("Chyba SQL"));
+		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("PrenosDoUctovnictva", "kspopl='RYB' and suma=10.25"));
+		((ListView)oSub.GetControl("LISTVIEWDAN6")).SelectItem(1);
+		User.Press(oSub, "BTNJUN");
+		Assert.True(1 == Pocet("trans_dc", "popisdc like '(Predpis 133% za 6.mesiac%' and suma=10.25 and umd='318' and udal='633'"), string.Join(" | ", aOznamy));
+	}
+
+	// a fee of the code list without text and accounts is listed, and its transfer is refused without posting
+	[Fact]
+	public void OknoPoplatky2015_FeeWithoutAccounts_TransferRefused()
+	{
+		Sql("insert into uctzdroj.cispopl (rok, ks, kspopl, nazov) values ('" + G.G_ROK + "', '025', 'T25', 'Test 025')");
+		Sql("insert into doklady (rodcis, a_rok, datdokl, druh, kspopl, suma) values (25002, '" + G.G_ROK + "', '" + G.G_ROK + "-06-10', '6', 'T25', 7.25)");
+		var oSub = Okno<W_MesPredpisHlavnyPoplatok2015, W_MesPredpisSubPoplatok2015>("W MesPredpisHlavnyPoplatok2015");
+		((ListView)oSub.GetControl("LISTVIEWDAN6")).SelectItem(1);
+		User.Press(oSub, "BTNJUN");
+		Assert.Contains(aOznamy, c => c.Contains("nie je v číselníku poplatkov nastavená predkontácia"));
+		Assert.Equal(0, Pocet("trans_dc", "suma=7.25 or umd='NIL' or udal='NIL'"));
+	}
+
+	// Poplatky > W StocneBeltabex, Oprava, the invoice button: the payer, not yet linked to the accounting address book,
+	// is found there by name and chosen in the picker (AdresarOkno); the link is kept in the register
+	[Fact]
+	public void SewageInvoice_PayerChosenInTheAddressBookPicker()
+	{
+		Sql("insert into uctzdroj.adresar (id_adr, ico, nazfir1, ulica, pscmes) values (25003, '02500003', 'Test025 Firma', 'Hlavna 3', '90101 Mesto')");
+		Sql("insert into evidpopl (rodcis, rc, priezvisko, meno, ulica, psc, prav) values (25003, '025003/0003', 'Test025', 'Jan', 'Hlavna 3', '90101', '.F.')");
+		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, vodsto1, obdobie1, datvyst1) values ('T025-S1', 25003, 1, 'Test025', 30, 'I. štvrťrok', '15.03.2026')");
+		__Usual nRodcis = G.G_RODCIS;
+		G.G_RODCIS = 25003;
+		DialogWindow.ShowHook = d =>
+		{
+			((ListView)d.GetControl("LISTADRESY")).SelectItem(1);
+			XSharp.RT.Functions.Send(d, "btnVyber");
+		};
+		try
+		{
+			var oZoznam = User.Menu(oShell.Value, "Poplatky", "W StocneBeltabex");
+			User.Menu(oZoznam, "Rôzne", "Oprava");
+			var oOprava = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_StocneBeltabex>().Last(w => w != oZoznam);
+			User.Press(oOprava, "ZAPISFAKTURY1");
+			Assert.True(25003 == (int)UTILDZN.Functions.SelectValueNumeric("evidpopl", "idca", "rodcis=25003"), string.Join(" | ", aOznamy));
+			oOprava.EndWindow();
+			oZoznam.EndWindow();
+		}
+		finally
+		{
+			G.G_RODCIS = nRodcis;
+			foreach (string c in new[] { "uctzdroj.polozky where idpredp in (select id from uctzdroj.predpisy where objed='6381125003')",
+				"uctzdroj.trans_dc" + G.G_ROK + " where idhldc in (select id from uctzdroj.predpisy where objed='6381125003')",
+				"uctzdroj.trans_hl" + G.G_ROK + " where id in (select id from uctzdroj.predpisy where objed='6381125003')",
+				"uctzdroj.predpisy where objed='6381125003'", "stocne2026 where tmst='T025-S1'", "evidpopl where rodcis=25003", "uctzdroj.adresar where id_adr=25003" })
+			{
+				Sql("delete from " + c);
+			}
+		}
 	}
 }

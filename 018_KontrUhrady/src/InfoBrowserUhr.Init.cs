@@ -11,7 +11,7 @@ public partial class InfoBrowserUhr
 	public InfoBrowserUhr(params __Usual[] x) : base(x.Length > 0 ? x[0] : __Usual._NIL, __Usual._NIL, false)
 	{
 		Caption = "Predpisy a splátky poplatníka";
-		oDCbBrowser1 = new bTools.bBrowser.bBrowser(this, 1);
+		oDCbBrowser1 = new bTools.bBrowser.bBrowser(this, 1, new VO.Point(8, 8), new VO.Dimension(600, 380));
 		var oPopup = new VO.Menu();
 		oPopup.RegisterItem(App.IDM_ContextMenuUhr_Menu_ID, new __Usual(new VO.HyperLabel(new __Symbol("Menu_VsetkyPredpisy"), "Aj zaplatený predpis")));
 		Menu = new VO.Menu();
@@ -30,13 +30,14 @@ public partial class InfoBrowserUhr
 		oFont = new VO.Font(__Usual._NIL, 8, "Microsoft Sans Serif");
 		var oServer = new bTools.bServer.bArrayServer(auStruct, App.auDataUhr, 2);
 		oDCbBrowser1.Use(oServer, new __Array());
+		while (oDCbBrowser1.ColumnCount > 0) oDCbBrowser1.RemoveColumn(1);
 		var aStlpce = new System.Collections.Generic.List<string> { "DRUH", "PC", "SUMA", "PREDPIS" };
 		for (int i = 1; i <= nSplatok; i++) aStlpce.Add("SPL" + i);
 		__Usual nPoradie = 0;
 		foreach (string c in aStlpce)
 		{
 			var oColumn = new bTools.bBrowser.bDataColumn(oDCbBrowser1, oServer, new __Symbol(c));
-			var aPar = new __Usual[] { nPoradie, c == "DRUH" ? "Druh" : c, c.StartsWith("SPL") || c == "PC" || c == "DRUH" ? "C" : "N", c == "DRUH" ? 40 : 12, oColumn };
+			var aPar = new __Usual[] { nPoradie, c == "DRUH" ? "Druh" : c, c.StartsWith("SPL") || c == "PC" || c == "DRUH" ? "C" : "N", c == "DRUH" ? 280 : 84, oColumn };
 			DoplnColumn(aPar);
 			nPoradie = aPar[0];
 		}
