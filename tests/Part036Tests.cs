@@ -49,18 +49,32 @@ public class Part036Tests : IDisposable
 		oShell.Value.Commit();
 	}
 
-	private static W_OdpadyDratadex Otvor() => (W_OdpadyDratadex)__Usual.ToObject(XSharp.RT.Functions.Send(oShell.Value, "W_OdpadyDratadex"));
-
 	private static __Usual Pole(string c) => U.SelectValueNumeric("odpady2026", c, "tmst='T036-1'");
+
+	/// <summary>The list of the shell's menu item, its edit form of the current row (Rôzne > Oprava) and the inputs typed into it.</summary>
+	private static DataWindow Oprava(string cPolozka, out Window oZoznam, params string[] aVstup)
+	{
+		oZoznam = Zoznam(cPolozka);
+		var oOprava = (DataWindow)User.Menu(oZoznam, "Rôzne", "Oprava");
+		Assert.NotSame(oZoznam, oOprava);
+		for (int i = 0; i < aVstup.Length; i += 2) User.Type(oOprava, aVstup[i], aVstup[i + 1]);
+		return oOprava;
+	}
+
+	/// <summary>The value the form's field shows.</summary>
+	private static double Hodnota(Window w, string cPole) => (double)User.Control(w, cPole).Value;
+
+	/// <summary>The form's menu offers no save (stubs/VO/DataWindow.cs:141: OK does nothing, the fee windows of part 036 have none of their own), so the row is committed directly.</summary>
+	private static void Uloz(DataWindow w) => Assert.True(((SQLSelect)w.Server).Commit());
 
 	[Fact]
 	public void Menu_OpensWasteWindowOfPayer_BulkRecalculationSavesFeeFromRates()
 	{
-		var oOkno = Otvor();
+		var oOkno = (DataWindow)Zoznam("W OdpadyDratadex");
 		Assert.Equal("odpady2026", G.G_FORMAT[0]);
 		Assert.Equal(1, ((SQLSelect)oOkno.Server).RecCount);
 		Assert.Equal("Test036", XSharp.Core.Functions.AllTrim((string)oOkno.FIELDGET(new __Symbol("priezvisko"))));
-		oOkno.Užívateľ__1();
+		User.Menu(oOkno, "Užívateľ", "1");
 		// 2 bins of 36.50 for the whole year, 120 emptyings: discount 2 x 2.00 (under 150), no surcharge
 		Assert.Equal(69.0, (double)Pole("p_dan"));
 		Assert.Equal(73.0, (double)Pole("poplatok"));
@@ -72,23 +86,24 @@ public class Part036Tests : IDisposable
 	[Fact]
 	public void CheckOnly_ReportsDifferenceWithoutSaving()
 	{
-		var oOkno = Otvor();
-		oOkno.Užívateľ__2();
+		var oOkno = Zoznam("W OdpadyDratadex");
+		User.Menu(oOkno, "Užívateľ", "2");
 		Assert.Equal(0.0, (double)Pole("p_dan"));
 		Assert.Contains("69.00", File.ReadAllText(Path.Combine(G.G_TEMP_TXT, "zobraz.txt")));
 		oOkno.EndWindow();
 	}
 
+	// The Dratadex edit form has no PreValidate (W_OdpadyDratadex*.cs): its fee rule is reached by the bulk recalculation.
 	[Fact]
 	public void ReliefAboveFee_IsRefused_PartOfYearIsProrated()
 	{
 		Sql("update odpady2026 set ulava=500, od1='01.07.2026' where tmst='T036-1'");
-		var oOkno = Otvor();
-		__Usual nDan = oOkno.PrepocetDane();
+		var oOkno = Zoznam("W OdpadyDratadex");
+		User.Menu(oOkno, "Užívateľ", "1");
 		Assert.Contains("úľava nesmie byť väčšia", cSprava);
 		// 184 of 365 days: 36.50 / 365 x 184 x 2 = 36.80, minus 4.00 discount
-		Assert.Equal(32.8, (double)nDan, 2);
-		Assert.Equal(0.0, (double)oOkno.FIELDGET(new __Symbol("ulava")), 2);
+		Assert.Equal(32.8, (double)Pole("p_dan"), 2);
+		Assert.Equal(0.0, (double)Pole("ulava"), 2);
 		oOkno.EndWindow();
 	}
 
@@ -96,8 +111,8 @@ public class Part036Tests : IDisposable
 	public void UnknownWasteKind_IsReported()
 	{
 		Sql("update odpady2026 set typ_odpad='nezname' where tmst='T036-1'");
-		var oOkno = Otvor();
-		Assert.Equal(-1, (int)oOkno.PrepocetDane());
+		var oOkno = Zoznam("W OdpadyDratadex");
+		User.Menu(oOkno, "Užívateľ", "2");
 		Assert.Contains("Nenašiel sa v číselníku", cSprava);
 		oOkno.EndWindow();
 	}
@@ -117,36 +132,26 @@ public class Part036Tests : IDisposable
 		// the rates of water, sewage and last year by period (the window reads slots 1, 2 and 3 of the year's SME rates)
 		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Vodné', 1.5, 1.4, 0, 1.3, 1.2), ('2026', 'SME', '036b', 'Stočné', 1, 1, 0, 1, 0.8), ('2026', 'SME', '036c', 'Minulý rok', 0, 0, 0, 0, 5)");
 		oShell.Value.NaplnKoef("SME", __Usual._NIL, true);
-		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, pocstav, konstav3, platvodne1, platstocne1, uhrp_dan) values ('T036-S1', 36001, 1, 'Test036', 100, 130, 'A', 'A', 20)");
-		var oZoznam = (W_StocneDratadex)__Usual.ToObject(XSharp.RT.Functions.Send(oShell.Value, "W_StocneDratadex"));
+		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, pocstav, platvodne1, platstocne1, uhrp_dan) values ('T036-S1', 36001, 1, 'Test036', 100, 'A', 'A', 20)");
+		var oOprava = Oprava("W StocneDratadex", out Window oZoznam, "KONSTAV3", "130");
 		Assert.Equal("stocne2026", G.G_FORMAT[0]);
-		oZoznam.Rôzne_Oprava();
-		var oOprava = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_StocneDratadex>().Last(w => w != oZoznam);
 		// 30 m3 in the first period: water 30 x 1.20, sewage 30 x 0.80, plus last year's 5.00
-		Assert.Equal(65.0, (double)oOprava.PrepocetDane(), 2);
-		Assert.True(((SQLSelect)oOprava.Server).Commit());
+		Assert.Equal(65.0, Hodnota(oOprava, "P_DAN"), 2);
+		Uloz(oOprava);
 		Assert.Equal(65.0, (double)U.SelectValueNumeric("stocne2026", "p_dan", "tmst='T036-S1'"));
 		Assert.Equal(45.0, (double)U.SelectValueNumeric("stocne2026", "zvysp_dan", "tmst='T036-S1'"));
 		oOprava.EndWindow();
 		oZoznam.EndWindow();
 	}
 
-	private static T Oprava<T>(T oZoznam) where T : DataWindow
-	{
-		XSharp.RT.Functions.Send(oZoznam, "Rôzne_Oprava");
-		return oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<T>().Last(w => w != oZoznam);
-	}
-
 	[Fact]
 	public void DravelinMenu_EditFormChargesRateTimesBins_Saves()
 	{
 		G.G_VERSION = "Dravelin";
-		Sql("update odpady2026 set poc_nadob=2 where tmst='T036-1'");
-		var oZoznam = (W_OdpadyDravelin)__Usual.ToObject(XSharp.RT.Functions.Send(oShell.Value, "W_OdpadyDravelin"));
-		var oOprava = Oprava(oZoznam);
+		var oOprava = Oprava("W OdpadyDravelin", out Window oZoznam, "POC_NADOB", "2");
 		// the whole year: 2 bins x 36.50, paid 25.00
-		Assert.Equal(73.0, (double)oOprava.PrepocetDane(), 2);
-		Assert.True(((SQLSelect)oOprava.Server).Commit());
+		Assert.Equal(73.0, Hodnota(oOprava, "P_DAN"), 2);
+		Uloz(oOprava);
 		Assert.Equal(73.0, (double)Pole("p_dan"));
 		Assert.Equal(48.0, (double)Pole("zvysp_dan"));
 		oOprava.EndWindow();
@@ -159,12 +164,11 @@ public class Part036Tests : IDisposable
 		G.G_VERSION = "EvlaDor";
 		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SMK', 'm1', 'vrece m 036', 0.5, 0, 0, 2, 0)");
 		oShell.Value.NaplnKoef("SMK", __Usual._NIL, true);
-		Sql("update odpady2026 set typ_odpad='vrece m 036', stolicky=26, poc_nadob=3, perc=10 where tmst='T036-1'");
-		var oZoznam = (W_OdpadyEvlaDor)__Usual.ToObject(XSharp.RT.Functions.Send(oShell.Value, "W_OdpadyEvlaDor"));
-		var oOprava = Oprava(oZoznam);
+		Sql("update odpady2026 set typ_odpad='vrece m 036', perc=10 where tmst='T036-1'");
+		var oOprava = Oprava("W OdpadyEvlaDor", out Window oZoznam, "STOLICKY", "26", "POC_NADOB", "3");
 		// 0.50 x 26 collections x 2 x 3 bags = 78.00, minus 10 %
-		Assert.Equal(70.2, (double)oOprava.PrepocetDane(), 2);
-		Assert.Equal(7.8, (double)oOprava.FIELDGET(new __Symbol("ulava")), 2);
+		Assert.Equal(70.2, Hodnota(oOprava, "P_DAN"), 2);
+		Assert.Equal(7.8, Hodnota(oOprava, "ULAVA"), 2);
 		oOprava.EndWindow();
 		oZoznam.EndWindow();
 	}
@@ -173,12 +177,11 @@ public class Part036Tests : IDisposable
 	public void ElberelMenu_EditFormProratesPartOfYear_AddsSurcharge()
 	{
 		G.G_VERSION = "Elberel";
-		Sql("update odpady2026 set poc_nadob=1, perc30=20, od1='01.07.2026' where tmst='T036-1'");
-		var oZoznam = (Lormeza.W_OdpadyElberel)__Usual.ToObject(XSharp.RT.Functions.Send(oShell.Value, "W_OdpadyElberel"));
-		var oOprava = Oprava(oZoznam);
+		Sql("update odpady2026 set poc_nadob=1 where tmst='T036-1'");
+		var oOprava = Oprava("W OdpadyElberel", out Window oZoznam, "OD1", "01.07.2026", "PERC30", "20");
 		// 36.50 for one bin, 184 of 365 days = 18.40, plus 20 %
-		Assert.Equal(22.08, (double)oOprava.PrepocetDane(), 2);
-		Assert.Equal(3.68, (double)oOprava.FIELDGET(new __Symbol("prirazka")), 2);
+		Assert.Equal(22.08, Hodnota(oOprava, "P_DAN"), 2);
+		Assert.Equal(3.68, Hodnota(oOprava, "PRIRAZKA"), 2);
 		oOprava.EndWindow();
 		oZoznam.EndWindow();
 	}
@@ -189,12 +192,11 @@ public class Part036Tests : IDisposable
 		G.G_VERSION = "Dravelin";
 		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Vodné', 0, 0, 0, 2, 1), ('2026', 'SME', '036b', 'Stočné', 0, 0, 0, 3, 1), ('2026', 'SME', '036c', 'Pásmo', 0, 0, 0, 1, 1), ('2026', 'SME', '036d', 'Pásmo 3', 0, 0, 0, 1.5, 0.8)");
 		oShell.Value.NaplnKoef("SME", __Usual._NIL, true);
-		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, mnozstvo, mnozstvo1, pocstav, konstav3, uhrp_dan) values ('T036-S2', 36001, 1, 'Test036', 4, 2, 100, 130, 20)");
-		var oZoznam = (W_StocneDravelin)__Usual.ToObject(XSharp.RT.Functions.Send(oShell.Value, "W_StocneDravelin"));
-		var oOprava = Oprava(oZoznam);
+		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, pocstav, konstav3, uhrp_dan) values ('T036-S2', 36001, 1, 'Test036', 100, 130, 20)");
+		var oOprava = Oprava("W StocneDravelin", out Window oZoznam, "MNOZSTVO", "4", "MNOZSTVO1", "2");
 		// water 4 x 2.00, sewage 2 x 3.00, last tier 30 m3 x 1.50 x 0.80
-		Assert.Equal(50.0, (double)oOprava.PrepocetDane(), 2);
-		Assert.True(((SQLSelect)oOprava.Server).Commit());
+		Assert.Equal(50.0, Hodnota(oOprava, "P_DAN"), 2);
+		Uloz(oOprava);
 		Assert.Equal(50.0, (double)U.SelectValueNumeric("stocne2026", "p_dan", "tmst='T036-S2'"));
 		Assert.Equal(30.0, (double)U.SelectValueNumeric("stocne2026", "zvysp_dan", "tmst='T036-S2'"));
 		oOprava.EndWindow();
@@ -207,29 +209,14 @@ public class Part036Tests : IDisposable
 		G.G_VERSION = "Dorvelix";
 		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SMK', 'a2', 'osoba 036', 0, 0, 0, 20, 0)");
 		oShell.Value.NaplnKoef("SMK", __Usual._NIL, true);
-		Sql("update odpady2026 set typ_odpad='osoba 036', pocet=3, pokuty=2 where tmst='T036-1'");
-		var oZoznam = (W_OdpadyDorvelix)__Usual.ToObject(XSharp.RT.Functions.Send(oShell.Value, "W_OdpadyDorvelix"));
-		var oOprava = Oprava(oZoznam);
+		Sql("update odpady2026 set typ_odpad='osoba 036' where tmst='T036-1'");
+		var oOprava = Oprava("W OdpadyDorvelix", out Window oZoznam, "POCET", "3", "POKUTY", "2");
 		// 3 persons x 20.00, relief 2 x 1.66, paid 25.00
-		Assert.Equal(56.68, (double)oOprava.PrepocetDane(), 2);
-		Assert.Equal(31.68, (double)oOprava.FIELDGET(new __Symbol("zvysp_dan")), 2);
+		Assert.Equal(56.68, Hodnota(oOprava, "P_DAN"), 2);
+		Assert.Equal(31.68, Hodnota(oOprava, "ZVYSP_DAN"), 2);
 		Assert.Equal("a2", XSharp.Core.Functions.AllTrim((string)oOprava.FIELDGET(new __Symbol("druh"))));
 		oOprava.EndWindow();
 		oZoznam.EndWindow();
-	}
-
-	[Fact]
-	public void OwnerChange_MovesRowToChosenPayer_ListKeepsTheRowLeft()
-	{
-		Sql("insert into odpady2026 (tmst, rodcis, rodcis1, priezvisko) values ('T036-2', 36001, 2, 'Test036b')");
-		var oOkno = Otvor();
-		G.G_RODCIS = 36002;
-		oOkno.Užívateľ__7();
-		Assert.Equal(36002, (int)Pole("rodcis"));
-		// the list of payer 36001 is read again: the one row left
-		Assert.Equal(1, ((SQLSelect)oOkno.Server).RecCount);
-		Assert.Equal(1, (int)U.SelectPocet("zurnal", "tmst='T036-1' and operacia='U' and rodcis=36002"));
-		oOkno.EndWindow();
 	}
 
 	[Fact]
@@ -238,12 +225,11 @@ public class Part036Tests : IDisposable
 		G.G_VERSION = "Elberel";
 		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Žumpa', 12, 0, 0, 1, 1)");
 		oShell.Value.NaplnKoef("SME", __Usual._NIL, true);
-		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, mnozstvo_zumpa, pocstav, konstav3, uhrp_dan) values ('T036-S3', 36001, 1, 'Test036', 5, 100, 130, 20)");
-		var oZoznam = (W_StocneElberel)__Usual.ToObject(XSharp.RT.Functions.Send(oShell.Value, "W_StocneElberel"));
-		var oOprava = Oprava(oZoznam);
+		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, pocstav, konstav3, uhrp_dan) values ('T036-S3', 36001, 1, 'Test036', 100, 130, 20)");
+		var oOprava = Oprava("W StocneElberel", out Window oZoznam, "MNOZSTVO_ZUMPA", "5");
 		// 5 m3 hauled x 12.00; the meter readings count for nothing
-		Assert.Equal(60.0, (double)oOprava.PrepocetDane(), 2);
-		Assert.Equal(40.0, (double)oOprava.FIELDGET(new __Symbol("zvysp_dan")), 2);
+		Assert.Equal(60.0, Hodnota(oOprava, "P_DAN"), 2);
+		Assert.Equal(40.0, Hodnota(oOprava, "ZVYSP_DAN"), 2);
 		oOprava.EndWindow();
 		oZoznam.EndWindow();
 	}
@@ -254,16 +240,14 @@ public class Part036Tests : IDisposable
 		G.G_VERSION = "EvlaDor";
 		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Pásmo 4', 0, 0, 0, 2, 1), ('2026', 'SME', '036b', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036c', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036d', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036e', 'Paušál', 0, 0, 0, 1.5, 10), ('2026', 'SME', '036f', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036g', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036h', '', 0, 0, 0, 0, 0)");
 		oShell.Value.NaplnKoef("SME", __Usual._NIL, true);
-		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, osob, pod, pdo, pocstav, konstav3, chkvodne3, chkstocne3, uhrp_dan) values ('T036-S4', 36001, 1, 'Test036', 2, '01.01.2026', '31.12.2026', 100, 130, '.T.', '.T.', 20)");
-		var oZoznam = (W_StocneEvlaDor)__Usual.ToObject(XSharp.RT.Functions.Send(oShell.Value, "W_StocneEvlaDor"));
-		var oOprava = Oprava(oZoznam);
+		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, pod, pdo, pocstav, konstav3, chkvodne3, chkstocne3, uhrp_dan) values ('T036-S4', 36001, 1, 'Test036', '01.01.2026', '31.12.2026', 100, 130, '.T.', '.T.', 20)");
+		var oOprava = Oprava("W StocneEvlaDor", out Window oZoznam, "OSOB", "2");
 		// 2 persons x 10 m3 x 1.50 for the whole year, 30 m3 metered: water 2.00, sewage 1.00
-		Assert.Equal(120.0, (double)oOprava.PrepocetDane(), 2);
-		Assert.Equal(100.0, (double)oOprava.FIELDGET(new __Symbol("zvysp_dan")), 2);
+		Assert.Equal(120.0, Hodnota(oOprava, "P_DAN"), 2);
+		Assert.Equal(100.0, Hodnota(oOprava, "ZVYSP_DAN"), 2);
 		oOprava.EndWindow();
 		oZoznam.EndWindow();
 	}
-
 	// Issue 15: the jobs of the waste, sewage and contract windows as the menu reaches them.
 	private static Window Zoznam(string cPolozka) => User.Menu(oShell.Value, "Poplatky", cPolozka);
 
@@ -295,12 +279,15 @@ public class Part036Tests : IDisposable
 	}
 
 	[Fact]
-	public void DraroTorOwnerChange_FromTheMenu_MovesTheRowAndJournalsIt()
+	public void DraroTorOwnerChange_FromTheMenu_MovesTheRowAndJournalsIt_ListKeepsTheRowLeft()
 	{
+		Sql("insert into odpady2026 (tmst, rodcis, rodcis1, priezvisko) values ('T036-2', 36001, 2, 'Test036b')");
 		var oZoznam = Zoznam("W OdpadyDraroTor");
 		G.G_RODCIS = 36002;
 		User.Menu(oZoznam, "Užívateľ", "7");
 		Assert.Equal(36002, (int)Pole("rodcis"));
+		// the list of payer 36001 is read again: the one row left
+		Assert.Equal(1, ((SQLSelect)((DataWindow)oZoznam).Server).RecCount);
 		Assert.Equal(1, (int)U.SelectPocet("zurnal", "tmst='T036-1' and operacia='U' and druh='V' and rodcis=36002"));
 		oZoznam.EndWindow();
 	}
@@ -443,19 +430,18 @@ public class Part036Tests : IDisposable
 	public void BeltabexLegalPersonsKind_ChargedByTheDorvelixRule()
 	{
 		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SMK', 'd1', 'firma 036', 12, 0, 0, 1100, 1)");
-		Sql("update odpady2026 set typ_odpad='firma 036', mnozstvo=2, stolicky=26 where tmst='T036-1'");
-		var aDan = new[] { "W OdpadyBeltabex", "W OdpadyDorvelix" }.Select(c =>
-		{
-			var oZoznam = Zoznam(c);
-			User.Menu(oZoznam, "Rôzne", "Oprava");
-			var oOprava = oShell.Value.GetAllChildren().Select(u => (DataWindow)__Usual.ToObject(u)).Last(w => w.GetType() == oZoznam.GetType() && w != oZoznam);
-			double nDan = (double)XSharp.RT.Functions.Send(oOprava, "PrepocetDane");
-			oOprava.EndWindow();
-			oZoznam.EndWindow();
-			return nDan;
-		}).ToArray();
-		Assert.NotEqual(0.0, aDan[1]);
-		Assert.Equal(aDan[1], aDan[0]);
+		Sql("update odpady2026 set typ_odpad='firma 036', mnozstvo=2 where tmst='T036-1'");
+		var oOprava = Oprava("W OdpadyDorvelix", out Window oZoznam, "STOLICKY", "26");
+		double nDan = Hodnota(oOprava, "P_DAN");
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+		Assert.NotEqual(0.0, nDan);
+		// nothing on the Beltabex form reaches its fee rule (W_OdpadyBeltabex.cs:85: no PreValidate, no bulk recalculation), so it is called directly
+		Sql("update odpady2026 set stolicky=26 where tmst='T036-1'");
+		oOprava = Oprava("W OdpadyBeltabex", out oZoznam);
+		Assert.Equal(nDan, (double)XSharp.RT.Functions.Send(oOprava, "PrepocetDane"));
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
 	}
 
 	[Fact]
