@@ -99,6 +99,19 @@ public class Part014Tests : IDisposable
 	}
 
 	[Fact]
+	public void Uhrady_ListsFormView_PairsPaymentWithInstalment()
+	{
+		Sql("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, splzvysok, spl1, datspl1, spl2, datspl2, a_rok, rok, pocet) values ('01.01.2026  10:00:01.014', 14001, 1, 1, '31', '.F.', 'Test014', 42.5, 42.5, 30, '15.03.2026', 12.5, '15.09.2026', '2026', '2026', '2')");
+		Sql(PLATBA + "30, '20.03.2026', 'Platba 014', '2026')");
+		var oZoznam = Otvor<PaymentsWindow>("Pom uhrady");
+		User.Menu(oZoznam, "Rôzne", "Obraz");
+		User.Menu(oZoznam, "Užívateľ", "2");
+		Assert.DoesNotContain("nemá daň", cSprava);
+		Assert.Equal("6/1", U.SelectValueString("uhrady", "trim(druh)||'/'||rodcis1", "id='01.01.2026  10:00:02.014'"));
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
 	public void Doklady_NewDocument_DatesAndRestComputed_Saved()
 	{
 		var oZoznam = Otvor<DokladOkno>("Pom doklady");
@@ -111,6 +124,25 @@ public class Part014Tests : IDisposable
 		User.Menu(oForm, "Okno", "OK");
 		Assert.Equal("014/N|14.01.2027|40.00|Test014|Rozhodnutie", Hodnota("doklady", "cisdokl||'|'||datprav||'|'||sumazost||'|'||priezvisko||'|'||druhdokl"));
 		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void Doklady_MailRegister_ListsRecipientDifferingFromPayer()
+	{
+		Sql("insert into doklady (tmst, rodcis, ks, a_rok, datum, cisposta, popis) values ('01.03.2026 10:00:00.014', 14001, '02', '2026', '01.03.2026', '14001', 'pes')");
+		Sql("insert into posta.r_zaznam (evc_zaznam_rok, rok_dennik, pridelene_popis, nazov, ulica_bc, psc, mesto) values (14001, 2026, 'Iný Adresát,Hlavná 1,00000 Obec', 'Iný Adresát', 'Hlavná 1', '00000', 'Obec')");
+		try
+		{
+			var oZoznam = Otvor<DokladOkno>("Pom doklady");
+			DialogWindow.ShowHook = d => cSprava += d is InfoPanel ? (string)User.Control(d, "Text").Value : "";
+			User.Menu(oZoznam, "Užívateľ", "10");
+			Assert.Contains("P_P 01.03.2026/14001/14001 R: Iný Adresát,Hlavná 1,00000 Obec", cSprava);
+			oZoznam.EndWindow();
+		}
+		finally
+		{
+			Sql("delete from posta.r_zaznam where evc_zaznam_rok=14001");
+		}
 	}
 
 	[Fact]

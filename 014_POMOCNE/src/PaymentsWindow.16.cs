@@ -254,6 +254,8 @@ public partial class PaymentsWindow : VO.DataWindow
     public virtual __Usual Rôzne_Obraz(params __Usual[] args)
     {
         this.ViewAs(new __Symbol("FORMVIEW"));
+        // the form view of the list fills the payer's receivables (PreValidate's list path), as VO's validation hook does
+        PreValidate();
 
         return this;
     }
