@@ -112,6 +112,8 @@ create table if not exists urok_browser2026 (vla_tmst varchar(30), rodcis numeri
 	i_splatka varchar(30), zo_sumy numeric(14,2), datspl varchar(10), uhrspl numeric(14,2), datuhr varchar(10), dni numeric(10), dsadzba numeric(8,3),
 	vsadzba numeric(8,3), urok numeric(14,2), rok varchar(30));
 create table if not exists penale_browser2026 (like urok_browser2026);
+alter table urok_browser2026 add column if not exists idbrowser serial;
+alter table penale_browser2026 add column if not exists idbrowser serial;
 -- the rate table (its discount rate URO/di is kept with these columns too)
 create table if not exists koef (rok char(4), skratka varchar(5), druh varchar(10), popis varchar(60), pzakl numeric(12,4),
 	ppodn numeric(12,4), pobyv numeric(12,4), param1 numeric(12,4), param2 numeric(12,4));

@@ -44,7 +44,7 @@ public class Part014Tests : IDisposable
 
 	private static void Vymaz()
 	{
-		foreach (string t in new[] { "evidpopl", "doklady", "splatky", "nedopl", "nv_nedopl", "dovpredpis", "pokuty", "penale", "penale1", "urok", "urok1", "uhrady", "zurnal", "pes2026" })
+		foreach (string t in new[] { "evidpopl", "doklady", "splatky", "nedopl", "nv_nedopl", "dovpredpis", "pokuty", "penale", "penale1", "urok", "urok1", "uhrady", "zurnal", "pes2026", "penale_browser2026", "urok_browser2026" })
 		{
 			Sql("delete from " + t + " where rodcis between 14000 and 14999");
 		}
@@ -245,12 +245,12 @@ public class Part014Tests : IDisposable
 	}
 
 	[Fact]
-	public void Urok1_HromadnyPrepocet_OverRegistersPayers_SelectsTheirPlans()
+	public void Penale1_HromadnyPrepocet_InterestOfOverdueUnpaidInstalmentSaved()
 	{
 		Sql("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, splzvysok, spl1, datspl1, a_rok, rok, pocet) values ('01.01.2026  10:00:01.014', 14001, 1, 1, '31', '.F.', 'Test014', 300, 300, 300, '15.03.2026', '2026', '2026', '1')");
 		var oRegister = User.Menu(oShell.Value, "Evidencia", "EvidOkno");
 		User.Type(oRegister, "PriezvHladaj", "Test014");
-		var oZoznam = Otvor<Urok1Okno>("Pom urok1");
+		var oZoznam = Otvor<Urok1Okno>("Pom penale1");
 		DialogWindow.ShowHook = d =>
 		{
 			cSprava += "[dialog " + d.GetType().Name + "] ";
@@ -262,8 +262,9 @@ public class Part014Tests : IDisposable
 		};
 		User.Menu(oZoznam, "Užívateľ", "HromadnyPrepocet");
 		Assert.Contains("Chceš naozaj vytvoriť záznamy sankčného úroku", cSprava);
-		// the plan was selected into penale1 (its kind D4 read back) and, with no late payment, gives no interest
-		Assert.Contains("D4: Žiaden úrok", cSprava);
+		// the instalment of 300 due 15.03.2026 and unpaid on 30.11.2026 gets its interest of 260 days in penale1
+		Assert.DoesNotContain("Žiaden úrok", cSprava);
+		Assert.True((double)U.SelectValueNumeric("penale1", "sumapen", "rodcis=14001 and indurok='D4' and hromadny='HP'") > 0);
 		Assert.DoesNotContain("žiadne záznamy", cSprava);
 		oZoznam.EndWindow();
 		oRegister.EndWindow();

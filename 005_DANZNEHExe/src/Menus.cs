@@ -61,7 +61,7 @@ public class ShellMenu : PonukaOkna
 			"W_StocneEvlaDor", "W_ZmluvyTorrolin", "W_JasleDS", "W_Rybarsky133", "JPD24", "JPD27", "JPDFV", "SOCIALNEP", "HROBY", "UBYTKAP", "ContractWindow", "ContractCorrectionWindow", "ZmluvyBP1",
 			"Poplatok_za_rozvoj");
 		Popup("Úhrady", "PaymentsDialog", "InfoBrowserUhr", "AutParovanieZhodnejSumy", "AutParovanieMensejSumy");
-		Popup("Pomocné", "Pom_doklady", "Pom_uhrady", "Pom_splatky", "Pom_nedopl", "Pom_nv_nedopl", "Pom_dovpredpis", "Pom_pokuty", "Pom_penale", "Pom_urok", "Pom_urok1", "PnlSadzbaECB");
+		Popup("Pomocné", "Pom_doklady", "Pom_uhrady", "Pom_splatky", "Pom_nedopl", "Pom_nv_nedopl", "Pom_dovpredpis", "Pom_pokuty", "Pom_penale", "Pom_urok", "Pom_urok1", "Pom_penale1", "PnlSadzbaECB");
 		Popup("Účtovníctvo", "W_MesPredpisHlavny", "W_MesPredpisHlavny2013", "W_MesPredpisHlavny2019", "W_MesPredpisHlavnyPoplatok2015");
 		Popup("Číselníky", "Číselník_VZN", "Číselník_bankových_účtov", "W_DovodUhryz2013", "NaplnComboPopis", "NaplnG_Zmluvy");
 		Popup("ÚPVS", "WS_R1_IRSP2", "Nacitaj_eForm", "ZverejneniePes", "ZverejneniePesCifer");

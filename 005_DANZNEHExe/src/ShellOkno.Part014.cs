@@ -14,6 +14,7 @@ public partial class ShellOkno
 	public virtual __Usual Pom_penale() => OtvorPomocne("penale");
 	public virtual __Usual Pom_urok() => OtvorPomocne("urok");
 	public virtual __Usual Pom_urok1() => OtvorPomocne("urok1");
+	public virtual __Usual Pom_penale1() => OtvorPomocne("penale1");
 	public virtual __Usual PnlSadzbaECB() => btnSadzbaECB();
 
 	/// <summary>Writes the user's action on a row into the work journal ({cAkcia, cText}: "Vymazanie"/"Stornovanie" and the payer, his VS first).</summary>

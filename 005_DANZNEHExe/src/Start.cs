@@ -88,6 +88,7 @@ namespace DANZNEH.Exe
 			G.G_Okruh = Prg("Okruh", "1=1");
 			G.G_ID_MCASTI = int.Parse(Prg("IdMestskejCasti", "0"));
 			G.G_StmtUhrDan = Prg("UhradyDane", "1=1");
+			G.GMaxPocetDniPreUrok = int.Parse(Prg("MaxPocetDniPreUrok", "1460"));   // the days of delay the interest is computed for at most (four years)
 			G.G_UROK_BROWSER = "urok_browser" + G.G_ROK; G.G_PENALE_BROWSER = "penale_browser" + G.G_ROK;
 			G.EvidStmt = "select rodcis from evidpopl";
 			G.G_DBESKRATKA = Prg("TabEskratka", "eskratka");

@@ -184,6 +184,12 @@ public partial class Urok1Okno
 		if ((int)x[0] > 0 && !XSharp.RT.Functions.Empty(x[4])) VypocetPenale(aVypocet);
 		__Usual Datum(__Usual d) => d.IsDate ? (__Usual)XSharp.RT.Functions.DToC(d) : XSharp.RT.Functions.AsString(d);
 		Global.Functions.auData.Add(new __Array(Global.Functions.auData.Length + 1, x[2], x[1], Datum(x[4]), x[5], Datum(x[3]), x[0], aVypocet[3], aVypocet[4], aVypocet[5]));
+		// the row is kept in the record's interest rows (vla_tmst), which the total (AutPrepocetSplatky) and the list (NaplnauData) read;
+		// it is '_INS' until the record is saved (UpdateOkno sets the year, Opustiť deletes it)
+		var oStmt = new SQLStatement("insert into " + (P_IbaZostava ? "urok_browser_talmelor" : P_UROK1_PENALE1 == "penale1" ? Global.Functions.G_PENALE_BROWSER : Global.Functions.G_UROK_BROWSER)
+			+ " (vla_tmst, rodcis, priezvisko, ks, indurok, i_splatka, zo_sumy, datspl, uhrspl, datuhr, dni, dsadzba, vsadzba, urok, rok) values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, '_INS')", Global.Functions.oSpojenie1);
+		oStmt.Execute(XSharp.RT.Functions.AsString(TimestampEdit.Value), oDCRODCIS.Value, XSharp.RT.Functions.AsString(SurnameEdit.Value), ZistiKS(), XSharp.RT.Functions.AsString(oDCindurok.Value),
+			XSharp.RT.Functions.AsString(x[2]), x[1], Datum(x[4]), x[5], Datum(x[3]), x[0], aVypocet[3], aVypocet[4], aVypocet[5]);
 		return aVypocet[5];
 	}
 
