@@ -64,9 +64,6 @@ public class Part036Tests : IDisposable
 	/// <summary>The value the form's field shows.</summary>
 	private static double Hodnota(Window w, string cPole) => (double)User.Control(w, cPole).Value;
 
-	/// <summary>The form's menu offers no save (stubs/VO/DataWindow.cs:141: OK does nothing, the fee windows of part 036 have none of their own), so the row is committed directly.</summary>
-	private static void Uloz(DataWindow w) => Assert.True(((SQLSelect)w.Server).Commit());
-
 	[Fact]
 	public void Menu_OpensWasteWindowOfPayer_BulkRecalculationSavesFeeFromRates()
 	{
@@ -137,10 +134,9 @@ public class Part036Tests : IDisposable
 		Assert.Equal("stocne2026", G.G_FORMAT[0]);
 		// 30 m3 in the first period: water 30 x 1.20, sewage 30 x 0.80, plus last year's 5.00
 		Assert.Equal(65.0, Hodnota(oOprava, "P_DAN"), 2);
-		Uloz(oOprava);
+		User.Menu(oOprava, "Okno", "OK");
 		Assert.Equal(65.0, (double)U.SelectValueNumeric("stocne2026", "p_dan", "tmst='T036-S1'"));
 		Assert.Equal(45.0, (double)U.SelectValueNumeric("stocne2026", "zvysp_dan", "tmst='T036-S1'"));
-		oOprava.EndWindow();
 		oZoznam.EndWindow();
 	}
 
@@ -151,10 +147,9 @@ public class Part036Tests : IDisposable
 		var oOprava = Oprava("W OdpadyDravelin", out Window oZoznam, "POC_NADOB", "2");
 		// the whole year: 2 bins x 36.50, paid 25.00
 		Assert.Equal(73.0, Hodnota(oOprava, "P_DAN"), 2);
-		Uloz(oOprava);
+		User.Menu(oOprava, "Okno", "OK");
 		Assert.Equal(73.0, (double)Pole("p_dan"));
 		Assert.Equal(48.0, (double)Pole("zvysp_dan"));
-		oOprava.EndWindow();
 		oZoznam.EndWindow();
 	}
 
@@ -196,10 +191,9 @@ public class Part036Tests : IDisposable
 		var oOprava = Oprava("W StocneDravelin", out Window oZoznam, "MNOZSTVO", "4", "MNOZSTVO1", "2");
 		// water 4 x 2.00, sewage 2 x 3.00, last tier 30 m3 x 1.50 x 0.80
 		Assert.Equal(50.0, Hodnota(oOprava, "P_DAN"), 2);
-		Uloz(oOprava);
+		User.Menu(oOprava, "Okno", "OK");
 		Assert.Equal(50.0, (double)U.SelectValueNumeric("stocne2026", "p_dan", "tmst='T036-S2'"));
 		Assert.Equal(30.0, (double)U.SelectValueNumeric("stocne2026", "zvysp_dan", "tmst='T036-S2'"));
-		oOprava.EndWindow();
 		oZoznam.EndWindow();
 	}
 
@@ -436,10 +430,8 @@ public class Part036Tests : IDisposable
 		oOprava.EndWindow();
 		oZoznam.EndWindow();
 		Assert.NotEqual(0.0, nDan);
-		// nothing on the Beltabex form reaches its fee rule (W_OdpadyBeltabex.cs:85: no PreValidate, no bulk recalculation), so it is called directly
-		Sql("update odpady2026 set stolicky=26 where tmst='T036-1'");
-		oOprava = Oprava("W OdpadyBeltabex", out oZoznam);
-		Assert.Equal(nDan, (double)XSharp.RT.Functions.Send(oOprava, "PrepocetDane"));
+		oOprava = Oprava("W OdpadyBeltabex", out oZoznam, "STOLICKY", "26");
+		Assert.Equal(nDan, Hodnota(oOprava, "P_DAN"), 2);
 		oOprava.EndWindow();
 		oZoznam.EndWindow();
 	}
