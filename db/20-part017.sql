@@ -10,7 +10,8 @@ begin
 			stav char(5), okruh varchar(5), dd varchar(5), druh char(2), rodcis numeric(10), idparuj varchar(30), rodcis1 numeric(10),
 			byty numeric(14,3), stavby numeric(14,3), pozemky numeric(14,3), kspopl varchar(10), idbadc varchar(30),
 			pes numeric(12,2), aup numeric(12,2), aun numeric(12,2), a_rok char(4), tmst varchar(30), sumuhr numeric(12,2),
-			sumaid numeric(12,2), sumaost numeric(12,2), sumaidpredp numeric(12,2), esuma numeric(12,2), idident varchar(30));
+			sumaid numeric(12,2), sumaost numeric(12,2), sumaidpredp numeric(12,2), esuma numeric(12,2), idident varchar(30),
+			priezvisko varchar(100), kspopl1 varchar(10));	-- part 014's columns after the insert's
 		insert into uhrady (id, datuhr, datprev, evc, varsym, ks, suma, ico, podnik, popis, prav, idpredp, stav, okruh, dd, druh, rodcis,
 			idparuj, rodcis1, byty, stavby, pozemky, kspopl, idbadc, a_rok, tmst, sumuhr, sumaid, sumaost, sumaidpredp, esuma, idident)
 		select id, datuhr, datprev, evc, varsym, ks, suma, ico, podnik, popis, prav, idpredp,
