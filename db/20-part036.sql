@@ -46,6 +46,8 @@ create table if not exists stocne2026 (
 
 -- relief and surcharge percentages and the surcharge of the Dravelin, EvlaDor and Elberel waste windows
 alter table odpady2026 add column if not exists perc numeric(6,2) default 0;
+-- the Beltabex form's period of a partial fee (alikvod, alikvdo), dates like od1 and do1
+alter table odpady2026 add column if not exists alikvod date, add column if not exists alikvdo date;
 alter table odpady2026 add column if not exists perc30 numeric(6,2) default 0;
 alter table odpady2026 add column if not exists prirazka numeric(12,2) default 0;
 
