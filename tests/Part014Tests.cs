@@ -85,6 +85,19 @@ public class Part014Tests : IDisposable
 	}
 
 	[Fact]
+	public void Uhrady_Tlac_ShowsTheListsRows()
+	{
+		Sql(PLATBA + "25, '20.03.2026', 'Platba 014', '2026')");
+		var oOkno = Otvor<PaymentsWindow>("Pom uhrady");
+		User.Menu(oOkno, "Hľadanie", "Tlač");
+		// the listing written to a text file shows in a window of its own (the ShellExecute stand-in)
+		var oZobraz = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Last(f => f.Text.EndsWith("zobraz.txt"));
+		Assert.Contains("Platba 014", oZobraz.Controls[0].Text);
+		oZobraz.Close();
+		oOkno.EndWindow();
+	}
+
+	[Fact]
 	public void Uhrady_EditForm_PairsPaymentWithInstalment()
 	{
 		Sql("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, splzvysok, spl1, datspl1, spl2, datspl2, a_rok, rok, pocet) values ('01.01.2026  10:00:01.014', 14001, 1, 1, '31', '.F.', 'Test014', 42.5, 42.5, 30, '15.03.2026', 12.5, '15.09.2026', '2026', '2026', '2')");
