@@ -279,6 +279,10 @@ public class Part014Tests : IDisposable
 		Assert.DoesNotContain("Žiaden úrok", cSprava);
 		Assert.True((double)U.SelectValueNumeric("penale1", "sumapen", "rodcis=14001 and indurok='D4' and hromadny='HP'") > 0);
 		Assert.DoesNotContain("žiadne záznamy", cSprava);
+		// its summary (preppen.txt, run with Windows' Write) is shown
+		var oSumar = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Concat(oShell.Value.__Form.MdiChildren).LastOrDefault(f => f.Text.EndsWith("preppen.txt"));
+		Assert.True(oSumar != null && oSumar.Controls[0].Text.Contains("Celková suma sankčného úroku"), "the summary preppen.txt is not shown");
+		oSumar.Close();
 		oZoznam.EndWindow();
 		oRegister.EndWindow();
 	}

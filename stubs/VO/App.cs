@@ -1,5 +1,6 @@
 // Stand-in for VO's App: the application object with its message loop (Exec until Quit) and Run
-// (start a program; like WinExec the result is above 31 when it started).
+// (start a program; like WinExec the result is above 31 when it started; Windows' Write shows its text file as the
+// Windows shell's open does, stubs/VOWin32/Part014.cs).
 using System;
 using System.Diagnostics;
 using XSharp;
@@ -27,6 +28,8 @@ namespace VO
 			string c = (cCommand ?? "").Trim(), a = "";
 			if (c.StartsWith("\"")) { int i = c.IndexOf('"', 1); if (i > 0) { a = c.Substring(i + 1).Trim(); c = c.Substring(1, i - 1); } }
 			else { int i = c.IndexOf(' '); if (i > 0) { a = c.Substring(i + 1); c = c.Substring(0, i); } }
+			// Windows' Write (the program's viewer of the text files it writes) is the Windows shell's open of the file
+			if (string.Equals(c, "write", StringComparison.OrdinalIgnoreCase)) return (int)VOWin32APILibrary.Functions.ShellExecute(null, new __Psz("open"), new __Psz(a.Trim().Trim('"').Replace('\\', System.IO.Path.DirectorySeparatorChar)), IntPtr.Zero, IntPtr.Zero, 1) > 32 ? 33 : 2;
 			try { Process.Start(new ProcessStartInfo(c, a) { UseShellExecute = false }); return 33; }
 			catch (Exception) { return 2; }
 		}
