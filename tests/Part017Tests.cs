@@ -269,19 +269,23 @@ public class Part017Tests : IDisposable
 		}
 	}
 
-	// Číselníky > Číselník VZN: Pridať, the fields, Zapísať
+	// Číselníky > Číselník VZN: Pridať, the fields, the Rozdelenie the KS <02> opens, Zapísať
 	[Fact]
 	public void CiselnikVZN_Pridat_InsertsRow()
 	{
 		var oOkno = Otvor<W_CiselnikOkno>("Číselníky", "Číselník VZN");
 		User.Press(oOkno, "BTNADD");
+		Assert.False(User.Control(oOkno, "CHKPES").__Control.Enabled);
 		User.Type(oOkno, "KS", "<02>");
+		Assert.True(User.Control(oOkno, "CHKBSP").__Control.Enabled && User.Control(oOkno, "CHKPES").__Control.Enabled);
+		User.Check(oOkno, "CHKBSP", true);
+		User.Check(oOkno, "CHKPES", true);
 		User.Type(oOkno, "KOD", "K17N");
 		User.Type(oOkno, "CISLO", "17/2026");
 		User.Type(oOkno, "TEXT", "VZN 017");
 		User.Type(oOkno, "DATPLATOD", "01.01.2026");
 		User.Press(oOkno, "BTNSAVE");
-		Assert.Equal(1, Pocet("cisvzn", "kod='K17N' and ks='<02>' and cislo='17/2026' and text='VZN 017' and datplatod='01.01.2026'"));
+		Assert.Equal(1, Pocet("cisvzn", "kod='K17N' and ks='<02>' and cislo='17/2026' and text='VZN 017' and datplatod='01.01.2026' and rozdel='<2><31>'"));
 	}
 
 	// Číselníky > Číselník bankových účtov: Opraviť a row, Zapísať

@@ -389,6 +389,15 @@ public partial class W_CiselnikOkno : DataDialog
         return this;
     }
 
+    /// <summary>Choosing the KS (Pridať leaves it empty): the Rozdelenie boxes are open for KS '&lt;02&gt;' only, as PripravPole opens them.</summary>
+    [ClipperCallingConvention(new string[] { "oControlEvent" })]
+    public override __Usual ListBoxSelect(params __Usual[] args)
+    {
+        bool l02 = __Usual.__InexactEquals(SymbolCombo.Value, "<02>");
+        foreach (CheckBox o in new[] { BspCheckBox, AupCheckBox, AunCheckBox, PesCheckBox }) { if (l02) o.Enable(); else o.Disable(); }
+        return base.ListBoxSelect(args);
+    }
+
     [ClipperCallingConvention(new string[] { "values" })]
     public virtual __Usual PripravPole(params __Usual[] args)
     {
