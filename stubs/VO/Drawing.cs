@@ -79,7 +79,18 @@ namespace VO
 		}
 		public bool Normal { get => !Bold; set => Bold = !value; }
 		public int Weight { get => Bold ? 700 : 400; set => Bold = value >= 600; }
-		internal SD.Font ToFont() => new SD.Font(FaceName, PointSize, (Bold ? SD.FontStyle.Bold : 0) | (Italic ? SD.FontStyle.Italic : 0) | (Underline ? SD.FontStyle.Underline : 0));
+		private static readonly System.Collections.Generic.Dictionary<string, SD.Font> aFonts = new System.Collections.Generic.Dictionary<string, SD.Font>();
+		/// <summary>The drawing font: one for each face, size and style, kept while the program runs (Mono's GDI+ can fail
+		/// when the finalizer frees fonts while windows draw).</summary>
+		internal SD.Font ToFont()
+		{
+			var nStyle = (Bold ? SD.FontStyle.Bold : 0) | (Italic ? SD.FontStyle.Italic : 0) | (Underline ? SD.FontStyle.Underline : 0);
+			lock (aFonts)
+			{
+				if (!aFonts.TryGetValue(FaceName + "|" + PointSize + "|" + nStyle, out SD.Font f)) aFonts[FaceName + "|" + PointSize + "|" + nStyle] = f = new SD.Font(FaceName, PointSize, nStyle);
+				return f;
+			}
+		}
 		public static implicit operator __Usual(Font f) => new __Usual((object)f);
 		public static implicit operator Font(__Usual u) => __Usual.ToObject(u) as Font;
 	}

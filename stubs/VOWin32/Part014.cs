@@ -9,6 +9,8 @@ namespace VOWin32APILibrary
 {
 	public static partial class Functions
 	{
+		private static readonly System.Drawing.Font oPismo = new System.Drawing.Font(System.Drawing.FontFamily.GenericMonospace, 9);
+
 		public static IntPtr ShellExecute(object hwnd, XSharp.__Psz cVerb, XSharp.__Psz cFile, IntPtr pParams, IntPtr pDir, int nShow)
 		{
 			string cSubor = cFile.ToString(), cAko = cVerb.ToString();
@@ -19,7 +21,7 @@ namespace VOWin32APILibrary
 				{
 					string cText;
 					try { cText = new UTF8Encoding(false, true).GetString(a); } catch (ArgumentException) { cText = XSharp.Core.Functions.Ansi.GetString(a); }
-					var oBox = new WF.TextBox { Multiline = true, ReadOnly = true, ScrollBars = WF.ScrollBars.Both, WordWrap = false, Dock = WF.DockStyle.Fill, Font = new System.Drawing.Font(System.Drawing.FontFamily.GenericMonospace, 9), Text = cText.Replace("\r\n", "\n").Replace("\n", "\r\n") };
+					var oBox = new WF.TextBox { Multiline = true, ReadOnly = true, ScrollBars = WF.ScrollBars.Both, WordWrap = false, Dock = WF.DockStyle.Fill, Font = oPismo, Text = cText.Replace("\r\n", "\n").Replace("\n", "\r\n") };
 					var oForm = new WF.Form { Text = cSubor, Size = new System.Drawing.Size(800, 600), StartPosition = WF.FormStartPosition.CenterScreen };
 					oForm.Controls.Add(oBox);
 					// inside the program's main window (an MDI shell), where it can be moved and closed like the program's windows
