@@ -87,7 +87,11 @@ namespace VO
 			var nStyle = (Bold ? SD.FontStyle.Bold : 0) | (Italic ? SD.FontStyle.Italic : 0) | (Underline ? SD.FontStyle.Underline : 0);
 			lock (aFonts)
 			{
-				if (!aFonts.TryGetValue(FaceName + "|" + PointSize + "|" + nStyle, out SD.Font f)) aFonts[FaceName + "|" + PointSize + "|" + nStyle] = f = new SD.Font(FaceName, PointSize, nStyle);
+				if (!aFonts.TryGetValue(FaceName + "|" + PointSize + "|" + nStyle, out SD.Font f))
+				{
+					aFonts[FaceName + "|" + PointSize + "|" + nStyle] = f = new SD.Font(FaceName, PointSize, nStyle);
+					GC.SuppressFinalize(f);	// nor at the program's end, when GDI+ is being shut down
+				}
 				return f;
 			}
 		}

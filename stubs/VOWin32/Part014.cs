@@ -10,6 +10,7 @@ namespace VOWin32APILibrary
 	public static partial class Functions
 	{
 		private static readonly System.Drawing.Font oPismo = new System.Drawing.Font(System.Drawing.FontFamily.GenericMonospace, 9);
+		static Functions() { GC.SuppressFinalize(oPismo); }	// kept while the program runs, never freed by the finalizer
 
 		public static IntPtr ShellExecute(object hwnd, XSharp.__Psz cVerb, XSharp.__Psz cFile, IntPtr pParams, IntPtr pDir, int nShow)
 		{
