@@ -85,11 +85,12 @@ namespace VO
 		internal SD.Font ToFont()
 		{
 			var nStyle = (Bold ? SD.FontStyle.Bold : 0) | (Italic ? SD.FontStyle.Italic : 0) | (Underline ? SD.FontStyle.Underline : 0);
+			string cKey = FaceName + "|" + PointSize + "|" + nStyle;
 			lock (aFonts)
 			{
-				if (!aFonts.TryGetValue(FaceName + "|" + PointSize + "|" + nStyle, out SD.Font f))
+				if (!aFonts.TryGetValue(cKey, out SD.Font f))
 				{
-					aFonts[FaceName + "|" + PointSize + "|" + nStyle] = f = new SD.Font(FaceName, PointSize, nStyle);
+					aFonts[cKey] = f = new SD.Font(FaceName, PointSize, nStyle);
 					GC.SuppressFinalize(f);	// nor at the program's end, when GDI+ is being shut down
 				}
 				return f;
