@@ -90,7 +90,7 @@ public class Part036Tests : IDisposable
 		oOkno.EndWindow();
 	}
 
-	// The Dratadex edit form has no PreValidate (W_OdpadyDratadex*.cs): its fee rule is reached by the bulk recalculation.
+	// The Dratadex fee rule reached by the bulk recalculation.
 	[Fact]
 	public void ReliefAboveFee_IsRefused_PartOfYearIsProrated()
 	{
@@ -452,6 +452,7 @@ public class Part036Tests : IDisposable
 	[Fact]
 	public void DorvelixEditForm_OkFromTheMenu_SavesTheFieldBeingTyped_ClosesTheForm()
 	{
+		Sql("update odpady2026 set pocet=1 where tmst='T036-1'");
 		var oZoznam = Zoznam("W OdpadyDorvelix");
 		User.Menu(oZoznam, "Rôzne", "Oprava");
 		var oOprava = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_OdpadyDorvelix>().Last(w => w != oZoznam);
@@ -476,6 +477,46 @@ public class Part036Tests : IDisposable
 		Assert.Contains("bez zápisu", cSprava);
 		Assert.Equal(0.0, (double)Pole("ulava"));
 		Assert.DoesNotContain(oShell.Value.GetAllChildren(), u => __Usual.ToObject(u) == oOprava);
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void BeltabexEditForm_EmptyPeriods_ChargeTheWholeYear()
+	{
+		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SMK', 'a1', 'obyvatel 036', 5, 0, 0, 20, 10)");
+		oShell.Value.NaplnKoef("SMK", __Usual._NIL, true);
+		Sql("update odpady2026 set typ_odpad='obyvatel 036', od1=null, do1=null where tmst='T036-1'");
+		var oOprava = Oprava("W OdpadyBeltabex", out Window oZoznam, "POCET", "2");
+		// 2 persons x 20.00; no partial-period part (alikvod/alikvdo empty) and no proration (od1/do1 empty)
+		Assert.Equal(40.0, Hodnota(oOprava, "P_DAN"), 2);
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal(40.0, (double)Pole("p_dan"));
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void DorvelixEditForm_TypedReliefAboveTheFee_IsRefused()
+	{
+		// no persons: no fee, so the typed relief 5.00 is refused (not a fee of -5.00)
+		var oOprava = Oprava("W OdpadyDorvelix", out Window oZoznam, "ULAVA", "5");
+		Assert.Contains("úľava nesmie byť väčšia", cSprava);
+		Assert.Equal(0.0, Hodnota(oOprava, "P_DAN"), 2);
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void PrinomexAndDratadexEditForms_OkJournalsTheEditedFee()
+	{
+		var oOprava = Oprava("W OdpadyPrinomex", out Window oZoznam, "P_DAN", "50");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal(1, (int)U.SelectPocet("zurnal", "tmst='T036-1' and operacia='U' and hodnota=50"));
+		oZoznam.EndWindow();
+		// 2 bins of 36.50 recalculated on leaving the field, 120 emptyings: 73.00 less the 2 x 2.00 discount
+		oOprava = Oprava("W OdpadyDratadex", out oZoznam, "POCETNADOB", "2");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal(69.0, (double)Pole("p_dan"));
+		Assert.Equal(1, (int)U.SelectPocet("zurnal", "tmst='T036-1' and operacia='U' and hodnota=69"));
 		oZoznam.EndWindow();
 	}
 }

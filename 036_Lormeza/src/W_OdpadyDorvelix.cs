@@ -341,13 +341,13 @@ public partial class W_OdpadyDorvelix : VO.DataWindow
             // oDCpokuty times 1.66, so any relief typed by the user is replaced whenever oDCpokuty
             // is nonzero. For example, 3 gives 4.98.
             bulava = (__Usual)(new __Float(1.66, 0, 2) * (__Float)braciaOC);
-            // A relief larger in absolute value than the rounded fee is rejected and reset to
-            // zero, so the balance is never computed with it.
-            if (Abs(bulava) > Abs(bdanocOC))
-            {
-                Utilities.Functions.OZT("Chyba", "Zadaná úľava nesmie byť väčšia ako vyrubený poplatok");
-                bulava = 0;
-            }
+        }
+        // A relief (typed or from the siblings) larger in absolute value than the rounded fee is
+        // rejected and reset to zero, so the balance is never computed with it.
+        if (Abs(bulava) > Abs(bdanocOC))
+        {
+            Utilities.Functions.OZT("Chyba", "Zadaná úľava nesmie byť väčšia ako vyrubený poplatok");
+            bulava = 0;
         }
 
 

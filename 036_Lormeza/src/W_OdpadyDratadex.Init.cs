@@ -77,8 +77,9 @@ public partial class W_OdpadyDratadex : VO.DataWindow
 		oCCbtnOK.Hide();
 		oCCbtnOpustit.Hide();
 		NaplnOdpady();
-		// An edit form opened from a list (uExtra) shows the list's record.
-		if (x.Length > 3 && x[2].IsNil && __Usual.ToObject(x[3]) is VO.DataWindow oZoznam) Use(oZoznam.Server);
+		// An edit form opened from a list (uExtra) shows the list's record; only shows it: its save (UpdOdpady) writes the
+		// row from the fields and journals a fee that differs from the row's stored p_dan, which the fields must not overwrite.
+		if (x.Length > 3 && x[2].IsNil && __Usual.ToObject(x[3]) is VO.DataWindow oZoznam) { Use(oZoznam.Server); Use(__Usual._NIL); }
 		PostInit(x);
 	}
 
@@ -109,6 +110,16 @@ public partial class W_OdpadyDratadex : VO.DataWindow
 
 	/// <summary>Talrivik from 2025 on: the 2024 rules with the year's rates from the rate table.</summary>
 	public virtual __Usual prepocetDaneTalrivik2025(params __Usual[] x) => prepocetDaneTalrivik2024(x);
+	/// <summary>As the sibling windows: the edit form recalculates the fee when a field is left and marks the record changed (journal on OK).</summary>
+	public override __Usual PreValidate(params __Usual[] x)
+	{
+		if (Caption == "[Odpady-oprava]")
+		{
+			PrepocetDane();
+			BolaZmena = true;
+		}
+		return true;
+	}
 	public override __Usual OK(params __Usual[] x) => Lormeza.Functions.OK(this);
 	public virtual __Usual Opustiť(params __Usual[] x) => UTILDZN.Functions.Opustiť(this);
 }

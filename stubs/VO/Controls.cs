@@ -144,6 +144,7 @@ namespace VO
 		{
 			lChanging = true;
 			v = __Nil(v);
+			if (v.IsNil && FieldSpec?.ValType == "D") v = __Date.NullDate();	// an empty date field holds NULL_DATE, as in VO
 			try { base.__SetValue(v.IsString && FieldSpec != null && FieldSpec.ValType != "C" ? FieldSpec.Val(v) : v); Modified = false; }
 			finally { lChanging = false; }
 		}

@@ -78,6 +78,8 @@ namespace VO
 				if (c is DataBrowser || c is Button && !(c is CheckBox)) continue;
 				int nPos = s.FieldPos(new __Symbol(c.Name));
 				c.lBound = nPos > 0;
+				// as VO's link of a control to its field, a field edit takes a date field's type (an empty date then reads NULL_DATE)
+				if (c.lBound && c is Edit && c.FieldSpec == null && s is SQLSelect q && q.FieldType(nPos) == "D") c.FieldSpec = new FieldSpec(__Usual._NIL, "D");
 				if (c.lBound) c.__SetValue(s.FieldGet(nPos));
 			}
 			oBrowser?.Refresh();
