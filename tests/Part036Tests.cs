@@ -137,6 +137,7 @@ public class Part036Tests : IDisposable
 		User.Menu(oOprava, "Okno", "OK");
 		Assert.Equal(65.0, (double)U.SelectValueNumeric("stocne2026", "p_dan", "tmst='T036-S1'"));
 		Assert.Equal(45.0, (double)U.SelectValueNumeric("stocne2026", "zvysp_dan", "tmst='T036-S1'"));
+		Assert.Equal(36.0, (double)U.SelectValueNumeric("stocne2026", "vodne3", "tmst='T036-S1'"));
 		oZoznam.EndWindow();
 	}
 
