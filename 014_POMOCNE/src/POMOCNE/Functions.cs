@@ -699,6 +699,7 @@ namespace POMOCNE
 			LateSend(oShellOkno, "EnableSystemMenu", false);
 			LateSend(oHodinyOkno, "hide");
 			LateSend(cj, "Use", new __Usual(ci));         // DialogOkno na pouzitie
+			XSharp.RT.Functions.IVarPut(cj, "oAktBrowser", cj);   // the list is the browser its own commands (Opustiť, steps) work on
 			LateSend(cj, "show");            // Zobrazi DlgOkno
 
 			DialogUtils.Functions.SP4_StavRiadok(new __Usual(cj));
