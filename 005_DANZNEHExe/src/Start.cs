@@ -89,6 +89,8 @@ namespace DANZNEH.Exe
 			G.G_ID_MCASTI = int.Parse(Prg("IdMestskejCasti", "0"));
 			G.G_StmtUhrDan = Prg("UhradyDane", "1=1");
 			G.GMaxPocetDniPreUrok = int.Parse(Prg("MaxPocetDniPreUrok", "1460"));   // the days of delay the interest is computed for at most (four years)
+			G.GZaokrSankcnyUrokRiadok = int.Parse(Prg("ZaokrSankcnyUrokRiadok", "2"));   // the decimal places of a row's interest and penalty (2: cents)
+			G.GZaokrSankcnyUrokCelkom = int.Parse(Prg("ZaokrSankcnyUrokCelkom", "2"));   // the same for their total
 			G.G_UROK_BROWSER = "urok_browser" + G.G_ROK; G.G_PENALE_BROWSER = "penale_browser" + G.G_ROK;
 			G.EvidStmt = "select rodcis from evidpopl";
 			G.G_DBESKRATKA = Prg("TabEskratka", "eskratka");
