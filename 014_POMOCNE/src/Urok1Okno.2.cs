@@ -265,6 +265,8 @@ public partial class Urok1Okno : DataWindow
 			args = new __Usual[] { pKS, druh, rokspl, new __Usual(sumpenale, true), minurok, chkDoklady, chk_Preruseni };
 			result = (bool)HromadnyPrepocetCreate(args);
 			sumpenale = (__Float)args[3];
+			// the list (this window's, or the one the form was opened from) shows the records the run made and deleted
+			POMOCNE.Functions.SP4_ReOpenPomSQL(__Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, new __Usual(oAktBrowser));
 			if (!result)
 			{
 				return false;
