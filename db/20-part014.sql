@@ -55,6 +55,8 @@ select pom014_stlpce('urok', array['rodcis numeric(10)', 'ks varchar(30)', 'prav
 	'urokuhrady numeric(14,2)', 'urokdatstorno varchar(10)', 'urokzvysok numeric(14,2)', 'povurok numeric(14,2)', 'chkblok varchar(30)',
 	'urokulava numeric(14,2)', 'datprep varchar(10)', 'indurok varchar(30)', 'korekcia varchar(3)', 'pov_rodcis numeric(10)', 'id_mcasti numeric(10)',
 	'a_rok varchar(30)', 'rodcis1 numeric(10)', 'ciskon varchar(30)', 'rok varchar(30)']);
+-- the interest forms save the kind chosen in their list whole ("D4 - štvornásobná diskontná sadzba"; the code reads its first two letters)
+alter table urok alter column indurok type varchar(60); alter table urok1 alter column indurok type varchar(60); alter table penale1 alter column indurok type varchar(60);
 create table if not exists pokuty (tmst varchar(30));
 select pom014_stlpce('pokuty', array['rodcis numeric(10)', 'popis varchar(100)', 'ks varchar(30)', 'prav varchar(3)', 'pokuta numeric(14,2)',
 	'datpok varchar(10)', 'datstorno varchar(10)', 'ulava numeric(14,2)', 'a_rok varchar(30)', 'priezvisko varchar(100)', 'uhrady numeric(14,2)',
