@@ -190,6 +190,47 @@ public class Part014Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
+	/// <summary>A payer of its own (VS 41401, no other test uses 41400-41499), current while the job runs; removed after.</summary>
+	private void InyPoplatnik(Action aJob)
+	{
+		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (41401, 'Urokovy', 'Ján', '.F.', 'Hlavná 1', 'Obec')");
+		G.G_RODCIS = 41401;
+		try { aJob(); }
+		finally
+		{
+			foreach (string t in new[] { "evidpopl", "uhrady", "urok", "zurnal" }) Sql("delete from " + t + " where rodcis between 41400 and 41499");
+			Sql("delete from sadzbaecb where datumod like '%.2002'");
+		}
+	}
+
+	[Fact]
+	public void Uhrady_List_Opustit_LeavesAndRemovesTheNewRecord() => InyPoplatnik(() =>
+	{
+		var oZoznam = Otvor<PaymentsWindow>("Pom uhrady");
+		Assert.Equal(1, (int)U.SelectPocet("uhrady", "rodcis=41401 and stav='_INS'"));
+		User.Menu(oZoznam, "Okno", "Opustiť");
+		Assert.DoesNotContain("Exception", cSprava);
+		Assert.Equal(0, (int)U.SelectPocet("uhrady", "rodcis=41401"));
+		Assert.DoesNotContain(oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)), o => o == oZoznam);
+	});
+
+	/// <summary>Interest of four times the ECB rate of the period (4.5 %) on 1000 for 31 days: 15.2876 comes out in cents.</summary>
+	[Fact]
+	public void Urok_D4_InterestInCents_Saved() => InyPoplatnik(() =>
+	{
+		Sql("insert into sadzbaecb (datumod, datumdo, sadzba, zvys_sadzba) values ('01.01.2002', '31.12.2002', 4.5, 0)");
+		var oZoznam = Otvor<UrokOkno>("Pom urok");
+		var oForm = (UrokOkno)User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Type(oForm, "INDUROK", "D4 - štvornásobná diskontná sadzba");
+		User.Type(oForm, "ODL1", "1000");
+		User.Type(oForm, "DATOD1", "01.03.2002");
+		User.Type(oForm, "DATODL1", "31.03.2002");
+		Assert.Equal(15.29, (double)Pole(oForm, "UROK1"));
+		User.Menu(oForm, "Okno", "OK");
+		Assert.Equal("15.29|D4", XSharp.RT.Functions.AsString(U.SelectValueString("urok", "urokcelkom||'|'||left(indurok,2)", "rodcis=41401 and a_rok='2026'")));
+		oZoznam.EndWindow();
+	});
+
 	[Fact]
 	public void Nedopl_NewArrear_DescriptionFromList_Saved()
 	{
@@ -278,6 +319,8 @@ public class Part014Tests : IDisposable
 		// the instalment of 300 due 15.03.2026 and unpaid on 30.11.2026 gets its interest of 260 days in penale1
 		Assert.DoesNotContain("Žiaden úrok", cSprava);
 		Assert.True((double)U.SelectValueNumeric("penale1", "sumapen", "rodcis=14001 and indurok='D4' and hromadny='HP'") > 0);
+		// the list shows the record made (not the placeholder the run deleted)
+		Assert.Equal("HP", XSharp.Core.Functions.AllTrim((string)Pole(oZoznam.Server, "HROMADNY")));
 		Assert.DoesNotContain("žiadne záznamy", cSprava);
 		// its summary (preppen.txt, run with Windows' Write) is shown
 		var oSumar = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Concat(oShell.Value.__Form.MdiChildren).LastOrDefault(f => f.Text.EndsWith("preppen.txt"));
