@@ -392,6 +392,35 @@ public class Part014Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
+	/// <summary>Penalty interest over the instalments (DatumSankcnyUrok=SPLATKY): ticking the automatic run and typing the
+	/// recalculation date gives each unpaid instalment four times the ECB rate (4.5 %) in cents; OK saves the rows (VS 41501).</summary>
+	[Fact]
+	public void Penale_EditForm_PenaltyOfInstalmentsComputedOnLeavingDate_Saved()
+	{
+		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (41501, 'Penalovy', 'Ján', '.F.', 'Hlavná 1', 'Obec')");
+		Sql("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, spl1, datspl1, spl2, datspl2, a_rok, rok, pocet) values ('01.01.2026  10:00:01.415', 41501, 1, 1, '31', '.F.', 'Penalovy', 500, 300, '15.03.2026', 200, '15.09.2026', '2026', '2026', '2')");
+		Sql("insert into penale (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, a_rok, rok, datprep, sumapen, ulava, uhrady, zvysok, povpenale) values ('01.01.2026  10:00:05.415', 41501, 1, 1, '31', '.F.', 'Penalovy', '2026', '2026', '01.12.2026', 0, 0, 0, 0, 0)");
+		G.G_RODCIS = 41501;
+		G.G_DATUM_SANKCNY_UROK = "SPLATKY";
+		try
+		{
+			var oZoznam = Otvor<PenaleOkno>("Pom penale");
+			var oForm = (PenaleOkno)User.Menu(oZoznam, "Rôzne", "Oprava");
+			User.Check(oForm, "AUTPREPOCET", true);
+			User.Type(oForm, "DATPREP", "30.11.2026");
+			// 300 * 18 % * 260 days / 36500 = 38.4657 and 200 * 18 % * 76 / 36500 = 7.4959
+			Assert.Equal(45.97, (double)User.Control(oForm, "SUMAPEN").Value);
+			User.Menu(oForm, "Okno", "OK");
+			Assert.Equal("38.47|260|7.50|76|45.97", XSharp.RT.Functions.AsString(U.SelectValueString("penale", "pen1||'|'||dni1||'|'||pen2||'|'||dni2||'|'||sumapen", "rodcis=41501")));
+			oZoznam.EndWindow();
+		}
+		finally
+		{
+			G.G_DATUM_SANKCNY_UROK = "";
+			foreach (string t in new[] { "evidpopl", "splatky", "penale", "zurnal" }) Sql("delete from " + t + " where rodcis between 41500 and 41599");
+		}
+	}
+
 	[Fact]
 	public void AutParovanie_PairsPaymentsWithFeeRowsOfEqualAndLargerTax()
 	{

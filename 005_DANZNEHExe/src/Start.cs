@@ -91,6 +91,7 @@ namespace DANZNEH.Exe
 			G.GMaxPocetDniPreUrok = int.Parse(Prg("MaxPocetDniPreUrok", "1460"));   // the days of delay the interest is computed for at most (four years)
 			G.GZaokrSankcnyUrokRiadok = int.Parse(Prg("ZaokrSankcnyUrokRiadok", "2"));   // the decimal places of a row's interest and penalty (2: cents)
 			G.GZaokrSankcnyUrokCelkom = int.Parse(Prg("ZaokrSankcnyUrokCelkom", "2"));   // the same for their total
+			G.G_DATUM_SANKCNY_UROK = Prg("DatumSankcnyUrok");   // the penalty interest runs from this date of the fee, or over the instalments ("SPLATKY")
 			G.G_UROK_BROWSER = "urok_browser" + G.G_ROK; G.G_PENALE_BROWSER = "penale_browser" + G.G_ROK;
 			G.EvidStmt = "select rodcis from evidpopl";
 			G.G_DBESKRATKA = Prg("TabEskratka", "eskratka");

@@ -206,6 +206,54 @@ public partial class PenaleOkno : VO.DataWindow
 		return true;
 	}
 
+	/// <summary>The edit form recalculates when a field is left or a check box clicked, as HelpPreOkno tells: manually, automatically
+	/// (property tax, instalments or the fee, after zeroing the rows) or only zeroes the rows.</summary>
+	[XSharp.Internal.ClipperCallingConvention(new string[] { "pNuluj" })]
+	public override __Usual PreValidate(params __Usual[] args)
+	{
+		base.PreValidate();
+		if (!__Usual.__InexactEquals(Caption, "[Sankčný úrok-oprava]")) return __Usual._NIL;
+		BolaZmena = true;
+		if ((bool)oDCmanprepocet.Value) ManPrepocet();
+		else if ((bool)oDCAUTPREPOCET.Value)
+		{
+			NulujPenale();
+			if (Global.Functions.G_DANZNEHN) AutPrepocetDzN();
+			else if (XSharp.Core.Functions.Upper(Global.Functions.G_DATUM_SANKCNY_UROK) == "SPLATKY") AutPrepocetSplatky();
+			else AutPrepocetPopl();
+		}
+		else if ((bool)oDCnulujpenale.Value) NulujPenale();
+		return __Usual._NIL;
+	}
+
+	/// <summary>Manual recalculation: each row with an amount and a due date gets its days (to its payment, else to the
+	/// recalculation date) and its penalty; the rows typed without them keep their penalty; then the total.</summary>
+	public virtual __Usual ManPrepocet(params __Usual[] args)
+	{
+		for (int i = 1; i <= 12; i++)
+		{
+			__Usual nSuma = GetControl("ZO_SUMY" + i).Value, dSpl = GetControl("DATSPL" + i).Value, dUhr = GetControl("INSTALLMENTPAIDDATE" + i).Value;
+			if (Empty(nSuma) || Empty(dSpl)) continue;
+			__Usual[] a = { dSpl, (Empty(dUhr) ? oDCDATPREP.Value : dUhr) - dSpl, nSuma, 0, 0, 0 };
+			VypocetPenale(a);
+			GetControl("DAYSLATE" + i).Value = a[1]; GetControl("RATELOW" + i).Value = a[3]; GetControl("RATEHIGH" + i).Value = a[4]; GetControl("PEN" + i).Value = a[5];
+		}
+		return SpocitajSumuPenale();
+	}
+
+	/// <summary>Clears the twelve penalty rows and the total computed from them.</summary>
+	public virtual __Usual NulujPenale(params __Usual[] args)
+	{
+		for (int i = 1; i <= 12; i++)
+		{
+			foreach (string c in new[] { "PEN", "RATELOW", "RATEHIGH", "DAYSLATE", "ZO_SUMY", "INSTALLMENTPAID" }) GetControl(c + i).Value = 0;
+			foreach (string c in new[] { "INSTALLMENTPAIDDATE", "DATSPL" }) GetControl(c + i).Value = "";
+			// the fee's rows keep their numerals I. to IV., as NaplnOknoPrepocet sets them
+			GetControl("INSTALLMENTLABEL" + i).Value = i <= 4 && !Global.Functions.G_DANZNEHN && XSharp.Core.Functions.Upper(Global.Functions.G_DATUM_SANKCNY_UROK) != "SPLATKY" ? RimskeCisla[i - 1] : "";
+		}
+		return SpocitajSumuPenale();
+	}
+
 	[XSharp.Internal.ClipperCallingConvention(new string[] { })]
 	public virtual __Usual Dopredu(params __Usual[] args)
 	{

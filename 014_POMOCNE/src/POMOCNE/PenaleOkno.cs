@@ -471,6 +471,12 @@ using static Global.Functions;
                 oDCdatspl12.Value = datspl;
                 InstallmentPaid12.Value = sumauhr;
             }
+            return SpocitajSumuPenale();
+        }
+
+        /// <summary>The total of the rows' penalties, less the relief, and the balance after the payments (after a row is written or the rows change).</summary>
+        public virtual __Usual SpocitajSumuPenale(params __Usual[] args)
+        {
             // spocitaj celkovu vypocitnu sumu penale
             oDCsumapen.Value = DialogUtils.Functions.ZaokrSamo(GZaokrSankcnyUrokCelkom, oDCPEN1.Value + oDCPEN2.Value + oDCPEN3.Value + oDCPEN4.Value + oDCpen5.Value + oDCpen6.Value + oDCpen7.Value + oDCpen8.Value + oDCpen9.Value + oDCpen10.Value + oDCpen11.Value + oDCpen12.Value);
             // With no relief, the cancellation date is cleared.
