@@ -214,13 +214,17 @@ public partial class PenaleOkno : VO.DataWindow
 		base.PreValidate();
 		if (!__Usual.__InexactEquals(Caption, "[Sankčný úrok-oprava]")) return __Usual._NIL;
 		BolaZmena = true;
+		bool lSplatky = XSharp.Core.Functions.Upper(Global.Functions.G_DATUM_SANKCNY_UROK) == "SPLATKY";
+		// a field left (a check box passes pNuluj): the instalments, fee and payments of the plan typed are read again, as PostInit reads them
+		if (args == null || args.Length == 0 || args[0].IsNil)
+		{
+			if (Global.Functions.G_DANZNEHN) ZobrazViewDzN(); else if (lSplatky) ZobrazViewSplatky(); else ZobrazViewPopl();
+		}
 		if ((bool)oDCmanprepocet.Value) ManPrepocet();
 		else if ((bool)oDCAUTPREPOCET.Value)
 		{
 			NulujPenale();
-			if (Global.Functions.G_DANZNEHN) AutPrepocetDzN();
-			else if (XSharp.Core.Functions.Upper(Global.Functions.G_DATUM_SANKCNY_UROK) == "SPLATKY") AutPrepocetSplatky();
-			else AutPrepocetPopl();
+			if (Global.Functions.G_DANZNEHN) AutPrepocetDzN(); else if (lSplatky) AutPrepocetSplatky(); else AutPrepocetPopl();
 		}
 		else if ((bool)oDCnulujpenale.Value) NulujPenale();
 		return __Usual._NIL;
