@@ -411,7 +411,8 @@ public class Part014Tests : IDisposable
 			// 300 * 18 % * 260 days / 36500 = 38.4657 and 200 * 18 % * 76 / 36500 = 7.4959
 			Assert.Equal(45.97, (double)User.Control(oForm, "SUMAPEN").Value);
 			User.Menu(oForm, "Okno", "OK");
-			Assert.Equal("38.47|260|7.50|76|45.97", XSharp.RT.Functions.AsString(U.SelectValueString("penale", "pen1||'|'||dni1||'|'||pen2||'|'||dni2||'|'||sumapen", "rodcis=41501")));
+			// the payer's fee symbol and name stay on the row, so the list still shows it
+			Assert.Equal("38.47|260|7.50|76|45.97|31|Penalovy", XSharp.RT.Functions.AsString(U.SelectValueString("penale", "pen1||'|'||dni1||'|'||pen2||'|'||dni2||'|'||sumapen||'|'||trim(ks)||'|'||trim(priezvisko)", "rodcis=41501")));
 			oZoznam.EndWindow();
 		}
 		finally

@@ -236,11 +236,11 @@ public partial class PenaleOkno : VO.DataWindow
 	{
 		for (int i = 1; i <= 12; i++)
 		{
-			__Usual nSuma = GetControl("ZO_SUMY" + i).Value, dSpl = GetControl("DATSPL" + i).Value, dUhr = GetControl("INSTALLMENTPAIDDATE" + i).Value;
+			__Usual nSuma = GetControl("ZO_SUMY" + i).Value, dSpl = GetControl("DATSPL" + i).Value, dUhr = GetControl("DATUHR" + i).Value;
 			if (Empty(nSuma) || Empty(dSpl)) continue;
 			__Usual[] a = { dSpl, (Empty(dUhr) ? oDCDATPREP.Value : dUhr) - dSpl, nSuma, 0, 0, 0 };
 			VypocetPenale(a);
-			GetControl("DAYSLATE" + i).Value = a[1]; GetControl("RATELOW" + i).Value = a[3]; GetControl("RATEHIGH" + i).Value = a[4]; GetControl("PEN" + i).Value = a[5];
+			GetControl("DNI" + i).Value = a[1]; GetControl("DSADZBA" + i).Value = a[3]; GetControl("VSADZBA" + i).Value = a[4]; GetControl("PEN" + i).Value = a[5];
 		}
 		return SpocitajSumuPenale();
 	}
@@ -250,10 +250,10 @@ public partial class PenaleOkno : VO.DataWindow
 	{
 		for (int i = 1; i <= 12; i++)
 		{
-			foreach (string c in new[] { "PEN", "RATELOW", "RATEHIGH", "DAYSLATE", "ZO_SUMY", "INSTALLMENTPAID" }) GetControl(c + i).Value = 0;
-			foreach (string c in new[] { "INSTALLMENTPAIDDATE", "DATSPL" }) GetControl(c + i).Value = "";
+			foreach (string c in new[] { "PEN", "DSADZBA", "VSADZBA", "DNI", "ZO_SUMY", "UHR" }) GetControl(c + i).Value = 0;
+			foreach (string c in new[] { "DATUHR", "DATSPL" }) GetControl(c + i).Value = "";
 			// the fee's rows keep their numerals I. to IV., as NaplnOknoPrepocet sets them
-			GetControl("INSTALLMENTLABEL" + i).Value = i <= 4 && !Global.Functions.G_DANZNEHN && XSharp.Core.Functions.Upper(Global.Functions.G_DATUM_SANKCNY_UROK) != "SPLATKY" ? RimskeCisla[i - 1] : "";
+			GetControl("I_SPL" + i).Value = i <= 4 && !Global.Functions.G_DANZNEHN && XSharp.Core.Functions.Upper(Global.Functions.G_DATUM_SANKCNY_UROK) != "SPLATKY" ? RimskeCisla[i - 1] : "";
 		}
 		return SpocitajSumuPenale();
 	}
