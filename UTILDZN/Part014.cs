@@ -113,7 +113,7 @@ namespace UTILDZN
 		public static __Usual SumaPenale(params __Usual[] x)
 		{
 			string cWhere = "a_rok='" + G.G_ROK + "'" + (Empty(Arg(x, 0)) ? "" : " and rodcis=" + AllTrim(Str(Val(AsString(Arg(x, 0))))));
-			return new __Array(Round((double)SelectValueNumeric("penale", "sum(penale)", cWhere), 2), Round((double)SelectValueNumeric(G.G_DBUHRADY, "sum(suma)", cWhere.Replace("a_rok", "a_rok") + " and druh='7'"), 2));
+			return new __Array(Round((double)SelectValueNumeric("penale", "sum(sumapen)", cWhere), 2), Round((double)SelectValueNumeric(G.G_DBUHRADY, "sum(suma)", cWhere.Replace("a_rok", "a_rok") + " and druh='7'"), 2));
 		}
 
 		/// <summary>Inserts the placeholder row of a new document (a_rok '_INS') and gives its key.</summary>

@@ -422,6 +422,39 @@ public class Part014Tests : IDisposable
 		}
 	}
 
+	/// <summary>The penalty list's bulk run (Užívateľ > HromadnyPrepocet) over the register's payers: the payer with an overdue plan
+	/// and no penalty gets one, computed to the date of the dialog (VS 41502).</summary>
+	[Fact]
+	public void Penale_HromadnyPrepocet_PenaltyOfOverdueInstalmentSaved()
+	{
+		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (41502, 'Penalovy2', 'Ján', '.F.', 'Hlavná 1', 'Obec')");
+		Sql("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, spl1, datspl1, a_rok, rok, pocet) values ('01.01.2026  10:00:01.415', 41502, 0, 0, '31', '.F.', 'Penalovy2', 300, 300, '15.03.2026', '2026', '2026', '1')");
+		G.G_DATUM_SANKCNY_UROK = "SPLATKY";
+		var oRegister = User.Menu(oShell.Value, "Evidencia", "EvidOkno");
+		try
+		{
+			User.Type(oRegister, "PriezvHladaj", "Penalovy2");
+			var oZoznam = Otvor<PenaleOkno>("Pom penale");
+			DialogWindow.ShowHook = d =>
+			{
+				if (!(d is DialogPenale)) return;
+				User.Type(d, "datum_od", "30.11.2026");
+				User.Press(d, "PBOK");
+			};
+			User.Menu(oZoznam, "Užívateľ", "HromadnyPrepocet");
+			Assert.DoesNotContain("Exception", cSprava);
+			// 300 * 18 % * 260 days / 36500 = 38.4657
+			Assert.Equal("38.47|260|30.11.2026|HP", XSharp.RT.Functions.AsString(U.SelectValueString("penale", "pen1||'|'||dni1||'|'||trim(datprep)||'|'||hromadny", "rodcis=41502 and a_rok='2026'")));
+			oZoznam.EndWindow();
+		}
+		finally
+		{
+			oRegister.EndWindow();
+			G.G_DATUM_SANKCNY_UROK = "";
+			foreach (string t in new[] { "evidpopl", "splatky", "penale", "zurnal" }) Sql("delete from " + t + " where rodcis between 41500 and 41599");
+		}
+	}
+
 	[Fact]
 	public void AutParovanie_PairsPaymentsWithFeeRowsOfEqualAndLargerTax()
 	{

@@ -243,6 +243,7 @@ public class DialogPenale : DialogWindow
 	{
 		Global.Functions.G_DATUMOD = XSharp.RT.Functions.CToD(XSharp.Core.Functions.AllTrim(oDCdatum_od.TextValue));
 		if (Global.Functions.G_DATUMOD.IsEmpty) Global.Functions.G_DATUMOD = XSharp.RT.Functions.CToD("01.01.2099");
+		Global.Functions.G_DATUMDO = Global.Functions.G_DATUMOD;	// the recalculation date each payer's penalty is computed to (PenaleOkno.NaplnOknoPrepocet)
 		XSharp.RT.Functions.IVarPut(Owner, "P_IbaUhradene", (bool)oDCIbaUhradene.Value);
 		XSharp.RT.Functions.IVarPut(Owner, "P_IbaZostava", (bool)oDCchkIbaZostava.Value);
 		return EndDialog(true);
