@@ -92,6 +92,7 @@ public partial class PenaleOkno : VO.DataWindow
 		((VO.DataServer)oKurzor).Close();
 
 		aSucet = (__Array)DialogUtils.Functions.SumaPenale();
+		XSharp.RT.Functions.Send(new __Usual(Global.Functions.oShellOkno), "NaplnCiselnik", "cispenale");	// the remarks, the first of which NaplnOknoPrepocet gives each payer
 		// The original penalty total is taken before the loop, so records inserted during the run
 		// do not change it.
 		nStarySank = aSucet[0];
