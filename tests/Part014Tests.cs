@@ -422,6 +422,33 @@ public class Part014Tests : IDisposable
 		}
 	}
 
+	/// <summary>Pom_penale1 (the penalty per instalment, Urok1Okno): typing the plan's number and the recalculation date computes the
+	/// instalments' rows of the record (penale_browser, keyed by its tmst) and the total; OK saves them (VS 41503).</summary>
+	[Fact]
+	public void Penale1_EditForm_PenaltyOfInstalmentsComputedOnLeavingDate_Saved()
+	{
+		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (41503, 'Penalovy3', 'Ján', '.F.', 'Hlavná 1', 'Obec')");
+		Sql("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, spl1, datspl1, spl2, datspl2, a_rok, rok, pocet) values ('01.01.2026  10:00:01.415', 41503, 1, 1, '31', '.F.', 'Penalovy3', 500, 300, '15.03.2026', 200, '15.09.2026', '2026', '2026', '2')");
+		G.G_RODCIS = 41503;
+		try
+		{
+			var oZoznam = Otvor<Urok1Okno>("Pom penale1");
+			var oForm = (Urok1Okno)User.Menu(oZoznam, "Rôzne", "Oprava");
+			User.Type(oForm, "POV_RODCIS", "1");
+			User.Check(oForm, "IbaUhradene", false);
+			User.Type(oForm, "DATPREP", "30.11.2026");
+			Assert.Equal(45.97, (double)User.Control(oForm, "SUMAPEN").Value);
+			User.Menu(oForm, "Okno", "OK");
+			Assert.Equal("45.97|31|Penalovy3", XSharp.RT.Functions.AsString(U.SelectValueString("penale1", "sumapen||'|'||trim(ks)||'|'||trim(priezvisko)", "rodcis=41503 and a_rok='2026'")));
+			Assert.Equal("38.47|7.50", XSharp.RT.Functions.AsString(U.SelectValueString("penale_browser2026 b join penale1 p on p.tmst=b.vla_tmst", "string_agg(b.urok::text, '|' order by b.idbrowser)", "b.rodcis=41503")));
+			oZoznam.EndWindow();
+		}
+		finally
+		{
+			foreach (string t in new[] { "evidpopl", "splatky", "penale1", "penale_browser2026", "zurnal" }) Sql("delete from " + t + " where rodcis between 41500 and 41599");
+		}
+	}
+
 	/// <summary>The penalty list's bulk run (Užívateľ > HromadnyPrepocet) over the register's payers: the payer with an overdue plan
 	/// and no penalty gets one, computed to the date of the dialog (VS 41502).</summary>
 	[Fact]
