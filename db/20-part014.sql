@@ -55,6 +55,8 @@ select pom014_stlpce('urok', array['rodcis numeric(10)', 'ks varchar(30)', 'prav
 	'urokuhrady numeric(14,2)', 'urokdatstorno varchar(10)', 'urokzvysok numeric(14,2)', 'povurok numeric(14,2)', 'chkblok varchar(30)',
 	'urokulava numeric(14,2)', 'datprep varchar(10)', 'indurok varchar(30)', 'korekcia varchar(3)', 'pov_rodcis numeric(10)', 'id_mcasti numeric(10)',
 	'a_rok varchar(30)', 'rodcis1 numeric(10)', 'ciskon varchar(30)', 'rok varchar(30)']);
+-- the arrears window's pairing with interest (NedoplOkno Užívateľ 9) reads the remainder as zvysok, urok1's name for it
+alter table urok add column if not exists zvysok numeric(14,2) generated always as (urokzvysok) stored;
 create table if not exists pokuty (tmst varchar(30));
 select pom014_stlpce('pokuty', array['rodcis numeric(10)', 'popis varchar(100)', 'ks varchar(30)', 'prav varchar(3)', 'pokuta numeric(14,2)',
 	'datpok varchar(10)', 'datstorno varchar(10)', 'ulava numeric(14,2)', 'a_rok varchar(30)', 'priezvisko varchar(100)', 'uhrady numeric(14,2)',
@@ -73,7 +75,7 @@ select pom014_stlpce('nv_nedopl', array['rodcis numeric(10)', 'popis varchar(100
 	'zvysok numeric(14,2)', 'ulava numeric(14,2)', 'datvyrub varchar(10)', 'povnedopl numeric(14,2)', 'rodcis2 numeric(10)', 'druh varchar(30)',
 	'dovod varchar(100)', 'sumaexekucie numeric(14,2)', 'preplatok numeric(14,2)', 'doklad varchar(30)', 'pozn varchar(100)', 'typ varchar(30)',
 	'datpar varchar(30)', 'byty numeric(14,2)', 'stavby numeric(14,2)', 'pozemky numeric(14,2)', 'ciskon varchar(30)', 'pes numeric(14,2)',
-	'aup numeric(14,2)', 'aun numeric(14,2)', 'cisrozh varchar(30)', 'id_mcasti numeric(10)']);
+	'aup numeric(14,2)', 'aun numeric(14,2)', 'cisrozh varchar(30)', 'id_mcasti numeric(10)', 'predpis numeric(12,2)']);
 create table if not exists nedopl (tmst varchar(30));
 select pom014_stlpce('nedopl', array['rodcis numeric(10)', 'popis varchar(100)', 'ks varchar(30)', 'prav varchar(3)', 'nedopl numeric(14,2)',
 	'rok varchar(30)', 'datstorno varchar(10)', 'a_rok varchar(30)', 'priezvisko varchar(100)', 'uhrady numeric(14,2)', 'rodcis1 numeric(10)',

@@ -162,6 +162,7 @@ public partial class ShellOkno : ShellWindow
 	public virtual __Usual ZistiIdentUdaje(__Usual cKs = default)
 	{
 		if (!IsNil(cKs)) G_KSYMBOL = AllTrim(AsString(cKs));
+		else if (Empty(G_KSYMBOL)) G_KSYMBOL = G_INDKS[0];	// none chosen yet: the fee shown (the settings' KS)
 		var oSel = new SQLSelect("select * from evidpopl where rodcis=?", oSpojenie1);
 		oSel.Execute(G_RODCIS);
 		if (!(bool)UTILDZN.Functions.ShowSelError_xide(false, false, oSel) || oSel.EoF)
@@ -207,8 +208,24 @@ public partial class ShellOkno : ShellWindow
 	public virtual __Usual AktualizujDoklady(__Usual nRodcis = default) => Aktualizuj("DokladOkno");
 	public virtual __Usual AktualizujPenale(__Usual nRodcis = default) => Aktualizuj("PenaleOkno");
 	public virtual __Usual AktualizujSplatky(__Usual nRodcis = default) => Aktualizuj("SplatkyOkno");
-	public virtual __Usual AktualizujNedoplatok(__Usual nRodcis = default) => Aktualizuj("NedoplOkno", "NedoplOkno_nv");
-	public virtual __Usual AktualizujDovpredpis(__Usual nRodcis = default) => Aktualizuj("DovPredpis");
+	public virtual __Usual AktualizujNedoplatok(__Usual nRodcis = default) => PrepocitajZvysok("nedopl", "9", nRodcis) ? Aktualizuj("NedoplOkno", "NedoplOkno_nv") : false;
+	public virtual __Usual AktualizujDovpredpis(__Usual nRodcis = default) => PrepocitajZvysok("dovpredpis", "3", nRodcis) ? Aktualizuj("DovPredpis") : false;
+
+	/// <summary>Corrects the rows of the year of cTabulka (the arrears, the extra assessments) of the payer nRodcis (of all when none):
+	/// their payments are the payments of kind cDruh paired with the row (its rodcis1), their remainder the amount less them.</summary>
+	private bool PrepocitajZvysok(string cTabulka, string cDruh, __Usual nRodcis)
+	{
+		string cUhrady = "coalesce((select sum(u.suma) from " + G_DBUHRADY + " u where u.rodcis=t.rodcis and u.rodcis1=t.rodcis1 and u.kspopl=t.ks and u.druh=?), 0)";
+		bool lVsetci = IsNil(nRodcis) || Val(AsString(nRodcis)) == 0;
+		oSpojenie1.BeginTransaction();
+		var oStmt = new SQLStatement("update " + cTabulka + " t set uhrady=" + cUhrady + ", zvysok=t." + cTabulka + "-" + cUhrady + " where t." + G_RokPodmienkaNedopl
+			+ (lVsetci ? "" : " and t.rodcis=?"), oSpojenie1);
+		oStmt.Execute(lVsetci ? new __Usual[] { cDruh, cDruh } : new __Usual[] { cDruh, cDruh, Val(AsString(nRodcis)) });
+		bool lOk = IsNil(oStmt.Status);
+		if (!lOk) oStmt.ErrInfo?.ShowErrorMsg();
+		oStmt.FreeStmt(1);
+		return lOk && Commit();
+	}
 	public virtual __Usual AktualizujPokutu(__Usual nRodcis = default) => Aktualizuj("PokutaOkno");
 	public virtual __Usual AktualizujUrok(__Usual nRodcis = default) => Aktualizuj("UrokOkno");
 	public virtual __Usual AktualizujUrok1(__Usual nRodcis = default) => Aktualizuj("Urok1Okno");

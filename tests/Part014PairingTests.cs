@@ -1,0 +1,156 @@
+using System;
+using System.IO;
+using System.Linq;
+using VO;
+using XSharp;
+using Xunit;
+using G = Global.Functions;
+using U = UTILDZN.Functions;
+
+// Part 014: the Užívateľ commands of the arrears (Pomocné > Pom_nedopl, Pom_nv_nedopl) and extra-assessment (Pom_dovpredpis)
+// lists: an overpayment paired with a fee, fine, interest or arrear, an arrear moved to another payer or among the irrecoverable.
+[Collection("Part014")]
+public class Part014PairingTests : IDisposable
+{
+	private static ShellOkno oShell => G.oShellOkno
+		?? DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini"));
+	private static readonly string DNES = XSharp.RT.Functions.DToC(XSharp.RT.Functions.Today());
+	private const string ARREAR = "insert into nedopl (tmst, rodcis, rodcis1, ks, prav, priezvisko, popis, druh, rok, a_rok, datpar, pozn, uhrady, preplatok, rodcis2, zvysok, nedopl, datstorno, dovod) values ('01.01.2026  10:00:01.614', 61401, 1, '31', '.F.', 'Test614', 'Nedoplatok dane/poplatku', '6', '2025', '2026', '', '', 0, 0, 0, ";
+	private const string ASSESSMENT = "insert into dovpredpis (tmst, rodcis, rodcis1, ks, prav, priezvisko, popis, rok, a_rok, uhrady, zvysok, preplatok, rodcis2, dovpredpis) values ('01.01.2026  10:00:05.614', 61401, 1, '31', '.F.', 'Test614', 'Dovyrubený predpis', '2026', '2026', 0, 0, 0, '0', -50)";
+	private string cSprava = "";
+
+	public Part014PairingTests()
+	{
+		var s = oShell;
+		G.G_RODCIS = 61401;
+		G.SQL_BYORDER = G.UnicavoFilter = ""; G.G_Trigger = false;
+		G.G_FORMAT_BEZ_ROK = new[] { "PES" }; G.G_FORMAT = new[] { "PES" + G.G_ROK }; G.G_INDKS = new[] { "31" };
+		G.G_KSPodmienka = G.G_KSPodmienkaHlavny = "ks='31'"; G.G_KSPodmienkaUhrady = "kspopl='31'"; G.G_DBUHRADY = "uhrady"; G.G_Okruh = "1=1";
+		TextBox.Answer = t => { cSprava += t.Caption + ": " + t.Message + "\n"; return 6; };
+		Vymaz();
+		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (61401, 'Test614', 'Ján', '.F.', 'Hlavná 1', 'Obec')");
+	}
+
+	public void Dispose()
+	{
+		Vymaz();
+		TextBox.Answer = null; DialogWindow.ShowHook = null;
+	}
+
+	private static void Vymaz()
+	{
+		foreach (string t in new[] { "evidpopl", "eskratka", "nedopl", "nv_nedopl", "dovpredpis", "pokuty", "urok", "uhrady", "zurnal", "pes2026" })
+		{
+			Sql("delete from " + t + " where rodcis between 61400 and 61499");
+		}
+	}
+
+	private static void Sql(string c)
+	{
+		Assert.True(oShell.StmtExec(c));
+		oShell.Commit();
+	}
+
+	private static string Hodnota(string cTab, string cStlpce, string cPodm = "rodcis=61401") => XSharp.RT.Functions.AsString(U.SelectValueString(cTab, cStlpce, cPodm));
+
+	/// <summary>The pairing rows the command wrote to the payments: amount/kind/row number, in the order of their ids.</summary>
+	private static string Parovanie(string cIdParuj) => Hodnota("uhrady", "string_agg(suma||'/'||druh||'/'||rodcis1, ' ' order by id)", "rodcis=61401 and idparuj='" + cIdParuj + "' and dd='DaP'");
+
+	/// <summary>Opens the list (Pomocné > cMenu) and chooses Užívateľ > cPolozka, answering its dialogs with the values.</summary>
+	private void Spusti<T>(string cMenu, string cPolozka, params string[] aOdpovede) where T : Window
+	{
+		User.Menu(oShell, "Pomocné", cMenu);
+		var oZoznam = oShell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<T>().Last();
+		Odpovedaj(aOdpovede);
+		User.Menu(oZoznam, "Užívateľ", cPolozka);
+		oZoznam.EndWindow();
+	}
+
+	/// <summary>Answers the dialogs the command opens in turn as a user does: types the value into the dialog's field and chooses OK.</summary>
+	private void Odpovedaj(params string[] aHodnoty)
+	{
+		int i = 0;
+		DialogWindow.ShowHook = d =>
+		{
+			cSprava += "[dialog " + d.GetType().Name + "] ";
+			if (i >= aHodnoty.Length || !(d is Dialog1 || d is Dialog)) return;
+			User.Type(d, d is Dialog ? "RODCIS" : "HODNOTA", aHodnoty[i++]);
+			User.Press(d, "PBOK");
+		};
+	}
+
+	/// <summary>A payment of 80 paired with the arrear of 50 (kind 9, its row number): opening the list corrects the arrear's payments and
+	/// remainder (-30); Užívateľ 1 asks for the overpayment and the fee row and pairs the overpayment with the fee.</summary>
+	[Fact]
+	public void Nedopl_Uzivatel1_OverpaymentOfPaymentPairedWithFee()
+	{
+		Sql(ARREAR + "50, 50, '', '')");
+		Sql("insert into uhrady (id, rodcis, rodcis1, ks, kspopl, druh, okruh, dd, stav, idbadc, suma, datuhr, popis, a_rok) values ('01.01.2026  10:00:02.614', 61401, 1, '31', '31', '9', 'DA', 'DaP', 'E    ', '', 80, '20.03.2026', 'Platba 614', '2026')");
+		Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, p_dan) values ('01.01.2026  10:00:06.614', 61401, 1, 'Test614', 30)");
+		Spusti<NedoplOkno>("Pom nedopl", "1", "-30", "1");
+		Assert.Contains("Por.číslo poplatku:  1", cSprava);
+		Assert.Equal("80.00/-30.00/-30.00/1/" + DNES, Hodnota("nedopl", "uhrady||'/'||zvysok||'/'||preplatok||'/'||rodcis2||'/'||datpar"));
+	}
+
+	[Fact]
+	public void Nedopl_Uzivatel4_OverpaymentPairedWithFine()
+	{
+		Sql(ARREAR + "-50, -50, '', '')");
+		Sql("insert into pokuty (tmst, rodcis, rodcis1, ks, prav, priezvisko, pokuta, zvysok, rok, a_rok) values ('01.01.2026  10:00:07.614', 61401, 1, '31', '.F.', 'Test614', 20, 20, '2026', '2026')");
+		Spusti<NedoplOkno>("Pom nedopl", "4", "1");
+		Assert.Equal("-20.00/9/1 20.00/8/1", Parovanie("01.01.2026  10:00:01.614"));
+		Assert.Equal(DNES, Hodnota("nedopl", "datpar"));
+	}
+
+	/// <summary>The interest's remainder is read as zvysok of urok (the window writes it as urokzvysok).</summary>
+	[Fact]
+	public void Nedopl_Uzivatel9_OverpaymentPairedWithInterest()
+	{
+		Sql(ARREAR + "-50, -50, '', '')");
+		Sql("insert into urok (tmst, rodcis, rodcis1, ks, prav, priezvisko, urokcelkom, urokzvysok, rok, a_rok) values ('01.01.2026  10:00:09.614', 61401, 1, '31', '.F.', 'Test614', 10, 10, '2026', '2026')");
+		Spusti<NedoplOkno>("Pom nedopl", "Párovanie preplatku s úrokom", "1");
+		Assert.Equal("-10.00/9/1 10.00/4/1", Parovanie("01.01.2026  10:00:01.614"));
+	}
+
+	[Fact]
+	public void Nedopl_Uzivatel6_ArrearMovedToAnotherPayer()
+	{
+		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (61402, 'Iny614', 'Eva', '.F.', 'Hlavná 2', 'Obec')");
+		Sql("insert into eskratka (rodcis, ks) values (61402, '31')");
+		Sql(ARREAR + "40, 40, '', '')");
+		Spusti<NedoplOkno>("Pom nedopl", "6", "61402");
+		Assert.Equal("Iny614/0/prevod z VS:61401 na VS:61402", Hodnota("nedopl", "priezvisko||'/'||rodcis1||'/'||trim(pozn)", "tmst='01.01.2026  10:00:01.614' and rodcis=61402"));
+	}
+
+	/// <summary>An unpaid cancelled arrear goes among the irrecoverable (the two tables have the same columns) and comes back.</summary>
+	[Fact]
+	public void Nedopl_Uzivatel11_AmongIrrecoverableAndBack()
+	{
+		Sql(ARREAR + "40, 40, '01.12.2026', 'Nevymožiteľný')");
+		Spusti<NedoplOkno>("Pom nedopl", "11");
+		Assert.Equal("0/40.00", Hodnota("nedopl", "count(*)") + "/" + Hodnota("nv_nedopl", "nedopl"));
+		Spusti<NedoplOkno_nv>("Pom nv nedopl", "11");
+		Assert.Equal("40.00/0", Hodnota("nedopl", "nedopl") + "/" + Hodnota("nv_nedopl", "count(*)"));
+	}
+
+	/// <summary>The extra assessment's remainder is corrected on opening (no payments: the overpayment -50), and Užívateľ 1 pairs it with the fee.</summary>
+	[Fact]
+	public void DovPredpis_Uzivatel1_OverpaymentPairedWithFee()
+	{
+		Sql(ASSESSMENT);
+		Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, p_dan) values ('01.01.2026  10:00:06.614', 61401, 1, 'Test614', 30)");
+		Spusti<DovPredpis>("Pom dovpredpis", "1", "-30", "1");
+		Assert.Equal("-30.00/1", Hodnota("dovpredpis", "preplatok||'/'||rodcis2"));
+	}
+
+	[Fact]
+	public void DovPredpis_Uzivatel9_OverpaymentPairedWithArrear()
+	{
+		Sql(ASSESSMENT);
+		Sql(ARREAR.Replace(", 1, '31'", ", 2, '31'") + "40, 40, '', '')");
+		Spusti<DovPredpis>("Pom dovpredpis", "9", "2");
+		Assert.Equal("-40.00/3/1 40.00/9/2", Parovanie("01.01.2026  10:00:05.614"));
+		// the assessment's payments and remainder are corrected after the pairing
+		Assert.Equal("-40.00/-10.00", Hodnota("dovpredpis", "uhrady||'/'||zvysok"));
+	}
+}
