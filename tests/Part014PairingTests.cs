@@ -15,8 +15,8 @@ public class Part014PairingTests : IDisposable
 	private static ShellOkno oShell => G.oShellOkno
 		?? DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini"));
 	private static readonly string DNES = XSharp.RT.Functions.DToC(XSharp.RT.Functions.Today());
-	private const string ARREAR = "insert into nedopl (tmst, rodcis, rodcis1, ks, prav, priezvisko, popis, druh, rok, a_rok, datpar, pozn, uhrady, preplatok, rodcis2, zvysok, nedopl, datstorno, dovod) values ('01.01.2026  10:00:01.614', 61401, 1, '31', '.F.', 'Test614', 'Nedoplatok dane/poplatku', '6', '2025', '2026', '', '', 0, 0, 0, ";
-	private const string ASSESSMENT = "insert into dovpredpis (tmst, rodcis, rodcis1, ks, prav, priezvisko, popis, rok, a_rok, uhrady, zvysok, preplatok, rodcis2, dovpredpis) values ('01.01.2026  10:00:05.614', 61401, 1, '31', '.F.', 'Test614', 'Dovyrubený predpis', '2026', '2026', 0, 0, 0, '0', -50)";
+	private const string ARREAR = "insert into nedopl (tmst, rodcis, rodcis1, ks, prav, priezvisko, popis, druh, rok, a_rok, datpar, pozn, ulava, sumaexekucie, uhrady, preplatok, rodcis2, zvysok, nedopl, datstorno, dovod) values ('01.01.2026  10:00:01.614', 61401, 1, '31', '.F.', 'Test614', 'Nedoplatok dane/poplatku', '6', '2025', '2026', '', '', 0, 0, 0, 0, 0, ";
+	private const string ASSESSMENT = "insert into dovpredpis (tmst, rodcis, rodcis1, ks, prav, priezvisko, popis, rok, a_rok, uhrady, zvysok, preplatok, rodcis2, ulava, povdovpredpis, dovpredpis) values ('01.01.2026  10:00:05.614', 61401, 1, '31', '.F.', 'Test614', 'Dovyrubený predpis', '2026', '2026', 0, 0, 0, '0', 0, -50, -50)";
 	private string cSprava = "";
 
 	public Part014PairingTests()
@@ -56,14 +56,16 @@ public class Part014PairingTests : IDisposable
 	/// <summary>The pairing rows the command wrote to the payments: amount/kind/row number, in the order of their ids.</summary>
 	private static string Parovanie(string cIdParuj) => Hodnota("uhrady", "string_agg(suma||'/'||druh||'/'||rodcis1, ' ' order by id)", "rodcis=61401 and idparuj='" + cIdParuj + "' and dd='DaP'");
 
-	/// <summary>Opens the list (Pomocné > cMenu) and chooses Užívateľ > cPolozka, answering its dialogs with the values.</summary>
-	private void Spusti<T>(string cMenu, string cPolozka, params string[] aOdpovede) where T : Window
+	/// <summary>Opens the list (Pomocné > cMenu), when lOprava its edit form (Rôzne > Oprava), and chooses Užívateľ > cPolozka there,
+	/// answering its dialogs with the values.</summary>
+	private void Spusti<T>(string cMenu, bool lOprava, string cPolozka, params string[] aOdpovede) where T : Window
 	{
 		User.Menu(oShell, "Pomocné", cMenu);
 		var oZoznam = oShell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<T>().Last();
+		var oOkno = lOprava ? User.Menu(oZoznam, "Rôzne", "Oprava") : oZoznam;
 		Odpovedaj(aOdpovede);
-		User.Menu(oZoznam, "Užívateľ", cPolozka);
-		oZoznam.EndWindow();
+		User.Menu(oOkno, "Užívateľ", cPolozka);
+		foreach (var w in oShell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<T>().ToList()) w.EndWindow();
 	}
 
 	/// <summary>Answers the dialogs the command opens in turn as a user does: types the value into the dialog's field and chooses OK.</summary>
@@ -87,17 +89,18 @@ public class Part014PairingTests : IDisposable
 		Sql(ARREAR + "50, 50, '', '')");
 		Sql("insert into uhrady (id, rodcis, rodcis1, ks, kspopl, druh, okruh, dd, stav, idbadc, suma, datuhr, popis, a_rok) values ('01.01.2026  10:00:02.614', 61401, 1, '31', '31', '9', 'DA', 'DaP', 'E    ', '', 80, '20.03.2026', 'Platba 614', '2026')");
 		Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, p_dan) values ('01.01.2026  10:00:06.614', 61401, 1, 'Test614', 30)");
-		Spusti<NedoplOkno>("Pom nedopl", "1", "-30", "1");
+		Spusti<NedoplOkno>("Pom nedopl", false, "1", "-30", "1");
 		Assert.Contains("Por.číslo poplatku:  1", cSprava);
 		Assert.Equal("80.00/-30.00/-30.00/1/" + DNES, Hodnota("nedopl", "uhrady||'/'||zvysok||'/'||preplatok||'/'||rodcis2||'/'||datpar"));
 	}
 
+	/// <summary>From the arrear's edit form (Rôzne > Oprava: the form has no server of its own, its commands read the list's row).</summary>
 	[Fact]
 	public void Nedopl_Uzivatel4_OverpaymentPairedWithFine()
 	{
 		Sql(ARREAR + "-50, -50, '', '')");
 		Sql("insert into pokuty (tmst, rodcis, rodcis1, ks, prav, priezvisko, pokuta, zvysok, rok, a_rok) values ('01.01.2026  10:00:07.614', 61401, 1, '31', '.F.', 'Test614', 20, 20, '2026', '2026')");
-		Spusti<NedoplOkno>("Pom nedopl", "4", "1");
+		Spusti<NedoplOkno>("Pom nedopl", true, "4", "1");
 		Assert.Equal("-20.00/9/1 20.00/8/1", Parovanie("01.01.2026  10:00:01.614"));
 		Assert.Equal(DNES, Hodnota("nedopl", "datpar"));
 	}
@@ -108,7 +111,7 @@ public class Part014PairingTests : IDisposable
 	{
 		Sql(ARREAR + "-50, -50, '', '')");
 		Sql("insert into urok (tmst, rodcis, rodcis1, ks, prav, priezvisko, urokcelkom, urokzvysok, rok, a_rok) values ('01.01.2026  10:00:09.614', 61401, 1, '31', '.F.', 'Test614', 10, 10, '2026', '2026')");
-		Spusti<NedoplOkno>("Pom nedopl", "Párovanie preplatku s úrokom", "1");
+		Spusti<NedoplOkno>("Pom nedopl", false, "Párovanie preplatku s úrokom", "1");
 		Assert.Equal("-10.00/9/1 10.00/4/1", Parovanie("01.01.2026  10:00:01.614"));
 	}
 
@@ -118,7 +121,7 @@ public class Part014PairingTests : IDisposable
 		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (61402, 'Iny614', 'Eva', '.F.', 'Hlavná 2', 'Obec')");
 		Sql("insert into eskratka (rodcis, ks) values (61402, '31')");
 		Sql(ARREAR + "40, 40, '', '')");
-		Spusti<NedoplOkno>("Pom nedopl", "6", "61402");
+		Spusti<NedoplOkno>("Pom nedopl", false, "6", "61402");
 		Assert.Equal("Iny614/0/prevod z VS:61401 na VS:61402", Hodnota("nedopl", "priezvisko||'/'||rodcis1||'/'||trim(pozn)", "tmst='01.01.2026  10:00:01.614' and rodcis=61402"));
 	}
 
@@ -127,19 +130,20 @@ public class Part014PairingTests : IDisposable
 	public void Nedopl_Uzivatel11_AmongIrrecoverableAndBack()
 	{
 		Sql(ARREAR + "40, 40, '01.12.2026', 'Nevymožiteľný')");
-		Spusti<NedoplOkno>("Pom nedopl", "11");
+		Spusti<NedoplOkno>("Pom nedopl", false, "11");
 		Assert.Equal("0/40.00", Hodnota("nedopl", "count(*)") + "/" + Hodnota("nv_nedopl", "nedopl"));
-		Spusti<NedoplOkno_nv>("Pom nv nedopl", "11");
+		Spusti<NedoplOkno_nv>("Pom nv nedopl", false, "11");
 		Assert.Equal("40.00/0", Hodnota("nedopl", "nedopl") + "/" + Hodnota("nv_nedopl", "count(*)"));
 	}
 
-	/// <summary>The extra assessment's remainder is corrected on opening (no payments: the overpayment -50), and Užívateľ 1 pairs it with the fee.</summary>
+	/// <summary>The extra assessment's remainder is corrected on opening (no payments: the overpayment -50), and Užívateľ 1 of its edit
+	/// form pairs it with the fee.</summary>
 	[Fact]
 	public void DovPredpis_Uzivatel1_OverpaymentPairedWithFee()
 	{
 		Sql(ASSESSMENT);
 		Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, p_dan) values ('01.01.2026  10:00:06.614', 61401, 1, 'Test614', 30)");
-		Spusti<DovPredpis>("Pom dovpredpis", "1", "-30", "1");
+		Spusti<DovPredpis>("Pom dovpredpis", true, "1", "-30", "1");
 		Assert.Equal("-30.00/1", Hodnota("dovpredpis", "preplatok||'/'||rodcis2"));
 	}
 
@@ -148,7 +152,7 @@ public class Part014PairingTests : IDisposable
 	{
 		Sql(ASSESSMENT);
 		Sql(ARREAR.Replace(", 1, '31'", ", 2, '31'") + "40, 40, '', '')");
-		Spusti<DovPredpis>("Pom dovpredpis", "9", "2");
+		Spusti<DovPredpis>("Pom dovpredpis", false, "9", "2");
 		Assert.Equal("-40.00/3/1 40.00/9/2", Parovanie("01.01.2026  10:00:05.614"));
 		// the assessment's payments and remainder are corrected after the pairing
 		Assert.Equal("-40.00/-10.00", Hodnota("dovpredpis", "uhrady||'/'||zvysok"));

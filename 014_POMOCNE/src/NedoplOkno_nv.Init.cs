@@ -88,4 +88,7 @@ public partial class NedoplOkno_nv
 		Menu = new Z1_UPDATEMENU();
 		PostInit(x);
 	}
+
+	/// <summary>The edit form (opened with the list as uExtra, without a server of its own) works on the list's row: its commands read the list's server.</summary>
+	public override __Usual Server { get => base.Server.IsNil && oAktBrowser != null ? XSharp.RT.Functions.IVarGet(oAktBrowser, "Server") : base.Server; set => base.Server = value; }
 }
