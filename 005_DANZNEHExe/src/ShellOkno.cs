@@ -218,7 +218,7 @@ public partial class ShellOkno : ShellWindow
 		string cUhrady = "coalesce((select sum(u.suma) from " + G_DBUHRADY + " u where u.rodcis=t.rodcis and u.rodcis1=t.rodcis1 and u.kspopl=t.ks and u.druh=?), 0)";
 		bool lVsetci = IsNil(nRodcis) || Val(AsString(nRodcis)) == 0;
 		oSpojenie1.BeginTransaction();
-		var oStmt = new SQLStatement("update " + cTabulka + " t set uhrady=" + cUhrady + ", zvysok=t." + cTabulka + "-" + cUhrady + " where t." + G_RokPodmienkaNedopl
+		var oStmt = new SQLStatement("update " + cTabulka + " t set uhrady=" + cUhrady + ", zvysok=t." + cTabulka + "-" + cUhrady + " where " + G_RokPodmienkaNedopl
 			+ (lVsetci ? "" : " and t.rodcis=?"), oSpojenie1);
 		oStmt.Execute(lVsetci ? new __Usual[] { cDruh, cDruh } : new __Usual[] { cDruh, cDruh, Val(AsString(nRodcis)) });
 		bool lOk = IsNil(oStmt.Status);
@@ -226,6 +226,7 @@ public partial class ShellOkno : ShellWindow
 		oStmt.FreeStmt(1);
 		return lOk && Commit();
 	}
+
 	public virtual __Usual AktualizujPokutu(__Usual nRodcis = default) => Aktualizuj("PokutaOkno");
 	public virtual __Usual AktualizujUrok(__Usual nRodcis = default) => Aktualizuj("UrokOkno");
 	public virtual __Usual AktualizujUrok1(__Usual nRodcis = default) => Aktualizuj("Urok1Okno");
