@@ -78,6 +78,9 @@ namespace VO
 				if (c is DataBrowser || c is Button && !(c is CheckBox)) continue;
 				int nPos = s.FieldPos(new __Symbol(c.Name));
 				c.lBound = nPos > 0;
+				// VO's LinkDF: a linked control without its own FieldSpec takes the field's (an amount shows its column's decimals)
+				if (c.lBound && c is Edit && c.FieldSpec == null && s is SQLSelect q && q.FieldType(nPos) == "N" && (int)q.FieldInfo(4, nPos) > 0)
+					c.FieldSpec = new FieldSpec(__Usual._NIL, "N", (int)q.FieldInfo(3, nPos) + 2, q.FieldInfo(4, nPos));	// + sign and point
 				if (c.lBound) c.__SetValue(s.FieldGet(nPos));
 			}
 			oBrowser?.Refresh();

@@ -66,7 +66,7 @@ namespace VO
 					{
 						_aNames[i] = r.GetName(i);
 						_aTypes[i] = r.GetFieldType(i);
-						var m = Regex.Match(r.GetDataTypeName(i), @"\((\d+)(?:,(\d+))?\)");
+						var m = Regex.Match(r.GetDataTypeName(i), @"\((\d+)(?:,\s*(\d+))?\)");
 						_aWidths[i] = m.Success ? int.Parse(m.Groups[1].Value) : 0;
 						_aDec[i] = m.Groups[2].Success ? int.Parse(m.Groups[2].Value) : 0;
 					}
