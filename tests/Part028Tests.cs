@@ -84,6 +84,22 @@ public class Part028Tests : IDisposable
 	}
 
 	[Fact]
+	public void NewRecord_OnAnEmptyList_TakesTheLevysKs_NotTheLastRowsKs()
+	{
+		var oZoznam = Otvor();
+		User.Menu(User.Menu(oZoznam, "Rôzne", "Nová veta"), "Okno", "Opustiť");	// took the KS 44 of the payer's row
+		oZoznam.EndWindow();
+		Sql("insert into evidpopl (rodcis, priezvisko, prav) values (28003, 'Test028c', '.F.')");
+		G.G_RODCIS = 28003;
+		oZoznam = Otvor();
+		Assert.Equal(0, ((SQLSelect)oZoznam.Server).RecCount);
+		var oOprava = User.Menu(oZoznam, "Rôzne", "Nová veta");
+		Assert.Equal(1, (int)U.SelectPocet("rozvoj2026", "rodcis=28003 and ks='29' and priezvisko='Test028c'"));
+		User.Menu(oOprava, "Okno", "Opustiť");
+		foreach (var o in oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<RozvojOkno>().ToList()) o.EndWindow();
+	}
+
+	[Fact]
 	public void ReductionsOver60m2_AreRefused()
 	{
 		var oZoznam = Otvor();

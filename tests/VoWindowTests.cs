@@ -32,7 +32,7 @@ public class VoWindowTests : IDisposable
 
 	private static void Vymaz()
 	{
-		foreach (string t in new[] { "evidpopl", "zurnal", "rybarsky" + G.G_ROK, "doklady", "splatky", "pes" + G.G_ROK }) Sql("delete from " + t + " where rodcis between 10000 and 10099");
+		foreach (string t in new[] { "evidpopl", "zurnal", "rybarsky" + G.G_ROK, "doklady", "splatky", "pes" + G.G_ROK, "autpred", "sub_autpred" }) Sql("delete from " + t + " where rodcis between 10000 and 10099");
 		Sql("delete from zurnal where rodcis in (select rodcis from evidpopl where priezvisko='Ulož010')");
 		Sql("delete from evidpopl where priezvisko='Ulož010'");
 	}
@@ -66,6 +66,21 @@ public class VoWindowTests : IDisposable
 		var oForm = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<Window>().Last(w => w.Caption.Contains("oprava"));
 		Assert.Equal("", User.Control(oForm, "COMBOPOPIS").__Control.Text);
 		oForm.EndWindow();
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void ComputedAmount_ShowsItsColumnsDecimals()
+	{
+		Sql("insert into autpred (tmst, rodcis, rodcis1, priezvisko, ks, prav, ulavaperc, p_dan) values ('01.02.2026  10:00:01.010', 10004, 1, 'Test010', '23', '.F.', 0, 0)");
+		Sql("insert into sub_autpred (tmst, rodcis, rodcis1, porcis, druh, sadzba, predpis) values ('01.02.2026  10:00:01.010', 10004, 1, 1, 'nápoje', 100, 100)");
+		G.G_RODCIS = 10004;
+		var oZoznam = User.Menu(oShell.Value, "Poplatky", "W AutPred");
+		var oOprava = User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Type(oOprava, "ulavaperc", "12.5");
+		// ulava = 100.00 / 100 x 12.5, shown with the decimals of its column numeric(12,2), not the float's own
+		Assert.Equal("12.50", User.Control(oOprava, "ulava").__Control.Text.Trim());
+		oOprava.EndWindow();
 		oZoznam.EndWindow();
 	}
 
