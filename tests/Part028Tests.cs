@@ -100,6 +100,17 @@ public class Part028Tests : IDisposable
 	}
 
 	[Fact]
+	public void Print_ListsTheRows_ANullColumnEmpty()
+	{
+		var oZoznam = Otvor();
+		User.Menu(oZoznam, "Hľadanie", "Tlač");
+		string cText = File.ReadAllText(Path.Combine(G.G_TEMP_TXT, "zobraz.txt"));
+		Assert.Contains("T028-1;28001;0;Test028;44;", cText);
+		Assert.DoesNotContain("NIL", cText);
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
 	public void ReductionsOver60m2_AreRefused()
 	{
 		var oZoznam = Otvor();

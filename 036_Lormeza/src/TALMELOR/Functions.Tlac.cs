@@ -19,7 +19,7 @@ namespace TALMELOR
 			Send(oServer, "GoTop");
 			while (!(bool)IVarGet(oServer, "EoF"))
 			{
-				for (int i = 1; i <= nStlpcov; i++) sb.Append(AllTrim(AsString(Send(oServer, "FieldGet", i))) + (i < nStlpcov ? ";" : "\r\n"));
+				for (int i = 1; i <= nStlpcov; i++) sb.Append((Send(oServer, "FieldGet", i) is var u && IsNil(u) ? "" : AllTrim(AsString(u))) + (i < nStlpcov ? ";" : "\r\n"));	// a NULL column prints empty
 				Send(oServer, "Skip");
 			}
 			Send(oServer, "GoTo", nRiadok);
