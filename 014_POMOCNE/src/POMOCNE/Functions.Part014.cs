@@ -182,33 +182,6 @@ namespace TALMELOR
 {
 	public static partial class Functions
 	{
-		/// <summary>Prints the rows of a window (its server's query) through Talmelor: writes them to a text file in G_TEMP_TALMELOR and opens it.</summary>
-		[ClipperCallingConvention(new string[] { "cCaption", "oOkno" })]
-		public static __Usual OpenTalmelorSQL(params __Usual[] x)
-		{
-			string cCaption = x.Length > 0 ? AsString(x[0]) : "";
-			object oServer = x.Length > 1 && IsAccess(x[1], "Server") ? __Usual.ToObject(IVarGet(x[1], "Server")) : null;
-			if (!(oServer is SQLSelect oSel))
-			{
-				return false;
-			}
-			var oText = new System.Text.StringBuilder(cCaption + "\n");
-			oSel.GoTop();
-			while (!oSel.EoF)
-			{
-				for (int i = 1; i <= oSel.FCount; i++)
-				{
-					oText.Append(AllTrim(AsString(oSel.FIELDGET(i)))).Append('\t');
-				}
-				oText.Append('\n');
-				oSel.Skip();
-			}
-			oSel.GoTop();
-			string cFile = System.IO.Path.Combine(Empty(G_TEMP_TALMELOR) ? System.IO.Path.GetTempPath() : G_TEMP_TALMELOR, "talmelor.txt");
-			System.IO.File.WriteAllText(cFile, oText.ToString());
-			return RunWord(__Usual._NIL, cFile, "TalmelorDzN", true);
-		}
-
 		/// <summary>The report of the bulk interest run (lIbaUhradene, nRokSpl): its rows are in urok1Talmelor (Urok1Okno.HromadnyPrepocetIbaZostava); true when there are any to print.</summary>
 		public static __Usual Urok1Talmelor_zostava(params __Usual[] x) => (int)UTILDZN.Functions.SelectPocet("urok1Talmelor", "") > 0;
 		public static __Usual Urok1Talmelor_zostavaDzn2013(params __Usual[] x) => Urok1Talmelor_zostava(x);
