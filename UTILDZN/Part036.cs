@@ -35,6 +35,7 @@ namespace UTILDZN
 		public static __Usual _Hladaj(__Usual oOkno, __Usual oServer = default)
 		{
 			cHladajPole = AllTrim(G.pFokusMenoDBFPrem);
+			if (cHladajPole.Length == 0) return OZT("Hľadanie", "Najprv sa postav na pole, podľa ktorého sa má hľadať.");
 			cHladajHodnotu = AllTrim(AsString(IVarGet(oOkno, cHladajPole)));
 			Send(IVarGet(oOkno, "Server"), "GoTop");
 			return Najdi(oOkno, false);

@@ -301,6 +301,8 @@ try
                         string cTyp = "";
 
                         cTyp = (string)RT.IVarGet(USUAL.ToObject(p_pointer), "caption");
+                        // the caption carries the record position after the window's name in brackets (StavRiadok)
+                        cTyp = RT.SubStr(cTyp, 1, Core.At("]", cTyp));
 
                         if (cTyp == "[Úhrady]")
                         {

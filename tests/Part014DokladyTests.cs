@@ -1,0 +1,169 @@
+using System;
+using System.IO;
+using System.Linq;
+using VO;
+using XSharp;
+using Xunit;
+using G = Global.Functions;
+using U = UTILDZN.Functions;
+
+// Part 014's documents window (DokladOkno) opened from the register's Poplatník menu: the edit form's buttons (DMS, Predpis,
+// storno, RozdelBSP), its Hľadanie and a new document of a payer made in the register. Rows: payers 41400-41499.
+[Collection("Part014")]
+public class Part014DokladyTests : IDisposable
+{
+	private static readonly Lazy<ShellOkno> oShell = new Lazy<ShellOkno>(() => G.oShellOkno
+		?? DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini")));
+	private const string DOKLAD = "insert into doklady (tmst, rodcis, rodcis1, rodcis2, ks, prav, priezvisko, a_rok, datum, cisdokl, sumadokl, sumazost, druhdokl, popis, kodobalka) values ";
+	private string cSprava = "";
+	private Window oRegister;
+
+	public Part014DokladyTests()
+	{
+		var s = oShell.Value;
+		G.SQL_BYORDER = G.UnicavoFilter = G.pFokusMenoDBFPrem = "";
+		G.G_FORMAT_BEZ_ROK = new[] { "PES" }; G.G_FORMAT = new[] { "PES" + G.G_ROK }; G.G_INDKS = new[] { "31" };
+		G.G_KSPodmienka = G.G_KSPodmienkaHlavny = "ks='31'"; G.G_KSPodmienkaUhrady = "kspopl='31'"; G.G_DBUHRADY = "uhrady"; G.G_Okruh = "1=1";
+		TextBox.Answer = t => { cSprava += t.Caption + ": " + t.Message + "\n"; return 6; };
+		DialogWindow.ShowHook = d => { cSprava += "[dialog " + d.GetType().Name + "] "; };
+		Vymaz();
+		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (41401, 'Doklad414', 'Ján', '.F.', 'Hlavná 1', 'Obec')");
+	}
+
+	public void Dispose()
+	{
+		foreach (var w in oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<DokladOkno>().ToList()) w.EndWindow();
+		oRegister?.EndWindow();
+		Vymaz();
+		TextBox.Answer = null; DialogWindow.ShowHook = null;
+	}
+
+	private static void Vymaz()
+	{
+		Sql("delete from doklady where rodcis in (select rodcis from evidpopl where priezvisko like 'Doklad414%')");
+		foreach (string t in new[] { "evidpopl", "doklady", "zurnal", "byt2026", "stavby2026", "pozemky2026" }) Sql("delete from " + t + " where rodcis between 41400 and 41499");
+		Sql("delete from evidpopl where priezvisko like 'Doklad414%'");
+		Sql("delete from uctzdroj.dms_metadata where id between 41400 and 41499");
+	}
+
+	private static void Sql(string c)
+	{
+		Assert.True(oShell.Value.StmtExec(c));
+		oShell.Value.Commit();
+	}
+
+	private static string Hodnota(string cStlpec) => XSharp.RT.Functions.AsString(U.SelectValueString("doklady", cStlpec, "tmst='01.03.2026  10:00:00.414'"));
+
+	/// <summary>Evidencia > EvidOkno, the payer found by surname, Poplatník > Pom doklady: the payer's documents list.</summary>
+	private DokladOkno Zoznam(string cPriezvisko = "Doklad414")
+	{
+		oRegister = oRegister ?? User.Menu(oShell.Value, "Evidencia", "EvidOkno");
+		User.Type(oRegister, "PriezvHladaj", cPriezvisko);
+		User.Menu(oRegister, "Poplatník", "Pom doklady");
+		return oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<DokladOkno>().Last();
+	}
+
+	/// <summary>The payer's one document (rodcis 41401, 40 due) and its edit form (Rôzne > Oprava).</summary>
+	private DokladOkno Oprava(string cStlpce = "", string cHodnoty = "")
+	{
+		Sql(DOKLAD.Replace(") values", cStlpce + ") values") + "('01.03.2026  10:00:00.414', 41401, 1, 0, '31', '.F.', 'Doklad414', '2026', '01.03.2026', 'D-414', 40, 40, 'Rozhodnutie', 'pes', 41401" + cHodnoty + ")");
+		return (DokladOkno)User.Menu(Zoznam(), "Rôzne", "Oprava");
+	}
+
+	[Fact]
+	public void NewDocument_OfPayerMadeInRegister_KeepsSurname()
+	{
+		oRegister = User.Menu(oShell.Value, "Evidencia", "EvidOkno");
+		User.Menu(oRegister, "Rôzne", "Nová veta");
+		var oBr = (EvidOknoBr)G.oEvidOknoBr;
+		User.Type(oBr, "PRIEZVISKO", "Doklad414Nova");
+		User.Type(oBr, "MENO", "Eva");
+		User.Menu(oRegister, "Rôzne", "Ulož");
+		var oForm = (DokladOkno)User.Menu(Zoznam("Doklad414Nova"), "Rôzne", "Nová veta");
+		Assert.Equal("Doklad414Nova", ((string)User.Control(oForm, "PRIEZVISKO").Value).Trim());
+		User.Type(oForm, "CISDOKL", "414/N");
+		User.Type(oForm, "SUMADOKL", "25");
+		User.Menu(oForm, "Okno", "OK");
+		Assert.Equal("Doklad414Nova|25.00", U.SelectValueString("doklady", "priezvisko||'|'||sumadokl", "cisdokl='414/N'").ToString());
+	}
+
+	[Fact]
+	public void Dms_OpensTheDocumentsFileOfTheRegister()
+	{
+		string cSubor = Path.Combine(Path.GetTempPath(), "dms414.txt");
+		File.WriteAllText(cSubor, "Rozhodnutie 414 z DMS");
+		Sql("insert into uctzdroj.dms_metadata (id, typ_uloz, cesta_fs, subor_fs) values (41401, 'F', '" + Path.GetTempPath().TrimEnd('/') + "', 'dms414.txt')");
+		var oForm = Oprava();
+		User.Press(oForm, "btnTalmelorDMS");
+		Assert.DoesNotContain("neexistuje", cSprava);
+		var oZobraz = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Concat(oShell.Value.__Form.MdiChildren).Last(f => f.Text.EndsWith("dms414.txt"));
+		Assert.Contains("Rozhodnutie 414 z DMS", oZobraz.Controls[0].Text);
+		oZobraz.Close();
+		File.Delete(cSubor);
+	}
+
+	[Fact]
+	public void Predpis_MarksTheDocumentSentToAccounting_OnlyOnce()
+	{
+		var oForm = Oprava();
+		User.Press(oForm, "btnPredpis");
+		Assert.Contains("Zaslanie záznamu pre účtovníctvo", cSprava);
+		Assert.Equal(XSharp.RT.Functions.DToC(XSharp.RT.Functions.Today()) + "|", Hodnota("datpredpis||'|'||coalesce(datstorno,'')"));
+		User.Press(oForm, "btnPredpis");
+		Assert.Contains("Predpis už bol zaslaný do účtovníctva", cSprava);
+	}
+
+	[Fact]
+	public void Storno_CancelsTheDocument_Journalled()
+	{
+		G.G_RODCIS = 41401;
+		var oForm = Oprava();
+		User.Press(oForm, "btnStornoDokladu");
+		Assert.Equal("X|" + XSharp.RT.Functions.DToC(XSharp.RT.Functions.Today()), Hodnota("druhpredpisu||'|'||datstorno"));
+		Assert.Equal(1, (int)U.SelectPocet("zurnal", "rodcis=41401 and operacia='S' and tabulka='doklady' and tmst='01.03.2026  10:00:00.414'"));
+	}
+
+	[Fact]
+	public void RozdelBSP_SplitsTheAmountByTheTaxOfFlatsBuildingsAndLand()
+	{
+		Sql("insert into byt2026 (rodcis, p_dan) values (41401, 10)");
+		Sql("insert into stavby2026 (rodcis, p_dan) values (41401, 30)");
+		Sql("insert into pozemky2026 (rodcis, p_dan) values (41401, 40)");
+		var oForm = Oprava();
+		User.Press(oForm, "btnRozdelBSP");
+		Assert.Equal("5.00|15.00|20.00", Hodnota("byty||'|'||stavby||'|'||pozemky"));
+	}
+
+	[Fact]
+	public void Hladanie_SearchSumPrintOfTheEditForm_FilterOfTheList()
+	{
+		Sql(DOKLAD + "('01.03.2026  10:00:01.414', 41401, 2, 0, '31', '.F.', 'Doklad414', '2026', '02.03.2026', 'E-414', 15, 15, 'Rozhodnutie', 'pes', 0)");
+		var oForm = Oprava();
+		var oZoznam = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<DokladOkno>().First(w => !w.Caption.Contains("oprava"));
+		// search: the value typed into the focused field, found in the list
+		User.Type(oForm, "CISDOKL", "E-414");
+		User.Menu(oForm, "Hľadanie", "Hľadaj");
+		Assert.DoesNotContain("Nenájdené", cSprava);
+		Assert.Equal("E-414", ((string)XSharp.RT.Functions.IVarGet(oZoznam.Server, "CISDOKL")).Trim());
+		// sum of the focused numeric field over the list's rows
+		string cSuma = "";
+		DialogWindow.ShowHook = d => cSuma += string.Join("|", d.__Canvas.Controls.OfType<System.Windows.Forms.Label>().Select(l => l.Text.Trim()));
+		User.Type(oForm, "SUMADOKL", "15");
+		User.Menu(oForm, "Hľadanie", "Suma");
+		Assert.Contains("55.00", cSuma);
+		// print: the list's rows written to a text file and shown
+		User.Menu(oForm, "Hľadanie", "Tlač");
+		var oZobraz = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Concat(oShell.Value.__Form.MdiChildren).Last(f => f.Text.EndsWith(".txt"));
+		Assert.Contains("E-414", oZobraz.Controls[0].Text);
+		oZobraz.Close();
+		// filter (of the list's form view): the list is opened again with the rows of the focused field's value
+		oForm.EndWindow();
+		User.Menu(oZoznam, "Rôzne", "Obraz");
+		User.Type(oZoznam, "CISDOKL", "E-414");
+		User.Menu(oZoznam, "Hľadanie", "Filter");
+		var oFilter = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<DokladOkno>().Last();
+		Assert.Contains("Filter:CISDOKL='E-414'", oFilter.Caption);
+		Assert.Equal(1, (int)((SQLSelect)__Usual.ToObject(oFilter.Server)).RecCount);
+		G.UnicavoFilter = "";
+	}
+}
