@@ -151,3 +151,15 @@ create table if not exists posta.r_zaznam (evc_zaznam_rok numeric(10), rok_denni
 -- which the documents window's DMS command reads (DokladOkno.btnTalmelorDms, Talmelor_DMS)
 alter table uctzdroj.dms_metadata add column if not exists typ_uloz varchar(1), add column if not exists cesta_fs varchar(254),
 	add column if not exists subor_fs varchar(254);
+-- the mail book of DbPosta (POMOCNE.DaP_*): its counters (ACIS, PTO: the outgoing letters), the letters (POSTA) and their recipients
+-- (POSTA_PRI) in the order of their inserts; the register's payers keep their deliverer (hro) the documents window writes with a letter
+create table if not exists posta.acis (typ varchar(10), cislo numeric(10));
+insert into posta.acis (typ, cislo) select 'PTO', 0 where not exists (select 1 from posta.acis where typ = 'PTO');
+create table if not exists posta.posta (id varchar(30), typ varchar(1), smer varchar(1), odo_typ varchar(1), odo_cislo varchar(20),
+	odo_meno varchar(100), odo_ulica varchar(100), odo_mesto varchar(100), odo_datum varchar(10), cis_pd varchar(20), druh varchar(30),
+	cis_aa varchar(20), ter_vyb varchar(10), stavdok varchar(1), text_kor varchar(254), original varchar(1), miesto varchar(30),
+	prilohy varchar(254), zas_typ varchar(10), zas_hmot numeric(10), zas_suma numeric(10,2));
+create table if not exists posta.posta_pri (id varchar(30), idvl varchar(30), pri_typ varchar(1), pri_cislo varchar(20), pri_meno varchar(100),
+	pri_ulica varchar(100), pri_mesto varchar(100), dat_vzniku varchar(10), ter_prevz varchar(10), spo_vyb varchar(1), ter_vybs varchar(10),
+	stav varchar(1), pozn varchar(254), presunute_od varchar(30), posledny varchar(1));
+alter table evidpopl add column if not exists hro numeric(10);

@@ -44,6 +44,8 @@ public class Part014DokladyTests : IDisposable
 		foreach (string t in new[] { "evidpopl", "doklady", "zurnal", "byt2026", "stavby2026", "pozemky2026" }) Sql("delete from " + t + " where rodcis between 41400 and 41499");
 		Sql("delete from evidpopl where priezvisko like 'Doklad414%'");
 		Sql("delete from uctzdroj.dms_metadata where id between 41400 and 41499");
+		Sql("delete from posta.posta where id in (select id from posta.posta_pri where trim(pri_cislo) between '41400' and '41499')");
+		Sql("delete from posta.posta_pri where trim(pri_cislo) between '41400' and '41499'");
 	}
 
 	private static void Sql(string c)
@@ -165,5 +167,21 @@ public class Part014DokladyTests : IDisposable
 		Assert.Contains("Filter:CISDOKL='E-414'", oFilter.Caption);
 		Assert.Equal(1, (int)((SQLSelect)__Usual.ToObject(oFilter.Server)).RecCount);
 		G.UnicavoFilter = "";
+	}
+
+	[Fact]
+	public void Posta_SendsTheDocumentToTheMailBook_AndTakesItBack()
+	{
+		DialogWindow.ShowHook = d => { cSprava += "[dialog " + d.GetType().Name + "] "; if (d is Dialog1) User.Press(d, "PBOK"); };
+		var oForm = Oprava();
+		User.Menu(oForm, "Užívateľ", "2");
+		string cCislo = Hodnota("trim(cisposta)");
+		Assert.Equal(XSharp.RT.Functions.DToC(XSharp.RT.Functions.Today()), Hodnota("datposta"));
+		Assert.Equal("Doklad414|Hlavná 1", U.SelectValueString("posta.posta_pri", "pri_meno||'|'||pri_ulica", "id=(select id from posta.posta where trim(cis_pd)='" + cCislo + "')").ToString());
+		oForm.EndWindow();
+		oForm = (DokladOkno)User.Menu(Zoznam(), "Rôzne", "Oprava");
+		User.Menu(oForm, "Užívateľ", "3");
+		Assert.Equal(0, (int)U.SelectPocet("posta.posta", "trim(cis_pd)='" + cCislo + "'"));
+		Assert.Equal("", Hodnota("trim(cisposta)||trim(datposta)"));
 	}
 }

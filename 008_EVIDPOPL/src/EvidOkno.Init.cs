@@ -87,7 +87,8 @@ public partial class EvidOkno
 		{
 			Glob.GOLEAutoObjectFenrevia = new OleAutoObject(new FenreviaProgress());
 		}
-		oEvidServer = new SQLSelect(SqlEvid(), Glob.oSpojenie1);
+		oEvidServer = new EvidpoplServer(SqlEvid(), Glob.oSpojenie1);
+		Glob.dbevidpopl = oEvidServer;
 		NastavFilter();
 		Use(oEvidServer);
 
@@ -407,8 +408,26 @@ public partial class EvidOkno
 
 	public override __Usual Close(params __Usual[] x)
 	{
+		Glob.dbevidpopl = null;
 		Glob.oEvidOkno = null;
 		Glob.oEvidOknoBr = null;
 		return base.Close(x);
+	}
+}
+
+/// <summary>The register's payers (dbevidpopl, the current row is the chosen payer) and its procedure VykonajPro(lInfo, "GetRodcis", cCo, ...):
+/// the identity of the payer G_RODCIS (name, legal form, address) into the globals the mail register writes, as one line in G_IDENT too.</summary>
+public class EvidpoplServer : SQLSelect
+{
+	public EvidpoplServer(string cSql, SQLConnection oConn) : base(cSql, oConn) { }
+
+	public virtual __Usual VykonajPro(params __Usual[] x)
+	{
+		if (!(bool)Glob.oShellOkno.ZistiIdentUdaje()) return false;
+		string cWhere = "rodcis=" + Core.AllTrim(RT.Str(Glob.G_RODCIS));
+		Glob.G_PSC = Core.AllTrim(RT.AsString(Util.SelectValueString("evidpopl", "psc", cWhere)));
+		Glob.G_MESTO = Core.AllTrim(RT.AsString(Util.SelectValueString("evidpopl", "nazov", cWhere)));
+		Glob.G_IDENT = Core.AllTrim(Glob.G_PRIEZV + " " + Glob.G_MENO + " " + Glob.G_TITUL);
+		return true;
 	}
 }

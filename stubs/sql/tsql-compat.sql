@@ -44,8 +44,10 @@ create or replace function tsql_tochar(x timestamp, style int) returns text lang
 	select to_char(x, case style when 104 then 'DD.MM.YYYY' when 4 then 'DD.MM.YY' when 103 then 'DD/MM/YYYY'
 		when 101 then 'MM/DD/YYYY' when 102 then 'YYYY.MM.DD' when 112 then 'YYYYMMDD' when 108 then 'HH24:MI:SS'
 		when 23 then 'YYYY-MM-DD' when 120 then 'YYYY-MM-DD HH24:MI:SS' when 121 then 'YYYY-MM-DD HH24:MI:SS.MS'
+		when 113 then 'DD Mon YYYY HH24:MI:SS:MS'
 		else 'Mon DD YYYY HH12:MIAM' end)
 $$;
+create or replace function tsql_tochar(x timestamptz, style int) returns text language sql stable as $$ select tsql_tochar(x::timestamp, style) $$;
 create or replace function tsql_tochar(x numeric, style int) returns text language sql immutable as $$ select x::text $$;
 create or replace function tsql_tochar(x float8, style int) returns text language sql immutable as $$ select x::text $$;
 create or replace function tsql_tochar(x text, style int) returns text language sql immutable as $$ select x $$;
