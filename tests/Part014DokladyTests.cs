@@ -178,8 +178,9 @@ public class Part014DokladyTests : IDisposable
 		string cCislo = Hodnota("trim(cisposta)");
 		Assert.Equal(XSharp.RT.Functions.DToC(XSharp.RT.Functions.Today()), Hodnota("datposta"));
 		Assert.Equal("Doklad414|Hlavná 1", U.SelectValueString("posta.posta_pri", "pri_meno||'|'||pri_ulica", "id=(select id from posta.posta where trim(cis_pd)='" + cCislo + "')").ToString());
+		// the list shows the document sent: its edit form opened again takes it back
 		oForm.EndWindow();
-		oForm = (DokladOkno)User.Menu(Zoznam(), "Rôzne", "Oprava");
+		oForm = (DokladOkno)User.Menu(oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<DokladOkno>().Last(), "Rôzne", "Oprava");
 		User.Menu(oForm, "Užívateľ", "3");
 		Assert.Equal(0, (int)U.SelectPocet("posta.posta", "trim(cis_pd)='" + cCislo + "'"));
 		Assert.Equal("", Hodnota("trim(cisposta)||trim(datposta)"));

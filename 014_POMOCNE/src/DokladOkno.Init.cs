@@ -160,6 +160,8 @@ public partial class DokladOkno
 
 	/// <summary>The edit form (opened with the list as uExtra, without a server of its own) works on the list's documents: its commands read the list's server.</summary>
 	public override __Usual Server { get => base.Server.IsNil && oAktBrowser != null ? XSharp.RT.Functions.IVarGet(oAktBrowser, "Server") : base.Server; set => base.Server = value; }
+	/// <summary>The documents read again after a command of the edit form (SP4_ReOpenPomSQL) are the list's.</summary>
+	public override __Usual Use(params __Usual[] x) => base.Server.IsNil && oAktBrowser != null ? XSharp.RT.Functions.Send(oAktBrowser, "Use", x) : base.Use(x);
 
 	/// <summary>Sending documents to the mail register of the installation "Dralatix": it has no variant of its own in the program, so the common register path runs.</summary>
 	public virtual __Usual Užívateľ__2_Petrzalka(params __Usual[] x) => Užívateľ__2_R_IMPORT();
