@@ -8,7 +8,7 @@ using G = Global.Functions;
 using U = UTILDZN.Functions;
 
 // Part 014's documents window (DokladOkno) opened from the register's Poplatník menu: the edit form's buttons (DMS, Predpis,
-// storno, RozdelBSP), its Hľadanie and a new document of a payer made in the register. Rows: payers 41400-41499.
+// storno, RozdelBSP), its Hľadanie and a new document of a payer made in the register. Rows: payers 41600-41699.
 [Collection("Part014")]
 public class Part014DokladyTests : IDisposable
 {
@@ -27,7 +27,7 @@ public class Part014DokladyTests : IDisposable
 		TextBox.Answer = t => { cSprava += t.Caption + ": " + t.Message + "\n"; return 6; };
 		DialogWindow.ShowHook = d => { cSprava += "[dialog " + d.GetType().Name + "] "; };
 		Vymaz();
-		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (41401, 'Doklad414', 'Ján', '.F.', 'Hlavná 1', 'Obec')");
+		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (41601, 'Doklad414', 'Ján', '.F.', 'Hlavná 1', 'Obec')");
 	}
 
 	public void Dispose()
@@ -41,11 +41,11 @@ public class Part014DokladyTests : IDisposable
 	private static void Vymaz()
 	{
 		Sql("delete from doklady where rodcis in (select rodcis from evidpopl where priezvisko like 'Doklad414%')");
-		foreach (string t in new[] { "evidpopl", "doklady", "zurnal", "byt2026", "stavby2026", "pozemky2026" }) Sql("delete from " + t + " where rodcis between 41400 and 41499");
+		foreach (string t in new[] { "evidpopl", "doklady", "zurnal", "byt2026", "stavby2026", "pozemky2026" }) Sql("delete from " + t + " where rodcis between 41600 and 41699");
 		Sql("delete from evidpopl where priezvisko like 'Doklad414%'");
-		Sql("delete from uctzdroj.dms_metadata where id between 41400 and 41499");
-		Sql("delete from posta.posta where id in (select id from posta.posta_pri where trim(pri_cislo) between '41400' and '41499')");
-		Sql("delete from posta.posta_pri where trim(pri_cislo) between '41400' and '41499'");
+		Sql("delete from uctzdroj.dms_metadata where id between 41600 and 41699");
+		Sql("delete from posta.posta where id in (select id from posta.posta_pri where trim(pri_cislo) between '41600' and '41699')");
+		Sql("delete from posta.posta_pri where trim(pri_cislo) between '41600' and '41699'");
 	}
 
 	private static void Sql(string c)
@@ -65,10 +65,10 @@ public class Part014DokladyTests : IDisposable
 		return oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<DokladOkno>().Last();
 	}
 
-	/// <summary>The payer's one document (rodcis 41401, 40 due) and its edit form (Rôzne > Oprava).</summary>
+	/// <summary>The payer's one document (rodcis 41601, 40 due) and its edit form (Rôzne > Oprava).</summary>
 	private DokladOkno Oprava(string cStlpce = "", string cHodnoty = "")
 	{
-		Sql(DOKLAD.Replace(") values", cStlpce + ") values") + "('01.03.2026  10:00:00.414', 41401, 1, 0, '31', '.F.', 'Doklad414', '2026', '01.03.2026', 'D-414', 40, 40, 'Rozhodnutie', 'pes', 41401" + cHodnoty + ")");
+		Sql(DOKLAD.Replace(") values", cStlpce + ") values") + "('01.03.2026  10:00:00.414', 41601, 1, 0, '31', '.F.', 'Doklad414', '2026', '01.03.2026', 'D-414', 40, 40, 'Rozhodnutie', 'pes', 41601" + cHodnoty + ")");
 		return (DokladOkno)User.Menu(Zoznam(), "Rôzne", "Oprava");
 	}
 
@@ -94,7 +94,7 @@ public class Part014DokladyTests : IDisposable
 	{
 		string cSubor = Path.Combine(Path.GetTempPath(), "dms414.txt");
 		File.WriteAllText(cSubor, "Rozhodnutie 414 z DMS");
-		Sql("insert into uctzdroj.dms_metadata (id, typ_uloz, cesta_fs, subor_fs) values (41401, 'F', '" + Path.GetTempPath().TrimEnd('/') + "', 'dms414.txt')");
+		Sql("insert into uctzdroj.dms_metadata (id, typ_uloz, cesta_fs, subor_fs) values (41601, 'F', '" + Path.GetTempPath().TrimEnd('/') + "', 'dms414.txt')");
 		var oForm = Oprava();
 		User.Press(oForm, "btnTalmelorDMS");
 		Assert.DoesNotContain("neexistuje", cSprava);
@@ -118,19 +118,19 @@ public class Part014DokladyTests : IDisposable
 	[Fact]
 	public void Storno_CancelsTheDocument_Journalled()
 	{
-		G.G_RODCIS = 41401;
+		G.G_RODCIS = 41601;
 		var oForm = Oprava();
 		User.Press(oForm, "btnStornoDokladu");
 		Assert.Equal("X|" + XSharp.RT.Functions.DToC(XSharp.RT.Functions.Today()), Hodnota("druhpredpisu||'|'||datstorno"));
-		Assert.Equal(1, (int)U.SelectPocet("zurnal", "rodcis=41401 and operacia='S' and tabulka='doklady' and tmst='01.03.2026  10:00:00.414'"));
+		Assert.Equal(1, (int)U.SelectPocet("zurnal", "rodcis=41601 and operacia='S' and tabulka='doklady' and tmst='01.03.2026  10:00:00.414'"));
 	}
 
 	[Fact]
 	public void RozdelBSP_SplitsTheAmountByTheTaxOfFlatsBuildingsAndLand()
 	{
-		Sql("insert into byt2026 (rodcis, p_dan) values (41401, 10)");
-		Sql("insert into stavby2026 (rodcis, p_dan) values (41401, 30)");
-		Sql("insert into pozemky2026 (rodcis, p_dan) values (41401, 40)");
+		Sql("insert into byt2026 (rodcis, p_dan) values (41601, 10)");
+		Sql("insert into stavby2026 (rodcis, p_dan) values (41601, 30)");
+		Sql("insert into pozemky2026 (rodcis, p_dan) values (41601, 40)");
 		var oForm = Oprava();
 		User.Press(oForm, "btnRozdelBSP");
 		Assert.Equal("5.00|15.00|20.00", Hodnota("byty||'|'||stavby||'|'||pozemky"));
@@ -139,7 +139,7 @@ public class Part014DokladyTests : IDisposable
 	[Fact]
 	public void Hladanie_SearchSumPrintOfTheEditForm_FilterOfTheList()
 	{
-		Sql(DOKLAD + "('01.03.2026  10:00:01.414', 41401, 2, 0, '31', '.F.', 'Doklad414', '2026', '02.03.2026', 'E-414', 15, 15, 'Rozhodnutie', 'pes', 0)");
+		Sql(DOKLAD + "('01.03.2026  10:00:01.414', 41601, 2, 0, '31', '.F.', 'Doklad414', '2026', '02.03.2026', 'E-414', 15, 15, 'Rozhodnutie', 'pes', 0)");
 		var oForm = Oprava();
 		var oZoznam = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<DokladOkno>().First(w => !w.Caption.Contains("oprava"));
 		// search: the value typed into the focused field, found in the list
