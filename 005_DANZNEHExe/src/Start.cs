@@ -91,6 +91,7 @@ namespace DANZNEH.Exe
 			G.GMaxPocetDniPreUrok = int.Parse(Prg("MaxPocetDniPreUrok", "1460"));   // the days of delay the interest is computed for at most (four years)
 			G.GZaokrSankcnyUrokRiadok = int.Parse(Prg("ZaokrSankcnyUrokRiadok", "2"));   // the decimal places of a row's interest and penalty (2: cents)
 			G.GZaokrSankcnyUrokCelkom = int.Parse(Prg("ZaokrSankcnyUrokCelkom", "2"));   // the same for their total
+			G.G_NEZNAMY_9 = Prg("Neznamy9", "99999"); G.G_NEZNAMY_8 = Prg("Neznamy8", "99999");   // the VS of the unknown payer of payments and documents (018 books unknown payments to 99999)
 			G.G_UROK_BROWSER = "urok_browser" + G.G_ROK; G.G_PENALE_BROWSER = "penale_browser" + G.G_ROK;
 			G.EvidStmt = "select rodcis from evidpopl";
 			G.G_DBESKRATKA = Prg("TabEskratka", "eskratka");

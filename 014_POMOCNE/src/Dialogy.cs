@@ -20,7 +20,7 @@ public class Dialog1 : DialogWindow
 	}
 
 	public virtual __Usual SetText(__Usual cText) { oDCText.Caption = cText; return __Usual._NIL; }
-	public virtual __Usual SetValue(__Usual uValue) { oDCHodnota.TextValue = XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.AsString(uValue)); return __Usual._NIL; }
+	public virtual __Usual SetValue(__Usual uValue) { oDCHodnota.TextValue = XSharp.RT.Functions.IsNil(uValue) ? "" : XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.AsString(uValue)); return __Usual._NIL; }
 
 	public virtual __Usual PBOK(params __Usual[] x)
 	{
