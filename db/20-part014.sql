@@ -55,6 +55,8 @@ select pom014_stlpce('urok', array['rodcis numeric(10)', 'ks varchar(30)', 'prav
 	'urokuhrady numeric(14,2)', 'urokdatstorno varchar(10)', 'urokzvysok numeric(14,2)', 'povurok numeric(14,2)', 'chkblok varchar(30)',
 	'urokulava numeric(14,2)', 'datprep varchar(10)', 'indurok varchar(30)', 'korekcia varchar(3)', 'pov_rodcis numeric(10)', 'id_mcasti numeric(10)',
 	'a_rok varchar(30)', 'rodcis1 numeric(10)', 'ciskon varchar(30)', 'rok varchar(30)']);
+-- the arrears window's pairing with interest (NedoplOkno Užívateľ 9) reads the remainder as zvysok, urok1's name for it
+alter table urok add column if not exists zvysok numeric(14,2) generated always as (urokzvysok) stored;
 -- the interest forms save the kind chosen in their list whole ("D4 - štvornásobná diskontná sadzba"; the code reads its first two letters)
 alter table urok alter column indurok type varchar(60); alter table urok1 alter column indurok type varchar(60); alter table penale1 alter column indurok type varchar(60);
 create table if not exists pokuty (tmst varchar(30));
@@ -75,7 +77,7 @@ select pom014_stlpce('nv_nedopl', array['rodcis numeric(10)', 'popis varchar(100
 	'zvysok numeric(14,2)', 'ulava numeric(14,2)', 'datvyrub varchar(10)', 'povnedopl numeric(14,2)', 'rodcis2 numeric(10)', 'druh varchar(30)',
 	'dovod varchar(100)', 'sumaexekucie numeric(14,2)', 'preplatok numeric(14,2)', 'doklad varchar(30)', 'pozn varchar(100)', 'typ varchar(30)',
 	'datpar varchar(30)', 'byty numeric(14,2)', 'stavby numeric(14,2)', 'pozemky numeric(14,2)', 'ciskon varchar(30)', 'pes numeric(14,2)',
-	'aup numeric(14,2)', 'aun numeric(14,2)', 'cisrozh varchar(30)', 'id_mcasti numeric(10)']);
+	'aup numeric(14,2)', 'aun numeric(14,2)', 'cisrozh varchar(30)', 'id_mcasti numeric(10)', 'predpis numeric(12,2)']);
 create table if not exists nedopl (tmst varchar(30));
 select pom014_stlpce('nedopl', array['rodcis numeric(10)', 'popis varchar(100)', 'ks varchar(30)', 'prav varchar(3)', 'nedopl numeric(14,2)',
 	'rok varchar(30)', 'datstorno varchar(10)', 'a_rok varchar(30)', 'priezvisko varchar(100)', 'uhrady numeric(14,2)', 'rodcis1 numeric(10)',
@@ -149,3 +151,19 @@ insert into cispenale (tmst, ks, druh, popis) select '01.01.2000  00:00:00.000',
 create schema if not exists posta;
 create table if not exists posta.r_zaznam (evc_zaznam_rok numeric(10), rok_dennik numeric(4), pridelene_popis varchar(254), nazov varchar(100),
 	ulica_bc varchar(100), psc varchar(10), mesto varchar(100));
+-- the DMS register of the accounting database: how each document is kept (typ_uloz S: by the DMS server, else the file cesta_fs\subor_fs),
+-- which the documents window's DMS command reads (DokladOkno.btnTalmelorDms, Talmelor_DMS)
+alter table uctzdroj.dms_metadata add column if not exists typ_uloz varchar(1), add column if not exists cesta_fs varchar(254),
+	add column if not exists subor_fs varchar(254);
+-- the mail book of DbPosta (POMOCNE.DaP_*): its counters (ACIS, PTO: the outgoing letters), the letters (POSTA) and their recipients
+-- (POSTA_PRI) in the order of their inserts; the register's payers keep their deliverer (hro) the documents window writes with a letter
+create table if not exists posta.acis (typ varchar(10), cislo numeric(10));
+insert into posta.acis (typ, cislo) select 'PTO', 0 where not exists (select 1 from posta.acis where typ = 'PTO');
+create table if not exists posta.posta (id varchar(30), typ varchar(1), smer varchar(1), odo_typ varchar(1), odo_cislo varchar(20),
+	odo_meno varchar(100), odo_ulica varchar(100), odo_mesto varchar(100), odo_datum varchar(10), cis_pd varchar(20), druh varchar(30),
+	cis_aa varchar(20), ter_vyb varchar(10), stavdok varchar(1), text_kor varchar(254), original varchar(1), miesto varchar(30),
+	prilohy varchar(254), zas_typ varchar(10), zas_hmot numeric(10), zas_suma numeric(10,2));
+create table if not exists posta.posta_pri (id varchar(30), idvl varchar(30), pri_typ varchar(1), pri_cislo varchar(20), pri_meno varchar(100),
+	pri_ulica varchar(100), pri_mesto varchar(100), dat_vzniku varchar(10), ter_prevz varchar(10), spo_vyb varchar(1), ter_vybs varchar(10),
+	stav varchar(1), pozn varchar(254), presunute_od varchar(30), posledny varchar(1));
+alter table evidpopl add column if not exists hro numeric(10);
