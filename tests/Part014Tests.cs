@@ -422,6 +422,33 @@ public class Part014Tests : IDisposable
 		}
 	}
 
+	/// <summary>The penalty of the fee (DatumSankcnyUrok holds the fee's due date): the fee row of the plan number typed gives one
+	/// row computed to the recalculation date typed (VS 41504).</summary>
+	[Fact]
+	public void Penale_EditForm_PenaltyOfFeeFromItsDueDate_Saved()
+	{
+		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (41504, 'Penalovy4', 'Ján', '.F.', 'Hlavná 1', 'Obec')");
+		Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, ks, p_dan) values ('01.01.2026  10:00:06.415', 41504, 1, 'Penalovy4', '31', 300)");
+		G.G_RODCIS = 41504;
+		G.G_DATUM_SANKCNY_UROK = "15.03.2026";
+		try
+		{
+			var oZoznam = Otvor<PenaleOkno>("Pom penale");
+			var oForm = (PenaleOkno)User.Menu(oZoznam, "Rôzne", "Oprava");
+			User.Check(oForm, "AUTPREPOCET", true);
+			User.Type(oForm, "POV_RODCIS", "1");
+			User.Type(oForm, "DATPREP", "30.11.2026");
+			User.Menu(oForm, "Okno", "OK");
+			Assert.Equal("I.|38.47|260|38.47", XSharp.RT.Functions.AsString(U.SelectValueString("penale", "trim(i_spl1)||'|'||pen1||'|'||dni1||'|'||sumapen", "rodcis=41504 and a_rok='2026'")));
+			oZoznam.EndWindow();
+		}
+		finally
+		{
+			G.G_DATUM_SANKCNY_UROK = "";
+			foreach (string t in new[] { "evidpopl", "pes2026", "penale", "zurnal" }) Sql("delete from " + t + " where rodcis between 41500 and 41599");
+		}
+	}
+
 	/// <summary>Pom_penale1 (the penalty per instalment, Urok1Okno): typing the plan's number and the recalculation date computes the
 	/// instalments' rows of the record (penale_browser, keyed by its tmst) and the total; OK saves them (VS 41503).</summary>
 	[Fact]
