@@ -28,6 +28,9 @@ select pom014_stlpce('penale', array['rodcis numeric(10)', 'rodcis1 numeric(10)'
 	'chkpenale varchar(3)', 'pol_sadzba varchar(3)', 'dvoj_sadzba varchar(3)', 'ibauhradene varchar(3)', 'nulujpenale varchar(3)', 'hromadny varchar(30)',
 	'a_rok varchar(30)', 'ciskon varchar(30)', 'cisrozh varchar(30)', 'datprep varchar(10)', 'datrozh varchar(10)', 'datstorno varchar(10)',
 	'zuhrady varchar(10)', 'pozn varchar(100)', 'id_mcasti numeric(10)', 'rok varchar(30)']);
+-- a new penalty's plan number, amounts and rates start at 0, as its form sums, compares and saves them (its placeholder row names only its key)
+do $$ declare c text; begin for c in select column_name from information_schema.columns where table_name = 'penale' and data_type = 'numeric'
+	and column_name not in ('rodcis', 'rodcis1', 'id_mcasti') loop execute format('alter table penale alter column %I set default 0', c); end loop; end $$;
 create table if not exists urok1 (tmst varchar(30));
 select pom014_stlpce('urok1', array['rodcis numeric(10)', 'rodcis1 numeric(10)', 'priezvisko varchar(100)', 'ks varchar(30)', 'prav varchar(3)',
 	'pov_rodcis numeric(10)', 'datprep varchar(10)', 'datstorno varchar(10)', 'a_rok varchar(30)', 'sumapen numeric(14,2)', 'uhrady numeric(14,2)',

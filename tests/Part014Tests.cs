@@ -392,62 +392,69 @@ public class Part014Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
-	/// <summary>Penalty interest over the instalments (DatumSankcnyUrok=SPLATKY): ticking the automatic run and typing the
-	/// recalculation date gives each unpaid instalment four times the ECB rate (4.5 %) in cents; OK saves the rows (VS 41501).</summary>
-	[Fact]
-	public void Penale_EditForm_PenaltyOfInstalmentsComputedOnLeavingDate_Saved()
+	/// <summary>A payer of his own (VS nRodcis in 41500-41599, with the rows aSql), DatumSankcnyUrok cDatum, while the job runs on the edit
+	/// form of his new penalty (Pomocné > Pom_penale > Rôzne > Oprava); all removed after.</summary>
+	private void NovePenale(int nRodcis, string cDatum, Action<PenaleOkno> aJob, params string[] aSql)
 	{
-		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (41501, 'Penalovy', 'Ján', '.F.', 'Hlavná 1', 'Obec')");
-		Sql("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, spl1, datspl1, spl2, datspl2, a_rok, rok, pocet) values ('01.01.2026  10:00:01.415', 41501, 1, 1, '31', '.F.', 'Penalovy', 500, 300, '15.03.2026', 200, '15.09.2026', '2026', '2026', '2')");
-		Sql("insert into penale (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, a_rok, rok, datprep, sumapen, ulava, uhrady, zvysok, povpenale) values ('01.01.2026  10:00:05.415', 41501, 1, 1, '31', '.F.', 'Penalovy', '2026', '2026', '01.12.2026', 0, 0, 0, 0, 0)");
-		G.G_RODCIS = 41501;
-		G.G_DATUM_SANKCNY_UROK = "SPLATKY";
+		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (" + nRodcis + ", 'Penalovy', 'Ján', '.F.', 'Hlavná 1', 'Obec')");
+		foreach (string c in aSql) Sql(c);
+		G.G_RODCIS = nRodcis;
+		G.G_DATUM_SANKCNY_UROK = cDatum;
 		try
 		{
 			var oZoznam = Otvor<PenaleOkno>("Pom penale");
-			var oForm = (PenaleOkno)User.Menu(oZoznam, "Rôzne", "Oprava");
-			User.Check(oForm, "AUTPREPOCET", true);
-			User.Type(oForm, "DATPREP", "30.11.2026");
-			// 300 * 18 % * 260 days / 36500 = 38.4657 and 200 * 18 % * 76 / 36500 = 7.4959
-			Assert.Equal(45.97, (double)User.Control(oForm, "SUMAPEN").Value);
-			User.Menu(oForm, "Okno", "OK");
-			// the payer's fee symbol and name stay on the row, so the list still shows it
-			Assert.Equal("38.47|260|7.50|76|45.97|31|Penalovy", XSharp.RT.Functions.AsString(U.SelectValueString("penale", "pen1||'|'||dni1||'|'||pen2||'|'||dni2||'|'||sumapen||'|'||trim(ks)||'|'||trim(priezvisko)", "rodcis=41501")));
+			aJob((PenaleOkno)User.Menu(oZoznam, "Rôzne", "Oprava"));
 			oZoznam.EndWindow();
 		}
 		finally
 		{
 			G.G_DATUM_SANKCNY_UROK = "";
-			foreach (string t in new[] { "evidpopl", "splatky", "penale", "zurnal" }) Sql("delete from " + t + " where rodcis between 41500 and 41599");
+			foreach (string t in new[] { "evidpopl", "splatky", "pes2026", "penale", "zurnal" }) Sql("delete from " + t + " where rodcis between 41500 and 41599");
 		}
 	}
 
-	/// <summary>The penalty of the fee (DatumSankcnyUrok holds the fee's due date): the fee row of the plan number typed gives one
-	/// row computed to the recalculation date typed (VS 41504).</summary>
+	private static string Penale(string cStlpce, int nRodcis) => XSharp.RT.Functions.AsString(U.SelectValueString("penale", cStlpce, "rodcis=" + nRodcis + " and a_rok='2026'"));
+
+	/// <summary>Penalty interest over the instalments (DatumSankcnyUrok=SPLATKY): ticking the automatic run, typing the plan's number and
+	/// the recalculation date gives each unpaid instalment four times the ECB rate (4.5 %) in cents; OK saves the rows.</summary>
 	[Fact]
-	public void Penale_EditForm_PenaltyOfFeeFromItsDueDate_Saved()
+	public void Penale_EditForm_PenaltyOfInstalmentsComputedOnLeavingDate_Saved() => NovePenale(41501, "SPLATKY", oForm =>
 	{
-		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (41504, 'Penalovy4', 'Ján', '.F.', 'Hlavná 1', 'Obec')");
-		Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, ks, p_dan) values ('01.01.2026  10:00:06.415', 41504, 1, 'Penalovy4', '31', 300)");
-		G.G_RODCIS = 41504;
-		G.G_DATUM_SANKCNY_UROK = "15.03.2026";
-		try
-		{
-			var oZoznam = Otvor<PenaleOkno>("Pom penale");
-			var oForm = (PenaleOkno)User.Menu(oZoznam, "Rôzne", "Oprava");
-			User.Check(oForm, "AUTPREPOCET", true);
-			User.Type(oForm, "POV_RODCIS", "1");
-			User.Type(oForm, "DATPREP", "30.11.2026");
-			User.Menu(oForm, "Okno", "OK");
-			Assert.Equal("I.|38.47|260|38.47", XSharp.RT.Functions.AsString(U.SelectValueString("penale", "trim(i_spl1)||'|'||pen1||'|'||dni1||'|'||sumapen", "rodcis=41504 and a_rok='2026'")));
-			oZoznam.EndWindow();
-		}
-		finally
-		{
-			G.G_DATUM_SANKCNY_UROK = "";
-			foreach (string t in new[] { "evidpopl", "pes2026", "penale", "zurnal" }) Sql("delete from " + t + " where rodcis between 41500 and 41599");
-		}
-	}
+		User.Check(oForm, "AUTPREPOCET", true);
+		User.Type(oForm, "POV_RODCIS", "1");
+		User.Type(oForm, "DATPREP", "30.11.2026");
+		// 300 * 18 % * 260 days / 36500 = 38.4657 and 200 * 18 % * 76 / 36500 = 7.4959
+		Assert.Equal(45.97, (double)User.Control(oForm, "SUMAPEN").Value);
+		User.Menu(oForm, "Okno", "OK");
+		// the payer's fee symbol and name stay on the row, so the list still shows it
+		Assert.Equal("38.47|260|7.50|76|45.97|31|Penalovy", Penale("pen1||'|'||dni1||'|'||pen2||'|'||dni2||'|'||sumapen||'|'||trim(ks)||'|'||trim(priezvisko)", 41501));
+	}, "insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, spl1, datspl1, spl2, datspl2, a_rok, rok, pocet) values ('01.01.2026  10:00:01.415', 41501, 1, 1, '31', '.F.', 'Penalovy', 500, 300, '15.03.2026', 200, '15.09.2026', '2026', '2026', '2')");
+
+	/// <summary>The penalty of the fee (DatumSankcnyUrok holds the fee's due date): the fee row of the plan number typed gives one
+	/// row computed to the recalculation date typed.</summary>
+	[Fact]
+	public void Penale_EditForm_PenaltyOfFeeFromItsDueDate_Saved() => NovePenale(41504, "15.03.2026", oForm =>
+	{
+		User.Check(oForm, "AUTPREPOCET", true);
+		User.Type(oForm, "POV_RODCIS", "1");
+		User.Type(oForm, "DATPREP", "30.11.2026");
+		User.Menu(oForm, "Okno", "OK");
+		Assert.Equal("I.|38.47|260|38.47", Penale("trim(i_spl1)||'|'||pen1||'|'||dni1||'|'||sumapen", 41504));
+	}, "insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, ks, p_dan) values ('01.01.2026  10:00:06.415', 41504, 1, 'Penalovy', '31', 300)");
+
+	/// <summary>Manual recalculation: a row typed by hand (amount, due date, payment date) gets its days and its penalty in cents.</summary>
+	[Fact]
+	public void Penale_EditForm_ManualRowComputed_Saved() => NovePenale(41505, "", oForm =>
+	{
+		User.Check(oForm, "MANPREPOCET", true);
+		User.Type(oForm, "ZO_SUMY1", "1000");
+		User.Type(oForm, "DATSPL1", "01.03.2026");
+		User.Type(oForm, "DATUHR1", "31.03.2026");
+		// 1000 * 18 % * 30 days / 36500 = 14.7945
+		Assert.Equal(14.79, (double)User.Control(oForm, "SUMAPEN").Value);
+		User.Menu(oForm, "Okno", "OK");
+		Assert.Equal("14.79|30|14.79", Penale("pen1||'|'||dni1||'|'||sumapen", 41505));
+	});
 
 	/// <summary>Pom_penale1 (the penalty per instalment, Urok1Okno): typing the plan's number and the recalculation date computes the
 	/// instalments' rows of the record (penale_browser, keyed by its tmst) and the total; OK saves them (VS 41503).</summary>

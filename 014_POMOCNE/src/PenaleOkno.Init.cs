@@ -243,7 +243,7 @@ public partial class PenaleOkno
 	{
 		string cTmst = XSharp.RT.Functions.AsString(DialogUtils.Functions.ZistiTimeStamp());
 		__Usual nRodcis1 = DialogUtils.Functions.SelectValueNumeric("penale", "max(rodcis1)", "rodcis=" + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(G_RODCIS)));
-		var oStmt = new SQLStatement("insert into penale (tmst, rodcis, rodcis1, ks, prav, priezvisko, a_rok, id_mcasti, datprep, sumapen, ulava, uhrady) values (?, ?, ?, ?, ?, ?, '_INS', ?, ?, 0, 0, 0)", oSpojenie1);
+		var oStmt = new SQLStatement("insert into penale (tmst, rodcis, rodcis1, ks, prav, priezvisko, a_rok, id_mcasti, datprep, sumapen) values (?, ?, ?, ?, ?, ?, '_INS', ?, ?, 0)", oSpojenie1);
 		oSpojenie1.BeginTransaction();
 		oStmt.Execute(cTmst, G_RODCIS, (int)nRodcis1 + 1, G_KSYMBOL, G_PRAV, XSharp.Core.Functions.AllTrim(G_PRIEZV), XSharp.RT.Functions.Val(XSharp.RT.Functions.AsString(G_ID_MCASTI)), XSharp.RT.Functions.DToC(XSharp.RT.Functions.Today()));
 		bool lOk = XSharp.RT.Functions.IsNil(oStmt.Status);
