@@ -165,3 +165,5 @@ create table if not exists posta.posta_pri (id varchar(30), idvl varchar(30), pr
 	pri_ulica varchar(100), pri_mesto varchar(100), dat_vzniku varchar(10), ter_prevz varchar(10), spo_vyb varchar(1), ter_vybs varchar(10),
 	stav varchar(1), pozn varchar(254), presunute_od varchar(30), posledny varchar(1));
 alter table evidpopl add column if not exists hro numeric(10);
+-- the part of the property tax a payer's fee code stands for (G_ROZDEL), read by the searches of the unknown payer's moves
+alter table eskratka add column if not exists rozdel numeric(5);

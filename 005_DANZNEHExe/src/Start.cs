@@ -80,6 +80,7 @@ namespace DANZNEH.Exe
 			G.G_FORMAT_BEZ_ROK = new[] { Prg("Format") };
 			G.G_FORMAT = new[] { Prg("Format") + G.G_ROK };
 			G.G_INDKS = new[] { Prg("KS") };
+			G.G_PRISTUP = new __Array(new __Usual[] { Prg("Format") });   // the fees the user reaches (one subquery each in 014's payer searches)
 			G.G_ROZDEL = int.Parse(Prg("Rozdel", "2"));   // the part of the property tax posted: 2 DzN, 31 dog, 23/24 machines
 			G.G_KSPodmienka = "ks='" + Prg("KS") + "'";
 			G.G_DBUHRADY = Prg("TabUhrady", "uhrady");
