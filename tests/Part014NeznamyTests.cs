@@ -41,7 +41,7 @@ public class Part014NeznamyTests : IDisposable
 	{
 		Sql("delete from uhrady where rodcis=99999 and popis='Neznamy417'");
 		Sql("delete from doklady where rodcis=99999 and cisdokl='Neznamy417'");
-		Sql("delete from zurnal where tmst like '%.417'");
+		Sql("delete from zurnal where tmst='01.01.2026  10:00:02.417'");
 		foreach (string t in new[] { "evidpopl", "eskratka", "doklady", "uhrady", "zurnal" }) Sql("delete from " + t + " where rodcis between 41700 and 41799");
 	}
 
