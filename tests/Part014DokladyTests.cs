@@ -21,9 +21,7 @@ public class Part014DokladyTests : IDisposable
 	public Part014DokladyTests()
 	{
 		var s = oShell.Value;
-		G.SQL_BYORDER = G.UnicavoFilter = G.pFokusMenoDBFPrem = "";
-		G.G_FORMAT_BEZ_ROK = new[] { "PES" }; G.G_FORMAT = new[] { "PES" + G.G_ROK }; G.G_INDKS = new[] { "31" };
-		G.G_KSPodmienka = G.G_KSPodmienkaHlavny = "ks='31'"; G.G_KSPodmienkaUhrady = "kspopl='31'"; G.G_DBUHRADY = "uhrady"; G.G_Okruh = "1=1";
+		Part014Tests.NastavPsa();
 		TextBox.Answer = t => { cSprava += t.Caption + ": " + t.Message + "\n"; return 6; };
 		DialogWindow.ShowHook = d => { cSprava += "[dialog " + d.GetType().Name + "] "; };
 		Vymaz();

@@ -19,9 +19,7 @@ public class Part014NeznamyTests : IDisposable
 	public Part014NeznamyTests()
 	{
 		var s = oShell.Value;
-		G.SQL_BYORDER = G.UnicavoFilter = G.pFokusMenoDBFPrem = "";
-		G.G_FORMAT_BEZ_ROK = new[] { "PES" }; G.G_FORMAT = new[] { "PES" + G.G_ROK }; G.G_INDKS = new[] { "31" };
-		G.G_KSPodmienka = G.G_KSPodmienkaHlavny = "ks='31'"; G.G_KSPodmienkaUhrady = "kspopl='31'"; G.G_DBUHRADY = "uhrady"; G.G_Okruh = "1=1";
+		Part014Tests.NastavPsa();
 		TextBox.Answer = t => { cSprava += t.Caption + ": " + t.Message + "\n"; return 6; };
 		// the VS dialog: the payer's VS typed and OK; shown again (the VS not found) it is left by Návrat
 		DialogWindow.ShowHook = d => { cSprava += "[dialog " + d.GetType().Name + "] "; if (d is Dialog && cSprava.Contains("neexistuje")) User.Press(d, "PBNAVRAT"); else if (d is Dialog) { User.Type(d, "RODCIS", "41701"); User.Press(d, "PBOK"); } };

@@ -23,9 +23,7 @@ public class Part014PairingTests : IDisposable
 	{
 		var s = oShell;
 		G.G_RODCIS = 61401;
-		G.SQL_BYORDER = G.UnicavoFilter = ""; G.G_Trigger = false;
-		G.G_FORMAT_BEZ_ROK = new[] { "PES" }; G.G_FORMAT = new[] { "PES" + G.G_ROK }; G.G_INDKS = new[] { "31" };
-		G.G_KSPodmienka = G.G_KSPodmienkaHlavny = "ks='31'"; G.G_KSPodmienkaUhrady = "kspopl='31'"; G.G_DBUHRADY = "uhrady"; G.G_Okruh = "1=1";
+		Part014Tests.NastavPsa(); G.G_Trigger = false;
 		TextBox.Answer = t => { cSprava += t.Caption + ": " + t.Message + "\n"; return 6; };
 		Vymaz();
 		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (61401, 'Test614', 'Ján', '.F.', 'Hlavná 1', 'Obec')");

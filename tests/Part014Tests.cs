@@ -26,14 +26,19 @@ public class Part014Tests : IDisposable
 	{
 		var s = oShell.Value;
 		G.G_RODCIS = RODCIS;
-		// the dog tax as the settings start it, without the register's order and filter (other tests leave other values)
-		G.SQL_BYORDER = G.UnicavoFilter = "";
-		G.G_FORMAT_BEZ_ROK = new[] { "PES" }; G.G_FORMAT = new[] { "PES" + G.G_ROK }; G.G_INDKS = new[] { "31" };
-		G.G_KSPodmienka = G.G_KSPodmienkaHlavny = "ks='31'"; G.G_KSPodmienkaUhrady = "kspopl='31'"; G.G_DBUHRADY = "uhrady"; G.G_Okruh = "1=1";
+		NastavPsa();
 		TextBox.Answer = t => { cSprava += t.Caption + ": " + t.Message + "\n"; return 6; };
 		DialogWindow.ShowHook = d => { cSprava += "[dialog " + d.GetType().Name + "] "; };
 		Vymaz();
 		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (14001, 'Test014', 'Ján', '.F.', 'Hlavná 1', 'Obec')");
+	}
+
+	/// <summary>The dog tax as the settings start it, without the register's order and filter (other tests leave other values).</summary>
+	internal static void NastavPsa()
+	{
+		G.SQL_BYORDER = G.UnicavoFilter = G.pFokusMenoDBFPrem = "";
+		G.G_FORMAT_BEZ_ROK = new[] { "PES" }; G.G_FORMAT = new[] { "PES" + G.G_ROK }; G.G_INDKS = new[] { "31" };
+		G.G_KSPodmienka = G.G_KSPodmienkaHlavny = "ks='31'"; G.G_KSPodmienkaUhrady = "kspopl='31'"; G.G_DBUHRADY = "uhrady"; G.G_Okruh = "1=1";
 	}
 
 	public void Dispose()
