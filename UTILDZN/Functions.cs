@@ -170,12 +170,9 @@ namespace UTILDZN
 
 		public static __Usual MONITOR(params __Usual[] x) => debugwrite(x);
 
-		/// <summary>SetTrigger(lOn): whether the program's own trigger work runs (G_Trigger).</summary>
-		public static __Usual SetTrigger(params __Usual[] x)
-		{
-			Global.Functions.G_Trigger = Arg(x, 0).IsLogic && (bool)Arg(x, 0);
-			return __Usual._NIL;
-		}
+		/// <summary>SetTrigger(lOn): switches the database's triggers off and on around the program's own recalculation; this
+		/// database has none, so nothing is switched (G_Trigger, whether an installation uses them, stays as it is).</summary>
+		public static __Usual SetTrigger(params __Usual[] x) => __Usual._NIL;
 		/// <summary>Runs the query of a fee window again and puts it on the row of key cTmst, on record nRecNo, or on the first row.</summary>
 		public static __Usual SP4_ReOpenPoplatokOkno(__Usual nRecNo, __Usual cTmst = default, __Usual x3 = default, __Usual x4 = default, __Usual x5 = default, object oWindow = null)
 		{

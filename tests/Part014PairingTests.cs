@@ -23,7 +23,7 @@ public class Part014PairingTests : IDisposable
 	{
 		var s = oShell;
 		G.G_RODCIS = 61401;
-		Part014Tests.NastavPsa(); G.G_Trigger = false;
+		Part014Tests.NastavPsa();
 		TextBox.Answer = t => { cSprava += t.Caption + ": " + t.Message + "\n"; return 6; };
 		Vymaz();
 		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (61401, 'Test614', 'Ján', '.F.', 'Hlavná 1', 'Obec')");
@@ -128,6 +128,7 @@ public class Part014PairingTests : IDisposable
 	public void Nedopl_Uzivatel11_AmongIrrecoverableAndBack()
 	{
 		Sql(ARREAR + "40, 40, '01.12.2026', 'Nevymožiteľný')");
+		Spusti<NedoplOkno>("Pom nedopl", false, "8");	// a pairing command before: the list opened after it still offers 11
 		Spusti<NedoplOkno>("Pom nedopl", false, "11");
 		Assert.Equal("0/40.00", Hodnota("nedopl", "count(*)") + "/" + Hodnota("nv_nedopl", "nedopl"));
 		Spusti<NedoplOkno_nv>("Pom nv nedopl", false, "11");
