@@ -451,6 +451,15 @@ public class Part036Tests : IDisposable
 	}
 
 	[Fact]
+	public void WeldatorEditForm_OkJournalsTheEdit()
+	{
+		var oOprava = Oprava("W OdpadyWeldator", out Window oZoznam, "ULAVA", "5");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal(1, (int)U.SelectPocet("zurnal", "tmst='T036-1' and operacia='U'"));
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
 	public void DorvelixEditForm_OkFromTheMenu_SavesTheFieldBeingTyped_ClosesTheForm()
 	{
 		Sql("update odpady2026 set pocet=1 where tmst='T036-1'");

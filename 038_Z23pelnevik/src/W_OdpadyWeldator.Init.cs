@@ -65,5 +65,16 @@ public partial class W_OdpadyWeldator : VO.DataWindow
 	/// <summary>Saves the form into its row (oServer, else the list's) and journals the fee, as the sibling windows' UpdOdpady.</summary>
 	public virtual __Usual UpdOdpady(params __Usual[] x) => Lormeza.Functions.UlozPoplatok(this, x.Length > 0 ? x[0] : __Usual._NIL);
 
+	/// <summary>As the sibling windows: an edit in the edit form marks the record changed (journal on OK); the fee is recalculated only
+	/// in the Pelnevel version, the one PrepocetDane handles (others get its "Neznáma verzia" message).</summary>
+	public override __Usual PreValidate(params __Usual[] x)
+	{
+		if (Caption == "[Odpady-oprava]")
+		{
+			if (XSharp.RT.Functions.__StringEquals(Global.Functions.G_VERSION, "Pelnevel")) PrepocetDane();
+			BolaZmena = true;
+		}
+		return true;
+	}
 	public virtual __Usual HideShow(params __Usual[] x) => Lormeza.Functions.HideShow(oDCtyp_odpad, oDCstolicky, oDCPocetNadob);
 }
