@@ -451,15 +451,6 @@ public class Part036Tests : IDisposable
 	}
 
 	[Fact]
-	public void WeldatorEditForm_OkJournalsTheEdit()
-	{
-		var oOprava = Oprava("W OdpadyWeldator", out Window oZoznam, "ULAVA", "5");
-		User.Menu(oOprava, "Okno", "OK");
-		Assert.Equal(1, (int)U.SelectPocet("zurnal", "tmst='T036-1' and operacia='U'"));
-		oZoznam.EndWindow();
-	}
-
-	[Fact]
 	public void DorvelixEditForm_OkFromTheMenu_SavesTheFieldBeingTyped_ClosesTheForm()
 	{
 		Sql("update odpady2026 set pocet=1 where tmst='T036-1'");
@@ -516,7 +507,7 @@ public class Part036Tests : IDisposable
 	}
 
 	[Fact]
-	public void PrinomexAndDratadexEditForms_OkJournalsTheEditedFee()
+	public void PrinomexDratadexAndWeldatorEditForms_OkJournalsTheEditedFee()
 	{
 		var oOprava = Oprava("W OdpadyPrinomex", out Window oZoznam, "P_DAN", "50");
 		User.Menu(oOprava, "Okno", "OK");
@@ -527,6 +518,10 @@ public class Part036Tests : IDisposable
 		User.Menu(oOprava, "Okno", "OK");
 		Assert.Equal(69.0, (double)Pole("p_dan"));
 		Assert.Equal(1, (int)U.SelectPocet("zurnal", "tmst='T036-1' and operacia='U' and hodnota=69"));
+		oZoznam.EndWindow();
+		oOprava = Oprava("W OdpadyWeldator", out oZoznam, "ULAVA", "5");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal(3, (int)U.SelectPocet("zurnal", "tmst='T036-1' and operacia='U'"));
 		oZoznam.EndWindow();
 	}
 }
