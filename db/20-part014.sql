@@ -154,6 +154,9 @@ insert into cispenale (tmst, ks, druh, popis) select '01.01.2000  00:00:00.000',
 create schema if not exists posta;
 create table if not exists posta.r_zaznam (evc_zaznam_rok numeric(10), rok_dennik numeric(4), pridelene_popis varchar(254), nazov varchar(100),
 	ulica_bc varchar(100), psc varchar(10), mesto varchar(100));
+-- the same records under the installation's own name of the mail database, which the documents window's registry check names (DokladOkno.prg.2.cs)
+create schema if not exists posta_zalmezo;
+create or replace view posta_zalmezo.r_zaznam as select * from posta.r_zaznam;
 -- the DMS register of the accounting database: how each document is kept (typ_uloz S: by the DMS server, else the file cesta_fs\subor_fs),
 -- which the documents window's DMS command reads (DokladOkno.btnTalmelorDms, Talmelor_DMS)
 alter table uctzdroj.dms_metadata add column if not exists typ_uloz varchar(1), add column if not exists cesta_fs varchar(254),

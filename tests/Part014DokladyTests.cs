@@ -44,6 +44,7 @@ public class Part014DokladyTests : IDisposable
 		Sql("delete from uctzdroj.dms_metadata where id between 41600 and 41699");
 		Sql("delete from posta.posta where id in (select id from posta.posta_pri where trim(pri_cislo) between '41600' and '41699')");
 		Sql("delete from posta.posta_pri where trim(pri_cislo) between '41600' and '41699'");
+		Sql("delete from posta.r_zaznam where evc_zaznam_rok between 41600 and 41699");
 	}
 
 	private static void Sql(string c)
@@ -182,5 +183,19 @@ public class Part014DokladyTests : IDisposable
 		User.Menu(oForm, "Užívateľ", "3");
 		Assert.Equal(0, (int)U.SelectPocet("posta.posta", "trim(cis_pd)='" + cCislo + "'"));
 		Assert.Equal("", Hodnota("trim(cisposta)||trim(datposta)"));
+	}
+
+	[Fact]
+	public void Uzivatel4_ListsTheRegistryRecordsDifferingFromThePayer()
+	{
+		Sql("insert into posta.r_zaznam (evc_zaznam_rok, rok_dennik, pridelene_popis) values (41601, 2026, 'Doklad414 Ján,Hlavná 1')");
+		var oForm = Oprava(", cisposta", ", '41601'");
+		User.Menu(oForm, "Užívateľ", "4");
+		Assert.Contains("Oznam: Žiadny chybný záznam v registratúre", cSprava);
+		Sql("update posta.r_zaznam set pridelene_popis='Iný Adresát,Hlavná 1' where evc_zaznam_rok=41601");
+		DialogWindow.ShowHook = d => cSprava += d is InfoPanel ? (string)User.Control(d, "Text").Value : "";
+		User.Menu(oForm, "Užívateľ", "4");
+		Assert.Contains("Iný Adresát,Hlavná 1", cSprava);
+		Assert.Contains("Doklad414 Ján", cSprava);
 	}
 }

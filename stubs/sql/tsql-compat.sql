@@ -66,3 +66,11 @@ create operator - (leftarg = timestamp, rightarg = numeric, procedure = tsql_sub
 -- The Crypt function of the GCryptZdroj database: a plain stand-in that does no cipher at all.
 create schema if not exists gcryptzdroj;
 create or replace function gcryptzdroj.crypt(x text, key int) returns text language sql immutable as $$ select x $$;
+
+-- a text column = a number compares as numbers (SQL Server converts the text); text that is no number matches nothing.
+-- On text (varchar and char reach it by their casts), so varchar = 'literal' keeps the text comparison.
+create or replace function tsql_textnumeq(a text, b numeric) returns boolean language sql immutable as $$
+	select case when trim(a) ~ '^[+-]?[0-9]+(\.[0-9]*)?$' then trim(a)::numeric = b end
+$$;
+drop operator if exists = (text, numeric);
+create operator = (leftarg = text, rightarg = numeric, procedure = tsql_textnumeq);
