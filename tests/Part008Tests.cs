@@ -399,10 +399,13 @@ public class Part008Tests
 		Sql("insert into evidobyv.evidobyv (rodcis, pobyt, priezvisko, dat_umrtia) values ('008010/0001', 'Z', 'Alfa008', '02.01.2026')");
 		var aSpravy = new System.Collections.Generic.List<string>();
 		TextBox.Answer = t => { aSpravy.Add(t.Message); return 6; };
+		__Usual nNovy = 0;
 		try
 		{
 			User.Menu(oOkno, "Rôzne", "EO OpravDatumZmeny");
 			Assert.Equal("05.01.2026", Hodnota("evidobyv.evobyvzmeny", "datumzmeny", "rc='008099/0001'"));
+			User.Menu(oOkno, "Rôzne", "Nová veta");	// a payer made without a birth number does not hide the others from the check
+			nNovy = G.G_RODCIS;
 			User.Menu(oOkno, "Rôzne", "EO KontrolaNeexistujucich");
 			Assert.Equal("V", Hodnota("evidobyv.evobyvzmeny", "stav", "rc='008099/0001'"));
 			Assert.Equal("N", Hodnota("evidobyv.evobyvzmeny", "stav", "rc='008010/0001'"));
@@ -413,6 +416,7 @@ public class Part008Tests
 		{
 			oOkno.EndWindow();
 			Sql("delete from evidobyv.evobyvzmeny where rc like '008%'");
+			Sql("delete from evidpopl where rodcis=?", nNovy);
 			Zmaz();
 		}
 	}

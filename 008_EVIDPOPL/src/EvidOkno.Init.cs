@@ -223,7 +223,7 @@ public partial class EvidOkno
 	{
 		int nRodcis = (int)Util.SelectValueNumeric("evidpopl", "max(rodcis)") + 1;
 		string cTmst = (string)Util.ZistiTimeStamp();
-		if (!Vykonaj("insert into evidpopl (tmst, rodcis, prav, chkdp) values (?, ?, '.F.', '.F.')", cTmst, nRodcis))
+		if (!Vykonaj("insert into evidpopl (tmst, rodcis, rc, prav, chkdp) values (?, ?, '', '.F.', '.F.')", cTmst, nRodcis))
 		{
 			return __Usual._NIL;
 		}
