@@ -77,15 +77,7 @@ public partial class W_OdpadyBeltabex : VO.DataWindow
 	public virtual __Usual PrepocetDanePrav(params __Usual[] x) => Lormeza.Functions.PravidloSurodenca(this, typeof(W_OdpadyDorvelix), "PrepocetDanePrav", x);
 	public virtual __Usual HideShow(params __Usual[] x) => Lormeza.Functions.HideShow(oDCtyp_odpad, oDCstolicky, oDCdruhnadoby, oDCPocetVyvozov);
 	/// <summary>As the sibling windows: the edit form recalculates the fee when a field is left.</summary>
-	public override __Usual PreValidate(params __Usual[] x)
-	{
-		if (Caption == "[Odpady-oprava]")
-		{
-			PrepocetDane();
-			BolaZmena = true;
-		}
-		return true;
-	}
+	public override __Usual PreValidate(params __Usual[] x) => Lormeza.Functions.PreValidateOpravy(this, true);
 	public override __Usual OK(params __Usual[] x) => Lormeza.Functions.OK(this);
 	public virtual __Usual Opustiť(params __Usual[] x) => UTILDZN.Functions.Opustiť(this);
 }

@@ -49,15 +49,7 @@ public partial class W_OdpadyDorvelix : VO.DataWindow
 	public virtual __Usual Rôzne_Nová_veta(params __Usual[] x) => Lormeza.Functions.NovaVeta(this);
 
 	/// <summary>As the sibling windows: the edit form recalculates the fee when a field is left.</summary>
-	public override __Usual PreValidate(params __Usual[] x)
-	{
-		if (Caption == "[Odpady-oprava]")
-		{
-			PrepocetDane();
-			BolaZmena = true;
-		}
-		return true;
-	}
+	public override __Usual PreValidate(params __Usual[] x) => Lormeza.Functions.PreValidateOpravy(this, true);
 
 	/// <summary>As W_OdpadyBeltabex: the kind's position in the rates (an unknown kind takes the first), then kind d by the legal persons' rules, others by the persons'; the 2016 and 2024 rules from their years.</summary>
 	public virtual __Usual PrepocetDane(params __Usual[] x)

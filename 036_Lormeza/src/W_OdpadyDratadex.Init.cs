@@ -111,15 +111,7 @@ public partial class W_OdpadyDratadex : VO.DataWindow
 	/// <summary>Talrivik from 2025 on: the 2024 rules with the year's rates from the rate table.</summary>
 	public virtual __Usual prepocetDaneTalrivik2025(params __Usual[] x) => prepocetDaneTalrivik2024(x);
 	/// <summary>As the sibling windows: the edit form recalculates the fee when a field is left and marks the record changed (journal on OK).</summary>
-	public override __Usual PreValidate(params __Usual[] x)
-	{
-		if (Caption == "[Odpady-oprava]")
-		{
-			PrepocetDane();
-			BolaZmena = true;
-		}
-		return true;
-	}
+	public override __Usual PreValidate(params __Usual[] x) => Lormeza.Functions.PreValidateOpravy(this, true);
 	public override __Usual OK(params __Usual[] x) => Lormeza.Functions.OK(this);
 	public virtual __Usual Opustiť(params __Usual[] x) => UTILDZN.Functions.Opustiť(this);
 }

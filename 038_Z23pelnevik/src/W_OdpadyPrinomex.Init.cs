@@ -60,11 +60,7 @@ public partial class W_OdpadyPrinomex : VO.DataWindow
 	public virtual __Usual Rôzne_Nová_veta(params __Usual[] x) => Lormeza.Functions.NovaVeta(this);
 	public virtual __Usual Rôzne_Oprava(params __Usual[] x) => Lormeza.Functions.OtvorOpravu(this);
 	/// <summary>As the sibling windows: an edit in the edit form marks the record changed (journal on OK); the fee is typed, no file holds a Prinomex rule.</summary>
-	public override __Usual PreValidate(params __Usual[] x)
-	{
-		if (Caption == "[Odpady-oprava]") BolaZmena = true;
-		return true;
-	}
+	public override __Usual PreValidate(params __Usual[] x) => Lormeza.Functions.PreValidateOpravy(this, false);
 	public override __Usual OK(params __Usual[] x) => Lormeza.Functions.OK(this);
 	public virtual __Usual Opustiť(params __Usual[] x) => UTILDZN.Functions.Opustiť(this);
 }

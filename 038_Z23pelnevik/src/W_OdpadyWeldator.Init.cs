@@ -67,14 +67,6 @@ public partial class W_OdpadyWeldator : VO.DataWindow
 
 	/// <summary>As the sibling windows: an edit in the edit form marks the record changed (journal on OK); the fee is recalculated only
 	/// in the Pelnevel version, the one PrepocetDane handles (others get its "Neznáma verzia" message).</summary>
-	public override __Usual PreValidate(params __Usual[] x)
-	{
-		if (Caption == "[Odpady-oprava]")
-		{
-			if (XSharp.RT.Functions.__StringEquals(Global.Functions.G_VERSION, "Pelnevel")) PrepocetDane();
-			BolaZmena = true;
-		}
-		return true;
-	}
+	public override __Usual PreValidate(params __Usual[] x) => Lormeza.Functions.PreValidateOpravy(this, XSharp.RT.Functions.__StringEquals(Global.Functions.G_VERSION, "Pelnevel"));
 	public virtual __Usual HideShow(params __Usual[] x) => Lormeza.Functions.HideShow(oDCtyp_odpad, oDCstolicky, oDCPocetNadob);
 }

@@ -181,6 +181,18 @@ namespace Lormeza
 			return new __Usual(oZoznam);
 		}
 
+		/// <summary>PreValidate of the fee edit forms ([Odpady-oprava]): on leaving a field the fee is recalculated (when lPrepocet) and the
+		/// record marked changed, so OK journals it.</summary>
+		public static __Usual PreValidateOpravy(DataWindow oOkno, bool lPrepocet)
+		{
+			if (oOkno.Caption == "[Odpady-oprava]")
+			{
+				if (lPrepocet) Send(oOkno, "PrepocetDane");
+				oOkno.BolaZmena = true;
+			}
+			return true;
+		}
+
 		/// <summary>Okno > OK of the fee edit forms that have none, as W_OdpadyWeldator's: the window's save (F2_CaseFormat "update"), then the list again at the row.</summary>
 		public static __Usual OK(DataWindow oOkno)
 		{
