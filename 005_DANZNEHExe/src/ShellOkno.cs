@@ -158,7 +158,7 @@ public partial class ShellOkno : ShellWindow
 		return AllTrim(nDo < 0 ? c : c.Substring(0, nDo));
 	}
 
-	/// <summary>Sets the payer's identity (name, address, legal form) for the new rows of the fee code cKs.</summary>
+	/// <summary>Sets the payer's identity (name, address, legal form) for the new rows of the fee code cKs and the mail register.</summary>
 	public virtual __Usual ZistiIdentUdaje(__Usual cKs = default)
 	{
 		if (!IsNil(cKs)) G_KSYMBOL = AllTrim(AsString(cKs));
@@ -170,7 +170,7 @@ public partial class ShellOkno : ShellWindow
 			return false;
 		}
 		string Pole(string c) => AllTrim(AsString(oSel.FIELDGET(new __Symbol(c))));
-		G_PRIEZV = Pole("priezvisko"); G_MENO = Pole("meno"); G_TITUL = Pole("titul"); G_PRAV = Pole("prav"); G_ULICA = Pole("ulica"); G_RC = Pole("rc");
+		G_PRIEZV = Pole("priezvisko"); G_MENO = Pole("meno"); G_TITUL = Pole("titul"); G_PRAV = Pole("prav"); G_ULICA = Pole("ulica"); G_RC = Pole("rc"); G_PSC = Pole("psc"); G_MESTO = Pole("nazov");
 		oSel.Close();
 		return true;
 	}

@@ -424,9 +424,6 @@ public class EvidpoplServer : SQLSelect
 	public virtual __Usual VykonajPro(params __Usual[] x)
 	{
 		if (!(bool)Glob.oShellOkno.ZistiIdentUdaje()) return false;
-		string cWhere = "rodcis=" + Core.AllTrim(RT.Str(Glob.G_RODCIS));
-		Glob.G_PSC = Core.AllTrim(RT.AsString(Util.SelectValueString("evidpopl", "psc", cWhere)));
-		Glob.G_MESTO = Core.AllTrim(RT.AsString(Util.SelectValueString("evidpopl", "nazov", cWhere)));
 		Glob.G_IDENT = Core.AllTrim(Glob.G_PRIEZV + " " + Glob.G_MENO + " " + Glob.G_TITUL);
 		return true;
 	}

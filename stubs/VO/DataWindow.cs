@@ -79,10 +79,13 @@ namespace VO
 				int nPos = s.FieldPos(new __Symbol(c.Name));
 				c.lBound = nPos > 0;
 				// as VO's link of a control to its field, a field edit takes a date field's type (an empty date then reads NULL_DATE)
-				if (c.lBound && c is Edit && c.FieldSpec == null && s is SQLSelect q && q.FieldType(nPos) == "D") c.FieldSpec = new FieldSpec(__Usual._NIL, "D");
 				// and a numeric field's length and decimals (a computed amount shows its column's decimals)
-				if (c.lBound && c is Edit && c.FieldSpec == null && s is SQLSelect q2 && q2.FieldType(nPos) == "N" && (int)q2.FieldInfo(4, nPos) > 0)
-					c.FieldSpec = new FieldSpec(__Usual._NIL, "N", (int)q2.FieldInfo(3, nPos) + 2, q2.FieldInfo(4, nPos));	// + sign and point
+				if (c.lBound && c is Edit && c.FieldSpec == null && s is SQLSelect q)
+				{
+					string cTyp = q.FieldType(nPos);
+					if (cTyp == "D") c.FieldSpec = new FieldSpec(__Usual._NIL, "D");
+					else if (cTyp == "N" && (int)q.FieldInfo(4, nPos) > 0) c.FieldSpec = new FieldSpec(__Usual._NIL, "N", (int)q.FieldInfo(3, nPos) + 2, q.FieldInfo(4, nPos));	// + sign and point
+				}
 				if (c.lBound) c.__SetValue(s.FieldGet(nPos));
 			}
 			oBrowser?.Refresh();
