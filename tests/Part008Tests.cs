@@ -136,6 +136,36 @@ public class Part008Tests
 	}
 
 	[Fact]
+	public void Sync_PayerTypedIntoTheRegister_GetsHisDeathRecorded()
+	{
+		Zmaz();
+		EvidOkno oOkno = Register();
+		User.Menu(oOkno, "Rôzne", "Nová veta");
+		var oBr = (EvidOknoBr)G.oEvidOknoBr;
+		int nRodcis = (int)oBr.RODCIS;
+		try
+		{
+			foreach (var a in new[] { ("PRIEZVISKO", "Zosnulý008"), ("MENO", "Ján"), ("RC", "008020/0001"), ("ULICA", "Lipová 12/3"), ("PSC", "81101"), ("NAZOV", "Drarolia") })
+			{
+				User.Type(oBr, a.Item1, a.Item2);
+			}
+			User.Menu(oOkno, "Rôzne", "Ulož");
+			Sql("insert into evidobyv.evidobyv (rodcis, pobyt, priezvisko, meno, titul_pred, trv_ulica, trv_cislo_sup, trv_cislo_or, trv_psc, trv_mesto, dat_umrtia, dat_prihlasenia)"
+				+ " values ('008020/0001', 'Z', 'Zosnulý008', 'Ján', '', 'Lipová', 12, 3, '81101', 'Drarolia', '02.01.2026', '2020-02-01')");
+			User.Menu(oShell.Value, "Evidencia", "AktualizujEvidpoplZEvidObyv");
+			Assert.Equal("Úmrtie 02.01.2026", Hodnota("evidpopl", "idgovis", "rodcis=" + nRodcis));
+		}
+		finally
+		{
+			oOkno.EndWindow();
+			Sql("delete from zurnal where rodcis=?", nRodcis);
+			Sql("delete from ezurnal where rodcis=?", nRodcis);
+			Sql("delete from evidpopl where rodcis=?", nRodcis);
+			Zmaz();
+		}
+	}
+
+	[Fact]
 	public void StartWindows_ShowRemindersAndDocuments_PrintWritesReminder()
 	{
 		Zmaz();
@@ -409,6 +439,7 @@ public class Part008Tests
 			User.Menu(oOkno, "Rôzne", "EO KontrolaNeexistujucich");
 			Assert.Equal("V", Hodnota("evidobyv.evobyvzmeny", "stav", "rc='008099/0001'"));
 			Assert.Equal("N", Hodnota("evidobyv.evobyvzmeny", "stav", "rc='008010/0001'"));
+			User.Type(oOkno, "PRIEZVHLADAJ", "Alfa0");	// the new payer, his surname still empty, stands first
 			User.Menu(oOkno, "Rôzne", "EO VratDatumUmrtia");
 			Assert.Contains("02.01.2026", aSpravy.Last());
 		}

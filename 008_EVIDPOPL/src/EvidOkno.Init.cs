@@ -218,12 +218,14 @@ public partial class EvidOkno
 		return __Usual._NIL;
 	}
 
-	/// <summary>A new payer: the next free number, written and journalled, then shown in the form for filling in.</summary>
+	/// <summary>A new payer: the next free number, written and journalled, then shown in the form for filling in. His text
+	/// columns start empty, not NULL: the register sync compares them (idgovis with 'Úmrtie', 'Trvalý'), and NULL never differs.</summary>
 	public virtual __Usual Rôzne_Nová_veta(params __Usual[] x)
 	{
 		int nRodcis = (int)Util.SelectValueNumeric("evidpopl", "max(rodcis)") + 1;
 		string cTmst = (string)Util.ZistiTimeStamp();
-		if (!Vykonaj("insert into evidpopl (tmst, rodcis, rc, prav, chkdp) values (?, ?, '', '.F.', '.F.')", cTmst, nRodcis))
+		if (!Vykonaj("insert into evidpopl (tmst, rodcis, rc, priezvisko, meno, titul, prav, ulica, psc, obec, telefon, fax, varsym, idgovis, chkdp, e_rc, nazov, ico, pozn, statt, rcmanzel, datum_podania)"
+			+ " values (?, ?, '', '', '', '', '.F.', '', '', '', '', '', '', '', '.F.', '', '', '', '', '', '', '')", cTmst, nRodcis))
 		{
 			return __Usual._NIL;
 		}
