@@ -169,6 +169,8 @@ create table if not exists posta.posta (id varchar(30), typ varchar(1), smer var
 	odo_meno varchar(100), odo_ulica varchar(100), odo_mesto varchar(100), odo_datum varchar(10), cis_pd varchar(20), druh varchar(30),
 	cis_aa varchar(20), ter_vyb varchar(10), stavdok varchar(1), text_kor varchar(254), original varchar(1), miesto varchar(30),
 	prilohy varchar(254), zas_typ varchar(10), zas_hmot numeric(10), zas_suma numeric(10,2));
+-- a letter's delivery date and the document it carries (doklady.tmst), which the documents' delivery date updates (UTILDZN ZapisDatdorDoRegistratury)
+alter table posta.posta add column if not exists datdor varchar(10), add column if not exists tmstdokl varchar(30);
 create table if not exists posta.posta_pri (id varchar(30), idvl varchar(30), pri_typ varchar(1), pri_cislo varchar(20), pri_meno varchar(100),
 	pri_ulica varchar(100), pri_mesto varchar(100), dat_vzniku varchar(10), ter_prevz varchar(10), spo_vyb varchar(1), ter_vybs varchar(10),
 	stav varchar(1), pozn varchar(254), presunute_od varchar(30), posledny varchar(1));

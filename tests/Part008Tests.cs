@@ -457,6 +457,9 @@ public class Part008Tests
 	{
 		EvidOkno oOkno = DvajaPlatci();
 		Sql("insert into doklady (tmst, rok, ks, rodcis, rodcis1, priezvisko, datum, datdor, sumadokl, sumazost, druhdokl, popis) values ('t8010', ?, ?, 8010, 1, 'Alfa008', '05.01.2026', '', 10, 10, 'Výmer', 'Výmer Alfa')", G.G_ROK, G.G_INDKS[0]);
+		Sql("insert into posta.posta (id, typ, tmstdokl) values ('p8010', 'D', 't8010')");	// the letter that carried the document
+		var aSpravy = new System.Collections.Generic.List<string>();
+		TextBox.Answer = t => { aSpravy.Add(t.Message); return 6; };
 		G.G_InfoDoklady = true;
 		try
 		{
@@ -469,9 +472,12 @@ public class Part008Tests
 			oDoklad.EndDialog();
 			Assert.Equal("12.01.2026", Hodnota("doklady", "datdor", "tmst='t8010'"));
 			Assert.Equal("11.02.2026", Hodnota("doklady", "datprav", "tmst='t8010'"));
+			Assert.Equal("12.01.2026", Hodnota("posta.posta", "datdor", "id='p8010'"));
+			Assert.Empty(aSpravy);
 		}
 		finally
 		{
+			Sql("delete from posta.posta where id='p8010'");
 			G.G_InfoDoklady = false;
 			if (G.oInfoDoklady != null) XSharp.RT.Functions.Send(G.oInfoDoklady, "EndWindow");
 			oOkno.EndWindow();
