@@ -412,6 +412,7 @@ public class Part008Tests
 			User.Type(oOkno, "POZN", "z okna 008");
 			User.Menu(oOkno, "Rôzne", "Ulož");
 			Assert.Equal("z okna 008", Hodnota("evidpopl", "pozn", "rodcis=8010"));
+			Assert.Equal(1, (int)U.SelectPocet("zurnal", "rodcis=8010 and operacia='U' and tabulka='evidpopl'"));
 		}
 		finally
 		{

@@ -99,8 +99,22 @@ public partial class EvidOknoBr
 	/// <summary>The current payer's number (oSFEvidOknoBr:RODCIS).</summary>
 	public virtual __Usual RODCIS => FIELDGET(new __Symbol("RODCIS"));
 
-	/// <summary>The save button: the owning register saves (EvidOkno:Rôzne_Ulož), a window of its own commits its server.</summary>
-	public virtual __Usual btnUloz(params __Usual[] x) => __Usual.ToObject(Owner) is EvidOkno o ? o.Rôzne_Ulož() : Commit();
+	/// <summary>The save button: the owning register saves (EvidOkno:Rôzne_Ulož), a window of its own commits its server and
+	/// journals the change ("U") as the register's save does.</summary>
+	public virtual __Usual btnUloz(params __Usual[] x)
+	{
+		if (__Usual.ToObject(Owner) is EvidOkno o)
+		{
+			return o.Rôzne_Ulož();
+		}
+		if (!(bool)Commit())
+		{
+			return false;
+		}
+		Glob.oShellOkno.P_Zurnal(FIELDGET(new __Symbol("TMST")), Glob.CCODE, RODCIS, "U", "E", "evidpopl", 0);
+		Glob.oShellOkno.Commit();
+		return true;
+	}
 
 	/// <summary>Rereads the register after other screens changed payers, staying on the current one.</summary>
 	public virtual __Usual NastavPrav(params __Usual[] x)
