@@ -246,11 +246,15 @@ public class Part007Tests : IDisposable
 		EvidOkno oOkno = Platitel();
 		string cVerzia = G.G_VERSION;
 		G.G_VERSION = "Velrifen";
+		Sql("delete from telverel_nadoby1 where idsubjekterp=7050; delete from telverel_nadoby where idodpadovanadoba=7052");
+		Sql("insert into telverel_nadoby1 (idodpadovanadoba, idsubjekterp) values (0, 7050), (7052, 7050); insert into telverel_nadoby (idodpadovanadoba, stav) values (7052, 'N')");
+		VO.TelverelSluzba.Odoslane.Clear();
 		try
 		{
 			VO.DialogWindow.ShowHook = d => User.Press(d, "btnOK");
 			User.Menu(oOkno, "Telverel", "Nadoba");
 			Assert.Equal("Telverel: Odoslané: VS 7050", aSpravy.Single());
+			Assert.Equal(new[] { "Nadoba:7052" }, VO.TelverelSluzba.Odoslane.Select(c => c.Split(' ')[0]));
 			VO.DialogWindow.ShowHook = d => User.Press(d, "btnNavrat");
 			User.Menu(oOkno, "Telverel", "Nadoba");
 			Assert.Single(aSpravy);
@@ -260,6 +264,7 @@ public class Part007Tests : IDisposable
 			VO.DialogWindow.ShowHook = null;
 			G.G_VERSION = cVerzia;
 			oOkno.EndWindow();
+			Sql("delete from telverel_nadoby1 where idsubjekterp=7050; delete from telverel_nadoby where idodpadovanadoba=7052");
 			Sql("delete from evidpopl where rodcis=7050");
 		}
 	}

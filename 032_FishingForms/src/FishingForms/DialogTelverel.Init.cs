@@ -33,7 +33,8 @@ public partial class DialogTelverel
 		E_NAVRAT = true;
 	}
 
-	/// <summary>Sends what is ticked for the payer: the subject, its properties and containers (by the ids the Telverel tables keep), its decisions.</summary>
+	/// <summary>Sends what is ticked for the payer: the subject, its properties and containers (by the ids the Telverel tables keep, each
+	/// once, 0 skipped), its decisions.</summary>
 	public virtual __Usual btnOK(params __Usual[] x)
 	{
 		string cRodcis = XSharp.Core.Functions.AllTrim(RT.AsString(oDCRodcis.Value));
@@ -47,6 +48,7 @@ public partial class DialogTelverel
 		{
 			foreach (__Usual nId in (__Array)UTILDZN.Functions.SelectPole("TELVEREL_NEHNUTELNOSTI1", "distinct IDnehnutelnost", "IDSubjektERP=" + RT.Val(cRodcis).ToString()))
 			{
+				if (RT.Empty(nId)) continue;	// an id 0 is no property (the register's batch skips it too)
 				lOk &= (bool)Z04_Pribevex.Functions.TELVEREL_Aktualizuj_Nehnutelnosti(E_Porovnaj, RT.AsString(nId), false);
 			}
 		}
@@ -54,6 +56,7 @@ public partial class DialogTelverel
 		{
 			foreach (__Usual nId in (__Array)UTILDZN.Functions.SelectPole("TELVEREL_NADOBY1", "distinct IDOdpadovaNadoba", "IDSubjektERP=" + RT.Val(cRodcis).ToString()))
 			{
+				if (RT.Empty(nId)) continue;	// nor an id 0 a container
 				lOk &= (bool)Z04_Pribevex.Functions.TELVEREL_Aktualizuj_Nadoby(E_Porovnaj, RT.AsString(nId), false);
 			}
 		}
