@@ -181,6 +181,9 @@ public class Part007Tests : IDisposable
 		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, telefon) values (7051, 'Psíčkar007', 'Jano', '.F.', 'Lipová 1', '0900')");
 		Sql("delete from pes" + G.G_ROK + " where rodcis=7051");
 		Sql("insert into pes" + G.G_ROK + " (rodcis, rodcis1, priezvisko, znamka1) values (7051, 1, 'Psíčkar007', 'Z-77')");
+		Sql("delete from evidpopl where rodcis=7054; delete from pes" + G.G_ROK + " where rodcis=7054");
+		Sql("insert into evidpopl (rodcis, priezvisko, prav) values (7054, 'Firma007', '.T.')");	// no tag, first name, street or phone
+		Sql("insert into pes" + G.G_ROK + " (rodcis, rodcis1, priezvisko) values (7054, 1, 'Firma007')");
 		var aPred = (G.G_DBPES, G.G_TalmelorVzor);
 		G.G_DBPES = "pes" + G.G_ROK;
 		G.G_TalmelorVzor = cDir;
@@ -190,6 +193,7 @@ public class Part007Tests : IDisposable
 			User.Menu(Shell, "ÚPVS", "ZverejneniePes");
 			Assert.Contains("Zverejnenie úspešne vykonané", aSpravy.Last());
 			Assert.Contains("Z-77;Jano;Psíčkar007;;;Lipová 1;0900", File.ReadAllLines(Path.Combine(cDir, "zverejnenie", "psy.txt")));
+			Assert.Contains(";;Firma007;;;;", File.ReadAllLines(Path.Combine(cDir, "zverejnenie", "psy.txt")));
 			VO.DialogWindow.ShowHook = d => { ((Dialog1)d).SetValue("test"); User.Press(d, "PBOK"); };
 			User.Menu(Shell, "ÚPVS", "Nacitaj eForm");
 			Assert.Contains("<eform>skúška</eform>", aSpravy.Last());
@@ -197,8 +201,8 @@ public class Part007Tests : IDisposable
 		finally
 		{
 			VO.DialogWindow.ShowHook = null;
-			Sql("delete from pes" + G.G_ROK + " where rodcis=7051");
-			Sql("delete from evidpopl where rodcis=7051");
+			Sql("delete from pes" + G.G_ROK + " where rodcis in (7051, 7054)");
+			Sql("delete from evidpopl where rodcis in (7051, 7054)");
 			(G.G_DBPES, G.G_TalmelorVzor) = aPred;
 		}
 	}

@@ -114,7 +114,7 @@ public partial class ShellOkno
 		oSel.Execute();
 		for (; (bool)UTILDZN.Functions.ShowSelError_xide(false, false, oSel) && !oSel.EoF; oSel.Skip())
 		{
-			__Usual P(string c) => XSharp.Core.Functions.AllTrim(AsString(oSel.FieldGet(c)));
+			__Usual P(string c) => IsNil(oSel.FieldGet(c)) ? "" : XSharp.Core.Functions.AllTrim(AsString(oSel.FieldGet(c)));	// an empty column goes out empty
 			__Usual[] aPes = { new __Usual(oZoznam), P("ulica"), "", P("znamka1"), "", "", P("priezvisko"), P("meno"), P("telefon") };
 			if (lCifer) E.ZverejneniePesTriedaCifer(aPes); else E.ZverejneniePesTrieda(aPes);
 		}

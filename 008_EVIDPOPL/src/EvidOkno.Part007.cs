@@ -8,12 +8,11 @@ using E = EmailDLL.Functions;
 /// <summary>Part 007's e-government calls for the register's current payer (its menu ÚPVS poplatníka).</summary>
 public partial class EvidOkno
 {
+	/// <summary>The payer's column c, trimmed; an empty (NULL) column goes out empty.</summary>
+	private string P(string c) => RT.IsNil(oEvidServer.FieldGet(c)) ? "" : Core.AllTrim(RT.AsString(oEvidServer.FieldGet(c)));
+
 	/// <summary>The payer's values in the order the identity calls take them: eDesk, name, surname, birth number, IČO, VS, repeat.</summary>
-	private __Usual[] Identita()
-	{
-		__Usual P(string c) => Core.AllTrim(RT.AsString(oEvidServer.FieldGet(c)));
-		return new __Usual[] { "", P("meno"), P("priezvisko"), P("rc"), P("ico"), Aktualny(), false };
-	}
+	private __Usual[] Identita() => new __Usual[] { "", P("meno"), P("priezvisko"), P("rc"), P("ico"), Aktualny(), false };
 
 	private static __Usual UkazIdentitu(string cVolanie, __Usual uIdentita)
 	{
@@ -33,7 +32,7 @@ public partial class EvidOkno
 	{
 		__Usual nRodcis = Aktualny();
 		var oOkno = new EmailOkno(Glob.oShellOkno);
-		oOkno.NaplnOkno("", "", Core.AllTrim(RT.AsString(oEvidServer.FieldGet("idgovis"))), "");
+		oOkno.NaplnOkno("", "", P("idgovis"), "");
 		oOkno.Show();
 		return oOkno.E_Send ? E.WS_Notifikacia(RT.Str(nRodcis, 5), oOkno.E_SUBJECT, oOkno.E_TEXT, false) : (__Usual)false;
 	}
