@@ -158,6 +158,33 @@ public class Part007Tests : IDisposable
 		}
 	}
 
+	[Fact]
+	public void Register_VratIdentitu_OfACompanyAndAPerson_AnUnknownPersonIsLoggedByHisBirthNumber()
+	{
+		string cDir = Priecinok();
+		File.WriteAllText(Path.Combine(cDir, "edesk.txt"), "ico://sk/00123456;Obec Vzorová;3;00123456;\nrc://sk/8203151234;Ján Osoba007;1;;8203151234\n");
+		Sql("delete from evidpopl where rodcis=7053");
+		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, rc) values (7053, 'Osoba007', 'Ján', '.F.', '8203151234')");
+		EvidOkno oOkno = Platitel();
+		try
+		{
+			User.Menu(oOkno, "ÚPVS poplatníka", "VratIdentitu");
+			Assert.Contains("URI: ico://sk/00123456\r\neDesk: Ano", aSpravy.Last());
+			User.Type(oOkno, "PRIEZVHLADAJ", "Osoba007");
+			User.Menu(oOkno, "ÚPVS poplatníka", "VratIdentitu");
+			Assert.Contains("URI: rc://sk/8203151234\r\neDesk: Nie", aSpravy.Last());
+			File.WriteAllText(Path.Combine(cDir, "edesk.txt"), "");
+			aSpravy.Clear();
+			User.Menu(oOkno, "ÚPVS poplatníka", "VratIdentitu");
+			Assert.Equal(new[] { "OZT_GETIDENTITY: 7053 RČ:Osoba007_Ján/8203151234 Identita nenájdená", "VratIdentitu VS 7053: URI: \r\neDesk: XXX" }, aSpravy);
+		}
+		finally
+		{
+			oOkno.EndWindow();
+			Sql("delete from evidpopl where rodcis in (7050, 7053)");
+		}
+	}
+
 	/// <summary>The payment of a PAY by square code: base32hex, the 4-byte header, raw LZMA (lc 3, lp 0, pb 2, 128 kB), the CRC32 before the fields.</summary>
 	private static string PayBySquare(string cKod)
 	{

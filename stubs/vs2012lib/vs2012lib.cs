@@ -118,20 +118,44 @@ namespace vs2012lib
 			return new Vysledok(true);
 		}
 
-		/// <summary>The eDesks of edesk.txt whose URI, ICO or RC is among the arguments.</summary>
-		public __Usual VratZoznamEDesk(params __Usual[] x)
+		/// <summary>The lines of edesk.txt (URI, name, status, ICO, RC) whose URI, ICO or RC is among the values given.</summary>
+		private static IEnumerable<string[]> EDesky(IEnumerable<__Usual> aHodnoty)
 		{
-			var aHladaj = x.Skip(1).Select(u => u.ToString().Trim()).Where(c => c.Length > 0).ToList();
-			var a = (File.Exists(Miesto.Cesta("edesk.txt")) ? File.ReadAllLines(Miesto.Cesta("edesk.txt")) : new string[0]).Select(r => r.Split(';')).Where(p => p.Length >= 5 && new[] { p[0], p[3], p[4] }.Any(c => c.Length > 0 && aHladaj.Contains(c.Trim())))
-				.Select(p => (__Usual)new Objekt(("GeneralDataField", new Objekt(("URIFIELD", p[0]), ("FormattedNameField", p[1]))), ("UPVSAttributesField", new Objekt(("EdeskStatusField", (int)XSharp.RT.Functions.Val(p[2]))))));
-			return new Vysledok(new ZoznamObjektov(a));
+			var aHladaj = aHodnoty.Select(u => u.ToString().Trim()).Where(c => c.Length > 0).ToList();
+			return (File.Exists(Miesto.Cesta("edesk.txt")) ? File.ReadAllLines(Miesto.Cesta("edesk.txt")) : new string[0]).Select(r => r.Split(';')).Where(p => p.Length >= 5 && new[] { p[0], p[3], p[4] }.Any(c => c.Length > 0 && aHladaj.Contains(c.Trim())));
 		}
 
-		/// <summary>The identity of the first matching eDesk: its URI and delivery state.</summary>
+		/// <summary>IRSP2's and TUCS's list of the eDesks matching the arguments after the first (PO/FO).</summary>
+		public __Usual VratZoznamEDesk(params __Usual[] x) =>
+			new Vysledok(new ZoznamObjektov(EDesky(x.Skip(1)).Select(p => (__Usual)new Objekt(("GeneralDataField", new Objekt(("URIFIELD", p[0]), ("FormattedNameField", p[1]))), ("UPVSAttributesField", new Objekt(("EdeskStatusField", (int)XSharp.RT.Functions.Val(p[2]))))))));
+
+		/// <summary>IRSP's identity of the first matching eDesk, in the shape its caller reads: GeneralData (URI), UPVSAttributes
+		/// (EdeskStatus), CorporateBody (its full name: the name of an eDesk with an ICO), PhysicalPerson's PersonName (GivenNames,
+		/// FamilyNames: the name of an eDesk with an RC, its last word the family name) and the count of its PhysicalAddresses (none kept).</summary>
 		public __Usual VratIdentitu(params __Usual[] x)
 		{
-			var oZoznam = (ZoznamObjektov)__Usual.ToObject(((Vysledok)__Usual.ToObject(VratZoznamEDesk(new __Usual[] { "" }.Concat(x).ToArray())))["result"]);
-			return oZoznam.Count == 0 ? new Vysledok(__Usual._NIL, 1, "Identita nenájdená") : new Vysledok(oZoznam.Get(0));
+			string[] p = EDesky(x).FirstOrDefault();
+			if (p == null) return new Vysledok(__Usual._NIL, 1, "Identita nenájdená");
+			string cOsoba = p[4].Trim().Length > 0 ? p[1].Trim() : "";
+			int n = cOsoba.LastIndexOf(' ');
+			return new Vysledok(new Identita(("GeneralData", new Objekt(("URI", p[0]), ("FormattedName", p[1]))), ("UPVSAttributes", new Objekt(("EdeskStatus", (int)XSharp.RT.Functions.Val(p[2])))),
+				("CorporateBody", new Objekt(("CorporateBodyFullName", p[3].Trim().Length > 0 ? p[1].Trim() : ""))),
+				("PhysicalPerson", new Objekt(("PersonName", new MenoOsoby { cMena = n < 0 ? "" : cOsoba.Substring(0, n), cPriezvisko = cOsoba.Substring(n + 1) })))));
+		}
+
+		/// <summary>An identity of IRSP: its values, and its addresses counted by a method.</summary>
+		public class Identita : Objekt
+		{
+			public Identita(params (string, __Usual)[] a) : base(a) { }
+			public __Usual PhysicalAddresses_count() => 0;
+		}
+
+		/// <summary>A person's name: GivenNames(i), FamilyNames(i) give the i-th (one each here).</summary>
+		public class MenoOsoby : Objekt
+		{
+			public string cMena = "", cPriezvisko = "";
+			public __Usual GivenNames(__Usual i) => (int)i == 0 ? cMena : "";
+			public __Usual FamilyNames(__Usual i) => (int)i == 0 ? cPriezvisko : "";
 		}
 
 		public __Usual preloz_identitydata(__Usual o) => o;
