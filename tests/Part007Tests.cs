@@ -39,7 +39,8 @@ public class Part007Tests : IDisposable
 	[Fact]
 	public void EmailOkno_FromMenu_SendWritesTheMessage()
 	{
-		Priecinok();
+		string cPriloha = Path.Combine(Priecinok(), "vymer.txt");
+		File.WriteAllText(cPriloha, "Výmer 007");
 		EmailOkno oOkno = null;
 		VO.DialogWindow.ShowHook = d =>
 		{
@@ -48,6 +49,7 @@ public class Part007Tests : IDisposable
 			User.Type(d, "EmailTo", "obcan@obec.example");
 			User.Type(d, "EmailSubject", "Predmet");
 			User.Type(d, "EmailText", "Text správy");
+			User.Type(d, "EmailPrilohy", cPriloha + "\r\n");
 			User.Press(d, "btnSend");
 		};
 		try
@@ -61,8 +63,10 @@ public class Part007Tests : IDisposable
 		Assert.True(oOkno.E_Send);
 		Assert.Equal(("urad@obec.example", "obcan@obec.example", "Predmet", "Text správy"), (oOkno.E_FROM, oOkno.E_TO, oOkno.E_SUBJECT, oOkno.E_TEXT));
 		string cSprava = File.ReadAllText(Directory.GetFiles(Path.Combine(vs2012lib.Miesto.Priecinok, "posta")).Single());
-		Assert.Contains("To: obcan@obec.example", cSprava);
+		Assert.Contains("From: urad@obec.example\r\nTo: obcan@obec.example", cSprava);
 		Assert.Contains("Text správy", cSprava);
+		Assert.Contains("filename=\"vymer.txt\"", cSprava);
+		Assert.Contains(Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("Výmer 007")), cSprava);
 	}
 
 	[Fact]

@@ -34,8 +34,8 @@ public partial class ShellOkno
 		return lUpvs;
 	}
 
-	/// <summary>The e-mail window: what it holds when Send is chosen goes out as part 007 sends its notifications
-	/// (the IRSP client of the e-government services, logged in with the IRSP_DAP_* parameters).</summary>
+	/// <summary>The e-mail window: what it holds when Send is chosen (the sender, the files listed as attachments with the rest) goes
+	/// out as part 007 sends its notifications (the IRSP client of the e-government services, logged in with the IRSP_DAP_* parameters).</summary>
 	public virtual __Usual EmailOkno(params __Usual[] x)
 	{
 		var oOkno = new global::EmailOkno(this);
@@ -47,7 +47,7 @@ public partial class ShellOkno
 		var oKlient = new OleAutoObject("vs2012lib.fenrevia.irsp.irsp");
 		Send(oKlient, "VytvorKlienta", G.GHttp_IXTATRO);
 		Send(oKlient, "NastavPrihlasovacieUdaje", Parameter("IRSP_DAP_MENO"), Parameter("IRSP_DAP_HESLO"));
-		object oVysledok = __Usual.ToObject(Send(oKlient, "OdosliNotifikaciu", oOkno.E_TO, oOkno.E_SUBJECT, oOkno.E_TEXT));
+		object oVysledok = __Usual.ToObject(Send(oKlient, "OdosliNotifikaciu", oOkno.E_TO, oOkno.E_SUBJECT, oOkno.E_TEXT, oOkno.E_FROM, oOkno.E_PRILOHY));
 		if (IVarGet(oVysledok, "errorCode") != 0)
 		{
 			UTILDZN.Functions.OZT("EmailOkno - chyba", IVarGet(oVysledok, "errorMessage"));

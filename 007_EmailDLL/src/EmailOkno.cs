@@ -20,6 +20,7 @@ public partial class EmailOkno : VO.DialogWindow
 	public string E_TO;
 	public string E_SUBJECT;
 	public string E_TEXT;
+	public string E_PRILOHY;
 
 	[XSharp.Internal.ClipperCallingConvention(new string[] { })]
 	public virtual __Usual btnSend(params __Usual[] args)
@@ -31,6 +32,7 @@ public partial class EmailOkno : VO.DialogWindow
 		E_TO = (string)oDCEmailTo.Value;
 		E_SUBJECT = (string)oDCEmailSubject.Value;
 		E_TEXT = (string)oDCEmailText.Value;
+		E_PRILOHY = (string)oDCEmailPrilohy.Value;
 		// The edited field values are copied into the public fields first, because the caller
 		// reads them after the dialog has closed.
 		EndDialog();

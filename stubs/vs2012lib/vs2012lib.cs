@@ -2,7 +2,7 @@
 // IRSP, IRSP2, TUCS and Registratura.UPVS, the TELVEREL waste-register client, PayBySquare, ZXing, vsclass) and
 // vs2008lib.vsclass (with its task-progress window, VO.FenreviaProgress). Nothing is sent anywhere: the service address given to VytvorKlienta is only kept. Everything is
 // answered from the folder Miesto.Priecinok (DANZNEH_VS2012LIB, else <temp>/danzneh-vs2012lib): e-mail notifications
-// are written to posta/*.eml instead of being sent by SMTP, incoming filings are podania/<form type>/<id>.xml,
+// are written to posta/*.eml (with their sender and attached files) instead of being sent by SMTP, incoming filings are podania/<form type>/<id>.xml,
 // eDesks are the lines "URI;name;status;ICO;RC" of edesk.txt; TELVEREL keeps what it is sent in memory.
 using System;
 using System.Collections.Generic;
@@ -72,13 +72,23 @@ namespace vs2012lib
 		public __Usual VytvorKlienta(__Usual cUrl) { cAdresa = cUrl.ToString(); return new Vysledok(true); }
 		public __Usual NastavPrihlasovacieUdaje(__Usual cLogin, __Usual cHeslo) { cMeno = cLogin.ToString(); return new Vysledok(true); }
 
-		/// <summary>Writes the notification to the eDesk or e-mail address cKomu into posta/ as a message file.</summary>
-		public __Usual OdosliNotifikaciu(__Usual cKomu, __Usual cPredmet, __Usual cText)
+		/// <summary>Writes the notification to the eDesk or e-mail address cKomu into posta/ as a message file: from cOd (else the
+		/// login name), with the files that cPrilohy lists one a line attached (MIME, base64); a listed file that is missing sends nothing.</summary>
+		public __Usual OdosliNotifikaciu(__Usual cKomu, __Usual cPredmet, __Usual cText, __Usual cOd = default, __Usual cPrilohy = default)
 		{
 			if (string.IsNullOrWhiteSpace(cKomu.ToString())) return new Vysledok(false, 1, "Chýba adresát");
+			var aPrilohy = (cPrilohy.IsNil ? "" : cPrilohy.ToString()).Split('\r', '\n').Select(c => c.Trim()).Where(c => c.Length > 0).ToList();
+			string cChyba = aPrilohy.FirstOrDefault(c => !File.Exists(c));
+			if (cChyba != null) return new Vysledok(false, 2, "Príloha " + cChyba + " neexistuje");
 			Directory.CreateDirectory(Miesto.Cesta("posta"));
 			string cSubor = Miesto.Cesta("posta", DateTime.Now.ToString("yyyyMMdd-HHmmss-fff") + "-" + Guid.NewGuid().ToString("N").Substring(0, 6) + ".eml");
-			File.WriteAllText(cSubor, "From: " + cMeno + "\r\nTo: " + cKomu.ToString().Trim() + "\r\nSubject: " + cPredmet.ToString().Trim() + "\r\nDate: " + DateTime.Now.ToString("R") + "\r\n\r\n" + cText + "\r\n");
+			string cHranica = "=_" + Guid.NewGuid().ToString("N"), cSprava = "From: " + (cOd.IsNil || cOd.ToString().Trim().Length == 0 ? cMeno : cOd.ToString().Trim())
+				+ "\r\nTo: " + cKomu.ToString().Trim() + "\r\nSubject: " + cPredmet.ToString().Trim() + "\r\nDate: " + DateTime.Now.ToString("R") + "\r\n";
+			if (aPrilohy.Count == 0) cSprava += "\r\n" + cText + "\r\n";
+			else cSprava += "MIME-Version: 1.0\r\nContent-Type: multipart/mixed; boundary=\"" + cHranica + "\"\r\n\r\n--" + cHranica + "\r\nContent-Type: text/plain; charset=utf-8\r\n\r\n" + cText + "\r\n"
+				+ string.Concat(aPrilohy.Select(c => "--" + cHranica + "\r\nContent-Type: application/octet-stream; name=\"" + Path.GetFileName(c) + "\"\r\nContent-Disposition: attachment; filename=\"" + Path.GetFileName(c)
+					+ "\"\r\nContent-Transfer-Encoding: base64\r\n\r\n" + Convert.ToBase64String(File.ReadAllBytes(c), Base64FormattingOptions.InsertLineBreaks) + "\r\n")) + "--" + cHranica + "--\r\n";
+			File.WriteAllText(cSubor, cSprava);
 			return new Vysledok(cSubor);
 		}
 
