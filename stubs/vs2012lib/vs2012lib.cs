@@ -2,7 +2,7 @@
 // IRSP, IRSP2, TUCS and Registratura.UPVS, the TELVEREL waste-register client, PayBySquare, ZXing, vsclass) and
 // vs2008lib.vsclass (with its task-progress window, VO.FenreviaProgress). Nothing is sent anywhere: the service address given to VytvorKlienta is only kept. Everything is
 // answered from the folder Miesto.Priecinok (DANZNEH_VS2012LIB, else <temp>/danzneh-vs2012lib): e-mail notifications
-// are written to posta/*.eml instead of being sent by SMTP, incoming filings are podania/<form type>/<id>.xml,
+// are written to posta/*.eml (with their sender and attached files) instead of being sent by SMTP, incoming filings are podania/<form type>/<id>.xml,
 // eDesks are the lines "URI;name;status;ICO;RC" of edesk.txt; TELVEREL keeps what it is sent in memory.
 using System;
 using System.Collections.Generic;
@@ -72,13 +72,23 @@ namespace vs2012lib
 		public __Usual VytvorKlienta(__Usual cUrl) { cAdresa = cUrl.ToString(); return new Vysledok(true); }
 		public __Usual NastavPrihlasovacieUdaje(__Usual cLogin, __Usual cHeslo) { cMeno = cLogin.ToString(); return new Vysledok(true); }
 
-		/// <summary>Writes the notification to the eDesk or e-mail address cKomu into posta/ as a message file.</summary>
-		public __Usual OdosliNotifikaciu(__Usual cKomu, __Usual cPredmet, __Usual cText)
+		/// <summary>Writes the notification to the eDesk or e-mail address cKomu into posta/ as a message file: from cOd (else the
+		/// login name), with the files that cPrilohy lists one a line attached (MIME, base64); a listed file that is missing sends nothing.</summary>
+		public __Usual OdosliNotifikaciu(__Usual cKomu, __Usual cPredmet, __Usual cText, __Usual cOd = default, __Usual cPrilohy = default)
 		{
 			if (string.IsNullOrWhiteSpace(cKomu.ToString())) return new Vysledok(false, 1, "Chýba adresát");
+			var aPrilohy = (cPrilohy.IsNil ? "" : cPrilohy.ToString()).Split('\r', '\n').Select(c => c.Trim()).Where(c => c.Length > 0).ToList();
+			string cChyba = aPrilohy.FirstOrDefault(c => !File.Exists(c));
+			if (cChyba != null) return new Vysledok(false, 2, "Príloha " + cChyba + " neexistuje");
 			Directory.CreateDirectory(Miesto.Cesta("posta"));
 			string cSubor = Miesto.Cesta("posta", DateTime.Now.ToString("yyyyMMdd-HHmmss-fff") + "-" + Guid.NewGuid().ToString("N").Substring(0, 6) + ".eml");
-			File.WriteAllText(cSubor, "From: " + cMeno + "\r\nTo: " + cKomu.ToString().Trim() + "\r\nSubject: " + cPredmet.ToString().Trim() + "\r\nDate: " + DateTime.Now.ToString("R") + "\r\n\r\n" + cText + "\r\n");
+			string cHranica = "=_" + Guid.NewGuid().ToString("N"), cSprava = "From: " + (cOd.IsNil || cOd.ToString().Trim().Length == 0 ? cMeno : cOd.ToString().Trim())
+				+ "\r\nTo: " + cKomu.ToString().Trim() + "\r\nSubject: " + cPredmet.ToString().Trim() + "\r\nDate: " + DateTime.Now.ToString("R") + "\r\n";
+			if (aPrilohy.Count == 0) cSprava += "\r\n" + cText + "\r\n";
+			else cSprava += "MIME-Version: 1.0\r\nContent-Type: multipart/mixed; boundary=\"" + cHranica + "\"\r\n\r\n--" + cHranica + "\r\nContent-Type: text/plain; charset=utf-8\r\n\r\n" + cText + "\r\n"
+				+ string.Concat(aPrilohy.Select(c => "--" + cHranica + "\r\nContent-Type: application/octet-stream; name=\"" + Path.GetFileName(c) + "\"\r\nContent-Disposition: attachment; filename=\"" + Path.GetFileName(c)
+					+ "\"\r\nContent-Transfer-Encoding: base64\r\n\r\n" + Convert.ToBase64String(File.ReadAllBytes(c), Base64FormattingOptions.InsertLineBreaks) + "\r\n")) + "--" + cHranica + "--\r\n";
+			File.WriteAllText(cSubor, cSprava);
 			return new Vysledok(cSubor);
 		}
 
@@ -118,20 +128,44 @@ namespace vs2012lib
 			return new Vysledok(true);
 		}
 
-		/// <summary>The eDesks of edesk.txt whose URI, ICO or RC is among the arguments.</summary>
-		public __Usual VratZoznamEDesk(params __Usual[] x)
+		/// <summary>The lines of edesk.txt (URI, name, status, ICO, RC) whose URI, ICO or RC is among the values given.</summary>
+		private static IEnumerable<string[]> EDesky(IEnumerable<__Usual> aHodnoty)
 		{
-			var aHladaj = x.Skip(1).Select(u => u.ToString().Trim()).Where(c => c.Length > 0).ToList();
-			var a = (File.Exists(Miesto.Cesta("edesk.txt")) ? File.ReadAllLines(Miesto.Cesta("edesk.txt")) : new string[0]).Select(r => r.Split(';')).Where(p => p.Length >= 5 && new[] { p[0], p[3], p[4] }.Any(c => c.Length > 0 && aHladaj.Contains(c.Trim())))
-				.Select(p => (__Usual)new Objekt(("GeneralDataField", new Objekt(("URIFIELD", p[0]), ("FormattedNameField", p[1]))), ("UPVSAttributesField", new Objekt(("EdeskStatusField", (int)XSharp.RT.Functions.Val(p[2]))))));
-			return new Vysledok(new ZoznamObjektov(a));
+			var aHladaj = aHodnoty.Select(u => u.ToString().Trim()).Where(c => c.Length > 0).ToList();
+			return (File.Exists(Miesto.Cesta("edesk.txt")) ? File.ReadAllLines(Miesto.Cesta("edesk.txt")) : new string[0]).Select(r => r.Split(';')).Where(p => p.Length >= 5 && new[] { p[0], p[3], p[4] }.Any(c => c.Length > 0 && aHladaj.Contains(c.Trim())));
 		}
 
-		/// <summary>The identity of the first matching eDesk: its URI and delivery state.</summary>
+		/// <summary>IRSP2's and TUCS's list of the eDesks matching the arguments after the first (PO/FO).</summary>
+		public __Usual VratZoznamEDesk(params __Usual[] x) =>
+			new Vysledok(new ZoznamObjektov(EDesky(x.Skip(1)).Select(p => (__Usual)new Objekt(("GeneralDataField", new Objekt(("URIFIELD", p[0]), ("FormattedNameField", p[1]))), ("UPVSAttributesField", new Objekt(("EdeskStatusField", (int)XSharp.RT.Functions.Val(p[2]))))))));
+
+		/// <summary>IRSP's identity of the first matching eDesk, in the shape its caller reads: GeneralData (URI), UPVSAttributes
+		/// (EdeskStatus), CorporateBody (its full name: the name of an eDesk with an ICO), PhysicalPerson's PersonName (GivenNames,
+		/// FamilyNames: the name of an eDesk with an RC, its last word the family name) and the count of its PhysicalAddresses (none kept).</summary>
 		public __Usual VratIdentitu(params __Usual[] x)
 		{
-			var oZoznam = (ZoznamObjektov)__Usual.ToObject(((Vysledok)__Usual.ToObject(VratZoznamEDesk(new __Usual[] { "" }.Concat(x).ToArray())))["result"]);
-			return oZoznam.Count == 0 ? new Vysledok(__Usual._NIL, 1, "Identita nenájdená") : new Vysledok(oZoznam.Get(0));
+			string[] p = EDesky(x).FirstOrDefault();
+			if (p == null) return new Vysledok(__Usual._NIL, 1, "Identita nenájdená");
+			string cOsoba = p[4].Trim().Length > 0 ? p[1].Trim() : "";
+			int n = cOsoba.LastIndexOf(' ');
+			return new Vysledok(new Identita(("GeneralData", new Objekt(("URI", p[0]), ("FormattedName", p[1]))), ("UPVSAttributes", new Objekt(("EdeskStatus", (int)XSharp.RT.Functions.Val(p[2])))),
+				("CorporateBody", new Objekt(("CorporateBodyFullName", p[3].Trim().Length > 0 ? p[1].Trim() : ""))),
+				("PhysicalPerson", new Objekt(("PersonName", new MenoOsoby { cMena = n < 0 ? "" : cOsoba.Substring(0, n), cPriezvisko = cOsoba.Substring(n + 1) })))));
+		}
+
+		/// <summary>An identity of IRSP: its values, and its addresses counted by a method.</summary>
+		public class Identita : Objekt
+		{
+			public Identita(params (string, __Usual)[] a) : base(a) { }
+			public __Usual PhysicalAddresses_count() => 0;
+		}
+
+		/// <summary>A person's name: GivenNames(i), FamilyNames(i) give the i-th (one each here).</summary>
+		public class MenoOsoby : Objekt
+		{
+			public string cMena = "", cPriezvisko = "";
+			public __Usual GivenNames(__Usual i) => (int)i == 0 ? cMena : "";
+			public __Usual FamilyNames(__Usual i) => (int)i == 0 ? cPriezvisko : "";
 		}
 
 		public __Usual preloz_identitydata(__Usual o) => o;
