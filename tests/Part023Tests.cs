@@ -105,10 +105,50 @@ public class Part023Tests : IDisposable
 		var oPozemky = User.Menu(oShell, "Daň z nehnuteľností", "PozemkyOkno");
 		Assert.Contains("Poplatník Test023b nemá zadaný objekt POZEMKY2026", cOtazka);
 		Assert.Equal(1, Pocet("pozemky2026", "rodcis=" + (VS + 1) + " and rodcis1=1 and ks='02' and priezvisko='Test023b'"));
-		User.Menu(oPozemky, "Rôzne", "Nová veta");
+		var oOprava = User.Menu(oPozemky, "Rôzne", "Nová veta");
 		Assert.Equal(1, Pocet("pozemky2026", "rodcis=" + (VS + 1) + " and rodcis1=2 and ks='02'"));
-		Assert.Equal("FORMVIEW", AsString(((VO.DataWindow)oPozemky).CurrentView));
+		Assert.Equal("FORMVIEW", AsString(((VO.DataWindow)oOprava).CurrentView));
+		Assert.Equal(2, (int)((VO.DataWindow)oOprava).FIELDGET(new __Symbol("rodcis1")));	// the edit form of the new land
+		oOprava.EndWindow();
 		oPozemky.EndWindow();
+	}
+
+	[Fact]
+	public void BytOkno_FlatTypedInEditForm_OkSavesAndJournals_InsertApartmentRecordsTakesIt()
+	{
+		G.G_RODCIS = VS + 1;
+		VO.TextBox.Answer = t => 6;
+		var oZoznam = User.Menu(oShell, "Daň z nehnuteľností", "BytOkno");	// Yes: the payer's first flat
+		var oByt = User.Menu(oZoznam, "Rôzne", "Oprava");
+		foreach (var (cPole, cHodnota) in new[] { ("ulica", "Dlhá 7"), ("parcela", "55/1"), ("druh", "byt"), ("r15a", "52"), ("p_dan_byt", "17.16") })
+		{
+			User.Type(oByt, cPole, cHodnota);
+		}
+		User.Menu(oByt, "Okno", "OK");
+		Assert.Equal(1, Pocet("byt2026", "rodcis=" + (VS + 1) + " and ulica='Dlhá 7' and parcela='55/1' and druh='byt' and r15a=52 and p_dan_byt=17.16"));
+		Assert.Equal(1, Pocet("zurnal", "rodcis=" + (VS + 1) + " and operacia='U' and druh='M' and tabulka='BYT2026'"));
+		User.Menu(oShell, "Daň z nehnuteľností", "InsertApartmentRecords");
+		Assert.Equal(1, Pocet("bytstapoz2026", "rodcis=" + (VS + 1) + " and objekt='BYT' and ulica='Dlhá 7' and plocha=52 and p_dan=17.16"));
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void StavbyOkno_EditLeftWithoutSaving_KeepsRow_VymazVetuDeletesAndJournals()
+	{
+		var oZoznam = User.Menu(oShell, "Daň z nehnuteľností", "StavbyOkno");
+		var oStavba = User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Type(oStavba, "ulica", "Krátka 9");
+		string cOtazky = "";
+		VO.TextBox.Answer = t => { cOtazky += t.Message + "|"; return 6; };
+		User.Menu(oStavba, "Okno", "Opustiť");
+		Assert.Contains("bez zápisu", cOtazky);
+		Assert.Equal(0, Pocet("stavby2026", "ulica='Krátka 9'"));
+		User.Menu(oZoznam, "Rôzne", "Vymaž vetu");
+		Assert.Contains("vymazať", cOtazky);
+		Assert.Equal(0, Pocet("stavby2026", "tmst='01.01.2026  10:00:00.004'"));
+		Assert.Equal(1, Pocet("stavby2026", "rodcis=" + VS));
+		Assert.Equal(1, Pocet("zurnal", "tmst='01.01.2026  10:00:00.004' and operacia='V' and tabulka='STAVBY2026'"));
+		oZoznam.EndWindow();
 	}
 
 	[Fact]

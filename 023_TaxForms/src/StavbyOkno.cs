@@ -4,9 +4,13 @@ using VO;
 using static XSharp.Core.Functions;
 using static XSharp.RT.Functions;
 
-/// <summary>The buildings' window (G_DBSTAVBY rows of the payer): street and parcel of the row, its sheet of rows 15-29, the cadastre button.</summary>
+/// <summary>The buildings' window (G_DBSTAVBY rows of the payer): a field for each column its ids name, its sheet of rows 15-29, the cadastre button.</summary>
 public partial class StavbyOkno : ObjektOkno
 {
+	protected SingleLineEdit oDCulica, oDCsupis, oDCcisku, oDCnazku, oDCvlastnik, oDCspravca, oDCnajomca, oDCchkpodiel, oDCchkbezpodiel, oDCspoluvl,
+		oDCspoluvlurcdoh, oDCpopis, oDCdruh, oDCcudz_ano, oDClv, oDCel, oDCpocobjekt, oDCroknadobud, oDCexp_doba, oDCdovulavy, oDCdat_osl_od, oDCosl_roky,
+		oDCdat_oslob, oDCpocosl, oDCdop_vym, oDCr15, oDCr16, oDCr17, oDCr18, oDCr19, oDCr20, oDCr21, oDCr22, oDCr23, oDCr24, oDCr25, oDCperc_znizenie,
+		oDCr28, oDCp_dan, oDCparcela, oDCoslob, oDCrodcis, oDCprav, oDCpriezvisko, oDCfree1, oDCfree2, oDCpozn, oDCr27, oDCks;
 	protected PushButton oCCbtnZobrazViac;
 
 	[ClipperCallingConvention(new string[] { "oWindow", "iCtlID", "oServer", "uExtra" })]
@@ -14,6 +18,8 @@ public partial class StavbyOkno : ObjektOkno
 	{
 		TaxForms.Prvky.Vytvor(this, typeof(TaxForms.BuildingFieldIds));
 		Menu = new UHRMENU();
+		Caption = "[Stavby]";
+		PostInit(x);
 	}
 
 	public virtual string E_ULICA => AllTrim(AsString(FIELDGET(new __Symbol("ulica"))));
