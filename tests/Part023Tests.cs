@@ -264,6 +264,30 @@ public class Part023Tests : IDisposable
 	}
 
 	[Fact]
+	public void W_Autpred2013_EditFormListsMachines_ButtonsActOnThePickedOne()
+	{
+		Sql("insert into autpred (tmst, rodcis, rodcis1, priezvisko, ks, prav) values ('01.02.2026  10:00:02.023', " + VS + ", 1, 'Test023', '23', '.F.')");
+		Sql("insert into sub_autpred (tmst, rodcis, rodcis1, porcis, druh, vyrob_cislo, sadzba, predpis) values ('01.02.2026  10:00:02.023', " + VS + ", 1, 1, '01', 'V-11', 100, 100), "
+			+ "('01.02.2026  10:00:02.023', " + VS + ", 1, 2, '02', 'C-22', 150, 150)");
+		var oZoznam = User.Menu(oShell, "Poplatky", "W Autpred2013");
+		var oOprava = (VO.DataWindow)User.Menu(oZoznam, "Rôzne", "Oprava");
+		var oStroje = (VO.DataWindow)__Usual.ToObject(IVarGet(oOprava, "oSFSub_Autpred"));
+		Assert.Same(oOprava.__Canvas, oStroje.__Form.Parent);
+		var oGrid = ((VO.DataBrowser)oStroje.Browser).Grid;
+		Assert.Equal(2, oGrid.RowCount);
+		oGrid.CurrentCell = oGrid.Rows[1].Cells[0];	// the user picks the second machine
+		var oAutomat = User.Press(oOprava, "btnSubZmena");
+		Assert.Equal("C-22", AllTrim(AsString(User.Control(oAutomat, "vyrob_cislo").Value)));
+		User.Press(oAutomat, "Opustiť");
+		VO.TextBox.Answer = t => 6;
+		User.Press(oOprava, "btnsubVymaz");
+		Assert.Equal(0, Pocet("sub_autpred", "tmst='01.02.2026  10:00:02.023' and vyrob_cislo='C-22'"));
+		Assert.Equal(1, Pocet("sub_autpred", "tmst='01.02.2026  10:00:02.023' and vyrob_cislo='V-11'"));
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
 	public void W_AutNevyh_NewRecordKeepsDefaults_CheckOnlyListsDifference()
 	{
 		G.G_RODCIS = VS + 1;

@@ -35,6 +35,9 @@ public partial class W_Autpred2013 : DataWindow
 		{
 			base.oAktBrowser = oZoznam;
 			Caption = "[" + cDruh + "-oprava]";
+			// the form shows its list of machines: the one picked there is the one the buttons act on
+			oSFSub_Autpred.ViewAs(new __Symbol("BROWSEVIEW"));
+			__Embed(oSFSub_Autpred);
 			Use(oZoznam.Server);
 			NaplnAutPred();
 			PreValidate();
@@ -130,6 +133,13 @@ public partial class Sub_AutPredOkno : DataWindow
 		return new PolozkaOkno("sub_" + G.G_DBNAME, AsString(Send(oForm.Server, "FIELDGET", new __Symbol("tmst"))), nId, AsString(cCinnost), oForm.Server,
 			new[] { "druh", "druh_tovarov", "adresa_prev", "vyrob_cislo", "ident_cislo", "datumod", "datumdo", "sadzba", "predpis" },
 			() => oForm.PreValidate());
+	}
+
+	/// <summary>The machine picked in the list (the record the server moves to) becomes the chosen one.</summary>
+	public override __Usual Notify(int kNotification, __Usual uDescription = default)
+	{
+		if (kNotification != VO.Functions.NOTIFYINTENTTOMOVE) P_SubID = FIELDGET(new __Symbol("id"));
+		return base.Notify(kNotification, uDescription);
 	}
 
 	public virtual __Usual CelkPrepocet_SubAut(__Usual cSql, __Usual lIbaKontrola)
