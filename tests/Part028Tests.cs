@@ -71,6 +71,21 @@ public class Part028Tests : IDisposable
 	}
 
 	[Fact]
+	public void Correction_OffersTheBuildingKindsOfTheRates_TheChosenOneSaved()
+	{
+		Sql("update rozvoj2026 set druh1='' where tmst='T028-1'");
+		var oOprava = Oprava(Otvor());
+		Assert.Equal(3, ((ComboBox)User.Control(oOprava, "DRUH")).ItemCount);	// koef ROZ 01 and 02, and none
+		User.Type(oOprava, "DRUH", "02 " + "Stavba na podnikanie".PadRight(56));
+		foreach (var (cPole, cHodnota) in new[] { ("celkvymera1", "50"), ("sadzba1", "10") })
+			User.Type(oOprava, cPole, cHodnota);
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.DoesNotContain("Nezadaný druh stavby", cSprava);
+		Assert.Equal(1, (int)U.SelectPocet("rozvoj2026", "tmst='T028-1' and druh1 like '02 Stavba na podnikanie%'"));
+		foreach (var o in oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<RozvojOkno>().ToList()) o.EndWindow();
+	}
+
+	[Fact]
 	public void NewRecord_FromMenu_InsertsPayersNextRow_OpustitRemovesIt()
 	{
 		var oZoznam = User.Menu(oShell.Value, "Poplatky", "Poplatok za rozvoj");

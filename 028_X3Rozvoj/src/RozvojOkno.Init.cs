@@ -108,6 +108,8 @@ public partial class RozvojOkno
 		oCCbtnKoef = new PushButton(this, "BTNKOEF", __Usual._NIL, __Usual._NIL, "Koef");
 		oCCbtnVytvorSplatkuRozvoj = new PushButton(this, "BTNVYTVORSPLATKUROZVOJ", __Usual._NIL, __Usual._NIL, "VytvorSplatkuRozvoj");
 		oCCbtnZobrazPrilohy = new PushButton(this, "BTNZOBRAZPRILOHY", __Usual._NIL, __Usual._NIL, "ZobrazPrilohy");
+		// the correction form (uExtra: the list) offers the building kinds (koef ROZ), as WRozvojOkno fills the list's, before PostInit shows the record's
+		if (x.Length > 3 && !x[3].IsNil) NaplnG_CISDRUHRozvoj("ROZ");
 		PostInit(x);
 	}
 
