@@ -37,7 +37,8 @@ namespace UTILDZN
 			cHladajPole = AllTrim(G.pFokusMenoDBFPrem);
 			if (cHladajPole.Length == 0) return OZT("Hľadanie", "Najprv sa postav na pole, podľa ktorého sa má hľadať.");
 			cHladajHodnotu = AllTrim(AsString(IVarGet(oOkno, cHladajPole)));
-			Send(IVarGet(oOkno, "Server"), "GoTop");
+			// the value was typed into the current row's field (a menu command takes what is typed): the row keeps its stored value
+			(__Usual.ToObject(IVarGet(oOkno, "Server")) as SQLSelect)?.__FieldRevert(new __Symbol(cHladajPole));
 			return Najdi(oOkno, false);
 		}
 
@@ -55,7 +56,7 @@ namespace UTILDZN
 			object oServer = __Usual.ToObject(IVarGet(oOkno, "Server"));
 			if (cHladajPole.Length == 0 || oServer == null) return false;
 			int nPovodny = (int)IVarGet(oServer, "RecNo");
-			if (lDalsi) Send(oServer, "Skip");
+			Send(oServer, lDalsi ? "Skip" : "GoTop");	// a search from the top, a continuation from the next row; not found: back to the row the user was on
 			while (!(bool)IVarGet(oServer, "EoF"))
 			{
 				if (AllTrim(AsString(Send(oServer, "FIELDGET", new __Symbol(cHladajPole)))).StartsWith(cHladajHodnotu, System.StringComparison.OrdinalIgnoreCase))

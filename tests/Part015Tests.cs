@@ -138,4 +138,24 @@ public class Part015Tests : IDisposable
 		}
 		finally { G.SQL_BYORDER = ""; }
 	}
+
+	/// <summary>Hľadanie > Hľadaj in the list's form: the value typed into the field the user stands on finds the first row that
+	/// begins with it, or says it is not there and stays on the row; the row typed into keeps its stored value.</summary>
+	[Fact]
+	public void Hladaj_ValueTypedIntoTheField_FindsItsRowOrSaysNotFound()
+	{
+		Sql("insert into hroby" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, strana) values ('T015G', " + RODCIS + ", 1, 'Hrobár', '99', '.F.', 'A12'), ('T015H', " + RODCIS + ", 2, 'Hrobár', '99', '.F.', 'B05')");
+		var oZoznam = User.Menu(Shell, "Poplatky", "HROBY");
+		User.Menu(oZoznam, "Rôzne", "Obraz");
+		var oServer = (DataServer)__Usual.ToObject(IVarGet(oZoznam, "Server"));
+		User.Type(oZoznam, "strana", "B");
+		User.Menu(oZoznam, "Hľadanie", "Hľadaj");
+		Assert.Equal(2, oServer.RecNo);
+		User.Type(oZoznam, "strana", "Z");
+		User.Menu(oZoznam, "Hľadanie", "Hľadaj");
+		Assert.Contains("Hľadanie: Nenájdené: Z", aSpravy);
+		Assert.Equal((2, "B05"), (oServer.RecNo, AsString(User.Control(oZoznam, "strana").Value)));
+		oServer.GoTop();
+		Assert.Equal("A12", AsString(oServer.FieldGet(new __Symbol("strana"))));
+	}
 }

@@ -146,6 +146,13 @@ namespace VO
 			return uValue;
 		}
 
+		/// <summary>Puts back into the current row the value the field was read with (undoes a FieldPut not yet written).</summary>
+		public void __FieldRevert(__Usual uField)
+		{
+			int n = FieldPos(uField);
+			if (n > 0 && !EoF && _aOrig.TryGetValue(_aRows[_nPos], out object[] aOld) && aOld != null) _aRows[_nPos][n - 1] = aOld[n - 1];
+		}
+
 		public int FieldWidth(__Usual uField)
 		{
 			int n = FieldPos(uField);
