@@ -13,8 +13,8 @@ namespace UTILDZN
 		public static __Usual NaplnCisVerej(params __Usual[] x) => G.oShellOkno.NaplnCiselnik("koef where " + G.G_RokPodmienka + " and skratka='VER' order by druh");
 
 		/// <summary>OpenPOplatokOknoSelect(lAll, cTable, nRodcis1): the executed select of a fee table (cTable, else G_FORMAT[0]), of
-		/// the payer G_RODCIS (either sign) and row nRodcis1 unless lAll, under UnicavoFilter, ordered by SQL_BYORDER (else by
-		/// PAR_INDEX: surname or payer); NIL when the select fails.</summary>
+		/// the payer G_RODCIS (either sign) and row nRodcis1 unless lAll, under UnicavoFilter, ordered by SQL_BYORDER, which it
+		/// clears (else by PAR_INDEX: surname or payer); NIL when the select fails.</summary>
 		public static __Usual OpenPOplatokOknoSelect(params __Usual[] x)
 		{
 			bool lVsetky = Arg(x, 0).IsLogic && (bool)Arg(x, 0);
@@ -24,6 +24,7 @@ namespace UTILDZN
 			if (!Empty(G.UnicavoFilter)) cWhere += (cWhere.Length > 0 ? " and " : "") + "(" + G.UnicavoFilter + ")";
 			string cTable = Empty(Arg(x, 1)) ? G.G_FORMAT[0] : AsString(Arg(x, 1));
 			string cOrder = !Empty(G.SQL_BYORDER) ? G.SQL_BYORDER : G.PAR_INDEX == "priezv" ? "priezvisko,rodcis1" : "rodcis,rodcis1";
+			G.SQL_BYORDER = "";	// an Index orders the list it reopens (its select keeps the order when read again), not the lists opened later
 			var oSel = new SQLSelect("select * from " + cTable + (cWhere.Length > 0 ? " where " + cWhere : "") + " order by " + cOrder, G.oSpojenie1);
 			oSel.Execute();
 			return (bool)ShowSelError_xide(false, false, oSel) ? new __Usual(oSel) : __Usual._NIL;

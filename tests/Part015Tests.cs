@@ -130,13 +130,37 @@ public class Part015Tests : IDisposable
 		User.Menu(oZoznam, "Rôzne", "Oprava");
 		var oOprava = Oprava();
 		User.Type(oOprava, "c_hrobu", "90");
-		try
-		{
-			var oNovy = User.Menu(oOprava, "Hľadanie", "Index");
-			Assert.Equal("c_hrobu,rodcis,rodcis1", G.SQL_BYORDER);
-			Assert.Equal(12, (int)Send(IVarGet(oNovy, "Server"), "FIELDGET", new __Symbol("C_HROBU")));
-		}
-		finally { G.SQL_BYORDER = ""; }
+		var oNovy = User.Menu(oOprava, "Hľadanie", "Index");
+		Assert.Equal(12, (int)Send(IVarGet(oNovy, "Server"), "FIELDGET", new __Symbol("C_HROBU")));
+	}
+
+	/// <summary>The list's Hľadanie > Suma and Index take the column the user clicked in it (the columns the browser made from
+	/// the fields); the order is that list's: the list opened next keeps its own.</summary>
+	[Fact]
+	public void Suma_Index_OfTheClickedColumn_NextListInItsOwnOrder()
+	{
+		Sql("insert into hroby" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, c_hrobu, p_dan) values ('T015E', " + RODCIS + ", 1, 'Hrobár', '99', '.F.', 90, 10), ('T015F', " + RODCIS + ", 2, 'Hrobár', '99', '.F.', 12, 5.5)");
+		User.Menu(Shell, "Evidencia", "EvidOkno");	// the register the list's reopening asks whether all payers are shown
+		G.G_RODCIS = RODCIS;
+		G.pFokusMenoDBFPrem = "pozn";	// the field an edit form had last
+		var oZoznam = User.Menu(Shell, "Poplatky", "HROBY");
+		string cSuma = "";
+		VO.DialogWindow.ShowHook = d => cSuma = string.Join("|", System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<System.Windows.Forms.Control>(d.__Canvas.Controls), c => c.Text));
+		Klikni(oZoznam, 1, "P_DAN");
+		User.Menu(oZoznam, "Hľadanie", "Suma");
+		Assert.Contains("15.50", cSuma);
+		Klikni(oZoznam, 0, "C_HROBU");
+		var oNovy = User.Menu(oZoznam, "Hľadanie", "Index");
+		Assert.Equal(12, (int)Send(IVarGet(oNovy, "Server"), "FIELDGET", new __Symbol("C_HROBU")));
+		var oDalsi = User.Menu(Shell, "Poplatky", "HROBY");
+		Assert.Equal(90, (int)Send(IVarGet(oDalsi, "Server"), "FIELDGET", new __Symbol("C_HROBU")));
+	}
+
+	/// <summary>Clicks the list's row (from 0, another than the current one: the list moves to it) in the column of the field.</summary>
+	private static void Klikni(Window oZoznam, int nRiadok, string cPole)
+	{
+		var oGrid = ((DataBrowser)__Usual.ToObject(IVarGet(oZoznam, "Browser"))).Grid;
+		oGrid.CurrentCell = oGrid.Rows[nRiadok].Cells[System.Linq.Enumerable.Single(System.Linq.Enumerable.Cast<System.Windows.Forms.DataGridViewColumn>(oGrid.Columns), c => c.HeaderText == cPole).Index];
 	}
 
 	/// <summary>Hľadanie > Hľadaj in the list's form: the value typed into the field the user stands on finds the first row that

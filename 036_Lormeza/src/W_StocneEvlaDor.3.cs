@@ -270,7 +270,7 @@ public partial class W_StocneEvlaDor : VO.DataWindow
 		XSharp.RT.Functions.Send(new __Usual(oSel), "execute");
 		XSharp.RT.Functions.Send(new __Usual((object)Global.Functions.oHodinyOkno), "hide");
 
-		if (!(bool)Utilities.Functions.ShowSelError_xide(false, false, new __Usual(oSel)))
+		if ((bool)Utilities.Functions.ShowSelError_xide(false, false, new __Usual(oSel)))
 		{
 			if (__Usual.__InexactNotEquals(XSharp.RT.Functions.IVarGet(oSel, "PoplSuma"), __Usual._NIL))
 			{
