@@ -229,6 +229,21 @@ public class Part033MenuTests : IDisposable
 		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet(cMenu + G.G_ROK, "rodcis=" + RODCIS + " and p_dan=" + nPDan + " and spolu=" + (nPDan - 30)));
 	}
 
+	/// <summary>The social-care form's combos have no list: the text typed into them is saved.</summary>
+	[Fact]
+	public void SOCIALNEP_TextTypedIntoItsCombos_Saved()
+	{
+		var oZoznam = User.Menu(Shell, "Poplatky", "SOCIALNEP");
+		User.Menu(oZoznam, "Rôzne", "Nová veta");
+		var oOprava = (VO.Window)System.Linq.Enumerable.Single(System.Linq.Enumerable.Select(Shell.GetAllChildren(), u => __Usual.ToObject(u)), w => ((VO.Window)w).Caption.StartsWith("[Soc.dávky-oprava]"));
+		User.Type(oOprava, "pravoplatnost", "01." + G.G_ROK.Substring(2));
+		User.Type(oOprava, "zamestnanie", "dôchodca");
+		User.Type(oOprava, "vybavuje", "Nováková");
+		User.Type(oOprava, "odkazanost1", "IV");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("socialnep" + G.G_ROK, "rodcis=" + RODCIS + " and zamestnanie='dôchodca' and vybavuje='Nováková' and odkazanost1='IV'"));
+	}
+
 	[Fact]
 	public void ZmluvyBP1_NewContract_FormSavesTheRent()
 	{

@@ -10,7 +10,7 @@ using WF = System.Windows.Forms;
 public static class User
 {
 	private static void Raise(WF.Control c, string cOn) =>
-		typeof(WF.Control).GetMethod(cOn, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+		(typeof(WF.Control).GetMethod(cOn, BindingFlags.Instance | BindingFlags.NonPublic) ?? c.GetType().GetMethod(cOn, BindingFlags.Instance | BindingFlags.NonPublic)).Invoke(c, new object[] { EventArgs.Empty });
 
 	private static string Plain(string c) => (c ?? "").Replace("&", "").Trim();
 
@@ -43,11 +43,12 @@ public static class User
 	{
 		var c = Control(w, cField).__Control;
 		Raise(c, "OnEnter");
-		if (c is WF.ComboBox cb && cb.Items.Count > 0)
+		if (c is WF.ComboBox cb)
 		{
 			int i = cb.FindStringExact(cText);
 			Assert.True(i >= 0 || cb.DropDownStyle != WF.ComboBoxStyle.DropDownList, "no item " + cText + " in " + cField);
-			if (i >= 0) cb.SelectedIndex = i; else cb.Text = cText;
+			if (i >= 0) cb.SelectedIndex = i;
+			else { cb.Text = cText; Raise(cb, "OnTextUpdate"); }	// typed, not picked
 		}
 		else c.Text = cText;
 		Raise(c, "OnLeave");

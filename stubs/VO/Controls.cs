@@ -313,12 +313,14 @@ namespace VO
 
 	public partial class ComboBox : ListBox
 	{
-		/// <summary>A combo, like an edit, tells its window of gaining and losing the focus.</summary>
-		public ComboBox(params __Usual[] x) : base(new WF.ComboBox { DropDownStyle = WF.ComboBoxStyle.DropDownList }, x)
+		/// <summary>A combo, like an edit, tells its window of gaining and losing the focus; as VO's drop-down combo it takes the
+		/// text typed into it (its value, and written to its field when it is left) as well as an item picked from its list.</summary>
+		public ComboBox(params __Usual[] x) : base(new WF.ComboBox { DropDownStyle = WF.ComboBoxStyle.DropDown }, x)
 		{
 			__Control.Enter += (s, e) => __Notify(w => w.EditFocusChange(new EditFocusChangeEvent(this, true)));
+			((WF.ComboBox)__Control).TextUpdate += (s, e) => lTyped = true;
 		}
 		internal override void __Leave() { base.__Leave(); __Notify(w => w.EditFocusChange(new EditFocusChangeEvent(this, false))); }
-		public override string CurrentText { get => __Control.Text; set { var cb = (WF.ComboBox)__Control; if (cb.DropDownStyle == WF.ComboBoxStyle.DropDownList) __SetValue(value); else cb.Text = value ?? ""; } }
+		public override string CurrentText { get => __Control.Text; set => __SetValue(value); }
 	}
 }
