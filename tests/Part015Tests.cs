@@ -28,7 +28,7 @@ public class Part015Tests : IDisposable
 	{
 		Zmaz();
 		Sql("insert into evidpopl (tmst, rodcis, priezvisko, prav) values ('T015A', " + RODCIS + ", 'Hrobár', '.F.'), ('T015B', " + RODCIS2 + ", 'Kopáč', '.F.')");
-		Sql("insert into eskratka (rodcis, ks) values (" + RODCIS2 + ", '" + G.G_INDKS[0] + "')");
+		Sql("insert into eskratka (rodcis, ks) values (" + RODCIS2 + ", '" + G.KsPoplatku("HROBY") + "')");	// the graves' code (the list takes it)
 		VO.TextBox.Answer = t => { aSpravy.Add(t.Caption + ": " + t.Message); return 6; };
 		G.G_RODCIS = RODCIS;
 	}

@@ -154,7 +154,7 @@ public class Part031Tests : IDisposable
 		VO.TextBox.Answer = null;
 		VO.DialogWindow.ShowHook = null;
 		foreach (var u in Shell.GetAllChildren()) Send(u, "EndWindow");
-		foreach (string c in new[] { "ubytkap" + G.G_ROK, "evidpopl", "zurnal" }) Sql("delete from " + c + " where rodcis in (" + RODCIS + "," + RODCIS2 + ")");
+		foreach (string c in new[] { "ubytkap" + G.G_ROK, "evidpopl", "zurnal", "uhrady" }) Sql("delete from " + c + " where rodcis in (" + RODCIS + "," + RODCIS2 + ")");
 	}
 
 	[Fact]
@@ -169,6 +169,21 @@ public class Part031Tests : IDisposable
 		User.Menu(oZoznam, "Rôzne", "Vymaž vetu");
 		Assert.Equal(1, Pocet("rodcis=" + RODCIS));
 		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zurnal", "rodcis=" + RODCIS + " and operacia='V'"));
+	}
+
+	/// <summary>Užívateľ 6 lists the row's payments of the accommodation fee's code, not those of the dog tax (the settings' KS).</summary>
+	[Fact]
+	public void Uzivatel6_ListsThePaymentsOfTheAccommodationFee()
+	{
+		Sql("insert into ubytkap" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav) values ('T031U', " + RODCIS + ", 1, 'Penzión', '99', '.F.')");
+		Sql("insert into uhrady (id, datuhr, suma, rodcis, rodcis1, kspopl) select 'T031P' || n, '10/04/" + G.G_ROK + "', s, " + RODCIS + ", 1, k from (values (1, 6.25, "
+			+ "(select kspopl from uctzdroj.cispopl where ks='ubytkap' and rok='" + G.G_ROK + "')), (2, 9.75, '31')) v(n, s, k)");
+		var oZoznam = User.Menu(Shell, "Poplatky", "UBYTKAP");
+		string cUhrady = null;
+		VO.DialogWindow.ShowHook = d => cUhrady = d.GetControl("UHRADY").TextValue;
+		User.Menu(oZoznam, "Užívateľ", "6");
+		Assert.Contains("6.25", cUhrady);
+		Assert.DoesNotContain("9.75", cUhrady);
 	}
 
 	[Fact]
@@ -210,7 +225,27 @@ public class Part033MenuTests : IDisposable
 	{
 		VO.TextBox.Answer = null;
 		foreach (var u in Shell.GetAllChildren()) Send(u, "EndWindow");
-		foreach (string c in new[] { "zmluvynajb" + G.G_ROK, "jpd27" + G.G_ROK, "jpdfv" + G.G_ROK, "socialnep" + G.G_ROK, "evidpopl", "zurnal" }) Sql("delete from " + c + " where rodcis=" + RODCIS);
+		foreach (string c in new[] { "zmluvynajb", "jpd24", "jpd27", "jpdfv", "socialnep", "hroby", "ubytkap" }) Sql("delete from " + c + G.G_ROK + " where rodcis=" + RODCIS);
+		foreach (string c in new[] { "evidpopl", "zurnal" }) Sql("delete from " + c + " where rodcis=" + RODCIS);
+	}
+
+	/// <summary>A new row of a fee opened after another fee's window (the nursery, code JAS) carries its own fee's code of the
+	/// accounting code list.</summary>
+	[Theory]
+	[InlineData("JPD24")]
+	[InlineData("JPD27")]
+	[InlineData("JPDFV")]
+	[InlineData("SOCIALNEP")]
+	[InlineData("HROBY")]
+	[InlineData("UBYTKAP")]
+	public void NovaVeta_AfterAnotherFee_TheRowCarriesItsOwnFeesCode(string cMenu)
+	{
+		User.Menu(Shell, "Poplatky", "W JasleDS");
+		G.G_RODCIS = RODCIS;
+		var oZoznam = User.Menu(Shell, "Poplatky", cMenu);
+		User.Menu(oZoznam, "Rôzne", "Nová veta");
+		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet(cMenu + G.G_ROK, "rodcis=" + RODCIS + " and ks<>'JAS' and ks=(select kspopl from uctzdroj.cispopl where ks='"
+			+ cMenu.ToLowerInvariant() + "' and rok='" + G.G_ROK + "')"));
 	}
 
 	[Theory]

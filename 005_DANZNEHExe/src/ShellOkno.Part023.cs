@@ -9,6 +9,7 @@ public partial class ShellOkno
 	{
 		FORMATNAME = cTabulka;
 		G_CelkovyPohlad = oEvidOkno != null && XSharp.RT.Functions.IVarGet(oEvidOkno, "CheckBox2") == true;
+		NastavKS(cKs);	// the fee shown: its code in the window's queries
 		ZistiIdentUdaje(cKs);
 		return TaxForms.Functions.SP4_OpenObjekt(G_CelkovyPohlad, cTabulka, true, __Usual._NIL, true);
 	}

@@ -11,10 +11,7 @@ public partial class ShellOkno_external_class
 		G_FORMAT = new[] { cFormat + (G_ROK == "2011" ? "" : G_ROK) };
 		FORMATNAME = G_FORMAT[0];
 		// new rows get the fee's constant symbol from the accounting code list of the year
-		var oKs = new VO.SQLSelect("select kspopl from " + SQL_UCTZDROJ + ".dbo.cispopl where ks=? and rok=?", oSpojenie1);
-		oKs.Execute(cFormat, G_ROK);
-		G_KSYMBOL = oKs.EoF ? "" : XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.AsString(oKs.FIELDGET(1)));
-		oKs.Close();
+		G_KSYMBOL = KsPoplatku(cFormat);
 		if (cSkratka != null && !(bool)NaplnKoef(cSkratka))
 		{
 			return false;

@@ -94,6 +94,9 @@ namespace Z04_Pribevex
 			G.G_FORMAT_BEZ_ROK = new[] { cFormat };
 			G.G_FORMAT = new[] { cFormat + G.G_ROK };
 			G.FORMATNAME = G.G_FORMAT[0];
+			// new rows and the payments take the fee's constant symbol from the accounting code list of the year
+			G.NastavKS(G.KsPoplatku(cFormat));
+			G.G_KSYMBOL = G.G_INDKS[0];
 			G.UnicavoFilter = "";
 			if (!G.G_RODCIS.IsNil) G.oShellOkno.ZistiIdentUdaje();
 			bool lVsetky = G.oEvidOkno != null && (bool)(IVarGet(G.oEvidOkno, "CheckBox2") == true) || G.G_RODCIS.IsNil;
