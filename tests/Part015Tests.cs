@@ -93,6 +93,17 @@ public class Part015Tests : IDisposable
 		Assert.Equal(2, Pocet("rodcis=" + RODCIS));
 		User.Menu(oZoznam, "Rôzne", "Vymaž vetu");
 		Assert.Equal(1, Pocet("rodcis=" + RODCIS));
+		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zurnal", "rodcis=" + RODCIS + " and operacia='V' and tabulka='HROBY" + G.G_ROK + "'"));	// the grave table's journal
+	}
+
+	/// <summary>Okno > Opustiť in the list's form view (Rôzne > Obraz) leaves the list.</summary>
+	[Fact]
+	public void Opustit_InTheListsFormView_LeavesTheList()
+	{
+		var oZoznam = Zoznam();
+		User.Menu(oZoznam, "Rôzne", "Obraz");
+		User.Menu(oZoznam, "Okno", "Opustiť");
+		Assert.DoesNotContain(oZoznam, System.Linq.Enumerable.Select(Shell.GetAllChildren(), u => __Usual.ToObject(u)));
 	}
 
 	[Fact]

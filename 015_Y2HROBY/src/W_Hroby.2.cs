@@ -179,7 +179,7 @@ public partial class W_Hroby : VO.DataWindow
 		{
 			return __Usual._NIL;
 		}
-		XSharp.RT.Functions.Send((object)Global.Functions.oHodinyOkno, "Info", "odpady", "Vymazanie vety");
+		XSharp.RT.Functions.Send((object)Global.Functions.oHodinyOkno, "Info", Global.Functions.G_FORMAT[0], "Vymazanie vety");
 		pstring = (string)XSharp.RT.Functions.IVarGet(oServer, "tmst");
 		// The timestamp of the following record is kept so the list can reopen there. "EOF" is
 		// used when the deleted record is the last one.
@@ -215,7 +215,7 @@ public partial class W_Hroby : VO.DataWindow
 				rroRodcis, //rodcis
 				"V", //operácia V vymaž. vetu M manuálna operacia
 				"M",
-				"odpady", //text
+				Global.Functions.G_FORMAT[0], //text
 				0,
 				__Usual._NIL,
 				pDan

@@ -205,6 +205,7 @@ public partial class W_Hroby : DataWindow
         {
             Send(Browser, "SetStandardStyle", 0);
             Menu = new Z_UPDATEMENU();
+            oAktBrowser = this;	// the list is the browser its own form view's commands (Opustiť, the steps) work on
         }
         else
         {
