@@ -63,6 +63,21 @@ create operator + (leftarg = timestamp, rightarg = numeric, procedure = tsql_add
 drop operator if exists - (timestamp, numeric);
 create operator - (leftarg = timestamp, rightarg = numeric, procedure = tsql_subdays);
 
+-- a char(n) value keeps its padding in left(), right() and + as on SQL Server (PostgreSQL's casts to text trim it):
+-- left(STAV,1)+'T'+right(STAV,3) of 'E' in char(5) is 'ET' and three blanks
+create or replace function tsql_padded(x bpchar) returns text language sql immutable strict as $$ select format('%s', x) $$;
+create or replace function left(x bpchar, n int) returns text language sql immutable strict as $$ select pg_catalog.left(tsql_padded(x), n) $$;
+create or replace function right(x bpchar, n int) returns text language sql immutable strict as $$ select pg_catalog.right(tsql_padded(x), n) $$;
+create or replace function tsql_concat(a bpchar, b text) returns text language sql immutable as $$ select tsql_padded(a) || b $$;
+create or replace function tsql_concat(a text, b bpchar) returns text language sql immutable as $$ select a || tsql_padded(b) $$;
+create or replace function tsql_concat(a bpchar, b bpchar) returns text language sql immutable as $$ select tsql_padded(a) || tsql_padded(b) $$;
+drop operator if exists + (bpchar, text);
+create operator + (leftarg = bpchar, rightarg = text, procedure = tsql_concat);
+drop operator if exists + (text, bpchar);
+create operator + (leftarg = text, rightarg = bpchar, procedure = tsql_concat);
+drop operator if exists + (bpchar, bpchar);
+create operator + (leftarg = bpchar, rightarg = bpchar, procedure = tsql_concat);
+
 -- The Crypt function of the GCryptZdroj database: a plain stand-in that does no cipher at all.
 create schema if not exists gcryptzdroj;
 create or replace function gcryptzdroj.crypt(x text, key int) returns text language sql immutable as $$ select x $$;
