@@ -30,7 +30,7 @@ public class Part017Tests : IDisposable
 
 	private static void Zmaz()
 	{
-		foreach (string c in new[] { "uhrady", "evidpopl", "e_skratka2026", "splatky", "zurnal" })
+		foreach (string c in new[] { "uhrady", "evidpopl", "e_skratka2026", "eskratka", "splatky", "zurnal" })
 		{
 			Sql("delete from " + c + " where rodcis between 17000 and 17999");
 		}
@@ -306,6 +306,47 @@ public class Part017Tests : IDisposable
 		User.Type(oOkno, "DATPLATDO", "31.12.2026");
 		User.Press(oOkno, "BTNSAVE");
 		Assert.Equal(1, Pocet("cisbanucet", "tmst='017-B1' and bic='TATRSKBX' and iban='SK3112000000198742637541' and datplatdo='31.12.2026'"));
+	}
+
+	// Nový with two payers of one birth-number prefix: leaving RČ opens the picker (W_Evidpopl), the payer chosen there fills the
+	// window; a surname that finds one payer fills the window with him
+	[Fact]
+	public void Novy_LookupOfSeveralPayers_ThePickedOneFills_SurnameOfOneFillsHim()
+	{
+		Sql("insert into evidpopl (rodcis, rc, priezvisko, meno, ulica, psc, obec, nazov, prav) values (17010, '7001011710', 'Dvojník', 'Ján', 'Horná 10', '90010', 'Obec', 'Obec', '.F.'), "
+			+ "(17011, '7001011711', 'Dvojníková', 'Eva', 'Dolná 11', '90011', 'Mesto', 'Mesto', '.F.')");
+		Sql("insert into " + Global.Functions.G_DBESKRATKA + " (rodcis, ks) values (17010, '" + Global.Functions.G_INDKS[0] + "'), (17011, '" + Global.Functions.G_INDKS[0] + "')");	// the fee's payers
+		var oOkno = Otvor<PaymentsDialog>("Úhrady", "PaymentsDialog");
+		User.Press(oOkno, "BTNNOVY");
+		DialogWindow.ShowHook = d =>
+		{
+			var oZoznam = (DataServer)__Usual.ToObject(((DataWindow)__Usual.ToObject(RT.IVarGet(d, "oSFW_EVIDPOPL_SUB"))).Server);
+			oZoznam.GoTop();
+			while (!oZoznam.EoF && (int)RT.Val(RT.AsString(oZoznam.FieldGet("RODCIS"))) != 17011) oZoznam.Skip();
+			RT.Send(d, "btnPrenos");
+		};
+		User.Type(oOkno, "RC", "7001011");
+		Assert.Equal(17011, (int)RT.Val(RT.AsString(oOkno.FIELDGET("ICOM"))));
+		Assert.Equal(("Dvojníková Eva", "Dolná 11", "90011  Mesto"), (RT.AsString(oOkno.FIELDGET("POPLATNIK")).Trim(), RT.AsString(oOkno.FIELDGET("ULICA")).Trim(), RT.AsString(oOkno.FIELDGET("PSCMESTO")).Trim()));
+		User.Press(oOkno, "BTNNULL");
+		User.Press(oOkno, "BTNNOVY");
+		User.Type(oOkno, "POPLATNIK", "Dvojníko");
+		Assert.Equal(17011, (int)RT.Val(RT.AsString(oOkno.FIELDGET("ICOM"))));
+		Assert.Equal(("Dvojníková Eva", "Dolná 11", false), (RT.AsString(oOkno.FIELDGET("POPLATNIK")).Trim(), RT.AsString(oOkno.FIELDGET("ULICA")).Trim(), (bool)oOkno.FIELDGET("CBPO")));
+		oOkno.EndWindow();
+	}
+
+	// Storno of an exported payment: a counter-row, and the original's state 'E' becomes 'ET' and blanks (SQL Server's
+	// left(STAV,1)+'T'+right(STAV,3) of char(5)), so a second storno is refused
+	[Fact]
+	public void Storno_ExportedPayment_CounterRow_OriginalMarkedET()
+	{
+		string cId = Platba(17002, 15m, "E    ");
+		var oOkno = NaRiadku(cId);
+		User.Press(oOkno, "BTNSTORNO");
+		Assert.True(1 == Pocet("uhrady", "id='" + cId + "' and stav='ET' and kspopl='00'"), string.Join(" | ", aSpravy));
+		Assert.Equal(1, Pocet("uhrady", "rodcis=17002 and suma=-15"));
+		oOkno.EndWindow();
 	}
 
 	// Nový: leaving the VS looks the payer up; the kind chosen in the combo gives its code

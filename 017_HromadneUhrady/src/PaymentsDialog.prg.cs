@@ -57,7 +57,7 @@ public partial class PaymentsDialog : VO.DataDialog
 		// nothing.
 		if (oSelAux == null)
 		{
-			return (__Usual)(object)this;
+			return new __Usual(this);
 		}
 		else
 		{
@@ -196,7 +196,6 @@ public partial class PaymentsDialog : VO.DataDialog
 				}
 				else
 				{
-					oSelAux.Close();
 					break;
 				}
 			}
@@ -221,8 +220,9 @@ public partial class PaymentsDialog : VO.DataDialog
 			// method then fills no fields.
 			if (oSelAux.RecCount > (__Usual)1)
 			{
-				cvysl = new W_Evidpopl((__Usual)(object)this, __Usual._NIL, __Usual._NIL, (__Usual)(object)oSelAux);
-				RT.__InternalSend((__Usual)cvysl, "show", new __Usual[] { LookupMode });
+				cvysl = new W_Evidpopl(new __Usual(this), __Usual._NIL, __Usual._NIL, new __Usual(oSelAux));
+				RT.__InternalSend(new __Usual(cvysl), "show", new __Usual[] { LookupMode });
+				oSelAux.Close();
 			}
 			else
 			{
@@ -237,6 +237,7 @@ public partial class PaymentsDialog : VO.DataDialog
 				cPSC = RT.StrTran(cPSC, " ", "0");
 				cMesto = Core.AllTrim((string)oSelAux.FIELDGET(ControlSymbols.Nazov));
 				cRodCis = Core.AllTrim(RT.Str(oSelAux.FIELDGET(ControlSymbols.Rodcis)));
+				oSelAux.Close();
 				// A Prav value of ".F." marks a natural person. Any other value marks a legal
 				// entity, whose name is just the surname field.
 				LegalEntityCheckBox.Value = !RT.__StringEquals(cPRIC, ".F.");
@@ -269,8 +270,8 @@ public partial class PaymentsDialog : VO.DataDialog
 			}
 			if (oSel.RecCount > (__Usual)1)
 			{
-				cvysl = new W_Evidpopl((__Usual)(object)this, __Usual._NIL, __Usual._NIL, (__Usual)(object)oSel);
-				RT.__InternalSend((__Usual)cvysl, "show", new __Usual[] { LookupMode });
+				cvysl = new W_Evidpopl(new __Usual(this), __Usual._NIL, __Usual._NIL, new __Usual(oSel));
+				RT.__InternalSend(new __Usual(cvysl), "show", new __Usual[] { LookupMode });
 			}
 			else
 			{

@@ -3,7 +3,7 @@ using XSharp.Internal;
 using VO;
 using static XSharp.RT.Functions;
 
-/// <summary>W_EVIDPOPL: picks one payer of several found; Prenos hands its number to the payments window (PrenosRodcis).</summary>
+/// <summary>W_EVIDPOPL: picks one payer of several found; Prenos hands its number to the payments window (PrenosRodcis), which fills in the payer.</summary>
 public class W_Evidpopl : DialogWindow
 {
 	protected DataWindow oSFW_EVIDPOPL_SUB;
@@ -22,7 +22,8 @@ public class W_Evidpopl : DialogWindow
 	public virtual __Usual btnPrenos(params __Usual[] x)
 	{
 		HromadneUhrady.Functions.PrenosRodcis = (int)Val(AsString(oSFW_EVIDPOPL_SUB.FIELDGET("RODCIS")));
-		return EndWindow(true);
+		EndWindow(true);
+		return Send(Owner, "Hladaj_EVIDPOPL", HromadneUhrady.Functions.PrenosRodcis, "RODCIS");	// the chosen payer fills the payments window
 	}
 
 	public virtual __Usual btnOpusti(params __Usual[] x) => EndWindow(false);

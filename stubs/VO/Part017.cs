@@ -15,6 +15,8 @@ namespace VO
 			oSub.__Form.Height = nHeight;
 			__Canvas.Controls.Add(oSub.__Form);
 			oSub.__Form.Visible = true;
+			// Mono's modal loop disables every other form's window, the embedded one too: it takes clicks again once shown
+			__Form.Shown += (s, e) => { oSub.__Form.Enabled = false; oSub.__Form.Enabled = true; };
 		}
 	}
 }
