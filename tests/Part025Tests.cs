@@ -146,6 +146,22 @@ public class Part025Tests : IDisposable
 		Assert.Equal(0, Pocet("trans_dc", "popisdc like '(Predpis dzn% za I.kvartál%' and suma=120.5"));
 	}
 
+	// the base window of the dog tax lists a month's dog document once: the accounting code list holds the fee once
+	[Fact]
+	public void OknoZakladne_DogDocument_ListedOnce()
+	{
+		Sql("insert into doklady (rodcis, a_rok, datdokl, druh, kspopl, suma, pes) values (25004, '" + G.G_ROK + "', '" + G.G_ROK + "-05-10', '6', '31', 24, 24)");
+		string[] aKS = G.G_INDKS;
+		G.G_INDKS = new[] { "31" };	// the dog tax is the fee shown (the settings' KS)
+		try
+		{
+			var oMaj = (ListView)Okno<W_MesPredpisHlavny, W_MesPredpisSub>("W MesPredpisHlavny").GetControl("LISTVIEWDAN5");
+			Assert.Equal(1, oMaj.ItemCount);
+			Assert.Equal("pes", XSharp.RT.Functions.AsString(((ListViewItem)oMaj.GetAllItems()[0]).GetValue(new __Symbol("KS"))).Trim());
+		}
+		finally { G.G_INDKS = aKS; }
+	}
+
 	// the fees' window: a fee whose code is not a number (RYB) is listed and transferred
 	[Fact]
 	public void OknoPoplatky2015_FeeRYB_ListedAndTransferred()
