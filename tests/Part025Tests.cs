@@ -162,6 +162,27 @@ public class Part025Tests : IDisposable
 		finally { G.G_INDKS = aKS; }
 	}
 
+	// the transfer window names its months, quarters and totals, and each month's two lists stand beside its button
+	[Fact]
+	public void Okno2019_EachMonthsListsBesideItsButton_CaptionsNameThem()
+	{
+		string[] aTlacidla = { "JANUAR", "FEBRUAR", "MAREC", "APRIL", "MAJ", "JUN", "JUL", "AUG", "SEP", "OKT", "NOV", "DEC" };
+		string[] aNazvy = { "Január", "Február", "Marec", "Apríl", "Máj", "Jún", "Júl", "August", "September", "Október", "November", "December" };
+		W_MesPredpisSub2019 oSub = OtvorOkno();
+		for (int i = 0; i < 12; i++)
+		{
+			var oTlacidlo = oSub.GetControl("BTN" + aTlacidla[i]).__Control;
+			var oDan = oSub.GetControl("LISTVIEWDAN" + (i + 1)).__Control;
+			var oUct = oSub.GetControl("LISTVIEWUCT" + (i + 1)).__Control;
+			Assert.Equal(aNazvy[i], oTlacidlo.Text);
+			Assert.True(oDan.Top == oTlacidlo.Top && oUct.Top == oTlacidlo.Top && oDan.Left > oTlacidlo.Right && oUct.Left > oDan.Right, aNazvy[i]);
+		}
+		Assert.Equal("4. štvrťrok", oSub.GetControl("BTNKVARTAL4").__Control.Text);
+		var oOkno = (Window)__Usual.ToObject(oSub.Owner);
+		Assert.Equal(new[] { "Predpis spolu", "Zaúčtované", "Rozdiel", "Tlač zostavy" },
+			new[] { "FIXEDTEXT1", "FIXEDTEXT2", "FIXEDTEXT3", "BTNTALMELOR" }.Select(c => oOkno.GetControl(c).__Control.Text));
+	}
+
 	// the fees' window: a fee whose code is not a number (RYB) is listed and transferred
 	[Fact]
 	public void OknoPoplatky2015_FeeRYB_ListedAndTransferred()
