@@ -183,6 +183,26 @@ public class Part025Tests : IDisposable
 			new[] { "FIXEDTEXT1", "FIXEDTEXT2", "FIXEDTEXT3", "BTNTALMELOR" }.Select(c => oOkno.GetControl(c).__Control.Text));
 	}
 
+	// Tlač zostavy with the report file at hand: the user is told which report it is and that no report engine draws it here
+	[Fact]
+	public void Okno2013_TlacZostavy_NamesTheReport_NoEngineToDrawIt()
+	{
+		string cVzor = G.G_TalmelorVzor, cVzory = Path.Combine(Path.GetTempPath(), "vzory025-" + Guid.NewGuid().ToString("N"));
+		string cZostava = Path.Combine(Directory.CreateDirectory(Path.Combine(cVzory, "zakladnevzory", "rpt")).FullName, "PrenosDoUctovnictva.rpt");
+		File.WriteAllText(cZostava, "report");
+		G.G_TalmelorVzor = cVzory;
+		try
+		{
+			User.Press((Window)__Usual.ToObject(Okno<W_MesPredpisHlavny2013, W_MesPredpisSub2013>("W MesPredpisHlavny2013").Owner), "BTNTALMELOR");
+			Assert.Contains(aOznamy, c => c.StartsWith("Zostava: Zostava " + cZostava) && c.Contains("nie je program zostáv"));
+		}
+		finally
+		{
+			G.G_TalmelorVzor = cVzor;
+			Directory.Delete(cVzory, true);
+		}
+	}
+
 	// the fees' window: a fee whose code is not a number (RYB) is listed and transferred
 	[Fact]
 	public void OknoPoplatky2015_FeeRYB_ListedAndTransferred()

@@ -92,11 +92,12 @@ public class ReportPreviewTests
 	{
 		string cFile = Path.Combine(Path.GetTempPath(), "zostava" + Guid.NewGuid().ToString("N") + ".rpt");
 		File.WriteAllText(cFile, "report");
+		VO.TextBox.Answer = t => 1;	// the stand-in's word that it has no engine to draw the report
 		try
 		{
 			Assert.True((bool)TALMELOR.Functions.PrezeranieZostavy(cFile));
 			Assert.Equal(0, ReportPro3_Designer.Functions.nInitCount);
 		}
-		finally { File.Delete(cFile); }
+		finally { File.Delete(cFile); VO.TextBox.Answer = null; }
 	}
 }

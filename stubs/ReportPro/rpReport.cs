@@ -1,6 +1,7 @@
 // Stand-in for the ReportPro engine's report object (rpReport): LoadReport takes a report file that
-// exists and keeps the report's attributes by number; Preview, Print and PrintExport render nothing,
-// they tell the owner window that the report started and ended.
+// exists and keeps the report's attributes by number; Preview, Print and PrintExport render nothing:
+// they tell the user which report file they were given and that this machine has no report engine to
+// draw it, and tell the owner window that the report started and ended.
 using System.Collections.Generic;
 using System.IO;
 using XSharp;
@@ -86,25 +87,27 @@ namespace ReportPro3
 
 		public bool Preview()
 		{
-			return Run();
+			return Run("zobraziť");
 		}
 
 		public bool Print()
 		{
-			return Run();
+			return Run("vytlačiť");
 		}
 
 		public bool PrintExport()
 		{
-			return Run();
+			return Run("vyexportovať");
 		}
 
-		private bool Run()
+		private bool Run(string cCo)
 		{
 			if (!IsValid)
 			{
 				return false;
 			}
+			new VO.InfoBox(oOwner == null ? __Usual._NIL : new __Usual(oOwner), "Zostava", "Zostava " + aAttributes[10002]
+				+ "\r\nNa tomto počítači nie je program zostáv ReportPro, ktorý by ju vedel " + cCo + ".").Show();
 			if (oOwner != null)
 			{
 				XSharp.RT.Functions.Send(oOwner, "OnReportStart", new __Usual(this));
