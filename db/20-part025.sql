@@ -35,7 +35,15 @@ insert into uctzdroj.cispopl (rok, ks, kspopl, nazov, popis, p_udal, p_umd, pol,
 		('2026', 'aun', '24', 'Automaty nevýherné', 'Automaty nevýherné', '633', '318', '133', '41', '0', '', ''),
 		('2026', 'pes', '31', 'Daň za psa', 'Daň za psa', '633', '318', '133', '41', '0', '', ''),
 		('2026', 'penále', '31', 'Penále', 'Penále', '641', '318', '222', '41', '0', '', ''),
-		('2026', 'pokuta', '31', 'Pokuta', 'Pokuta', '641', '318', '222', '41', '0', '', '')) v(rok, ks, kspopl, nazov, popis, p_udal, p_umd, pol, zdroj, prog, hsro, ana)
+		('2026', 'pokuta', '31', 'Pokuta', 'Pokuta', '641', '318', '222', '41', '0', '', ''),
+		-- the graves', accommodation's, social benefits' and social care's codes (ks: their fee table without the year), which
+		-- their new rows and payments take (015, 031, 033)
+		('2026', 'hroby', '41', 'Hroby', 'Nájom hrobových miest', '633', '318', '223', '41', '0', '', ''),
+		('2026', 'ubytkap', '35', 'Ubytovanie', 'Daň za ubytovanie', '633', '318', '133', '41', '0', '', ''),
+		('2026', 'jpd24', '52', 'JPD24', 'Sociálne dávky JPD24', '633', '318', '223', '41', '0', '', ''),
+		('2026', 'jpd27', '53', 'JPD27', 'Sociálne dávky JPD27', '633', '318', '223', '41', '0', '', ''),
+		('2026', 'jpdfv', '54', 'JPDFV', 'Sociálne dávky JPDFV', '633', '318', '223', '41', '0', '', ''),
+		('2026', 'socialnep', '51', 'Soc.dávky', 'Sociálna starostlivosť', '633', '318', '223', '41', '0', '', '')) v(rok, ks, kspopl, nazov, popis, p_udal, p_umd, pol, zdroj, prog, hsro, ana)
 	where not exists (select 1 from uctzdroj.cispopl c where c.rok = v.rok and c.ks = v.ks);
 alter table paramsamo add column if not exists rok char(4);
 insert into paramsamo (kod, a_rok, hodnota, rok) select k, '2026', h, '2026' from (values ('UCT_ID', 'ID'), ('UCT_OKRUH', 'DA')) v(k, h)

@@ -71,14 +71,3 @@ create table if not exists ciszmlnajb (popis varchar(100));
 create table if not exists cispredmetnajb (popis varchar(100));
 insert into ciszmlnajb select 'Nájom bytu' where not exists (select 1 from ciszmlnajb);
 insert into cispredmetnajb select 'Byt' where not exists (select 1 from cispredmetnajb);
--- the constant symbols (KS) of these fees in the accounting code list (ks: the fee table without the year); new rows and
--- the payments of a fee take them
-insert into uctzdroj.cispopl (rok, ks, kspopl, nazov, popis, p_udal, p_umd, pol, zdroj, prog, hsro, ana)
-	select v.* from (values
-		('2026', 'hroby', '41', 'Hroby', 'Nájom hrobových miest', '633', '318', '223', '41', '0', '', ''),
-		('2026', 'ubytkap', '35', 'Ubytovanie', 'Daň za ubytovanie', '633', '318', '133', '41', '0', '', ''),
-		('2026', 'jpd24', '52', 'JPD24', 'Sociálne dávky JPD24', '633', '318', '223', '41', '0', '', ''),
-		('2026', 'jpd27', '53', 'JPD27', 'Sociálne dávky JPD27', '633', '318', '223', '41', '0', '', ''),
-		('2026', 'jpdfv', '54', 'JPDFV', 'Sociálne dávky JPDFV', '633', '318', '223', '41', '0', '', ''),
-		('2026', 'socialnep', '51', 'Soc.dávky', 'Sociálna starostlivosť', '633', '318', '223', '41', '0', '', '')) v(rok, ks, kspopl, nazov, popis, p_udal, p_umd, pol, zdroj, prog, hsro, ana)
-	where not exists (select 1 from uctzdroj.cispopl c where c.rok = v.rok and c.ks = v.ks);
