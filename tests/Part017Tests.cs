@@ -30,7 +30,7 @@ public class Part017Tests : IDisposable
 
 	private static void Zmaz()
 	{
-		foreach (string c in new[] { "uhrady", "evidpopl", "e_skratka2026", "splatky", "zurnal" })
+		foreach (string c in new[] { "uhrady", "evidpopl", "e_skratka2026", "eskratka", "splatky", "zurnal" })
 		{
 			Sql("delete from " + c + " where rodcis between 17000 and 17999");
 		}
@@ -59,12 +59,12 @@ public class Part017Tests : IDisposable
 		oShell.Value.Commit();
 	}
 
-	// Úhrady > PaymentsDialog, then Nový with a payment of the dog tax (KS 31) filled in.
+	// Úhrady > PaymentsDialog, then Nový with a payment of the dog tax (KS pes, its kspopl 31) filled in.
 	private PaymentsDialog NovaUhrada(int nVs, decimal nSuma, string cDruh)
 	{
 		var oOkno = (PaymentsDialog)__Usual.ToObject(RT.Send(oShell.Value, "PaymentsDialog"));
 		RT.Send(oOkno, "btnNovy");
-		oOkno.FIELDPUT("KS", "31");
+		oOkno.FIELDPUT("KS", "pes");
 		oOkno.FIELDPUT("ICOM", nVs);
 		oOkno.FIELDPUT("SUMAM", nSuma);
 		oOkno.FIELDPUT("DRUHM", cDruh);
@@ -77,15 +77,15 @@ public class Part017Tests : IDisposable
 	{
 		string cDnes = DateTime.Today.ToString("dd/MM/yyyy");
 		Sql("insert into uhrady (id, datuhr, datprev, suma, rodcis, rodcis1, kspopl, ks, okruh, dd, druh, stav, podnik) values ('"
-			+ UTILDZN.Functions.ZistiTimeStamp() + "', '" + cDnes + "', '" + cDnes + "', 12, 17001, 1, '31', '31', 'DA', 'B01', '6', 'N', 'Test 017')");
+			+ UTILDZN.Functions.ZistiTimeStamp() + "', '" + cDnes + "', '" + cDnes + "', 12, 17001, 1, '31', 'pes', 'DA', 'B01', '6', 'N', 'Test 017')");
 		Sql("insert into uhrady (id, datuhr, datprev, suma, rodcis, rodcis1, kspopl, ks, okruh, dd, druh, stav, podnik) values ('"
-			+ UTILDZN.Functions.ZistiTimeStamp() + "', '01/01/2025', '01/01/2025', 13, 17001, 1, '31', '31', 'DA', 'B01', '6', 'N', 'Test 017')");
+			+ UTILDZN.Functions.ZistiTimeStamp() + "', '01/01/2025', '01/01/2025', 13, 17001, 1, '31', 'pes', 'DA', 'B01', '6', 'N', 'Test 017')");
 		var oOkno = NovaUhrada(17002, 25.5m, " ");
 		var oSub = (DataWindow)__Usual.ToObject(RT.IVarGet(oOkno, "oSFW_UHRADY_SUB"));
 		Assert.Equal(1, ((DataServer)__Usual.ToObject(oSub.Server)).RecCount);
 		RT.Send(oOkno, "BtnZAPIS");
 		// the dog tax is checked from 2013 under the property tax (02): its number 2 becomes the contract number
-		Assert.True(1 == Pocet("uhrady", "rodcis=17002 and rodcis1=2 and suma=25.5 and ks='31' and dd='B01' and stav='N' and datprev='" + cDnes + "'"), string.Join(" | ", aSpravy));
+		Assert.True(1 == Pocet("uhrady", "rodcis=17002 and rodcis1=2 and suma=25.5 and ks='pes' and dd='B01' and stav='N' and datprev='" + cDnes + "'"), string.Join(" | ", aSpravy));
 		Assert.Equal(1, Pocet("zurnal", "rodcis=17002 and tabulka='uhrady'"));
 		Assert.Equal(2, ((DataServer)__Usual.ToObject(oSub.Server)).RecCount);
 		Assert.Equal("DIS", HromadneUhrady.Functions.novy_edit);
@@ -306,6 +306,47 @@ public class Part017Tests : IDisposable
 		User.Type(oOkno, "DATPLATDO", "31.12.2026");
 		User.Press(oOkno, "BTNSAVE");
 		Assert.Equal(1, Pocet("cisbanucet", "tmst='017-B1' and bic='TATRSKBX' and iban='SK3112000000198742637541' and datplatdo='31.12.2026'"));
+	}
+
+	// Nový with two payers of one birth-number prefix: leaving RČ opens the picker (W_Evidpopl), the payer chosen there fills the
+	// window; a surname that finds one payer fills the window with him
+	[Fact]
+	public void Novy_LookupOfSeveralPayers_ThePickedOneFills_SurnameOfOneFillsHim()
+	{
+		Sql("insert into evidpopl (rodcis, rc, priezvisko, meno, ulica, psc, obec, nazov, prav) values (17010, '7001011710', 'Dvojník', 'Ján', 'Horná 10', '90010', 'Obec', 'Obec', '.F.'), "
+			+ "(17011, '7001011711', 'Dvojníková', 'Eva', 'Dolná 11', '90011', 'Mesto', 'Mesto', '.F.')");
+		Sql("insert into " + Global.Functions.G_DBESKRATKA + " (rodcis, ks) values (17010, '" + Global.Functions.G_INDKS[0] + "'), (17011, '" + Global.Functions.G_INDKS[0] + "')");	// the fee's payers
+		var oOkno = Otvor<PaymentsDialog>("Úhrady", "PaymentsDialog");
+		User.Press(oOkno, "BTNNOVY");
+		DialogWindow.ShowHook = d =>
+		{
+			var oZoznam = (DataServer)__Usual.ToObject(((DataWindow)__Usual.ToObject(RT.IVarGet(d, "oSFW_EVIDPOPL_SUB"))).Server);
+			oZoznam.GoTop();
+			while (!oZoznam.EoF && (int)RT.Val(RT.AsString(oZoznam.FieldGet("RODCIS"))) != 17011) oZoznam.Skip();
+			RT.Send(d, "btnPrenos");
+		};
+		User.Type(oOkno, "RC", "7001011");
+		Assert.Equal(17011, (int)RT.Val(RT.AsString(oOkno.FIELDGET("ICOM"))));
+		Assert.Equal(("Dvojníková Eva", "Dolná 11", "90011  Mesto"), (RT.AsString(oOkno.FIELDGET("POPLATNIK")).Trim(), RT.AsString(oOkno.FIELDGET("ULICA")).Trim(), RT.AsString(oOkno.FIELDGET("PSCMESTO")).Trim()));
+		User.Press(oOkno, "BTNNULL");
+		User.Press(oOkno, "BTNNOVY");
+		User.Type(oOkno, "POPLATNIK", "Dvojníko");
+		Assert.Equal(17011, (int)RT.Val(RT.AsString(oOkno.FIELDGET("ICOM"))));
+		Assert.Equal(("Dvojníková Eva", "Dolná 11", false), (RT.AsString(oOkno.FIELDGET("POPLATNIK")).Trim(), RT.AsString(oOkno.FIELDGET("ULICA")).Trim(), (bool)oOkno.FIELDGET("CBPO")));
+		oOkno.EndWindow();
+	}
+
+	// Storno of an exported payment: a counter-row, and the original's state 'E' becomes 'ET' and blanks (SQL Server's
+	// left(STAV,1)+'T'+right(STAV,3) of char(5)), so a second storno is refused
+	[Fact]
+	public void Storno_ExportedPayment_CounterRow_OriginalMarkedET()
+	{
+		string cId = Platba(17002, 15m, "E    ");
+		var oOkno = NaRiadku(cId);
+		User.Press(oOkno, "BTNSTORNO");
+		Assert.True(1 == Pocet("uhrady", "id='" + cId + "' and stav='ET' and kspopl='00'"), string.Join(" | ", aSpravy));
+		Assert.Equal(1, Pocet("uhrady", "rodcis=17002 and suma=-15"));
+		oOkno.EndWindow();
 	}
 
 	// Nový: leaving the VS looks the payer up; the kind chosen in the combo gives its code

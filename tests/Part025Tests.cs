@@ -146,6 +146,63 @@ public class Part025Tests : IDisposable
 		Assert.Equal(0, Pocet("trans_dc", "popisdc like '(Predpis dzn% za I.kvartál%' and suma=120.5"));
 	}
 
+	// the base window of the dog tax lists a month's dog document once: the accounting code list holds the fee once
+	[Fact]
+	public void OknoZakladne_DogDocument_ListedOnce()
+	{
+		Sql("insert into doklady (rodcis, a_rok, datdokl, druh, kspopl, suma, pes) values (25004, '" + G.G_ROK + "', '" + G.G_ROK + "-05-10', '6', '31', 24, 24)");
+		string[] aKS = G.G_INDKS;
+		G.G_INDKS = new[] { "31" };	// the dog tax is the fee shown (the settings' KS)
+		try
+		{
+			var oMaj = (ListView)Okno<W_MesPredpisHlavny, W_MesPredpisSub>("W MesPredpisHlavny").GetControl("LISTVIEWDAN5");
+			Assert.Equal(1, oMaj.ItemCount);
+			Assert.Equal("pes", XSharp.RT.Functions.AsString(((ListViewItem)oMaj.GetAllItems()[0]).GetValue(new __Symbol("KS"))).Trim());
+		}
+		finally { G.G_INDKS = aKS; }
+	}
+
+	// the transfer window names its months, quarters and totals, and each month's two lists stand beside its button
+	[Fact]
+	public void Okno2019_EachMonthsListsBesideItsButton_CaptionsNameThem()
+	{
+		string[] aTlacidla = { "JANUAR", "FEBRUAR", "MAREC", "APRIL", "MAJ", "JUN", "JUL", "AUG", "SEP", "OKT", "NOV", "DEC" };
+		string[] aNazvy = { "Január", "Február", "Marec", "Apríl", "Máj", "Jún", "Júl", "August", "September", "Október", "November", "December" };
+		W_MesPredpisSub2019 oSub = OtvorOkno();
+		for (int i = 0; i < 12; i++)
+		{
+			var oTlacidlo = oSub.GetControl("BTN" + aTlacidla[i]).__Control;
+			var oDan = oSub.GetControl("LISTVIEWDAN" + (i + 1)).__Control;
+			var oUct = oSub.GetControl("LISTVIEWUCT" + (i + 1)).__Control;
+			Assert.Equal(aNazvy[i], oTlacidlo.Text);
+			Assert.True(oDan.Top == oTlacidlo.Top && oUct.Top == oTlacidlo.Top && oDan.Left > oTlacidlo.Right && oUct.Left > oDan.Right, aNazvy[i]);
+		}
+		Assert.Equal("4. štvrťrok", oSub.GetControl("BTNKVARTAL4").__Control.Text);
+		var oOkno = (Window)__Usual.ToObject(oSub.Owner);
+		Assert.Equal(new[] { "Predpis spolu", "Zaúčtované", "Rozdiel", "Tlač zostavy" },
+			new[] { "FIXEDTEXT1", "FIXEDTEXT2", "FIXEDTEXT3", "BTNTALMELOR" }.Select(c => oOkno.GetControl(c).__Control.Text));
+	}
+
+	// Tlač zostavy with the report file at hand: the user is told which report it is and that no report engine draws it here
+	[Fact]
+	public void Okno2013_TlacZostavy_NamesTheReport_NoEngineToDrawIt()
+	{
+		string cVzor = G.G_TalmelorVzor, cVzory = Path.Combine(Path.GetTempPath(), "vzory025-" + Guid.NewGuid().ToString("N"));
+		string cZostava = Path.Combine(Directory.CreateDirectory(Path.Combine(cVzory, "zakladnevzory", "rpt")).FullName, "PrenosDoUctovnictva.rpt");
+		File.WriteAllText(cZostava, "report");
+		G.G_TalmelorVzor = cVzory;
+		try
+		{
+			User.Press((Window)__Usual.ToObject(Okno<W_MesPredpisHlavny2013, W_MesPredpisSub2013>("W MesPredpisHlavny2013").Owner), "BTNTALMELOR");
+			Assert.Contains(aOznamy, c => c.StartsWith("Zostava: Zostava " + cZostava) && c.Contains("nie je program zostáv"));
+		}
+		finally
+		{
+			G.G_TalmelorVzor = cVzor;
+			Directory.Delete(cVzory, true);
+		}
+	}
+
 	// the fees' window: a fee whose code is not a number (RYB) is listed and transferred
 	[Fact]
 	public void OknoPoplatky2015_FeeRYB_ListedAndTransferred()
