@@ -9,6 +9,8 @@ public partial class W_OdpadyBeltabex : VO.DataWindow
 	private VO.FixedText oDCFixedText21, oDCFixedTextpriezv, oDCFixedTextmeno, oDCFixedTextdatnar, oDCobdobie;
 	private VO.CheckBox oDCkorekcia;
 	private VO.ComboBox oDCtyp_odpad;
+	private VO.SingleLineEdit oDCidzoznam, oDCtmst;
+	private VO.PushButton oCCbtnOK, oCCbtnOpustit;
 
 	[ClipperCallingConvention(new string[] { "oWindow", "iCtlID", "oServer", "uExtra" })]
 	public W_OdpadyBeltabex(params __Usual[] x) : base(x)
@@ -27,7 +29,7 @@ public partial class W_OdpadyBeltabex : VO.DataWindow
 		oDCtxtPoznamka = new VO.SingleLineEdit(this, 912);
 		oDCpriezv1 = new VO.SingleLineEdit(this, 913);
 		oDCmeno1 = new VO.SingleLineEdit(this, 914);
-		oDCdatnar1 = new VO.SingleLineEdit(this, 915);
+		oDCdatnar1 = new VO.SingleLineEdit(this, 915) { FieldSpec = POMOCNE.Functions.DatumSpec };	// the birth date, read as a date by the household commands
 		oDCulica1 = new VO.SingleLineEdit(this, 916);
 		oDCrc = new VO.SingleLineEdit(this, 917);
 		oDCpoznamka = new VO.SingleLineEdit(this, 918);
@@ -64,6 +66,13 @@ public partial class W_OdpadyBeltabex : VO.DataWindow
 		oDCsadzba1 = new VO.SingleLineEdit(this, 949);
 		oDCP_DAN = new VO.SingleLineEdit(this, 950);
 		oDCuhrpok = new VO.SingleLineEdit(this, 951);
+		// the household list's chosen member and the fee row it belongs to, and the buttons that end an edit of a member (as the Dratadex form)
+		oDCidzoznam = new VO.SingleLineEdit(this, 952);
+		oDCtmst = new VO.SingleLineEdit(this, 953);
+		oCCbtnOK = new VO.PushButton(this, 954);
+		oCCbtnOpustit = new VO.PushButton(this, 955);
+		oCCbtnOK.Hide();
+		oCCbtnOpustit.Hide();
 		// An edit form opened from a list (uExtra) shows the list's record.
 		if (x.Length > 3 && x[2].IsNil && __Usual.ToObject(x[3]) is VO.DataWindow oZoznam) Use(oZoznam.Server);
 		PostInit(x);
@@ -73,6 +82,13 @@ public partial class W_OdpadyBeltabex : VO.DataWindow
 	public virtual __Usual Rôzne_Oprava(params __Usual[] x) => Lormeza.Functions.OtvorOpravu(this);
 	public virtual __Usual NaplnOdpady() => Lormeza.Functions.NaplnOdpady(oDCtyp_odpad);
 	public virtual __Usual NaplnZoznam(__Usual cTmst) => Lormeza.Functions.NaplnZoznam(cTmst, oDCZoznamView);
+	// The household list of the fee row: the buttons run Lormeza's list commands over the form's fields (as the Dratadex form).
+	public virtual __Usual btnPridat(params __Usual[] x) => Lormeza.Functions.btnPridat(oDCZoznamView, oDCpriezv1, oDCmeno1, oDCdatnar1, oDCulica1, oDCrc, oDCpoznamka, oDCtmst);
+	public virtual __Usual btnUpravit(params __Usual[] x) => Lormeza.Functions.btnUpravit(oDCZoznamView, oDCidzoznam, oDCpriezv1, oDCmeno1, oDCrc, oDCdatnar1, oDCulica1, oDCpoznamka, oCCbtnPridat, oCCbtnVymazat, oCCbtnUpravit, oCCbtnOK, oCCbtnOpustit);
+	public virtual __Usual btnOK(params __Usual[] x) => Lormeza.Functions.btnOK(oDCZoznamView, oDCpriezv1, oDCmeno1, oDCdatnar1, oDCulica1, oDCrc, oDCpoznamka, oDCidzoznam, oDCtmst, oCCbtnPridat, oCCbtnVymazat, oCCbtnUpravit, oCCbtnOK, oCCbtnOpustit);
+	public virtual __Usual btnOpustit(params __Usual[] x) => Lormeza.Functions.btnOpustit(oDCpriezv1, oDCmeno1, oDCdatnar1, oDCulica1, oDCrc, oDCpoznamka, oCCbtnPridat, oCCbtnVymazat, oCCbtnUpravit, oCCbtnOK, oCCbtnOpustit);
+	public virtual __Usual btnVymazat(params __Usual[] x) => Lormeza.Functions.btnVymazat(oDCtmst, oDCZoznamView);
+	public virtual __Usual btnNuluj(params __Usual[] x) => Lormeza.Functions.btnNuluj(oDCpriezv1, oDCmeno1, oDCdatnar1, oDCulica1, oDCrc, oDCpoznamka);
 	/// <summary>Kind d (legal persons): W_OdpadyDorvelix's rule, the only one for legal persons over these fields (no file holds Beltabex's own).</summary>
 	public virtual __Usual PrepocetDanePrav(params __Usual[] x) => Lormeza.Functions.PravidloSurodenca(this, typeof(W_OdpadyDorvelix), "PrepocetDanePrav", x);
 	public virtual __Usual HideShow(params __Usual[] x) => Lormeza.Functions.HideShow(oDCtyp_odpad, oDCstolicky, oDCdruhnadoby, oDCPocetVyvozov);

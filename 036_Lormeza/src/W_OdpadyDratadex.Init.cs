@@ -55,7 +55,7 @@ public partial class W_OdpadyDratadex : VO.DataWindow
 		oDCtxtPoznamka = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.NoteTextBox);
 		oDCpriezv1 = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.Surname1);
 		oDCmeno1 = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_MENO1);
-		oDCdatnar1 = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_DATNAR1);
+		oDCdatnar1 = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_DATNAR1) { FieldSpec = POMOCNE.Functions.DatumSpec };	// the birth date, read as a date by the household commands
 		oDCulica1 = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.W_ODPADYDRATADEX_ULICA1);
 		oDCrc = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.PersonalId);
 		oDCpoznamka = new VO.SingleLineEdit(this, Lormeza.DratadexWasteFormIds.NoteText);

@@ -15,7 +15,7 @@ public partial class W_OdpadyPrinomex : VO.DataWindow
 		oDCulica = new VO.SingleLineEdit(this, Z23_pelnevik.CouncilFormControls.W_ODPADYPRINOMEX_ULICA);
 		oDCpriezv1 = new VO.SingleLineEdit(this, Z23_pelnevik.CouncilFormControls.W_ODPADYPRINOMEX_PRIEZV1);
 		oDCmeno1 = new VO.SingleLineEdit(this, Z23_pelnevik.CouncilFormControls.W_ODPADYPRINOMEX_MENO1);
-		oDCdatnar1 = new VO.SingleLineEdit(this, Z23_pelnevik.CouncilFormControls.W_ODPADYPRINOMEX_DATNAR1);
+		oDCdatnar1 = new VO.SingleLineEdit(this, Z23_pelnevik.CouncilFormControls.W_ODPADYPRINOMEX_DATNAR1) { FieldSpec = POMOCNE.Functions.DatumSpec };	// the birth date, read as a date by the household commands
 		oDCrc = new VO.SingleLineEdit(this, Z23_pelnevik.CouncilFormControls.W_ODPADYPRINOMEX_RC);
 		oDCpoznamka = new VO.SingleLineEdit(this, Z23_pelnevik.CouncilFormControls.W_ODPADYPRINOMEX_POZNAMKA);
 		oDCulica1 = new VO.SingleLineEdit(this, Z23_pelnevik.CouncilFormControls.W_ODPADYPRINOMEX_ULICA1);
@@ -27,6 +27,8 @@ public partial class W_OdpadyPrinomex : VO.DataWindow
 		oCCbtnUpravit = new VO.PushButton(this, Z23_pelnevik.CouncilFormControls.W_ODPADYPRINOMEX_BTNUPRAVIT);
 		oCCbtnOK = new VO.PushButton(this, Z23_pelnevik.CouncilFormControls.W_ODPADYPRINOMEX_BTNOK);
 		oCCbtnOpustit = new VO.PushButton(this, Z23_pelnevik.CouncilFormControls.W_ODPADYPRINOMEX_BTNOPUSTIT);
+		oCCbtnOK.Hide();	// OK and Opustiť end the change of a member (btnUpravit shows them)
+		oCCbtnOpustit.Hide();
 		oDCpovpopl = new VO.SingleLineEdit(this, Z23_pelnevik.CouncilFormControls.W_ODPADYPRINOMEX_POVPOPL);
 		oDCpoplatok = new VO.SingleLineEdit(this, Z23_pelnevik.CouncilFormControls.W_ODPADYPRINOMEX_POPLATOK);
 		oDCdatstorno = new VO.SingleLineEdit(this, Z23_pelnevik.CouncilFormControls.W_ODPADYPRINOMEX_DATSTORNO);
@@ -56,7 +58,15 @@ public partial class W_OdpadyPrinomex : VO.DataWindow
 		PostInit(x);
 	}
 
-	public override __Usual PostInit(params __Usual[] x) => Lormeza.Functions.PostInitPoplatku(this, x, "[Odpady-oprava]");
+	/// <summary>As PostInitPoplatku; the edit form lists the household of its row (the columns the household commands read), as the Weldator form.</summary>
+	public override __Usual PostInit(params __Usual[] x)
+	{
+		foreach (var (oPole, nSirka, cNadpis) in new[] { (FormControlSymbols._rc, 8, "RČ"), (FormControlSymbols._priezv, 13, "Priezvisko"), (FormControlSymbols._meno, 8, "Meno"),
+			(FormControlSymbols._datnar, 8, "Dát. nar."), (FormControlSymbols._ulica, 20, "Ulica"), (FormControlSymbols._poznamka, 30, "Poznámka"), (FormControlSymbols._idzoznam, 0, "") })
+			PridajColumn(oDCZoznamView, oPole, nSirka, cNadpis);
+		if (!(bool)Lormeza.Functions.PostInitPoplatku(this, x, "[Odpady-oprava]")) return false;
+		return Z23_pelnevik.Functions.NaplnZoznam(FIELDGET(FormControlSymbols._tmst), oDCZoznamView);
+	}
 	public virtual __Usual Rôzne_Nová_veta(params __Usual[] x) => Lormeza.Functions.NovaVeta(this);
 	public virtual __Usual Rôzne_Oprava(params __Usual[] x) => Lormeza.Functions.OtvorOpravu(this);
 	/// <summary>As the sibling windows: an edit in the edit form marks the record changed (journal on OK); the fee is typed, no file holds a Prinomex rule.</summary>

@@ -1,0 +1,98 @@
+using System;
+using System.IO;
+using System.Linq;
+using VO;
+using XSharp;
+using Xunit;
+using G = Global.Functions;
+using U = UTILDZN.Functions;
+
+// Part 038: the Prinomex waste form's household list and the Beltabex sewage form's invoices, opened from the shell's
+// "Poplatky" menu for the current payer under the version each is written for.
+public class Part038Tests : IDisposable
+{
+	private static readonly Lazy<ShellOkno> oShell = new Lazy<ShellOkno>(() => G.oShellOkno
+		?? DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini")));
+	private const int RODCIS = 38001;
+	private readonly string cVerzia, cRok;
+	private readonly string[] aFormat, aFormatBezRoku;
+	private string cSprava = "";
+
+	public Part038Tests()
+	{
+		var s = oShell.Value;
+		cVerzia = G.G_VERSION; cRok = G.G_ROK; aFormat = G.G_FORMAT; aFormatBezRoku = G.G_FORMAT_BEZ_ROK;
+		G.G_ROK = "2026"; G.G_RODCIS = RODCIS; G.G_CelkovyPohlad = false; G.PAR_INDEX = "";
+		TextBox.Answer = t => { cSprava += t.Caption + ": " + t.Message + "\n"; return 6; };
+		Sql("delete from odpady_zoznam2026 where tmst like 'T038%'");
+		Sql("delete from odpady2026 where rodcis between 38000 and 38999");
+		Sql("delete from stocne2026 where rodcis between 38000 and 38999");
+	}
+
+	public void Dispose()
+	{
+		Sql("delete from odpady_zoznam2026 where tmst like 'T038%'");
+		Sql("delete from odpady2026 where rodcis between 38000 and 38999");
+		Sql("delete from stocne2026 where rodcis between 38000 and 38999");
+		Sql("delete from zurnal where rodcis between 38000 and 38999");
+		G.G_VERSION = cVerzia; G.G_ROK = cRok; G.G_FORMAT = aFormat; G.G_FORMAT_BEZ_ROK = aFormatBezRoku;
+		TextBox.Answer = null;
+	}
+
+	private static void Sql(string c)
+	{
+		Assert.True(oShell.Value.StmtExec(c));
+		oShell.Value.Commit();
+	}
+
+	/// <summary>The list of the shell's menu item and the edit form of its current row (Rôzne > Oprava).</summary>
+	private static DataWindow Oprava(string cPolozka, out Window oZoznam)
+	{
+		oZoznam = User.Menu(oShell.Value, "Poplatky", cPolozka);
+		var oOprava = (DataWindow)User.Menu(oZoznam, "Rôzne", "Oprava");
+		Assert.NotSame(oZoznam, oOprava);
+		return oOprava;
+	}
+
+	private static int Clenov(string cPodmienka) => (int)U.SelectPocet("odpady_zoznam2026", "tmst='T038-1' and " + cPodmienka);
+
+	[Fact]
+	public void PrinomexHousehold_MemberAddedWithHisBirthDate_Listed()
+	{
+		G.G_VERSION = "Prinomex";
+		Sql("insert into odpady2026 (tmst, rodcis, rodcis1, priezvisko) values ('T038-1', 38001, 1, 'Test038')");
+		var oOprava = Oprava("W OdpadyPrinomex", out Window oZoznam);
+		User.Type(oOprava, "PRIEZV1", "novak");
+		User.Type(oOprava, "MENO1", "jan");
+		User.Type(oOprava, "DATNAR1", "01.02.1980");
+		User.Press(oOprava, "BTNPRIDAT");
+		Assert.Equal(1, Clenov("priezv='Novak' and meno='Jan' and datnar='01.02.1980'"));
+		Assert.Equal(1, ((ListView)User.Control(oOprava, "ZOZNAMVIEW")).ItemCount);
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void PrinomexHousehold_MembersListed_OneChangedAndOneDeletedThroughTheList()
+	{
+		G.G_VERSION = "Prinomex";
+		Sql("insert into odpady2026 (tmst, rodcis, rodcis1, priezvisko) values ('T038-1', 38001, 1, 'Test038')");
+		Sql("insert into odpady_zoznam2026 (tmst, priezv, meno, datnar) values ('T038-1', 'Novak', 'Jan', '01.02.1980'), ('T038-1', 'Novakova', 'Eva', '')");
+		var oOprava = Oprava("W OdpadyPrinomex", out Window oZoznam);
+		var oLv = (ListView)User.Control(oOprava, "ZOZNAMVIEW");
+		Assert.Equal(2, oLv.ItemCount);
+		oLv.SelectItem(2);
+		User.Press(oOprava, "BTNUPRAVIT");
+		Assert.Equal("Novakova", (string)User.Control(oOprava, "PRIEZV1").Value);
+		User.Type(oOprava, "DATNAR1", "05.06.1985");
+		User.Press(oOprava, "BTNOK");
+		Assert.Equal(1, Clenov("priezv='Novakova' and datnar='05.06.1985'"));
+		oLv.SelectItem(1);
+		User.Press(oOprava, "BTNVYMAZAT");
+		Assert.Contains("vymazať", cSprava);
+		Assert.Equal(0, Clenov("priezv='Novak'"));
+		Assert.Equal(1, oLv.ItemCount);
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+	}
+}
