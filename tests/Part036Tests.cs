@@ -403,6 +403,27 @@ public class Part036Tests : IDisposable
 	}
 
 	[Fact]
+	public void ContractForm_PurposeIsOneOfTheContractRates_FeeLessReliefSaved()
+	{
+		Sql("delete from zmluvy2026 where rodcis between 36000 and 36999");
+		Sql("insert into koef (rok, skratka, druh, popis) values ('2026', 'ZML', '036', 'pozemok 036')");
+		Zoznam("W OdpadyDratadex").EndWindow();	// the waste rates are the ones loaded last
+		var oZoznam = Zoznam("W ZmluvyTorrolin");
+		User.Menu(oZoznam, "Rôzne", "Nová veta");
+		var oOprava = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_ZmluvyTorrolin>().Last();
+		User.Type(oOprava, "POV_UCEL", "120 l 036");
+		Assert.Contains("Nenašiel sa v číselníku", cSprava);
+		User.Type(oOprava, "POV_UCEL", "pozemok 036");
+		User.Type(oOprava, "POPLATOK", "100");
+		User.Type(oOprava, "ULAVA_PERC", "10");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal(90.0, (double)U.SelectValueNumeric("zmluvy2026", "p_dan", "rodcis=36001 and pov_ucel='pozemok 036'"));
+		oZoznam.EndWindow();
+		Sql("delete from zmluvy2026 where rodcis between 36000 and 36999");
+		Sql("delete from koef where rok='2026' and skratka='ZML' and druh='036'");
+	}
+
+	[Fact]
 	public void SewageInvoice_ByTheFormsButton_WrittenIntoTheAccountingBook()
 	{
 		Sql("delete from evidpopl where rodcis=36001; delete from uctzdroj.adresar where nazfir1 like 'Test036%'");

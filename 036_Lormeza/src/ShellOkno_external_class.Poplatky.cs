@@ -40,6 +40,6 @@ public partial class ShellOkno_external_class
 	public virtual __Usual W_StocneDravelin() => OtvorPoplatok("W_StocneDravelin", "stocne", "SME");
 	public virtual __Usual W_StocneElberel() => OtvorPoplatok("W_StocneElberel", "stocne", "SME");
 	public virtual __Usual W_StocneEvlaDor() => OtvorPoplatok("W_StocneEvlaDor", "stocne", "SME");
-	public virtual __Usual W_ZmluvyTorrolin() => OtvorPoplatok("W_ZmluvyTorrolin", "zmluvy", null);
+	public virtual __Usual W_ZmluvyTorrolin() => OtvorPoplatok("W_ZmluvyTorrolin", "zmluvy", "ZML");
 	public virtual __Usual ContractWindow() => OtvorPoplatok("ContractWindow", "zmluvy", null);
 }
