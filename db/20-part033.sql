@@ -33,7 +33,7 @@ create table if not exists hroby2026 (
 	pokuty numeric(12,2) default 0, uhrpok numeric(12,2) default 0, zvyspok numeric(12,2) default 0, spolu numeric(12,2) default 0,
 	strana varchar(10));
 -- accommodation capacity fee (UBYTKAP, part 031): the column order is the one of App.Accommodation.Functions.InsUbyt's
--- positional insert (the Zalmezo table has one more column, korekcia)
+-- positional insert; the last column, korekcia, only the Zalmezo insert fills
 create table if not exists ubytkap2026 (
 	tmst varchar(30) primary key, rodcis numeric(10), typ varchar(20), ks varchar(10), prav varchar(3),
 	ubytkap numeric(10) default 0, sadzba numeric(12,3) default 0, ulava numeric(12,2) default 0, ziadulav varchar(20), a_rok char(4),
@@ -41,6 +41,7 @@ create table if not exists ubytkap2026 (
 	p_dan numeric(12,2) default 0, splatnost varchar(10), znak20 varchar(20), uhrp_dan numeric(12,2) default 0,
 	zvysp_dan numeric(12,2) default 0, pokuty numeric(12,2) default 0, uhrpok numeric(12,2) default 0,
 	zvyspok numeric(12,2) default 0, spolu numeric(12,2) default 0);
+alter table ubytkap2026 add column if not exists korekcia varchar(3) default '.F.';
 -- the grave kinds and their rates (KOEF "HRO", param1 the fee of a ten-year lease), as the grave window lists them
 insert into koef (rok, skratka, druh, popis, param1)
 	select '2026', 'HRO', d, p, s from (values ('01', 'Jednohrob', 20.50), ('02', 'Dvojhrob', 35.00)) v(d, p, s)

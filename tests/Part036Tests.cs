@@ -424,6 +424,30 @@ public class Part036Tests : IDisposable
 	}
 
 	[Fact]
+	public void CytatiaWasteWindow_FromTheMenu_ListsThePayersWasteRows()
+	{
+		var oZoznam = Zoznam("W OdpadyCytatia");
+		Assert.IsType<W_OdpadyCytatia>(oZoznam);
+		Assert.Equal("T036-1", XSharp.Core.Functions.AllTrim((string)((DataWindow)oZoznam).FIELDGET(new __Symbol("tmst"))));
+		Assert.Equal(1, ((SQLSelect)((DataWindow)oZoznam).Server).RecCount);
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void CytatiaAccommodationWindow_FromTheMenu_NewRowOfThePayerInTheAccommodationTable_Listed()
+	{
+		Sql("delete from ubytkap2026 where rodcis between 36000 and 36999");
+		var oZoznam = Zoznam("W UbytCytatia");
+		Assert.IsType<W_UbytCytatia>(oZoznam);
+		var oOprava = User.Menu(oZoznam, "Rôzne", "Nová veta");
+		Assert.Equal(1, (int)U.SelectPocet("ubytkap2026", "rodcis=36001 and rodcis1=1"));
+		Assert.Equal(1, ((SQLSelect)((DataWindow)oZoznam).Server).RecCount);
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+		Sql("delete from ubytkap2026 where rodcis between 36000 and 36999");
+	}
+
+	[Fact]
 	public void SewageInvoice_ByTheFormsButton_WrittenIntoTheAccountingBook()
 	{
 		Sql("delete from evidpopl where rodcis=36001; delete from uctzdroj.adresar where nazfir1 like 'Test036%'");

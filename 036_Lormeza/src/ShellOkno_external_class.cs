@@ -180,7 +180,12 @@ public partial class ShellOkno_external_class : ShellOkno
 	[ClipperCallingConvention(new string[] { })]
 	public virtual __Usual W_UbytCytatia(params __Usual[] x)
 	{
-		return new W_UbytCytatia(this);
+		// the payer's rows of the accommodation fee, selected as UBYTKAP selects them (its opener without a window gives the select)
+		var oOkno = new W_UbytCytatia(this);
+		Z04_Pribevex.Functions.OtvorFormat("UBYTKAP", a => { a[2] = false; return oOkno.Use(Accommodation.Functions.F_OpenPoplatokOkno(a)); });
+		oOkno.ViewAs(new __Symbol("BROWSEVIEW"));
+		oOkno.Size = Global.Functions.G_POPL_SIZE;
+		return oOkno;
 	}
 
 	[ClipperCallingConvention(new string[] { "maxrodcis1" })]
@@ -234,8 +239,8 @@ public partial class ShellOkno_external_class : ShellOkno
 	[ClipperCallingConvention(new string[] { })]
 	public virtual __Usual W_OdpadyCytatia(params __Usual[] x)
 	{
-		Send(Global.Functions.oShellOkno, "NaplnKoef", "SMK");
-		return new W_OdpadyCytatia(this);
+		// the payer's rows of the waste fee with the SMK rates, as the other waste windows open
+		return OtvorPoplatok("W_OdpadyCytatia", "odpady", "SMK");
 	}
 
 	/// <summary>

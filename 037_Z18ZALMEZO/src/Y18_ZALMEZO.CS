@@ -20,7 +20,7 @@ public partial class ShellOkno_external_class : ShellOkno {
 
 	[XSharp.Internal.ClipperCallingConvention(new string[] { })]
 	public virtual XSharp.__Usual W_Ubyt(params XSharp.__Usual[] _p) {
-		return new global::W_Ubyt(this);
+		return Z04_Pribevex.Functions.UBYTKAP();	// the payer's rows of the accommodation fee (UBYTKAP<rok>) in W_Ubyt
 	}
 
 	[XSharp.Internal.ClipperCallingConvention(new string[] { })]
