@@ -489,6 +489,7 @@ public class Part036Tests : IDisposable
 	public void BeltabexLegalPersonsKind_ChargedByTheDorvelixRule()
 	{
 		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SMK', 'd1', 'firma 036', 12, 0, 0, 1100, 1)");
+		oShell.Value.NaplnKoef("SMK", __Usual._NIL, true);
 		Sql("update odpady2026 set typ_odpad='firma 036', mnozstvo=2 where tmst='T036-1'");
 		var oOprava = Oprava("W OdpadyDorvelix", out Window oZoznam, "STOLICKY", "26");
 		double nDan = Hodnota(oOprava, "P_DAN");
@@ -497,7 +498,8 @@ public class Part036Tests : IDisposable
 		Assert.NotEqual(0.0, nDan);
 		oOprava = Oprava("W OdpadyBeltabex", out oZoznam, "STOLICKY", "26");
 		Assert.Equal(nDan, Hodnota(oOprava, "P_DAN"), 2);
-		oOprava.EndWindow();
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal(nDan, (double)Pole("p_dan"), 2);
 		oZoznam.EndWindow();
 	}
 

@@ -95,4 +95,27 @@ public class Part038Tests : IDisposable
 		oOprava.EndWindow();
 		oZoznam.EndWindow();
 	}
+
+	[Fact]
+	public void BeltabexSewageInvoice_ThenOK_SavesTheTypedDateAmountAndPeriodWithTheInvoicesNumber()
+	{
+		G.G_VERSION = "Beltabex";
+		Sql("delete from evidpopl where rodcis=38001; delete from uctzdroj.adresar where nazfir1 like 'Test038%'");
+		Sql("insert into evidpopl (rodcis, rc, priezvisko, meno, ulica, psc, prav) values (38001, '038001/0001', 'Test038', 'Jan', 'Hlavna 1', '90101', '.F.')");
+		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko) values ('T038-S1', 38001, 1, 'Test038')");
+		var oOprava = Oprava("W StocneBeltabex", out Window oZoznam);
+		User.Type(oOprava, "DATVYST1", "15.12.2026");
+		User.Type(oOprava, "VODSTO1", "48.50");
+		User.Type(oOprava, "OBDOBIE1", "I. polrok 2026");
+		User.Press(oOprava, "ZAPISFAKTURY1");
+		Assert.Contains("Faktúra bola zapísaná", cSprava);
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal(1, (int)U.SelectPocet("stocne2026", "tmst='T038-S1' and datvyst1='15.12.2026' and vodsto1=48.5 and obdobie1='I. polrok 2026' and trim(cfaktury1)<>''"));
+		oZoznam.EndWindow();
+		Sql("delete from uctzdroj.polozky where idpredp in (select id from uctzdroj.predpisy where objed='6381138001')");
+		Sql("delete from uctzdroj.trans_dc2026 where idhldc in (select id from uctzdroj.predpisy where objed='6381138001')");
+		Sql("delete from uctzdroj.trans_hl2026 where id in (select id from uctzdroj.predpisy where objed='6381138001')");
+		Sql("delete from uctzdroj.predpisy where objed='6381138001'");
+		Sql("delete from evidpopl where rodcis=38001; delete from uctzdroj.adresar where nazfir1 like 'Test038%'");
+	}
 }

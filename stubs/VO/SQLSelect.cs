@@ -142,7 +142,8 @@ namespace VO
 			if (n == 0 || EoF) return __Usual._NIL;
 			var a = _aRows[_nPos];
 			if (!_aOrig.ContainsKey(a)) _aOrig[a] = (object[])a.Clone();
-			a[n - 1] = SQLConnection.ToDb(uValue);
+			// a logic value (a check box) goes into a text column as the program writes it there: '.T.' or '.F.'
+			a[n - 1] = uValue.IsLogic && _aTypes[n - 1] == typeof(string) ? ((bool)uValue ? ".T." : ".F.") : SQLConnection.ToDb(uValue);
 			return uValue;
 		}
 
@@ -266,7 +267,7 @@ namespace VO
 		}
 
 		// One row: an insert (appended), an update of the changed columns, or a delete; the row is
-		// found by its original values.
+		// found by its table's primary key where the select holds it, else by all its original values.
 		private bool Write(object[] a, bool lDelete)
 		{
 			_aOrig.TryGetValue(a, out object[] aOld);
@@ -286,13 +287,29 @@ namespace VO
 			{
 				string cSet = string.Join(",", aCols.Where(i => !Equals(a[i], aOld[i])).Select(i => _aNames[i] + "=" + p(a[i])));
 				if (!lDelete && cSet == "") return true;
-				string cWhere = string.Join(" and ", aCols.Select(i => aOld[i] is DBNull ? _aNames[i] + " is null" : _aNames[i] + "=" + p(aOld[i])));
+				string[] aKluc = Kluc(cT);
+				var aHladaj = aCols.Where(i => aKluc.Contains(_aNames[i], StringComparer.OrdinalIgnoreCase) && !(aOld[i] is DBNull)).ToList();
+				if (aHladaj.Count == 0 || aHladaj.Count < aKluc.Length) aHladaj = aCols.ToList();
+				string cWhere = string.Join(" and ", aHladaj.Select(i => aOld[i] is DBNull ? _aNames[i] + " is null" : _aNames[i] + "=" + p(aOld[i])));
 				cSql = (lDelete ? "delete from " + cT : "update " + cT + " set " + cSet) + " where ctid=(select ctid from " + cT + " where " + cWhere + " limit 1)";
 			}
 			SQLErrorInfo oErr = new SQLErrorInfo("No connection", "", cSql);
 			bool lOk = Connection != null && Connection.Run(cSql, aArgs.ToArray(), c => c.ExecuteNonQuery(), out oErr);
 			ErrInfo = oErr;
 			return lOk;
+		}
+
+		// the primary key columns of the table written back to, read from the catalog once
+		private string _cKlucTab;
+		private string[] _aKluc;
+		private string[] Kluc(string cT)
+		{
+			if (_cKlucTab == cT) return _aKluc;
+			var a = new List<string>();
+			Connection?.Run("select a.attname from pg_index i join pg_attribute a on a.attrelid = i.indrelid and a.attnum = any(i.indkey) where i.indisprimary and i.indrelid = to_regclass(?)",
+				new __Usual[] { cT }, c => { using (var r = c.ExecuteReader()) while (r.Read()) a.Add(r.GetString(0)); }, out _);
+			_cKlucTab = cT;
+			return _aKluc = a.ToArray();
 		}
 
 		public static implicit operator __Usual(SQLSelect o) => new __Usual((object)o);
