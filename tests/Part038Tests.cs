@@ -100,18 +100,30 @@ public class Part038Tests : IDisposable
 	public void BeltabexSewageInvoice_ThenOK_SavesTheTypedDateAmountAndPeriodWithTheInvoicesNumber()
 	{
 		G.G_VERSION = "Beltabex";
-		Sql("delete from evidpopl where rodcis=38001; delete from uctzdroj.adresar where nazfir1 like 'Test038%'");
+		ZmazFakturu();
 		Sql("insert into evidpopl (rodcis, rc, priezvisko, meno, ulica, psc, prav) values (38001, '038001/0001', 'Test038', 'Jan', 'Hlavna 1', '90101', '.F.')");
 		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko) values ('T038-S1', 38001, 1, 'Test038')");
-		var oOprava = Oprava("W StocneBeltabex", out Window oZoznam);
-		User.Type(oOprava, "DATVYST1", "15.12.2026");
-		User.Type(oOprava, "VODSTO1", "48.50");
-		User.Type(oOprava, "OBDOBIE1", "I. polrok 2026");
-		User.Press(oOprava, "ZAPISFAKTURY1");
-		Assert.Contains("Faktúra bola zapísaná", cSprava);
-		User.Menu(oOprava, "Okno", "OK");
-		Assert.Equal(1, (int)U.SelectPocet("stocne2026", "tmst='T038-S1' and datvyst1='15.12.2026' and vodsto1=48.5 and obdobie1='I. polrok 2026' and trim(cfaktury1)<>''"));
-		oZoznam.EndWindow();
+		try
+		{
+			var oOprava = Oprava("W StocneBeltabex", out Window oZoznam);
+			User.Type(oOprava, "DATVYST1", "15.12.2026");
+			User.Type(oOprava, "VODSTO1", "48.50");
+			User.Type(oOprava, "OBDOBIE1", "I. polrok 2026");
+			User.Press(oOprava, "ZAPISFAKTURY1");
+			Assert.Contains("Faktúra bola zapísaná", cSprava);
+			User.Menu(oOprava, "Okno", "OK");
+			Assert.Equal(1, (int)U.SelectPocet("stocne2026", "tmst='T038-S1' and datvyst1='15.12.2026' and vodsto1=48.5 and obdobie1='I. polrok 2026' and trim(cfaktury1)<>''"));
+			oZoznam.EndWindow();
+		}
+		finally
+		{
+			ZmazFakturu();
+		}
+	}
+
+	/// <summary>The payer 38001 of the register and the address book, and the invoice of order 6 + KS 38 + rodcis1 + slot 1 + 38001 with its items and ledger lines.</summary>
+	private static void ZmazFakturu()
+	{
 		Sql("delete from uctzdroj.polozky where idpredp in (select id from uctzdroj.predpisy where objed='6381138001')");
 		Sql("delete from uctzdroj.trans_dc2026 where idhldc in (select id from uctzdroj.predpisy where objed='6381138001')");
 		Sql("delete from uctzdroj.trans_hl2026 where id in (select id from uctzdroj.predpisy where objed='6381138001')");
