@@ -375,12 +375,76 @@ public class Part036Tests : IDisposable
 		var oOprava = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_OdpadyDratadex>().Last(w => w != oZoznam);
 		User.Type(oOprava, "PRIEZV1", "kovacova");
 		User.Type(oOprava, "MENO1", "anna");
+		User.Type(oOprava, "DATNAR1", "01.02.1980");
 		User.Press(oOprava, "BTNPRIDAT");
-		Assert.Equal(1, (int)U.SelectPocet("odpady_zoznam2026", "tmst='T036-1' and priezv='Kovacova' and meno='Anna'"));
+		Assert.Equal(1, (int)U.SelectPocet("odpady_zoznam2026", "tmst='T036-1' and priezv='Kovacova' and meno='Anna' and datnar='01.02.1980'"));
 		Assert.Equal(1, ((ListView)User.Control(oOprava, "ZOZNAMVIEW")).ItemCount);
 		Sql("delete from odpady_zoznam2026 where tmst='T036-1'");
 		oOprava.EndWindow();
 		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void BeltabexHouseholdButtons_AddAMemberAndChangeHisBirthDate()
+	{
+		var oOprava = Oprava("W OdpadyBeltabex", out Window oZoznam, "PRIEZV1", "urbanova", "MENO1", "jana", "DATNAR1", "02.03.1982");
+		User.Press(oOprava, "BTNPRIDAT");
+		Assert.Equal(1, (int)U.SelectPocet("odpady_zoznam2026", "tmst='T036-1' and priezv='Urbanova' and datnar='02.03.1982'"));
+		var oLv = (ListView)User.Control(oOprava, "ZOZNAMVIEW");
+		Assert.Equal(1, oLv.ItemCount);
+		oLv.SelectItem(1);
+		User.Press(oOprava, "BTNUPRAVIT");
+		User.Type(oOprava, "DATNAR1", "03.04.1983");
+		User.Press(oOprava, "BTNOK");
+		Assert.Equal(1, (int)U.SelectPocet("odpady_zoznam2026", "tmst='T036-1' and priezv='Urbanova' and datnar='03.04.1983'"));
+		Sql("delete from odpady_zoznam2026 where tmst='T036-1'");
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void ContractForm_PurposeIsOneOfTheContractRates_FeeLessReliefSaved()
+	{
+		Sql("delete from zmluvy2026 where rodcis between 36000 and 36999");
+		Sql("insert into koef (rok, skratka, druh, popis) values ('2026', 'ZML', '036', 'pozemok 036')");
+		Zoznam("W OdpadyDratadex").EndWindow();	// the waste rates are the ones loaded last
+		var oZoznam = Zoznam("W ZmluvyTorrolin");
+		User.Menu(oZoznam, "Rôzne", "Nová veta");
+		var oOprava = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_ZmluvyTorrolin>().Last();
+		User.Type(oOprava, "POV_UCEL", "120 l 036");
+		Assert.Contains("Nenašiel sa v číselníku", cSprava);
+		User.Type(oOprava, "POV_UCEL", "pozemok 036");
+		User.Type(oOprava, "POPLATOK", "100");
+		User.Type(oOprava, "ULAVA_PERC", "10");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal(90.0, (double)U.SelectValueNumeric("zmluvy2026", "p_dan", "rodcis=36001 and pov_ucel='pozemok 036'"));
+		oZoznam.EndWindow();
+		Sql("delete from zmluvy2026 where rodcis between 36000 and 36999");
+		Sql("delete from koef where rok='2026' and skratka='ZML' and druh='036'");
+	}
+
+	[Fact]
+	public void CytatiaWasteWindow_FromTheMenu_ListsThePayersWasteRows()
+	{
+		var oZoznam = Zoznam("W OdpadyCytatia");
+		Assert.IsType<W_OdpadyCytatia>(oZoznam);
+		Assert.Equal("T036-1", XSharp.Core.Functions.AllTrim((string)((DataWindow)oZoznam).FIELDGET(new __Symbol("tmst"))));
+		Assert.Equal(1, ((SQLSelect)((DataWindow)oZoznam).Server).RecCount);
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void CytatiaAccommodationWindow_FromTheMenu_NewRowOfThePayerInTheAccommodationTable_Listed()
+	{
+		Sql("delete from ubytkap2026 where rodcis between 36000 and 36999");
+		var oZoznam = Zoznam("W UbytCytatia");
+		Assert.IsType<W_UbytCytatia>(oZoznam);
+		var oOprava = User.Menu(oZoznam, "Rôzne", "Nová veta");
+		Assert.Equal(1, (int)U.SelectPocet("ubytkap2026", "rodcis=36001 and rodcis1=1"));
+		Assert.Equal(1, ((SQLSelect)((DataWindow)oZoznam).Server).RecCount);
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+		Sql("delete from ubytkap2026 where rodcis between 36000 and 36999");
 	}
 
 	[Fact]
@@ -425,6 +489,7 @@ public class Part036Tests : IDisposable
 	public void BeltabexLegalPersonsKind_ChargedByTheDorvelixRule()
 	{
 		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SMK', 'd1', 'firma 036', 12, 0, 0, 1100, 1)");
+		oShell.Value.NaplnKoef("SMK", __Usual._NIL, true);
 		Sql("update odpady2026 set typ_odpad='firma 036', mnozstvo=2 where tmst='T036-1'");
 		var oOprava = Oprava("W OdpadyDorvelix", out Window oZoznam, "STOLICKY", "26");
 		double nDan = Hodnota(oOprava, "P_DAN");
@@ -433,7 +498,8 @@ public class Part036Tests : IDisposable
 		Assert.NotEqual(0.0, nDan);
 		oOprava = Oprava("W OdpadyBeltabex", out oZoznam, "STOLICKY", "26");
 		Assert.Equal(nDan, Hodnota(oOprava, "P_DAN"), 2);
-		oOprava.EndWindow();
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal(nDan, (double)Pole("p_dan"), 2);
 		oZoznam.EndWindow();
 	}
 
