@@ -46,7 +46,8 @@ public partial class W_OdpadyEvlaDor : VO.DataWindow
 	public virtual __Usual NaplnOdpady() => Lormeza.Functions.NaplnOdpady(oDCtyp_odpad);
 	public virtual __Usual Rôzne_Oprava(params __Usual[] x) => Lormeza.Functions.OtvorOpravu(this);
 	public virtual __Usual Rôzne_Nová_veta(params __Usual[] x) => Lormeza.Functions.NovaVeta(this);
-	public virtual __Usual HideShow(params __Usual[] x) => Lormeza.Functions.HideShow(oDCtyp_odpad, oDCstolicky, oDCPocetNadob, oDCpoc_nadob);
+	/// <summary>The rule charges POCETNADOB (persons or bins) for the kinds a, b and c, and collections x bags (STOLICKY, POC_NADOB) for m.</summary>
+	public virtual __Usual HideShow(params __Usual[] x) => Lormeza.Functions.HideShow(oDCtyp_odpad, oDCstolicky, oDCpoc_nadob);
 	public override __Usual OK(params __Usual[] x) => Lormeza.Functions.OK(this);
 	public virtual __Usual Opustiť(params __Usual[] x) => UTILDZN.Functions.Opustiť(this);
 }

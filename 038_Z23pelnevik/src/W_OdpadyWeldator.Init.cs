@@ -68,5 +68,6 @@ public partial class W_OdpadyWeldator : VO.DataWindow
 	/// <summary>As the sibling windows: an edit in the edit form marks the record changed (journal on OK); the fee is recalculated only
 	/// in the Pelnevel version, the one PrepocetDane handles (others get its "Neznáma verzia" message).</summary>
 	public override __Usual PreValidate(params __Usual[] x) => Lormeza.Functions.PreValidateOpravy(this, XSharp.RT.Functions.__StringEquals(Global.Functions.G_VERSION, "Pelnevel"));
-	public virtual __Usual HideShow(params __Usual[] x) => Lormeza.Functions.HideShow(oDCtyp_odpad, oDCstolicky, oDCPocetNadob);
+	/// <summary>The rule charges persons x bins (STOLICKY, POCETNADOB) for the kinds a and b and nothing else: no field is hidden.</summary>
+	public virtual __Usual HideShow(params __Usual[] x) => __Usual._NIL;
 }

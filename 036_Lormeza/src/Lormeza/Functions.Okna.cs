@@ -135,16 +135,18 @@ namespace Lormeza
 
 		/// <summary>
 		/// HideShow of the waste windows: the kind of the waste (G_A_DRUH of the rate named in oTyp, else its first letter) decides
-		/// whether the collection and bin fields show - kinds a and b are charged by persons and hide them, kind c shows them.
+		/// whether the fields aNadoby show - kinds a and b are charged by persons and hide them, kinds c (bins) and m (bags) show them;
+		/// with no kind chosen (a new row) they stay as they are.
 		/// </summary>
 		public static __Usual HideShow(Control oTyp, params Control[] aNadoby)
 		{
+			if (Empty(oTyp.Value)) return __Usual._NIL;
 			uint n = AScan(G.G_A_POPIS, oTyp.Value);
 			string cDruh = Lower(Left(AllTrim(AsString(n > 0 ? G.G_A_DRUH[(int)n - 1] : oTyp.Value)), 1));
 			foreach (Control o in aNadoby)
 			{
 				if (cDruh == "a" || cDruh == "b") o.Hide();
-				else if (cDruh == "c") o.Show();
+				else if (cDruh == "c" || cDruh == "m") o.Show();
 			}
 			return __Usual._NIL;
 		}

@@ -60,7 +60,8 @@ namespace Lormeza
 		}
 
 		public virtual __Usual Rôzne_Oprava(params __Usual[] x) => Functions.OtvorOpravu(this);
-		public virtual __Usual HideShow(params __Usual[] x) => Lormeza.Functions.HideShow(oDCtyp_odpad, oDCstolicky, oDCPocetNadob, oDCpoc_nadob);
+		/// <summary>The rule charges the bins of POC_NADOB for every kind (persons too): the kinds a and b hide only the collections and the count of bins.</summary>
+		public virtual __Usual HideShow(params __Usual[] x) => Lormeza.Functions.HideShow(oDCtyp_odpad, oDCstolicky, oDCPocetNadob);
 		public override __Usual OK(params __Usual[] x) => Functions.OK(this);
 		public virtual __Usual Opustiť(params __Usual[] x) => UTILDZN.Functions.Opustiť(this);
 	}
