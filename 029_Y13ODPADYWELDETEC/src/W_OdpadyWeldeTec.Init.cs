@@ -11,12 +11,16 @@ public partial class W_OdpadyWeldeTec : VO.DataWindow
 		{
 			Global.Functions.G_FORMAT_BEZ_ROK = new[] { "odpady" };
 			Global.Functions.G_FORMAT = new[] { "odpady" + (Global.Functions.G_ROK == "2011" ? "" : Global.Functions.G_ROK) };
+			Lormeza.Functions.cTriedaOkna = nameof(W_OdpadyWeldeTec);	// its bulk recalculation's rule window (F2_CaseFormat "init") is this window's
 			Use(UTILDZN.Functions.OpenPOplatokOknoSelect(Global.Functions.G_CelkovyPohlad));
 		}
 		ViewAs(FieldSymbols._browseview);
 		Menu = new Z_UPDATEMENU();
 		PostInit(x);
 	}
+
+	/// <summary>No file holds the WeldeTec fee rule: the fee is the one typed (as W_OdpadyPrinomex's), which the bulk recalculation keeps.</summary>
+	public virtual __Usual PrepocetDane(params __Usual[] x) => XSharp.RT.Functions.IVarGet(__Usual.ToObject(Server), "p_dan");
 
 	public virtual __Usual Rôzne_Obraz(params __Usual[] x) => ViewAs(FieldSymbols._formview);
 
