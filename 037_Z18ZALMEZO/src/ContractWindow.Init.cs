@@ -98,6 +98,7 @@ public partial class ContractWindow : VO.DataWindow
 	public virtual __Usual Užívateľ__1(params __Usual[] x) => OpenTotalRecalculation(x);
 	public virtual __Usual Užívateľ__2(params __Usual[] x) => OpenTotalRecalculationFlagged(x);
 	public virtual __Usual Užívateľ__7(params __Usual[] x) => ChangeOwner(x);
+	public override __Usual PreValidate(params __Usual[] x) => Lormeza.Functions.PreValidateOpravy(this, true);
 	public override __Usual OK(params __Usual[] x) => (bool)SaveContract() ? Utilities.Functions.F_Návrat(0, this) : false;
 	public virtual __Usual CelkPrepocet(params __Usual[] x) => new Lormeza.W_OdpadyElberel(Owner).CelkPrepocet(x);
 

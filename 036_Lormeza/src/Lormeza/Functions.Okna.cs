@@ -184,11 +184,11 @@ namespace Lormeza
 			return new __Usual(oZoznam);
 		}
 
-		/// <summary>PreValidate of the fee edit forms ([Odpady-oprava]): on leaving a field the fee is recalculated (when lPrepocet) and the
+		/// <summary>PreValidate of the fee edit forms ([Odpady-oprava], [Zmluvy-oprava]): on leaving a field the fee is recalculated (when lPrepocet) and the
 		/// record marked changed, so OK journals it.</summary>
 		public static __Usual PreValidateOpravy(DataWindow oOkno, bool lPrepocet)
 		{
-			if (oOkno.Caption == "[Odpady-oprava]")
+			if (oOkno.Caption == "[Odpady-oprava]" || oOkno.Caption == "[Zmluvy-oprava]")
 			{
 				if (lPrepocet) Send(oOkno, "PrepocetDane");
 				oOkno.BolaZmena = true;
