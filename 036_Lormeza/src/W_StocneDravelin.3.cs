@@ -28,9 +28,9 @@ public partial class W_StocneDravelin : DataWindow
 			aStruct = IVarGet(oAktBrowser, "server");
 		}
 
-		// Compares against the record before the update runs, so the journal below gets both the
-		// new and the old p_dan.
-		lNoveOsobneUdaje = IVarGet(__Usual.ToObject(aStruct), "p_dan") == oDCP_DAN.Value ? false : true;
+		// Compares against the fee the form loaded (the record the form is bound to already holds its
+		// edits), so the journal below gets both the new and the old p_dan.
+		lNoveOsobneUdaje = P_PovDan == oDCP_DAN.Value ? false : true;
 
 		cSQLString = "update " + (string)Global.Functions.G_FORMAT[0] + " set rodcis=" + AllTrim(Str(oDCRODCIS.Value));
 		// Each text fragment ends open on a quote that the next fragment closes, so the order of
@@ -130,7 +130,7 @@ public partial class W_StocneDravelin : DataWindow
 			// from the stored value.
 			if (lNoveOsobneUdaje)
 			{
-				Send(Owner, "P_Zurnal", IVarGet(__Usual.ToObject(aStruct), "tmst"), Global.Functions.CCODE, oDCRODCIS.Value, "U", "M", "stocne", oDCP_DAN.Value, __Usual._NIL, IVarGet(__Usual.ToObject(aStruct), "p_dan"));
+				Send(Owner, "P_Zurnal", IVarGet(__Usual.ToObject(aStruct), "tmst"), Global.Functions.CCODE, oDCRODCIS.Value, "U", "M", "stocne", oDCP_DAN.Value, __Usual._NIL, P_PovDan);
 			}
 			// Cleared even when p_dan did not change, so later saves journal nothing until the
 			// flag is set again.

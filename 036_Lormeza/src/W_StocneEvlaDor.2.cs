@@ -18,7 +18,7 @@ public partial class W_StocneEvlaDor : VO.DataWindow
 			uSrv = RT.IVarGet(oAktBrowser, "server");
 		}
 
-		lZmena = !(RT.IVarGet(__Usual.ToObject(uSrv), "p_dan") == oDCP_DAN.Value);
+		lZmena = !(PreviousTax == oDCP_DAN.Value);	// the fee the form loaded: its bound record already holds the edits
 
 		cUpd = (string)("update " + Global.Functions.G_FORMAT[0] + " set ");
 		cUpd += "rodcis=" + Core.AllTrim((string)oDCRODCIS.CurrentText);
@@ -129,7 +129,7 @@ public partial class W_StocneEvlaDor : VO.DataWindow
 		{
 			if (lZmena)
 			{
-				RT.Send(new __Usual(Owner), "P_Zurnal", RT.IVarGet(__Usual.ToObject(uSrv), "tmst"), Global.Functions.CCODE, oDCRODCIS.Value, "U", "M", "stocne", oDCP_DAN.Value, __Usual._NIL, RT.IVarGet(__Usual.ToObject(uSrv), "p_dan"));
+				RT.Send(new __Usual(Owner), "P_Zurnal", RT.IVarGet(__Usual.ToObject(uSrv), "tmst"), Global.Functions.CCODE, oDCRODCIS.Value, "U", "M", "stocne", oDCP_DAN.Value, __Usual._NIL, PreviousTax);
 			}
 			BolaZmena = false;
 		}
