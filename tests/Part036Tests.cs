@@ -195,6 +195,7 @@ public class Part036Tests : IDisposable
 		User.Menu(oOprava, "Okno", "OK");
 		Assert.Equal(50.0, (double)U.SelectValueNumeric("stocne2026", "p_dan", "tmst='T036-S2'"));
 		Assert.Equal(30.0, (double)U.SelectValueNumeric("stocne2026", "zvysp_dan", "tmst='T036-S2'"));
+		Assert.Equal(1, (int)U.SelectPocet("zurnal", "tmst='T036-S2' and operacia='U' and hodnota=50"));
 		oZoznam.EndWindow();
 	}
 
@@ -240,7 +241,9 @@ public class Part036Tests : IDisposable
 		// 2 persons x 10 m3 x 1.50 for the whole year, 30 m3 metered: water 2.00, sewage 1.00
 		Assert.Equal(120.0, Hodnota(oOprava, "P_DAN"), 2);
 		Assert.Equal(100.0, Hodnota(oOprava, "ZVYSP_DAN"), 2);
-		oOprava.EndWindow();
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal(120.0, (double)U.SelectValueNumeric("stocne2026", "p_dan", "tmst='T036-S4'"));
+		Assert.Equal(1, (int)U.SelectPocet("zurnal", "tmst='T036-S4' and operacia='U' and hodnota=120"));
 		oZoznam.EndWindow();
 	}
 	// Issue 15: the jobs of the waste, sewage and contract windows as the menu reaches them.
@@ -277,10 +280,14 @@ public class Part036Tests : IDisposable
 	public void DraroTorOwnerChange_FromTheMenu_MovesTheRowAndJournalsIt_ListKeepsTheRowLeft()
 	{
 		Sql("insert into odpady2026 (tmst, rodcis, rodcis1, priezvisko) values ('T036-2', 36001, 2, 'Test036b')");
+		Sql("delete from evidpopl where rodcis=36002; insert into evidpopl (rodcis, priezvisko, ulica, prav) values (36002, 'Novy036', 'Nova 36', '.F.')");
 		var oZoznam = Zoznam("W OdpadyDraroTor");
 		G.G_RODCIS = 36002;
 		User.Menu(oZoznam, "Užívateľ", "7");
 		Assert.Equal(36002, (int)Pole("rodcis"));
+		// the row carries the new owner's name and street
+		Assert.Equal(1, (int)U.SelectPocet("odpady2026", "tmst='T036-1' and priezvisko='Novy036' and ulica='Nova 36'"));
+		Sql("delete from evidpopl where rodcis=36002");
 		// the list of payer 36001 is read again: the one row left
 		Assert.Equal(1, ((SQLSelect)((DataWindow)oZoznam).Server).RecCount);
 		Assert.Equal(1, (int)U.SelectPocet("zurnal", "tmst='T036-1' and operacia='U' and druh='V' and rodcis=36002"));
@@ -345,13 +352,20 @@ public class Part036Tests : IDisposable
 		User.Menu(oZoznam, "Rôzne", "Nová veta");
 		var oOprava = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<ContractWindow>().Last();
 		User.Type(oOprava, "PREDMET", "Pozemok 036");
-		User.Type(oOprava, "VYMERA1", "10");
+		User.Type(oOprava, "VYMERA1", "20");
 		User.Type(oOprava, "SADZBA1", "2.5");
+		User.Type(oOprava, "VYMERA2", "10");
+		User.Type(oOprava, "SADZBA2", "1.2");
+		// 20 m2 x 2.50 in the first period, 10 m2 x 1.20 in the second, on screen as they are typed
+		Assert.Equal(50.0, Hodnota(oOprava, "SUM1"), 2);
+		Assert.Equal(12.0, Hodnota(oOprava, "SUM2"), 2);
+		Assert.Equal(62.0, Hodnota(oOprava, "P_DAN"), 2);
 		User.Menu(oOprava, "Okno", "OK");
-		Assert.Equal(1, (int)U.SelectPocet("zmluvy2026", "rodcis=36001 and predmet='Pozemok 036' and vymera1=10 and sadzba1=2.5"));
+		Assert.Equal(1, (int)U.SelectPocet("zmluvy2026", "rodcis=36001 and predmet='Pozemok 036' and vymera1=20 and sadzba1=2.5 and p_dan=62"));
+		Sql("update zmluvy2026 set vymera2=0 where rodcis=36001");
 		User.Menu(oZoznam, "Užívateľ", "1");
-		// 10 m2 x 2.50 in the first period
-		Assert.Equal(25.0, (double)U.SelectValueNumeric("zmluvy2026", "p_dan", "rodcis=36001"));
+		// the bulk recalculation: 20 m2 x 2.50 in the first period
+		Assert.Equal(50.0, (double)U.SelectValueNumeric("zmluvy2026", "p_dan", "rodcis=36001"));
 		oZoznam.EndWindow();
 		Sql("delete from zmluvy2026 where rodcis between 36000 and 36999");
 	}
@@ -504,6 +518,60 @@ public class Part036Tests : IDisposable
 		Assert.Equal(0.0, Hodnota(oOprava, "P_DAN"), 2);
 		oOprava.EndWindow();
 		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void WasteEditForms_ShowTheFieldsTheirKindsRuleCharges_NewRowBinsPersonsAndBagsCompute()
+	{
+		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SMK', 'a2', 'osoba 036', 20, 0, 0, 1, 0), ('2026', 'SMK', 'c1', 'nadoba 036', 36.5, 0, 0, 120, 0), ('2026', 'SMK', 'm1', 'vrece m 036', 0.5, 0, 0, 2, 0)");
+		oShell.Value.NaplnKoef("SMK", __Usual._NIL, true);
+		// Elberel: a new row (no kind yet) shows the bins, 3 bins of the whole year
+		G.G_VERSION = "Elberel";
+		var oZoznam = Zoznam("W OdpadyElberel");
+		var oOprava = User.Menu(oZoznam, "Rôzne", "Nová veta");
+		Assert.True(User.Control(oOprava, "POC_NADOB").IsVisible());
+		foreach (var p in new[] { ("TYP_ODPAD", "nadoba 036"), ("OD1", "01.01.2026"), ("DO1", "31.12.2026"), ("POC_NADOB", "3") }) User.Type(oOprava, p.Item1, p.Item2);
+		Assert.Equal(109.5, Hodnota(oOprava, "P_DAN"), 2);
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal(109.5, (double)U.SelectValueNumeric("odpady2026", "p_dan", "rodcis=36001 and rodcis1=2"));
+		oZoznam.EndWindow();
+		// EvlaDor: persons (kind a) are its POCETNADOB, bags (kind m) collections x bags
+		G.G_VERSION = "EvlaDor";
+		Sql("update odpady2026 set typ_odpad='osoba 036', pocetnadob=0 where tmst='T036-1'");
+		oOprava = Oprava("W OdpadyEvlaDor", out oZoznam);
+		Assert.True(User.Control(oOprava, "POCETNADOB").IsVisible());
+		Assert.False(User.Control(oOprava, "POC_NADOB").IsVisible());
+		User.Type(oOprava, "POCETNADOB", "3");
+		Assert.Equal(60.0, Hodnota(oOprava, "P_DAN"), 2);
+		User.Type(oOprava, "TYP_ODPAD", "vrece m 036");
+		Assert.True(User.Control(oOprava, "STOLICKY").IsVisible() && User.Control(oOprava, "POC_NADOB").IsVisible());
+		User.Type(oOprava, "STOLICKY", "26");
+		User.Type(oOprava, "POC_NADOB", "3");
+		Assert.Equal(78.0, Hodnota(oOprava, "P_DAN"), 2);
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+		// Weldator (Pelnevel): persons x bins of kind a
+		G.G_VERSION = "Pelnevel";
+		oOprava = Oprava("W OdpadyWeldator", out oZoznam, "STOLICKY", "3", "POCETNADOB", "1");
+		Assert.True(User.Control(oOprava, "STOLICKY").IsVisible() && User.Control(oOprava, "POCETNADOB").IsVisible());
+		Assert.Equal(60.0, Hodnota(oOprava, "P_DAN"), 2);
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
+	public void BioWasteBulkRecalculation_AfterAnotherFeeItem_TakesItsOwnWindow_EndsWithItsProgressClosed()
+	{
+		G.G_VERSION = "WeldeTec";
+		Sql("update odpady2026 set p_dan=45 where tmst='T036-1'");
+		Zoznam("W OdpadyDorvelix").EndWindow();
+		var oOkno = Zoznam("W BioOdpadyWeldeTec");
+		User.Menu(oOkno, "Užívateľ", "CelkPrepocet");
+		// the WeldeTec fee is the one typed: nothing to change
+		Assert.Contains("Bez závad", cSprava);
+		Assert.Equal(45.0, (double)Pole("p_dan"));
+		Assert.DoesNotContain(System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Concat(oShell.Value.__Form.MdiChildren), f => f.Text == "Oznam");
+		oOkno.EndWindow();
 	}
 
 	[Fact]
