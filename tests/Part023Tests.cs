@@ -188,6 +188,17 @@ public class Part023Tests : IDisposable
 	}
 
 	[Fact]
+	public void DogList_Menu_GreysTheCommandsTheWindowHasNot()
+	{
+		Dogs();
+		var oZoznam = User.Menu(oShell, "Poplatky", "ShowDogWindow");
+		Assert.True(User.MenuItem(oZoznam, "Rôzne", "Oprava").Enabled);
+		Assert.True(User.MenuItem(oZoznam, "Hľadanie", "Návrat").Enabled);
+		foreach (string c in new[] { "Hľadaj", "Pokračuj", "Filter", "Index", "Suma", "Tlač" }) Assert.False(User.MenuItem(oZoznam, "Hľadanie", c).Enabled, c);
+		oZoznam.EndWindow();
+	}
+
+	[Fact]
 	public void PesOkno_PayerWithoutRecord_OffersNewOneAndInsertsIt()
 	{
 		VO.TextBox.Answer = t => 6;

@@ -18,17 +18,25 @@ public static class User
 	/// that the click opened (the first new window, not one inside another), else the window itself.</summary>
 	public static Window Menu(Window w, params string[] aPath)
 	{
+		WF.ToolStripMenuItem it = MenuItem(w, aPath);
+		Assert.True(it.Enabled, "the menu item " + aPath.Last() + " is disabled");
+		return Opening(w, () => it.PerformClick());
+	}
+
+	/// <summary>The menu item reached by its captions; the popups on the way are enabled.</summary>
+	public static WF.ToolStripMenuItem MenuItem(Window w, params string[] aPath)
+	{
 		WF.ToolStripItemCollection items = MenuItems(w);
 		Assert.True(items != null, "the window has no menu");
 		WF.ToolStripMenuItem it = null;
 		foreach (string c in aPath)
 		{
+			Assert.True(it == null || it.Enabled, "the menu item " + Plain(it?.Text) + " is disabled");
 			it = items.OfType<WF.ToolStripMenuItem>().FirstOrDefault(i => string.Equals(Plain(i.Text), c, StringComparison.OrdinalIgnoreCase));
 			Assert.True(it != null, "no menu item " + c + " in " + string.Join(", ", items.OfType<WF.ToolStripMenuItem>().Select(i => Plain(i.Text))));
-			Assert.True(it.Enabled, "the menu item " + c + " is disabled");
 			items = it.DropDownItems;
 		}
-		return Opening(w, () => it.PerformClick());
+		return it;
 	}
 
 	/// <summary>The items of the window's menu; while the window is the shell's active child they stand merged in the shell's menu.</summary>

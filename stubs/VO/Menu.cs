@@ -1,5 +1,6 @@
 // Stand-in for VO's Menu on a Windows Forms MenuStrip: items have an id and a name (HyperLabel);
-// choosing one runs the window method of that name, else the window's MenuCommand.
+// choosing one runs the window method of that name, else the window's MenuCommand. An item that the window
+// can run neither way is grey, as the shell's menu offers only what the program has.
 using System.Collections.Generic;
 using System.Linq;
 using XSharp;
@@ -25,6 +26,17 @@ namespace VO
 		{
 			oWin = w;
 			if (!w.__Form.Controls.Contains(__Strip)) { w.__Form.Controls.Add(__Strip); w.__Form.MainMenuStrip = __Strip; w.__Canvas.BringToFront(); }
+			foreach (var kv in aItems) if (!__Runs(w, aNames[kv.Key])) kv.Value.Enabled = false;
+		}
+
+		/// <summary>Whether the window runs the item cName: a method of that name in the program's window (not the VO class's
+		/// empty hook, such as OK), or the window's own MenuCommand; a popup's header (no name) always opens.</summary>
+		private static bool __Runs(Window w, string cName)
+		{
+			if (w == null || string.IsNullOrEmpty(cName)) return true;
+			const System.Reflection.BindingFlags k = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic;
+			return w.GetType().GetMethods(k).Any(m => string.Equals(m.Name, cName, System.StringComparison.OrdinalIgnoreCase) && m.DeclaringType.Assembly != typeof(Window).Assembly)
+				|| w.GetType().GetMethod("MenuCommand", k, null, new[] { typeof(__Usual[]) }, null).DeclaringType.Assembly != typeof(Window).Assembly;
 		}
 
 		private WF.ToolStripMenuItem Item(__Usual nID) => nID.IsNumeric && aItems.TryGetValue((int)nID, out var i) ? i : null;
@@ -41,6 +53,7 @@ namespace VO
 			else it.Text = xItem.ToString();
 			int id = nID.IsNumeric ? (int)nID : aItems.Count + 1;
 			aItems[id] = it; aNames[id] = cName;
+			if (!__Runs(Win, cName)) it.Enabled = false;
 			if (!(o is Menu)) it.Click += (s, e) => __Command(id);	// a popup's header only opens it
 			var parent = o is Menu ? null : Item(nParent);
 			if (parent != null) parent.DropDownItems.Add(it); else __Strip.Items.Add(it);
@@ -65,7 +78,7 @@ namespace VO
 			if (!w.__CallNamed(aNames[id])) w.MenuCommand(new MenuCommandEvent(w, this, id, aNames[id]));
 		}
 
-		public virtual __Usual EnableItem(params __Usual[] x) { var i = Item(Window.Arg(x, 0)); if (i != null) i.Enabled = true; return i != null; }
+		public virtual __Usual EnableItem(params __Usual[] x) { var i = Item(Window.Arg(x, 0)); if (i != null) i.Enabled = __Runs(Win, aNames[(int)Window.Arg(x, 0)]); return i != null; }
 		public virtual __Usual DisableItem(params __Usual[] x) { var i = Item(Window.Arg(x, 0)); if (i != null) i.Enabled = false; return i != null; }
 		public virtual __Usual CheckItem(params __Usual[] x) { var i = Item(Window.Arg(x, 0)); if (i != null) i.Checked = true; return i != null; }
 		public virtual __Usual UncheckItem(params __Usual[] x) { var i = Item(Window.Arg(x, 0)); if (i != null) i.Checked = false; return i != null; }
