@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using XSharp;
 using WF = System.Windows.Forms;
+using SD = System.Drawing;
 
 namespace VO
 {
@@ -39,6 +40,22 @@ namespace VO
 				|| w.GetType().GetMethod("MenuCommand", k, null, new[] { typeof(__Usual[]) }, null).DeclaringType.Assembly != typeof(Window).Assembly;
 		}
 
+		/// <summary>Mono's drop-down menus do not scroll: a popup taller than the screen below the menu bar shows its items in columns.</summary>
+		private static void __Columns(WF.ToolStripMenuItem it)
+		{
+			var aItems = it.DropDownItems.Cast<WF.ToolStripItem>().ToArray();
+			if (aItems.Length == 0) return;
+			var aSize = aItems.Select(s => s.GetPreferredSize(SD.Size.Empty) + new SD.Size(s.Margin.Horizontal, s.Margin.Vertical)).ToArray();
+			int nHeight = aSize.Max(v => v.Height), nWidth = aSize.Max(v => v.Width), nRoom = WF.Screen.PrimaryScreen.WorkingArea.Height - 3 * nHeight;
+			if (aItems.Length * nHeight <= nRoom) return;
+			int nColumns = (aItems.Length * nHeight + nRoom - 1) / nRoom, nRows = (aItems.Length + nColumns - 1) / nColumns;
+			var oDrop = new WF.ToolStripDropDown { LayoutStyle = WF.ToolStripLayoutStyle.Flow, AutoSize = false };
+			((WF.FlowLayoutSettings)oDrop.LayoutSettings).FlowDirection = WF.FlowDirection.TopDown;
+			it.DropDown = oDrop;
+			foreach (var s in aItems) { s.AutoSize = false; s.Size = new SD.Size(nWidth - s.Margin.Horizontal, nHeight - s.Margin.Vertical); oDrop.Items.Add(s); }
+			oDrop.Size = new SD.Size(nColumns * nWidth + oDrop.Padding.Horizontal + 2, nRows * nHeight + oDrop.Padding.Vertical + 2);
+		}
+
 		private WF.ToolStripMenuItem Item(__Usual nID) => nID.IsNumeric && aItems.TryGetValue((int)nID, out var i) ? i : null;
 
 		/// <summary>AppendItem(nID, cCaption / HyperLabel / Menu (a popup) [, nParentID]).</summary>
@@ -49,7 +66,7 @@ namespace VO
 			var it = new WF.ToolStripMenuItem();
 			string cName = "";
 			if (o is HyperLabel h) { it.Text = h.Caption; cName = h.Name; }
-			else if (o is Menu sub) { sub.oOwnerMenu = this; foreach (var s in sub.__Strip.Items.Cast<WF.ToolStripItem>().ToArray()) it.DropDownItems.Add(s); foreach (var kv in sub.aItems) aItems[kv.Key] = kv.Value; foreach (var kv in sub.aNames) aNames[kv.Key] = kv.Value; it.Text = x.Length > 2 && Window.Arg(x, 2).IsString ? (string)Window.Arg(x, 2) : ""; }
+			else if (o is Menu sub) { sub.oOwnerMenu = this; foreach (var s in sub.__Strip.Items.Cast<WF.ToolStripItem>().ToArray()) it.DropDownItems.Add(s); foreach (var kv in sub.aItems) aItems[kv.Key] = kv.Value; foreach (var kv in sub.aNames) aNames[kv.Key] = kv.Value; it.Text = x.Length > 2 && Window.Arg(x, 2).IsString ? (string)Window.Arg(x, 2) : ""; __Columns(it); }
 			else it.Text = xItem.ToString();
 			int id = nID.IsNumeric ? (int)nID : aItems.Count + 1;
 			aItems[id] = it; aNames[id] = cName;
