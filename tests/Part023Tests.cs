@@ -166,6 +166,8 @@ public class Part023Tests : IDisposable
 	[Fact]
 	public void PesOkno_FromMenu_DogsAddedAndDeletedInEditForm_TaxComputedAndSaved()
 	{
+		oShell.Show();	// the windows open inside it, one of them active
+		var oRegister = User.Menu(oShell, "Evidencia", "EvidOkno");
 		Dogs();
 		var oZoznam = User.Menu(oShell, "Poplatky", "ShowDogWindow");
 		Assert.Equal(1, (int)IVarGet(((PesOkno2013)oZoznam).Server, "RecCount"));
@@ -175,6 +177,8 @@ public class Part023Tests : IDisposable
 		User.Type(oPes, "sadzba", "15");
 		User.Type(oPes, "predpis", "15");
 		User.Press(oPes, "OK");
+		System.Windows.Forms.Application.DoEvents();
+		Assert.Same(oOprava.__Form, oShell.__Form.ActiveMdiChild);	// the record's form the dog was added to, not the register
 		Assert.Equal(1, Pocet("sub_pes2026", "tmst='01.02.2026  10:00:00.023' and rodcis=" + VS + " and porcis=3 and meno_psa='Max' and predpis=15"));
 		// three dogs in four rows, charges 47, relief 50 %
 		Assert.Equal(4, G.auData.Length);
@@ -183,8 +187,11 @@ public class Part023Tests : IDisposable
 		User.Press(oOprava, "btnsubVymaz");
 		Assert.Equal(3, Pocet("sub_pes2026", "tmst='01.02.2026  10:00:00.023'"));
 		User.Menu(oOprava, "Okno", "OK");
+		System.Windows.Forms.Application.DoEvents();
+		Assert.Same(oZoznam.__Form, oShell.__Form.ActiveMdiChild);
 		Assert.Equal(1, Pocet("pes2026", "tmst='01.02.2026  10:00:00.023' and pocet=3 and predpis=27 and ulava=13.5 and p_dan=13.5"));
 		oZoznam.EndWindow();
+		oRegister.EndWindow();
 	}
 
 	[Fact]

@@ -307,6 +307,25 @@ namespace VO
 			__Form.Controls.Remove(__Canvas);
 			__Form.IsMdiContainer = true;
 			__Form.Bounds = WF.Screen.PrimaryScreen.WorkingArea;	// the screen, so the menus merged from a window fit
+			__Form.MdiChildActivate += (s, e) => __Activated(__Form.ActiveMdiChild);
+		}
+
+		/// <summary>Its windows, the one active last at the end.</summary>
+		private readonly List<WF.Form> aActive = new List<WF.Form>();
+		private void __Activated(WF.Form f)
+		{
+			if (f == null) return;
+			if (!aActive.Remove(f)) f.FormClosing += (s, e) => { if (!e.Cancel) __Closing(f); };
+			aActive.Add(f);
+			aActive.RemoveAll(o => o.IsDisposed);
+		}
+
+		/// <summary>When the active window closes, the one the user worked in before it comes to the front (Mono would bring up
+		/// another, mostly the first window opened, the payer register).</summary>
+		private void __Closing(WF.Form f)
+		{
+			aActive.Remove(f);
+			if (__Form.ActiveMdiChild == f) aActive.LastOrDefault(o => o.Visible && !o.IsDisposed && o.MdiParent == __Form)?.Activate();
 		}
 
 		/// <summary>The shell's children are the windows open inside it.</summary>
