@@ -173,10 +173,16 @@ public class VoWindowTests : IDisposable
 		G.G_TEMP_TXT = Path.GetTempPath();
 		Sql("insert into evidpopl (rodcis, priezvisko, prav) values (10041, 'Test010', '.F.')");
 		Sql("insert into doklady (tmst, rok, ks, rodcis, rodcis1) values ('t10041', '" + G.G_ROK + "', '31', 10041, 1500)");
+		oShell.Value.Show();	// the windows open inside it, one of them active
 		var oOkno = User.Menu(oShell.Value, "Evidencia", "EvidOkno");
 		User.Menu(oOkno, "Rôzne", "Kontrola Rodcis1 tabuliek");
 		var oZobraz = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Last(f => f.Text.EndsWith("kontrola.txt"));
 		Assert.Contains(" 10041", oZobraz.Controls[0].Text);
+		// the shell's bar keeps the register's menu (its items stay out of the register's own window) while the listing is the active window
+		oZobraz.Activate();
+		Assert.Same(oZobraz, oShell.Value.__Form.ActiveMdiChild);
+		Assert.Empty(oOkno.Menu.__Strip.Items);
+		Assert.True(User.MenuItem(oOkno, "Rôzne", "Kontrola Rodcis1 tabuliek").Enabled);
 		oZobraz.Close();
 		oOkno.EndWindow();
 	}

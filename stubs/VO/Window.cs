@@ -318,6 +318,10 @@ namespace VO
 			if (!aActive.Remove(f)) f.FormClosing += (s, e) => { if (!e.Cancel) __Closing(f); };
 			aActive.Add(f);
 			aActive.RemoveAll(o => o.IsDisposed);
+			// a window of no program's class (a text listing, which stands for the desktop's viewer) leaves the menu of the
+			// window the user worked in on the shell's bar, as the program's own windows are still its active ones
+			WF.Form oMenu = f.Tag is Window ? null : aActive.LastOrDefault(o => o != f && o.Tag is Window && o.MainMenuStrip != null && o.Visible);
+			if (oMenu != null) WF.ToolStripManager.Merge(oMenu.MainMenuStrip, __Form.MainMenuStrip);
 		}
 
 		/// <summary>When the active window closes, the one the user worked in before it comes to the front (Mono would bring up
