@@ -89,6 +89,23 @@ public class Part014DokladyTests : IDisposable
 	}
 
 	[Fact]
+	public void Ok_WithoutTheSendingDate_SaysSo_TheBusyWindowShowedItsTextAndIsGone()
+	{
+		oShell.Value.Show();	// the windows open inside it, one of them active
+		var oForm = Oprava();
+		User.Type(oForm, "DATUM", "");
+		User.Menu(oForm, "Okno", "OK");
+		Assert.Contains("Nie je vyplnený dátum odoslania", cSprava);
+		Assert.Equal("01.03.2026", Hodnota("datum"));
+		var oHodiny = G.oHodinyOkno;
+		Assert.Equal("OK", oHodiny.Caption);
+		Assert.Equal("doklady", oHodiny.GetControl("TEXT").__Control.Text);	// the table being saved, inside the window
+		Assert.False(oHodiny.__Form.Visible);
+		Assert.True(oHodiny.__Form.Width < oForm.__Form.Width && oHodiny.__Form.Height < oForm.__Form.Height / 2);
+		Assert.Same(oForm.__Form, oShell.Value.__Form.ActiveMdiChild);
+	}
+
+	[Fact]
 	public void Dms_OpensTheDocumentsFileOfTheRegister()
 	{
 		string cSubor = Path.Combine(Path.GetTempPath(), "dms414.txt");
