@@ -299,22 +299,4 @@ public class Part023Tests : IDisposable
 		Assert.Equal(Pocet("pes_dovod_uhryz", "1=1"), (int)IVarGet(oDovody.Server, "RecCount"));
 		Assert.Equal("DOVOD", TaxForms.Functions.Ciselnik);
 	}
-
-	[Fact]
-	public void NaplnG_Zmluvy_FromMenu_FillsContractsOfFeeShown()
-	{
-		string[] aKs = G.G_INDKS;
-		G.G_INDKS = new[] { "31" };
-		Sql("insert into ciszml31 (popis) values ('Test023 zmluva')");
-		try
-		{
-			User.Menu(oShell, "Číselníky", "NaplnG Zmluvy");
-			Assert.Equal("Test023 zmluva", AllTrim(AsString(G.G_ZMLUVY[(int)ALen(G.G_ZMLUVY) - 1])));
-		}
-		finally
-		{
-			Sql("delete from ciszml31 where popis='Test023 zmluva'");
-			G.G_INDKS = aKs;
-		}
-	}
 }

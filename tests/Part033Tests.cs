@@ -230,17 +230,26 @@ public class Part033MenuTests : IDisposable
 	}
 
 	[Fact]
-	public void ZmluvyBP1_NewContract_FormSavesTheRent()
+	public void ZmluvyBP1_NewContract_FormSavesTheRentAndThePurposeChosenFromTheContractsList()
 	{
 		User.Menu(Shell, "Evidencia", "EvidOkno");	// the register, whose row gives the contract's VS
 		G.G_RODCIS = RODCIS;
-		var oZoznam = User.Menu(Shell, "Poplatky", "ZmluvyBP1");
-		Assert.StartsWith("[Zmluvy]", oZoznam.Caption);
-		User.Menu(oZoznam, "Rôzne", "Nová veta");
-		var oOprava = (VO.Window)System.Linq.Enumerable.Single(System.Linq.Enumerable.Select(Shell.GetAllChildren(), u => __Usual.ToObject(u)), w => ((VO.Window)w).Caption.StartsWith("[Zmluvy-oprava]"));
-		User.Type(oOprava, "najom1", "120");
-		User.Type(oOprava, "EVC", "B-7");
-		User.Menu(oOprava, "Okno", "OK");
-		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zmluvynajb" + G.G_ROK, "rodcis=" + RODCIS + " and najom1=120 and evc='B-7' and priezvisko='Odkázaný'"));
+		Sql("insert into ciszmlnajb (popis) values ('Test033 účel')");
+		try
+		{
+			var oZoznam = User.Menu(Shell, "Poplatky", "ZmluvyBP1");
+			Assert.StartsWith("[Zmluvy]", oZoznam.Caption);
+			User.Menu(oZoznam, "Rôzne", "Nová veta");
+			var oOprava = (VO.Window)System.Linq.Enumerable.Single(System.Linq.Enumerable.Select(Shell.GetAllChildren(), u => __Usual.ToObject(u)), w => ((VO.Window)w).Caption.StartsWith("[Zmluvy-oprava]"));
+			User.Type(oOprava, "najom1", "120");
+			User.Type(oOprava, "EVC", "B-7");
+			User.Type(oOprava, "pov_ucel", "Test033 účel");	// the purposes the form loads through the shell's NaplnG_Zmluvy
+			User.Menu(oOprava, "Okno", "OK");
+			Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zmluvynajb" + G.G_ROK, "rodcis=" + RODCIS + " and najom1=120 and evc='B-7' and priezvisko='Odkázaný' and pov_ucel='Test033 účel'"));
+		}
+		finally
+		{
+			Sql("delete from ciszmlnajb where popis='Test033 účel'");
+		}
 	}
 }

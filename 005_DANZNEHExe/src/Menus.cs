@@ -54,7 +54,7 @@ public class ShellMenu : PonukaOkna
 	{
 		Popup("Evidencia", "EvidOkno", "EvidOknoBr", "InfoDokladyInit", "InfoUpomienkyInit", "AktualizujEvidpoplZEvidObyv", "EmailOkno");
 		Popup("Daň z nehnuteľností", "InsertApartmentRecords", "InsertBuildingRecords", "InsertLandRecords", "BytOkno", "StavbyOkno", "PozemkyOkno", "OpenPrehladDzn");
-		Popup("Poplatky", "PesOkno", "ShowDogWindow", "W_AutPred", "W_Autpred2013", "W_AutNevyh", "ShowCarsNotVat", "W_Alkohol", "W_Reklama", "W_Verej",
+		Popup("Poplatky", "PesOkno", "ShowDogWindow", "W_AutPred", "W_Autpred2013", "W_AutNevyh", "ShowCarsNotVat", "W_Verej",
 			"W_VerejJalmetia", "W_Ubyt", "W_UbytCytatia", "W_Priestupky", "W_OdpadyCytatia", "W_BioOdpadyWeldeTec", "W_OdpadyBeltabex",
 			"W_OdpadyDorvelix", "W_OdpadyDraroTor", "W_OdpadyDratadex", "W_OdpadyDravelin", "W_OdpadyElberel", "W_OdpadyEvlaDor",
 			"W_OdpadyPrinomex", "W_OdpadyWeldator", "W_StocneBeltabex", "W_StocneDratadex", "W_StocneDravelin", "W_StocneElberel",
@@ -63,7 +63,7 @@ public class ShellMenu : PonukaOkna
 		Popup("Úhrady", "PaymentsDialog", "InfoBrowserUhr", "AutParovanieZhodnejSumy", "AutParovanieMensejSumy");
 		Popup("Pomocné", "Pom_doklady", "Pom_uhrady", "Pom_splatky", "Pom_nedopl", "Pom_nv_nedopl", "Pom_dovpredpis", "Pom_pokuty", "Pom_penale", "Pom_urok", "Pom_urok1", "Pom_penale1", "PnlSadzbaECB");
 		Popup("Účtovníctvo", "W_MesPredpisHlavny", "W_MesPredpisHlavny2013", "W_MesPredpisHlavny2019", "W_MesPredpisHlavnyPoplatok2015");
-		Popup("Číselníky", "Číselník_VZN", "Číselník_bankových_účtov", "W_DovodUhryz2013", "NaplnComboPopis", "NaplnG_Zmluvy");
+		Popup("Číselníky", "Číselník_VZN", "Číselník_bankových_účtov", "W_DovodUhryz2013");
 		Popup("ÚPVS", "WS_R1_IRSP2", "Nacitaj_eForm", "ZverejneniePes", "ZverejneniePesCifer");
 		Popup("Súbor", "Koniec");
 	}
