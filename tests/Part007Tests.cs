@@ -39,7 +39,8 @@ public class Part007Tests : IDisposable
 	[Fact]
 	public void EmailOkno_FromMenu_SendWritesTheMessage()
 	{
-		Priecinok();
+		string cPriloha = Path.Combine(Priecinok(), "vymer.txt");
+		File.WriteAllText(cPriloha, "Výmer 007");
 		EmailOkno oOkno = null;
 		VO.DialogWindow.ShowHook = d =>
 		{
@@ -48,6 +49,7 @@ public class Part007Tests : IDisposable
 			User.Type(d, "EmailTo", "obcan@obec.example");
 			User.Type(d, "EmailSubject", "Predmet");
 			User.Type(d, "EmailText", "Text správy");
+			User.Type(d, "EmailPrilohy", cPriloha + "\r\n");
 			User.Press(d, "btnSend");
 		};
 		try
@@ -61,8 +63,10 @@ public class Part007Tests : IDisposable
 		Assert.True(oOkno.E_Send);
 		Assert.Equal(("urad@obec.example", "obcan@obec.example", "Predmet", "Text správy"), (oOkno.E_FROM, oOkno.E_TO, oOkno.E_SUBJECT, oOkno.E_TEXT));
 		string cSprava = File.ReadAllText(Directory.GetFiles(Path.Combine(vs2012lib.Miesto.Priecinok, "posta")).Single());
-		Assert.Contains("To: obcan@obec.example", cSprava);
+		Assert.Contains("From: urad@obec.example\r\nTo: obcan@obec.example", cSprava);
 		Assert.Contains("Text správy", cSprava);
+		Assert.Contains("filename=\"vymer.txt\"", cSprava);
+		Assert.Contains(Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("Výmer 007")), cSprava);
 	}
 
 	[Fact]
@@ -158,6 +162,33 @@ public class Part007Tests : IDisposable
 		}
 	}
 
+	[Fact]
+	public void Register_VratIdentitu_OfACompanyAndAPerson_AnUnknownPersonIsLoggedByHisBirthNumber()
+	{
+		string cDir = Priecinok();
+		File.WriteAllText(Path.Combine(cDir, "edesk.txt"), "ico://sk/00123456;Obec Vzorová;3;00123456;\nrc://sk/8203151234;Ján Osoba007;1;;8203151234\n");
+		Sql("delete from evidpopl where rodcis=7053");
+		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, rc) values (7053, 'Osoba007', 'Ján', '.F.', '8203151234')");
+		EvidOkno oOkno = Platitel();
+		try
+		{
+			User.Menu(oOkno, "ÚPVS poplatníka", "VratIdentitu");
+			Assert.Contains("URI: ico://sk/00123456\r\neDesk: Ano", aSpravy.Last());
+			User.Type(oOkno, "PRIEZVHLADAJ", "Osoba007");
+			User.Menu(oOkno, "ÚPVS poplatníka", "VratIdentitu");
+			Assert.Contains("URI: rc://sk/8203151234\r\neDesk: Nie", aSpravy.Last());
+			File.WriteAllText(Path.Combine(cDir, "edesk.txt"), "");
+			aSpravy.Clear();
+			User.Menu(oOkno, "ÚPVS poplatníka", "VratIdentitu");
+			Assert.Equal(new[] { "OZT_GETIDENTITY: 7053 RČ:Osoba007_Ján/8203151234 Identita nenájdená", "VratIdentitu VS 7053: URI: \r\neDesk: XXX" }, aSpravy);
+		}
+		finally
+		{
+			oOkno.EndWindow();
+			Sql("delete from evidpopl where rodcis in (7050, 7053)");
+		}
+	}
+
 	/// <summary>The payment of a PAY by square code: base32hex, the 4-byte header, raw LZMA (lc 3, lp 0, pb 2, 128 kB), the CRC32 before the fields.</summary>
 	private static string PayBySquare(string cKod)
 	{
@@ -181,6 +212,9 @@ public class Part007Tests : IDisposable
 		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, telefon) values (7051, 'Psíčkar007', 'Jano', '.F.', 'Lipová 1', '0900')");
 		Sql("delete from pes" + G.G_ROK + " where rodcis=7051");
 		Sql("insert into pes" + G.G_ROK + " (rodcis, rodcis1, priezvisko, znamka1) values (7051, 1, 'Psíčkar007', 'Z-77')");
+		Sql("delete from evidpopl where rodcis=7054; delete from pes" + G.G_ROK + " where rodcis=7054");
+		Sql("insert into evidpopl (rodcis, priezvisko, prav) values (7054, 'Firma007', '.T.')");	// no tag, first name, street or phone
+		Sql("insert into pes" + G.G_ROK + " (rodcis, rodcis1, priezvisko) values (7054, 1, 'Firma007')");
 		var aPred = (G.G_DBPES, G.G_TalmelorVzor);
 		G.G_DBPES = "pes" + G.G_ROK;
 		G.G_TalmelorVzor = cDir;
@@ -190,6 +224,7 @@ public class Part007Tests : IDisposable
 			User.Menu(Shell, "ÚPVS", "ZverejneniePes");
 			Assert.Contains("Zverejnenie úspešne vykonané", aSpravy.Last());
 			Assert.Contains("Z-77;Jano;Psíčkar007;;;Lipová 1;0900", File.ReadAllLines(Path.Combine(cDir, "zverejnenie", "psy.txt")));
+			Assert.Contains(";;Firma007;;;;", File.ReadAllLines(Path.Combine(cDir, "zverejnenie", "psy.txt")));
 			VO.DialogWindow.ShowHook = d => { ((Dialog1)d).SetValue("test"); User.Press(d, "PBOK"); };
 			User.Menu(Shell, "ÚPVS", "Nacitaj eForm");
 			Assert.Contains("<eform>skúška</eform>", aSpravy.Last());
@@ -197,8 +232,8 @@ public class Part007Tests : IDisposable
 		finally
 		{
 			VO.DialogWindow.ShowHook = null;
-			Sql("delete from pes" + G.G_ROK + " where rodcis=7051");
-			Sql("delete from evidpopl where rodcis=7051");
+			Sql("delete from pes" + G.G_ROK + " where rodcis in (7051, 7054)");
+			Sql("delete from evidpopl where rodcis in (7051, 7054)");
 			(G.G_DBPES, G.G_TalmelorVzor) = aPred;
 		}
 	}
@@ -246,11 +281,15 @@ public class Part007Tests : IDisposable
 		EvidOkno oOkno = Platitel();
 		string cVerzia = G.G_VERSION;
 		G.G_VERSION = "Velrifen";
+		Sql("delete from telverel_nadoby1 where idsubjekterp=7050; delete from telverel_nadoby where idodpadovanadoba=7052");
+		Sql("insert into telverel_nadoby1 (idodpadovanadoba, idsubjekterp) values (0, 7050), (7052, 7050); insert into telverel_nadoby (idodpadovanadoba, stav) values (7052, 'N')");
+		VO.TelverelSluzba.Odoslane.Clear();
 		try
 		{
 			VO.DialogWindow.ShowHook = d => User.Press(d, "btnOK");
 			User.Menu(oOkno, "Telverel", "Nadoba");
 			Assert.Equal("Telverel: Odoslané: VS 7050", aSpravy.Single());
+			Assert.Equal(new[] { "Nadoba:7052" }, VO.TelverelSluzba.Odoslane.Select(c => c.Split(' ')[0]));
 			VO.DialogWindow.ShowHook = d => User.Press(d, "btnNavrat");
 			User.Menu(oOkno, "Telverel", "Nadoba");
 			Assert.Single(aSpravy);
@@ -260,6 +299,7 @@ public class Part007Tests : IDisposable
 			VO.DialogWindow.ShowHook = null;
 			G.G_VERSION = cVerzia;
 			oOkno.EndWindow();
+			Sql("delete from telverel_nadoby1 where idsubjekterp=7050; delete from telverel_nadoby where idodpadovanadoba=7052");
 			Sql("delete from evidpopl where rodcis=7050");
 		}
 	}
