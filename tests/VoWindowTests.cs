@@ -175,8 +175,9 @@ public class VoWindowTests : IDisposable
 		Sql("insert into doklady (tmst, rok, ks, rodcis, rodcis1) values ('t10041', '" + G.G_ROK + "', '31', 10041, 1500)");
 		oShell.Value.Show();	// the windows open inside it, one of them active
 		var oOkno = User.Menu(oShell.Value, "Evidencia", "EvidOkno");
+		var aPred = oShell.Value.__Form.MdiChildren;
 		User.Menu(oOkno, "Rôzne", "Kontrola Rodcis1 tabuliek");
-		var oZobraz = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Last(f => f.Text.EndsWith("kontrola.txt"));
+		var oZobraz = oShell.Value.__Form.MdiChildren.Except(aPred).Single(f => f.Text.EndsWith("kontrola.txt"));	// inside the main window
 		Assert.Contains(" 10041", oZobraz.Controls[0].Text);
 		// the shell's bar keeps the register's menu (its items stay out of the register's own window) while the listing is the active window
 		oZobraz.Activate();

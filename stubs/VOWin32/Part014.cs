@@ -2,6 +2,7 @@
 // with it): a text file (no NUL bytes) that is opened shows in a window of its own, read in UTF-8 or else in the
 // ANSI code page (cp1250); any other file or address goes to the desktop's opener.
 using System;
+using System.Linq;
 using System.Text;
 using WF = System.Windows.Forms;
 
@@ -25,8 +26,8 @@ namespace VOWin32APILibrary
 					var oBox = new WF.TextBox { Multiline = true, ReadOnly = true, ScrollBars = WF.ScrollBars.Both, WordWrap = false, Dock = WF.DockStyle.Fill, Font = oPismo, Text = cText.Replace("\r\n", "\n").Replace("\n", "\r\n") };
 					var oForm = new WF.Form { Text = cSubor, Size = new System.Drawing.Size(800, 600), StartPosition = WF.FormStartPosition.CenterScreen };
 					oForm.Controls.Add(oBox);
-					// inside the program's main window (an MDI shell), where it can be moved and closed like the program's windows
-					foreach (WF.Form f in WF.Application.OpenForms) if (f.IsMdiContainer) { oForm.MdiParent = f; break; }
+					// inside the program's main window (an MDI shell, the one shown), where it can be moved and closed like the program's windows
+					oForm.MdiParent = WF.Application.OpenForms.Cast<WF.Form>().LastOrDefault(f => f.IsMdiContainer && f.Visible) ?? WF.Application.OpenForms.Cast<WF.Form>().FirstOrDefault(f => f.IsMdiContainer);
 					oForm.Shown += (s, e) => oBox.Select(0, 0);
 					oForm.Show();
 					return new IntPtr(33);
