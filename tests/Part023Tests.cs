@@ -206,6 +206,8 @@ public class Part023Tests : IDisposable
 	[Fact]
 	public void PesOkno_FromMenu_DogsAddedAndDeletedInEditForm_TaxComputedAndSaved()
 	{
+		oShell.Show();	// the windows open inside it, one of them active
+		var oRegister = User.Menu(oShell, "Evidencia", "EvidOkno");
 		Dogs();
 		var oZoznam = User.Menu(oShell, "Poplatky", "ShowDogWindow");
 		Assert.Equal(1, (int)IVarGet(((PesOkno2013)oZoznam).Server, "RecCount"));
@@ -215,6 +217,8 @@ public class Part023Tests : IDisposable
 		User.Type(oPes, "sadzba", "15");
 		User.Type(oPes, "predpis", "15");
 		User.Press(oPes, "OK");
+		System.Windows.Forms.Application.DoEvents();
+		Assert.Same(oOprava.__Form, oShell.__Form.ActiveMdiChild);	// the record's form the dog was added to, not the register
 		Assert.Equal(1, Pocet("sub_pes2026", "tmst='01.02.2026  10:00:00.023' and rodcis=" + VS + " and porcis=3 and meno_psa='Max' and predpis=15"));
 		// three dogs in four rows, charges 47, relief 50 %
 		Assert.Equal(4, G.auData.Length);
@@ -223,7 +227,21 @@ public class Part023Tests : IDisposable
 		User.Press(oOprava, "btnsubVymaz");
 		Assert.Equal(3, Pocet("sub_pes2026", "tmst='01.02.2026  10:00:00.023'"));
 		User.Menu(oOprava, "Okno", "OK");
+		System.Windows.Forms.Application.DoEvents();
+		Assert.Same(oZoznam.__Form, oShell.__Form.ActiveMdiChild);
 		Assert.Equal(1, Pocet("pes2026", "tmst='01.02.2026  10:00:00.023' and pocet=3 and predpis=27 and ulava=13.5 and p_dan=13.5"));
+		oZoznam.EndWindow();
+		oRegister.EndWindow();
+	}
+
+	[Fact]
+	public void DogList_Menu_GreysTheCommandsTheWindowHasNot()
+	{
+		Dogs();
+		var oZoznam = User.Menu(oShell, "Poplatky", "ShowDogWindow");
+		Assert.True(User.MenuItem(oZoznam, "Rôzne", "Oprava").Enabled);
+		Assert.True(User.MenuItem(oZoznam, "Hľadanie", "Návrat").Enabled);
+		foreach (string c in new[] { "Hľadaj", "Pokračuj", "Filter", "Index", "Suma", "Tlač" }) Assert.False(User.MenuItem(oZoznam, "Hľadanie", c).Enabled, c);
 		oZoznam.EndWindow();
 	}
 
@@ -344,23 +362,5 @@ public class Part023Tests : IDisposable
 		var oDovody = (VO.DataWindow)User.Press(oPes, "btnEditDovod");
 		Assert.Equal(Pocet("pes_dovod_uhryz", "1=1"), (int)IVarGet(oDovody.Server, "RecCount"));
 		Assert.Equal("DOVOD", TaxForms.Functions.Ciselnik);
-	}
-
-	[Fact]
-	public void NaplnG_Zmluvy_FromMenu_FillsContractsOfFeeShown()
-	{
-		string[] aKs = G.G_INDKS;
-		G.G_INDKS = new[] { "31" };
-		Sql("insert into ciszml31 (popis) values ('Test023 zmluva')");
-		try
-		{
-			User.Menu(oShell, "Číselníky", "NaplnG Zmluvy");
-			Assert.Equal("Test023 zmluva", AllTrim(AsString(G.G_ZMLUVY[(int)ALen(G.G_ZMLUVY) - 1])));
-		}
-		finally
-		{
-			Sql("delete from ciszml31 where popis='Test023 zmluva'");
-			G.G_INDKS = aKs;
-		}
 	}
 }

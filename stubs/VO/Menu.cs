@@ -1,9 +1,11 @@
 // Stand-in for VO's Menu on a Windows Forms MenuStrip: items have an id and a name (HyperLabel);
-// choosing one runs the window method of that name, else the window's MenuCommand.
+// choosing one runs the window method of that name, else the window's MenuCommand. An item that the window
+// can run neither way is grey, as the shell's menu offers only what the program has.
 using System.Collections.Generic;
 using System.Linq;
 using XSharp;
 using WF = System.Windows.Forms;
+using SD = System.Drawing;
 
 namespace VO
 {
@@ -25,6 +27,33 @@ namespace VO
 		{
 			oWin = w;
 			if (!w.__Form.Controls.Contains(__Strip)) { w.__Form.Controls.Add(__Strip); w.__Form.MainMenuStrip = __Strip; w.__Canvas.BringToFront(); }
+			foreach (var kv in aItems) if (!__Runs(w, aNames[kv.Key])) kv.Value.Enabled = false;
+		}
+
+		/// <summary>Whether the window runs the item cName: a method of that name in the program's window (not the VO class's
+		/// empty hook, such as OK), or the window's own MenuCommand; a popup's header (no name) always opens.</summary>
+		private static bool __Runs(Window w, string cName)
+		{
+			if (w == null || string.IsNullOrEmpty(cName)) return true;
+			const System.Reflection.BindingFlags k = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic;
+			return w.GetType().GetMethods(k).Any(m => string.Equals(m.Name, cName, System.StringComparison.OrdinalIgnoreCase) && m.DeclaringType.Assembly != typeof(Window).Assembly)
+				|| w.GetType().GetMethod("MenuCommand", k, null, new[] { typeof(__Usual[]) }, null).DeclaringType.Assembly != typeof(Window).Assembly;
+		}
+
+		/// <summary>Mono's drop-down menus do not scroll: a popup taller than the screen below the menu bar shows its items in columns.</summary>
+		private static void __Columns(WF.ToolStripMenuItem it)
+		{
+			var aItems = it.DropDownItems.Cast<WF.ToolStripItem>().ToArray();
+			if (aItems.Length == 0) return;
+			var aSize = aItems.Select(s => s.GetPreferredSize(SD.Size.Empty) + new SD.Size(s.Margin.Horizontal, s.Margin.Vertical)).ToArray();
+			int nHeight = aSize.Max(v => v.Height), nWidth = aSize.Max(v => v.Width), nRoom = WF.Screen.PrimaryScreen.WorkingArea.Height - 3 * nHeight;
+			if (aItems.Length * nHeight <= nRoom) return;
+			int nColumns = (aItems.Length * nHeight + nRoom - 1) / nRoom, nRows = (aItems.Length + nColumns - 1) / nColumns;
+			var oDrop = new WF.ToolStripDropDown { LayoutStyle = WF.ToolStripLayoutStyle.Flow, AutoSize = false };
+			((WF.FlowLayoutSettings)oDrop.LayoutSettings).FlowDirection = WF.FlowDirection.TopDown;
+			it.DropDown = oDrop;
+			foreach (var s in aItems) { s.AutoSize = false; s.Size = new SD.Size(nWidth - s.Margin.Horizontal, nHeight - s.Margin.Vertical); oDrop.Items.Add(s); }
+			oDrop.Size = new SD.Size(nColumns * nWidth + oDrop.Padding.Horizontal + 2, nRows * nHeight + oDrop.Padding.Vertical + 2);
 		}
 
 		private WF.ToolStripMenuItem Item(__Usual nID) => nID.IsNumeric && aItems.TryGetValue((int)nID, out var i) ? i : null;
@@ -37,10 +66,11 @@ namespace VO
 			var it = new WF.ToolStripMenuItem();
 			string cName = "";
 			if (o is HyperLabel h) { it.Text = h.Caption; cName = h.Name; }
-			else if (o is Menu sub) { sub.oOwnerMenu = this; foreach (var s in sub.__Strip.Items.Cast<WF.ToolStripItem>().ToArray()) it.DropDownItems.Add(s); foreach (var kv in sub.aItems) aItems[kv.Key] = kv.Value; foreach (var kv in sub.aNames) aNames[kv.Key] = kv.Value; it.Text = x.Length > 2 && Window.Arg(x, 2).IsString ? (string)Window.Arg(x, 2) : ""; }
+			else if (o is Menu sub) { sub.oOwnerMenu = this; foreach (var s in sub.__Strip.Items.Cast<WF.ToolStripItem>().ToArray()) it.DropDownItems.Add(s); foreach (var kv in sub.aItems) aItems[kv.Key] = kv.Value; foreach (var kv in sub.aNames) aNames[kv.Key] = kv.Value; it.Text = x.Length > 2 && Window.Arg(x, 2).IsString ? (string)Window.Arg(x, 2) : ""; __Columns(it); }
 			else it.Text = xItem.ToString();
 			int id = nID.IsNumeric ? (int)nID : aItems.Count + 1;
 			aItems[id] = it; aNames[id] = cName;
+			if (!__Runs(Win, cName)) it.Enabled = false;
 			if (!(o is Menu)) it.Click += (s, e) => __Command(id);	// a popup's header only opens it
 			var parent = o is Menu ? null : Item(nParent);
 			if (parent != null) parent.DropDownItems.Add(it); else __Strip.Items.Add(it);
@@ -65,7 +95,7 @@ namespace VO
 			if (!w.__CallNamed(aNames[id])) w.MenuCommand(new MenuCommandEvent(w, this, id, aNames[id]));
 		}
 
-		public virtual __Usual EnableItem(params __Usual[] x) { var i = Item(Window.Arg(x, 0)); if (i != null) i.Enabled = true; return i != null; }
+		public virtual __Usual EnableItem(params __Usual[] x) { var i = Item(Window.Arg(x, 0)); if (i != null) i.Enabled = __Runs(Win, aNames[(int)Window.Arg(x, 0)]); return i != null; }
 		public virtual __Usual DisableItem(params __Usual[] x) { var i = Item(Window.Arg(x, 0)); if (i != null) i.Enabled = false; return i != null; }
 		public virtual __Usual CheckItem(params __Usual[] x) { var i = Item(Window.Arg(x, 0)); if (i != null) i.Checked = true; return i != null; }
 		public virtual __Usual UncheckItem(params __Usual[] x) { var i = Item(Window.Arg(x, 0)); if (i != null) i.Checked = false; return i != null; }

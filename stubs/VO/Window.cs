@@ -307,6 +307,29 @@ namespace VO
 			__Form.Controls.Remove(__Canvas);
 			__Form.IsMdiContainer = true;
 			__Form.Bounds = WF.Screen.PrimaryScreen.WorkingArea;	// the screen, so the menus merged from a window fit
+			__Form.MdiChildActivate += (s, e) => __Activated(__Form.ActiveMdiChild);
+		}
+
+		/// <summary>Its windows, the one active last at the end.</summary>
+		private readonly List<WF.Form> aActive = new List<WF.Form>();
+		private void __Activated(WF.Form f)
+		{
+			if (f == null) return;
+			if (!aActive.Remove(f)) f.FormClosing += (s, e) => { if (!e.Cancel) __Closing(f); };
+			aActive.Add(f);
+			aActive.RemoveAll(o => o.IsDisposed);
+			// a window of no program's class (a text listing, which stands for the desktop's viewer) leaves the menu of the
+			// window the user worked in on the shell's bar, as the program's own windows are still its active ones
+			WF.Form oMenu = f.Tag is Window ? null : aActive.LastOrDefault(o => o != f && o.Tag is Window && o.MainMenuStrip != null && o.Visible);
+			if (oMenu != null) WF.ToolStripManager.Merge(oMenu.MainMenuStrip, __Form.MainMenuStrip);
+		}
+
+		/// <summary>When the active window closes, the one the user worked in before it comes to the front (Mono would bring up
+		/// another, mostly the first window opened, the payer register).</summary>
+		private void __Closing(WF.Form f)
+		{
+			aActive.Remove(f);
+			if (__Form.ActiveMdiChild == f) aActive.LastOrDefault(o => o.Visible && !o.IsDisposed && o.MdiParent == __Form)?.Activate();
 		}
 
 		/// <summary>The shell's children are the windows open inside it.</summary>
