@@ -362,6 +362,7 @@ public class Part036Tests : IDisposable
 		Assert.Equal(62.0, Hodnota(oOprava, "P_DAN"), 2);
 		User.Menu(oOprava, "Okno", "OK");
 		Assert.Equal(1, (int)U.SelectPocet("zmluvy2026", "rodcis=36001 and predmet='Pozemok 036' and vymera1=20 and sadzba1=2.5 and p_dan=62"));
+		Assert.Equal(1, (int)U.SelectPocet("zurnal", "rodcis=36001 and operacia='U' and tabulka='zmluvy' and hodnota=62"));	// the rent the form computed is journaled
 		Sql("update zmluvy2026 set vymera2=0 where rodcis=36001");
 		User.Menu(oZoznam, "Užívateľ", "1");
 		// the bulk recalculation: 20 m2 x 2.50 in the first period
@@ -641,7 +642,7 @@ public class Part036Tests : IDisposable
 	}
 
 	[Fact]
-	public void PrinomexDratadexAndWeldatorEditForms_OkJournalsTheEditedFee()
+	public void PrinomexDratadexWeldatorAndDraroTorEditForms_OkJournalsTheEditedFee()
 	{
 		var oOprava = Oprava("W OdpadyPrinomex", out Window oZoznam, "P_DAN", "50");
 		User.Menu(oOprava, "Okno", "OK");
@@ -656,6 +657,11 @@ public class Part036Tests : IDisposable
 		oOprava = Oprava("W OdpadyWeldator", out oZoznam, "ULAVA", "5");
 		User.Menu(oOprava, "Okno", "OK");
 		Assert.Equal(3, (int)U.SelectPocet("zurnal", "tmst='T036-1' and operacia='U'"));
+		oZoznam.EndWindow();
+		// DraroTor (Elberel's rule): 3 bins of 36.50 for the whole year less the relief saved above, its own save journals the new fee
+		oOprava = Oprava("W OdpadyDraroTor", out oZoznam, "OD1", "01.01.2026", "DO1", "31.12.2026", "POC_NADOB", "3");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal(1, (int)U.SelectPocet("zurnal", "tmst='T036-1' and operacia='U' and hodnota=104.5"));
 		oZoznam.EndWindow();
 	}
 }

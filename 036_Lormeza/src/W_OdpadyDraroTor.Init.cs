@@ -9,6 +9,7 @@ public partial class W_OdpadyDraroTor : Lormeza.W_OdpadyElberel
 {
 	private VO.SingleLineEdit oDCPRIEZVISKO, oDCKS, oDCulica, oDCrodcis1, oDCDATVYST, oDCPOZN, oDCcfaktury, oDCsupcis, oDCdruh;
 	private VO.CheckBox oDCPrav;
+	private __Usual P_PovDan;
 
 	[ClipperCallingConvention(new string[] { "oWindow", "iCtlID", "oServer", "uExtra" })]
 	public W_OdpadyDraroTor(params __Usual[] x) : base(x)
@@ -23,6 +24,7 @@ public partial class W_OdpadyDraroTor : Lormeza.W_OdpadyElberel
 		oDCcfaktury = new VO.SingleLineEdit(this, 924);
 		oDCsupcis = new VO.SingleLineEdit(this, 930);
 		oDCdruh = new VO.SingleLineEdit(this, 931);
+		P_PovDan = oDCP_DAN.Value;	// the fee the form loaded: its bound record takes the edits as the fields are left
 	}
 
 	public virtual __Usual PoplZmenaVlastnika(__Usual nRodcis) => Lormeza.Functions.PoplZmenaVlastnika(this, nRodcis);

@@ -26,10 +26,9 @@ public partial class W_OdpadyDraroTor : Lormeza.W_OdpadyElberel
         {
             oObject = IVarGet(oAktBrowser, "Server");
         }
-        // Compares the stored p_dan with the edited value before the update runs, since only the
-        // pre-update value can show whether the tax amount changed; the journal entry further down
-        // relies on this flag.
-        bool lP_Dan = IVarGet(__Usual.ToObject(oObject), "p_dan") != oDCP_DAN.Value;
+        // Compares the fee the form loaded with the edited value (the record the form is bound to
+        // already holds its edits); the journal entry further down relies on this flag.
+        bool lP_Dan = P_PovDan != oDCP_DAN.Value;
 
         cString = (string)("update " + Global.Functions.G_FORMAT[0]);
         cString += " set rodcis=" + AllTrim(Str(oDCRODCIS.Value));
@@ -126,7 +125,7 @@ public partial class W_OdpadyDraroTor : Lormeza.W_OdpadyElberel
         {
             if (lP_Dan)
             {
-                Send(Owner, "P_Zurnal", IVarGet(__Usual.ToObject(oObject), "tmst"), Global.Functions.CCODE, oDCRODCIS.Value, "U", "M", "odpady", oDCP_DAN.Value, __Usual._NIL, IVarGet(__Usual.ToObject(oObject), "p_dan"));
+                Send(Owner, "P_Zurnal", IVarGet(__Usual.ToObject(oObject), "tmst"), Global.Functions.CCODE, oDCRODCIS.Value, "U", "M", "odpady", oDCP_DAN.Value, __Usual._NIL, P_PovDan);
             }
             BolaZmena = false;
         }

@@ -5,6 +5,7 @@ public partial class ContractWindow : VO.DataWindow
 {
 	private VO.SingleLineEdit oDCp_dan, oDCRODCIS, oDCRODCIS1, oDCPRIEZVISKO, oDCKs, oDCEVC, oDCPREDMET, oDCDruh, oDCVymera, oDCsadzba, oDCuhrp_dan, oDCzvysp_dan, oDCpokuty, oDCuhrpok, oDCzvyspok, oDCspolu, oDCPLATNOD, oDCPLATNDO, oDCpozn, oDCZPnazov, oDCZPico, oDCZPulica, oDCZPmesto, oDCparccislo, oDCplatzml, oDCcelk_cena, oDCperc1, oDCperc2, oDCPOV_EVC, oDCpov_dat, oDCPOV_UCEL, oDCZPico1, oDCZPmesto1, oDCZPnazov1, oDCZPulica1, oDCprev_prav, oDCCis_druh, oDCPopis_druh, oDCOddelenie, oDCDat_podpis, oDCod1, oDCdo1, oDCVymera1, oDCsadzba1, oDCsum1, oDCod2, oDCdo2, oDCVymera2, oDCsadzba2, oDCsum2, oDCod3, oDCdo3, oDCVymera3, oDCsadzba3, oDCsum3, oDCod4, oDCdo4, oDCVymera4, oDCsadzba4, oDCsum4, oDCod5, oDCdo5, oDCVymera5, oDCsadzba5, oDCsum5, oDCod6, oDCdo6, oDCVymera6, oDCsadzba6, oDCsum6;
 	private VO.CheckBox oDCprav, oDCKorekcia, oDCDodatok;
+	private __Usual P_PovDan;
 
 	[ClipperCallingConvention(new string[] { "oWindow", "iCtlID", "oServer", "uExtra" })]
 	public ContractWindow(params __Usual[] x) : base(x)
@@ -85,6 +86,7 @@ public partial class ContractWindow : VO.DataWindow
 		// An edit form opened from a list (uExtra) shows the list's record.
 		if (x.Length > 3 && x[2].IsNil && __Usual.ToObject(x[3]) is VO.DataWindow oZoznam) Use(oZoznam.Server);
 		PostInit(x);
+		P_PovDan = oDCp_dan.Value;	// the fee the form loaded: its bound record takes the edits as the fields are left
 	}
 
 	public virtual __Usual PoplZmenaVlastnika(__Usual nRodcis) => Lormeza.Functions.PoplZmenaVlastnika(this, nRodcis);

@@ -25,9 +25,9 @@ public partial class ContractWindow : VO.DataWindow
         bool lZaznamyBol;
         bool lPoplZaznam;
 
-        // Read before the update runs. It compares the tax held by the browsed record with the
-        // edited field, and it decides whether a journal entry is written.
-        lPoplZaznam = !(IVarGet(__Usual.ToObject(oVal), "p_dan") == oDCp_dan.Value);
+        // Compares the tax the form loaded with the edited field (the browsed record the form is
+        // bound to already holds its edits), and it decides whether a journal entry is written.
+        lPoplZaznam = !(P_PovDan == oDCp_dan.Value);
 
         cSQL = (string)("update " + Global.Functions.G_FORMAT[0] + " set rodcis=" + AllTrim(Str(oDCRODCIS.Value)));
         cSQL += ",rodcis1=" + AllTrim(Str(oDCRODCIS1.Value));
@@ -185,9 +185,8 @@ public partial class ContractWindow : VO.DataWindow
         {
             if (lPoplZaznam)
             {
-                // Passes the edited tax as the new amount and the browsed record's p_dan as the
-                // old one.
-                Send(Owner, "P_Zurnal", IVarGet(__Usual.ToObject(oVal), "tmst"), Global.Functions.CCODE, oDCRODCIS.Value, "U", "M", "zmluvy", oDCp_dan.Value, __Usual._NIL, IVarGet(__Usual.ToObject(oVal), "p_dan"));
+                // Passes the edited tax as the new amount and the loaded one as the old one.
+                Send(Owner, "P_Zurnal", IVarGet(__Usual.ToObject(oVal), "tmst"), Global.Functions.CCODE, oDCRODCIS.Value, "U", "M", "zmluvy", oDCp_dan.Value, __Usual._NIL, P_PovDan);
             }
             BolaZmena = false;
         }
