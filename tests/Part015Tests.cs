@@ -167,6 +167,24 @@ public class Part015Tests : IDisposable
 		Assert.Equal(90, (int)Send(IVarGet(oDalsi, "Server"), "FIELDGET", new __Symbol("C_HROBU")));
 	}
 
+	/// <summary>Hľadanie > Späť and Dopredu in the list step its row back and forth (the list is the browser they work on): the
+	/// list stands on the row its caption counts.</summary>
+	[Fact]
+	public void Spat_Dopredu_InTheList_StepItsRow()
+	{
+		Sql("insert into hroby" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, c_hrobu) values ('T015G', " + RODCIS + ", 1, 'Hrobár', '99', '.F.', 12), ('T015H', " + RODCIS + ", 2, 'Hrobár', '99', '.F.', 15)");
+		var oZoznam = User.Menu(Shell, "Poplatky", "HROBY");
+		var oGrid = ((DataBrowser)__Usual.ToObject(IVarGet(oZoznam, "Browser"))).Grid;
+		oGrid.CurrentCell = oGrid.Rows[1].Cells[0];
+		User.Menu(oZoznam, "Hľadanie", "Späť");
+		Assert.Equal(12, (int)Send(IVarGet(oZoznam, "Server"), "FIELDGET", new __Symbol("C_HROBU")));
+		Assert.EndsWith("Veta:1/2", oZoznam.Caption);
+		Assert.Equal(0, oGrid.CurrentCell.RowIndex);
+		User.Menu(oZoznam, "Hľadanie", "Dopredu");
+		Assert.Equal(15, (int)Send(IVarGet(oZoznam, "Server"), "FIELDGET", new __Symbol("C_HROBU")));
+		Assert.Equal(1, oGrid.CurrentCell.RowIndex);
+	}
+
 	/// <summary>Clicks the list's row (from 0, another than the current one: the list moves to it) in the column of the field.</summary>
 	private static void Klikni(Window oZoznam, int nRiadok, string cPole)
 	{

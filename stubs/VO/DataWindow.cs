@@ -93,6 +93,15 @@ namespace VO
 
 		internal override void __OnNamed() => __Refresh();
 
+		/// <summary>After a command that moved the server itself (Späť, Dopredu, Koniec súboru ...) the list shown stands on its row, as
+		/// VO's browser, a client of the server, follows it.</summary>
+		internal override void __AfterCommand()
+		{
+			var g = oBrowser?.Grid;
+			int n = DS?.RecNo ?? 0;
+			if (g != null && lBrowse && n > 0 && n <= g.RowCount && g.ColumnCount > 0 && g.CurrentCell?.RowIndex != n - 1) g.CurrentCell = g.Rows[n - 1].Cells[g.CurrentCell?.ColumnIndex ?? 0];
+		}
+
 		/// <summary>Writes a changed control back to its field (VO does this when the control is left).</summary>
 		internal override void __WriteIfBound(Control c)
 		{

@@ -162,10 +162,13 @@ namespace VO
 			__CommitEdits();
 			if (string.IsNullOrEmpty(cName) || !XSharp.RT.Functions.IsMethod(new __Usual((object)this), cName)) return false;
 			__Usual u = XSharp.RT.Functions.Send(this, cName);
+			if (!lClosing) __AfterCommand();
 			// a shell command that makes a window (W_Verej, W_Ubyt) opens it, as VO's shell does
 			if (this is ShellWindow && __Usual.ToObject(u) is DataWindow w && w != this && !w.__Form.Visible && !w.lClosing) w.Show();
 			return true;
 		}
+
+		internal virtual void __AfterCommand() { }
 
 		// ---- controls ------------------------------------------------------------------------------
 		internal virtual void __WriteIfBound(Control c) { }
