@@ -316,6 +316,20 @@ public class Part036Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
+	/// <summary>A new sewage row of a payer whose street the register leaves empty (NULL) has no street, not the text "NIL".</summary>
+	[Fact]
+	public void EvlaDorSewageNewRow_OfAPayerWithoutStreet_HasTheStreetEmpty()
+	{
+		G.G_VERSION = "EvlaDor";
+		Sql("delete from evidpopl where rodcis=36004; insert into evidpopl (rodcis, priezvisko, prav) values (36004, 'Bezulice036', '.F.')");
+		G.G_RODCIS = 36004;
+		var oZoznam = Zoznam("W StocneEvlaDor");
+		User.Menu(oZoznam, "Rôzne", "Nová veta").EndWindow();
+		Sql("delete from evidpopl where rodcis=36004");
+		Assert.Equal(1, (int)U.SelectPocet("stocne2026", "rodcis=36004 and priezvisko='Bezulice036' and coalesce(ulica, '')=''"));
+		oZoznam.EndWindow();
+	}
+
 	[Fact]
 	public void WindowsBroughtIntoTheBuild_OpenFromTheMenuOverThePayersRows()
 	{

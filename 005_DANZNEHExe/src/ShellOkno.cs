@@ -169,7 +169,7 @@ public partial class ShellOkno : ShellWindow
 		{
 			return false;
 		}
-		string Pole(string c) => AllTrim(AsString(oSel.FIELDGET(new __Symbol(c))));
+		string Pole(string c) { __Usual u = oSel.FIELDGET(new __Symbol(c)); return IsNil(u) ? "" : AllTrim(AsString(u)); }	// a NULL column is empty, not the text "NIL"
 		G_PRIEZV = Pole("priezvisko"); G_MENO = Pole("meno"); G_TITUL = Pole("titul"); G_PRAV = Pole("prav"); G_ULICA = Pole("ulica"); G_RC = Pole("rc"); G_PSC = Pole("psc"); G_MESTO = Pole("nazov");
 		oSel.Close();
 		return true;
