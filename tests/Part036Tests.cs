@@ -330,6 +330,25 @@ public class Part036Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
+	/// <summary>Tab leaving a field of the EvlaDor sewage form when koef holds no sewage rates: the rule's error is shown as an error of a
+	/// click is (App's handler), and the program goes on.</summary>
+	[Fact]
+	public void EvlaDorSewageForm_TabLeavingAFieldWithoutRates_ShowsTheError()
+	{
+		G.G_VERSION = "EvlaDor";
+		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko) values ('T036-S5', 36001, 1, 'Test036')");
+		oShell.Value.Show();	// the form is shown inside it, so the key moves to its next field
+		var oOprava = Oprava("W StocneEvlaDor", out Window oZoznam);
+		Exception oChyba = null;
+		System.Threading.ThreadExceptionEventHandler h = (s, e) => oChyba = e.Exception;
+		System.Windows.Forms.Application.ThreadException += h;
+		try { User.TypeKey(oOprava, "DICO", "x", System.Windows.Forms.Keys.Tab); }
+		finally { System.Windows.Forms.Application.ThreadException -= h; }
+		Assert.IsType<ArgumentOutOfRangeException>(oChyba);
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+	}
+
 	[Fact]
 	public void WindowsBroughtIntoTheBuild_OpenFromTheMenuOverThePayersRows()
 	{

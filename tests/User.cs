@@ -62,6 +62,16 @@ public static class User
 		Raise(c, "OnLeave");
 	}
 
+	/// <summary>Enters the field, types the text into it and presses the key (Tab leaves it), as the keyboard does: the key goes through
+	/// the window's dialog keys.</summary>
+	public static void TypeKey(Window w, string cField, string cText, WF.Keys k)
+	{
+		var c = Control(w, cField).__Control;
+		w.__Form.ActiveControl = c;
+		c.Text = cText;
+		typeof(WF.Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { k });
+	}
+
 	/// <summary>Ticks or clears a check box as a click does (the click turns it over).</summary>
 	public static void Check(Window w, string cField, bool lOn)
 	{

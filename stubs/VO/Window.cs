@@ -27,7 +27,7 @@ namespace VO
 
 		public Window(params __Usual[] x)
 		{
-			__Form = new WF.Form { StartPosition = WF.FormStartPosition.Manual, Location = new SD.Point(20, 20), Size = new SD.Size(640, 480), KeyPreview = true, Tag = this };
+			__Form = new __Formular { StartPosition = WF.FormStartPosition.Manual, Location = new SD.Point(20, 20), Size = new SD.Size(640, 480), KeyPreview = true, Tag = this };
 			uOwner = Arg(x, 0);
 			__Form.Controls.Add(__Canvas);
 			__Form.FormClosing += (s, e) =>
@@ -45,6 +45,15 @@ namespace VO
 			// after a modal box Mono enables the shell before this window: the items merged into the shell's menu are repainted with this window
 			__Form.EnabledChanged += (s, e) => __Form.MdiParent?.MainMenuStrip?.Invalidate();
 			__Form.Shown += (s, e) => { foreach (var c in aControls) if (c.__Control.Visible && c.__Control.CanFocus) { c.__Control.Focus(); break; } };
+		}
+
+		/// <summary>The form of a window. Mono's message loop runs the dialog and command keys (Tab or an arrow leaving a field, Enter, the
+		/// menu's keys) outside the handler of Application.ThreadException, so an error of a handler they reach would end the program:
+		/// it goes to that handler here (App shows it), as an error of a click does.</summary>
+		private sealed class __Formular : WF.Form
+		{
+			protected override bool ProcessDialogKey(WF.Keys k) { try { return base.ProcessDialogKey(k); } catch (Exception e) { WF.Application.OnThreadException(e); return true; } }
+			protected override bool ProcessCmdKey(ref WF.Message m, WF.Keys k) { try { return base.ProcessCmdKey(ref m, k); } catch (Exception e) { WF.Application.OnThreadException(e); return true; } }
 		}
 
 		public static __Usual Arg(__Usual[] x, int i) => x != null && x.Length > i ? x[i] : __Usual._NIL;
