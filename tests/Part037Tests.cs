@@ -36,15 +36,17 @@ public class Part037Tests : IDisposable
 	}
 
 	[Fact]
-	public void AccommodationWindow_FromTheMenu_ListsThePayersRows_NewRowGoesIntoTheAccommodationTable()
+	public void AccommodationWindow_FromTheMenu_ListsThePayersRows_NewRowGoesIntoTheAccommodationTableWithItsCode()
 	{
 		Sql("insert into ubytkap2026 (tmst, rodcis, rodcis1, priezvisko) values ('T037-1', 37001, 1, 'Test037')");
 		G.G_FORMAT = new[] { "JPD242026" };	// the fee opened before
 		var oZoznam = (DataWindow)User.Menu(oShell.Value, "Poplatky", "W Ubyt");
 		Assert.IsType<W_Ubyt>(oZoznam);
 		Assert.Equal(1, ((SQLSelect)oZoznam.Server).RecCount);
+		TextBox.Answer = t => 7;	// the dog window opened next: no new dog
+		try { User.Menu(oShell.Value, "Poplatky", "PesOkno"); } finally { TextBox.Answer = null; }
 		var oOprava = User.Menu(oZoznam, "Rôzne", "Nová veta");
-		Assert.Equal(1, (int)U.SelectPocet("ubytkap2026", "rodcis=37001 and rodcis1=2"));
+		Assert.Equal(1, (int)U.SelectPocet("ubytkap2026", "rodcis=37001 and rodcis1=2 and ks='35'"));	// the accommodation's code, not the dog's
 		Assert.Equal(2, ((SQLSelect)oZoznam.Server).RecCount);
 		oOprava.EndWindow();
 		oZoznam.EndWindow();

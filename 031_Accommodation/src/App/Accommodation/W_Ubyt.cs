@@ -214,7 +214,7 @@ public partial class W_Ubyt : DataWindow
 	/// <summary>A blank row of the current payer (the next rodcis1), journaled; the list shows it and its edit form opens.</summary>
 	public virtual __Usual Rôzne_Nová_veta(params __Usual[] x)
 	{
-		Send(Owner, "ZistiIdentUdaje", G.G_INDKS.Length > 0 ? G.G_INDKS[0] : __Usual._NIL);
+		Send(Owner, "ZistiIdentUdaje", G.KsPoplatku("UBYTKAP"));	// its own fee's code (a fee window opened after the list made another the one shown)
 		__Usual cTmst = Accommodation.Functions.InsUbyt((int)UTILDZN.Functions.SelectValueNumeric(G.G_FORMAT[0], "max(rodcis1)", "rodcis=" + AllTrim(Str(G.G_RODCIS))) + 1);
 		if (Empty(cTmst))
 		{
