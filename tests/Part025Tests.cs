@@ -216,6 +216,17 @@ public class Part025Tests : IDisposable
 		Assert.True(1 == Pocet("trans_dc", "popisdc like '(Predpis 133% za 6.mesiac%' and suma=10.25 and umd='318' and udal='633'"), string.Join(" | ", aOznamy));
 	}
 
+	// the fees' window lists a month's dog document once, under the dog tax, and a penalty of the same code under penále (the code
+	// list's rows of kspopl 31 name the kind of their documents)
+	[Fact]
+	public void OknoPoplatky2015_DogDocumentOnce_ItsPenaltyUnderPenale()
+	{
+		Sql("insert into doklady (rodcis, a_rok, datdokl, druh, kspopl, suma, pes) values (25005, '" + G.G_ROK + "', '" + G.G_ROK + "-05-10', '6', '31', 24, 24), (25005, '" + G.G_ROK + "', '" + G.G_ROK + "-05-11', '7', '31', 3.5, 0)");
+		var oMaj = (ListView)Okno<W_MesPredpisHlavnyPoplatok2015, W_MesPredpisSubPoplatok2015>("W MesPredpisHlavnyPoplatok2015").GetControl("LISTVIEWDAN5");
+		Assert.Equal(new[] { "penále 3.50", "pes 24.00" }, Enumerable.Range(0, oMaj.ItemCount).Select(i => (ListViewItem)oMaj.GetAllItems()[i])
+			.Select(o => XSharp.RT.Functions.AsString(o.GetValue(new __Symbol("KS"))).Trim() + " " + ((double)o.GetValue(new __Symbol("SUMA"))).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)).OrderBy(c => c));
+	}
+
 	// a fee of the code list without text and accounts is listed, and its transfer is refused without posting
 	[Fact]
 	public void OknoPoplatky2015_FeeWithoutAccounts_TransferRefused()

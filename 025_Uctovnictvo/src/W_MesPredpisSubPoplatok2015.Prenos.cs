@@ -19,7 +19,7 @@ public partial class W_MesPredpisSubPoplatok2015
 		return __Usual._NIL;
 	}
 
-	/// <summary>Each month's fee documents per fee code into the month's list and the transfer table.</summary>
+	/// <summary>Each month's fee documents per row of the code list (its fee code and kind) into the month's list and the transfer table.</summary>
 	public virtual __Usual NaplnListViewDan(params __Usual[] args)
 	{
 		var oItem = new ListViewItem();
@@ -28,7 +28,9 @@ public partial class W_MesPredpisSubPoplatok2015
 			((ListView)GetControl("LISTVIEWDAN" + nMes.ToString())).DeleteAll();
 			for (int i = 0; i < P_A_KS.Length; i++)
 			{
-				__Float nSuma = (__Float)Uctovnictvo.Functions.ZistiSumyDokladovMes(nMes, P_A_KSPOPL[i], "6", "");
+				// the documents of the row's kind, as the base window reads the code list: a fine 8, a penalty or interest 7, else the fee 6
+				string cKs = Lower(AsString(P_A_KS[i]));
+				__Float nSuma = (__Float)Uctovnictvo.Functions.ZistiSumyDokladovMes(nMes, P_A_KSPOPL[i], At("pokuta", cKs) != 0 ? "8" : At("penále", cKs) != 0 || At("úrok", cKs) != 0 ? "7" : "6", "");
 				if (nSuma == 0)
 				{
 					continue;
