@@ -23,10 +23,13 @@ create table if not exists odpady2026 (
 alter table odpady2026 add column if not exists lozkokap numeric(10) default 0;
 alter table odpady2026 add column if not exists id_ulica numeric(10) default 0;
 
--- members of a household of a waste fee row (tmst)
+-- members of a household of a waste fee row (its tmst in vla_tmst), with their stay (datumod1, datumdo1), as 038's Weldator list reads them
 create table if not exists odpady_zoznam2026 (
-	tmst varchar(30), priezv varchar(60), meno varchar(40), datnar varchar(10), rc varchar(20), ulica varchar(60),
+	vla_tmst varchar(30), priezv varchar(60), meno varchar(40), datnar varchar(10), rc varchar(20), ulica varchar(60),
 	poznamka varchar(254), idzoznam serial primary key);
+do $$ begin if exists (select 1 from information_schema.columns where table_name = 'odpady_zoznam2026' and column_name = 'tmst')
+	then alter table odpady_zoznam2026 rename column tmst to vla_tmst; end if; end $$;
+alter table odpady_zoznam2026 add column if not exists datumod1 varchar(10), add column if not exists datumdo1 varchar(10);
 
 -- sewage and water fee of 2026 (stocne + G_ROK): meter readings of four periods, the paid flags (A/N) of water and
 -- sewage per period, the amounts per period and the totals

@@ -425,9 +425,9 @@ public class Part036Tests : IDisposable
 		User.Type(oOprava, "MENO1", "anna");
 		User.Type(oOprava, "DATNAR1", "01.02.1980");
 		User.Press(oOprava, "BTNPRIDAT");
-		Assert.Equal(1, (int)U.SelectPocet("odpady_zoznam2026", "tmst='T036-1' and priezv='Kovacova' and meno='Anna' and datnar='01.02.1980'"));
+		Assert.Equal(1, (int)U.SelectPocet("odpady_zoznam2026", "vla_tmst='T036-1' and priezv='Kovacova' and meno='Anna' and datnar='01.02.1980'"));
 		Assert.Equal(1, ((ListView)User.Control(oOprava, "ZOZNAMVIEW")).ItemCount);
-		Sql("delete from odpady_zoznam2026 where tmst='T036-1'");
+		Sql("delete from odpady_zoznam2026 where vla_tmst='T036-1'");
 		oOprava.EndWindow();
 		oZoznam.EndWindow();
 	}
@@ -437,15 +437,15 @@ public class Part036Tests : IDisposable
 	{
 		var oOprava = Oprava("W OdpadyBeltabex", out Window oZoznam, "PRIEZV1", "urbanova", "MENO1", "jana", "DATNAR1", "02.03.1982");
 		User.Press(oOprava, "BTNPRIDAT");
-		Assert.Equal(1, (int)U.SelectPocet("odpady_zoznam2026", "tmst='T036-1' and priezv='Urbanova' and datnar='02.03.1982'"));
+		Assert.Equal(1, (int)U.SelectPocet("odpady_zoznam2026", "vla_tmst='T036-1' and priezv='Urbanova' and datnar='02.03.1982'"));
 		var oLv = (ListView)User.Control(oOprava, "ZOZNAMVIEW");
 		Assert.Equal(1, oLv.ItemCount);
 		oLv.SelectItem(1);
 		User.Press(oOprava, "BTNUPRAVIT");
 		User.Type(oOprava, "DATNAR1", "03.04.1983");
 		User.Press(oOprava, "BTNOK");
-		Assert.Equal(1, (int)U.SelectPocet("odpady_zoznam2026", "tmst='T036-1' and priezv='Urbanova' and datnar='03.04.1983'"));
-		Sql("delete from odpady_zoznam2026 where tmst='T036-1'");
+		Assert.Equal(1, (int)U.SelectPocet("odpady_zoznam2026", "vla_tmst='T036-1' and priezv='Urbanova' and datnar='03.04.1983'"));
+		Sql("delete from odpady_zoznam2026 where vla_tmst='T036-1'");
 		oOprava.EndWindow();
 		oZoznam.EndWindow();
 	}

@@ -24,14 +24,14 @@ public class Part038Tests : IDisposable
 		cVerzia = G.G_VERSION; cRok = G.G_ROK; aFormat = G.G_FORMAT; aFormatBezRoku = G.G_FORMAT_BEZ_ROK;
 		G.G_ROK = "2026"; G.G_RODCIS = RODCIS; G.G_CelkovyPohlad = false; G.PAR_INDEX = "";
 		TextBox.Answer = t => { cSprava += t.Caption + ": " + t.Message + "\n"; return 6; };
-		Sql("delete from odpady_zoznam2026 where tmst like 'T038%'");
+		Sql("delete from odpady_zoznam2026 where vla_tmst like 'T038%'");
 		Sql("delete from odpady2026 where rodcis between 38000 and 38999");
 		Sql("delete from stocne2026 where rodcis between 38000 and 38999");
 	}
 
 	public void Dispose()
 	{
-		Sql("delete from odpady_zoznam2026 where tmst like 'T038%'");
+		Sql("delete from odpady_zoznam2026 where vla_tmst like 'T038%'");
 		Sql("delete from odpady2026 where rodcis between 38000 and 38999");
 		Sql("delete from stocne2026 where rodcis between 38000 and 38999");
 		Sql("delete from zurnal where rodcis between 38000 and 38999");
@@ -54,7 +54,7 @@ public class Part038Tests : IDisposable
 		return oOprava;
 	}
 
-	private static int Clenov(string cPodmienka) => (int)U.SelectPocet("odpady_zoznam2026", "tmst='T038-1' and " + cPodmienka);
+	private static int Clenov(string cPodmienka) => (int)U.SelectPocet("odpady_zoznam2026", "vla_tmst='T038-1' and " + cPodmienka);
 
 	[Fact]
 	public void PrinomexHousehold_MemberAddedWithHisBirthDate_Listed()
@@ -77,7 +77,7 @@ public class Part038Tests : IDisposable
 	{
 		G.G_VERSION = "Prinomex";
 		Sql("insert into odpady2026 (tmst, rodcis, rodcis1, priezvisko) values ('T038-1', 38001, 1, 'Test038')");
-		Sql("insert into odpady_zoznam2026 (tmst, priezv, meno, datnar) values ('T038-1', 'Novak', 'Jan', '01.02.1980'), ('T038-1', 'Novakova', 'Eva', '')");
+		Sql("insert into odpady_zoznam2026 (vla_tmst, priezv, meno, datnar) values ('T038-1', 'Novak', 'Jan', '01.02.1980'), ('T038-1', 'Novakova', 'Eva', '')");
 		var oOprava = Oprava("W OdpadyPrinomex", out Window oZoznam);
 		var oLv = (ListView)User.Control(oOprava, "ZOZNAMVIEW");
 		Assert.Equal(2, oLv.ItemCount);
@@ -91,6 +91,35 @@ public class Part038Tests : IDisposable
 		User.Press(oOprava, "BTNVYMAZAT");
 		Assert.Contains("vymazať", cSprava);
 		Assert.Equal(0, Clenov("priezv='Novak'"));
+		Assert.Equal(1, oLv.ItemCount);
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+	}
+
+	/// <summary>The Weldator form (Pelnevel) lists its row's household with their stay, and its buttons add, change and delete members.</summary>
+	[Fact]
+	public void WeldatorHousehold_ListedWithTheirStay_MemberAddedChangedAndDeleted()
+	{
+		G.G_VERSION = "Pelnevel";
+		Sql("insert into odpady2026 (tmst, rodcis, rodcis1, priezvisko) values ('T038-1', 38001, 1, 'Test038')");
+		Sql("insert into odpady_zoznam2026 (vla_tmst, priezv, meno, datnar, datumod1, datumdo1) values ('T038-1', 'Novakova', 'Eva', '', '01.01.2026', '30.06.2026')");
+		var oOprava = Oprava("W OdpadyWeldator", out Window oZoznam);
+		var oLv = (ListView)User.Control(oOprava, "ZOZNAMVIEW");
+		Assert.Equal("30.06.2026", ((ListViewItem)oLv.GetAllItems()[0]).GetText(new __Symbol("DATUMDO1")));
+		User.Type(oOprava, "PRIEZV1", "novak");
+		User.Type(oOprava, "MENO1", "jan");
+		User.Type(oOprava, "DATNAR1", "01.02.1980");
+		User.Press(oOprava, "BTNPRIDAT");
+		Assert.Equal(1, Clenov("priezv='Novak' and meno='Jan' and datnar='01.02.1980'"));
+		Assert.Equal(2, oLv.ItemCount);
+		oLv.SelectItem(2);
+		User.Press(oOprava, "BTNUPRAVIT");
+		User.Type(oOprava, "DATNAR1", "05.06.1985");
+		User.Press(oOprava, "BTNOK");
+		Assert.Equal(1, Clenov("priezv='Novak' and datnar='05.06.1985'"));
+		oLv.SelectItem(1);
+		User.Press(oOprava, "BTNVYMAZAT");
+		Assert.Equal(0, Clenov("priezv='Novakova'"));
 		Assert.Equal(1, oLv.ItemCount);
 		oOprava.EndWindow();
 		oZoznam.EndWindow();

@@ -8,6 +8,8 @@ public partial class W_OdpadyWeldator : VO.DataWindow
 	private VO.ComboBox oDCtyp_odpad;
 	private VO.PushButton oCCbtnKoef, oCCbtnPridat, oCCbtnUpravit, oCCbtnVymazat, oCCbtnNuluj;
 	private VO.FixedText oDCFixedTextpriezv, oDCFixedTextmeno, oDCFixedTextdatnar;
+	private VO.SingleLineEdit oDCidzoznam, oDCtmst;
+	private VO.PushButton oCCbtnOK, oCCbtnOpustit;
 
 	[ClipperCallingConvention(new string[] { "oWindow", "iCtlID", "oServer", "uExtra" })]
 	public W_OdpadyWeldator(params __Usual[] x) : base(x)
@@ -23,7 +25,7 @@ public partial class W_OdpadyWeldator : VO.DataWindow
 		oDCtxtRC = new VO.SingleLineEdit(this, 909);
 		oDCtxtPoznamka = new VO.SingleLineEdit(this, 910);
 		oDCmeno1 = new VO.SingleLineEdit(this, 911);
-		oDCdatnar1 = new VO.SingleLineEdit(this, 912);
+		oDCdatnar1 = new VO.SingleLineEdit(this, 912) { FieldSpec = POMOCNE.Functions.DatumSpec };	// the birth date, read as a date by the household commands
 		oDCulica1 = new VO.SingleLineEdit(this, 913);
 		oDCrc = new VO.SingleLineEdit(this, 914);
 		oDCpoznamka = new VO.SingleLineEdit(this, 915);
@@ -49,6 +51,13 @@ public partial class W_OdpadyWeldator : VO.DataWindow
 		oDCsadzba1 = new VO.SingleLineEdit(this, 935);
 		oDCP_DAN = new VO.SingleLineEdit(this, 936);
 		oDCdruh = new VO.SingleLineEdit(this, 937);
+		// the household list's chosen member and the fee row it belongs to, and the buttons that end an edit of a member (as the Prinomex form)
+		oDCidzoznam = new VO.SingleLineEdit(this, 938);
+		oDCtmst = new VO.SingleLineEdit(this, 939);
+		oCCbtnOK = new VO.PushButton(this, 940);
+		oCCbtnOpustit = new VO.PushButton(this, 941);
+		oCCbtnOK.Hide();
+		oCCbtnOpustit.Hide();
 		// An edit form opened from a list (uExtra) shows the list's record.
 		if (x.Length > 3 && x[2].IsNil && __Usual.ToObject(x[3]) is VO.DataWindow oZoznam) Use(oZoznam.Server);
 		PostInit(x);
@@ -59,6 +68,13 @@ public partial class W_OdpadyWeldator : VO.DataWindow
 	/// <summary>The list reads its rows again and shows the row nRecNo (sent by its edit form after OK or Opustiť).</summary>
 	public virtual __Usual ReOpenPoplatokOkno(params __Usual[] x) => Utilities.Functions.SP4_ReOpenPoplatokOkno(x.Length > 0 ? x[0] : __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, this);
 	public virtual __Usual NaplnOdpady() => Lormeza.Functions.NaplnOdpady(oDCtyp_odpad);
+	// The household list of the fee row: the buttons run the part's household commands over the form's fields (as the Prinomex form's).
+	public virtual __Usual btnPridat(params __Usual[] x) => Z23_pelnevik.Functions.btnPridat(oDCZoznamView, oDCpriezv1, oDCmeno1, oDCdatnar1, oDCulica1, oDCrc, oDCpoznamka, oDCtmst);
+	public virtual __Usual btnUpravit(params __Usual[] x) => Z23_pelnevik.Functions.btnUpravit(oDCZoznamView, oDCidzoznam, oDCpriezv1, oDCmeno1, oDCrc, oDCdatnar1, oDCulica1, oDCpoznamka, oCCbtnPridat, oCCbtnVymazat, oCCbtnUpravit, oCCbtnOK, oCCbtnOpustit);
+	public virtual __Usual btnOK(params __Usual[] x) => Z23_pelnevik.Functions.btnOK(oDCZoznamView, oDCpriezv1, oDCmeno1, oDCdatnar1, oDCulica1, oDCrc, oDCpoznamka, oDCidzoznam, oDCtmst, oCCbtnPridat, oCCbtnVymazat, oCCbtnUpravit, oCCbtnOK, oCCbtnOpustit);
+	public virtual __Usual btnOpustit(params __Usual[] x) => Z23_pelnevik.Functions.btnOpustit(oDCpriezv1, oDCmeno1, oDCdatnar1, oDCulica1, oDCrc, oDCpoznamka, oCCbtnPridat, oCCbtnVymazat, oCCbtnUpravit, oCCbtnOK, oCCbtnOpustit);
+	public virtual __Usual btnVymazat(params __Usual[] x) => Z23_pelnevik.Functions.btnVymazat(oDCtmst, oDCZoznamView);
+	public virtual __Usual btnNuluj(params __Usual[] x) => Z23_pelnevik.Functions.ClearInputFields(oDCpriezv1, oDCmeno1, oDCdatnar1, oDCulica1, oDCrc, oDCpoznamka);
 	/// <summary>From 2024: the rule of the earlier years (no file holds a 2024 change).</summary>
 	public virtual __Usual PrepocetDaneWeldator2024(params __Usual[] x) => PrepocetDaneWeldator(x);
 

@@ -253,20 +253,21 @@ namespace Lormeza
 		public static __Usual InsZmluvyTorroLin(params __Usual[] x) => InsPoplatok(x.Length > 0 ? x[0] : __Usual._NIL);
 		public static __Usual InsOpatrujDS(params __Usual[] x) => InsPoplatok(x.Length > 0 ? x[0] : __Usual._NIL);
 
-		/// <summary>Lists the household members of the fee row cTmst (odpady_zoznam of the year) in the list view.</summary>
+		/// <summary>Lists the household members of the fee row cTmst (odpady_zoznam of the year, their stay too) in the list view.</summary>
 		public static __Usual NaplnZoznam(__Usual cTmst, __Usual oZoznam)
 		{
 			var oLv = (ListView)__Usual.ToObject(oZoznam);
 			oLv.DeleteAll();
-			var oSel = new SQLSelect("select * from odpady_zoznam" + (G.G_ROK == "2011" ? "" : G.G_ROK) + " where tmst=? order by idzoznam", G.oSpojenie1);
+			var oSel = new SQLSelect("select * from odpady_zoznam" + (G.G_ROK == "2011" ? "" : G.G_ROK) + " where vla_tmst=? order by idzoznam", G.oSpojenie1);
 			oSel.Execute(AllTrim(AsString(cTmst)));
 			if (!(bool)UTILDZN.Functions.ShowSelError_xide(false, false, oSel)) return false;
 			while (!oSel.EoF)
 			{
 				var oPolozka = new ListViewItem();
-				foreach (string c in new[] { "rc", "priezv", "meno", "datnar", "ulica", "poznamka", "idzoznam" })
+				foreach (string c in new[] { "rc", "priezv", "meno", "datnar", "ulica", "poznamka", "idzoznam", "datumod1", "datumdo1" })
 				{
-					oPolozka.SetText(AllTrim(AsString(oSel.FIELDGET(new __Symbol(c)))), new __Symbol(c));
+					__Usual u = oSel.FIELDGET(new __Symbol(c));
+					oPolozka.SetText(IsNil(u) ? "" : AllTrim(AsString(u)), new __Symbol(c));	// an empty (NULL) column shows empty
 				}
 				oLv.AddItem(oPolozka);
 				oSel.Skip();
