@@ -182,6 +182,7 @@ public class Part015Tests : IDisposable
 		Assert.Equal(0, oGrid.CurrentCell.RowIndex);
 		User.Menu(oZoznam, "Hľadanie", "Dopredu");
 		Assert.Equal(15, (int)Send(IVarGet(oZoznam, "Server"), "FIELDGET", new __Symbol("C_HROBU")));
+		Assert.EndsWith("Veta:2/2", oZoznam.Caption);
 		Assert.Equal(1, oGrid.CurrentCell.RowIndex);
 	}
 
