@@ -56,17 +56,31 @@ public class Part038Tests : IDisposable
 
 	private static int Clenov(string cPodmienka) => (int)U.SelectPocet("odpady_zoznam2026", "vla_tmst='T038-1' and " + cPodmienka);
 
-	[Fact]
-	public void PrinomexHousehold_MemberAddedWithHisBirthDate_Listed()
+	/// <summary>Under the version, the edit form of the waste window's fee row T038-1 whose household has the members given
+	/// (values of vla_tmst, priezv, meno, datnar, datumod1, datumdo1), if any.</summary>
+	private static DataWindow Domacnost(string cVerzia, string cPolozka, string cClenovia, out Window oZoznam)
 	{
-		G.G_VERSION = "Prinomex";
+		G.G_VERSION = cVerzia;
 		Sql("insert into odpady2026 (tmst, rodcis, rodcis1, priezvisko) values ('T038-1', 38001, 1, 'Test038')");
-		var oOprava = Oprava("W OdpadyPrinomex", out Window oZoznam);
+		if (cClenovia != null) Sql("insert into odpady_zoznam2026 (vla_tmst, priezv, meno, datnar, datumod1, datumdo1) values " + cClenovia);
+		return Oprava(cPolozka, out oZoznam);
+	}
+
+	/// <summary>Types the member Jan Novák born 01.02.1980 into the form and adds him (btnPridat).</summary>
+	private static void PridajNovaka(Window oOprava)
+	{
 		User.Type(oOprava, "PRIEZV1", "novak");
 		User.Type(oOprava, "MENO1", "jan");
 		User.Type(oOprava, "DATNAR1", "01.02.1980");
 		User.Press(oOprava, "BTNPRIDAT");
 		Assert.Equal(1, Clenov("priezv='Novak' and meno='Jan' and datnar='01.02.1980'"));
+	}
+
+	[Fact]
+	public void PrinomexHousehold_MemberAddedWithHisBirthDate_Listed()
+	{
+		var oOprava = Domacnost("Prinomex", "W OdpadyPrinomex", null, out Window oZoznam);
+		PridajNovaka(oOprava);
 		Assert.Equal(1, ((ListView)User.Control(oOprava, "ZOZNAMVIEW")).ItemCount);
 		oOprava.EndWindow();
 		oZoznam.EndWindow();
@@ -75,10 +89,7 @@ public class Part038Tests : IDisposable
 	[Fact]
 	public void PrinomexHousehold_MembersListed_OneChangedAndOneDeletedThroughTheList()
 	{
-		G.G_VERSION = "Prinomex";
-		Sql("insert into odpady2026 (tmst, rodcis, rodcis1, priezvisko) values ('T038-1', 38001, 1, 'Test038')");
-		Sql("insert into odpady_zoznam2026 (vla_tmst, priezv, meno, datnar) values ('T038-1', 'Novak', 'Jan', '01.02.1980'), ('T038-1', 'Novakova', 'Eva', '')");
-		var oOprava = Oprava("W OdpadyPrinomex", out Window oZoznam);
+		var oOprava = Domacnost("Prinomex", "W OdpadyPrinomex", "('T038-1', 'Novak', 'Jan', '01.02.1980', null, null), ('T038-1', 'Novakova', 'Eva', '', null, null)", out Window oZoznam);
 		var oLv = (ListView)User.Control(oOprava, "ZOZNAMVIEW");
 		Assert.Equal(2, oLv.ItemCount);
 		oLv.SelectItem(2);
@@ -100,17 +111,10 @@ public class Part038Tests : IDisposable
 	[Fact]
 	public void WeldatorHousehold_ListedWithTheirStay_MemberAddedChangedAndDeleted()
 	{
-		G.G_VERSION = "Pelnevel";
-		Sql("insert into odpady2026 (tmst, rodcis, rodcis1, priezvisko) values ('T038-1', 38001, 1, 'Test038')");
-		Sql("insert into odpady_zoznam2026 (vla_tmst, priezv, meno, datnar, datumod1, datumdo1) values ('T038-1', 'Novakova', 'Eva', '', '01.01.2026', '30.06.2026')");
-		var oOprava = Oprava("W OdpadyWeldator", out Window oZoznam);
+		var oOprava = Domacnost("Pelnevel", "W OdpadyWeldator", "('T038-1', 'Novakova', 'Eva', '', '01.01.2026', '30.06.2026')", out Window oZoznam);
 		var oLv = (ListView)User.Control(oOprava, "ZOZNAMVIEW");
 		Assert.Equal("30.06.2026", ((ListViewItem)oLv.GetAllItems()[0]).GetText(new __Symbol("DATUMDO1")));
-		User.Type(oOprava, "PRIEZV1", "novak");
-		User.Type(oOprava, "MENO1", "jan");
-		User.Type(oOprava, "DATNAR1", "01.02.1980");
-		User.Press(oOprava, "BTNPRIDAT");
-		Assert.Equal(1, Clenov("priezv='Novak' and meno='Jan' and datnar='01.02.1980'"));
+		PridajNovaka(oOprava);
 		Assert.Equal(2, oLv.ItemCount);
 		oLv.SelectItem(2);
 		User.Press(oOprava, "BTNUPRAVIT");
