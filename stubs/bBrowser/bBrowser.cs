@@ -5,6 +5,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using XSharp;
 using VO;
 
@@ -15,6 +16,8 @@ namespace bTools.bBrowser
 		/// <summary>bBrowser(oOwner, xID, oPoint, oDimension).</summary>
 		public bBrowser(params __Usual[] x) : base(x, 0)
 		{
+			// a cell shows its value without the blanks a number's text starts with, so a narrow column (Č.) shows it
+			Grid.CellValueNeeded += (s, e) => { if (e.Value is string c) e.Value = c.TrimStart(); };
 			// an owner with CellEdit edits cells (a double click, F2 or a key): it is asked whether the column may be
 			// edited (EditMode 1), gets the edit control with the cell's text (2), and hears of the end (3)
 			if (!XSharp.RT.Functions.IsMethod(Owner, "CellEdit")) return;
@@ -43,6 +46,24 @@ namespace bTools.bBrowser
 			return true;
 		}
 		public static implicit operator __Usual(bBrowser b) => new __Usual((object)b);
+
+		/// <summary>Use(oServer, aFieldList): the browser on another server drops the columns of the one before (its owner adds the new ones).</summary>
+		public override __Usual Use(params __Usual[] x)
+		{
+			__Columns.Clear();
+			return base.Use(x);
+		}
+
+		/// <summary>As DataBrowser's Refresh; then each row is at least as high as the text of its columns' fonts: Mono draws
+		/// no text in a cell lower than that (Windows draws it clipped), and bBrowser's owners set rows of 15 pixels.</summary>
+		public override __Usual Refresh(params __Usual[] x)
+		{
+			__Usual u = base.Refresh(x);
+			int nMin = 4 + Grid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().Select(c => (c.DefaultCellStyle.Font ?? Grid.Font).Height).Append(Grid.Font.Height).Max();
+			if (Grid.RowTemplate.Height < nMin) Grid.RowTemplate.Height = nMin;
+			foreach (System.Windows.Forms.DataGridViewRow r in Grid.Rows) if (r.Height < nMin) r.Height = nMin;
+			return u;
+		}
 
 		public int RowHeight { get => Grid.RowTemplate.Height; set => Grid.RowTemplate.Height = Math.Max(value, 1); }
 		public int CaptionHeight { get => Grid.ColumnHeadersHeight; set { Grid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing; Grid.ColumnHeadersHeight = Math.Max(value, 4); } }
