@@ -207,7 +207,7 @@ public partial class ShellOkno : ShellWindow
 	public virtual __Usual AktualizujPoplatok(__Usual nRodcis = default) => Aktualizuj();
 	public virtual __Usual AktualizujDoklady(__Usual nRodcis = default) => Aktualizuj("DokladOkno");
 	public virtual __Usual AktualizujPenale(__Usual nRodcis = default) => Aktualizuj("PenaleOkno");
-	public virtual __Usual AktualizujSplatky(__Usual nRodcis = default) => Aktualizuj("SplatkyOkno");
+	public virtual __Usual AktualizujSplatky(__Usual nRodcis = default) => PrepocitajSplatky(nRodcis) ? Aktualizuj("SplatkyOkno") : false;
 	public virtual __Usual AktualizujNedoplatok(__Usual nRodcis = default) => PrepocitajZvysok("nedopl", "9", nRodcis) ? Aktualizuj("NedoplOkno", "NedoplOkno_nv") : false;
 	public virtual __Usual AktualizujDovpredpis(__Usual nRodcis = default) => PrepocitajZvysok("dovpredpis", "3", nRodcis) ? Aktualizuj("DovPredpis") : false;
 
@@ -225,6 +225,54 @@ public partial class ShellOkno : ShellWindow
 		if (!lOk) oStmt.ErrInfo?.ShowErrorMsg();
 		oStmt.FreeStmt(1);
 		return lOk && Commit();
+	}
+
+	/// <summary>Corrects the instalment plans of the year of the payer nRodcis (of all when none), except those kept without recalculation
+	/// (SplatkaBezPrepoctu): their payments are the payments of kind 6 paired with the plan (its number pov_rodcis), which with the plan's
+	/// overpayment pay its instalments from the first on; each instalment's remainder is what they leave of it, the plan's its amount less them.</summary>
+	private bool PrepocitajSplatky(__Usual nRodcis)
+	{
+		bool lVsetci = IsNil(nRodcis) || Val(AsString(nRodcis)) == 0;
+		string cSpl = string.Concat(Enumerable.Range(1, 13).Select(i => ", s.spl" + i));
+		var oSel = new SQLSelect("select s.tmst, s.suma, coalesce(s.preplatok, 0) as preplatok" + cSpl + ", coalesce((select sum(u.suma) from " + G_DBUHRADY
+			+ " u where u.rodcis=s.rodcis and u.rodcis1=s.pov_rodcis and u.kspopl=s.ks and u.druh='6'), 0) as uhr from splatky s where s.rok=?"
+			+ " and coalesce(s.splatkabezprepoctu, '')<>'.T.'" + (lVsetci ? "" : " and s.rodcis=?"), oSpojenie1);
+		oSel.Execute(lVsetci ? new __Usual[] { G_ROK } : new __Usual[] { G_ROK, Val(AsString(nRodcis)) });
+		if (!(bool)UTILDZN.Functions.ShowSelError_xide(false, false, oSel)) return false;
+		double Cislo(string c) => IsNil(oSel.FIELDGET(new __Symbol(c))) ? 0 : (double)oSel.FIELDGET(new __Symbol(c));
+		var aZmeny = new System.Collections.Generic.List<__Usual[]>();
+		while (!oSel.EoF)
+		{
+			double nUhrady = Cislo("uhr"), nPreplatok = Cislo("preplatok");
+			double[] aZvysky = ZvyskySplatok(Enumerable.Range(1, 13).Select(i => Cislo("spl" + i)).ToArray(), nUhrady + nPreplatok);
+			aZmeny.Add(new __Usual[] { nUhrady, Math.Round(Cislo("suma") - nUhrady - nPreplatok, 2) }.Concat(aZvysky.Select(n => (__Usual)n)).Append(oSel.FIELDGET(new __Symbol("tmst"))).ToArray());
+			oSel.Skip();
+		}
+		oSel.Close();
+		oSpojenie1.BeginTransaction();
+		var oStmt = new SQLStatement("update splatky set uhrady=?, splzvysok=?" + string.Concat(Enumerable.Range(1, 13).Select(i => ", splzvys" + i + "=?")) + " where tmst=?", oSpojenie1);
+		bool lOk = true;
+		foreach (__Usual[] a in aZmeny)
+		{
+			oStmt.Execute(a);
+			if (!(lOk = IsNil(oStmt.Status))) { oStmt.ErrInfo?.ShowErrorMsg(); break; }
+		}
+		oStmt.FreeStmt(1);
+		if (!lOk) Rollback();
+		return lOk && Commit();
+	}
+
+	/// <summary>The remainders of the instalments aSplatky after nUhradene is paid on them: it pays each in turn, from the first on, as far as it goes.</summary>
+	public static double[] ZvyskySplatok(double[] aSplatky, double nUhradene)
+	{
+		var aZvysky = new double[aSplatky.Length];
+		for (int i = 0; i < aSplatky.Length; i++)
+		{
+			double nNaSplatku = Math.Max(0, Math.Min(aSplatky[i], nUhradene));
+			aZvysky[i] = Math.Round(aSplatky[i] - nNaSplatku, 2);
+			nUhradene -= nNaSplatku;
+		}
+		return aZvysky;
 	}
 
 	public virtual __Usual AktualizujPokutu(__Usual nRodcis = default) => Aktualizuj("PokutaOkno");

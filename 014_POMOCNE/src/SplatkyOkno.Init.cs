@@ -309,14 +309,20 @@ public partial class SplatkyOkno
 	/// <summary>Fills the form from the current row of the window the plan is edited from.</summary>
 	public virtual __Usual NaplnOkno(params __Usual[] x) => POMOCNE.Functions.NaplnOknoZoServera(this, XSharp.RT.Functions.IVarGet(oAktBrowser, "Server"));
 
-	/// <summary>The plan's totals: the sum of the instalments and of their overpayments, and their euro amounts.</summary>
+	/// <summary>The plan's totals: the sum of the instalments and the remainders. A plan kept without recalculation (SplatkaBezPrepoctu)
+	/// keeps the remainders typed and sums them; else each instalment's remainder is what the plan's payments and overpayment leave of it,
+	/// paying the instalments from the first on (as the shell's AktualizujSplatky), and the plan's the amount less them.</summary>
 	public virtual __Usual PrepocetSplatok(params __Usual[] x)
 	{
-		double nSuma = 0, nZvysok = 0;
-		for (int i = 1; i <= 13; i++)
+		Control Pole(string c) => (Control)XSharp.RT.Functions.IVarGet(this, c);
+		double[] aSplatky = Enumerable.Range(1, 13).Select(i => (double)Pole("Installment" + i).Value).ToArray();
+		double nSuma = aSplatky.Sum(), nZvysok = Enumerable.Range(1, 13).Sum(i => (double)Pole("InstallmentOverpayment" + i).Value);
+		if (!(bool)oDCSplatkaBezPrepoctu.Value)
 		{
-			nSuma += (double)((Control)XSharp.RT.Functions.IVarGet(this, "Installment" + i)).Value;
-			nZvysok += (double)((Control)XSharp.RT.Functions.IVarGet(this, "InstallmentOverpayment" + i)).Value;
+			double nUhradene = XSharp.RT.Functions.Val(XSharp.RT.Functions.AsString(oDCuhrady.Value)) + XSharp.RT.Functions.Val(XSharp.RT.Functions.AsString(oDCpreplatok.Value));
+			double[] aZvysky = ShellOkno.ZvyskySplatok(aSplatky, nUhradene);
+			for (int i = 1; i <= 13; i++) Pole("InstallmentOverpayment" + i).Value = aZvysky[i - 1];
+			nZvysok = nSuma - nUhradene;
 		}
 		oDCSUMA.Value = XSharp.RT.Functions.Round(nSuma, 2);
 		OverpaymentTotal.Value = XSharp.RT.Functions.Round(nZvysok, 2);
