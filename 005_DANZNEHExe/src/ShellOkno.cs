@@ -212,13 +212,14 @@ public partial class ShellOkno : ShellWindow
 	public virtual __Usual AktualizujDovpredpis(__Usual nRodcis = default) => PrepocitajZvysok("dovpredpis", "3", nRodcis) ? Aktualizuj("DovPredpis") : false;
 
 	/// <summary>Corrects the rows of the year of cTabulka (the arrears, the extra assessments) of the payer nRodcis (of all when none):
-	/// their payments are the payments of kind cDruh paired with the row (its rodcis1), their remainder the amount less them.</summary>
+	/// their payments are the payments of kind cDruh paired with the row (its rodcis1), their remainder the amount less them and less
+	/// the overpayment paired from the row with a fee (preplatok, negative).</summary>
 	private bool PrepocitajZvysok(string cTabulka, string cDruh, __Usual nRodcis)
 	{
 		string cUhrady = "coalesce((select sum(u.suma) from " + G_DBUHRADY + " u where u.rodcis=t.rodcis and u.rodcis1=t.rodcis1 and u.kspopl=t.ks and u.druh=?), 0)";
 		bool lVsetci = IsNil(nRodcis) || Val(AsString(nRodcis)) == 0;
 		oSpojenie1.BeginTransaction();
-		var oStmt = new SQLStatement("update " + cTabulka + " t set uhrady=" + cUhrady + ", zvysok=t." + cTabulka + "-" + cUhrady + " where " + G_RokPodmienkaNedopl
+		var oStmt = new SQLStatement("update " + cTabulka + " t set uhrady=" + cUhrady + ", zvysok=t." + cTabulka + "-" + cUhrady + "-coalesce(t.preplatok, 0) where " + G_RokPodmienkaNedopl
 			+ (lVsetci ? "" : " and t.rodcis=?"), oSpojenie1);
 		oStmt.Execute(lVsetci ? new __Usual[] { cDruh, cDruh } : new __Usual[] { cDruh, cDruh, Val(AsString(nRodcis)) });
 		bool lOk = IsNil(oStmt.Status);
@@ -273,6 +274,20 @@ public partial class ShellOkno : ShellWindow
 			nUhradene -= nNaSplatku;
 		}
 		return aZvysky;
+	}
+
+	/// <summary>Books nSuma as paid on the row nRodcis1 of the payer nRodcis in the fee's table (G_FORMAT[0]), as the database's triggers
+	/// book an overpayment paired with a fee (negative: its pairing taken back): the row's payments grow by it, its remainder is the fee
+	/// less them. Runs in the open transaction.</summary>
+	public virtual bool UhradaPoplatku(__Usual nRodcis, __Usual nRodcis1, __Usual nSuma)
+	{
+		oSpojenie1.BeginTransaction();
+		var oStmt = new SQLStatement("update " + G_FORMAT[0] + " set uhrp_dan=coalesce(uhrp_dan, 0)+?, zvysp_dan=coalesce(p_dan, 0)-coalesce(uhrp_dan, 0)-? where rodcis=? and rodcis1=?", oSpojenie1);
+		oStmt.Execute(nSuma, nSuma, Val(AsString(nRodcis)), Val(AsString(nRodcis1)));
+		bool lOk = IsNil(oStmt.Status);
+		if (!lOk) oStmt.ErrInfo?.ShowErrorMsg();
+		oStmt.FreeStmt(1);
+		return lOk;
 	}
 
 	public virtual __Usual AktualizujPokutu(__Usual nRodcis = default) => Aktualizuj("PokutaOkno");

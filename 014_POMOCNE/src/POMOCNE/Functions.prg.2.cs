@@ -160,7 +160,8 @@ namespace POMOCNE
 					// WHERE clause stays closed; the timestamp is the row key.
 					cprikaz = cprikaz + " where tmst='" + StrTran(TimeStamp, "'", "''") + "'";
 
-					if (!(bool)((dynamic)oShellOkno).StmtExec(cprikaz))
+					// a fee's row (not the tax's instalments, which AktualizujSplatky counts) is paid by the overpayment
+					if (!(bool)((dynamic)oShellOkno).StmtExec(cprikaz) || !G_DANZNEHN && !oShellOkno.UhradaPoplatku(G_RODCIS, nPORC, -(double)lpreplatok))
 					{
 						((dynamic)oShellOkno).Rollback();
 						return __Usual._NIL;
