@@ -206,6 +206,10 @@ public partial class PenaleOkno : VO.DataWindow
 		return true;
 	}
 
+	/// <summary>The payer and the plan whose fee the form read last (when it opened, then when they were typed).</summary>
+	private string cCitanyPlan;
+	private static string Plan(__Usual nRodcis, __Usual nPlan) => AsString(Val(AsString(nRodcis))) + "/" + AsString(Val(AsString(nPlan)));
+
 	/// <summary>The edit form recalculates when a field is left or a check box clicked, as HelpPreOkno tells: manually, automatically
 	/// (property tax, instalments or the fee, after zeroing the rows) or only zeroes the rows.</summary>
 	[XSharp.Internal.ClipperCallingConvention(new string[] { "pNuluj" })]
@@ -215,10 +219,15 @@ public partial class PenaleOkno : VO.DataWindow
 		if (!__Usual.__InexactEquals(Caption, "[Sankčný úrok-oprava]")) return __Usual._NIL;
 		BolaZmena = true;
 		bool lSplatky = XSharp.Core.Functions.Upper(Global.Functions.G_DATUM_SANKCNY_UROK) == "SPLATKY";
-		// a field left (a check box passes pNuluj): the instalments, fee and payments of the plan typed are read again, as PostInit reads them
+		// a field left (a check box passes pNuluj): the instalments, fee and payments of the plan typed are read again, as PostInit reads them;
+		// not the fee of the plan read last without a fee row: its warning ("iba manuálny výpočet") came once, when it was read
 		if (args == null || args.Length == 0 || args[0].IsNil)
 		{
-			if (Global.Functions.G_DANZNEHN) ZobrazViewDzN(); else if (lSplatky) ZobrazViewSplatky(); else ZobrazViewPopl();
+			string cPlan = Plan(oDCRODCIS.Value, oDCpov_rodcis.Value);
+			object oRiadok = __Usual.ToObject(IVarGet(oAktBrowser, "Server"));
+			cCitanyPlan = cCitanyPlan ?? Plan(IVarGet(oRiadok, "rodcis"), IVarGet(oRiadok, "pov_rodcis"));
+			if (Global.Functions.G_DANZNEHN) ZobrazViewDzN(); else if (lSplatky) ZobrazViewSplatky(); else if (cPlan != cCitanyPlan || oDCsplview.ItemCount > 0) ZobrazViewPopl();
+			cCitanyPlan = cPlan;
 		}
 		if ((bool)oDCmanprepocet.Value) ManPrepocet();
 		else if ((bool)oDCAUTPREPOCET.Value)
