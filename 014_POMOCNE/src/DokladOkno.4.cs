@@ -75,9 +75,9 @@ public partial class DokladOkno : VO.DataWindow
 			sel1.Execute();
 			oInfoOkno.Hide();
 
-			// A false result is taken to mean no accessible taxpayer has this symbol, so the
-			// prompt is shown again.
-			if (!DialogUtils.Functions.ShowSelError_xide(false, false, sel1))
+			// A failed select or one with no row means no accessible taxpayer has this symbol, so
+			// the prompt is shown again.
+			if (!DialogUtils.Functions.ShowSelError_xide(false, false, sel1) || (bool)sel1.EoF)
 			{
 				RT.Send(Owner, "WarningMessage", RT.Str(G_RODCIS, 6), "Var.symbol neexistuje v tvojej evidencii");
 				sel1.Close();

@@ -186,7 +186,7 @@ public partial class PaymentsWindow : DataWindow
 
                     // An empty result or a failed select shows a warning and asks for another
                     // symbol.
-                    bool pShowSelError_xide = !ShowSelError_xide(false, false, SQL);
+                    bool pShowSelError_xide = !ShowSelError_xide(false, false, SQL) || (bool)SQL.EoF;
                     if (pShowSelError_xide)
                     {
                         Send(this.Owner, "WarningMessage", Str(G_RODCIS, 6), "Var.symbol neexistuje v tvojej evidencii");
