@@ -194,8 +194,9 @@ public partial class DokladOkno : DataWindow
             return __Usual._NIL;
         }
         Rt.Send(Owner, "Commit");
-        // Reopening at RECNO keeps the same record current after the refresh.
+        // Reopening at RECNO keeps the same record current after the refresh; the edit form shows it as stored (its mail fields).
         Pomocne.SP4_ReOpenPomSQL(Rt.IVarGet(__Usual.ToObject(Server), "RECNO"), __Usual._NIL, __Usual._NIL, __Usual._NIL, new __Usual(this));
+        if (oAktBrowser != null) NaplnOkno();
         return __Usual._NIL;
     }
 
