@@ -62,6 +62,7 @@ namespace VO
 	public partial class DataBrowser : Control
 	{
 		private readonly List<DataColumn> aColumns = new List<DataColumn>();
+		private List<DataColumn> aAuto = new List<DataColumn>();	// the columns made from the server's fields when none were added
 		protected List<__Usual[]> aRows = new List<__Usual[]>();
 		private List<SD.Color?[]> aStyles = new List<SD.Color?[]>();
 		public DataServer oServer;
@@ -118,11 +119,13 @@ namespace VO
 		public virtual DataColumn GetColumn(params __Usual[] x)
 		{
 			__Usual k = Window.Arg(x, 0);
-			return k.IsNumeric ? aColumns.ElementAtOrDefault((int)k - 1) : aColumns.FirstOrDefault(cc => string.Equals(cc.Name, k.ToString(), StringComparison.OrdinalIgnoreCase));
+			return k.IsNumeric ? __Shown.ElementAtOrDefault((int)k - 1) : __Shown.FirstOrDefault(cc => string.Equals(cc.Name, k.ToString(), StringComparison.OrdinalIgnoreCase));
 		}
+		/// <summary>The columns shown: those added, else the automatic ones, as VO's browser makes them.</summary>
+		private List<DataColumn> __Shown => aColumns.Count > 0 ? aColumns : aAuto;
 		public virtual int ColumnCount => aColumns.Count;
 		public List<DataColumn> __Columns => aColumns;
-		public virtual __Usual CurrentColumn => new __Usual((object)(Grid.CurrentCell != null ? aColumns.ElementAtOrDefault(Grid.CurrentCell.ColumnIndex) : aColumns.FirstOrDefault()));
+		public virtual __Usual CurrentColumn => new __Usual((object)(Grid.CurrentCell != null ? __Shown.ElementAtOrDefault(Grid.CurrentCell.ColumnIndex) : __Shown.FirstOrDefault()));
 		public virtual __Usual SetStandardStyle(params __Usual[] x) => __Usual._NIL;
 		public virtual __Usual SetCaption(params __Usual[] x) { Caption = Window.Arg(x, 0); return __Usual._NIL; }
 		public __Usual __CurrentValue(DataColumn c) => c.GetValue(oServer);
@@ -134,9 +137,11 @@ namespace VO
 			lLoading = true;
 			try
 			{
-				var aCols = aColumns.ToList();
-				if (aCols.Count == 0 && oServer != null)
-					for (int i = 1; i <= oServer.FCount; i++) aCols.Add(new DataColumn(12, new __Symbol(oServer.FieldName(i))) { oBrowser = this });
+				aAuto = new List<DataColumn>();
+				if (aColumns.Count == 0 && oServer != null)
+					for (int i = 1; i <= oServer.FCount; i++) aAuto.Add(new DataColumn(12, new __Symbol(oServer.FieldName(i))) { oBrowser = this });
+				var aCols = __Shown.ToList();
+				int nCol = Grid.CurrentCell?.ColumnIndex ?? 0;	// the column the user stands on stays current
 				Grid.Columns.Clear();
 				foreach (var c in aCols)
 				{
@@ -172,7 +177,7 @@ namespace VO
 				}
 				Grid.RowCount = aRows.Count;
 				Grid.AutoSizeRowsMode = aCols.Exists(c => c.ValType == "M") ? WF.DataGridViewAutoSizeRowsMode.AllCells : WF.DataGridViewAutoSizeRowsMode.None;
-				if (nCur > 0 && nCur <= aRows.Count && Grid.Columns.Count > 0) Grid.CurrentCell = Grid.Rows[nCur - 1].Cells[0];
+				if (nCur > 0 && nCur <= aRows.Count && Grid.Columns.Count > 0) Grid.CurrentCell = Grid.Rows[nCur - 1].Cells[Math.Min(nCol, Grid.Columns.Count - 1)];
 				Grid.Invalidate();
 			}
 			finally { lLoading = false; }

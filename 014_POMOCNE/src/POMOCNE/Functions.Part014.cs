@@ -84,11 +84,12 @@ namespace POMOCNE
 			return aRoky;
 		}
 
-		/// <summary>_Index: the window's rows ordered by the focused column (SQL_BYORDER), reopened; true when done.</summary>
+		/// <summary>_Index: the window's rows ordered by the column the user stands on (its list's clicked column, else the focused field:
+		/// SQL_BYORDER), reopened; true when done.</summary>
 		[ClipperCallingConvention(new string[] { "cCaption", "oOkno" })]
 		public static __Usual _POMOCNE_Index(params __Usual[] x)
 		{
-			string cStlpec = AllTrim(pFokusMenoDBFPrem);
+			string cStlpec = AsString(UTILDZN.Functions.ZistiMenoPola(x.Length > 1 ? x[1] : __Usual._NIL));
 			if (Empty(cStlpec))
 			{
 				UTILDZN.Functions.OZT("Index", "Najprv sa postav na pole, podľa ktorého sa má triediť.");
@@ -100,12 +101,13 @@ namespace POMOCNE
 			return true;
 		}
 
-		/// <summary>_Filter: the window's rows with the value of the focused column of the current row (UnicavoFilter), reopened; true when done.</summary>
+		/// <summary>_Filter: the window's rows with the current row's value of the column the user stands on (its list's clicked column, else
+		/// the focused field: UnicavoFilter), reopened; the filter stays the reopened window's (its query), not the windows opened later; true when done.</summary>
 		[ClipperCallingConvention(new string[] { "cCaption", "x", "lUzNieJeOzt", "oOkno" })]
 		public static __Usual _POMOCNA_Filter(params __Usual[] x)
 		{
-			string cStlpec = AllTrim(pFokusMenoDBFPrem);
 			__Usual oOkno = x.Length > 3 ? x[3] : __Usual._NIL;
+			string cStlpec = AsString(UTILDZN.Functions.ZistiMenoPola(oOkno));
 			if (Empty(cStlpec) || !IsObject(oOkno))
 			{
 				if (!(x.Length > 2 && x[2].IsLogic && (bool)x[2])) UTILDZN.Functions.OZT("Filter", "Najprv sa postav na pole, podľa ktorého sa má filtrovať.");
@@ -114,6 +116,7 @@ namespace POMOCNE
 			__Usual uHodnota = Send(IVarGet(oOkno, "Server"), "FIELDGET", new __Symbol(cStlpec));
 			UnicavoFilter = cStlpec + "=" + (uHodnota.IsNumeric ? AllTrim(Str(uHodnota)) : "'" + AllTrim(AsString(uHodnota)).Replace("'", "''") + "'");
 			ReopenOkno(oOkno, G_RODCIS);
+			UnicavoFilter = "";
 			return true;
 		}
 
