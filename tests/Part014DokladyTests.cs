@@ -177,12 +177,29 @@ public class Part014DokladyTests : IDisposable
 		string cCislo = Hodnota("trim(cisposta)");
 		Assert.Equal(XSharp.RT.Functions.DToC(XSharp.RT.Functions.Today()), Hodnota("datposta"));
 		Assert.Equal("Doklad414|Hlavná 1", U.SelectValueString("posta.posta_pri", "pri_meno||'|'||pri_ulica", "id=(select id from posta.posta where trim(cis_pd)='" + cCislo + "')").ToString());
-		// the list shows the document sent: its edit form opened again takes it back
-		oForm.EndWindow();
-		oForm = (DokladOkno)User.Menu(oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<DokladOkno>().Last(), "Rôzne", "Oprava");
+		// the form shows the document sent: it takes it back right away
 		User.Menu(oForm, "Užívateľ", "3");
+		Assert.DoesNotContain("nebol zaslaný", cSprava);
 		Assert.Equal(0, (int)U.SelectPocet("posta.posta", "trim(cis_pd)='" + cCislo + "'"));
 		Assert.Equal("", Hodnota("trim(cisposta)||trim(datposta)"));
+	}
+
+	/// <summary>Hľadanie > Filter of the list: the rows with the value of the column clicked in the current row; the filter is that list's,
+	/// the list opened after it shows all rows.</summary>
+	[Fact]
+	public void Filter_OfTheListByItsClickedColumn_OnlyThatList()
+	{
+		Sql(DOKLAD + "('01.03.2026  10:00:01.414', 41601, 2, 0, '31', '.F.', 'Doklad414', '2026', '02.03.2026', 'E-414', 15, 15, 'Rozhodnutie', 'pes', 0)");
+		Sql(DOKLAD + "('01.03.2026  10:00:00.414', 41601, 1, 0, '31', '.F.', 'Doklad414', '2026', '01.03.2026', 'D-414', 40, 40, 'Rozhodnutie', 'pes', 0)");
+		var oZoznam = Zoznam();
+		var oGrid = ((VO.DataBrowser)__Usual.ToObject(oZoznam.Browser)).Grid;
+		var oRiadok = oGrid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().First(r => r.Cells.Cast<System.Windows.Forms.DataGridViewCell>().Any(c => (c.FormattedValue as string) == "E-414"));
+		oGrid.CurrentCell = oRiadok.Cells[oGrid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().First(c => c.HeaderText == "DATUM").Index];
+		User.Menu(oZoznam, "Hľadanie", "Filter");
+		var oFilter = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<DokladOkno>().Last();
+		Assert.Contains("Filter:DATUM='02.03.2026'", oFilter.Caption);
+		Assert.Equal(1, (int)((SQLSelect)__Usual.ToObject(oFilter.Server)).RecCount);
+		Assert.Equal(2, (int)((SQLSelect)__Usual.ToObject(Zoznam().Server)).RecCount);
 	}
 
 	[Fact]

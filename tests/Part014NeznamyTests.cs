@@ -70,6 +70,36 @@ public class Part014NeznamyTests : IDisposable
 		Assert.Equal(1, (int)U.SelectPocet("zurnal", "tmst='01.01.2026  10:00:02.417' and rodcis=41701 and operacia='P'"));
 	}
 
+	/// <summary>The VS dialog answered with a VS that has no row in the register (41799): "Var.symbol neexistuje", the dialog again, left by Návrat.</summary>
+	private void BezRiadkuVRegistri() => DialogWindow.ShowHook = d =>
+	{
+		cSprava += "[dialog " + d.GetType().Name + "] ";
+		if (!(d is Dialog)) return;
+		if (cSprava.Contains("neexistuje")) { User.Press(d, "PBNAVRAT"); return; }
+		User.Type(d, "RODCIS", "41799");
+		User.Press(d, "PBOK");
+	};
+
+	[Fact]
+	public void Uhrady_Uzivatel1_BackFromTheUnknownPayer_RefusesAVSNotInTheRegister()
+	{
+		Sql("insert into uhrady (id, rodcis, rodcis1, ks, kspopl, druh, okruh, dd, stav, idbadc, suma, datuhr, popis, a_rok) values ('01.01.2026  10:00:02.417', 99999, 0, '31', '31', ' ', 'DA', 'DaP', 'E    ', '', 25, '20.03.2026', 'Neznamy417', '2026')");
+		BezRiadkuVRegistri();
+		User.Menu(Zoznam<PaymentsWindow>(99999, "Pom uhrady"), "Užívateľ", "1");
+		Assert.Contains("Var.symbol neexistuje v tvojej evidencii", cSprava);
+		Assert.Equal(99999, (int)U.SelectValueNumeric("uhrady", "rodcis", "id='01.01.2026  10:00:02.417'"));
+	}
+
+	[Fact]
+	public void Doklady_Uzivatel1_RefusesAVSNotInTheRegister()
+	{
+		Sql("insert into doklady (tmst, rodcis, rodcis1, rodcis2, ks, prav, priezvisko, a_rok, datum, cisdokl, sumadokl, sumazost, druhdokl, popis) values ('01.03.2026  10:00:00.417', 99999, 1, 0, '31', '.F.', '', '2026', '01.03.2026', 'Neznamy417', 40, 40, 'Rozhodnutie', 'pes')");
+		BezRiadkuVRegistri();
+		User.Menu(Zoznam<DokladOkno>(99999, "Pom doklady"), "Užívateľ", "1");
+		Assert.Contains("Var.symbol neexistuje v tvojej evidencii", cSprava);
+		Assert.Equal(99999, (int)U.SelectValueNumeric("doklady", "rodcis", "tmst='01.03.2026  10:00:00.417'"));
+	}
+
 	[Fact]
 	public void Doklady_Uzivatel1_AssignsTheUnknownPayersDocumentToThePayerByTheVS()
 	{

@@ -80,7 +80,7 @@ public class Part014PairingTests : IDisposable
 	}
 
 	/// <summary>A payment of 80 paired with the arrear of 50 (kind 9, its row number): opening the list corrects the arrear's payments and
-	/// remainder (-30); Užívateľ 1 asks for the overpayment and the fee row and pairs the overpayment with the fee.</summary>
+	/// remainder (-30); Užívateľ 1 asks for the overpayment and the fee row and pairs the overpayment with the fee, which leaves no remainder.</summary>
 	[Fact]
 	public void Nedopl_Uzivatel1_OverpaymentOfPaymentPairedWithFee()
 	{
@@ -89,7 +89,22 @@ public class Part014PairingTests : IDisposable
 		Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, p_dan) values ('01.01.2026  10:00:06.614', 61401, 1, 'Test614', 30)");
 		Spusti<NedoplOkno>("Pom nedopl", false, "1", "-30", "1");
 		Assert.Contains("Por.číslo poplatku:  1", cSprava);
-		Assert.Equal("80.00/-30.00/-30.00/1/" + DNES, Hodnota("nedopl", "uhrady||'/'||zvysok||'/'||preplatok||'/'||rodcis2||'/'||datpar"));
+		Assert.Equal("80.00/0.00/-30.00/1/" + DNES, Hodnota("nedopl", "uhrady||'/'||zvysok||'/'||preplatok||'/'||rodcis2||'/'||datpar"));
+	}
+
+	/// <summary>An overpayment of 20 paired with the fee of 40 (Užívateľ 1) is used up (no remainder, it cannot be paired again) and pays
+	/// the fee (20 paid, 20 left); cancelling the pairing (Užívateľ 2) gives both back.</summary>
+	[Fact]
+	public void Nedopl_Uzivatel1_OverpaymentPaysTheFee_CancelledGivesItBack()
+	{
+		Sql(ARREAR + "-20, -20, '', '')");
+		Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, ks, p_dan, uhrp_dan, zvysp_dan) values ('01.01.2026  10:00:06.614', 61401, 1, 'Test614', '31', 40, 0, 40)");
+		Spusti<NedoplOkno>("Pom nedopl", false, "1", "-20", "1");
+		Assert.Equal("0.00/-20.00|20.00/20.00", Hodnota("nedopl", "zvysok||'/'||preplatok") + "|" + Hodnota("pes2026", "uhrp_dan||'/'||zvysp_dan"));
+		Spusti<NedoplOkno>("Pom nedopl", false, "1", "-20", "1");
+		Assert.Contains("Suma nie je preplatok", cSprava);
+		Spusti<NedoplOkno>("Pom nedopl", false, "2");
+		Assert.Equal("-20.00/0.00|0.00/40.00", Hodnota("nedopl", "zvysok||'/'||preplatok") + "|" + Hodnota("pes2026", "uhrp_dan||'/'||zvysp_dan"));
 	}
 
 	/// <summary>From the arrear's edit form (Rôzne > Oprava: the form has no server of its own, its commands read the list's row).</summary>

@@ -129,6 +129,66 @@ public class Part014Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
+	/// <summary>A payer of his own (VS 42301, no other test uses 42300-42399) with the rows aSql, current while the job runs; removed after.</summary>
+	private void Poplatnik423(Action aJob, params string[] aSql)
+	{
+		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (42301, 'Test423', 'Ján', '.F.', 'Hlavná 1', 'Obec')");
+		foreach (string c in aSql) Sql(c);
+		G.G_RODCIS = 42301;
+		try { aJob(); }
+		finally
+		{
+			foreach (var w in oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<DataWindow>().Where(w => w is PaymentsWindow || w is SplatkyOkno).ToList()) w.EndWindow();
+			foreach (string t in new[] { "evidpopl", "splatky", "uhrady", "zurnal" }) Sql("delete from " + t + " where rodcis between 42300 and 42399");
+		}
+	}
+
+	private const string PLATBA423 = "insert into uhrady (id, rodcis, rodcis1, ks, kspopl, druh, okruh, dd, stav, idbadc, idpredp, suma, datuhr, popis, a_rok) values ('01.01.2026  10:00:02.423', 42301, 0, '31', '31', ' ', 'DA', 'DaP', 'E    ', '', '', 25, '20.03.2026', 'Platba 423', '2026')";
+
+	/// <summary>A new plan (30 and 12.5) is saved with its instalments owed; a payment of 25 paired with instalment I (Užívateľ 2 of the
+	/// payment's form, the amount confirmed) pays it down to 5, and cancelling the pairing (Užívateľ 9) makes it owed again.</summary>
+	[Fact]
+	public void Splatky_NewPlanOwed_PaymentPairedWithInstalmentPaysIt_CancelledOwedAgain() => Poplatnik423(() =>
+	{
+		var oZoznam = Otvor<SplatkyOkno>("Pom splatky");
+		var oForm = (SplatkyOkno)User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Type(oForm, "POCET", "2");
+		User.Type(oForm, "SPL1", "30");
+		User.Type(oForm, "DATSPL1", "15.03.2026");
+		User.Type(oForm, "SPL2", "12.5");
+		User.Type(oForm, "DATSPL2", "15.09.2026");
+		User.Menu(oForm, "Okno", "OK");
+		string Plan() => XSharp.RT.Functions.AsString(U.SelectValueString("splatky", "splzvys1||'|'||splzvys2||'|'||splzvysok||'|'||uhrady", "rodcis=42301"));
+		Assert.Equal("30.00|12.50|42.50|0.00", Plan());
+		Sql(PLATBA423);
+		DialogWindow.ShowHook = d => { if (d is Dialog1) User.Press(d, "PBOK"); };
+		var oPlatba = (PaymentsWindow)User.Menu(Otvor<PaymentsWindow>("Pom uhrady"), "Rôzne", "Oprava");
+		User.Menu(oPlatba, "Užívateľ", "2");
+		Assert.Equal("5.00|12.50|17.50|25.00", Plan());
+		User.Menu(oPlatba, "Užívateľ", "9");
+		Assert.Equal("30.00|12.50|42.50|0.00", Plan());
+	});
+
+	/// <summary>The payment's form shows the payer's receivables and payments in its grids: their cells' values, drawn in the cells.</summary>
+	[Fact]
+	public void Uhrady_EditForm_GridsShowInstalmentsAndPayments() => Poplatnik423(() =>
+	{
+		var oForm = (PaymentsWindow)User.Menu(Otvor<PaymentsWindow>("Pom uhrady"), "Rôzne", "Oprava");
+		string Riadky(string cGrid)
+		{
+			var oGrid = ((bTools.bBrowser.bBrowser)__Usual.ToObject(Pole(oForm, cGrid))).Grid;
+			// the last row's description cell on the screen: pixels other than its background (the text)
+			var oObraz = new System.Drawing.Bitmap(oGrid.Width, oGrid.Height);
+			oGrid.DrawToBitmap(oObraz, new System.Drawing.Rectangle(0, 0, oGrid.Width, oGrid.Height));
+			var rc = oGrid.GetCellDisplayRectangle(3, oGrid.RowCount - 1, false);
+			var oPozadie = oObraz.GetPixel(rc.Left + 2, rc.Top + 2);
+			Assert.True(Enumerable.Range(rc.Left + 2, rc.Width - 4).SelectMany(x => Enumerable.Range(rc.Top + 2, rc.Height - 4).Select(y => oObraz.GetPixel(x, y))).Count(c => c != oPozadie) > 10, "no text drawn in " + cGrid);
+			return string.Join(" ", oGrid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<System.Windows.Forms.DataGridViewCell>().Take(4).Select(c => c.FormattedValue))));
+		}
+		Assert.Equal("1|30.00|30.00|I. splátka 1|12.50|12.50|II. splátka", Riadky("oDCsplview"));
+		Assert.Equal("0|25.00|Platba 423|20.03.2026", Riadky("BrowsePayments"));
+	}, "insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, splzvysok, spl1, datspl1, spl2, datspl2, splzvys1, splzvys2, a_rok, rok, pocet) values ('01.01.2026  10:00:01.423', 42301, 1, 1, '31', '.F.', 'Test423', 42.5, 42.5, 30, '15.03.2026', 12.5, '15.09.2026', 30, 12.5, '2026', '2026', '2')", PLATBA423);
+
 	[Fact]
 	public void Doklady_NewDocument_DatesAndRestComputed_Saved()
 	{
@@ -459,6 +519,20 @@ public class Part014Tests : IDisposable
 		Assert.Equal(14.79, (double)User.Control(oForm, "SUMAPEN").Value);
 		User.Menu(oForm, "Okno", "OK");
 		Assert.Equal("14.79|30|14.79", Penale("pen1||'|'||dni1||'|'||sumapen", 41505));
+	});
+
+	/// <summary>A payer without a fee row (no DatumSankcnyUrok): the form says once, when it opens, that only the manual calculation is
+	/// allowed, not again on the fields left before the manual calculation is ticked.</summary>
+	[Fact]
+	public void Penale_EditForm_NoFeeRow_WarnsOnceWhenOpened() => NovePenale(41506, "", oForm =>
+	{
+		User.Type(oForm, "DATPREP", "30.11.2026");
+		User.Type(oForm, "ZO_SUMY1", "1000");
+		User.Type(oForm, "DATSPL1", "01.03.2026");
+		Assert.Single(System.Text.RegularExpressions.Regex.Matches(cSprava, "povolený je iba manuálny výpočet").Cast<System.Text.RegularExpressions.Match>());
+		User.Check(oForm, "MANPREPOCET", true);
+		// 1000 * 18 % * 274 days (to the recalculation date) / 36500 = 135.1233
+		Assert.Equal(135.12, (double)User.Control(oForm, "PEN1").Value);
 	});
 
 	/// <summary>Pom_penale1 (the penalty per instalment, Urok1Okno): typing the plan's number and the recalculation date computes the
