@@ -108,7 +108,7 @@ namespace Lormeza
 			return lOk;
 		}
 
-		/// <summary>Moves the fee row shown in the window from the payer nRodcis to the payer chosen in the register (G_RODCIS).</summary>
+		/// <summary>Moves the fee row shown in the window from the payer nRodcis to the payer chosen in the register (G_RODCIS), with his name and street.</summary>
 		public static __Usual PoplZmenaVlastnika(DataWindow oOkno, __Usual nRodcis)
 		{
 			__Usual nNovy = Val(AsString(G.G_RODCIS));
@@ -123,7 +123,8 @@ namespace Lormeza
 			{
 				return false;
 			}
-			if (!Vykonaj("update " + G.G_FORMAT[0] + " set rodcis=? where tmst=?", nNovy, cTmst)
+			if (!(bool)G.oShellOkno.ZistiIdentUdaje()
+				|| !Vykonaj("update " + G.G_FORMAT[0] + " set rodcis=?, priezvisko=?, ulica=? where tmst=?", nNovy, G.G_PRIEZV, G.G_ULICA, cTmst)
 				|| !(bool)G.oShellOkno.P_Zurnal(cTmst, G.CCODE, nNovy, "U", "V", G.G_FORMAT[0], IVarGet(oServer, "p_dan")))
 			{
 				G.oShellOkno.Rollback();
@@ -135,16 +136,18 @@ namespace Lormeza
 
 		/// <summary>
 		/// HideShow of the waste windows: the kind of the waste (G_A_DRUH of the rate named in oTyp, else its first letter) decides
-		/// whether the collection and bin fields show - kinds a and b are charged by persons and hide them, kind c shows them.
+		/// whether the fields aNadoby show - kinds a and b are charged by persons and hide them, kinds c (bins) and m (bags) show them;
+		/// with no kind chosen (a new row) they stay as they are.
 		/// </summary>
 		public static __Usual HideShow(Control oTyp, params Control[] aNadoby)
 		{
+			if (Empty(oTyp.Value)) return __Usual._NIL;
 			uint n = AScan(G.G_A_POPIS, oTyp.Value);
 			string cDruh = Lower(Left(AllTrim(AsString(n > 0 ? G.G_A_DRUH[(int)n - 1] : oTyp.Value)), 1));
 			foreach (Control o in aNadoby)
 			{
 				if (cDruh == "a" || cDruh == "b") o.Hide();
-				else if (cDruh == "c") o.Show();
+				else if (cDruh == "c" || cDruh == "m") o.Show();
 			}
 			return __Usual._NIL;
 		}
@@ -181,11 +184,11 @@ namespace Lormeza
 			return new __Usual(oZoznam);
 		}
 
-		/// <summary>PreValidate of the fee edit forms ([Odpady-oprava]): on leaving a field the fee is recalculated (when lPrepocet) and the
+		/// <summary>PreValidate of the fee edit forms ([Odpady-oprava], [Zmluvy-oprava]): on leaving a field the fee is recalculated (when lPrepocet) and the
 		/// record marked changed, so OK journals it.</summary>
 		public static __Usual PreValidateOpravy(DataWindow oOkno, bool lPrepocet)
 		{
-			if (oOkno.Caption == "[Odpady-oprava]")
+			if (oOkno.Caption == "[Odpady-oprava]" || oOkno.Caption == "[Zmluvy-oprava]")
 			{
 				if (lPrepocet) Send(oOkno, "PrepocetDane");
 				oOkno.BolaZmena = true;
