@@ -70,34 +70,27 @@ public class Part014NeznamyTests : IDisposable
 		Assert.Equal(1, (int)U.SelectPocet("zurnal", "tmst='01.01.2026  10:00:02.417' and rodcis=41701 and operacia='P'"));
 	}
 
-	/// <summary>The VS dialog answered with a VS that has no row in the register (41799): "Var.symbol neexistuje", the dialog again, left by Návrat.</summary>
-	private void BezRiadkuVRegistri() => DialogWindow.ShowHook = d =>
-	{
-		cSprava += "[dialog " + d.GetType().Name + "] ";
-		if (!(d is Dialog)) return;
-		if (cSprava.Contains("neexistuje")) { User.Press(d, "PBNAVRAT"); return; }
-		User.Type(d, "RODCIS", "41799");
-		User.Press(d, "PBOK");
-	};
-
+	/// <summary>The payment and the document of 99999 moved (Užívateľ 1 of their lists) to a VS with no row in the register (41799): "Var.symbol
+	/// neexistuje", the VS dialog again, left by Návrat; both stay with 99999.</summary>
 	[Fact]
-	public void Uhrady_Uzivatel1_BackFromTheUnknownPayer_RefusesAVSNotInTheRegister()
+	public void Uzivatel1_BackFromTheUnknownPayer_RefusesAVSNotInTheRegister()
 	{
 		Sql("insert into uhrady (id, rodcis, rodcis1, ks, kspopl, druh, okruh, dd, stav, idbadc, suma, datuhr, popis, a_rok) values ('01.01.2026  10:00:02.417', 99999, 0, '31', '31', ' ', 'DA', 'DaP', 'E    ', '', 25, '20.03.2026', 'Neznamy417', '2026')");
-		BezRiadkuVRegistri();
-		User.Menu(Zoznam<PaymentsWindow>(99999, "Pom uhrady"), "Užívateľ", "1");
-		Assert.Contains("Var.symbol neexistuje v tvojej evidencii", cSprava);
-		Assert.Equal(99999, (int)U.SelectValueNumeric("uhrady", "rodcis", "id='01.01.2026  10:00:02.417'"));
-	}
-
-	[Fact]
-	public void Doklady_Uzivatel1_RefusesAVSNotInTheRegister()
-	{
 		Sql("insert into doklady (tmst, rodcis, rodcis1, rodcis2, ks, prav, priezvisko, a_rok, datum, cisdokl, sumadokl, sumazost, druhdokl, popis) values ('01.03.2026  10:00:00.417', 99999, 1, 0, '31', '.F.', '', '2026', '01.03.2026', 'Neznamy417', 40, 40, 'Rozhodnutie', 'pes')");
-		BezRiadkuVRegistri();
-		User.Menu(Zoznam<DokladOkno>(99999, "Pom doklady"), "Užívateľ", "1");
-		Assert.Contains("Var.symbol neexistuje v tvojej evidencii", cSprava);
-		Assert.Equal(99999, (int)U.SelectValueNumeric("doklady", "rodcis", "tmst='01.03.2026  10:00:00.417'"));
+		foreach (Window oZoznam in new Window[] { Zoznam<PaymentsWindow>(99999, "Pom uhrady"), Zoznam<DokladOkno>(99999, "Pom doklady") })
+		{
+			cSprava = "";
+			DialogWindow.ShowHook = d =>
+			{
+				if (!(d is Dialog)) return;
+				if (cSprava.Contains("neexistuje")) { User.Press(d, "PBNAVRAT"); return; }
+				User.Type(d, "RODCIS", "41799");
+				User.Press(d, "PBOK");
+			};
+			User.Menu(oZoznam, "Užívateľ", "1");
+			Assert.Contains("Var.symbol neexistuje v tvojej evidencii", cSprava);
+		}
+		Assert.Equal("99999|99999", U.SelectValueString("uhrady", "rodcis", "id='01.01.2026  10:00:02.417'") + "|" + U.SelectValueString("doklady", "rodcis", "tmst='01.03.2026  10:00:00.417'"));
 	}
 
 	[Fact]

@@ -145,29 +145,21 @@ public class Part014Tests : IDisposable
 
 	private const string PLATBA423 = "insert into uhrady (id, rodcis, rodcis1, ks, kspopl, druh, okruh, dd, stav, idbadc, idpredp, suma, datuhr, popis, a_rok) values ('01.01.2026  10:00:02.423', 42301, 0, '31', '31', ' ', 'DA', 'DaP', 'E    ', '', '', 25, '20.03.2026', 'Platba 423', '2026')";
 
-	/// <summary>A new plan (30 and 12.5) is saved with its instalments owed; a payment of 25 paired with instalment I (Užívateľ 2 of the
-	/// payment's form, the amount confirmed) pays it down to 5, and cancelling the pairing (Užívateľ 9) makes it owed again.</summary>
+	private const string PLAN423 = "insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, splzvysok, spl1, datspl1, spl2, datspl2, splzvys1, splzvys2, uhrady, preplatok, a_rok, rok, pocet) values ('01.01.2026  10:00:01.423', 42301, 1, 1, '31', '.F.', 'Test423', 42.5, 42.5, 30, '15.03.2026', 12.5, '15.09.2026', 30, 12.5, 0, 0, '2026', '2026', '2')";
+
+	/// <summary>A payment of 25 paired with instalment I of the plan (30 and 12.5; Užívateľ 2 of the payment's form, the amount confirmed)
+	/// pays it down to 5, and cancelling the pairing (Užívateľ 9) makes it owed again.</summary>
 	[Fact]
-	public void Splatky_NewPlanOwed_PaymentPairedWithInstalmentPaysIt_CancelledOwedAgain() => Poplatnik423(() =>
+	public void Splatky_PaymentPairedWithInstalmentPaysIt_CancelledOwedAgain() => Poplatnik423(() =>
 	{
-		var oZoznam = Otvor<SplatkyOkno>("Pom splatky");
-		var oForm = (SplatkyOkno)User.Menu(oZoznam, "Rôzne", "Oprava");
-		User.Type(oForm, "POCET", "2");
-		User.Type(oForm, "SPL1", "30");
-		User.Type(oForm, "DATSPL1", "15.03.2026");
-		User.Type(oForm, "SPL2", "12.5");
-		User.Type(oForm, "DATSPL2", "15.09.2026");
-		User.Menu(oForm, "Okno", "OK");
 		string Plan() => XSharp.RT.Functions.AsString(U.SelectValueString("splatky", "splzvys1||'|'||splzvys2||'|'||splzvysok||'|'||uhrady", "rodcis=42301"));
-		Assert.Equal("30.00|12.50|42.50|0.00", Plan());
-		Sql(PLATBA423);
 		DialogWindow.ShowHook = d => { if (d is Dialog1) User.Press(d, "PBOK"); };
 		var oPlatba = (PaymentsWindow)User.Menu(Otvor<PaymentsWindow>("Pom uhrady"), "Rôzne", "Oprava");
 		User.Menu(oPlatba, "Užívateľ", "2");
 		Assert.Equal("5.00|12.50|17.50|25.00", Plan());
 		User.Menu(oPlatba, "Užívateľ", "9");
 		Assert.Equal("30.00|12.50|42.50|0.00", Plan());
-	});
+	}, PLAN423, PLATBA423);
 
 	/// <summary>The payment's form shows the payer's receivables and payments in its grids: their cells' values, drawn in the cells.</summary>
 	[Fact]
@@ -187,7 +179,7 @@ public class Part014Tests : IDisposable
 		}
 		Assert.Equal("1|30.00|30.00|I. splátka 1|12.50|12.50|II. splátka", Riadky("oDCsplview"));
 		Assert.Equal("0|25.00|Platba 423|20.03.2026", Riadky("BrowsePayments"));
-	}, "insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, splzvysok, spl1, datspl1, spl2, datspl2, splzvys1, splzvys2, a_rok, rok, pocet) values ('01.01.2026  10:00:01.423', 42301, 1, 1, '31', '.F.', 'Test423', 42.5, 42.5, 30, '15.03.2026', 12.5, '15.09.2026', 30, 12.5, '2026', '2026', '2')", PLATBA423);
+	}, PLAN423, PLATBA423);
 
 	[Fact]
 	public void Doklady_NewDocument_DatesAndRestComputed_Saved()
@@ -235,7 +227,8 @@ public class Part014Tests : IDisposable
 		User.Type(oForm, "DATSPL2", "30.09.2026");
 		Assert.Equal(42.5, (double)Pole(oForm, "SUMA"));
 		User.Menu(oForm, "Okno", "OK");
-		Assert.Equal("42.50|12.50|30.09.2026", Hodnota("splatky", "suma||'|'||spl2||'|'||datspl2"));
+		// the new plan is owed: its instalments' remainders are the instalments
+		Assert.Equal("42.50|12.50|30.09.2026|30.00|12.50|42.50|0.00", Hodnota("splatky", "suma||'|'||spl2||'|'||datspl2||'|'||splzvys1||'|'||splzvys2||'|'||splzvysok||'|'||uhrady"));
 		oZoznam.EndWindow();
 	}
 
