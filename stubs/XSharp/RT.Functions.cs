@@ -107,7 +107,7 @@ namespace XSharp.RT
 		// ---- strings ---------------------------------------------------------------------------
 		public static uint Len(__Usual u)
 		{
-			if (u.IsString) return (uint)((string)u).Length;
+			if (u.IsString) return (uint)(((string)u)?.Length ?? 0);	// NULL_STRING has length 0
 			if (u.IsArray) return (uint)((__Array)u).Length;
 			if (u.IsNil) return 0;
 			if (u.IsSymbol) return (uint)u.ToString().Length;
