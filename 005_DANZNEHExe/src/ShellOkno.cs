@@ -207,24 +207,87 @@ public partial class ShellOkno : ShellWindow
 	public virtual __Usual AktualizujPoplatok(__Usual nRodcis = default) => Aktualizuj();
 	public virtual __Usual AktualizujDoklady(__Usual nRodcis = default) => Aktualizuj("DokladOkno");
 	public virtual __Usual AktualizujPenale(__Usual nRodcis = default) => Aktualizuj("PenaleOkno");
-	public virtual __Usual AktualizujSplatky(__Usual nRodcis = default) => Aktualizuj("SplatkyOkno");
+	public virtual __Usual AktualizujSplatky(__Usual nRodcis = default) => PrepocitajSplatky(nRodcis) ? Aktualizuj("SplatkyOkno") : false;
 	public virtual __Usual AktualizujNedoplatok(__Usual nRodcis = default) => PrepocitajZvysok("nedopl", "9", nRodcis) ? Aktualizuj("NedoplOkno", "NedoplOkno_nv") : false;
 	public virtual __Usual AktualizujDovpredpis(__Usual nRodcis = default) => PrepocitajZvysok("dovpredpis", "3", nRodcis) ? Aktualizuj("DovPredpis") : false;
 
 	/// <summary>Corrects the rows of the year of cTabulka (the arrears, the extra assessments) of the payer nRodcis (of all when none):
-	/// their payments are the payments of kind cDruh paired with the row (its rodcis1), their remainder the amount less them.</summary>
+	/// their payments are the payments of kind cDruh paired with the row (its rodcis1), their remainder the amount less them and less
+	/// the overpayment paired from the row with a fee (preplatok, negative).</summary>
 	private bool PrepocitajZvysok(string cTabulka, string cDruh, __Usual nRodcis)
 	{
 		string cUhrady = "coalesce((select sum(u.suma) from " + G_DBUHRADY + " u where u.rodcis=t.rodcis and u.rodcis1=t.rodcis1 and u.kspopl=t.ks and u.druh=?), 0)";
 		bool lVsetci = IsNil(nRodcis) || Val(AsString(nRodcis)) == 0;
 		oSpojenie1.BeginTransaction();
-		var oStmt = new SQLStatement("update " + cTabulka + " t set uhrady=" + cUhrady + ", zvysok=t." + cTabulka + "-" + cUhrady + " where " + G_RokPodmienkaNedopl
+		var oStmt = new SQLStatement("update " + cTabulka + " t set uhrady=" + cUhrady + ", zvysok=t." + cTabulka + "-" + cUhrady + "-coalesce(t.preplatok, 0) where " + G_RokPodmienkaNedopl
 			+ (lVsetci ? "" : " and t.rodcis=?"), oSpojenie1);
 		oStmt.Execute(lVsetci ? new __Usual[] { cDruh, cDruh } : new __Usual[] { cDruh, cDruh, Val(AsString(nRodcis)) });
 		bool lOk = IsNil(oStmt.Status);
 		if (!lOk) oStmt.ErrInfo?.ShowErrorMsg();
 		oStmt.FreeStmt(1);
 		return lOk && Commit();
+	}
+
+	/// <summary>Corrects the instalment plans of the year of the payer nRodcis (of all when none), except those kept without recalculation
+	/// (SplatkaBezPrepoctu): their payments are the payments of kind 6 paired with the plan (its number pov_rodcis), which with the plan's
+	/// overpayment pay its instalments from the first on; each instalment's remainder is what they leave of it, the plan's its amount less them.</summary>
+	private bool PrepocitajSplatky(__Usual nRodcis)
+	{
+		bool lVsetci = IsNil(nRodcis) || Val(AsString(nRodcis)) == 0;
+		string cSpl = string.Concat(Enumerable.Range(1, 13).Select(i => ", s.spl" + i));
+		var oSel = new SQLSelect("select s.tmst, s.suma, coalesce(s.preplatok, 0) as preplatok" + cSpl + ", coalesce((select sum(u.suma) from " + G_DBUHRADY
+			+ " u where u.rodcis=s.rodcis and u.rodcis1=s.pov_rodcis and u.kspopl=s.ks and u.druh='6'), 0) as uhr from splatky s where s.rok=?"
+			+ " and coalesce(s.splatkabezprepoctu, '')<>'.T.'" + (lVsetci ? "" : " and s.rodcis=?"), oSpojenie1);
+		oSel.Execute(lVsetci ? new __Usual[] { G_ROK } : new __Usual[] { G_ROK, Val(AsString(nRodcis)) });
+		if (!(bool)UTILDZN.Functions.ShowSelError_xide(false, false, oSel)) return false;
+		double Cislo(string c) => IsNil(oSel.FIELDGET(new __Symbol(c))) ? 0 : (double)oSel.FIELDGET(new __Symbol(c));
+		var aZmeny = new System.Collections.Generic.List<__Usual[]>();
+		while (!oSel.EoF)
+		{
+			double nUhrady = Cislo("uhr"), nPreplatok = Cislo("preplatok");
+			double[] aZvysky = ZvyskySplatok(Enumerable.Range(1, 13).Select(i => Cislo("spl" + i)).ToArray(), nUhrady + nPreplatok);
+			aZmeny.Add(new __Usual[] { nUhrady, Math.Round(Cislo("suma") - nUhrady - nPreplatok, 2) }.Concat(aZvysky.Select(n => (__Usual)n)).Append(oSel.FIELDGET(new __Symbol("tmst"))).ToArray());
+			oSel.Skip();
+		}
+		oSel.Close();
+		oSpojenie1.BeginTransaction();
+		var oStmt = new SQLStatement("update splatky set uhrady=?, splzvysok=?" + string.Concat(Enumerable.Range(1, 13).Select(i => ", splzvys" + i + "=?")) + " where tmst=?", oSpojenie1);
+		bool lOk = true;
+		foreach (__Usual[] a in aZmeny)
+		{
+			oStmt.Execute(a);
+			if (!(lOk = IsNil(oStmt.Status))) { oStmt.ErrInfo?.ShowErrorMsg(); break; }
+		}
+		oStmt.FreeStmt(1);
+		if (!lOk) Rollback();
+		return lOk && Commit();
+	}
+
+	/// <summary>The remainders of the instalments aSplatky after nUhradene is paid on them: it pays each in turn, from the first on, as far as it goes.</summary>
+	public static double[] ZvyskySplatok(double[] aSplatky, double nUhradene)
+	{
+		var aZvysky = new double[aSplatky.Length];
+		for (int i = 0; i < aSplatky.Length; i++)
+		{
+			double nNaSplatku = Math.Max(0, Math.Min(aSplatky[i], nUhradene));
+			aZvysky[i] = Math.Round(aSplatky[i] - nNaSplatku, 2);
+			nUhradene -= nNaSplatku;
+		}
+		return aZvysky;
+	}
+
+	/// <summary>Books nSuma as paid on the row nRodcis1 of the payer nRodcis in the fee's table (G_FORMAT[0]), as the database's triggers
+	/// book an overpayment paired with a fee (negative: its pairing taken back): the row's payments grow by it, its remainder is the fee
+	/// less them. Runs in the open transaction.</summary>
+	public virtual bool UhradaPoplatku(__Usual nRodcis, __Usual nRodcis1, __Usual nSuma)
+	{
+		oSpojenie1.BeginTransaction();
+		var oStmt = new SQLStatement("update " + G_FORMAT[0] + " set uhrp_dan=coalesce(uhrp_dan, 0)+?, zvysp_dan=coalesce(p_dan, 0)-coalesce(uhrp_dan, 0)-? where rodcis=? and rodcis1=?", oSpojenie1);
+		oStmt.Execute(nSuma, nSuma, Val(AsString(nRodcis)), Val(AsString(nRodcis1)));
+		bool lOk = IsNil(oStmt.Status);
+		if (!lOk) oStmt.ErrInfo?.ShowErrorMsg();
+		oStmt.FreeStmt(1);
+		return lOk;
 	}
 
 	public virtual __Usual AktualizujPokutu(__Usual nRodcis = default) => Aktualizuj("PokutaOkno");
