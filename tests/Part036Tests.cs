@@ -316,6 +316,39 @@ public class Part036Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
+	/// <summary>A new sewage row of a payer whose street the register leaves empty (NULL) has no street, not the text "NIL".</summary>
+	[Fact]
+	public void EvlaDorSewageNewRow_OfAPayerWithoutStreet_HasTheStreetEmpty()
+	{
+		G.G_VERSION = "EvlaDor";
+		Sql("delete from evidpopl where rodcis=36004; insert into evidpopl (rodcis, priezvisko, prav) values (36004, 'Bezulice036', '.F.')");
+		G.G_RODCIS = 36004;
+		var oZoznam = Zoznam("W StocneEvlaDor");
+		User.Menu(oZoznam, "Rôzne", "Nová veta").EndWindow();
+		Sql("delete from evidpopl where rodcis=36004");
+		Assert.Equal(1, (int)U.SelectPocet("stocne2026", "rodcis=36004 and priezvisko='Bezulice036' and coalesce(ulica, '')=''"));
+		oZoznam.EndWindow();
+	}
+
+	/// <summary>Tab leaving a field of the EvlaDor sewage form when koef holds no sewage rates: the rule's error is shown as an error of a
+	/// click is (App's handler), and the program goes on.</summary>
+	[Fact]
+	public void EvlaDorSewageForm_TabLeavingAFieldWithoutRates_ShowsTheError()
+	{
+		G.G_VERSION = "EvlaDor";
+		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko) values ('T036-S5', 36001, 1, 'Test036')");
+		oShell.Value.Show();	// the form is shown inside it, so the key moves to its next field
+		var oOprava = Oprava("W StocneEvlaDor", out Window oZoznam);
+		Exception oChyba = null;
+		System.Threading.ThreadExceptionEventHandler h = (s, e) => oChyba = e.Exception;
+		System.Windows.Forms.Application.ThreadException += h;
+		try { User.TypeKey(oOprava, "DICO", "x", System.Windows.Forms.Keys.Tab); }
+		finally { System.Windows.Forms.Application.ThreadException -= h; }
+		Assert.IsType<ArgumentOutOfRangeException>(oChyba);
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+	}
+
 	[Fact]
 	public void WindowsBroughtIntoTheBuild_OpenFromTheMenuOverThePayersRows()
 	{
@@ -362,6 +395,7 @@ public class Part036Tests : IDisposable
 		Assert.Equal(62.0, Hodnota(oOprava, "P_DAN"), 2);
 		User.Menu(oOprava, "Okno", "OK");
 		Assert.Equal(1, (int)U.SelectPocet("zmluvy2026", "rodcis=36001 and predmet='Pozemok 036' and vymera1=20 and sadzba1=2.5 and p_dan=62"));
+		Assert.Equal(1, (int)U.SelectPocet("zurnal", "rodcis=36001 and operacia='U' and tabulka='zmluvy' and hodnota=62"));	// the rent the form computed is journaled
 		Sql("update zmluvy2026 set vymera2=0 where rodcis=36001");
 		User.Menu(oZoznam, "Užívateľ", "1");
 		// the bulk recalculation: 20 m2 x 2.50 in the first period
@@ -391,9 +425,9 @@ public class Part036Tests : IDisposable
 		User.Type(oOprava, "MENO1", "anna");
 		User.Type(oOprava, "DATNAR1", "01.02.1980");
 		User.Press(oOprava, "BTNPRIDAT");
-		Assert.Equal(1, (int)U.SelectPocet("odpady_zoznam2026", "tmst='T036-1' and priezv='Kovacova' and meno='Anna' and datnar='01.02.1980'"));
+		Assert.Equal(1, (int)U.SelectPocet("odpady_zoznam2026", "vla_tmst='T036-1' and priezv='Kovacova' and meno='Anna' and datnar='01.02.1980'"));
 		Assert.Equal(1, ((ListView)User.Control(oOprava, "ZOZNAMVIEW")).ItemCount);
-		Sql("delete from odpady_zoznam2026 where tmst='T036-1'");
+		Sql("delete from odpady_zoznam2026 where vla_tmst='T036-1'");
 		oOprava.EndWindow();
 		oZoznam.EndWindow();
 	}
@@ -403,15 +437,15 @@ public class Part036Tests : IDisposable
 	{
 		var oOprava = Oprava("W OdpadyBeltabex", out Window oZoznam, "PRIEZV1", "urbanova", "MENO1", "jana", "DATNAR1", "02.03.1982");
 		User.Press(oOprava, "BTNPRIDAT");
-		Assert.Equal(1, (int)U.SelectPocet("odpady_zoznam2026", "tmst='T036-1' and priezv='Urbanova' and datnar='02.03.1982'"));
+		Assert.Equal(1, (int)U.SelectPocet("odpady_zoznam2026", "vla_tmst='T036-1' and priezv='Urbanova' and datnar='02.03.1982'"));
 		var oLv = (ListView)User.Control(oOprava, "ZOZNAMVIEW");
 		Assert.Equal(1, oLv.ItemCount);
 		oLv.SelectItem(1);
 		User.Press(oOprava, "BTNUPRAVIT");
 		User.Type(oOprava, "DATNAR1", "03.04.1983");
 		User.Press(oOprava, "BTNOK");
-		Assert.Equal(1, (int)U.SelectPocet("odpady_zoznam2026", "tmst='T036-1' and priezv='Urbanova' and datnar='03.04.1983'"));
-		Sql("delete from odpady_zoznam2026 where tmst='T036-1'");
+		Assert.Equal(1, (int)U.SelectPocet("odpady_zoznam2026", "vla_tmst='T036-1' and priezv='Urbanova' and datnar='03.04.1983'"));
+		Sql("delete from odpady_zoznam2026 where vla_tmst='T036-1'");
 		oOprava.EndWindow();
 		oZoznam.EndWindow();
 	}
@@ -641,7 +675,7 @@ public class Part036Tests : IDisposable
 	}
 
 	[Fact]
-	public void PrinomexDratadexAndWeldatorEditForms_OkJournalsTheEditedFee()
+	public void PrinomexDratadexWeldatorAndDraroTorEditForms_OkJournalsTheEditedFee()
 	{
 		var oOprava = Oprava("W OdpadyPrinomex", out Window oZoznam, "P_DAN", "50");
 		User.Menu(oOprava, "Okno", "OK");
@@ -656,6 +690,11 @@ public class Part036Tests : IDisposable
 		oOprava = Oprava("W OdpadyWeldator", out oZoznam, "ULAVA", "5");
 		User.Menu(oOprava, "Okno", "OK");
 		Assert.Equal(3, (int)U.SelectPocet("zurnal", "tmst='T036-1' and operacia='U'"));
+		oZoznam.EndWindow();
+		// DraroTor (Elberel's rule): 3 bins of 36.50 for the whole year less the relief saved above, its own save journals the new fee
+		oOprava = Oprava("W OdpadyDraroTor", out oZoznam, "OD1", "01.01.2026", "DO1", "31.12.2026", "POC_NADOB", "3");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal(1, (int)U.SelectPocet("zurnal", "tmst='T036-1' and operacia='U' and hodnota=104.5"));
 		oZoznam.EndWindow();
 	}
 }
