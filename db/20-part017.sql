@@ -33,8 +33,6 @@ end $$;
 create table if not exists uctzdroj.dd (rok char(4), dd varchar(5), popis varchar(60), ucet varchar(30), primary key (rok, dd));
 create or replace view dd as select * from uctzdroj.dd;  -- read as DD on the main connection (the export of payments)
 insert into uctzdroj.dd (rok, dd, popis, ucet) select '2026', 'B01', 'Bankový výpis', '221000' where not exists (select 1 from uctzdroj.dd where rok = '2026' and dd = 'B01');
--- the dog tax (kspopl 31) stands in the accounting code list once, as 'pes' (20-part025.sql)
-delete from uctzdroj.cispopl where rok = '2026' and ks = '31' and kspopl = '31';
 
 -- who may use which fee code (CISPRISTUP) and the code lists of W_CiselnikOkno
 create table if not exists cispristup (a_rok char(4), ksymbol varchar(10), skratka varchar(10), format varchar(40), popis varchar(60));

@@ -33,7 +33,7 @@ insert into uctzdroj.cispopl (rok, ks, kspopl, nazov, popis, p_udal, p_umd, pol,
 		('2026', 'dzn', '02', 'Daň z nehnuteľností', 'Daň z nehnuteľností', '633', '318', '121', '41', '0', '', ''),
 		('2026', 'aup', '23', 'Automaty predajné', 'Automaty predajné', '633', '318', '133', '41', '0', '', ''),
 		('2026', 'aun', '24', 'Automaty nevýherné', 'Automaty nevýherné', '633', '318', '133', '41', '0', '', ''),
-		('2026', 'pes', '31', 'Daň za psa', 'Daň za psa', '633', '318', '133', '41', '0', '', ''),
+		('2026', '31', '31', 'Daň za psa', 'Daň za psa', '633', '318', '133', '41', '0', '', ''),
 		('2026', 'penále', '31', 'Penále', 'Penále', '641', '318', '222', '41', '0', '', ''),
 		('2026', 'pokuta', '31', 'Pokuta', 'Pokuta', '641', '318', '222', '41', '0', '', ''),
 		-- the graves', accommodation's, social benefits' and social care's codes (ks: their fee table without the year), which

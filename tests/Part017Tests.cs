@@ -59,12 +59,12 @@ public class Part017Tests : IDisposable
 		oShell.Value.Commit();
 	}
 
-	// Úhrady > PaymentsDialog, then Nový with a payment of the dog tax (KS pes, its kspopl 31) filled in.
+	// Úhrady > PaymentsDialog, then Nový with a payment of the dog tax (KS 31, its kspopl 31) filled in.
 	private PaymentsDialog NovaUhrada(int nVs, decimal nSuma, string cDruh)
 	{
 		var oOkno = (PaymentsDialog)__Usual.ToObject(RT.Send(oShell.Value, "PaymentsDialog"));
 		RT.Send(oOkno, "btnNovy");
-		oOkno.FIELDPUT("KS", "pes");
+		oOkno.FIELDPUT("KS", "31");
 		oOkno.FIELDPUT("ICOM", nVs);
 		oOkno.FIELDPUT("SUMAM", nSuma);
 		oOkno.FIELDPUT("DRUHM", cDruh);
@@ -77,15 +77,15 @@ public class Part017Tests : IDisposable
 	{
 		string cDnes = DateTime.Today.ToString("dd/MM/yyyy");
 		Sql("insert into uhrady (id, datuhr, datprev, suma, rodcis, rodcis1, kspopl, ks, okruh, dd, druh, stav, podnik) values ('"
-			+ UTILDZN.Functions.ZistiTimeStamp() + "', '" + cDnes + "', '" + cDnes + "', 12, 17001, 1, '31', 'pes', 'DA', 'B01', '6', 'N', 'Test 017')");
+			+ UTILDZN.Functions.ZistiTimeStamp() + "', '" + cDnes + "', '" + cDnes + "', 12, 17001, 1, '31', '31', 'DA', 'B01', '6', 'N', 'Test 017')");
 		Sql("insert into uhrady (id, datuhr, datprev, suma, rodcis, rodcis1, kspopl, ks, okruh, dd, druh, stav, podnik) values ('"
-			+ UTILDZN.Functions.ZistiTimeStamp() + "', '01/01/2025', '01/01/2025', 13, 17001, 1, '31', 'pes', 'DA', 'B01', '6', 'N', 'Test 017')");
+			+ UTILDZN.Functions.ZistiTimeStamp() + "', '01/01/2025', '01/01/2025', 13, 17001, 1, '31', '31', 'DA', 'B01', '6', 'N', 'Test 017')");
 		var oOkno = NovaUhrada(17002, 25.5m, " ");
 		var oSub = (DataWindow)__Usual.ToObject(RT.IVarGet(oOkno, "oSFW_UHRADY_SUB"));
 		Assert.Equal(1, ((DataServer)__Usual.ToObject(oSub.Server)).RecCount);
 		RT.Send(oOkno, "BtnZAPIS");
 		// the dog tax is checked from 2013 under the property tax (02): its number 2 becomes the contract number
-		Assert.True(1 == Pocet("uhrady", "rodcis=17002 and rodcis1=2 and suma=25.5 and ks='pes' and dd='B01' and stav='N' and datprev='" + cDnes + "'"), string.Join(" | ", aSpravy));
+		Assert.True(1 == Pocet("uhrady", "rodcis=17002 and rodcis1=2 and suma=25.5 and ks='31' and dd='B01' and stav='N' and datprev='" + cDnes + "'"), string.Join(" | ", aSpravy));
 		Assert.Equal(1, Pocet("zurnal", "rodcis=17002 and tabulka='uhrady'"));
 		Assert.Equal(2, ((DataServer)__Usual.ToObject(oSub.Server)).RecCount);
 		Assert.Equal("DIS", HromadneUhrady.Functions.novy_edit);
@@ -168,14 +168,14 @@ public class Part017Tests : IDisposable
 		foreach (int n in new[] { 12, 13 })
 		{
 			Sql("insert into uhrady (id, datuhr, datprev, suma, rodcis, rodcis1, kspopl, ks, okruh, dd, druh, stav) values ('"
-				+ (string)UTILDZN.Functions.ZistiTimeStamp() + "', '16/11/2026', '17/11/2026', " + n + ", 17001, 1, '31', 'pes', 'DA', 'B01', ' ', 'N')");
+				+ (string)UTILDZN.Functions.ZistiTimeStamp() + "', '16/11/2026', '17/11/2026', " + n + ", 17001, 1, '31', '31', 'DA', 'B01', ' ', 'N')");
 		}
 		var oOkno = Otvor<PaymentsDialog>("Úhrady", "PaymentsDialog");
 		User.Type(oOkno, "DEN", "17");
 		User.Type(oOkno, "MESIAC", "11");
 		User.Type(oOkno, "EVCM", "E17");
 		User.Press(oOkno, "BTNEXPUCT");
-		Assert.True(1 == Pocet("uctzdroj.trans_dc2026", "popisdc='Uhrady za 17/11/2026, KS pes' and suma=25 and umd='221000' and udal='318'"), string.Join(" | ", aSpravy));
+		Assert.True(1 == Pocet("uctzdroj.trans_dc2026", "popisdc='Uhrady za 17/11/2026, KS 31' and suma=25 and umd='221000' and udal='318'"), string.Join(" | ", aSpravy));
 		Assert.Equal(1, Pocet("uctzdroj.trans_hl2026", "popis='Uhrady za 17/11/2026' and suma=25"));
 		Assert.Equal(2, Pocet("uhrady", "rodcis=17001 and stav like 'E%' and trim(evc)='E17'"));
 		oOkno.EndWindow();
@@ -185,7 +185,7 @@ public class Part017Tests : IDisposable
 	{
 		string cId = (string)UTILDZN.Functions.ZistiTimeStamp();
 		Sql("insert into uhrady (id, datuhr, datprev, suma, rodcis, rodcis1, kspopl, ks, okruh, dd, druh, stav, varsym, ico) values ('" + cId + "', '"
-			+ DateTime.Today.ToString("dd/MM/yyyy") + "', '" + DateTime.Today.ToString("dd/MM/yyyy") + "', " + nSuma + ", " + nRodcis + ", 2, '31', 'pes', 'DA', 'B01', ' ', '"
+			+ DateTime.Today.ToString("dd/MM/yyyy") + "', '" + DateTime.Today.ToString("dd/MM/yyyy") + "', " + nSuma + ", " + nRodcis + ", 2, '31', '31', 'DA', 'B01', ' ', '"
 			+ cStav + "', ' 31 2" + nRodcis + "', '      " + nRodcis + "')");
 		return cId;
 	}
@@ -237,7 +237,7 @@ public class Part017Tests : IDisposable
 	{
 		var oOkno = Otvor<PaymentsDialog>("Úhrady", "PaymentsDialog");
 		User.Press(oOkno, "BTNNOVY");
-		User.Type(oOkno, "KS", "pes");
+		User.Type(oOkno, "KS", "31");
 		User.Press(oOkno, "BTNNEZNAMY");
 		User.Type(oOkno, "SUMAM", "17.17");
 		User.Press(oOkno, "BTNZAPIS");

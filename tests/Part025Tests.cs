@@ -157,7 +157,7 @@ public class Part025Tests : IDisposable
 		{
 			var oMaj = (ListView)Okno<W_MesPredpisHlavny, W_MesPredpisSub>("W MesPredpisHlavny").GetControl("LISTVIEWDAN5");
 			Assert.Equal(1, oMaj.ItemCount);
-			Assert.Equal("pes", XSharp.RT.Functions.AsString(((ListViewItem)oMaj.GetAllItems()[0]).GetValue(new __Symbol("KS"))).Trim());
+			Assert.Equal("31", XSharp.RT.Functions.AsString(((ListViewItem)oMaj.GetAllItems()[0]).GetValue(new __Symbol("KS"))).Trim());
 		}
 		finally { G.G_INDKS = aKS; }
 	}
@@ -223,7 +223,7 @@ public class Part025Tests : IDisposable
 	{
 		Sql("insert into doklady (rodcis, a_rok, datdokl, druh, kspopl, suma, pes) values (25005, '" + G.G_ROK + "', '" + G.G_ROK + "-05-10', '6', '31', 24, 24), (25005, '" + G.G_ROK + "', '" + G.G_ROK + "-05-11', '7', '31', 3.5, 0)");
 		var oMaj = (ListView)Okno<W_MesPredpisHlavnyPoplatok2015, W_MesPredpisSubPoplatok2015>("W MesPredpisHlavnyPoplatok2015").GetControl("LISTVIEWDAN5");
-		Assert.Equal(new[] { "penále 3.50", "pes 24.00" }, Enumerable.Range(0, oMaj.ItemCount).Select(i => (ListViewItem)oMaj.GetAllItems()[i])
+		Assert.Equal(new[] { "31 24.00", "penále 3.50" }, Enumerable.Range(0, oMaj.ItemCount).Select(i => (ListViewItem)oMaj.GetAllItems()[i])
 			.Select(o => XSharp.RT.Functions.AsString(o.GetValue(new __Symbol("KS"))).Trim() + " " + ((double)o.GetValue(new __Symbol("SUMA"))).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)).OrderBy(c => c));
 	}
 
