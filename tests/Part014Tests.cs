@@ -129,6 +129,25 @@ public class Part014Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
+	/// <summary>In fee mode a payment of 15 paired with the dog fee's row of 40 (Užívateľ 2 of the payment's form) pays it, 15 paid and 25
+	/// left, and cancelling the pairing (Užívateľ 9; the payment, typed in part 014, has no idpredp) makes it owed again.</summary>
+	[Fact]
+	public void Uhrady_PaymentPairedWithFeeRowPaysIt_CancelledOwedAgain()
+	{
+		Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, ks, p_dan, uhrp_dan, zvysp_dan) values ('01.01.2026  10:00:06.014', 14001, 1, 'Test014', '31', 40, 0, 0)");
+		Sql(PLATBA + "15, '20.03.2026', 'Platba 014', '2026')");
+		string Poplatok() => XSharp.RT.Functions.AsString(U.SelectValueString("pes2026", "uhrp_dan||'/'||zvysp_dan", "rodcis=14001"));
+		DialogWindow.ShowHook = d => { if (d is Dialog1) User.Press(d, "PBOK"); };
+		var oZoznam = Otvor<PaymentsWindow>("Pom uhrady");
+		var oForm = (PaymentsWindow)User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Menu(oForm, "Užívateľ", "2");
+		Assert.Equal("15.00/25.00", Poplatok());
+		User.Menu(oForm, "Užívateľ", "9");
+		Assert.Equal("0.00/40.00", Poplatok());
+		oForm.EndWindow();
+		oZoznam.EndWindow();
+	}
+
 	/// <summary>A payer of his own (VS 42301, no other test uses 42300-42399) with the rows aSql, current while the job runs; removed after.</summary>
 	private void Poplatnik423(Action aJob, params string[] aSql)
 	{

@@ -116,14 +116,17 @@ public class Part033Tests
 		Zmaz();
 		string cTable = "ubytkap" + G.G_ROK;
 		Sql("delete from " + cTable + " where rodcis=" + RODCIS);
-		var (_, oEdit) = Otvor("UBYTKAP", "insert into " + cTable + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, ubytkap, sadzba, ulava, uhrp_dan) values ('T033U', "
-			+ RODCIS + ", 1, 'Penzión', '99', '.F.', 10, 1.5, 2, 5)", "[Ubytovanie-oprava]");
+		// a payment of 5 paired with the row: its paid amount
+		Sql("insert into uhrady (id, rodcis, rodcis1, kspopl, druh, dd, suma, a_rok) values ('T033U', " + RODCIS + ", 1, '99', '6', 'DaP', 5, '2026')");
+		var (_, oEdit) = Otvor("UBYTKAP", "insert into " + cTable + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, ubytkap, sadzba, ulava) values ('T033U', "
+			+ RODCIS + ", 1, 'Penzión', '99', '.F.', 10, 1.5, 2)", "[Ubytovanie-oprava]");
 		User.Type(oEdit, "ubytkap", "12");
 		User.Menu(oEdit, "Okno", "OK");
 		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet(cTable, "rodcis=" + RODCIS + " and ubytkap=12 and p_dan=16 and spolu=11 and priezvisko='Penzión'"));
 		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zurnal", "rodcis=" + RODCIS + " and tabulka like '" + cTable + "' and operacia='U'"));
 		Zmaz();
 		Sql("delete from " + cTable + " where rodcis=" + RODCIS);
+		Sql("delete from uhrady where rodcis=" + RODCIS);
 	}
 }
 

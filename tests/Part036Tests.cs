@@ -29,7 +29,10 @@ public class Part036Tests : IDisposable
 		Sql("delete from koef where rok='2026' and skratka='SMK' and popis like '%036'");
 		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SMK', 'a1', '120 l 036', 36.5, 0, 0, 120, 0), ('2026', 'SMK', 'b1', 'vrece 036', 20, 0, 0, 0, 0)");
 		Sql("delete from odpady2026 where rodcis between 36000 and 36999");
-		Sql("insert into odpady2026 (tmst, rodcis, rodcis1, priezvisko, typ_odpad, od1, do1, pocetnadob, pocet25, uhrp_dan) values ('T036-1', 36001, 1, 'Test036', '120 l 036', '01.01.2026', '31.12.2026', 2, 120, 25)");
+		Sql("insert into odpady2026 (tmst, rodcis, rodcis1, priezvisko, typ_odpad, od1, do1, pocetnadob, pocet25, ks) values ('T036-1', 36001, 1, 'Test036', '120 l 036', '01.01.2026', '31.12.2026', 2, 120, '32')");
+		// the payer's payments paired with his waste row (25.00) and with his sewage row of a test (20.00), as the fee's paid amount
+		Sql("delete from uhrady where rodcis between 36000 and 36999");
+		Sql("insert into uhrady (id, rodcis, rodcis1, kspopl, druh, dd, suma, a_rok) values ('T036-U1', 36001, 1, '32', '6', 'DaP', 25, '2026'), ('T036-U2', 36001, 1, '38', '6', 'DaP', 20, '2026')");
 	}
 
 	public void Dispose()
@@ -38,6 +41,7 @@ public class Part036Tests : IDisposable
 		Sql("delete from zurnal where rodcis between 36000 and 36999");
 		Sql("delete from koef where rok='2026' and skratka='SMK' and popis like '%036'");
 		Sql("delete from stocne2026 where rodcis between 36000 and 36999");
+		Sql("delete from uhrady where rodcis between 36000 and 36999");
 		Sql("delete from koef where rok='2026' and skratka='SME' and druh like '036%'");
 		G.G_VERSION = cVerzia; G.G_ROK = cRok; G.G_FORMAT = aFormat; G.G_FORMAT_BEZ_ROK = aFormatBezRoku;
 		TextBox.Answer = null; DialogWindow.ShowHook = null;
@@ -129,7 +133,7 @@ public class Part036Tests : IDisposable
 		// the rates of water, sewage and last year by period (the window reads slots 1, 2 and 3 of the year's SME rates)
 		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Vodné', 1.5, 1.4, 0, 1.3, 1.2), ('2026', 'SME', '036b', 'Stočné', 1, 1, 0, 1, 0.8), ('2026', 'SME', '036c', 'Minulý rok', 0, 0, 0, 0, 5)");
 		oShell.Value.NaplnKoef("SME", __Usual._NIL, true);
-		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, pocstav, platvodne1, platstocne1, uhrp_dan) values ('T036-S1', 36001, 1, 'Test036', 100, 'A', 'A', 20)");
+		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, pocstav, platvodne1, platstocne1, ks) values ('T036-S1', 36001, 1, 'Test036', 100, 'A', 'A', '38')");
 		var oOprava = Oprava("W StocneDratadex", out Window oZoznam, "KONSTAV3", "130");
 		Assert.Equal("stocne2026", G.G_FORMAT[0]);
 		// 30 m3 in the first period: water 30 x 1.20, sewage 30 x 0.80, plus last year's 5.00
@@ -188,7 +192,7 @@ public class Part036Tests : IDisposable
 		G.G_VERSION = "Dravelin";
 		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Vodné', 0, 0, 0, 2, 1), ('2026', 'SME', '036b', 'Stočné', 0, 0, 0, 3, 1), ('2026', 'SME', '036c', 'Pásmo', 0, 0, 0, 1, 1), ('2026', 'SME', '036d', 'Pásmo 3', 0, 0, 0, 1.5, 0.8)");
 		oShell.Value.NaplnKoef("SME", __Usual._NIL, true);
-		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, pocstav, konstav3, uhrp_dan) values ('T036-S2', 36001, 1, 'Test036', 100, 130, 20)");
+		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, pocstav, konstav3, ks) values ('T036-S2', 36001, 1, 'Test036', 100, 130, '38')");
 		var oOprava = Oprava("W StocneDravelin", out Window oZoznam, "MNOZSTVO", "4", "MNOZSTVO1", "2");
 		// water 4 x 2.00, sewage 2 x 3.00, last tier 30 m3 x 1.50 x 0.80
 		Assert.Equal(50.0, Hodnota(oOprava, "P_DAN"), 2);
@@ -221,7 +225,7 @@ public class Part036Tests : IDisposable
 		G.G_VERSION = "Elberel";
 		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Žumpa', 12, 0, 0, 1, 1)");
 		oShell.Value.NaplnKoef("SME", __Usual._NIL, true);
-		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, pocstav, konstav3, uhrp_dan) values ('T036-S3', 36001, 1, 'Test036', 100, 130, 20)");
+		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, pocstav, konstav3, ks) values ('T036-S3', 36001, 1, 'Test036', 100, 130, '38')");
 		var oOprava = Oprava("W StocneElberel", out Window oZoznam, "MNOZSTVO_ZUMPA", "5");
 		// 5 m3 hauled x 12.00; the meter readings count for nothing
 		Assert.Equal(60.0, Hodnota(oOprava, "P_DAN"), 2);
@@ -236,7 +240,7 @@ public class Part036Tests : IDisposable
 		G.G_VERSION = "EvlaDor";
 		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Pásmo 4', 0, 0, 0, 2, 1), ('2026', 'SME', '036b', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036c', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036d', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036e', 'Paušál', 0, 0, 0, 1.5, 10), ('2026', 'SME', '036f', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036g', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036h', '', 0, 0, 0, 0, 0)");
 		oShell.Value.NaplnKoef("SME", __Usual._NIL, true);
-		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, pod, pdo, pocstav, konstav3, chkvodne3, chkstocne3, uhrp_dan) values ('T036-S4', 36001, 1, 'Test036', '01.01.2026', '31.12.2026', 100, 130, '.T.', '.T.', 20)");
+		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, pod, pdo, pocstav, konstav3, chkvodne3, chkstocne3, ks) values ('T036-S4', 36001, 1, 'Test036', '01.01.2026', '31.12.2026', 100, 130, '.T.', '.T.', '38')");
 		var oOprava = Oprava("W StocneEvlaDor", out Window oZoznam, "OSOB", "2");
 		// 2 persons x 10 m3 x 1.50 for the whole year, 30 m3 metered: water 2.00, sewage 1.00
 		Assert.Equal(120.0, Hodnota(oOprava, "P_DAN"), 2);
@@ -309,7 +313,7 @@ public class Part036Tests : IDisposable
 	public void EvlaDorSewageBulkRecalculation_FromTheMenu_SavesTheFee()
 	{
 		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Pásmo 4', 0, 0, 0, 2, 1), ('2026', 'SME', '036b', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036c', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036d', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036e', 'Paušál', 0, 0, 0, 1.5, 10), ('2026', 'SME', '036f', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036g', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036h', '', 0, 0, 0, 0, 0)");
-		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, osob, pod, pdo, pocstav, konstav3, chkvodne3, chkstocne3, uhrp_dan) values ('T036-S4', 36001, 1, 'Test036', 2, '01.01.2026', '31.12.2026', 100, 130, '.T.', '.T.', 20)");
+		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, osob, pod, pdo, pocstav, konstav3, chkvodne3, chkstocne3, ks) values ('T036-S4', 36001, 1, 'Test036', 2, '01.01.2026', '31.12.2026', 100, 130, '.T.', '.T.', '38')");
 		var oZoznam = Zoznam("W StocneEvlaDor");
 		User.Menu(oZoznam, "Užívateľ", "1");
 		Assert.Equal(120.0, (double)U.SelectValueNumeric("stocne2026", "p_dan", "tmst='T036-S4'"));

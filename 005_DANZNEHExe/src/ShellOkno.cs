@@ -204,7 +204,7 @@ public partial class ShellOkno : ShellWindow
 		return true;
 	}
 
-	public virtual __Usual AktualizujPoplatok(__Usual nRodcis = default) => Aktualizuj();
+	public virtual __Usual AktualizujPoplatok(__Usual nRodcis = default) => PrepocitajPoplatok(nRodcis) ? Aktualizuj() : false;
 	public virtual __Usual AktualizujDoklady(__Usual nRodcis = default) => Aktualizuj("DokladOkno");
 	public virtual __Usual AktualizujPenale(__Usual nRodcis = default) => Aktualizuj("PenaleOkno");
 	public virtual __Usual AktualizujSplatky(__Usual nRodcis = default) => PrepocitajSplatky(nRodcis) ? Aktualizuj("SplatkyOkno") : false;
@@ -222,6 +222,24 @@ public partial class ShellOkno : ShellWindow
 		var oStmt = new SQLStatement("update " + cTabulka + " t set uhrady=" + cUhrady + ", zvysok=t." + cTabulka + "-" + cUhrady + "-coalesce(t.preplatok, 0) where " + G_RokPodmienkaNedopl
 			+ (lVsetci ? "" : " and t.rodcis=?"), oSpojenie1);
 		oStmt.Execute(lVsetci ? new __Usual[] { cDruh, cDruh } : new __Usual[] { cDruh, cDruh, Val(AsString(nRodcis)) });
+		bool lOk = IsNil(oStmt.Status);
+		if (!lOk) oStmt.ErrInfo?.ShowErrorMsg();
+		oStmt.FreeStmt(1);
+		return lOk && Commit();
+	}
+
+	/// <summary>Corrects the rows of the fee (G_FORMAT[0]) of the payer nRodcis (of all when none), as the fee windows' openers and the
+	/// pairings expect of it: a row's payments are the payments of kind 6 paired with it (its rodcis1) and the overpayments paired with it
+	/// from the arrears and extra assessments of the year (preplatok, negative); its remainder is the fee less them.</summary>
+	private bool PrepocitajPoplatok(__Usual nRodcis)
+	{
+		string cUhrady = "(coalesce((select sum(u.suma) from " + G_DBUHRADY + " u where u.rodcis=t.rodcis and u.rodcis1=t.rodcis1 and u.kspopl=t.ks and u.druh='6'), 0)"
+			+ string.Concat(new[] { "nedopl", "dovpredpis" }.Select(c => "-coalesce((select sum(n.preplatok) from " + c + " n where n.rodcis=t.rodcis and n.rodcis2=t.rodcis1 and n.ks=t.ks and n.a_rok=?), 0)")) + ")";
+		bool lVsetci = IsNil(nRodcis) || Val(AsString(nRodcis)) == 0;
+		oSpojenie1.BeginTransaction();
+		var oStmt = new SQLStatement("update " + G_FORMAT[0] + " t set uhrp_dan=" + cUhrady + ", zvysp_dan=coalesce(t.p_dan, 0)-" + cUhrady + (lVsetci ? "" : " where t.rodcis=?"), oSpojenie1);
+		var aParametre = new __Usual[] { G_ROK, G_ROK, G_ROK, G_ROK };
+		oStmt.Execute(lVsetci ? aParametre : aParametre.Append(Val(AsString(nRodcis))).ToArray());
 		bool lOk = IsNil(oStmt.Status);
 		if (!lOk) oStmt.ErrInfo?.ShowErrorMsg();
 		oStmt.FreeStmt(1);
