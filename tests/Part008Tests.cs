@@ -247,6 +247,25 @@ public class Part008Tests
 		}
 	}
 
+	/// <summary>A fee window opened for the payer chosen in the register (the opener recalculates the fee and refreshes the fee's
+	/// windows) leaves the register on him: the next window opens for him, not for the register's first payer.</summary>
+	[Fact]
+	public void Register_FeeWindowOpened_TheChosenPayerStaysCurrent()
+	{
+		EvidOkno oOkno = DvajaPlatci();
+		try
+		{
+			User.Type(oOkno, "PRIEZVHLADAJ", "Beta008");
+			User.Menu(oShell.Value, "Poplatky", "PesOkno").EndWindow();
+			Assert.Equal(8011, (int)oOkno.Aktualny());
+		}
+		finally
+		{
+			oOkno.EndWindow();
+			Zmaz();
+		}
+	}
+
 	[Fact]
 	public void Telverel_BatchFromTheRow_SendsEachPayer_ThreeChecksCompareTheSubject()
 	{

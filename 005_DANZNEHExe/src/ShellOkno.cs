@@ -191,12 +191,13 @@ public partial class ShellOkno : ShellWindow
 
 	public virtual __Usual ReOpenEvidOkno() => oEvidOkno == null ? false : ReopenOkno(new __Usual(oEvidOkno));
 
-	/// <summary>Refreshes the open windows of the given classes (all data windows of the fee when none).</summary>
+	/// <summary>Refreshes the open windows of the given classes (all data windows of the fee when none: not the payer register, whose
+	/// reopened list would stand on its first payer, not on the current one).</summary>
 	private __Usual Aktualizuj(params string[] aTriedy)
 	{
 		foreach (object o in GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<Window>())
 		{
-			if (aTriedy.Length == 0 ? IsAccess(new __Usual(o), "Server") : aTriedy.Contains(o.GetType().Name, StringComparer.OrdinalIgnoreCase))
+			if (aTriedy.Length == 0 ? IsAccess(new __Usual(o), "Server") && o != oEvidOkno : aTriedy.Contains(o.GetType().Name, StringComparer.OrdinalIgnoreCase))
 			{
 				ReopenOkno(new __Usual(o));
 			}
