@@ -245,6 +245,16 @@ public class Part023Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
+	/// <summary>Okno > Opustiť of the dog list (the class of the edit form, with no list behind it) closes it.</summary>
+	[Fact]
+	public void DogList_Opustit_ClosesIt()
+	{
+		Dogs();
+		var oZoznam = User.Menu(oShell, "Poplatky", "ShowDogWindow");
+		User.Menu(oZoznam, "Okno", "Opustiť");
+		Assert.DoesNotContain(oShell.__Form.MdiChildren, f => f == oZoznam.__Form);
+	}
+
 	[Fact]
 	public void PesOkno_PayerWithoutRecord_OffersNewOneAndInsertsIt()
 	{
