@@ -84,8 +84,13 @@ public class Part014DokladyTests : IDisposable
 		Assert.Equal("Doklad414Nova", ((string)User.Control(oForm, "PRIEZVISKO").Value).Trim());
 		User.Type(oForm, "CISDOKL", "414/N");
 		User.Type(oForm, "SUMADOKL", "25");
+		User.Type(oForm, "POPIS", "Výmer 414");
 		User.Menu(oForm, "Okno", "OK");
 		Assert.Equal("Doklad414Nova|25.00", U.SelectValueString("doklady", "priezvisko||'|'||sumadokl", "cisdokl='414/N'").ToString());
+		// the document is the year's: the payer's documents (Poplatník > InfoDoklady) list it
+		User.Menu(oRegister, "Poplatník", "InfoDoklady");
+		XSharp.RT.Functions.Send(G.oInfoDoklady, "EndWindow");
+		Assert.Contains(G.auData, r => (string)((__Array)r)[11] == "Výmer 414");
 	}
 
 	[Fact]
