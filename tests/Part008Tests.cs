@@ -484,6 +484,8 @@ public class Part008Tests
 		try
 		{
 			var oDoklady = User.Menu(oOkno, "Poplatník", "InfoDoklady");
+			var oGrid = ((bTools.bBrowser.bBrowser)XSharp.__Usual.ToObject(XSharp.RT.Functions.IVarGet(G.oInfoDoklady, "oDCbBrowser1"))).Grid;
+			oGrid.CurrentCell = oGrid.Rows[0].Cells[5];	// the user double-clicks the document's text
 			DialogWindow oDoklad = null;
 			DialogWindow.ShowHook = d => oDoklad = d;
 			XSharp.RT.Functions.Send(G.oInfoDoklady, "ZobrazDoklad", 8010, 1);
@@ -493,6 +495,9 @@ public class Part008Tests
 			Assert.Equal("12.01.2026", Hodnota("doklady", "datdor", "tmst='t8010'"));
 			Assert.Equal("11.02.2026", Hodnota("doklady", "datprav", "tmst='t8010'"));
 			Assert.Equal("12.01.2026", Hodnota("posta.posta", "datdor", "id='p8010'"));
+			// the documents list it was opened from shows the new date
+			Assert.Equal("12.01.2026", (string)((__Array)G.auData[0])[5]);
+			oGrid.DrawToBitmap(new System.Drawing.Bitmap(600, 300), new System.Drawing.Rectangle(0, 0, 600, 300));
 			Assert.Empty(aSpravy);
 		}
 		finally

@@ -142,6 +142,7 @@ namespace VO
 					for (int i = 1; i <= oServer.FCount; i++) aAuto.Add(new DataColumn(12, new __Symbol(oServer.FieldName(i))) { oBrowser = this });
 				var aCols = __Shown.ToList();
 				int nCol = Grid.CurrentCell?.ColumnIndex ?? 0;	// the column the user stands on stays current
+				if (Grid.CurrentCell != null) Grid.CurrentCell = Grid.Rows[0].Cells[0];	// Mono's grid, filled again, would go on from a column of the columns before
 				Grid.Columns.Clear();
 				foreach (var c in aCols)
 				{

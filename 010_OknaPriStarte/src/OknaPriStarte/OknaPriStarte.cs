@@ -52,6 +52,8 @@ public class ZobrazDoklad_external_class : ZobrazDoklad
             }
             // Keeps P_DATDOR equal to the stored value after a commit.
             P_DATDOR = RT.CToD((string)oDCDATDOR.CurrentText);
+            // the payer's documents list the document was opened from shows its dates as stored
+            if (G.oInfoDoklady != null) OknaPriStarte.Functions.Send(G.oInfoDoklady, "InfoDokladyListview", oDCRODCIS.Value);
         }
         return __Usual._NIL;
     }
