@@ -20,7 +20,7 @@ namespace UTILDZN
 		public static __Usual Opustiť(DataWindow oOkno)
 		{
 			object oZoznam = oOkno.oAktBrowser ?? __Usual.ToObject(oOkno.uExtra);
-			if (oZoznam == null) return oOkno.EndWindow();
+			if (oZoznam == null || oZoznam is string) return oOkno.EndWindow();	// a list opened with its table's name
 			__Usual nRecno = IVarGet(__Usual.ToObject(IVarGet(oZoznam, "server")), "RECNO");
 			if (oOkno.BolaZmena)
 			{

@@ -311,8 +311,11 @@ public class Part023Tests : IDisposable
 		User.Press(oOprava, "btnsubVymaz");
 		Assert.Equal(0, Pocet("sub_autpred", "tmst='01.02.2026  10:00:02.023' and vyrob_cislo='C-22'"));
 		Assert.Equal(1, Pocet("sub_autpred", "tmst='01.02.2026  10:00:02.023' and vyrob_cislo='V-11'"));
-		oOprava.EndWindow();
-		oZoznam.EndWindow();
+		// Okno > Opustiť leaves the edit form, then the list
+		User.Menu(oOprava, "Okno", "Opustiť");
+		Assert.DoesNotContain(oShell.__Form.MdiChildren, f => f == oOprava.__Form);
+		User.Menu(oZoznam, "Okno", "Opustiť");
+		Assert.DoesNotContain(oShell.__Form.MdiChildren, f => f == oZoznam.__Form);
 	}
 
 	[Fact]

@@ -112,6 +112,7 @@ public partial class W_Autpred2013 : DataWindow
 		oSel.Close();
 		return cZoznam.Length == 0 ? Util.OZT("Kontrola", "Bez závad") : Util.ZobrazCezWrite(cZoznam);
 	}
+	public virtual __Usual Opustiť(params __Usual[] x) => UTILDZN.Functions.Opustiť(this);
 }
 
 /// <summary>The machines of a vending-machine record (rows of sub_G_DBNAME); P_SubID is the chosen one.</summary>
@@ -162,5 +163,4 @@ public class CisKoefPnl : DataWindow
 		if ((bool)Util.ShowSelError_xide(false, false, oSel)) Use(oSel);
 		ViewAs(new __Symbol("BROWSEVIEW"));
 	}
-	public virtual __Usual Opustiť(params __Usual[] x) => UTILDZN.Functions.Opustiť(this);
 }
