@@ -309,9 +309,9 @@ public class Part017Tests : IDisposable
 	}
 
 	// Nový with two payers of one birth-number prefix: leaving RČ opens the picker (W_Evidpopl), the payer chosen there fills the
-	// window; a surname that finds one payer fills the window with him
+	// window; a surname that finds one payer fills the window with him; the picker left by Opusti leaves no payer (not the one picked before)
 	[Fact]
-	public void Novy_LookupOfSeveralPayers_ThePickedOneFills_SurnameOfOneFillsHim()
+	public void Novy_LookupOfSeveralPayers_ThePickedOneFills_SurnameOfOneFillsHim_OpustiNone()
 	{
 		Sql("insert into evidpopl (rodcis, rc, priezvisko, meno, ulica, psc, obec, nazov, prav) values (17010, '7001011710', 'Dvojník', 'Ján', 'Horná 10', '90010', 'Obec', 'Obec', '.F.'), "
 			+ "(17011, '7001011711', 'Dvojníková', 'Eva', 'Dolná 11', '90011', 'Mesto', 'Mesto', '.F.')");
@@ -333,6 +333,12 @@ public class Part017Tests : IDisposable
 		User.Type(oOkno, "POPLATNIK", "Dvojníko");
 		Assert.Equal(17011, (int)RT.Val(RT.AsString(oOkno.FIELDGET("ICOM"))));
 		Assert.Equal(("Dvojníková Eva", "Dolná 11", false), (RT.AsString(oOkno.FIELDGET("POPLATNIK")).Trim(), RT.AsString(oOkno.FIELDGET("ULICA")).Trim(), (bool)oOkno.FIELDGET("CBPO")));
+		User.Press(oOkno, "BTNNULL");
+		User.Press(oOkno, "BTNNOVY");
+		DialogWindow.ShowHook = d => RT.Send(d, "btnOpusti");
+		User.Type(oOkno, "RC", "7001011");
+		DialogWindow.ShowHook = null;
+		Assert.Equal(0, (int)RT.Val(RT.AsString(oOkno.FIELDGET("ICOM"))));
 		oOkno.EndWindow();
 	}
 

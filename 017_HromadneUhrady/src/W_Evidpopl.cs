@@ -26,7 +26,11 @@ public class W_Evidpopl : DialogWindow
 		return Send(Owner, "Hladaj_EVIDPOPL", HromadneUhrady.Functions.PrenosRodcis, "RODCIS");	// the chosen payer fills the payments window
 	}
 
-	public virtual __Usual btnOpusti(params __Usual[] x) => EndWindow(false);
+	public virtual __Usual btnOpusti(params __Usual[] x)
+	{
+		HromadneUhrady.Functions.PrenosRodcis = 0;	// no payer chosen: the lookup by RČ does not take the one picked before
+		return EndWindow(false);
+	}
 }
 
 /// <summary>W_UHRADY_SUB: the list of payments under the payments window; its dates are kept as text dd/mm/yyyy.</summary>
