@@ -377,7 +377,7 @@ public class Part036Tests : IDisposable
 	}
 
 	[Fact]
-	public void ContractWindow_FromTheMenu_NewContractSavedByOK_BulkRecalculationSavesTheRent()
+	public void ContractWindow_FromTheMenu_NewContractSavedByOK_BulkRecalculationSavesTheRent_OpustitKeepsTheRow()
 	{
 		Sql("delete from zmluvy2026 where rodcis between 36000 and 36999");
 		var oZoznam = Zoznam("ContractWindow");
@@ -400,6 +400,13 @@ public class Part036Tests : IDisposable
 		User.Menu(oZoznam, "Užívateľ", "1");
 		// the bulk recalculation: 20 m2 x 2.50 in the first period
 		Assert.Equal(50.0, (double)U.SelectValueNumeric("zmluvy2026", "p_dan", "rodcis=36001"));
+		// the form left by Okno > Opustiť after an edit (confirmed): the row keeps its area
+		User.Menu(oZoznam, "Rôzne", "Oprava");
+		oOprava = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<ContractWindow>().Last();
+		User.Type(oOprava, "VYMERA1", "30");
+		User.Menu(oOprava, "Okno", "Opustiť");
+		Assert.DoesNotContain(oOprava, oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)));
+		Assert.Equal(1, (int)U.SelectPocet("zmluvy2026", "rodcis=36001 and vymera1=20"));
 		oZoznam.EndWindow();
 		Sql("delete from zmluvy2026 where rodcis between 36000 and 36999");
 	}
