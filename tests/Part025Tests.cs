@@ -203,7 +203,7 @@ public class Part025Tests : IDisposable
 		}
 	}
 
-	// the fees' window: a fee whose code is not a number (RYB) is listed and transferred
+	// the fees' window: a fee whose code is not a number (RYB) is listed and transferred, and its month's difference is less by it
 	[Fact]
 	public void OknoPoplatky2015_FeeRYB_ListedAndTransferred()
 	{
@@ -211,9 +211,11 @@ public class Part025Tests : IDisposable
 		var oSub = Okno<W_MesPredpisHlavnyPoplatok2015, W_MesPredpisSubPoplatok2015>("W MesPredpisHlavnyPoplatok2015");
 		Assert.DoesNotContain(aOznamy, c => c.StartsWith("Chyba SQL"));
 		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("PrenosDoUctovnictva", "kspopl='RYB' and suma=10.25"));
+		double nRozdiel = (double)XSharp.RT.Functions.IVarGet(oSub, "jun_rozdiel");
 		((ListView)oSub.GetControl("LISTVIEWDAN6")).SelectItem(1);
 		User.Press(oSub, "BTNJUN");
 		Assert.True(1 == Pocet("trans_dc", "popisdc like '(Predpis 133% za 6.mesiac%' and suma=10.25 and umd='318' and udal='633'"), string.Join(" | ", aOznamy));
+		Assert.Equal(nRozdiel - 10.25, (double)XSharp.RT.Functions.IVarGet(oSub, "jun_rozdiel"), 2);	// the month's difference counts what was posted
 	}
 
 	// the fees' window lists a month's dog document once, under the dog tax, and a penalty of the same code under penále (the code

@@ -23,6 +23,7 @@ public partial class W_MesPredpisSubPoplatok2015
 	public virtual __Usual NaplnListViewDan(params __Usual[] args)
 	{
 		var oItem = new ListViewItem();
+		__Float nSpolu = 0;
 		for (int nMes = 1; nMes <= 12; nMes++)
 		{
 			((ListView)GetControl("LISTVIEWDAN" + nMes.ToString())).DeleteAll();
@@ -41,8 +42,10 @@ public partial class W_MesPredpisSubPoplatok2015
 				oItem.SetValue(P_A_POPIS[i], ControlSymbols._popis);
 				AddItemDan(nMes, oItem);
 				Uctovnictvo.Functions.InsertWord(nMes, nSuma, P_A_KS[i], P_A_KSPOPL[i], P_A_POPIS[i]);
+				nSpolu += nSuma;
 			}
 		}
+		IVarPut(__Usual.ToObject(Owner), "SumaDan", nSpolu);	// the total assessed, as the base window's
 		return __Usual._NIL;
 	}
 
@@ -60,16 +63,17 @@ public partial class W_MesPredpisSubPoplatok2015
 			return __Usual._NIL;
 		}
 		var oItem = new ListViewItem();
+		__Float nCelkom = 0;
 		while (!oSel.EoF)
 		{
 			string cPopis = AllTrim(AsString(oSel.FIELDGET(ControlSymbols._popisdc)));
 			int nMes = (int)Val(SubStr(AllTrim(AsString(oSel.FIELDGET(ControlSymbols._datum))), 4, 2));
-			bool lNas = false;
-			for (int i = 0; i < P_A_KS.Length && !lNas; i++)
+			int nKs = -1;
+			for (int i = 0; i < P_A_KS.Length && nKs < 0; i++)
 			{
-				lNas = cPopis.StartsWith("(Predpis " + AllTrim(AsString(P_A_KS[i])) + " ");
+				if (cPopis.StartsWith("(Predpis " + AllTrim(AsString(P_A_KS[i])) + " ")) nKs = i;
 			}
-			if (lNas && nMes >= 1 && nMes <= 12)
+			if (nKs >= 0 && nMes >= 1 && nMes <= 12)
 			{
 				oItem.SetValue(oSel.FIELDGET(ControlSymbols.Amount), ControlSymbols.Amount);
 				oItem.SetValue(AllTrim(AsString(oSel.FIELDGET(ControlSymbols._evcdc))), ControlSymbols._evc);
@@ -78,10 +82,14 @@ public partial class W_MesPredpisSubPoplatok2015
 				oItem.SetValue(AllTrim(AsString(oSel.FIELDGET(ControlSymbols._stavdc))), ControlSymbols._stav);
 				oItem.SetValue(cPopis, ControlSymbols._popis);
 				((ListView)GetControl("LISTVIEWUCT" + nMes.ToString())).AddItem(oItem);
+				// posted against its fee's row of the month in the transfer table, so the month's difference counts it, as the base window's UpdateWord
+				Uctovnictvo.Functions.UpdateWordPoplatok(nMes, oSel.FIELDGET(ControlSymbols.Amount), oSel.FIELDGET(ControlSymbols._evcdc), oSel.FIELDGET(ControlSymbols._datum), cPopis, __Usual._NIL, P_A_KS[nKs]);
+				nCelkom += (__Float)oSel.FIELDGET(ControlSymbols.Amount);
 			}
 			oSel.Skip();
 		}
 		oSel.Close();
+		IVarPut(__Usual.ToObject(Owner), "SumaUct", nCelkom);
 		return __Usual._NIL;
 	}
 }
