@@ -15,10 +15,11 @@ namespace UTILDZN
 		/// <summary>SP4_ReOpenPoplatokOkno with its six arguments in one array.</summary>
 		public static __Usual SP4_ReOpenPoplatokOkno(params __Usual[] x) => SP4_ReOpenPoplatokOkno(Arg(x, 0), Arg(x, 1), Arg(x, 2), Arg(x, 3), Arg(x, 4), __Usual.ToObject(Arg(x, 5)));
 
-		/// <summary>Okno > Opustiť of the fee edit forms that have none, as W_OdpadyWeldator's and W_Hroby's: after an edit only when the user confirms leaving without saving.</summary>
+		/// <summary>Okno > Opustiť of the fee edit forms that have none, as W_OdpadyWeldator's and W_Hroby's: after an edit only when the user confirms leaving without saving; a list closes.</summary>
 		public static __Usual Opustiť(DataWindow oOkno)
 		{
-			object oZoznam = oOkno.oAktBrowser ?? __Usual.ToObject(oOkno.uExtra);
+			object oZoznam = oOkno.oAktBrowser ?? __Usual.ToObject(oOkno.uExtra) as Window;
+			if (oZoznam == null) return oOkno.EndWindow();	// the list itself (no list behind it) closes
 			__Usual nRecno = IVarGet(__Usual.ToObject(IVarGet(oZoznam, "server")), "RECNO");
 			if (oOkno.BolaZmena)
 			{

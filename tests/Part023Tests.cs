@@ -245,6 +245,26 @@ public class Part023Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
+	/// <summary>Okno > Opustiť: the machines' record form asks, drops the change and shows the list again; the machines' and the dogs' lists close.</summary>
+	[Fact]
+	public void ObjectLists_Opustiť_RecordFormLeftUnsaved_ListsClose()
+	{
+		Sql("insert into autpred (tmst, rodcis, rodcis1, priezvisko, ks, prav) values ('01.02.2026  10:00:03.023', " + VS + ", 1, 'Test023', '23', '.F.')");
+		Dogs();
+		var oZoznam = User.Menu(oShell, "Poplatky", "W Autpred2013");
+		var oOprava = User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Type(oOprava, "pozn", "zmena");
+		VO.TextBox.Answer = t => 6;	// Yes: leave without saving
+		User.Menu(oOprava, "Okno", "Opustiť");
+		Assert.True(oOprava.__Form.IsDisposed);
+		Assert.Equal(1, Pocet("autpred", "tmst='01.02.2026  10:00:03.023' and coalesce(pozn, '')=''"));
+		User.Menu(oZoznam, "Okno", "Opustiť");
+		Assert.True(oZoznam.__Form.IsDisposed);
+		var oPsy = User.Menu(oShell, "Poplatky", "ShowDogWindow");
+		User.Menu(oPsy, "Okno", "Opustiť");
+		Assert.True(oPsy.__Form.IsDisposed);
+	}
+
 	[Fact]
 	public void PesOkno_PayerWithoutRecord_OffersNewOneAndInsertsIt()
 	{

@@ -87,6 +87,8 @@ public partial class W_Autpred2013 : DataWindow
 
 	public virtual __Usual _Návrat(params __Usual[] x) => Util.F_Návrat(x.Length > 0 ? x[0] : __Usual._NIL, this);
 
+	public virtual __Usual Opustiť(params __Usual[] x) => UTILDZN.Functions.Opustiť(this);
+
 	public virtual __Usual ZmenaObjektuNaNedanovyPopl(params __Usual[] x) => TaxForms.Functions.ZmenaObjektuNaNedanovy(this, Server);
 
 	/// <summary>Recalculates the tax of every record of cSql from its machines; saves the changed ones unless lIbaKontrola, and lists them.</summary>
@@ -162,5 +164,4 @@ public class CisKoefPnl : DataWindow
 		if ((bool)Util.ShowSelError_xide(false, false, oSel)) Use(oSel);
 		ViewAs(new __Symbol("BROWSEVIEW"));
 	}
-	public virtual __Usual Opustiť(params __Usual[] x) => UTILDZN.Functions.Opustiť(this);
 }
