@@ -116,13 +116,13 @@ namespace UTILDZN
 			return new __Array(Round((double)SelectValueNumeric("penale", "sum(sumapen)", cWhere), 2), Round((double)SelectValueNumeric(G.G_DBUHRADY, "sum(suma)", cWhere.Replace("a_rok", "a_rok") + " and druh='7'"), 2));
 		}
 
-		/// <summary>Inserts the placeholder row of a new document (a_rok '_INS') and gives its key.</summary>
+		/// <summary>Inserts the placeholder row of a new document (a_rok '_INS') of this year (rok, as G_RokPodmienka reads the documents) and gives its key.</summary>
 		public static __Usual InsertIntoDoklady(params __Usual[] x)
 		{
 			string cTmst = AsString(ZistiTimeStamp());
-			var oStmt = new SQLStatement("insert into doklady (tmst, rodcis, rodcis1, a_rok, ks, datum, priezvisko, prav) values (?, ?, 0, '_INS', ?, ?, ?, ?)", G.oSpojenie1);
+			var oStmt = new SQLStatement("insert into doklady (tmst, rodcis, rodcis1, a_rok, rok, ks, datum, priezvisko, prav) values (?, ?, 0, '_INS', ?, ?, ?, ?, ?)", G.oSpojenie1);
 			G.oSpojenie1.BeginTransaction();
-			oStmt.Execute(cTmst, Val(AsString(G.G_RODCIS)), G.G_INDKS[0], DToC(Today()), AllTrim(G.G_PRIEZV), G.G_PRAV);
+			oStmt.Execute(cTmst, Val(AsString(G.G_RODCIS)), G.G_ROK, G.G_INDKS[0], DToC(Today()), AllTrim(G.G_PRIEZV), G.G_PRAV);
 			bool lOk = IsNil(oStmt.Status);
 			oStmt.FreeStmt(1);
 			return lOk ? (__Usual)cTmst : "";

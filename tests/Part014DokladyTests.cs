@@ -88,6 +88,30 @@ public class Part014DokladyTests : IDisposable
 		Assert.Equal("Doklad414Nova|25.00", U.SelectValueString("doklady", "priezvisko||'|'||sumadokl", "cisdokl='414/N'").ToString());
 	}
 
+	/// <summary>A payer's first document typed in Pom doklady is one of this year's (InfoDoklady lists it); the delivery date typed into its detail after
+	/// the blanks its empty date was saved with is stored, with its legal-effect dates.</summary>
+	[Fact]
+	public void NewDocument_ListedInInfoDoklady_DeliveryDateTypedThereSaved()
+	{
+		var oForm = (DokladOkno)User.Menu(Zoznam(), "Rôzne", "Oprava");	// the first document the list offered
+		User.Type(oForm, "CISDOKL", "414/I");
+		User.Type(oForm, "SUMADOKL", "30");
+		User.Menu(oForm, "Okno", "OK");
+		Assert.Equal(1, (int)U.SelectPocet("doklady", "cisdokl='414/I' and rok='" + G.G_ROK + "' and length(datdor)=10 and trim(datdor)=''"));
+		User.Menu(oRegister, "Poplatník", "InfoDoklady");
+		Assert.Single(G.auData);
+		DialogWindow oDoklad = null;
+		DialogWindow.ShowHook = d => oDoklad = d;
+		XSharp.RT.Functions.Send(G.oInfoDoklady, "CellDoubleClick");	// a double click on the document's row
+		User.Type(oDoklad, "DATDOR", User.Control(oDoklad, "DATDOR").__Control.Text + "21.01.2026");	// typed after the blanks the field shows
+		oDoklad.EndWindow();
+		XSharp.RT.Functions.Send(G.oInfoDoklady, "EndWindow");
+		Assert.Equal("21.01.2026|20.02.2026", Hodnota414I("datdor") + "|" + Hodnota414I("datprav"));
+		Assert.DoesNotContain("22001", cSprava);
+	}
+
+	private static string Hodnota414I(string cStlpec) => XSharp.RT.Functions.AsString(U.SelectValueString("doklady", cStlpec, "cisdokl='414/I'"));
+
 	[Fact]
 	public void Ok_WithoutTheSendingDate_SaysSo_TheBusyWindowShowedItsTextAndIsGone()
 	{

@@ -243,7 +243,7 @@ namespace OknaPriStarte
                         return false;
                     }
                 }
-                cVal = cVal + " datdor='" + QuoteSql(RT.AsString(cText)) + "',datprav1='" + (datpp != __Date.NullDate() ? RT.DToC(datpp) : "") + "'";
+                cVal = cVal + " datdor='" + QuoteSql(Core.AllTrim(RT.AsString(cText))) + "',datprav1='" + (datpp != __Date.NullDate() ? RT.DToC(datpp) : "") + "'";
                 cVal = cVal + ",datprav='" + (datp != __Date.NullDate() ? RT.DToC(datp) : "") + "'";
             }
             // The row is found by its tmst value alone.
