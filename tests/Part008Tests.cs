@@ -396,6 +396,28 @@ public class Part008Tests
 		}
 	}
 
+	/// <summary>A year typed into Rok (one of its items, not picked from the list) filters the register as picking it does.</summary>
+	[Fact]
+	public void Register_YearTypedIntoRok_FiltersAsPicked()
+	{
+		EvidOkno oOkno = DvajaPlatci();
+		Sql("insert into doklady (tmst, rok, ks, rodcis, rodcis1) values ('t8010', '2024', ?, 8010, 1)", G.G_INDKS[0]);
+		oOkno.EndWindow();
+		oOkno = Register();
+		try
+		{
+			User.Check(oOkno, "CHECKBOXVYMER", true);
+			Assert.DoesNotContain(8010, Riadky(oOkno));
+			User.Type(oOkno, "CMBROK", "2024");
+			Assert.Contains(8010, Riadky(oOkno)); Assert.DoesNotContain(8011, Riadky(oOkno));
+		}
+		finally
+		{
+			oOkno.EndWindow();
+			Zmaz();
+		}
+	}
+
 	[Fact]
 	public void EvidOknoBr_FromTheShell_FormAndSave()
 	{

@@ -46,7 +46,7 @@ public static class User
 		return items != null && items.Count == 0 && w.__Form.MdiParent?.MainMenuStrip != null ? w.__Form.MdiParent.MainMenuStrip.Items : items;
 	}
 
-	/// <summary>Enters the field, types the text into it (an edit's text, a combo's item) and leaves it.</summary>
+	/// <summary>Enters the field, types the text into it (an edit's text, a combo's text, a drop-down list's item) and leaves it.</summary>
 	public static void Type(Window w, string cField, string cText)
 	{
 		var c = Control(w, cField).__Control;
@@ -55,8 +55,8 @@ public static class User
 		{
 			int i = cb.FindStringExact(cText);
 			Assert.True(i >= 0 || cb.DropDownStyle != WF.ComboBoxStyle.DropDownList, "no item " + cText + " in " + cField);
-			if (i >= 0) cb.SelectedIndex = i;
-			else { cb.Text = cText; Raise(cb, "OnTextUpdate"); }	// typed, not picked
+			if (cb.DropDownStyle == WF.ComboBoxStyle.DropDownList) cb.SelectedIndex = i;
+			else { ((WF.TextBox)typeof(WF.ComboBox).GetField("textbox_ctrl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(cb)).Text = cText; Raise(cb, "OnTextUpdate"); }	// typed into its edit, as the keyboard does (no item picked)
 		}
 		else c.Text = cText;
 		Raise(c, "OnLeave");

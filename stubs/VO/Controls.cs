@@ -321,6 +321,14 @@ namespace VO
 			((WF.ComboBox)__Control).TextUpdate += (s, e) => lTyped = true;
 		}
 		internal override void __Leave() { base.__Leave(); __Notify(w => w.EditFocusChange(new EditFocusChangeEvent(this, false))); }
+		/// <summary>A text typed that is one of the items picks that item, as choosing it from the list does (the window's ListBoxSelect).</summary>
+		internal override bool __Commit()
+		{
+			var cb = (WF.ComboBox)__Control;
+			int i = lTyped ? cb.FindStringExact(cb.Text) : -1;
+			if (i >= 0 && i != cb.SelectedIndex) cb.SelectedIndex = i;
+			return base.__Commit();
+		}
 		public override string CurrentText { get => __Control.Text; set => __SetValue(value); }
 	}
 }
