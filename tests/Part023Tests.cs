@@ -245,14 +245,24 @@ public class Part023Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
-	/// <summary>Okno > Opustiť of the dog list (the class of the edit form, with no list behind it) closes it.</summary>
+	/// <summary>Okno > Opustiť: the machines' record form asks, drops the change and shows the list again; the machines' and the dogs' lists close.</summary>
 	[Fact]
-	public void DogList_Opustit_ClosesIt()
+	public void ObjectLists_Opustiť_RecordFormLeftUnsaved_ListsClose()
 	{
+		Sql("insert into autpred (tmst, rodcis, rodcis1, priezvisko, ks, prav) values ('01.02.2026  10:00:03.023', " + VS + ", 1, 'Test023', '23', '.F.')");
 		Dogs();
-		var oZoznam = User.Menu(oShell, "Poplatky", "ShowDogWindow");
+		var oZoznam = User.Menu(oShell, "Poplatky", "W Autpred2013");
+		var oOprava = User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Type(oOprava, "pozn", "zmena");
+		VO.TextBox.Answer = t => 6;	// Yes: leave without saving
+		User.Menu(oOprava, "Okno", "Opustiť");
+		Assert.True(oOprava.__Form.IsDisposed);
+		Assert.Equal(1, Pocet("autpred", "tmst='01.02.2026  10:00:03.023' and coalesce(pozn, '')=''"));
 		User.Menu(oZoznam, "Okno", "Opustiť");
-		Assert.DoesNotContain(oShell.__Form.MdiChildren, f => f == oZoznam.__Form);
+		Assert.True(oZoznam.__Form.IsDisposed);
+		var oPsy = User.Menu(oShell, "Poplatky", "ShowDogWindow");
+		User.Menu(oPsy, "Okno", "Opustiť");
+		Assert.True(oPsy.__Form.IsDisposed);
 	}
 
 	[Fact]
@@ -311,11 +321,8 @@ public class Part023Tests : IDisposable
 		User.Press(oOprava, "btnsubVymaz");
 		Assert.Equal(0, Pocet("sub_autpred", "tmst='01.02.2026  10:00:02.023' and vyrob_cislo='C-22'"));
 		Assert.Equal(1, Pocet("sub_autpred", "tmst='01.02.2026  10:00:02.023' and vyrob_cislo='V-11'"));
-		// Okno > Opustiť leaves the edit form, then the list
-		User.Menu(oOprava, "Okno", "Opustiť");
-		Assert.DoesNotContain(oShell.__Form.MdiChildren, f => f == oOprava.__Form);
-		User.Menu(oZoznam, "Okno", "Opustiť");
-		Assert.DoesNotContain(oShell.__Form.MdiChildren, f => f == oZoznam.__Form);
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
 	}
 
 	[Fact]

@@ -87,6 +87,8 @@ public partial class W_Autpred2013 : DataWindow
 
 	public virtual __Usual _Návrat(params __Usual[] x) => Util.F_Návrat(x.Length > 0 ? x[0] : __Usual._NIL, this);
 
+	public virtual __Usual Opustiť(params __Usual[] x) => UTILDZN.Functions.Opustiť(this);
+
 	public virtual __Usual ZmenaObjektuNaNedanovyPopl(params __Usual[] x) => TaxForms.Functions.ZmenaObjektuNaNedanovy(this, Server);
 
 	/// <summary>Recalculates the tax of every record of cSql from its machines; saves the changed ones unless lIbaKontrola, and lists them.</summary>
@@ -112,7 +114,6 @@ public partial class W_Autpred2013 : DataWindow
 		oSel.Close();
 		return cZoznam.Length == 0 ? Util.OZT("Kontrola", "Bez závad") : Util.ZobrazCezWrite(cZoznam);
 	}
-	public virtual __Usual Opustiť(params __Usual[] x) => UTILDZN.Functions.Opustiť(this);
 }
 
 /// <summary>The machines of a vending-machine record (rows of sub_G_DBNAME); P_SubID is the chosen one.</summary>
