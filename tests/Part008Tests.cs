@@ -247,6 +247,25 @@ public class Part008Tests
 		}
 	}
 
+	/// <summary>A fee window opened for the payer chosen in the register (the opener recalculates the fee and refreshes the fee's
+	/// windows) leaves the register on him: the next window opens for him, not for the register's first payer.</summary>
+	[Fact]
+	public void Register_FeeWindowOpened_TheChosenPayerStaysCurrent()
+	{
+		EvidOkno oOkno = DvajaPlatci();
+		try
+		{
+			User.Type(oOkno, "PRIEZVHLADAJ", "Beta008");
+			User.Menu(oShell.Value, "Poplatky", "PesOkno").EndWindow();
+			Assert.Equal(8011, (int)oOkno.Aktualny());
+		}
+		finally
+		{
+			oOkno.EndWindow();
+			Zmaz();
+		}
+	}
+
 	[Fact]
 	public void Telverel_BatchFromTheRow_SendsEachPayer_ThreeChecksCompareTheSubject()
 	{
@@ -487,6 +506,8 @@ public class Part008Tests
 		try
 		{
 			var oDoklady = User.Menu(oOkno, "Poplatník", "InfoDoklady");
+			var oGrid = ((bTools.bBrowser.bBrowser)XSharp.__Usual.ToObject(XSharp.RT.Functions.IVarGet(G.oInfoDoklady, "oDCbBrowser1"))).Grid;
+			oGrid.CurrentCell = oGrid.Rows[0].Cells[5];	// the user double-clicks the document's text
 			DialogWindow oDoklad = null;
 			DialogWindow.ShowHook = d => oDoklad = d;
 			XSharp.RT.Functions.Send(G.oInfoDoklady, "ZobrazDoklad", 8010, 1);
@@ -496,6 +517,9 @@ public class Part008Tests
 			Assert.Equal("12.01.2026", Hodnota("doklady", "datdor", "tmst='t8010'"));
 			Assert.Equal("11.02.2026", Hodnota("doklady", "datprav", "tmst='t8010'"));
 			Assert.Equal("12.01.2026", Hodnota("posta.posta", "datdor", "id='p8010'"));
+			// the documents list it was opened from shows the new date
+			Assert.Equal("12.01.2026", (string)((__Array)G.auData[0])[5]);
+			oGrid.DrawToBitmap(new System.Drawing.Bitmap(600, 300), new System.Drawing.Rectangle(0, 0, 600, 300));
 			Assert.Empty(aSpravy);
 		}
 		finally
