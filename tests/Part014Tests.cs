@@ -454,6 +454,21 @@ public class Part014Tests : IDisposable
 		}
 	}
 
+	/// <summary>A penalty typed in the program (Pom penale of a payer without one: Yes, Rôzne > Oprava, Okno > OK) is one of this year's: the
+	/// payment's form lists it among the receivables the payment is paired with.</summary>
+	[Fact]
+	public void Penale_TypedInTheProgram_ListedInThePaymentsForm()
+	{
+		Sql(PLATBA + "25, '20.03.2026', 'Platba 014', '2026')");
+		var oZoznam = Otvor<PenaleOkno>("Pom penale");
+		User.Menu(User.Menu(oZoznam, "Rôzne", "Oprava"), "Okno", "OK");
+		oZoznam.EndWindow();
+		Assert.Equal("2026", Hodnota("penale", "rok"));
+		var oForm = (PaymentsWindow)User.Menu(Otvor<PaymentsWindow>("Pom uhrady"), "Rôzne", "Oprava");
+		Assert.Equal(1, ((bTools.bBrowser.bBrowser)__Usual.ToObject(Pole(oForm, "oDCpenaleview"))).Grid.RowCount);
+		foreach (var w in oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<PaymentsWindow>().ToList()) w.EndWindow();
+	}
+
 	[Fact]
 	public void Penale_EditForm_InstalmentsOfPlanFromMenu()
 	{

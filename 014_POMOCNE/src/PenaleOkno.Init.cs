@@ -237,15 +237,15 @@ public partial class PenaleOkno
 		return true;
 	}
 
-	/// <summary>Inserts the placeholder row of a new penalty of the current payer and gives its key ("" when it failed); lHromadne: in the bulk run, not journalled as a screen entry.</summary>
+	/// <summary>Inserts the placeholder row of a new penalty of the current payer, of this year (rok, as G_RokPodmienka reads the penalties), and gives its key ("" when it failed); lHromadne: in the bulk run, not journalled as a screen entry.</summary>
 	[ClipperCallingConvention(new string[] { "x", "lHromadne" })]
 	public virtual __Usual InsPenaleOkno(params __Usual[] x)
 	{
 		string cTmst = XSharp.RT.Functions.AsString(DialogUtils.Functions.ZistiTimeStamp());
 		__Usual nRodcis1 = DialogUtils.Functions.SelectValueNumeric("penale", "max(rodcis1)", "rodcis=" + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(G_RODCIS)));
-		var oStmt = new SQLStatement("insert into penale (tmst, rodcis, rodcis1, ks, prav, priezvisko, a_rok, id_mcasti, datprep, sumapen) values (?, ?, ?, ?, ?, ?, '_INS', ?, ?, 0)", oSpojenie1);
+		var oStmt = new SQLStatement("insert into penale (tmst, rodcis, rodcis1, ks, prav, priezvisko, a_rok, rok, id_mcasti, datprep, sumapen) values (?, ?, ?, ?, ?, ?, '_INS', ?, ?, ?, 0)", oSpojenie1);
 		oSpojenie1.BeginTransaction();
-		oStmt.Execute(cTmst, G_RODCIS, (int)nRodcis1 + 1, G_KSYMBOL, G_PRAV, XSharp.Core.Functions.AllTrim(G_PRIEZV), XSharp.RT.Functions.Val(XSharp.RT.Functions.AsString(G_ID_MCASTI)), XSharp.RT.Functions.DToC(XSharp.RT.Functions.Today()));
+		oStmt.Execute(cTmst, G_RODCIS, (int)nRodcis1 + 1, G_KSYMBOL, G_PRAV, XSharp.Core.Functions.AllTrim(G_PRIEZV), G_ROK, XSharp.RT.Functions.Val(XSharp.RT.Functions.AsString(G_ID_MCASTI)), XSharp.RT.Functions.DToC(XSharp.RT.Functions.Today()));
 		bool lOk = XSharp.RT.Functions.IsNil(oStmt.Status);
 		oStmt.FreeStmt(1);
 		if (!lOk) return "";
