@@ -46,9 +46,16 @@ namespace UTILDZN
 			return c ?? "";
 		}
 
-		/// <summary>ZapisDatdorDoSplatky(x, x, dDatdor, dDatprav, cTmst): the delivery and legal-effect dates of document cTmst into its instalment plan.</summary>
+		/// <summary>ZapisDatdorDoSplatky(nRodcis, nRodcis2, dDatdor, dDatprav, cTmst): the delivery and legal-effect dates of a document into its
+		/// instalment plan: the plan nRodcis2 (pov_rodcis) of the payer nRodcis of the year and fee, as the document form (014) names it, else
+		/// (0, 0) the plan of the document cTmst.</summary>
 		public static __Usual ZapisDatdorDoSplatky(params __Usual[] x)
 		{
+			if (!Empty(Arg(x, 0)))
+			{
+				return Vykonaj("update splatky set datdor=?, datprav=? where rodcis=? and pov_rodcis=? and " + Global.Functions.G_RokPodmienka + " and " + Global.Functions.G_KSPodmienka,
+					DToC(Arg(x, 2)), DToC(Arg(x, 3)), Arg(x, 0), Arg(x, 1));
+			}
 			return Vykonaj("update splatky set datdor=?, datprav=? where exists (select 1 from doklady d where d.tmst=? and d.rodcis=splatky.rodcis"
 				+ " and d.rodcis2=splatky.pov_rodcis and d.rok=splatky.rok and d.ks=splatky.ks)", DToC(Arg(x, 2)), DToC(Arg(x, 3)), AsString(Arg(x, 4)));
 		}

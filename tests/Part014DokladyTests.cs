@@ -39,7 +39,7 @@ public class Part014DokladyTests : IDisposable
 	private static void Vymaz()
 	{
 		Sql("delete from doklady where rodcis in (select rodcis from evidpopl where priezvisko like 'Doklad414%')");
-		foreach (string t in new[] { "evidpopl", "doklady", "zurnal", "byt2026", "stavby2026", "pozemky2026" }) Sql("delete from " + t + " where rodcis between 41600 and 41699");
+		foreach (string t in new[] { "evidpopl", "doklady", "zurnal", "splatky", "byt2026", "stavby2026", "pozemky2026" }) Sql("delete from " + t + " where rodcis between 41600 and 41699");
 		Sql("delete from evidpopl where priezvisko like 'Doklad414%'");
 		Sql("delete from uctzdroj.dms_metadata where id between 41600 and 41699");
 		Sql("delete from posta.posta where id in (select id from posta.posta_pri where trim(pri_cislo) between '41600' and '41699')");
@@ -108,6 +108,19 @@ public class Part014DokladyTests : IDisposable
 		XSharp.RT.Functions.Send(G.oInfoDoklady, "EndWindow");
 		Assert.Equal("21.01.2026|20.02.2026", Hodnota414I("datdor") + "|" + Hodnota414I("datprav"));
 		Assert.DoesNotContain("22001", cSprava);
+	}
+
+	/// <summary>The delivery date typed into the form of a fee decision (kind 6; Pom doklady > Oprava, DATDOR, Okno > OK) goes into the
+	/// instalment plan the decision names (rodcis2), with its legal-effect date, as one typed in InfoDoklady does.</summary>
+	[Fact]
+	public void DeliveryDateTypedInTheForm_GoesIntoTheDecisionsPlan()
+	{
+		Sql("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, spl1, datspl1, a_rok, rok, pocet) values ('01.01.2026  10:00:01.414', 41601, 1, 1, '31', '.F.', 'Doklad414', 40, 40, '15.03.2026', '2026', '2026', '1')");
+		Sql(DOKLAD.Replace(") values", ", rok, druhpredpisu) values") + "('01.03.2026  10:00:00.414', 41601, 1, 1, '31', '.F.', 'Doklad414', '2026', '01.03.2026', 'D-414', 40, 40, 'Rozhodnutie', 'pes', 41601, '2026', '6')");
+		var oForm = (DokladOkno)User.Menu(Zoznam(), "Rôzne", "Oprava");
+		User.Type(oForm, "DATDOR", "20.01.2026");
+		User.Menu(oForm, "Okno", "OK");
+		Assert.Equal("20.01.2026|" + Hodnota("datprav1"), XSharp.RT.Functions.AsString(U.SelectValueString("splatky", "datdor||'|'||datprav", "rodcis=41601")));
 	}
 
 	private static string Hodnota414I(string cStlpec) => XSharp.RT.Functions.AsString(U.SelectValueString("doklady", cStlpec, "cisdokl='414/I'"));
