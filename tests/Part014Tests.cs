@@ -102,6 +102,25 @@ public class Part014Tests : IDisposable
 		oOkno.EndWindow();
 	}
 
+	/// <summary>Okno > OK of the second payment's form (Pom uhrady > Oprava, SUMA changed) shows the list again on that payment, with its new
+	/// amount (the fee windows' refresh the OK runs first kept the list on its first row).</summary>
+	[Fact]
+	public void Uhrady_EditFormOK_ListStandsOnTheEditedPayment()
+	{
+		Sql(PLATBA + "25, '20.03.2026', 'Platba 014', '2026')");
+		Sql(PLATBA.Replace("10:00:02.014", "10:00:03.014") + "10, '21.03.2026', 'Platba 014b', '2026')");
+		var oZoznam = Otvor<PaymentsWindow>("Pom uhrady");
+		var oGrid = ((VO.DataBrowser)oZoznam.Browser).Grid;
+		oGrid.CurrentCell = oGrid.Rows[1].Cells[1];	// the user picks the second payment
+		var oForm = User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Type(oForm, "SUMA", "12");
+		User.Menu(oForm, "Okno", "OK");
+		Assert.Equal(12.0, (double)U.SelectValueNumeric("uhrady", "suma", "id='01.01.2026  10:00:03.014'"));
+		Assert.Equal("Platba 014b|12", ((string)Pole(oZoznam.Server, "POPIS")).Trim() + "|" + (int)Pole(oZoznam.Server, "SUMA"));
+		Assert.Equal(1, oGrid.CurrentCell.RowIndex);
+		oZoznam.EndWindow();
+	}
+
 	[Fact]
 	public void Uhrady_EditForm_PairsPaymentWithInstalment()
 	{

@@ -175,7 +175,8 @@ public partial class ShellOkno : ShellWindow
 		return true;
 	}
 
-	/// <summary>Runs the query of an open window again and shows it from the top.</summary>
+	/// <summary>Runs the query of an open window again and shows it on the row it stood on (a list whose edit form reopens it on its
+	/// RECNO after the refresh stays on the row edited).</summary>
 	public virtual __Usual ReopenOkno(__Usual oOkno, __Usual nRodcis = default)
 	{
 		object o = __Usual.ToObject(oOkno);
@@ -183,8 +184,9 @@ public partial class ShellOkno : ShellWindow
 		__Usual oServer = IVarGet(o, "Server");
 		if (IsObject(oServer))
 		{
+			__Usual nRecno = IVarGet(__Usual.ToObject(oServer), "RECNO");
 			Send(oServer, "Execute");
-			Send(oServer, "GoTop");
+			Send(oServer, "GoTo", Min(nRecno, IVarGet(__Usual.ToObject(oServer), "RecCount")));
 		}
 		return true;
 	}
