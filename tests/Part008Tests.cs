@@ -506,6 +506,8 @@ public class Part008Tests
 		try
 		{
 			var oDoklady = User.Menu(oOkno, "Poplatník", "InfoDoklady");
+			var f = ((Window)G.oInfoDoklady).__Form;
+			Assert.True(System.Windows.Forms.Screen.GetWorkingArea(f).Contains(f.Bounds), f.Bounds.ToString());	// its Origin 800,200: all of it on the screen
 			var oGrid = ((bTools.bBrowser.bBrowser)XSharp.__Usual.ToObject(XSharp.RT.Functions.IVarGet(G.oInfoDoklady, "oDCbBrowser1"))).Grid;
 			oGrid.CurrentCell = oGrid.Rows[0].Cells[5];	// the user double-clicks the document's text
 			DialogWindow oDoklad = null;

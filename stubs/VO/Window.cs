@@ -109,6 +109,9 @@ namespace VO
 			int kState = x != null && x.Length > 0 && x[0].IsNumeric ? (int)x[0] : 0;
 			if (kState == 2) __Form.WindowState = WF.FormWindowState.Minimized;
 			else if (kState == 3) __Form.WindowState = WF.FormWindowState.Maximized;
+			// a window of its own placed partly past the screen (InfoDoklady's Origin 800,200 with its size) moves back onto it
+			var rc = WF.Screen.GetWorkingArea(__Form);
+			if (__Form.MdiParent == null) __Form.Location = new SD.Point(Math.Max(rc.Left, Math.Min(__Form.Left, rc.Right - __Form.Width)), Math.Max(rc.Top, Math.Min(__Form.Top, rc.Bottom - __Form.Height)));
 			__Form.Show();
 			return __Usual._NIL;
 		}
