@@ -76,7 +76,7 @@ public class Part008Tests
 		finally
 		{
 			Sql("delete from zurnal where rodcis=? or rodcis=?", nRodcis, nRodcis + 1);
-			Sql("delete from evidpopl where rodcis=?", nRodcis + 1);
+			Sql("delete from evidpopl where rodcis=? or rodcis=?", nRodcis, nRodcis + 1);	// its payers: max(rodcis)+1, outside 8000-8999 when a higher VS (99999) is in the register
 			oOkno.EndWindow();
 		}
 	}
@@ -489,6 +489,7 @@ public class Part008Tests
 		{
 			oOkno.EndWindow();
 			Sql("delete from evidobyv.evobyvzmeny where rc like '008%'");
+			Sql("delete from zurnal where rodcis=?", nNovy);
 			Sql("delete from evidpopl where rodcis=?", nNovy);
 			Zmaz();
 		}

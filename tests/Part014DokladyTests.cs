@@ -40,6 +40,7 @@ public class Part014DokladyTests : IDisposable
 	{
 		Sql("delete from doklady where rodcis in (select rodcis from evidpopl where priezvisko like 'Doklad414%')");
 		foreach (string t in new[] { "evidpopl", "doklady", "zurnal", "splatky", "byt2026", "stavby2026", "pozemky2026" }) Sql("delete from " + t + " where rodcis between 41600 and 41699");
+		Sql("delete from zurnal where rodcis in (select rodcis from evidpopl where priezvisko like 'Doklad414%')");	// the journal of the payer made in the register
 		Sql("delete from evidpopl where priezvisko like 'Doklad414%'");
 		Sql("delete from uctzdroj.dms_metadata where id between 41600 and 41699");
 		Sql("delete from posta.posta where id in (select id from posta.posta_pri where trim(pri_cislo) between '41600' and '41699')");
