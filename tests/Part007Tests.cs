@@ -15,25 +15,18 @@ public class Part007Tests : IDisposable
 
 	public Part007Tests()
 	{
-		Assert.NotNull(Shell);
+		Assert.NotNull(User.Shell);
 		VO.TextBox.Answer = t => { aSpravy.Add(t.Caption + ": " + t.Message); return nOdpoved; };
 	}
 
 	public void Dispose() => VO.TextBox.Answer = null;
 
-	private static ShellOkno Shell => G.oShellOkno ?? DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini"));
 
 	private static string Priecinok()
 	{
 		vs2012lib.Miesto.Priecinok = Path.Combine(Path.GetTempPath(), "p007-" + Guid.NewGuid().ToString("N"));
 		Directory.CreateDirectory(vs2012lib.Miesto.Priecinok);
 		return vs2012lib.Miesto.Priecinok;
-	}
-
-	private static void Sql(string c)
-	{
-		Assert.True(Shell.StmtExec(c));
-		Shell.Commit();
 	}
 
 	[Fact]
@@ -54,7 +47,7 @@ public class Part007Tests : IDisposable
 		};
 		try
 		{
-			User.Menu(Shell, "Evidencia", "EmailOkno");
+			User.Menu(User.Shell, "Evidencia", "EmailOkno");
 		}
 		finally
 		{
@@ -95,7 +88,7 @@ public class Part007Tests : IDisposable
 		nOdpoved = 6;
 		try
 		{
-			User.Menu(Shell, "ÚPVS", "WS R1 IRSP2");
+			User.Menu(User.Shell, "ÚPVS", "WS R1 IRSP2");
 		}
 		finally
 		{
@@ -109,9 +102,9 @@ public class Part007Tests : IDisposable
 	/// <summary>The register on payer 7050 (an office with IČO and eDesk), for the commands of its ÚPVS menu.</summary>
 	private static EvidOkno Platitel()
 	{
-		Sql("delete from evidpopl where rodcis=7050");
-		Sql("insert into evidpopl (rodcis, priezvisko, prav, ico, idgovis) values (7050, 'Obec Vzorová007', '.T.', '00123456', 'ico://sk/00123456')");
-		var oOkno = (EvidOkno)User.Menu(Shell, "Evidencia", "EvidOkno");
+		User.Sql("delete from evidpopl where rodcis=7050");
+		User.Sql("insert into evidpopl (rodcis, priezvisko, prav, ico, idgovis) values (7050, 'Obec Vzorová007', '.T.', '00123456', 'ico://sk/00123456')");
+		var oOkno = (EvidOkno)User.Menu(User.Shell, "Evidencia", "EvidOkno");
 		User.Type(oOkno, "PRIEZVHLADAJ", "Obec Vzorová007");
 		return oOkno;
 	}
@@ -121,10 +114,10 @@ public class Part007Tests : IDisposable
 	{
 		string cDir = Priecinok();
 		File.WriteAllText(Path.Combine(cDir, "edesk.txt"), "ico://sk/00123456;Obec Vzorová;3;00123456;\n");
-		Sql("delete from cisbanucet where ks='<31>'");
-		Sql("insert into cisbanucet (ks, iban, bic, konsym, datplatod, datplatdo) values ('<31>', 'SK3112000000198742637541', 'TATRSKBX', '0308', '01.01.2020', '')");
-		Sql("delete from pes" + G.G_ROK + " where rodcis=7050");
-		Sql("insert into pes" + G.G_ROK + " (rodcis, rodcis1, priezvisko, p_dan) values (7050, 1, 'Obec Vzorová007', 12.5)");
+		User.Sql("delete from cisbanucet where ks='<31>'");
+		User.Sql("insert into cisbanucet (ks, iban, bic, konsym, datplatod, datplatdo) values ('<31>', 'SK3112000000198742637541', 'TATRSKBX', '0308', '01.01.2020', '')");
+		User.Sql("delete from pes" + G.G_ROK + " where rodcis=7050");
+		User.Sql("insert into pes" + G.G_ROK + " (rodcis, rodcis1, priezvisko, p_dan) values (7050, 1, 'Obec Vzorová007', 12.5)");
 		var aPred = (G.G_TEMP_TXT, G.G_FORMAT_BEZ_ROK, G.G_FORMAT, G.G_INDKS);
 		G.G_TEMP_TXT = cDir;
 		G.G_FORMAT_BEZ_ROK = new[] { "PES" }; G.G_FORMAT = new[] { "PES" + G.G_ROK }; G.G_INDKS = new[] { "31" };
@@ -155,9 +148,9 @@ public class Part007Tests : IDisposable
 		{
 			VO.DialogWindow.ShowHook = null;
 			oOkno.EndWindow();
-			Sql("delete from pes" + G.G_ROK + " where rodcis=7050");
-			Sql("delete from evidpopl where rodcis=7050");
-			Sql("delete from cisbanucet where ks='<31>'");
+			User.Sql("delete from pes" + G.G_ROK + " where rodcis=7050");
+			User.Sql("delete from evidpopl where rodcis=7050");
+			User.Sql("delete from cisbanucet where ks='<31>'");
 			(G.G_TEMP_TXT, G.G_FORMAT_BEZ_ROK, G.G_FORMAT, G.G_INDKS) = aPred;
 		}
 	}
@@ -167,8 +160,8 @@ public class Part007Tests : IDisposable
 	{
 		string cDir = Priecinok();
 		File.WriteAllText(Path.Combine(cDir, "edesk.txt"), "ico://sk/00123456;Obec Vzorová;3;00123456;\nrc://sk/8203151234;Ján Osoba007;1;;8203151234\n");
-		Sql("delete from evidpopl where rodcis=7053");
-		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, rc) values (7053, 'Osoba007', 'Ján', '.F.', '8203151234')");
+		User.Sql("delete from evidpopl where rodcis=7053");
+		User.Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, rc) values (7053, 'Osoba007', 'Ján', '.F.', '8203151234')");
 		EvidOkno oOkno = Platitel();
 		try
 		{
@@ -185,7 +178,7 @@ public class Part007Tests : IDisposable
 		finally
 		{
 			oOkno.EndWindow();
-			Sql("delete from evidpopl where rodcis in (7050, 7053)");
+			User.Sql("delete from evidpopl where rodcis in (7050, 7053)");
 		}
 	}
 
@@ -208,32 +201,32 @@ public class Part007Tests : IDisposable
 	public void Shell_DogsPublishedWithoutPassword_StoredEformRead()
 	{
 		string cDir = Priecinok();
-		Sql("delete from evidpopl where rodcis=7051");
-		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, telefon) values (7051, 'Psíčkar007', 'Jano', '.F.', 'Lipová 1', '0900')");
-		Sql("delete from pes" + G.G_ROK + " where rodcis=7051");
-		Sql("insert into pes" + G.G_ROK + " (rodcis, rodcis1, priezvisko, znamka1) values (7051, 1, 'Psíčkar007', 'Z-77')");
-		Sql("delete from evidpopl where rodcis=7054; delete from pes" + G.G_ROK + " where rodcis=7054");
-		Sql("insert into evidpopl (rodcis, priezvisko, prav) values (7054, 'Firma007', '.T.')");	// no tag, first name, street or phone
-		Sql("insert into pes" + G.G_ROK + " (rodcis, rodcis1, priezvisko) values (7054, 1, 'Firma007')");
+		User.Sql("delete from evidpopl where rodcis=7051");
+		User.Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, telefon) values (7051, 'Psíčkar007', 'Jano', '.F.', 'Lipová 1', '0900')");
+		User.Sql("delete from pes" + G.G_ROK + " where rodcis=7051");
+		User.Sql("insert into pes" + G.G_ROK + " (rodcis, rodcis1, priezvisko, znamka1) values (7051, 1, 'Psíčkar007', 'Z-77')");
+		User.Sql("delete from evidpopl where rodcis=7054; delete from pes" + G.G_ROK + " where rodcis=7054");
+		User.Sql("insert into evidpopl (rodcis, priezvisko, prav) values (7054, 'Firma007', '.T.')");	// no tag, first name, street or phone
+		User.Sql("insert into pes" + G.G_ROK + " (rodcis, rodcis1, priezvisko) values (7054, 1, 'Firma007')");
 		var aPred = (G.G_DBPES, G.G_TalmelorVzor);
 		G.G_DBPES = "pes" + G.G_ROK;
 		G.G_TalmelorVzor = cDir;
 		File.WriteAllText(Path.Combine(cDir, "eformtest.xml"), "<eform>skúška</eform>");
 		try
 		{
-			User.Menu(Shell, "ÚPVS", "ZverejneniePes");
+			User.Menu(User.Shell, "ÚPVS", "ZverejneniePes");
 			Assert.Contains("Zverejnenie úspešne vykonané", aSpravy.Last());
 			Assert.Contains("Z-77;Jano;Psíčkar007;;;Lipová 1;0900", File.ReadAllLines(Path.Combine(cDir, "zverejnenie", "psy.txt")));
 			Assert.Contains(";;Firma007;;;;", File.ReadAllLines(Path.Combine(cDir, "zverejnenie", "psy.txt")));
 			VO.DialogWindow.ShowHook = d => { ((Dialog1)d).SetValue("test"); User.Press(d, "PBOK"); };
-			User.Menu(Shell, "ÚPVS", "Nacitaj eForm");
+			User.Menu(User.Shell, "ÚPVS", "Nacitaj eForm");
 			Assert.Contains("<eform>skúška</eform>", aSpravy.Last());
 		}
 		finally
 		{
 			VO.DialogWindow.ShowHook = null;
-			Sql("delete from pes" + G.G_ROK + " where rodcis in (7051, 7054)");
-			Sql("delete from evidpopl where rodcis in (7051, 7054)");
+			User.Sql("delete from pes" + G.G_ROK + " where rodcis in (7051, 7054)");
+			User.Sql("delete from evidpopl where rodcis in (7051, 7054)");
 			(G.G_DBPES, G.G_TalmelorVzor) = aPred;
 		}
 	}
@@ -241,25 +234,25 @@ public class Part007Tests : IDisposable
 	[Fact]
 	public void Telverel_Zurnal_MIM_WritesTheJournalRow()
 	{
-		Sql("delete from telverel_zurnal where popis='test007'");
+		User.Sql("delete from telverel_zurnal where popis='test007'");
 		Assert.True((bool)EmailDLL.Functions.Telverel_Zurnal_MIM("", "Telverel_Nadoby_MIM", "Error", 12, 7001, 7002, 7003, "test007"));
 		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("telverel_zurnal", "idsubjekterp=7001 and idodpadovanadoba=7002 and errorcode=12 and popis='test007'"));
-		Sql("delete from telverel_zurnal where popis='test007'");
+		User.Sql("delete from telverel_zurnal where popis='test007'");
 	}
 
 	[Fact]
 	public void W_Rybarsky133_FromMenu_EditRecalculatesAndSavesTheFee()
 	{
 		string cTab = "rybarsky" + G.G_ROK;
-		Sql("delete from " + cTab + " where rodcis=7001; delete from zurnal where rodcis=7001; delete from evidpopl where rodcis=7001");
-		Sql("insert into evidpopl (rodcis, priezvisko, prav) values (7001, 'Rybár', '.F.')");
-		Sql("insert into " + cTab + " (tmst, rodcis, rodcis1, priezvisko, ks, combopopis, datplatod, datplatdo) values ('T007-1', 7001, 1, 'Rybár', '133', 'ročný', '01.03.2026', '')");
+		User.Sql("delete from " + cTab + " where rodcis=7001; delete from zurnal where rodcis=7001; delete from evidpopl where rodcis=7001");
+		User.Sql("insert into evidpopl (rodcis, priezvisko, prav) values (7001, 'Rybár', '.F.')");
+		User.Sql("insert into " + cTab + " (tmst, rodcis, rodcis1, priezvisko, ks, combopopis, datplatod, datplatdo) values ('T007-1', 7001, 1, 'Rybár', '133', 'ročný', '01.03.2026', '')");
 		G.G_RODCIS = 7001;
-		var oZoznam = User.Menu(Shell, "Poplatky", "W Rybarsky133");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "W Rybarsky133");
 		try
 		{
 			User.Menu(oZoznam, "Rôzne", "Oprava");
-			var oOprava = Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<FishingForms.W_Rybarsky133>().Single(w => w.Caption.StartsWith("[Správne poplatky - oprava]"));
+			var oOprava = User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<FishingForms.W_Rybarsky133>().Single(w => w.Caption.StartsWith("[Správne poplatky - oprava]"));
 			User.Type(oOprava, "sadzba", "20");
 			User.Type(oOprava, "ulavaperc", "50");
 			User.Type(oOprava, "combopopis", "trojročný");	// the period chosen sets the end date
@@ -270,8 +263,8 @@ public class Part007Tests : IDisposable
 		}
 		finally
 		{
-			foreach (var u in Shell.GetAllChildren()) XSharp.RT.Functions.Send(u, "EndWindow");
-			Sql("delete from " + cTab + " where rodcis=7001; delete from zurnal where rodcis=7001; delete from evidpopl where rodcis=7001");
+			foreach (var u in User.Shell.GetAllChildren()) XSharp.RT.Functions.Send(u, "EndWindow");
+			User.Sql("delete from " + cTab + " where rodcis=7001; delete from zurnal where rodcis=7001; delete from evidpopl where rodcis=7001");
 		}
 	}
 
@@ -281,8 +274,8 @@ public class Part007Tests : IDisposable
 		EvidOkno oOkno = Platitel();
 		string cVerzia = G.G_VERSION;
 		G.G_VERSION = "Velrifen";
-		Sql("delete from telverel_nadoby1 where idsubjekterp=7050; delete from telverel_nadoby where idodpadovanadoba=7052");
-		Sql("insert into telverel_nadoby1 (idodpadovanadoba, idsubjekterp) values (0, 7050), (7052, 7050); insert into telverel_nadoby (idodpadovanadoba, stav) values (7052, 'N')");
+		User.Sql("delete from telverel_nadoby1 where idsubjekterp=7050; delete from telverel_nadoby where idodpadovanadoba=7052");
+		User.Sql("insert into telverel_nadoby1 (idodpadovanadoba, idsubjekterp) values (0, 7050), (7052, 7050); insert into telverel_nadoby (idodpadovanadoba, stav) values (7052, 'N')");
 		VO.TelverelSluzba.Odoslane.Clear();
 		try
 		{
@@ -299,8 +292,8 @@ public class Part007Tests : IDisposable
 			VO.DialogWindow.ShowHook = null;
 			G.G_VERSION = cVerzia;
 			oOkno.EndWindow();
-			Sql("delete from telverel_nadoby1 where idsubjekterp=7050; delete from telverel_nadoby where idodpadovanadoba=7052");
-			Sql("delete from evidpopl where rodcis=7050");
+			User.Sql("delete from telverel_nadoby1 where idsubjekterp=7050; delete from telverel_nadoby where idodpadovanadoba=7052");
+			User.Sql("delete from evidpopl where rodcis=7050");
 		}
 	}
 }

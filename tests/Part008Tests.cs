@@ -11,12 +11,9 @@ using U = UTILDZN.Functions;
 // Parts 008, 010, 005: the payer register (EvidOkno), the start-up windows, the register sync. Payers 8000..8999.
 public class Part008Tests
 {
-	private static readonly Lazy<ShellOkno> oShell = new Lazy<ShellOkno>(() => G.oShellOkno ??
-		DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini")));
-
 	private static void Sql(string cSql, params __Usual[] aPar)
 	{
-		oShell.Value.ToString();
+		User.Shell.ToString();
 		G.oSpojenie1.BeginTransaction();
 		var o = new SQLStatement(cSql, G.oSpojenie1);
 		o.Execute(aPar);
@@ -30,7 +27,7 @@ public class Part008Tests
 
 	private static void Zmaz()
 	{
-		oShell.Value.ToString();
+		User.Shell.ToString();
 		foreach (string c in new[] { "evidpopl", "splatky", "doklady", "ezurnal", "zurnal", "pes" + G.G_ROK })
 		{
 			Sql("delete from " + c + " where rodcis between 8000 and 8999");
@@ -40,9 +37,9 @@ public class Part008Tests
 
 	private static EvidOkno Register()
 	{
-		oShell.Value.ToString();
+		User.Shell.ToString();
 		TextBox.Answer = t => 6;
-		return (EvidOkno)User.Menu(oShell.Value, "Evidencia", "EvidOkno");
+		return (EvidOkno)User.Menu(User.Shell, "Evidencia", "EvidOkno");
 	}
 
 	[Fact]
@@ -123,7 +120,7 @@ public class Part008Tests
 		}
 		try
 		{
-			User.Menu(oShell.Value, "Evidencia", "AktualizujEvidpoplZEvidObyv");
+			User.Menu(User.Shell, "Evidencia", "AktualizujEvidpoplZEvidObyv");
 			Assert.Equal("Nová", Hodnota("evidpopl", "priezvisko", "rodcis=8002"));
 			Assert.Equal("Stará", Hodnota("ezurnal", "priezvisko", "rodcis=8002"));
 			Assert.Equal("Rovná", Hodnota("evidpopl", "priezvisko", "rodcis=8003"));
@@ -152,7 +149,7 @@ public class Part008Tests
 			User.Menu(oOkno, "Rôzne", "Ulož");
 			Sql("insert into evidobyv.evidobyv (rodcis, pobyt, priezvisko, meno, titul_pred, trv_ulica, trv_cislo_sup, trv_cislo_or, trv_psc, trv_mesto, dat_umrtia, dat_prihlasenia)"
 				+ " values ('008020/0001', 'Z', 'Zosnulý008', 'Ján', '', 'Lipová', 12, 3, '81101', 'Drarolia', '02.01.2026', '2020-02-01')");
-			User.Menu(oShell.Value, "Evidencia", "AktualizujEvidpoplZEvidObyv");
+			User.Menu(User.Shell, "Evidencia", "AktualizujEvidpoplZEvidObyv");
 			Assert.Equal("Úmrtie 02.01.2026", Hodnota("evidpopl", "idgovis", "rodcis=" + nRodcis));
 		}
 		finally
@@ -169,7 +166,7 @@ public class Part008Tests
 	public void StartWindows_ShowRemindersAndDocuments_PrintWritesReminder()
 	{
 		Zmaz();
-		oShell.Value.ToString();
+		User.Shell.ToString();
 		TextBox.Answer = t => 6;
 		G.G_TEMP_TXT = Path.GetTempPath();
 		// the dog tax as the settings start it (other tests open other fees, which set these)
@@ -184,7 +181,7 @@ public class Part008Tests
 		try
 		{
 			G.GKontrolaSplatnosti = "1";
-			XSharp.RT.Functions.Send(oShell.Value, "InfoUpomienkyInit");
+			XSharp.RT.Functions.Send(User.Shell, "InfoUpomienkyInit");
 			Assert.Contains(G.auData, r => (int)((__Array)r)[1] == 8004);
 			XSharp.RT.Functions.Send(G.oInfoUpomienky, "btnTalmelor");
 			Assert.Equal(1, (int)U.SelectPocet("doklady", "rodcis=8004 and popis like 'Upomienka 1%splátka 1%'"));
@@ -192,7 +189,7 @@ public class Part008Tests
 			G.G_InfoDoklady = true;
 			G.G_RODCIS = 8004;
 			G.oInfoDoklady = null;
-			XSharp.RT.Functions.Send(oShell.Value, "InfoDokladyInit");
+			XSharp.RT.Functions.Send(User.Shell, "InfoDokladyInit");
 			Assert.Contains(G.auData, r => (string)((__Array)r)[11] == "Výmer 2026");
 			DialogWindow oDoklad = null;
 			DialogWindow.ShowHook = d => oDoklad = d;
@@ -256,7 +253,7 @@ public class Part008Tests
 		try
 		{
 			User.Type(oOkno, "PRIEZVHLADAJ", "Beta008");
-			User.Menu(oShell.Value, "Poplatky", "PesOkno").EndWindow();
+			User.Menu(User.Shell, "Poplatky", "PesOkno").EndWindow();
 			Assert.Equal(8011, (int)oOkno.Aktualny());
 		}
 		finally
@@ -300,13 +297,13 @@ public class Part008Tests
 		{
 			if (G.oInfoDoklady != null) XSharp.RT.Functions.Send(G.oInfoDoklady, "EndWindow");
 			G.G_RODCIS = __Usual._NIL;
-			XSharp.RT.Functions.Send(oShell.Value, "InfoDokladyInit");
+			XSharp.RT.Functions.Send(User.Shell, "InfoDokladyInit");
 			Assert.Null(G.oInfoDoklady);
 			User.Type(oOkno, "PRIEZVHLADAJ", "Alfa008");
-			User.Menu(oShell.Value, "Evidencia", "InfoDokladyInit");
+			User.Menu(User.Shell, "Evidencia", "InfoDokladyInit");
 			Assert.Contains(G.auData, r => (string)((__Array)r)[11] == "Výmer Alfa");
 			User.Type(oOkno, "PRIEZVHLADAJ", "Beta008");
-			User.Menu(oShell.Value, "Evidencia", "InfoDokladyInit");
+			User.Menu(User.Shell, "Evidencia", "InfoDokladyInit");
 			Assert.Contains(G.auData, r => (string)((__Array)r)[11] == "Výmer Beta");
 			Assert.DoesNotContain(G.auData, r => (string)((__Array)r)[11] == "Výmer Alfa");
 		}
@@ -336,7 +333,7 @@ public class Part008Tests
 		try
 		{
 			G.GKontrolaSplatnosti = "1";
-			XSharp.RT.Functions.Send(oShell.Value, "InfoUpomienkyInit");
+			XSharp.RT.Functions.Send(User.Shell, "InfoUpomienkyInit");
 			Assert.Contains(G.auData, r => (int)((__Array)r)[1] == 8005 && (string)((__Array)r)[10] == "A");
 			XSharp.RT.Functions.Send(G.oInfoUpomienky, "btnTalmelor", true);
 			Assert.Equal(0, (int)U.SelectPocet("doklady", "rodcis=8005 and popis like 'Upomienka 2%'"));
@@ -360,11 +357,11 @@ public class Part008Tests
 		EvidOkno oOkno = Register();
 		try
 		{
-			User.Menu(oShell.Value, "Evidencia", "AktualizujEvidpoplZEvidObyv");
+			User.Menu(User.Shell, "Evidencia", "AktualizujEvidpoplZEvidObyv");
 			Assert.Equal("Jahodná 7", Hodnota("evidpopl", "ulica", "rodcis=8006"));
 			User.Type(oOkno, "PRIEZVHLADAJ", "Jahodová");
 			Assert.Equal("Jahodná 7", XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.AsString(((EvidOknoBr)G.oEvidOknoBr).FIELDGET(new __Symbol("ULICA")))));
-			User.Menu(oShell.Value, "Evidencia", "AktualizujEvidpoplZEvidObyv");
+			User.Menu(User.Shell, "Evidencia", "AktualizujEvidpoplZEvidObyv");
 			Assert.Equal(1, (int)U.SelectPocet("ezurnal", "rodcis=8006"));
 		}
 		finally
@@ -442,7 +439,7 @@ public class Part008Tests
 	{
 		EvidOkno oRegister = DvajaPlatci();
 		oRegister.EndWindow();
-		Window oOkno = User.Menu(oShell.Value, "Evidencia", "EvidOknoBr");
+		Window oOkno = User.Menu(User.Shell, "Evidencia", "EvidOknoBr");
 		try
 		{
 			Assert.IsType<EvidOknoBr>(oOkno);

@@ -12,25 +12,23 @@ using U = UTILDZN.Functions;
 [Collection("Part014")]
 public class Part014DokladyTests : IDisposable
 {
-	private static readonly Lazy<ShellOkno> oShell = new Lazy<ShellOkno>(() => G.oShellOkno
-		?? DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini")));
 	private const string DOKLAD = "insert into doklady (tmst, rodcis, rodcis1, rodcis2, ks, prav, priezvisko, a_rok, datum, cisdokl, sumadokl, sumazost, druhdokl, popis, kodobalka) values ";
 	private string cSprava = "";
 	private Window oRegister;
 
 	public Part014DokladyTests()
 	{
-		var s = oShell.Value;
+		var s = User.Shell;
 		Part014Tests.NastavPsa();
 		TextBox.Answer = t => { cSprava += t.Caption + ": " + t.Message + "\n"; return 6; };
 		DialogWindow.ShowHook = d => { cSprava += "[dialog " + d.GetType().Name + "] "; };
 		Vymaz();
-		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (41601, 'Doklad414', 'Ján', '.F.', 'Hlavná 1', 'Obec')");
+		User.Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (41601, 'Doklad414', 'Ján', '.F.', 'Hlavná 1', 'Obec')");
 	}
 
 	public void Dispose()
 	{
-		foreach (var w in oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<DokladOkno>().ToList()) w.EndWindow();
+		foreach (var w in User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<DokladOkno>().ToList()) w.EndWindow();
 		oRegister?.EndWindow();
 		Vymaz();
 		TextBox.Answer = null; DialogWindow.ShowHook = null;
@@ -38,20 +36,14 @@ public class Part014DokladyTests : IDisposable
 
 	private static void Vymaz()
 	{
-		Sql("delete from doklady where rodcis in (select rodcis from evidpopl where priezvisko like 'Doklad414%')");
-		foreach (string t in new[] { "evidpopl", "doklady", "zurnal", "splatky", "byt2026", "stavby2026", "pozemky2026" }) Sql("delete from " + t + " where rodcis between 41600 and 41699");
-		Sql("delete from zurnal where rodcis in (select rodcis from evidpopl where priezvisko like 'Doklad414%')");	// the journal of the payer made in the register
-		Sql("delete from evidpopl where priezvisko like 'Doklad414%'");
-		Sql("delete from uctzdroj.dms_metadata where id between 41600 and 41699");
-		Sql("delete from posta.posta where id in (select id from posta.posta_pri where trim(pri_cislo) between '41600' and '41699')");
-		Sql("delete from posta.posta_pri where trim(pri_cislo) between '41600' and '41699'");
-		Sql("delete from posta.r_zaznam where evc_zaznam_rok between 41600 and 41699");
-	}
-
-	private static void Sql(string c)
-	{
-		Assert.True(oShell.Value.StmtExec(c));
-		oShell.Value.Commit();
+		User.Sql("delete from doklady where rodcis in (select rodcis from evidpopl where priezvisko like 'Doklad414%')");
+		foreach (string t in new[] { "evidpopl", "doklady", "zurnal", "splatky", "byt2026", "stavby2026", "pozemky2026" }) User.Sql("delete from " + t + " where rodcis between 41600 and 41699");
+		User.Sql("delete from zurnal where rodcis in (select rodcis from evidpopl where priezvisko like 'Doklad414%')");	// the journal of the payer made in the register
+		User.Sql("delete from evidpopl where priezvisko like 'Doklad414%'");
+		User.Sql("delete from uctzdroj.dms_metadata where id between 41600 and 41699");
+		User.Sql("delete from posta.posta where id in (select id from posta.posta_pri where trim(pri_cislo) between '41600' and '41699')");
+		User.Sql("delete from posta.posta_pri where trim(pri_cislo) between '41600' and '41699'");
+		User.Sql("delete from posta.r_zaznam where evc_zaznam_rok between 41600 and 41699");
 	}
 
 	private static string Hodnota(string cStlpec) => XSharp.RT.Functions.AsString(U.SelectValueString("doklady", cStlpec, "tmst='01.03.2026  10:00:00.414'"));
@@ -59,23 +51,23 @@ public class Part014DokladyTests : IDisposable
 	/// <summary>Evidencia > EvidOkno, the payer found by surname, Poplatník > Pom doklady: the payer's documents list.</summary>
 	private DokladOkno Zoznam(string cPriezvisko = "Doklad414")
 	{
-		oRegister = oRegister ?? User.Menu(oShell.Value, "Evidencia", "EvidOkno");
+		oRegister = oRegister ?? User.Menu(User.Shell, "Evidencia", "EvidOkno");
 		User.Type(oRegister, "PriezvHladaj", cPriezvisko);
 		User.Menu(oRegister, "Poplatník", "Pom doklady");
-		return oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<DokladOkno>().Last();
+		return User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<DokladOkno>().Last();
 	}
 
 	/// <summary>The payer's one document (rodcis 41601, 40 due) and its edit form (Rôzne > Oprava).</summary>
 	private DokladOkno Oprava(string cStlpce = "", string cHodnoty = "")
 	{
-		Sql(DOKLAD.Replace(") values", cStlpce + ") values") + "('01.03.2026  10:00:00.414', 41601, 1, 0, '31', '.F.', 'Doklad414', '2026', '01.03.2026', 'D-414', 40, 40, 'Rozhodnutie', 'pes', 41601" + cHodnoty + ")");
+		User.Sql(DOKLAD.Replace(") values", cStlpce + ") values") + "('01.03.2026  10:00:00.414', 41601, 1, 0, '31', '.F.', 'Doklad414', '2026', '01.03.2026', 'D-414', 40, 40, 'Rozhodnutie', 'pes', 41601" + cHodnoty + ")");
 		return (DokladOkno)User.Menu(Zoznam(), "Rôzne", "Oprava");
 	}
 
 	[Fact]
 	public void NewDocument_OfPayerMadeInRegister_KeepsSurname()
 	{
-		oRegister = User.Menu(oShell.Value, "Evidencia", "EvidOkno");
+		oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");
 		User.Menu(oRegister, "Rôzne", "Nová veta");
 		var oBr = (EvidOknoBr)G.oEvidOknoBr;
 		User.Type(oBr, "PRIEZVISKO", "Doklad414Nova");
@@ -116,8 +108,8 @@ public class Part014DokladyTests : IDisposable
 	[Fact]
 	public void DeliveryDateTypedInTheForm_GoesIntoTheDecisionsPlan()
 	{
-		Sql("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, spl1, datspl1, a_rok, rok, pocet) values ('01.01.2026  10:00:01.414', 41601, 1, 1, '31', '.F.', 'Doklad414', 40, 40, '15.03.2026', '2026', '2026', '1')");
-		Sql(DOKLAD.Replace(") values", ", rok, druhpredpisu) values") + "('01.03.2026  10:00:00.414', 41601, 1, 1, '31', '.F.', 'Doklad414', '2026', '01.03.2026', 'D-414', 40, 40, 'Rozhodnutie', 'pes', 41601, '2026', '6')");
+		User.Sql("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, spl1, datspl1, a_rok, rok, pocet) values ('01.01.2026  10:00:01.414', 41601, 1, 1, '31', '.F.', 'Doklad414', 40, 40, '15.03.2026', '2026', '2026', '1')");
+		User.Sql(DOKLAD.Replace(") values", ", rok, druhpredpisu) values") + "('01.03.2026  10:00:00.414', 41601, 1, 1, '31', '.F.', 'Doklad414', '2026', '01.03.2026', 'D-414', 40, 40, 'Rozhodnutie', 'pes', 41601, '2026', '6')");
 		var oForm = (DokladOkno)User.Menu(Zoznam(), "Rôzne", "Oprava");
 		User.Type(oForm, "DATDOR", "20.01.2026");
 		User.Menu(oForm, "Okno", "OK");
@@ -129,7 +121,7 @@ public class Part014DokladyTests : IDisposable
 	[Fact]
 	public void Ok_WithoutTheSendingDate_SaysSo_TheBusyWindowShowedItsTextAndIsGone()
 	{
-		oShell.Value.Show();	// the windows open inside it, one of them active
+		User.Shell.Show();	// the windows open inside it, one of them active
 		var oForm = Oprava();
 		User.Type(oForm, "DATUM", "");
 		User.Menu(oForm, "Okno", "OK");
@@ -140,7 +132,7 @@ public class Part014DokladyTests : IDisposable
 		Assert.Equal("doklady", oHodiny.GetControl("TEXT").__Control.Text);	// the table being saved, inside the window
 		Assert.False(oHodiny.__Form.Visible);
 		Assert.True(oHodiny.__Form.Width < oForm.__Form.Width && oHodiny.__Form.Height < oForm.__Form.Height / 2);
-		Assert.Same(oForm.__Form, oShell.Value.__Form.ActiveMdiChild);
+		Assert.Same(oForm.__Form, User.Shell.__Form.ActiveMdiChild);
 	}
 
 	[Fact]
@@ -148,11 +140,11 @@ public class Part014DokladyTests : IDisposable
 	{
 		string cSubor = Path.Combine(Path.GetTempPath(), "dms414.txt");
 		File.WriteAllText(cSubor, "Rozhodnutie 414 z DMS");
-		Sql("insert into uctzdroj.dms_metadata (id, typ_uloz, cesta_fs, subor_fs) values (41601, 'F', '" + Path.GetTempPath().TrimEnd('/') + "', 'dms414.txt')");
+		User.Sql("insert into uctzdroj.dms_metadata (id, typ_uloz, cesta_fs, subor_fs) values (41601, 'F', '" + Path.GetTempPath().TrimEnd('/') + "', 'dms414.txt')");
 		var oForm = Oprava();
 		User.Press(oForm, "btnTalmelorDMS");
 		Assert.DoesNotContain("neexistuje", cSprava);
-		var oZobraz = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Concat(oShell.Value.__Form.MdiChildren).Last(f => f.Text.EndsWith("dms414.txt"));
+		var oZobraz = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Concat(User.Shell.__Form.MdiChildren).Last(f => f.Text.EndsWith("dms414.txt"));
 		Assert.Contains("Rozhodnutie 414 z DMS", oZobraz.Controls[0].Text);
 		oZobraz.Close();
 		File.Delete(cSubor);
@@ -182,9 +174,9 @@ public class Part014DokladyTests : IDisposable
 	[Fact]
 	public void RozdelBSP_SplitsTheAmountByTheTaxOfFlatsBuildingsAndLand()
 	{
-		Sql("insert into byt2026 (rodcis, p_dan) values (41601, 10)");
-		Sql("insert into stavby2026 (rodcis, p_dan) values (41601, 30)");
-		Sql("insert into pozemky2026 (rodcis, p_dan) values (41601, 40)");
+		User.Sql("insert into byt2026 (rodcis, p_dan) values (41601, 10)");
+		User.Sql("insert into stavby2026 (rodcis, p_dan) values (41601, 30)");
+		User.Sql("insert into pozemky2026 (rodcis, p_dan) values (41601, 40)");
 		var oForm = Oprava();
 		User.Press(oForm, "btnRozdelBSP");
 		Assert.Equal("5.00|15.00|20.00", Hodnota("byty||'|'||stavby||'|'||pozemky"));
@@ -193,9 +185,9 @@ public class Part014DokladyTests : IDisposable
 	[Fact]
 	public void Hladanie_SearchSumPrintOfTheEditForm_FilterOfTheList()
 	{
-		Sql(DOKLAD + "('01.03.2026  10:00:01.414', 41601, 2, 0, '31', '.F.', 'Doklad414', '2026', '02.03.2026', 'E-414', 15, 15, 'Rozhodnutie', 'pes', 0)");
+		User.Sql(DOKLAD + "('01.03.2026  10:00:01.414', 41601, 2, 0, '31', '.F.', 'Doklad414', '2026', '02.03.2026', 'E-414', 15, 15, 'Rozhodnutie', 'pes', 0)");
 		var oForm = Oprava();
-		var oZoznam = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<DokladOkno>().First(w => !w.Caption.Contains("oprava"));
+		var oZoznam = User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<DokladOkno>().First(w => !w.Caption.Contains("oprava"));
 		// search: the value typed into the focused field, found in the list
 		User.Type(oForm, "CISDOKL", "E-414");
 		User.Menu(oForm, "Hľadanie", "Hľadaj");
@@ -209,7 +201,7 @@ public class Part014DokladyTests : IDisposable
 		Assert.Contains("55.00", cSuma);
 		// print: the list's rows written to a text file and shown
 		User.Menu(oForm, "Hľadanie", "Tlač");
-		var oZobraz = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Concat(oShell.Value.__Form.MdiChildren).Last(f => f.Text.EndsWith(".txt"));
+		var oZobraz = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Concat(User.Shell.__Form.MdiChildren).Last(f => f.Text.EndsWith(".txt"));
 		Assert.Contains("E-414", oZobraz.Controls[0].Text);
 		oZobraz.Close();
 		// filter (of the list's form view): the list is opened again with the rows of the focused field's value
@@ -217,7 +209,7 @@ public class Part014DokladyTests : IDisposable
 		User.Menu(oZoznam, "Rôzne", "Obraz");
 		User.Type(oZoznam, "CISDOKL", "E-414");
 		User.Menu(oZoznam, "Hľadanie", "Filter");
-		var oFilter = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<DokladOkno>().Last();
+		var oFilter = User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<DokladOkno>().Last();
 		Assert.Contains("Filter:CISDOKL='E-414'", oFilter.Caption);
 		Assert.Equal(1, (int)((SQLSelect)__Usual.ToObject(oFilter.Server)).RecCount);
 		G.UnicavoFilter = "";
@@ -244,14 +236,14 @@ public class Part014DokladyTests : IDisposable
 	[Fact]
 	public void Filter_OfTheListByItsClickedColumn_OnlyThatList()
 	{
-		Sql(DOKLAD + "('01.03.2026  10:00:01.414', 41601, 2, 0, '31', '.F.', 'Doklad414', '2026', '02.03.2026', 'E-414', 15, 15, 'Rozhodnutie', 'pes', 0)");
-		Sql(DOKLAD + "('01.03.2026  10:00:00.414', 41601, 1, 0, '31', '.F.', 'Doklad414', '2026', '01.03.2026', 'D-414', 40, 40, 'Rozhodnutie', 'pes', 0)");
+		User.Sql(DOKLAD + "('01.03.2026  10:00:01.414', 41601, 2, 0, '31', '.F.', 'Doklad414', '2026', '02.03.2026', 'E-414', 15, 15, 'Rozhodnutie', 'pes', 0)");
+		User.Sql(DOKLAD + "('01.03.2026  10:00:00.414', 41601, 1, 0, '31', '.F.', 'Doklad414', '2026', '01.03.2026', 'D-414', 40, 40, 'Rozhodnutie', 'pes', 0)");
 		var oZoznam = Zoznam();
 		var oGrid = ((VO.DataBrowser)__Usual.ToObject(oZoznam.Browser)).Grid;
 		var oRiadok = oGrid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().First(r => r.Cells.Cast<System.Windows.Forms.DataGridViewCell>().Any(c => (c.FormattedValue as string) == "E-414"));
 		oGrid.CurrentCell = oRiadok.Cells[oGrid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().First(c => c.HeaderText == "DATUM").Index];
 		User.Menu(oZoznam, "Hľadanie", "Filter");
-		var oFilter = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<DokladOkno>().Last();
+		var oFilter = User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<DokladOkno>().Last();
 		Assert.Contains("Filter:DATUM='02.03.2026'", oFilter.Caption);
 		Assert.Equal(1, (int)((SQLSelect)__Usual.ToObject(oFilter.Server)).RecCount);
 		Assert.Equal(2, (int)((SQLSelect)__Usual.ToObject(Zoznam().Server)).RecCount);
@@ -260,11 +252,11 @@ public class Part014DokladyTests : IDisposable
 	[Fact]
 	public void Uzivatel4_ListsTheRegistryRecordsDifferingFromThePayer()
 	{
-		Sql("insert into posta.r_zaznam (evc_zaznam_rok, rok_dennik, pridelene_popis) values (41601, 2026, 'Doklad414 Ján,Hlavná 1')");
+		User.Sql("insert into posta.r_zaznam (evc_zaznam_rok, rok_dennik, pridelene_popis) values (41601, 2026, 'Doklad414 Ján,Hlavná 1')");
 		var oForm = Oprava(", cisposta", ", '41601'");
 		User.Menu(oForm, "Užívateľ", "4");
 		Assert.Contains("Oznam: Žiadny chybný záznam v registratúre", cSprava);
-		Sql("update posta.r_zaznam set pridelene_popis='Iný Adresát,Hlavná 1' where evc_zaznam_rok=41601");
+		User.Sql("update posta.r_zaznam set pridelene_popis='Iný Adresát,Hlavná 1' where evc_zaznam_rok=41601");
 		DialogWindow.ShowHook = d => cSprava += d is InfoPanel ? (string)User.Control(d, "Text").Value : "";
 		User.Menu(oForm, "Užívateľ", "4");
 		Assert.Contains("Iný Adresát,Hlavná 1", cSprava);

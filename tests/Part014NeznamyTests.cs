@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using VO;
 using XSharp;
@@ -12,55 +11,47 @@ using U = UTILDZN.Functions;
 [Collection("Part014")]
 public class Part014NeznamyTests : IDisposable
 {
-	private static readonly Lazy<ShellOkno> oShell = new Lazy<ShellOkno>(() => G.oShellOkno
-		?? DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini")));
 	private string cSprava = "";
 
 	public Part014NeznamyTests()
 	{
-		var s = oShell.Value;
+		var s = User.Shell;
 		Part014Tests.NastavPsa();
 		TextBox.Answer = t => { cSprava += t.Caption + ": " + t.Message + "\n"; return 6; };
 		// the VS dialog: the payer's VS typed and OK; shown again (the VS not found) it is left by Návrat
 		DialogWindow.ShowHook = d => { cSprava += "[dialog " + d.GetType().Name + "] "; if (d is Dialog && cSprava.Contains("neexistuje")) User.Press(d, "PBNAVRAT"); else if (d is Dialog) { User.Type(d, "RODCIS", "41701"); User.Press(d, "PBOK"); } };
 		Vymaz();
-		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (41701, 'Neznamy417', 'Ján', '.F.', 'Hlavná 1', 'Obec')");
-		Sql("insert into eskratka (rodcis, ks, rozdel) values (41701, '31', " + G.G_ROZDEL + ")");
+		User.Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (41701, 'Neznamy417', 'Ján', '.F.', 'Hlavná 1', 'Obec')");
+		User.Sql("insert into eskratka (rodcis, ks, rozdel) values (41701, '31', " + G.G_ROZDEL + ")");
 	}
 
 	public void Dispose()
 	{
-		foreach (var w in oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<DataWindow>().Where(w => w is PaymentsWindow || w is DokladOkno).ToList()) w.EndWindow();
+		foreach (var w in User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<DataWindow>().Where(w => w is PaymentsWindow || w is DokladOkno).ToList()) w.EndWindow();
 		Vymaz();
 		TextBox.Answer = null; DialogWindow.ShowHook = null;
 	}
 
 	private static void Vymaz()
 	{
-		Sql("delete from uhrady where rodcis=99999 and popis='Neznamy417'");
-		Sql("delete from doklady where rodcis=99999 and cisdokl='Neznamy417'");
-		Sql("delete from zurnal where tmst='01.01.2026  10:00:02.417'");
-		foreach (string t in new[] { "evidpopl", "eskratka", "doklady", "uhrady", "zurnal" }) Sql("delete from " + t + " where rodcis between 41700 and 41799");
-	}
-
-	private static void Sql(string c)
-	{
-		Assert.True(oShell.Value.StmtExec(c));
-		oShell.Value.Commit();
+		User.Sql("delete from uhrady where rodcis=99999 and popis='Neznamy417'");
+		User.Sql("delete from doklady where rodcis=99999 and cisdokl='Neznamy417'");
+		User.Sql("delete from zurnal where tmst='01.01.2026  10:00:02.417'");
+		foreach (string t in new[] { "evidpopl", "eskratka", "doklady", "uhrady", "zurnal" }) User.Sql("delete from " + t + " where rodcis between 41700 and 41799");
 	}
 
 	/// <summary>Pomocné > the item for the payer G_RODCIS: the list window it opened.</summary>
 	private static T Zoznam<T>(int nRodcis, string cPolozka) where T : Window
 	{
 		G.G_RODCIS = nRodcis;
-		User.Menu(oShell.Value, "Pomocné", cPolozka);
-		return oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<T>().Last();
+		User.Menu(User.Shell, "Pomocné", cPolozka);
+		return User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<T>().Last();
 	}
 
 	[Fact]
 	public void Uhrady_Uzivatel1_MovesThePaymentToTheUnknownPayer_AndBackByTheVS()
 	{
-		Sql("insert into uhrady (id, rodcis, rodcis1, ks, kspopl, druh, okruh, dd, stav, idbadc, suma, datuhr, popis, a_rok) values ('01.01.2026  10:00:02.417', 41701, 0, '31', '31', ' ', 'DA', 'DaP', 'E    ', '', 25, '20.03.2026', 'Neznamy417', '2026')");
+		User.Sql("insert into uhrady (id, rodcis, rodcis1, ks, kspopl, druh, okruh, dd, stav, idbadc, suma, datuhr, popis, a_rok) values ('01.01.2026  10:00:02.417', 41701, 0, '31', '31', ' ', 'DA', 'DaP', 'E    ', '', 25, '20.03.2026', 'Neznamy417', '2026')");
 		User.Menu(Zoznam<PaymentsWindow>(41701, "Pom uhrady"), "Užívateľ", "1");
 		Assert.Equal(99999, (int)U.SelectValueNumeric("uhrady", "rodcis", "id='01.01.2026  10:00:02.417'"));
 		Assert.Equal(1, (int)U.SelectPocet("zurnal", "tmst='01.01.2026  10:00:02.417' and rodcis=99999 and operacia='P' and druh='Z' and tabulka='uhrady' and hodnota=25"));
@@ -75,8 +66,8 @@ public class Part014NeznamyTests : IDisposable
 	[Fact]
 	public void Uzivatel1_BackFromTheUnknownPayer_RefusesAVSNotInTheRegister()
 	{
-		Sql("insert into uhrady (id, rodcis, rodcis1, ks, kspopl, druh, okruh, dd, stav, idbadc, suma, datuhr, popis, a_rok) values ('01.01.2026  10:00:02.417', 99999, 0, '31', '31', ' ', 'DA', 'DaP', 'E    ', '', 25, '20.03.2026', 'Neznamy417', '2026')");
-		Sql("insert into doklady (tmst, rodcis, rodcis1, rodcis2, ks, prav, priezvisko, a_rok, datum, cisdokl, sumadokl, sumazost, druhdokl, popis) values ('01.03.2026  10:00:00.417', 99999, 1, 0, '31', '.F.', '', '2026', '01.03.2026', 'Neznamy417', 40, 40, 'Rozhodnutie', 'pes')");
+		User.Sql("insert into uhrady (id, rodcis, rodcis1, ks, kspopl, druh, okruh, dd, stav, idbadc, suma, datuhr, popis, a_rok) values ('01.01.2026  10:00:02.417', 99999, 0, '31', '31', ' ', 'DA', 'DaP', 'E    ', '', 25, '20.03.2026', 'Neznamy417', '2026')");
+		User.Sql("insert into doklady (tmst, rodcis, rodcis1, rodcis2, ks, prav, priezvisko, a_rok, datum, cisdokl, sumadokl, sumazost, druhdokl, popis) values ('01.03.2026  10:00:00.417', 99999, 1, 0, '31', '.F.', '', '2026', '01.03.2026', 'Neznamy417', 40, 40, 'Rozhodnutie', 'pes')");
 		foreach (Window oZoznam in new Window[] { Zoznam<PaymentsWindow>(99999, "Pom uhrady"), Zoznam<DokladOkno>(99999, "Pom doklady") })
 		{
 			cSprava = "";
@@ -96,7 +87,7 @@ public class Part014NeznamyTests : IDisposable
 	[Fact]
 	public void Doklady_Uzivatel1_AssignsTheUnknownPayersDocumentToThePayerByTheVS()
 	{
-		Sql("insert into doklady (tmst, rodcis, rodcis1, rodcis2, ks, prav, priezvisko, a_rok, datum, cisdokl, sumadokl, sumazost, druhdokl, popis) values ('01.03.2026  10:00:00.417', 99999, 1, 0, '31', '.F.', '', '2026', '01.03.2026', 'Neznamy417', 40, 40, 'Rozhodnutie', 'pes')");
+		User.Sql("insert into doklady (tmst, rodcis, rodcis1, rodcis2, ks, prav, priezvisko, a_rok, datum, cisdokl, sumadokl, sumazost, druhdokl, popis) values ('01.03.2026  10:00:00.417', 99999, 1, 0, '31', '.F.', '', '2026', '01.03.2026', 'Neznamy417', 40, 40, 'Rozhodnutie', 'pes')");
 		User.Menu(Zoznam<DokladOkno>(99999, "Pom doklady"), "Užívateľ", "1");
 		Assert.Contains("[dialog Dialog]", cSprava);
 		Assert.Equal("41701|Neznamy417", U.SelectValueString("doklady", "rodcis||'|'||trim(priezvisko)", "tmst='01.03.2026  10:00:00.417'").ToString());

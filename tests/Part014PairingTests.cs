@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using VO;
 using XSharp;
@@ -12,8 +11,6 @@ using U = UTILDZN.Functions;
 [Collection("Part014")]
 public class Part014PairingTests : IDisposable
 {
-	private static ShellOkno oShell => G.oShellOkno
-		?? DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini"));
 	private static readonly string DNES = XSharp.RT.Functions.DToC(XSharp.RT.Functions.Today());
 	private const string ARREAR = "insert into nedopl (tmst, rodcis, rodcis1, ks, prav, priezvisko, popis, druh, rok, a_rok, datpar, pozn, ulava, sumaexekucie, uhrady, preplatok, rodcis2, zvysok, nedopl, datstorno, dovod) values ('01.01.2026  10:00:01.614', 61401, 1, '31', '.F.', 'Test614', 'Nedoplatok dane/poplatku', '6', '2025', '2026', '', '', 0, 0, 0, 0, 0, ";
 	private const string ASSESSMENT = "insert into dovpredpis (tmst, rodcis, rodcis1, ks, prav, priezvisko, popis, rok, a_rok, uhrady, zvysok, preplatok, rodcis2, ulava, povdovpredpis, dovpredpis) values ('01.01.2026  10:00:05.614', 61401, 1, '31', '.F.', 'Test614', 'Dovyrubený predpis', '2026', '2026', 0, 0, 0, '0', 0, -50, -50)";
@@ -21,12 +18,12 @@ public class Part014PairingTests : IDisposable
 
 	public Part014PairingTests()
 	{
-		var s = oShell;
+		var s = User.Shell;
 		G.G_RODCIS = 61401;
 		Part014Tests.NastavPsa();
 		TextBox.Answer = t => { cSprava += t.Caption + ": " + t.Message + "\n"; return 6; };
 		Vymaz();
-		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (61401, 'Test614', 'Ján', '.F.', 'Hlavná 1', 'Obec')");
+		User.Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (61401, 'Test614', 'Ján', '.F.', 'Hlavná 1', 'Obec')");
 	}
 
 	public void Dispose()
@@ -39,14 +36,8 @@ public class Part014PairingTests : IDisposable
 	{
 		foreach (string t in new[] { "evidpopl", "eskratka", "nedopl", "nv_nedopl", "dovpredpis", "pokuty", "urok", "uhrady", "zurnal", "pes2026" })
 		{
-			Sql("delete from " + t + " where rodcis between 61400 and 61499");
+			User.Sql("delete from " + t + " where rodcis between 61400 and 61499");
 		}
-	}
-
-	private static void Sql(string c)
-	{
-		Assert.True(oShell.StmtExec(c));
-		oShell.Commit();
 	}
 
 	private static string Hodnota(string cTab, string cStlpce, string cPodm = "rodcis=61401") => XSharp.RT.Functions.AsString(U.SelectValueString(cTab, cStlpce, cPodm));
@@ -58,12 +49,12 @@ public class Part014PairingTests : IDisposable
 	/// answering its dialogs with the values.</summary>
 	private void Spusti<T>(string cMenu, bool lOprava, string cPolozka, params string[] aOdpovede) where T : Window
 	{
-		User.Menu(oShell, "Pomocné", cMenu);
-		var oZoznam = oShell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<T>().Last();
+		User.Menu(User.Shell, "Pomocné", cMenu);
+		var oZoznam = User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<T>().Last();
 		var oOkno = lOprava ? User.Menu(oZoznam, "Rôzne", "Oprava") : oZoznam;
 		Odpovedaj(aOdpovede);
 		User.Menu(oOkno, "Užívateľ", cPolozka);
-		foreach (var w in oShell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<T>().ToList()) w.EndWindow();
+		foreach (var w in User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<T>().ToList()) w.EndWindow();
 	}
 
 	/// <summary>Answers the dialogs the command opens in turn as a user does: types the value into the dialog's field and chooses OK.</summary>
@@ -84,9 +75,9 @@ public class Part014PairingTests : IDisposable
 	[Fact]
 	public void Nedopl_Uzivatel1_OverpaymentOfPaymentPairedWithFee()
 	{
-		Sql(ARREAR + "50, 50, '', '')");
-		Sql("insert into uhrady (id, rodcis, rodcis1, ks, kspopl, druh, okruh, dd, stav, idbadc, suma, datuhr, popis, a_rok) values ('01.01.2026  10:00:02.614', 61401, 1, '31', '31', '9', 'DA', 'DaP', 'E    ', '', 80, '20.03.2026', 'Platba 614', '2026')");
-		Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, p_dan) values ('01.01.2026  10:00:06.614', 61401, 1, 'Test614', 30)");
+		User.Sql(ARREAR + "50, 50, '', '')");
+		User.Sql("insert into uhrady (id, rodcis, rodcis1, ks, kspopl, druh, okruh, dd, stav, idbadc, suma, datuhr, popis, a_rok) values ('01.01.2026  10:00:02.614', 61401, 1, '31', '31', '9', 'DA', 'DaP', 'E    ', '', 80, '20.03.2026', 'Platba 614', '2026')");
+		User.Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, p_dan) values ('01.01.2026  10:00:06.614', 61401, 1, 'Test614', 30)");
 		Spusti<NedoplOkno>("Pom nedopl", false, "1", "-30", "1");
 		Assert.Contains("Por.číslo poplatku:  1", cSprava);
 		Assert.Equal("80.00/0.00/-30.00/1/" + DNES, Hodnota("nedopl", "uhrady||'/'||zvysok||'/'||preplatok||'/'||rodcis2||'/'||datpar"));
@@ -97,8 +88,8 @@ public class Part014PairingTests : IDisposable
 	[Fact]
 	public void Nedopl_Uzivatel1_OverpaymentPaysTheFee_CancelledGivesItBack()
 	{
-		Sql(ARREAR + "-20, -20, '', '')");
-		Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, ks, p_dan, uhrp_dan, zvysp_dan) values ('01.01.2026  10:00:06.614', 61401, 1, 'Test614', '31', 40, 0, 40)");
+		User.Sql(ARREAR + "-20, -20, '', '')");
+		User.Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, ks, p_dan, uhrp_dan, zvysp_dan) values ('01.01.2026  10:00:06.614', 61401, 1, 'Test614', '31', 40, 0, 40)");
 		Spusti<NedoplOkno>("Pom nedopl", false, "1", "-20", "1");
 		Assert.Equal("0.00/-20.00|20.00/20.00", Hodnota("nedopl", "zvysok||'/'||preplatok") + "|" + Hodnota("pes2026", "uhrp_dan||'/'||zvysp_dan"));
 		Spusti<NedoplOkno>("Pom nedopl", false, "1", "-20", "1");
@@ -111,8 +102,8 @@ public class Part014PairingTests : IDisposable
 	[Fact]
 	public void Nedopl_Uzivatel4_OverpaymentPairedWithFine()
 	{
-		Sql(ARREAR + "-50, -50, '', '')");
-		Sql("insert into pokuty (tmst, rodcis, rodcis1, ks, prav, priezvisko, pokuta, zvysok, rok, a_rok) values ('01.01.2026  10:00:07.614', 61401, 1, '31', '.F.', 'Test614', 20, 20, '2026', '2026')");
+		User.Sql(ARREAR + "-50, -50, '', '')");
+		User.Sql("insert into pokuty (tmst, rodcis, rodcis1, ks, prav, priezvisko, pokuta, zvysok, rok, a_rok) values ('01.01.2026  10:00:07.614', 61401, 1, '31', '.F.', 'Test614', 20, 20, '2026', '2026')");
 		Spusti<NedoplOkno>("Pom nedopl", true, "4", "1");
 		Assert.Equal("-20.00/9/1 20.00/8/1", Parovanie("01.01.2026  10:00:01.614"));
 		Assert.Equal(DNES, Hodnota("nedopl", "datpar"));
@@ -122,8 +113,8 @@ public class Part014PairingTests : IDisposable
 	[Fact]
 	public void Nedopl_Uzivatel9_OverpaymentPairedWithInterest()
 	{
-		Sql(ARREAR + "-50, -50, '', '')");
-		Sql("insert into urok (tmst, rodcis, rodcis1, ks, prav, priezvisko, urokcelkom, urokzvysok, rok, a_rok) values ('01.01.2026  10:00:09.614', 61401, 1, '31', '.F.', 'Test614', 10, 10, '2026', '2026')");
+		User.Sql(ARREAR + "-50, -50, '', '')");
+		User.Sql("insert into urok (tmst, rodcis, rodcis1, ks, prav, priezvisko, urokcelkom, urokzvysok, rok, a_rok) values ('01.01.2026  10:00:09.614', 61401, 1, '31', '.F.', 'Test614', 10, 10, '2026', '2026')");
 		Spusti<NedoplOkno>("Pom nedopl", false, "Párovanie preplatku s úrokom", "1");
 		Assert.Equal("-10.00/9/1 10.00/4/1", Parovanie("01.01.2026  10:00:01.614"));
 	}
@@ -131,9 +122,9 @@ public class Part014PairingTests : IDisposable
 	[Fact]
 	public void Nedopl_Uzivatel6_ArrearMovedToAnotherPayer()
 	{
-		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (61402, 'Iny614', 'Eva', '.F.', 'Hlavná 2', 'Obec')");
-		Sql("insert into eskratka (rodcis, ks) values (61402, '31')");
-		Sql(ARREAR + "40, 40, '', '')");
+		User.Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (61402, 'Iny614', 'Eva', '.F.', 'Hlavná 2', 'Obec')");
+		User.Sql("insert into eskratka (rodcis, ks) values (61402, '31')");
+		User.Sql(ARREAR + "40, 40, '', '')");
 		Spusti<NedoplOkno>("Pom nedopl", false, "6", "61402");
 		Assert.Equal("Iny614/0/prevod z VS:61401 na VS:61402", Hodnota("nedopl", "priezvisko||'/'||rodcis1||'/'||trim(pozn)", "tmst='01.01.2026  10:00:01.614' and rodcis=61402"));
 	}
@@ -142,7 +133,7 @@ public class Part014PairingTests : IDisposable
 	[Fact]
 	public void Nedopl_Uzivatel11_AmongIrrecoverableAndBack()
 	{
-		Sql(ARREAR + "40, 40, '01.12.2026', 'Nevymožiteľný')");
+		User.Sql(ARREAR + "40, 40, '01.12.2026', 'Nevymožiteľný')");
 		Spusti<NedoplOkno>("Pom nedopl", false, "8");	// a pairing command before: the list opened after it still offers 11
 		Spusti<NedoplOkno>("Pom nedopl", false, "11");
 		Assert.Equal("0/40.00", Hodnota("nedopl", "count(*)") + "/" + Hodnota("nv_nedopl", "nedopl"));
@@ -155,8 +146,8 @@ public class Part014PairingTests : IDisposable
 	[Fact]
 	public void DovPredpis_Uzivatel1_OverpaymentPairedWithFee()
 	{
-		Sql(ASSESSMENT);
-		Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, p_dan) values ('01.01.2026  10:00:06.614', 61401, 1, 'Test614', 30)");
+		User.Sql(ASSESSMENT);
+		User.Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, p_dan) values ('01.01.2026  10:00:06.614', 61401, 1, 'Test614', 30)");
 		Spusti<DovPredpis>("Pom dovpredpis", true, "1", "-30", "1");
 		Assert.Equal("-30.00/1", Hodnota("dovpredpis", "preplatok||'/'||rodcis2"));
 	}
@@ -164,8 +155,8 @@ public class Part014PairingTests : IDisposable
 	[Fact]
 	public void DovPredpis_Uzivatel9_OverpaymentPairedWithArrear()
 	{
-		Sql(ASSESSMENT);
-		Sql(ARREAR.Replace(", 1, '31'", ", 2, '31'") + "40, 40, '', '')");
+		User.Sql(ASSESSMENT);
+		User.Sql(ARREAR.Replace(", 1, '31'", ", 2, '31'") + "40, 40, '', '')");
 		Spusti<DovPredpis>("Pom dovpredpis", false, "9", "2");
 		Assert.Equal("-40.00/3/1 40.00/9/2", Parovanie("01.01.2026  10:00:05.614"));
 		// the assessment's payments and remainder are corrected after the pairing

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using VO;
 using XSharp;
@@ -17,20 +16,18 @@ public class Part014Collection
 [Collection("Part014")]
 public class Part014Tests : IDisposable
 {
-	private static readonly Lazy<ShellOkno> oShell = new Lazy<ShellOkno>(() => G.oShellOkno
-		?? DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini")));
 	private const int RODCIS = 14001;
 	private string cSprava = "";
 
 	public Part014Tests()
 	{
-		var s = oShell.Value;
+		var s = User.Shell;
 		G.G_RODCIS = RODCIS;
 		NastavPsa();
 		TextBox.Answer = t => { cSprava += t.Caption + ": " + t.Message + "\n"; return 6; };
 		DialogWindow.ShowHook = d => { cSprava += "[dialog " + d.GetType().Name + "] "; };
 		Vymaz();
-		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (14001, 'Test014', 'Ján', '.F.', 'Hlavná 1', 'Obec')");
+		User.Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (14001, 'Test014', 'Ján', '.F.', 'Hlavná 1', 'Obec')");
 	}
 
 	/// <summary>The dog tax as the settings start it, without the register's order and filter (other tests leave other values).</summary>
@@ -51,25 +48,19 @@ public class Part014Tests : IDisposable
 	{
 		foreach (string t in new[] { "evidpopl", "doklady", "splatky", "nedopl", "nv_nedopl", "dovpredpis", "pokuty", "penale", "penale1", "urok", "urok1", "uhrady", "zurnal", "pes2026", "penale_browser2026", "urok_browser2026" })
 		{
-			Sql("delete from " + t + " where rodcis between 14000 and 14999");
+			User.Sql("delete from " + t + " where rodcis between 14000 and 14999");
 		}
-	}
-
-	private static void Sql(string c)
-	{
-		Assert.True(oShell.Value.StmtExec(c));
-		oShell.Value.Commit();
 	}
 
 	/// <summary>Pomocné > the item: the list window of the payer that it opened.</summary>
 	private static T Otvor<T>(string cPolozka) where T : Window
 	{
-		User.Menu(oShell.Value, "Pomocné", cPolozka);
-		return oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<T>().Last(w => !w.Caption.Contains("oprava"));
+		User.Menu(User.Shell, "Pomocné", cPolozka);
+		return User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<T>().Last(w => !w.Caption.Contains("oprava"));
 	}
 
 	/// <summary>The edit form the list opened (its caption ends "-oprava]").</summary>
-	private static T Oprava<T>() where T : Window => oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<T>().LastOrDefault(w => w.Caption.Contains("oprava"));
+	private static T Oprava<T>() where T : Window => User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<T>().LastOrDefault(w => w.Caption.Contains("oprava"));
 
 	private static __Usual Pole(object oOkno, string cPole) => XSharp.RT.Functions.IVarGet(oOkno, cPole);
 
@@ -80,7 +71,7 @@ public class Part014Tests : IDisposable
 	[Fact]
 	public void Uhrady_MenuShowsPaymentsOfPayer()
 	{
-		Sql(PLATBA + "25, '20.03.2026', 'Platba 014', '2026')");
+		User.Sql(PLATBA + "25, '20.03.2026', 'Platba 014', '2026')");
 		var oOkno = Otvor<PaymentsWindow>("Pom uhrady");
 		Assert.StartsWith("[Úhrady]", oOkno.Caption);
 		Assert.Equal(1, ((SQLSelect)oOkno.Server).RecCount);
@@ -92,7 +83,7 @@ public class Part014Tests : IDisposable
 	[Fact]
 	public void Uhrady_Tlac_ShowsTheListsRows()
 	{
-		Sql(PLATBA + "25, '20.03.2026', 'Platba 014', '2026')");
+		User.Sql(PLATBA + "25, '20.03.2026', 'Platba 014', '2026')");
 		var oOkno = Otvor<PaymentsWindow>("Pom uhrady");
 		User.Menu(oOkno, "Hľadanie", "Tlač");
 		// the listing written to a text file shows in a window of its own (the ShellExecute stand-in)
@@ -107,8 +98,8 @@ public class Part014Tests : IDisposable
 	[Fact]
 	public void Uhrady_EditFormOK_ListStandsOnTheEditedPayment()
 	{
-		Sql(PLATBA + "25, '20.03.2026', 'Platba 014', '2026')");
-		Sql(PLATBA.Replace("10:00:02.014", "10:00:03.014") + "10, '21.03.2026', 'Platba 014b', '2026')");
+		User.Sql(PLATBA + "25, '20.03.2026', 'Platba 014', '2026')");
+		User.Sql(PLATBA.Replace("10:00:02.014", "10:00:03.014") + "10, '21.03.2026', 'Platba 014b', '2026')");
 		var oZoznam = Otvor<PaymentsWindow>("Pom uhrady");
 		var oGrid = ((VO.DataBrowser)oZoznam.Browser).Grid;
 		oGrid.CurrentCell = oGrid.Rows[1].Cells[1];	// the user picks the second payment
@@ -124,8 +115,8 @@ public class Part014Tests : IDisposable
 	[Fact]
 	public void Uhrady_EditForm_PairsPaymentWithInstalment()
 	{
-		Sql("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, splzvysok, spl1, datspl1, spl2, datspl2, a_rok, rok, pocet) values ('01.01.2026  10:00:01.014', 14001, 1, 1, '31', '.F.', 'Test014', 42.5, 42.5, 30, '15.03.2026', 12.5, '15.09.2026', '2026', '2026', '2')");
-		Sql(PLATBA + "30, '20.03.2026', 'Platba 014', '2026')");
+		User.Sql("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, splzvysok, spl1, datspl1, spl2, datspl2, a_rok, rok, pocet) values ('01.01.2026  10:00:01.014', 14001, 1, 1, '31', '.F.', 'Test014', 42.5, 42.5, 30, '15.03.2026', 12.5, '15.09.2026', '2026', '2026', '2')");
+		User.Sql(PLATBA + "30, '20.03.2026', 'Platba 014', '2026')");
 		var oZoznam = Otvor<PaymentsWindow>("Pom uhrady");
 		var oForm = (PaymentsWindow)User.Menu(oZoznam, "Rôzne", "Oprava");
 		Assert.Equal("[Úhrady-oprava]", oForm.Caption);
@@ -138,8 +129,8 @@ public class Part014Tests : IDisposable
 	[Fact]
 	public void Uhrady_ListsFormView_PairsPaymentWithInstalment()
 	{
-		Sql("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, splzvysok, spl1, datspl1, spl2, datspl2, a_rok, rok, pocet) values ('01.01.2026  10:00:01.014', 14001, 1, 1, '31', '.F.', 'Test014', 42.5, 42.5, 30, '15.03.2026', 12.5, '15.09.2026', '2026', '2026', '2')");
-		Sql(PLATBA + "30, '20.03.2026', 'Platba 014', '2026')");
+		User.Sql("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, splzvysok, spl1, datspl1, spl2, datspl2, a_rok, rok, pocet) values ('01.01.2026  10:00:01.014', 14001, 1, 1, '31', '.F.', 'Test014', 42.5, 42.5, 30, '15.03.2026', 12.5, '15.09.2026', '2026', '2026', '2')");
+		User.Sql(PLATBA + "30, '20.03.2026', 'Platba 014', '2026')");
 		var oZoznam = Otvor<PaymentsWindow>("Pom uhrady");
 		User.Menu(oZoznam, "Rôzne", "Obraz");
 		User.Menu(oZoznam, "Užívateľ", "2");
@@ -153,8 +144,8 @@ public class Part014Tests : IDisposable
 	[Fact]
 	public void Uhrady_PaymentPairedWithFeeRowPaysIt_CancelledOwedAgain()
 	{
-		Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, ks, p_dan, uhrp_dan, zvysp_dan) values ('01.01.2026  10:00:06.014', 14001, 1, 'Test014', '31', 40, 0, 0)");
-		Sql(PLATBA + "15, '20.03.2026', 'Platba 014', '2026')");
+		User.Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, ks, p_dan, uhrp_dan, zvysp_dan) values ('01.01.2026  10:00:06.014', 14001, 1, 'Test014', '31', 40, 0, 0)");
+		User.Sql(PLATBA + "15, '20.03.2026', 'Platba 014', '2026')");
 		string Poplatok() => XSharp.RT.Functions.AsString(U.SelectValueString("pes2026", "uhrp_dan||'/'||zvysp_dan", "rodcis=14001"));
 		DialogWindow.ShowHook = d => { if (d is Dialog1) User.Press(d, "PBOK"); };
 		var oZoznam = Otvor<PaymentsWindow>("Pom uhrady");
@@ -170,14 +161,14 @@ public class Part014Tests : IDisposable
 	/// <summary>A payer of his own (VS 42301, no other test uses 42300-42399) with the rows aSql, current while the job runs; removed after.</summary>
 	private void Poplatnik423(Action aJob, params string[] aSql)
 	{
-		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (42301, 'Test423', 'Ján', '.F.', 'Hlavná 1', 'Obec')");
-		foreach (string c in aSql) Sql(c);
+		User.Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (42301, 'Test423', 'Ján', '.F.', 'Hlavná 1', 'Obec')");
+		foreach (string c in aSql) User.Sql(c);
 		G.G_RODCIS = 42301;
 		try { aJob(); }
 		finally
 		{
-			foreach (var w in oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<DataWindow>().Where(w => w is PaymentsWindow || w is SplatkyOkno).ToList()) w.EndWindow();
-			foreach (string t in new[] { "evidpopl", "splatky", "uhrady", "zurnal" }) Sql("delete from " + t + " where rodcis between 42300 and 42399");
+			foreach (var w in User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<DataWindow>().Where(w => w is PaymentsWindow || w is SplatkyOkno).ToList()) w.EndWindow();
+			foreach (string t in new[] { "evidpopl", "splatky", "uhrady", "zurnal" }) User.Sql("delete from " + t + " where rodcis between 42300 and 42399");
 		}
 	}
 
@@ -237,8 +228,8 @@ public class Part014Tests : IDisposable
 	[Fact]
 	public void Doklady_MailRegister_ListsRecipientDifferingFromPayer()
 	{
-		Sql("insert into doklady (tmst, rodcis, ks, a_rok, datum, cisposta, popis) values ('01.03.2026 10:00:00.014', 14001, '02', '2026', '01.03.2026', '14001', 'pes')");
-		Sql("insert into posta.r_zaznam (evc_zaznam_rok, rok_dennik, pridelene_popis, nazov, ulica_bc, psc, mesto) values (14001, 2026, 'Iný Adresát,Hlavná 1,00000 Obec', 'Iný Adresát', 'Hlavná 1', '00000', 'Obec')");
+		User.Sql("insert into doklady (tmst, rodcis, ks, a_rok, datum, cisposta, popis) values ('01.03.2026 10:00:00.014', 14001, '02', '2026', '01.03.2026', '14001', 'pes')");
+		User.Sql("insert into posta.r_zaznam (evc_zaznam_rok, rok_dennik, pridelene_popis, nazov, ulica_bc, psc, mesto) values (14001, 2026, 'Iný Adresát,Hlavná 1,00000 Obec', 'Iný Adresát', 'Hlavná 1', '00000', 'Obec')");
 		try
 		{
 			var oZoznam = Otvor<DokladOkno>("Pom doklady");
@@ -249,7 +240,7 @@ public class Part014Tests : IDisposable
 		}
 		finally
 		{
-			Sql("delete from posta.r_zaznam where evc_zaznam_rok=14001");
+			User.Sql("delete from posta.r_zaznam where evc_zaznam_rok=14001");
 		}
 	}
 
@@ -289,13 +280,13 @@ public class Part014Tests : IDisposable
 	/// <summary>A payer of its own (VS 41401, no other test uses 41400-41499), current while the job runs; removed after.</summary>
 	private void InyPoplatnik(Action aJob)
 	{
-		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (41401, 'Urokovy', 'Ján', '.F.', 'Hlavná 1', 'Obec')");
+		User.Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (41401, 'Urokovy', 'Ján', '.F.', 'Hlavná 1', 'Obec')");
 		G.G_RODCIS = 41401;
 		try { aJob(); }
 		finally
 		{
-			foreach (string t in new[] { "evidpopl", "uhrady", "urok", "zurnal" }) Sql("delete from " + t + " where rodcis between 41400 and 41499");
-			Sql("delete from sadzbaecb where datumod like '%.2002'");
+			foreach (string t in new[] { "evidpopl", "uhrady", "urok", "zurnal" }) User.Sql("delete from " + t + " where rodcis between 41400 and 41499");
+			User.Sql("delete from sadzbaecb where datumod like '%.2002'");
 		}
 	}
 
@@ -307,14 +298,14 @@ public class Part014Tests : IDisposable
 		User.Menu(oZoznam, "Okno", "Opustiť");
 		Assert.DoesNotContain("Exception", cSprava);
 		Assert.Equal(0, (int)U.SelectPocet("uhrady", "rodcis=41401"));
-		Assert.DoesNotContain(oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)), o => o == oZoznam);
+		Assert.DoesNotContain(User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)), o => o == oZoznam);
 	});
 
 	/// <summary>Interest of four times the ECB rate of the period (4.5 %) on 1000 for 31 days: 15.2876 comes out in cents.</summary>
 	[Fact]
 	public void Urok_D4_InterestInCents_Saved() => InyPoplatnik(() =>
 	{
-		Sql("insert into sadzbaecb (datumod, datumdo, sadzba, zvys_sadzba) values ('01.01.2002', '31.12.2002', 4.5, 0)");
+		User.Sql("insert into sadzbaecb (datumod, datumdo, sadzba, zvys_sadzba) values ('01.01.2002', '31.12.2002', 4.5, 0)");
 		var oZoznam = Otvor<UrokOkno>("Pom urok");
 		var oForm = (UrokOkno)User.Menu(oZoznam, "Rôzne", "Oprava");
 		User.Type(oForm, "INDUROK", "D4 - štvornásobná diskontná sadzba");
@@ -343,10 +334,10 @@ public class Part014Tests : IDisposable
 	[Fact]
 	public void NvNedopl_FromRegistersPoplatnikMenu_NewArrearSaved()
 	{
-		var oRegister = User.Menu(oShell.Value, "Evidencia", "EvidOkno");
+		var oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");
 		User.Type(oRegister, "PriezvHladaj", "Test014");
 		User.Menu(oRegister, "Poplatník", "Pom nv nedopl");
-		var oZoznam = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<NedoplOkno_nv>().Last();
+		var oZoznam = User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<NedoplOkno_nv>().Last();
 		var oForm = (NedoplOkno_nv)User.Menu(oZoznam, "Rôzne", "Oprava");
 		User.Type(oForm, "NEDOPL", "20");
 		User.Type(oForm, "ROK", "2024");
@@ -397,8 +388,8 @@ public class Part014Tests : IDisposable
 	[Fact]
 	public void Penale1_HromadnyPrepocet_InterestOfOverdueUnpaidInstalmentSaved()
 	{
-		Sql("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, splzvysok, spl1, datspl1, a_rok, rok, pocet) values ('01.01.2026  10:00:01.014', 14001, 1, 1, '31', '.F.', 'Test014', 300, 300, 300, '15.03.2026', '2026', '2026', '1')");
-		var oRegister = User.Menu(oShell.Value, "Evidencia", "EvidOkno");
+		User.Sql("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, splzvysok, spl1, datspl1, a_rok, rok, pocet) values ('01.01.2026  10:00:01.014', 14001, 1, 1, '31', '.F.', 'Test014', 300, 300, 300, '15.03.2026', '2026', '2026', '1')");
+		var oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");
 		User.Type(oRegister, "PriezvHladaj", "Test014");
 		var oZoznam = Otvor<Urok1Okno>("Pom penale1");
 		DialogWindow.ShowHook = d =>
@@ -419,7 +410,7 @@ public class Part014Tests : IDisposable
 		Assert.Equal("HP", XSharp.Core.Functions.AllTrim((string)Pole(oZoznam.Server, "HROMADNY")));
 		Assert.DoesNotContain("žiadne záznamy", cSprava);
 		// its summary (preppen.txt, run with Windows' Write) is shown
-		var oSumar = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Concat(oShell.Value.__Form.MdiChildren).LastOrDefault(f => f.Text.EndsWith("preppen.txt"));
+		var oSumar = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Concat(User.Shell.__Form.MdiChildren).LastOrDefault(f => f.Text.EndsWith("preppen.txt"));
 		Assert.True(oSumar != null && oSumar.Controls[0].Text.Contains("Celková suma sankčného úroku"), "the summary preppen.txt is not shown");
 		oSumar.Close();
 		oZoznam.EndWindow();
@@ -429,11 +420,11 @@ public class Part014Tests : IDisposable
 	[Fact]
 	public void SadzbaECB_ListsRates_EditAndDelete()
 	{
-		Sql("delete from sadzbaecb where datumod like '%.2001'");
-		Sql("insert into sadzbaecb (datumod, datumdo, sadzba, zvys_sadzba) values ('01.01.2001', '30.06.2001', 3.5, 8)");
+		User.Sql("delete from sadzbaecb where datumod like '%.2001'");
+		User.Sql("insert into sadzbaecb (datumod, datumdo, sadzba, zvys_sadzba) values ('01.01.2001', '30.06.2001', 3.5, 8)");
 		try
 		{
-			var oPanel = User.Menu(oShell.Value, "Pomocné", "PnlSadzbaECB");
+			var oPanel = User.Menu(User.Shell, "Pomocné", "PnlSadzbaECB");
 			var oList = (ListView)User.Control(oPanel, "CisKoefList");
 			Assert.Equal((int)U.SelectPocet("sadzbaecb", ""), oList.ItemCount);
 			int nId = (int)U.SelectValueNumeric("sadzbaecb", "id", "datumod='01.01.2001'");
@@ -450,15 +441,15 @@ public class Part014Tests : IDisposable
 		}
 		finally
 		{
-			Sql("delete from sadzbaecb where datumod like '%.2001'");
+			User.Sql("delete from sadzbaecb where datumod like '%.2001'");
 		}
 	}
 
 	[Fact]
 	public void ZistiSadzbuECB_RateOfThePeriodOfTheDate()
 	{
-		Sql("delete from sadzbaecb where datumod like '%.2001'");
-		Sql("insert into sadzbaecb (datumod, datumdo, sadzba, zvys_sadzba) values ('01.01.2001', '30.06.2001', 3.5, 8), ('01.07.2001', '31.12.2001', 4.25, 0)");
+		User.Sql("delete from sadzbaecb where datumod like '%.2001'");
+		User.Sql("insert into sadzbaecb (datumod, datumdo, sadzba, zvys_sadzba) values ('01.01.2001', '30.06.2001', 3.5, 8), ('01.07.2001', '31.12.2001', 4.25, 0)");
 		try
 		{
 			__Usual[] aArg = { XSharp.RT.Functions.CToD("15.08.2001"), 0 };
@@ -469,7 +460,7 @@ public class Part014Tests : IDisposable
 		}
 		finally
 		{
-			Sql("delete from sadzbaecb where datumod like '%.2001'");
+			User.Sql("delete from sadzbaecb where datumod like '%.2001'");
 		}
 	}
 
@@ -478,21 +469,21 @@ public class Part014Tests : IDisposable
 	[Fact]
 	public void Penale_TypedInTheProgram_ListedInThePaymentsForm()
 	{
-		Sql(PLATBA + "25, '20.03.2026', 'Platba 014', '2026')");
+		User.Sql(PLATBA + "25, '20.03.2026', 'Platba 014', '2026')");
 		var oZoznam = Otvor<PenaleOkno>("Pom penale");
 		User.Menu(User.Menu(oZoznam, "Rôzne", "Oprava"), "Okno", "OK");
 		oZoznam.EndWindow();
 		Assert.Equal("2026", Hodnota("penale", "rok"));
 		var oForm = (PaymentsWindow)User.Menu(Otvor<PaymentsWindow>("Pom uhrady"), "Rôzne", "Oprava");
 		Assert.Equal(1, ((bTools.bBrowser.bBrowser)__Usual.ToObject(Pole(oForm, "oDCpenaleview"))).Grid.RowCount);
-		foreach (var w in oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<PaymentsWindow>().ToList()) w.EndWindow();
+		foreach (var w in User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<PaymentsWindow>().ToList()) w.EndWindow();
 	}
 
 	[Fact]
 	public void Penale_EditForm_InstalmentsOfPlanFromMenu()
 	{
-		Sql("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, spl1, datspl1, spl2, datspl2, a_rok, rok, pocet) values ('01.01.2026  10:00:01.014', 14001, 1, 1, '31', '.F.', 'Test014', 45, 20, '15.03.2026', 25, '15.09.2026', '2026', '2026', '2')");
-		Sql("insert into penale (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, a_rok, rok, datprep, sumapen, ulava, uhrady, zvysok, povpenale) values ('01.01.2026  10:00:05.014', 14001, 1, 1, '31', '.F.', 'Test014', '2026', '2026', '30.11.2026', 0, 0, 0, 0, 0)");
+		User.Sql("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, spl1, datspl1, spl2, datspl2, a_rok, rok, pocet) values ('01.01.2026  10:00:01.014', 14001, 1, 1, '31', '.F.', 'Test014', 45, 20, '15.03.2026', 25, '15.09.2026', '2026', '2026', '2')");
+		User.Sql("insert into penale (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, a_rok, rok, datprep, sumapen, ulava, uhrady, zvysok, povpenale) values ('01.01.2026  10:00:05.014', 14001, 1, 1, '31', '.F.', 'Test014', '2026', '2026', '30.11.2026', 0, 0, 0, 0, 0)");
 		var oZoznam = Otvor<PenaleOkno>("Pom penale");
 		var oForm = (PenaleOkno)User.Menu(oZoznam, "Rôzne", "Oprava");
 		User.Menu(oForm, "Užívateľ", "ZobrazViewSplatky");
@@ -507,8 +498,8 @@ public class Part014Tests : IDisposable
 	/// form of his new penalty (Pomocné > Pom_penale > Rôzne > Oprava); all removed after.</summary>
 	private void NovePenale(int nRodcis, string cDatum, Action<PenaleOkno> aJob, params string[] aSql)
 	{
-		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (" + nRodcis + ", 'Penalovy', 'Ján', '.F.', 'Hlavná 1', 'Obec')");
-		foreach (string c in aSql) Sql(c);
+		User.Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (" + nRodcis + ", 'Penalovy', 'Ján', '.F.', 'Hlavná 1', 'Obec')");
+		foreach (string c in aSql) User.Sql(c);
 		G.G_RODCIS = nRodcis;
 		G.G_DATUM_SANKCNY_UROK = cDatum;
 		try
@@ -520,7 +511,7 @@ public class Part014Tests : IDisposable
 		finally
 		{
 			G.G_DATUM_SANKCNY_UROK = "";
-			foreach (string t in new[] { "evidpopl", "splatky", "pes2026", "penale", "zurnal" }) Sql("delete from " + t + " where rodcis between 41500 and 41599");
+			foreach (string t in new[] { "evidpopl", "splatky", "pes2026", "penale", "zurnal" }) User.Sql("delete from " + t + " where rodcis between 41500 and 41599");
 		}
 	}
 
@@ -586,8 +577,8 @@ public class Part014Tests : IDisposable
 	[Fact]
 	public void Penale1_EditForm_PenaltyOfInstalmentsComputedOnLeavingDate_Saved()
 	{
-		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (41503, 'Penalovy3', 'Ján', '.F.', 'Hlavná 1', 'Obec')");
-		Sql("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, spl1, datspl1, spl2, datspl2, a_rok, rok, pocet) values ('01.01.2026  10:00:01.415', 41503, 1, 1, '31', '.F.', 'Penalovy3', 500, 300, '15.03.2026', 200, '15.09.2026', '2026', '2026', '2')");
+		User.Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (41503, 'Penalovy3', 'Ján', '.F.', 'Hlavná 1', 'Obec')");
+		User.Sql("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, spl1, datspl1, spl2, datspl2, a_rok, rok, pocet) values ('01.01.2026  10:00:01.415', 41503, 1, 1, '31', '.F.', 'Penalovy3', 500, 300, '15.03.2026', 200, '15.09.2026', '2026', '2026', '2')");
 		G.G_RODCIS = 41503;
 		try
 		{
@@ -604,7 +595,7 @@ public class Part014Tests : IDisposable
 		}
 		finally
 		{
-			foreach (string t in new[] { "evidpopl", "splatky", "penale1", "penale_browser2026", "zurnal" }) Sql("delete from " + t + " where rodcis between 41500 and 41599");
+			foreach (string t in new[] { "evidpopl", "splatky", "penale1", "penale_browser2026", "zurnal" }) User.Sql("delete from " + t + " where rodcis between 41500 and 41599");
 		}
 	}
 
@@ -613,10 +604,10 @@ public class Part014Tests : IDisposable
 	[Fact]
 	public void Penale_HromadnyPrepocet_PenaltyOfOverdueInstalmentSaved()
 	{
-		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (41502, 'Penalovy2', 'Ján', '.F.', 'Hlavná 1', 'Obec')");
-		Sql("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, spl1, datspl1, a_rok, rok, pocet) values ('01.01.2026  10:00:01.415', 41502, 0, 0, '31', '.F.', 'Penalovy2', 300, 300, '15.03.2026', '2026', '2026', '1')");
+		User.Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (41502, 'Penalovy2', 'Ján', '.F.', 'Hlavná 1', 'Obec')");
+		User.Sql("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, spl1, datspl1, a_rok, rok, pocet) values ('01.01.2026  10:00:01.415', 41502, 0, 0, '31', '.F.', 'Penalovy2', 300, 300, '15.03.2026', '2026', '2026', '1')");
 		G.G_DATUM_SANKCNY_UROK = "SPLATKY";
-		var oRegister = User.Menu(oShell.Value, "Evidencia", "EvidOkno");
+		var oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");
 		try
 		{
 			User.Type(oRegister, "PriezvHladaj", "Penalovy2");
@@ -637,22 +628,22 @@ public class Part014Tests : IDisposable
 		{
 			oRegister.EndWindow();
 			G.G_DATUM_SANKCNY_UROK = "";
-			foreach (string t in new[] { "evidpopl", "splatky", "penale", "zurnal" }) Sql("delete from " + t + " where rodcis between 41500 and 41599");
+			foreach (string t in new[] { "evidpopl", "splatky", "penale", "zurnal" }) User.Sql("delete from " + t + " where rodcis between 41500 and 41599");
 		}
 	}
 
 	[Fact]
 	public void AutParovanie_PairsPaymentsWithFeeRowsOfEqualAndLargerTax()
 	{
-		Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, p_dan) values ('01.01.2026  10:00:06.014', 14001, 1, 'Test014', 30), ('01.01.2026  10:00:07.014', 14001, 2, 'Test014', 25)");
-		Sql(PLATBA + "25, '20.03.2026', 'Platba 014', '2026')");
-		User.Menu(oShell.Value, "Úhrady", "AutParovanieZhodnejSumy");
+		User.Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, p_dan) values ('01.01.2026  10:00:06.014', 14001, 1, 'Test014', 30), ('01.01.2026  10:00:07.014', 14001, 2, 'Test014', 25)");
+		User.Sql(PLATBA + "25, '20.03.2026', 'Platba 014', '2026')");
+		User.Menu(User.Shell, "Úhrady", "AutParovanieZhodnejSumy");
 		Assert.DoesNotContain("[dialog ProgressOkno]", cSprava);	// the progress window shows without blocking the run
 		Assert.Equal("6", U.SelectValueString("uhrady", "druh", "id='01.01.2026  10:00:02.014'").ToString().Trim());
 		Assert.Equal(2, (int)U.SelectValueNumeric("uhrady", "rodcis1", "id='01.01.2026  10:00:02.014'"));
 		// a smaller payment goes to the fee row it does not exceed
-		Sql(PLATBA.Replace("10:00:02.014", "10:00:03.014") + "10, '21.03.2026', 'Platba 014', '2026')");
-		User.Menu(oShell.Value, "Úhrady", "AutParovanieMensejSumy");
+		User.Sql(PLATBA.Replace("10:00:02.014", "10:00:03.014") + "10, '21.03.2026', 'Platba 014', '2026')");
+		User.Menu(User.Shell, "Úhrady", "AutParovanieMensejSumy");
 		Assert.Equal("6/1", U.SelectValueString("uhrady", "trim(druh)||'/'||rodcis1", "id='01.01.2026  10:00:03.014'"));
 	}
 
@@ -661,7 +652,7 @@ public class Part014Tests : IDisposable
 	[Fact]
 	public void Doklady_MenuFromShell_CodeDisablesItsItemsNotPopups()
 	{
-		var oZoznam = (DokladOkno)User.Menu(oShell.Value, "Pomocné", "Pom doklady");
+		var oZoznam = (DokladOkno)User.Menu(User.Shell, "Pomocné", "Pom doklady");
 		Assert.True(Polozka(oZoznam, "Užívateľ").Enabled);
 		Assert.Equal(new[] { true, false, false, false, false, true }, Enumerable.Range(1, 6).Select(n => Polozka(oZoznam, "Užívateľ", n.ToString()).Enabled));
 		Assert.True(Polozka(oZoznam, "Hľadanie").Enabled);
@@ -675,7 +666,7 @@ public class Part014Tests : IDisposable
 	[Fact]
 	public void Doklady_EditForm_LabelBesideEachField()
 	{
-		var oZoznam = (DokladOkno)User.Menu(oShell.Value, "Pomocné", "Pom doklady");
+		var oZoznam = (DokladOkno)User.Menu(User.Shell, "Pomocné", "Pom doklady");
 		var oForm = (DokladOkno)User.Menu(oZoznam, "Rôzne", "Oprava");
 		var oKS = User.Control(oForm, "KS").__Control;
 		var aTexty = oForm.__Canvas.Controls.OfType<System.Windows.Forms.Label>().ToList();
@@ -686,7 +677,7 @@ public class Part014Tests : IDisposable
 	}
 
 	/// <summary>The list window of type T open in the shell.</summary>
-	private static T Okno<T>() where T : Window => oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<T>().Last();
+	private static T Okno<T>() where T : Window => User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<T>().Last();
 
 	private static System.Windows.Forms.ToolStripMenuItem Polozka(Window w, params string[] aCesta)
 	{

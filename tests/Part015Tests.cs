@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using VO;
 using XSharp;
 using Xunit;
@@ -14,21 +13,14 @@ public class Part015Tests : IDisposable
 	private const int RODCIS = 15001, RODCIS2 = 15002;
 	private readonly List<string> aSpravy = new List<string>();
 
-	private static ShellOkno Shell => G.oShellOkno ?? DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini"));
-
-	private static void Sql(string c)
-	{
-		Assert.True(Shell.StmtExec(c));
-		Shell.Commit();
-	}
 
 	private static int Pocet(string cWhere) => (int)UTILDZN.Functions.SelectPocet("hroby" + G.G_ROK, cWhere);
 
 	public Part015Tests()
 	{
 		Zmaz();
-		Sql("insert into evidpopl (tmst, rodcis, priezvisko, prav) values ('T015A', " + RODCIS + ", 'Hrobár', '.F.'), ('T015B', " + RODCIS2 + ", 'Kopáč', '.F.')");
-		Sql("insert into eskratka (rodcis, ks) values (" + RODCIS2 + ", '" + G.KsPoplatku("HROBY") + "')");	// the graves' code (the list takes it)
+		User.Sql("insert into evidpopl (tmst, rodcis, priezvisko, prav) values ('T015A', " + RODCIS + ", 'Hrobár', '.F.'), ('T015B', " + RODCIS2 + ", 'Kopáč', '.F.')");
+		User.Sql("insert into eskratka (rodcis, ks) values (" + RODCIS2 + ", '" + G.KsPoplatku("HROBY") + "')");	// the graves' code (the list takes it)
 		VO.TextBox.Answer = t => { aSpravy.Add(t.Caption + ": " + t.Message); return 6; };
 		G.G_RODCIS = RODCIS;
 	}
@@ -37,7 +29,7 @@ public class Part015Tests : IDisposable
 	{
 		VO.TextBox.Answer = null;
 		VO.DialogWindow.ShowHook = null;
-		foreach (var u in Shell.GetAllChildren())
+		foreach (var u in User.Shell.GetAllChildren())
 		{
 			Send(u, "EndWindow");
 		}
@@ -46,28 +38,28 @@ public class Part015Tests : IDisposable
 
 	private static void Zmaz()
 	{
-		Sql("delete from hroby" + (Shell != null ? G.G_ROK : "") + " where rodcis in (" + RODCIS + "," + RODCIS2 + ")");
-		Sql("delete from evidpopl where rodcis in (" + RODCIS + "," + RODCIS2 + ")");
-		Sql("delete from eskratka where rodcis in (" + RODCIS + "," + RODCIS2 + ")");
-		Sql("delete from zurnal where rodcis in (" + RODCIS + "," + RODCIS2 + ")");
+		User.Sql("delete from hroby" + (User.Shell != null ? G.G_ROK : "") + " where rodcis in (" + RODCIS + "," + RODCIS2 + ")");
+		User.Sql("delete from evidpopl where rodcis in (" + RODCIS + "," + RODCIS2 + ")");
+		User.Sql("delete from eskratka where rodcis in (" + RODCIS + "," + RODCIS2 + ")");
+		User.Sql("delete from zurnal where rodcis in (" + RODCIS + "," + RODCIS2 + ")");
 	}
 
 	/// <summary>The payer's grave list of the menu with one new grave (Rôzne > Nová veta), its edit form closed.</summary>
 	private Window Zoznam()
 	{
-		var oZoznam = User.Menu(Shell, "Poplatky", "HROBY");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "HROBY");
 		User.Menu(oZoznam, "Rôzne", "Nová veta");
 		Oprava().EndWindow();
 		return oZoznam;
 	}
 
 	/// <summary>The grave edit form that the list opened.</summary>
-	private static W_Hroby Oprava() => System.Linq.Enumerable.Single(System.Linq.Enumerable.OfType<W_Hroby>(System.Linq.Enumerable.Select(Shell.GetAllChildren(), u => __Usual.ToObject(u))), w => w.Caption.StartsWith("[Hroby-oprava]"));
+	private static W_Hroby Oprava() => System.Linq.Enumerable.Single(System.Linq.Enumerable.OfType<W_Hroby>(System.Linq.Enumerable.Select(User.Shell.GetAllChildren(), u => __Usual.ToObject(u))), w => w.Caption.StartsWith("[Hroby-oprava]"));
 
 	[Fact]
 	public void NovaVeta_KindChosenInTheForm_FeeOfTheKindSaved()
 	{
-		var oZoznam = User.Menu(Shell, "Poplatky", "HROBY");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "HROBY");
 		User.Menu(oZoznam, "Rôzne", "Nová veta");
 		var oOprava = Oprava();
 		User.Type(oOprava, "spec_hrobu", "Dvojhrob");
@@ -103,13 +95,13 @@ public class Part015Tests : IDisposable
 		var oZoznam = Zoznam();
 		User.Menu(oZoznam, "Rôzne", "Obraz");
 		User.Menu(oZoznam, "Okno", "Opustiť");
-		Assert.DoesNotContain(oZoznam, System.Linq.Enumerable.Select(Shell.GetAllChildren(), u => __Usual.ToObject(u)));
+		Assert.DoesNotContain(oZoznam, System.Linq.Enumerable.Select(User.Shell.GetAllChildren(), u => __Usual.ToObject(u)));
 	}
 
 	[Fact]
 	public void Vypln_Suma_Tlac_Uzivatel6_FillTheColumnAndShowTheirWindows()
 	{
-		User.Menu(Shell, "Evidencia", "EvidOkno");	// the register the list's reopening asks whether all payers are shown
+		User.Menu(User.Shell, "Evidencia", "EvidOkno");	// the register the list's reopening asks whether all payers are shown
 		G.G_RODCIS = RODCIS;
 		var oZoznam = Zoznam();
 		G.pFokusMenoDBFPrem = "pozn";
@@ -119,7 +111,7 @@ public class Part015Tests : IDisposable
 		Assert.Equal(1, Pocet("rodcis=" + RODCIS + " and pozn='Rad 3'"));
 		string cSuma = null;
 		VO.DialogWindow.ShowHook = d => cSuma = d.Caption;
-		oZoznam = User.Menu(Shell, "Poplatky", "HROBY");
+		oZoznam = User.Menu(User.Shell, "Poplatky", "HROBY");
 		Send(oZoznam, "ViewForm");
 		G.pFokusMenoDBFPrem = "p_dan";
 		User.Menu(oZoznam, "Hľadanie", "Suma");
@@ -134,10 +126,10 @@ public class Part015Tests : IDisposable
 	[Fact]
 	public void Index_OnTheFieldOfTheForm_ReopensTheListSortedByIt()
 	{
-		Sql("insert into hroby" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, c_hrobu) values ('T015C', " + RODCIS + ", 1, 'Hrobár', '99', '.F.', 90), ('T015D', " + RODCIS + ", 2, 'Hrobár', '99', '.F.', 12)");
-		User.Menu(Shell, "Evidencia", "EvidOkno");	// the register the list's reopening asks whether all payers are shown
+		User.Sql("insert into hroby" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, c_hrobu) values ('T015C', " + RODCIS + ", 1, 'Hrobár', '99', '.F.', 90), ('T015D', " + RODCIS + ", 2, 'Hrobár', '99', '.F.', 12)");
+		User.Menu(User.Shell, "Evidencia", "EvidOkno");	// the register the list's reopening asks whether all payers are shown
 		G.G_RODCIS = RODCIS;
-		var oZoznam = User.Menu(Shell, "Poplatky", "HROBY");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "HROBY");
 		User.Menu(oZoznam, "Rôzne", "Oprava");
 		var oOprava = Oprava();
 		User.Type(oOprava, "c_hrobu", "90");
@@ -150,11 +142,11 @@ public class Part015Tests : IDisposable
 	[Fact]
 	public void Suma_Index_OfTheClickedColumn_NextListInItsOwnOrder()
 	{
-		Sql("insert into hroby" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, c_hrobu, p_dan) values ('T015E', " + RODCIS + ", 1, 'Hrobár', '99', '.F.', 90, 10), ('T015F', " + RODCIS + ", 2, 'Hrobár', '99', '.F.', 12, 5.5)");
-		User.Menu(Shell, "Evidencia", "EvidOkno");	// the register the list's reopening asks whether all payers are shown
+		User.Sql("insert into hroby" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, c_hrobu, p_dan) values ('T015E', " + RODCIS + ", 1, 'Hrobár', '99', '.F.', 90, 10), ('T015F', " + RODCIS + ", 2, 'Hrobár', '99', '.F.', 12, 5.5)");
+		User.Menu(User.Shell, "Evidencia", "EvidOkno");	// the register the list's reopening asks whether all payers are shown
 		G.G_RODCIS = RODCIS;
 		G.pFokusMenoDBFPrem = "pozn";	// the field an edit form had last
-		var oZoznam = User.Menu(Shell, "Poplatky", "HROBY");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "HROBY");
 		string cSuma = "";
 		VO.DialogWindow.ShowHook = d => cSuma = string.Join("|", System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<System.Windows.Forms.Control>(d.__Canvas.Controls), c => c.Text));
 		Klikni(oZoznam, 1, "P_DAN");
@@ -163,7 +155,7 @@ public class Part015Tests : IDisposable
 		Klikni(oZoznam, 0, "C_HROBU");
 		var oNovy = User.Menu(oZoznam, "Hľadanie", "Index");
 		Assert.Equal(12, (int)Send(IVarGet(oNovy, "Server"), "FIELDGET", new __Symbol("C_HROBU")));
-		var oDalsi = User.Menu(Shell, "Poplatky", "HROBY");
+		var oDalsi = User.Menu(User.Shell, "Poplatky", "HROBY");
 		Assert.Equal(90, (int)Send(IVarGet(oDalsi, "Server"), "FIELDGET", new __Symbol("C_HROBU")));
 	}
 
@@ -172,8 +164,8 @@ public class Part015Tests : IDisposable
 	[Fact]
 	public void Spat_Dopredu_InTheList_StepItsRow()
 	{
-		Sql("insert into hroby" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, c_hrobu) values ('T015G', " + RODCIS + ", 1, 'Hrobár', '99', '.F.', 12), ('T015H', " + RODCIS + ", 2, 'Hrobár', '99', '.F.', 15)");
-		var oZoznam = User.Menu(Shell, "Poplatky", "HROBY");
+		User.Sql("insert into hroby" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, c_hrobu) values ('T015G', " + RODCIS + ", 1, 'Hrobár', '99', '.F.', 12), ('T015H', " + RODCIS + ", 2, 'Hrobár', '99', '.F.', 15)");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "HROBY");
 		var oGrid = ((DataBrowser)__Usual.ToObject(IVarGet(oZoznam, "Browser"))).Grid;
 		oGrid.CurrentCell = oGrid.Rows[1].Cells[0];
 		User.Menu(oZoznam, "Hľadanie", "Späť");
@@ -198,8 +190,8 @@ public class Part015Tests : IDisposable
 	[Fact]
 	public void Hladaj_ValueTypedIntoTheField_FindsItsRowOrSaysNotFound()
 	{
-		Sql("insert into hroby" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, strana) values ('T015G', " + RODCIS + ", 1, 'Hrobár', '99', '.F.', 'A12'), ('T015H', " + RODCIS + ", 2, 'Hrobár', '99', '.F.', 'B05')");
-		var oZoznam = User.Menu(Shell, "Poplatky", "HROBY");
+		User.Sql("insert into hroby" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, strana) values ('T015G', " + RODCIS + ", 1, 'Hrobár', '99', '.F.', 'A12'), ('T015H', " + RODCIS + ", 2, 'Hrobár', '99', '.F.', 'B05')");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "HROBY");
 		User.Menu(oZoznam, "Rôzne", "Obraz");
 		var oServer = (DataServer)__Usual.ToObject(IVarGet(oZoznam, "Server"));
 		User.Type(oZoznam, "strana", "B");

@@ -18,25 +18,18 @@ public class Part023Collection
 public class Part023Tests : IDisposable
 {
 	private const int VS = 23001;
-	private static readonly ShellOkno oShell = G.oShellOkno ?? DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini"));
-
-	private static void Sql(string c)
-	{
-		Assert.True(oShell.StmtExec(c));
-		oShell.Commit();
-	}
 
 	private static int Pocet(string cTable, string cWhere) => (int)UTILDZN.Functions.SelectPocet(cTable, cWhere);
 
 	public Part023Tests()
 	{
 		Dispose();
-		Sql("insert into evidpopl (rodcis, priezvisko, prav) values (" + VS + ", 'Test023', '.F.'), (" + (VS + 1) + ", 'Test023b', '.F.')");
+		User.Sql("insert into evidpopl (rodcis, priezvisko, prav) values (" + VS + ", 'Test023', '.F.'), (" + (VS + 1) + ", 'Test023b', '.F.')");
 		G.G_RODCIS = VS;
-		Sql("insert into byt2026 (tmst, rodcis, priezvisko, druh, ulica, r15a, r15b, p_dan_byt, p_dan_nebyt) values ('01.01.2026  10:00:00.001', " + VS + ", 'Test023', 'byt', 'Hlavná 1', 50, 10, 5, 2)");
-		Sql("insert into byt2026 (tmst, rodcis, priezvisko, druh, ulica, r15a, r15b, p_dan_byt) values ('01.01.2026  10:00:00.002', " + VS + ", 'Test023', 'byt', 'Hlavná 3', 40, 0, 4)");
-		Sql("insert into pozemky2026 (tmst, rodcis, priezvisko, druh, parcela, r13, r16, p_dan) values ('01.01.2026  10:00:00.003', " + VS + ", 'Test023', 'záhrada', '12/3', 300, 900, 9)");
-		Sql("insert into stavby2026 (tmst, rodcis, priezvisko, druh, ulica, parcela, free1, free2, r15, r16, r17, r19, r18, r28, p_dan) values "
+		User.Sql("insert into byt2026 (tmst, rodcis, priezvisko, druh, ulica, r15a, r15b, p_dan_byt, p_dan_nebyt) values ('01.01.2026  10:00:00.001', " + VS + ", 'Test023', 'byt', 'Hlavná 1', 50, 10, 5, 2)");
+		User.Sql("insert into byt2026 (tmst, rodcis, priezvisko, druh, ulica, r15a, r15b, p_dan_byt) values ('01.01.2026  10:00:00.002', " + VS + ", 'Test023', 'byt', 'Hlavná 3', 40, 0, 4)");
+		User.Sql("insert into pozemky2026 (tmst, rodcis, priezvisko, druh, parcela, r13, r16, p_dan) values ('01.01.2026  10:00:00.003', " + VS + ", 'Test023', 'záhrada', '12/3', 300, 900, 9)");
+		User.Sql("insert into stavby2026 (tmst, rodcis, priezvisko, druh, ulica, parcela, free1, free2, r15, r16, r17, r19, r18, r28, p_dan) values "
 			+ "('01.01.2026  10:00:00.004', " + VS + ", 'Test023', 'a) garáž', 'Hlavná 1', '12/4', 'Z1', 1, 100, 200, 300, 10, 1000, 7, 30), "
 			+ "('01.01.2026  10:00:00.005', " + VS + ", 'Test023', 'b) dielňa', 'Hlavná 1', '12/4', 'Z1', 2, 0, 0, 0, 0, 500, 3, 20)");
 	}
@@ -45,9 +38,9 @@ public class Part023Tests : IDisposable
 	{
 		foreach (string t in new[] { "byt2026", "pozemky2026", "stavby2026", "bytstapoz2026", "pes2026", "sub_pes2026", "autpred", "sub_autpred", "autnevyh", "zurnal", "evidpopl" })
 		{
-			oShell.StmtExec("delete from " + t + " where rodcis in (" + VS + ", " + (VS + 1) + ")");
+			User.Shell.StmtExec("delete from " + t + " where rodcis in (" + VS + ", " + (VS + 1) + ")");
 		}
-		oShell.Commit();
+		User.Shell.Commit();
 		VO.TextBox.Answer = null;
 		VO.DialogWindow.ShowHook = null;
 	}
@@ -59,10 +52,10 @@ public class Part023Tests : IDisposable
 		{
 			foreach (string cPolozka in new[] { "InsertApartmentRecords", "InsertBuildingRecords", "InsertLandRecords" })
 			{
-				User.Menu(oShell, "Daň z nehnuteľností", cPolozka);
+				User.Menu(User.Shell, "Daň z nehnuteľností", cPolozka);
 			}
 		}
-		oShell.Rollback();
+		User.Shell.Rollback();
 		Assert.Equal(3, Pocet("bytstapoz2026", "rodcis=" + VS + " and objekt='BYT'"));
 		Assert.Equal(2, Pocet("bytstapoz2026", "rodcis=" + VS + " and objekt='STAVBA'"));
 		Assert.Equal(1, Pocet("bytstapoz2026", "rodcis=" + VS + " and objekt='POZEMOK' and p_dan=9 and cena_pozemku=900"));
@@ -72,7 +65,7 @@ public class Part023Tests : IDisposable
 	[Fact]
 	public void InsertApartmentRecords_SkipsFlatPartWithoutArea()
 	{
-		Assert.True((bool)Send(oShell, "InsertApartmentRecords", VS));
+		Assert.True((bool)Send(User.Shell, "InsertApartmentRecords", VS));
 		Assert.Equal(0, Pocet("bytstapoz2026", "rodcis=" + VS + " and tmst='01.01.2026  10:00:00.002' and p_dan=0"));
 		Assert.Equal(1, Pocet("bytstapoz2026", "rodcis=" + VS + " and tmst='01.01.2026  10:00:00.001' and p_dan=2 and plocha=10"));
 	}
@@ -81,7 +74,7 @@ public class Part023Tests : IDisposable
 	public void StavbyOkno_FromMenu_FormViewShowsRows15To29OfDeclaration()
 	{
 		G.G_RODCIS = VS;
-		var oStavby = User.Menu(oShell, "Daň z nehnuteľností", "StavbyOkno");
+		var oStavby = User.Menu(User.Shell, "Daň z nehnuteľností", "StavbyOkno");
 		User.Menu(oStavby, "Rôzne", "Obraz");
 		VO.DialogWindow oSheet = null;
 		VO.DialogWindow.ShowHook = d => oSheet = d;
@@ -102,7 +95,7 @@ public class Part023Tests : IDisposable
 		G.G_RODCIS = VS + 1;
 		string cOtazka = "";
 		VO.TextBox.Answer = t => { cOtazka += t.Message; return 6; };
-		var oPozemky = User.Menu(oShell, "Daň z nehnuteľností", "PozemkyOkno");
+		var oPozemky = User.Menu(User.Shell, "Daň z nehnuteľností", "PozemkyOkno");
 		Assert.Contains("Poplatník Test023b nemá zadaný objekt POZEMKY2026", cOtazka);
 		Assert.Equal(1, Pocet("pozemky2026", "rodcis=" + (VS + 1) + " and rodcis1=1 and ks='02' and priezvisko='Test023b'"));
 		var oOprava = User.Menu(oPozemky, "Rôzne", "Nová veta");
@@ -118,7 +111,7 @@ public class Part023Tests : IDisposable
 	{
 		G.G_RODCIS = VS + 1;
 		VO.TextBox.Answer = t => 6;
-		var oZoznam = User.Menu(oShell, "Daň z nehnuteľností", "BytOkno");	// Yes: the payer's first flat
+		var oZoznam = User.Menu(User.Shell, "Daň z nehnuteľností", "BytOkno");	// Yes: the payer's first flat
 		var oByt = User.Menu(oZoznam, "Rôzne", "Oprava");
 		foreach (var (cPole, cHodnota) in new[] { ("ulica", "Dlhá 7"), ("parcela", "55/1"), ("druh", "byt"), ("r15a", "52"), ("p_dan_byt", "17.16") })
 		{
@@ -127,7 +120,7 @@ public class Part023Tests : IDisposable
 		User.Menu(oByt, "Okno", "OK");
 		Assert.Equal(1, Pocet("byt2026", "rodcis=" + (VS + 1) + " and ulica='Dlhá 7' and parcela='55/1' and druh='byt' and r15a=52 and p_dan_byt=17.16"));
 		Assert.Equal(1, Pocet("zurnal", "rodcis=" + (VS + 1) + " and operacia='U' and druh='M' and tabulka='BYT2026'"));
-		User.Menu(oShell, "Daň z nehnuteľností", "InsertApartmentRecords");
+		User.Menu(User.Shell, "Daň z nehnuteľností", "InsertApartmentRecords");
 		Assert.Equal(1, Pocet("bytstapoz2026", "rodcis=" + (VS + 1) + " and objekt='BYT' and ulica='Dlhá 7' and plocha=52 and p_dan=17.16"));
 		oZoznam.EndWindow();
 	}
@@ -135,7 +128,7 @@ public class Part023Tests : IDisposable
 	[Fact]
 	public void StavbyOkno_EditLeftWithoutSaving_KeepsRow_VymazVetuDeletesAndJournals()
 	{
-		var oZoznam = User.Menu(oShell, "Daň z nehnuteľností", "StavbyOkno");
+		var oZoznam = User.Menu(User.Shell, "Daň z nehnuteľností", "StavbyOkno");
 		var oStavba = User.Menu(oZoznam, "Rôzne", "Oprava");
 		User.Type(oStavba, "ulica", "Krátka 9");
 		string cOtazky = "";
@@ -155,10 +148,10 @@ public class Part023Tests : IDisposable
 	public void Opener_NoToNewRecord_LeavesNoWindowAndNoRow()
 	{
 		G.G_RODCIS = VS + 1;
-		int nOkien = oShell.__Form.MdiChildren.Length;
+		int nOkien = User.Shell.__Form.MdiChildren.Length;
 		VO.TextBox.Answer = t => 7;
-		User.Menu(oShell, "Poplatky", "PesOkno");
-		Assert.Equal(nOkien, oShell.__Form.MdiChildren.Length);
+		User.Menu(User.Shell, "Poplatky", "PesOkno");
+		Assert.Equal(nOkien, User.Shell.__Form.MdiChildren.Length);
 		Assert.Equal(0, Pocet("pes2026", "rodcis=" + (VS + 1)));
 	}
 
@@ -166,26 +159,26 @@ public class Part023Tests : IDisposable
 	public void OpenPrehladDzn_FromMenu_ListsPayersObjects()
 	{
 		G.G_RODCIS = VS;
-		var oPrehlad = User.Menu(oShell, "Daň z nehnuteľností", "OpenPrehladDzn");
+		var oPrehlad = User.Menu(User.Shell, "Daň z nehnuteľností", "OpenPrehladDzn");
 		Assert.IsType<PrehladDzN>(oPrehlad);
 		Assert.Equal(2, (int)IVarGet(IVarGet(G.G_oSub_Stavby, "Server"), "RecCount"));
 		Assert.Equal(2, (int)IVarGet(IVarGet(G.G_oSub_Byt, "Server"), "RecCount"));
 		Assert.True(((VO.Window)G.G_oSub_Stavby).__Form.Visible);
 		oPrehlad.EndWindow();
 		// a second opening finds the buildings' copy of the first one gone
-		User.Menu(oShell, "Daň z nehnuteľností", "OpenPrehladDzn").EndWindow();
+		User.Menu(User.Shell, "Daň z nehnuteľností", "OpenPrehladDzn").EndWindow();
 	}
 
 	[Fact]
 	public void StavbyOkno_RowWithoutDeclaration_SheetSaysSoAndStaysShut()
 	{
 		G.G_RODCIS = VS + 1;
-		Sql("insert into stavby2026 (tmst, rodcis, rodcis1, priezvisko, druh, free1) values ('01.01.2026  10:00:00.006', " + (VS + 1) + ", 1, 'Test023b', 'a) garáž', 'INA')");
+		User.Sql("insert into stavby2026 (tmst, rodcis, rodcis1, priezvisko, druh, free1) values ('01.01.2026  10:00:00.006', " + (VS + 1) + ", 1, 'Test023b', 'a) garáž', 'INA')");
 		string cNadpis = null;
 		VO.TextBox.Answer = t => { cNadpis = t.Caption; return 1; };
 		VO.DialogWindow oSheet = null;
 		VO.DialogWindow.ShowHook = d => oSheet = d;
-		var oStavby = User.Menu(oShell, "Daň z nehnuteľností", "StavbyOkno");
+		var oStavby = User.Menu(User.Shell, "Daň z nehnuteľností", "StavbyOkno");
 		User.Menu(oStavby, "Rôzne", "Obraz");
 		User.Press(oStavby, "btnZobrazViac");
 		Assert.Equal("Neexistuje 1.záznam", cNadpis);
@@ -196,8 +189,8 @@ public class Part023Tests : IDisposable
 	private static void Dogs()
 	{
 		G.G_RODCIS = VS;
-		Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, ks, prav, zvys) values ('01.02.2026  10:00:00.023', " + VS + ", 1, 'Test023', '31', '.F.', 50)");
-		Sql("insert into sub_pes2026 (tmst, rodcis, rodcis1, porcis, druh, meno_psa, sadzba, predpis) values ('01.02.2026  10:00:00.023', " + VS + ", 1, 1, 'jazvečík', 'Rex', 20, 20), "
+		User.Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, ks, prav, zvys) values ('01.02.2026  10:00:00.023', " + VS + ", 1, 'Test023', '31', '.F.', 50)");
+		User.Sql("insert into sub_pes2026 (tmst, rodcis, rodcis1, porcis, druh, meno_psa, sadzba, predpis) values ('01.02.2026  10:00:00.023', " + VS + ", 1, 1, 'jazvečík', 'Rex', 20, 20), "
 			+ "('01.02.2026  10:00:00.023', " + VS + ", 1, 1, 'jazvečík', 'Rex', 0, 0), ('01.02.2026  10:00:00.023', " + VS + ", 1, 2, 'pudel', 'Bella', 12, 12)");
 	}
 
@@ -206,10 +199,10 @@ public class Part023Tests : IDisposable
 	[Fact]
 	public void PesOkno_FromMenu_DogsAddedAndDeletedInEditForm_TaxComputedAndSaved()
 	{
-		oShell.Show();	// the windows open inside it, one of them active
-		var oRegister = User.Menu(oShell, "Evidencia", "EvidOkno");
+		User.Shell.Show();	// the windows open inside it, one of them active
+		var oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");
 		Dogs();
-		var oZoznam = User.Menu(oShell, "Poplatky", "ShowDogWindow");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "ShowDogWindow");
 		Assert.Equal(1, (int)IVarGet(((PesOkno2013)oZoznam).Server, "RecCount"));
 		var oOprava = (PesOkno2013)User.Menu(oZoznam, "Rôzne", "Oprava");
 		var oPes = User.Press(oOprava, "btnsubPridaj");
@@ -218,7 +211,7 @@ public class Part023Tests : IDisposable
 		User.Type(oPes, "predpis", "15");
 		User.Press(oPes, "OK");
 		System.Windows.Forms.Application.DoEvents();
-		Assert.Same(oOprava.__Form, oShell.__Form.ActiveMdiChild);	// the record's form the dog was added to, not the register
+		Assert.Same(oOprava.__Form, User.Shell.__Form.ActiveMdiChild);	// the record's form the dog was added to, not the register
 		Assert.Equal(1, Pocet("sub_pes2026", "tmst='01.02.2026  10:00:00.023' and rodcis=" + VS + " and porcis=3 and meno_psa='Max' and predpis=15"));
 		// three dogs in four rows, charges 47, relief 50 %
 		Assert.Equal(4, G.auData.Length);
@@ -228,7 +221,7 @@ public class Part023Tests : IDisposable
 		Assert.Equal(3, Pocet("sub_pes2026", "tmst='01.02.2026  10:00:00.023'"));
 		User.Menu(oOprava, "Okno", "OK");
 		System.Windows.Forms.Application.DoEvents();
-		Assert.Same(oZoznam.__Form, oShell.__Form.ActiveMdiChild);
+		Assert.Same(oZoznam.__Form, User.Shell.__Form.ActiveMdiChild);
 		Assert.Equal(1, Pocet("pes2026", "tmst='01.02.2026  10:00:00.023' and pocet=3 and predpis=27 and ulava=13.5 and p_dan=13.5"));
 		oZoznam.EndWindow();
 		oRegister.EndWindow();
@@ -238,7 +231,7 @@ public class Part023Tests : IDisposable
 	public void DogList_Menu_GreysTheCommandsTheWindowHasNot()
 	{
 		Dogs();
-		var oZoznam = User.Menu(oShell, "Poplatky", "ShowDogWindow");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "ShowDogWindow");
 		Assert.True(User.MenuItem(oZoznam, "Rôzne", "Oprava").Enabled);
 		Assert.True(User.MenuItem(oZoznam, "Hľadanie", "Návrat").Enabled);
 		foreach (string c in new[] { "Hľadaj", "Pokračuj", "Filter", "Index", "Suma", "Tlač" }) Assert.False(User.MenuItem(oZoznam, "Hľadanie", c).Enabled, c);
@@ -249,9 +242,9 @@ public class Part023Tests : IDisposable
 	[Fact]
 	public void ObjectLists_Opustiť_RecordFormLeftUnsaved_ListsClose()
 	{
-		Sql("insert into autpred (tmst, rodcis, rodcis1, priezvisko, ks, prav) values ('01.02.2026  10:00:03.023', " + VS + ", 1, 'Test023', '23', '.F.')");
+		User.Sql("insert into autpred (tmst, rodcis, rodcis1, priezvisko, ks, prav) values ('01.02.2026  10:00:03.023', " + VS + ", 1, 'Test023', '23', '.F.')");
 		Dogs();
-		var oZoznam = User.Menu(oShell, "Poplatky", "W Autpred2013");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "W Autpred2013");
 		var oOprava = User.Menu(oZoznam, "Rôzne", "Oprava");
 		User.Type(oOprava, "pozn", "zmena");
 		VO.TextBox.Answer = t => 6;	// Yes: leave without saving
@@ -260,7 +253,7 @@ public class Part023Tests : IDisposable
 		Assert.Equal(1, Pocet("autpred", "tmst='01.02.2026  10:00:03.023' and coalesce(pozn, '')=''"));
 		User.Menu(oZoznam, "Okno", "Opustiť");
 		Assert.True(oZoznam.__Form.IsDisposed);
-		var oPsy = User.Menu(oShell, "Poplatky", "ShowDogWindow");
+		var oPsy = User.Menu(User.Shell, "Poplatky", "ShowDogWindow");
 		User.Menu(oPsy, "Okno", "Opustiť");
 		Assert.True(oPsy.__Form.IsDisposed);
 	}
@@ -269,7 +262,7 @@ public class Part023Tests : IDisposable
 	public void PesOkno_PayerWithoutRecord_OffersNewOneAndInsertsIt()
 	{
 		VO.TextBox.Answer = t => 6;
-		var oZoznam = User.Menu(oShell, "Poplatky", "PesOkno");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "PesOkno");
 		Assert.Equal(1, (int)IVarGet(((PesOkno2013)oZoznam).Server, "RecCount"));
 		oZoznam.EndWindow();
 		Assert.Equal(1, Pocet("pes2026", "rodcis=" + VS + " and rodcis1=0 and p_dan=0 and ks='31' and priezvisko='Test023'"));
@@ -278,9 +271,9 @@ public class Part023Tests : IDisposable
 	[Fact]
 	public void W_Autpred2013_FromMenu_MachineAddedInEditForm_RecalculationSavesTax()
 	{
-		Sql("insert into autpred (tmst, rodcis, rodcis1, priezvisko, ks, prav, ulavaperc, p_dan) values ('01.02.2026  10:00:01.023', " + VS + ", 1, 'Test023', '31', '.F.', 10, 0)");
-		Sql("insert into sub_autpred (tmst, rodcis, rodcis1, porcis, druh, sadzba, predpis) values ('01.02.2026  10:00:01.023', " + VS + ", 1, 1, 'nápoje', 100, 100)");
-		var oZoznam = User.Menu(oShell, "Poplatky", "W AutPred");
+		User.Sql("insert into autpred (tmst, rodcis, rodcis1, priezvisko, ks, prav, ulavaperc, p_dan) values ('01.02.2026  10:00:01.023', " + VS + ", 1, 'Test023', '31', '.F.', 10, 0)");
+		User.Sql("insert into sub_autpred (tmst, rodcis, rodcis1, porcis, druh, sadzba, predpis) values ('01.02.2026  10:00:01.023', " + VS + ", 1, 1, 'nápoje', 100, 100)");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "W AutPred");
 		Assert.Equal("AUTPRED", G.G_DBNAME);
 		var oOprava = User.Menu(oZoznam, "Rôzne", "Oprava");
 		var oAutomat = User.Press(oOprava, "btnsubPridaj");
@@ -293,7 +286,7 @@ public class Part023Tests : IDisposable
 		oOprava.EndWindow();
 		VO.TextBox.Answer = t => 1;
 		oZoznam.EndWindow();
-		oZoznam = User.Menu(oShell, "Poplatky", "W Autpred2013");
+		oZoznam = User.Menu(User.Shell, "Poplatky", "W Autpred2013");
 		User.Menu(oZoznam, "Užívateľ", "1");	// the settings (CelkovyPrepocet) let the user recalculate all records
 		// machines 150, relief 10 %
 		Assert.Equal(1, Pocet("autpred", "tmst='01.02.2026  10:00:01.023' and pocet=2 and predpis=150 and ulava=15 and p_dan=135"));
@@ -304,10 +297,10 @@ public class Part023Tests : IDisposable
 	[Fact]
 	public void W_Autpred2013_EditFormListsMachines_ButtonsActOnThePickedOne()
 	{
-		Sql("insert into autpred (tmst, rodcis, rodcis1, priezvisko, ks, prav) values ('01.02.2026  10:00:02.023', " + VS + ", 1, 'Test023', '23', '.F.')");
-		Sql("insert into sub_autpred (tmst, rodcis, rodcis1, porcis, druh, vyrob_cislo, sadzba, predpis) values ('01.02.2026  10:00:02.023', " + VS + ", 1, 1, '01', 'V-11', 100, 100), "
+		User.Sql("insert into autpred (tmst, rodcis, rodcis1, priezvisko, ks, prav) values ('01.02.2026  10:00:02.023', " + VS + ", 1, 'Test023', '23', '.F.')");
+		User.Sql("insert into sub_autpred (tmst, rodcis, rodcis1, porcis, druh, vyrob_cislo, sadzba, predpis) values ('01.02.2026  10:00:02.023', " + VS + ", 1, 1, '01', 'V-11', 100, 100), "
 			+ "('01.02.2026  10:00:02.023', " + VS + ", 1, 2, '02', 'C-22', 150, 150)");
-		var oZoznam = User.Menu(oShell, "Poplatky", "W Autpred2013");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "W Autpred2013");
 		var oOprava = (VO.DataWindow)User.Menu(oZoznam, "Rôzne", "Oprava");
 		var oStroje = (VO.DataWindow)__Usual.ToObject(IVarGet(oOprava, "oSFSub_Autpred"));
 		Assert.Same(oOprava.__Canvas, oStroje.__Form.Parent);
@@ -330,11 +323,11 @@ public class Part023Tests : IDisposable
 	{
 		G.G_RODCIS = VS + 1;
 		VO.TextBox.Answer = t => 6;
-		var oZoznam = User.Menu(oShell, "Poplatky", "ShowCarsNotVat");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "ShowCarsNotVat");
 		Assert.Equal(1, Pocet("autnevyh", "rodcis=" + (VS + 1) + " and pocet=0 and ulavaperc=0 and p_dan=0 and ks='24'"));
-		Sql("insert into sub_autnevyh (tmst, rodcis, rodcis1, porcis, druh, sadzba, predpis) select tmst, rodcis, 1, 1, 'hra', 300, 300 from autnevyh where rodcis=" + (VS + 1));
+		User.Sql("insert into sub_autnevyh (tmst, rodcis, rodcis1, porcis, druh, sadzba, predpis) select tmst, rodcis, 1, 1, 'hra', 300, 300 from autnevyh where rodcis=" + (VS + 1));
 		User.Menu(oZoznam, "Užívateľ", "2");
-		Sql("delete from sub_autnevyh where rodcis=" + (VS + 1));
+		User.Sql("delete from sub_autnevyh where rodcis=" + (VS + 1));
 		Assert.Contains("300.00", System.IO.File.ReadAllText(Path.Combine(G.G_TEMP_TXT, "zobraz.txt")));
 		Assert.Equal(1, Pocet("autnevyh", "rodcis=" + (VS + 1) + " and p_dan=0"));
 		oZoznam.EndWindow();
@@ -343,9 +336,9 @@ public class Part023Tests : IDisposable
 	[Fact]
 	public void RealEstateWindows_OpenThroughOpenerWithPayersObjects()
 	{
-		Assert.Equal(2, (int)IVarGet(((StavbyOkno)User.Menu(oShell, "Daň z nehnuteľností", "StavbyOkno")).Server, "RecCount"));
-		Assert.Equal(2, (int)IVarGet(((BytOkno)User.Menu(oShell, "Daň z nehnuteľností", "BytOkno")).Server, "RecCount"));
-		var oPozemky = (PozemkyOkno)User.Menu(oShell, "Daň z nehnuteľností", "PozemkyOkno");
+		Assert.Equal(2, (int)IVarGet(((StavbyOkno)User.Menu(User.Shell, "Daň z nehnuteľností", "StavbyOkno")).Server, "RecCount"));
+		Assert.Equal(2, (int)IVarGet(((BytOkno)User.Menu(User.Shell, "Daň z nehnuteľností", "BytOkno")).Server, "RecCount"));
+		var oPozemky = (PozemkyOkno)User.Menu(User.Shell, "Daň z nehnuteľností", "PozemkyOkno");
 		Assert.Equal("12/3", AllTrim(AsString(oPozemky.FIELDGET(new __Symbol("parcela")))));
 	}
 
@@ -356,12 +349,12 @@ public class Part023Tests : IDisposable
 		VO.TextBox.Answer = t => { cSprava += AsString(IVarGet(t, "Caption")) + "|"; return 1; };
 		try
 		{
-			Assert.False(oShell.StmtExec("update pes2026 set nestlpec=1 where rodcis=" + VS));
+			Assert.False(User.Shell.StmtExec("update pes2026 set nestlpec=1 where rodcis=" + VS));
 		}
 		finally
 		{
 			VO.TextBox.Answer = null;
-			oShell.Rollback();
+			User.Shell.Rollback();
 		}
 		Assert.Contains("Chyba SQL", cSprava);
 	}
@@ -369,16 +362,16 @@ public class Part023Tests : IDisposable
 	[Fact]
 	public void DogBreeds_FromMenu_NewRowSaved_BiteReasonsFromDogForm()
 	{
-		var oZoznam = User.Menu(oShell, "Číselníky", "W DovodUhryz2013");
+		var oZoznam = User.Menu(User.Shell, "Číselníky", "W DovodUhryz2013");
 		Assert.Equal(Pocet("pes_plemena", "1=1"), (int)IVarGet(((VO.DataWindow)oZoznam).Server, "RecCount"));
 		var oOprava = User.Menu(oZoznam, "Rôzne", "Nová veta");
 		User.Type(oOprava, "Dovod", "Test023 hladkosrstý");
 		User.Menu(oOprava, "Okno", "OK");
 		Assert.Equal(1, Pocet("pes_plemena", "dovod='Test023 hladkosrstý'"));
-		Sql("delete from pes_plemena where dovod like 'Test023%'");
+		User.Sql("delete from pes_plemena where dovod like 'Test023%'");
 		oZoznam.EndWindow();
 		Dogs();
-		var oPes = User.Menu(User.Menu(oShell, "Poplatky", "PesOkno"), "Rôzne", "Oprava");
+		var oPes = User.Menu(User.Menu(User.Shell, "Poplatky", "PesOkno"), "Rôzne", "Oprava");
 		var oDovody = (VO.DataWindow)User.Press(oPes, "btnEditDovod");
 		Assert.Equal(Pocet("pes_dovod_uhryz", "1=1"), (int)IVarGet(oDovody.Server, "RecCount"));
 		Assert.Equal("DOVOD", TaxForms.Functions.Ciselnik);

@@ -12,8 +12,6 @@ using U = UTILDZN.Functions;
 [Collection("Part014")]
 public class Part028Tests : IDisposable
 {
-	private static readonly Lazy<ShellOkno> oShell = new Lazy<ShellOkno>(() => G.oShellOkno
-		?? DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini")));
 	private const int RODCIS = 28001;
 	private readonly string cRok, cFormatName;
 	private readonly string[] aFormat, aFormatBezRoku;
@@ -21,32 +19,26 @@ public class Part028Tests : IDisposable
 
 	public Part028Tests()
 	{
-		var s = oShell.Value;
+		var s = User.Shell;
 		cRok = G.G_ROK; cFormatName = G.FORMATNAME; aFormat = G.G_FORMAT; aFormatBezRoku = G.G_FORMAT_BEZ_ROK;
 		G.G_ROK = "2026"; G.G_RODCIS = RODCIS; G.G_PRIEZV = "Test028"; G.PAR_INDEX = "";
 		TextBox.Answer = t => { cSprava += t.Caption + ": " + t.Message + "\n"; return 6; };
 		DialogWindow.ShowHook = d => { };
-		Sql("delete from rozvoj2026 where rodcis between 28000 and 28999");
-		Sql("insert into rozvoj2026 (tmst, rodcis, rodcis1, priezvisko, ks, prav, druh1, ulica, supis, parcela, popis, celkvymera1, znizenie1, sadzba1, uhrp_dan, p_dan, a_ins) "
+		User.Sql("delete from rozvoj2026 where rodcis between 28000 and 28999");
+		User.Sql("insert into rozvoj2026 (tmst, rodcis, rodcis1, priezvisko, ks, prav, druh1, ulica, supis, parcela, popis, celkvymera1, znizenie1, sadzba1, uhrp_dan, p_dan, a_ins) "
 			+ "values ('T028-1', 28001, 0, 'Test028', '44', '.F.', '01 Stavba na bývanie', 'Hlavná', '12', 123450, 'dom', 0, 0, 0, 0, 0, '2026')");
 	}
 
 	public void Dispose()
 	{
-		Sql("delete from rozvoj2026 where rodcis between 28000 and 28999");
-		Sql("delete from zurnal where rodcis between 28000 and 28999");
-		foreach (string t in new[] { "evidpopl", "nedopl", "uhrady" }) Sql("delete from " + t + " where rodcis between 28000 and 28999");
+		User.Sql("delete from rozvoj2026 where rodcis between 28000 and 28999");
+		User.Sql("delete from zurnal where rodcis between 28000 and 28999");
+		foreach (string t in new[] { "evidpopl", "nedopl", "uhrady" }) User.Sql("delete from " + t + " where rodcis between 28000 and 28999");
 		G.G_ROK = cRok; G.FORMATNAME = cFormatName; G.G_FORMAT = aFormat; G.G_FORMAT_BEZ_ROK = aFormatBezRoku;
 		TextBox.Answer = null; DialogWindow.ShowHook = null;
 	}
 
-	private static void Sql(string c)
-	{
-		Assert.True(oShell.Value.StmtExec(c));
-		oShell.Value.Commit();
-	}
-
-	private static RozvojOkno Otvor() => (RozvojOkno)User.Menu(oShell.Value, "Poplatky", "Poplatok za rozvoj");
+	private static RozvojOkno Otvor() => (RozvojOkno)User.Menu(User.Shell, "Poplatky", "Poplatok za rozvoj");
 
 	private static RozvojOkno Oprava(RozvojOkno oZoznam) => (RozvojOkno)User.Menu(oZoznam, "Rôzne", "Oprava");
 
@@ -73,7 +65,7 @@ public class Part028Tests : IDisposable
 	[Fact]
 	public void Correction_OffersTheBuildingKindsOfTheRates_TheChosenOneSaved()
 	{
-		Sql("update rozvoj2026 set druh1='' where tmst='T028-1'");
+		User.Sql("update rozvoj2026 set druh1='' where tmst='T028-1'");
 		var oOprava = Oprava(Otvor());
 		Assert.Equal(3, ((ComboBox)User.Control(oOprava, "DRUH")).ItemCount);	// koef ROZ 01 and 02, and none
 		User.Type(oOprava, "DRUH", "02 " + "Stavba na podnikanie".PadRight(56));
@@ -82,13 +74,13 @@ public class Part028Tests : IDisposable
 		User.Menu(oOprava, "Okno", "OK");
 		Assert.DoesNotContain("Nezadaný druh stavby", cSprava);
 		Assert.Equal(1, (int)U.SelectPocet("rozvoj2026", "tmst='T028-1' and druh1 like '02 Stavba na podnikanie%'"));
-		foreach (var o in oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<RozvojOkno>().ToList()) o.EndWindow();
+		foreach (var o in User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<RozvojOkno>().ToList()) o.EndWindow();
 	}
 
 	[Fact]
 	public void NewRecord_FromMenu_InsertsPayersNextRow_OpustitRemovesIt()
 	{
-		var oZoznam = User.Menu(oShell.Value, "Poplatky", "Poplatok za rozvoj");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "Poplatok za rozvoj");
 		var oOprava = User.Menu(oZoznam, "Rôzne", "Nová veta");
 		Assert.Equal(1, (int)U.SelectPocet("rozvoj2026", "rodcis=28001 and rodcis1=1 and a_ins='_INS' and priezvisko='Test028'"));
 		Assert.Equal(1, (int)U.SelectPocet("zurnal", "rodcis=28001 and operacia='N' and tabulka='Rozvoj'"));
@@ -104,14 +96,14 @@ public class Part028Tests : IDisposable
 		var oZoznam = Otvor();
 		User.Menu(User.Menu(oZoznam, "Rôzne", "Nová veta"), "Okno", "Opustiť");	// took the KS 44 of the payer's row
 		oZoznam.EndWindow();
-		Sql("insert into evidpopl (rodcis, priezvisko, prav) values (28003, 'Test028c', '.F.')");
+		User.Sql("insert into evidpopl (rodcis, priezvisko, prav) values (28003, 'Test028c', '.F.')");
 		G.G_RODCIS = 28003;
 		oZoznam = Otvor();
 		Assert.Equal(0, ((SQLSelect)oZoznam.Server).RecCount);
 		var oOprava = User.Menu(oZoznam, "Rôzne", "Nová veta");
 		Assert.Equal(1, (int)U.SelectPocet("rozvoj2026", "rodcis=28003 and ks='29' and priezvisko='Test028c'"));
 		User.Menu(oOprava, "Okno", "Opustiť");
-		foreach (var o in oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<RozvojOkno>().ToList()) o.EndWindow();
+		foreach (var o in User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<RozvojOkno>().ToList()) o.EndWindow();
 	}
 
 	[Fact]
@@ -142,13 +134,13 @@ public class Part028Tests : IDisposable
 	[Fact]
 	public void Pom_nedopl_NewArrearsRowInsertedInTableOrder()
 	{
-		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav) values (28002, 'Test028', 'Ján', '.F.')");
+		User.Sql("insert into evidpopl (rodcis, priezvisko, meno, prav) values (28002, 'Test028', 'Ján', '.F.')");
 		G.G_RODCIS = 28002;
-		var oZoznam = (NedoplOkno)__Usual.ToObject(XSharp.RT.Functions.Send(oShell.Value, "Pom_nedopl"));
+		var oZoznam = (NedoplOkno)__Usual.ToObject(XSharp.RT.Functions.Send(User.Shell, "Pom_nedopl"));
 		int nPred = (int)U.SelectPocet("nedopl", "rodcis=28002");
 		oZoznam.Rôzne_Nová_veta();
 		Assert.Equal(nPred + 1, (int)U.SelectPocet("nedopl", "rodcis=28002"));
 		Assert.Equal(nPred + 1, (int)U.SelectPocet("nedopl", "rodcis=28002 and a_rok='_INS' and priezvisko='Test028' and datvyrub<>''"));
-		foreach (var o in oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<NedoplOkno>().ToList()) o.EndWindow();
+		foreach (var o in User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<NedoplOkno>().ToList()) o.EndWindow();
 	}
 }

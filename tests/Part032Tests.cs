@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using XSharp;
 using Xunit;
@@ -11,19 +10,12 @@ using static XSharp.RT.Functions;
 public class Part032Tests : IDisposable
 {
 	private const int RODCIS = 32001;
-	private static ShellOkno Shell => G.oShellOkno ?? DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini"));
 	private readonly System.Collections.Generic.List<string> aSpravy = new System.Collections.Generic.List<string>();
-
-	private static void Sql(string c)
-	{
-		Assert.True(Shell.StmtExec(c));
-		Shell.Commit();
-	}
 
 	public Part032Tests()
 	{
 		Dispose();
-		Sql("insert into evidpopl (tmst, rodcis, priezvisko, prav) values ('T032A', " + RODCIS + ", 'Trhovník', '.F.')");
+		User.Sql("insert into evidpopl (tmst, rodcis, priezvisko, prav) values ('T032A', " + RODCIS + ", 'Trhovník', '.F.')");
 		VO.TextBox.Answer = t => { aSpravy.Add(t.Caption + ": " + t.Message); return 6; };
 		G.G_RODCIS = RODCIS;
 	}
@@ -31,15 +23,15 @@ public class Part032Tests : IDisposable
 	public void Dispose()
 	{
 		VO.TextBox.Answer = null;
-		foreach (var u in Shell.GetAllChildren()) Send(u, "EndWindow");
-		foreach (string c in new[] { "verej", "jasle", "rybarsky" }) Sql("delete from " + c + G.G_ROK + " where rodcis=" + RODCIS);
-		Sql("delete from evidpopl where rodcis=" + RODCIS + "; delete from zurnal where rodcis=" + RODCIS);
+		foreach (var u in User.Shell.GetAllChildren()) Send(u, "EndWindow");
+		foreach (string c in new[] { "verej", "jasle", "rybarsky" }) User.Sql("delete from " + c + G.G_ROK + " where rodcis=" + RODCIS);
+		User.Sql("delete from evidpopl where rodcis=" + RODCIS + "; delete from zurnal where rodcis=" + RODCIS);
 	}
 
 	[Fact]
 	public void W_Verej_NewRowOfTheKind_TaxOfItsDaysSaved()
 	{
-		var oOkno = User.Menu(Shell, "Poplatky", "W Verej");
+		var oOkno = User.Menu(User.Shell, "Poplatky", "W Verej");
 		Assert.IsType<W_Verej>(oOkno);
 		User.Menu(oOkno, "Rôzne", "Nová veta");
 		User.Type(oOkno, "popis", "Stánok");
@@ -54,7 +46,7 @@ public class Part032Tests : IDisposable
 	[Fact]
 	public void W_JasleDS_NewRow_MonthSavedAsTyped()
 	{
-		var oOkno = User.Menu(Shell, "Poplatky", "W JasleDS");
+		var oOkno = User.Menu(User.Shell, "Poplatky", "W JasleDS");
 		User.Menu(oOkno, "Rôzne", "Nová veta");
 		User.Type(oOkno, "datumod1", "05.01." + G.G_ROK);
 		User.Type(oOkno, "POCDNI1", "20");
@@ -66,9 +58,9 @@ public class Part032Tests : IDisposable
 	[Fact]
 	public void W_Rybarsky133_NovaVeta_OpensItsBlankForm()
 	{
-		var oZoznam = User.Menu(Shell, "Poplatky", "W Rybarsky133");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "W Rybarsky133");
 		User.Menu(oZoznam, "Rôzne", "Nová veta");
-		Assert.Contains(Shell.GetAllChildren().Select(u => AsString(IVarGet(u, "Caption"))), c => c.StartsWith("[Správne poplatky - oprava]"));
+		Assert.Contains(User.Shell.GetAllChildren().Select(u => AsString(IVarGet(u, "Caption"))), c => c.StartsWith("[Správne poplatky - oprava]"));
 		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("rybarsky" + G.G_ROK, "rodcis=" + RODCIS + " and combopopis=''"));
 	}
 }

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using XSharp;
 using Xunit;
 using G = Global.Functions;
@@ -16,25 +15,15 @@ public class Part033Tests
 {
 	private const int RODCIS = 33001;
 
-	private static ShellOkno Shell()
-	{
-		return G.oShellOkno ?? DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini"));
-	}
-
-	private static void Sql(string c)
-	{
-		Assert.True(Shell().StmtExec(c));
-		Shell().Commit();
-	}
 
 	/// <summary>The list of a menu entry over the payer's one row (inserted by cInsert), and the edit form that Rôzne > Oprava opens over it.</summary>
 	private static (VO.Window oList, VO.Window oEdit) Otvor(string cMenu, string cInsert, string cCaption)
 	{
-		Sql(cInsert);
+		User.Sql(cInsert);
 		G.G_RODCIS = RODCIS;
-		var oList = User.Menu(Shell(), "Poplatky", cMenu);
+		var oList = User.Menu(User.Shell, "Poplatky", cMenu);
 		User.Menu(oList, "Rôzne", "Oprava");
-		return (oList, System.Linq.Enumerable.Single(System.Linq.Enumerable.OfType<VO.Window>(System.Linq.Enumerable.Select(Shell().GetAllChildren(), u => __Usual.ToObject(u))), w => w.Caption.StartsWith(cCaption)));
+		return (oList, System.Linq.Enumerable.Single(System.Linq.Enumerable.OfType<VO.Window>(System.Linq.Enumerable.Select(User.Shell.GetAllChildren(), u => __Usual.ToObject(u))), w => w.Caption.StartsWith(cCaption)));
 	}
 
 	/// <summary>The JPD24 list with one row of the payer, and its edit form.</summary>
@@ -47,10 +36,9 @@ public class Part033Tests
 
 	private static void Zmaz()
 	{
-		Shell();
-		foreach (var u in Shell().GetAllChildren()) Send(u, "EndWindow");
-		Sql("delete from jpd24" + G.G_ROK + " where rodcis=" + RODCIS);
-		Sql("delete from zurnal where rodcis=" + RODCIS);
+		foreach (var u in User.Shell.GetAllChildren()) Send(u, "EndWindow");
+		User.Sql("delete from jpd24" + G.G_ROK + " where rodcis=" + RODCIS);
+		User.Sql("delete from zurnal where rodcis=" + RODCIS);
 	}
 
 	private static __Usual PDan() => UTILDZN.Functions.SelectValueNumeric("jpd24" + G.G_ROK, "p_dan", "rodcis=" + RODCIS);
@@ -115,9 +103,9 @@ public class Part033Tests
 	{
 		Zmaz();
 		string cTable = "ubytkap" + G.G_ROK;
-		Sql("delete from " + cTable + " where rodcis=" + RODCIS);
+		User.Sql("delete from " + cTable + " where rodcis=" + RODCIS);
 		// a payment of 5 paired with the row: its paid amount
-		Sql("insert into uhrady (id, rodcis, rodcis1, kspopl, druh, dd, suma, a_rok) values ('T033U', " + RODCIS + ", 1, '99', '6', 'DaP', 5, '2026')");
+		User.Sql("insert into uhrady (id, rodcis, rodcis1, kspopl, druh, dd, suma, a_rok) values ('T033U', " + RODCIS + ", 1, '99', '6', 'DaP', 5, '2026')");
 		var (_, oEdit) = Otvor("UBYTKAP", "insert into " + cTable + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, ubytkap, sadzba, ulava) values ('T033U', "
 			+ RODCIS + ", 1, 'Penzión', '99', '.F.', 10, 1.5, 2)", "[Ubytovanie-oprava]");
 		User.Type(oEdit, "ubytkap", "12");
@@ -125,8 +113,8 @@ public class Part033Tests
 		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet(cTable, "rodcis=" + RODCIS + " and ubytkap=12 and p_dan=16 and spolu=11 and priezvisko='Penzión'"));
 		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zurnal", "rodcis=" + RODCIS + " and tabulka like '" + cTable + "' and operacia='U'"));
 		Zmaz();
-		Sql("delete from " + cTable + " where rodcis=" + RODCIS);
-		Sql("delete from uhrady where rodcis=" + RODCIS);
+		User.Sql("delete from " + cTable + " where rodcis=" + RODCIS);
+		User.Sql("delete from uhrady where rodcis=" + RODCIS);
 	}
 }
 
@@ -135,19 +123,12 @@ public class Part033Tests
 public class Part031Tests : IDisposable
 {
 	private const int RODCIS = 31001, RODCIS2 = 31002;
-	private static ShellOkno Shell => G.oShellOkno ?? DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini"));
 	private static int Pocet(string cWhere) => (int)UTILDZN.Functions.SelectPocet("ubytkap" + G.G_ROK, cWhere);
-
-	private static void Sql(string c)
-	{
-		Assert.True(Shell.StmtExec(c));
-		Shell.Commit();
-	}
 
 	public Part031Tests()
 	{
 		Dispose();
-		Sql("insert into evidpopl (tmst, rodcis, priezvisko, prav) values ('T031A', " + RODCIS + ", 'Penzión', '.F.'), ('T031B', " + RODCIS2 + ", 'Hotel', '.F.')");
+		User.Sql("insert into evidpopl (tmst, rodcis, priezvisko, prav) values ('T031A', " + RODCIS + ", 'Penzión', '.F.'), ('T031B', " + RODCIS2 + ", 'Hotel', '.F.')");
 		VO.TextBox.Answer = t => 6;
 		G.G_RODCIS = RODCIS;
 	}
@@ -156,17 +137,17 @@ public class Part031Tests : IDisposable
 	{
 		VO.TextBox.Answer = null;
 		VO.DialogWindow.ShowHook = null;
-		foreach (var u in Shell.GetAllChildren()) Send(u, "EndWindow");
-		foreach (string c in new[] { "ubytkap" + G.G_ROK, "evidpopl", "zurnal", "uhrady" }) Sql("delete from " + c + " where rodcis in (" + RODCIS + "," + RODCIS2 + ")");
+		foreach (var u in User.Shell.GetAllChildren()) Send(u, "EndWindow");
+		foreach (string c in new[] { "ubytkap" + G.G_ROK, "evidpopl", "zurnal", "uhrady" }) User.Sql("delete from " + c + " where rodcis in (" + RODCIS + "," + RODCIS2 + ")");
 	}
 
 	[Fact]
 	public void NovaVeta_KopiaZaznamu_VymazVetu_FromTheListMenus()
 	{
-		var oZoznam = User.Menu(Shell, "Poplatky", "UBYTKAP");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "UBYTKAP");
 		User.Menu(oZoznam, "Rôzne", "Nová veta");
 		Assert.Equal(1, Pocet("rodcis=" + RODCIS + " and rodcis1=1 and priezvisko='Penzión'"));
-		Assert.True(System.Linq.Enumerable.Any(Shell.GetAllChildren(), u => AsString(IVarGet(u, "Caption")).StartsWith("[Ubytovanie-oprava]")));
+		Assert.True(System.Linq.Enumerable.Any(User.Shell.GetAllChildren(), u => AsString(IVarGet(u, "Caption")).StartsWith("[Ubytovanie-oprava]")));
 		User.Menu(oZoznam, "Užívateľ", "KopiaZaznamu");
 		Assert.Equal(1, Pocet("rodcis=" + RODCIS + " and rodcis1=2"));
 		User.Menu(oZoznam, "Rôzne", "Vymaž vetu");
@@ -178,10 +159,10 @@ public class Part031Tests : IDisposable
 	[Fact]
 	public void Uzivatel6_ListsThePaymentsOfTheAccommodationFee()
 	{
-		Sql("insert into ubytkap" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav) values ('T031U', " + RODCIS + ", 1, 'Penzión', '99', '.F.')");
-		Sql("insert into uhrady (id, datuhr, suma, rodcis, rodcis1, kspopl) select 'T031P' || n, '10/04/" + G.G_ROK + "', s, " + RODCIS + ", 1, k from (values (1, 6.25, "
+		User.Sql("insert into ubytkap" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav) values ('T031U', " + RODCIS + ", 1, 'Penzión', '99', '.F.')");
+		User.Sql("insert into uhrady (id, datuhr, suma, rodcis, rodcis1, kspopl) select 'T031P' || n, '10/04/" + G.G_ROK + "', s, " + RODCIS + ", 1, k from (values (1, 6.25, "
 			+ "(select kspopl from uctzdroj.cispopl where ks='ubytkap' and rok='" + G.G_ROK + "')), (2, 9.75, '31')) v(n, s, k)");
-		var oZoznam = User.Menu(Shell, "Poplatky", "UBYTKAP");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "UBYTKAP");
 		string cUhrady = null;
 		VO.DialogWindow.ShowHook = d => cUhrady = d.GetControl("UHRADY").TextValue;
 		User.Menu(oZoznam, "Užívateľ", "6");
@@ -192,8 +173,8 @@ public class Part031Tests : IDisposable
 	[Fact]
 	public void Uzivatel1_RecomputesEveryRow_Uzivatel7_MovesTheRow()
 	{
-		Sql("insert into ubytkap" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, ubytkap, sadzba, ulava) values ('T031U', " + RODCIS + ", 1, 'Penzión', '99', '.F.', 10, 1.5, 2)");
-		var oZoznam = User.Menu(Shell, "Poplatky", "UBYTKAP");	// the settings (CelkovyPrepocet) allow the whole recalculation
+		User.Sql("insert into ubytkap" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, ubytkap, sadzba, ulava) values ('T031U', " + RODCIS + ", 1, 'Penzión', '99', '.F.', 10, 1.5, 2)");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "UBYTKAP");	// the settings (CelkovyPrepocet) allow the whole recalculation
 		VO.DialogWindow.ShowHook = d => Send(d, "Vsetky");
 		User.Menu(oZoznam, "Užívateľ", "1");
 		Assert.Equal((13.0, 13.0), ((double)UTILDZN.Functions.SelectValueNumeric("ubytkap" + G.G_ROK, "p_dan", "rodcis=" + RODCIS), (double)UTILDZN.Functions.SelectValueNumeric("ubytkap" + G.G_ROK, "spolu", "rodcis=" + RODCIS)));
@@ -208,18 +189,11 @@ public class Part031Tests : IDisposable
 public class Part033MenuTests : IDisposable
 {
 	private const int RODCIS = 33101;
-	private static ShellOkno Shell => G.oShellOkno ?? DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini"));
-
-	private static void Sql(string c)
-	{
-		Assert.True(Shell.StmtExec(c));
-		Shell.Commit();
-	}
 
 	public Part033MenuTests()
 	{
 		Dispose();
-		Sql("insert into evidpopl (tmst, rodcis, priezvisko, prav) values ('T033M', " + RODCIS + ", 'Odkázaný', '.F.')");
+		User.Sql("insert into evidpopl (tmst, rodcis, priezvisko, prav) values ('T033M', " + RODCIS + ", 'Odkázaný', '.F.')");
 		G.G_RODCIS = RODCIS;
 		VO.TextBox.Answer = t => 1;
 	}
@@ -227,9 +201,9 @@ public class Part033MenuTests : IDisposable
 	public void Dispose()
 	{
 		VO.TextBox.Answer = null;
-		foreach (var u in Shell.GetAllChildren()) Send(u, "EndWindow");
-		foreach (string c in new[] { "zmluvynajb", "jpd24", "jpd27", "jpdfv", "socialnep", "hroby", "ubytkap" }) Sql("delete from " + c + G.G_ROK + " where rodcis=" + RODCIS);
-		foreach (string c in new[] { "evidpopl", "zurnal" }) Sql("delete from " + c + " where rodcis=" + RODCIS);
+		foreach (var u in User.Shell.GetAllChildren()) Send(u, "EndWindow");
+		foreach (string c in new[] { "zmluvynajb", "jpd24", "jpd27", "jpdfv", "socialnep", "hroby", "ubytkap" }) User.Sql("delete from " + c + G.G_ROK + " where rodcis=" + RODCIS);
+		foreach (string c in new[] { "evidpopl", "zurnal" }) User.Sql("delete from " + c + " where rodcis=" + RODCIS);
 	}
 
 	/// <summary>A new row of a fee opened after another fee's window (the nursery, code JAS) carries its own fee's code of the
@@ -243,9 +217,9 @@ public class Part033MenuTests : IDisposable
 	[InlineData("UBYTKAP")]
 	public void NovaVeta_AfterAnotherFee_TheRowCarriesItsOwnFeesCode(string cMenu)
 	{
-		User.Menu(Shell, "Poplatky", "W JasleDS");
+		User.Menu(User.Shell, "Poplatky", "W JasleDS");
 		G.G_RODCIS = RODCIS;
-		var oZoznam = User.Menu(Shell, "Poplatky", cMenu);
+		var oZoznam = User.Menu(User.Shell, "Poplatky", cMenu);
 		User.Menu(oZoznam, "Rôzne", "Nová veta");
 		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet(cMenu + G.G_ROK, "rodcis=" + RODCIS + " and ks<>'JAS' and ks=(select kspopl from uctzdroj.cispopl where ks='"
 			+ cMenu.ToLowerInvariant() + "' and rok='" + G.G_ROK + "')"));
@@ -257,9 +231,9 @@ public class Part033MenuTests : IDisposable
 	[InlineData("SOCIALNEP", 0.0)]
 	public void NovaVeta_FormComputesTheBenefitAndSaves(string cMenu, double nPDan)
 	{
-		var oZoznam = User.Menu(Shell, "Poplatky", cMenu);
+		var oZoznam = User.Menu(User.Shell, "Poplatky", cMenu);
 		User.Menu(oZoznam, "Rôzne", "Nová veta");
-		var oOprava = (VO.Window)System.Linq.Enumerable.Single(System.Linq.Enumerable.Select(Shell.GetAllChildren(), u => __Usual.ToObject(u)), w => ((VO.Window)w).Caption.StartsWith("[Soc.dávky-oprava]"));
+		var oOprava = (VO.Window)System.Linq.Enumerable.Single(System.Linq.Enumerable.Select(User.Shell.GetAllChildren(), u => __Usual.ToObject(u)), w => ((VO.Window)w).Caption.StartsWith("[Soc.dávky-oprava]"));
 		User.Type(oOprava, "pravoplatnost", "01." + G.G_ROK.Substring(2));
 		User.Type(oOprava, "uhrp_dan", "30");
 		if (cMenu != "SOCIALNEP") User.Type(oOprava, "davkaHot", "100");
@@ -271,9 +245,9 @@ public class Part033MenuTests : IDisposable
 	[Fact]
 	public void SOCIALNEP_TextTypedIntoItsCombos_Saved()
 	{
-		var oZoznam = User.Menu(Shell, "Poplatky", "SOCIALNEP");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "SOCIALNEP");
 		User.Menu(oZoznam, "Rôzne", "Nová veta");
-		var oOprava = (VO.Window)System.Linq.Enumerable.Single(System.Linq.Enumerable.Select(Shell.GetAllChildren(), u => __Usual.ToObject(u)), w => ((VO.Window)w).Caption.StartsWith("[Soc.dávky-oprava]"));
+		var oOprava = (VO.Window)System.Linq.Enumerable.Single(System.Linq.Enumerable.Select(User.Shell.GetAllChildren(), u => __Usual.ToObject(u)), w => ((VO.Window)w).Caption.StartsWith("[Soc.dávky-oprava]"));
 		User.Type(oOprava, "pravoplatnost", "01." + G.G_ROK.Substring(2));
 		User.Type(oOprava, "zamestnanie", "dôchodca");
 		User.Type(oOprava, "vybavuje", "Nováková");
@@ -285,15 +259,15 @@ public class Part033MenuTests : IDisposable
 	[Fact]
 	public void ZmluvyBP1_NewContract_FormSavesTheRentAndThePurposeChosenFromTheContractsList()
 	{
-		User.Menu(Shell, "Evidencia", "EvidOkno");	// the register, whose row gives the contract's VS
+		User.Menu(User.Shell, "Evidencia", "EvidOkno");	// the register, whose row gives the contract's VS
 		G.G_RODCIS = RODCIS;
-		Sql("insert into ciszmlnajb (popis) values ('Test033 účel')");
+		User.Sql("insert into ciszmlnajb (popis) values ('Test033 účel')");
 		try
 		{
-			var oZoznam = User.Menu(Shell, "Poplatky", "ZmluvyBP1");
+			var oZoznam = User.Menu(User.Shell, "Poplatky", "ZmluvyBP1");
 			Assert.StartsWith("[Zmluvy]", oZoznam.Caption);
 			User.Menu(oZoznam, "Rôzne", "Nová veta");
-			var oOprava = (VO.Window)System.Linq.Enumerable.Single(System.Linq.Enumerable.Select(Shell.GetAllChildren(), u => __Usual.ToObject(u)), w => ((VO.Window)w).Caption.StartsWith("[Zmluvy-oprava]"));
+			var oOprava = (VO.Window)System.Linq.Enumerable.Single(System.Linq.Enumerable.Select(User.Shell.GetAllChildren(), u => __Usual.ToObject(u)), w => ((VO.Window)w).Caption.StartsWith("[Zmluvy-oprava]"));
 			User.Type(oOprava, "najom1", "120");
 			User.Type(oOprava, "EVC", "B-7");
 			User.Type(oOprava, "pov_ucel", "Test033 účel");	// the purposes the form loads through the shell's NaplnG_Zmluvy
@@ -302,7 +276,7 @@ public class Part033MenuTests : IDisposable
 		}
 		finally
 		{
-			Sql("delete from ciszmlnajb where popis='Test033 účel'");
+			User.Sql("delete from ciszmlnajb where popis='Test033 účel'");
 		}
 	}
 }

@@ -12,8 +12,6 @@ using U = UTILDZN.Functions;
 // menu for the current payer, its fee rules from the rate table (koef) and the bulk recalculation that saves.
 public class Part036Tests : IDisposable
 {
-	private static readonly Lazy<ShellOkno> oShell = new Lazy<ShellOkno>(() => G.oShellOkno
-		?? DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini")));
 	private const int RODCIS = 36001;
 	private readonly string cVerzia, cRok;
 	private readonly string[] aFormat, aFormatBezRoku;
@@ -21,36 +19,30 @@ public class Part036Tests : IDisposable
 
 	public Part036Tests()
 	{
-		var s = oShell.Value;
+		var s = User.Shell;
 		cVerzia = G.G_VERSION; cRok = G.G_ROK; aFormat = G.G_FORMAT; aFormatBezRoku = G.G_FORMAT_BEZ_ROK;
 		G.G_VERSION = "Dratadex"; G.G_ROK = "2026"; G.G_RODCIS = RODCIS; G.G_CelkovyPohlad = false; G.PAR_INDEX = "";
 		TextBox.Answer = t => { cSprava += t.Caption + ": " + t.Message + "\n"; return 6; };
 		DialogWindow.ShowHook = d => (d as DialogPrepocet)?.Zmenene();
-		Sql("delete from koef where rok='2026' and skratka='SMK' and popis like '%036'");
-		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SMK', 'a1', '120 l 036', 36.5, 0, 0, 120, 0), ('2026', 'SMK', 'b1', 'vrece 036', 20, 0, 0, 0, 0)");
-		Sql("delete from odpady2026 where rodcis between 36000 and 36999");
-		Sql("insert into odpady2026 (tmst, rodcis, rodcis1, priezvisko, typ_odpad, od1, do1, pocetnadob, pocet25, ks) values ('T036-1', 36001, 1, 'Test036', '120 l 036', '01.01.2026', '31.12.2026', 2, 120, '32')");
+		User.Sql("delete from koef where rok='2026' and skratka='SMK' and popis like '%036'");
+		User.Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SMK', 'a1', '120 l 036', 36.5, 0, 0, 120, 0), ('2026', 'SMK', 'b1', 'vrece 036', 20, 0, 0, 0, 0)");
+		User.Sql("delete from odpady2026 where rodcis between 36000 and 36999");
+		User.Sql("insert into odpady2026 (tmst, rodcis, rodcis1, priezvisko, typ_odpad, od1, do1, pocetnadob, pocet25, ks) values ('T036-1', 36001, 1, 'Test036', '120 l 036', '01.01.2026', '31.12.2026', 2, 120, '32')");
 		// the payer's payments paired with his waste row (25.00) and with his sewage row of a test (20.00), as the fee's paid amount
-		Sql("delete from uhrady where rodcis between 36000 and 36999");
-		Sql("insert into uhrady (id, rodcis, rodcis1, kspopl, druh, dd, suma, a_rok) values ('T036-U1', 36001, 1, '32', '6', 'DaP', 25, '2026'), ('T036-U2', 36001, 1, '38', '6', 'DaP', 20, '2026')");
+		User.Sql("delete from uhrady where rodcis between 36000 and 36999");
+		User.Sql("insert into uhrady (id, rodcis, rodcis1, kspopl, druh, dd, suma, a_rok) values ('T036-U1', 36001, 1, '32', '6', 'DaP', 25, '2026'), ('T036-U2', 36001, 1, '38', '6', 'DaP', 20, '2026')");
 	}
 
 	public void Dispose()
 	{
-		Sql("delete from odpady2026 where rodcis between 36000 and 36999");
-		Sql("delete from zurnal where rodcis between 36000 and 36999");
-		Sql("delete from koef where rok='2026' and skratka='SMK' and popis like '%036'");
-		Sql("delete from stocne2026 where rodcis between 36000 and 36999");
-		Sql("delete from uhrady where rodcis between 36000 and 36999");
-		Sql("delete from koef where rok='2026' and skratka='SME' and druh like '036%'");
+		User.Sql("delete from odpady2026 where rodcis between 36000 and 36999");
+		User.Sql("delete from zurnal where rodcis between 36000 and 36999");
+		User.Sql("delete from koef where rok='2026' and skratka='SMK' and popis like '%036'");
+		User.Sql("delete from stocne2026 where rodcis between 36000 and 36999");
+		User.Sql("delete from uhrady where rodcis between 36000 and 36999");
+		User.Sql("delete from koef where rok='2026' and skratka='SME' and druh like '036%'");
 		G.G_VERSION = cVerzia; G.G_ROK = cRok; G.G_FORMAT = aFormat; G.G_FORMAT_BEZ_ROK = aFormatBezRoku;
 		TextBox.Answer = null; DialogWindow.ShowHook = null;
-	}
-
-	private static void Sql(string c)
-	{
-		Assert.True(oShell.Value.StmtExec(c));
-		oShell.Value.Commit();
 	}
 
 	private static __Usual Pole(string c) => U.SelectValueNumeric("odpady2026", c, "tmst='T036-1'");
@@ -98,7 +90,7 @@ public class Part036Tests : IDisposable
 	[Fact]
 	public void ReliefAboveFee_IsRefused_PartOfYearIsProrated()
 	{
-		Sql("update odpady2026 set ulava=500, od1='01.07.2026' where tmst='T036-1'");
+		User.Sql("update odpady2026 set ulava=500, od1='01.07.2026' where tmst='T036-1'");
 		var oOkno = Zoznam("W OdpadyDratadex");
 		User.Menu(oOkno, "Užívateľ", "1");
 		Assert.Contains("úľava nesmie byť väčšia", cSprava);
@@ -111,7 +103,7 @@ public class Part036Tests : IDisposable
 	[Fact]
 	public void UnknownWasteKind_IsReported()
 	{
-		Sql("update odpady2026 set typ_odpad='nezname' where tmst='T036-1'");
+		User.Sql("update odpady2026 set typ_odpad='nezname' where tmst='T036-1'");
 		var oOkno = Zoznam("W OdpadyDratadex");
 		User.Menu(oOkno, "Užívateľ", "2");
 		Assert.Contains("Nenašiel sa v číselníku", cSprava);
@@ -131,9 +123,9 @@ public class Part036Tests : IDisposable
 	public void SewageMenu_EditFormComputesWaterAndSewageFromMeterReadings_Saves()
 	{
 		// the rates of water, sewage and last year by period (the window reads slots 1, 2 and 3 of the year's SME rates)
-		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Vodné', 1.5, 1.4, 0, 1.3, 1.2), ('2026', 'SME', '036b', 'Stočné', 1, 1, 0, 1, 0.8), ('2026', 'SME', '036c', 'Minulý rok', 0, 0, 0, 0, 5)");
-		oShell.Value.NaplnKoef("SME", __Usual._NIL, true);
-		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, pocstav, platvodne1, platstocne1, ks) values ('T036-S1', 36001, 1, 'Test036', 100, 'A', 'A', '38')");
+		User.Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Vodné', 1.5, 1.4, 0, 1.3, 1.2), ('2026', 'SME', '036b', 'Stočné', 1, 1, 0, 1, 0.8), ('2026', 'SME', '036c', 'Minulý rok', 0, 0, 0, 0, 5)");
+		User.Shell.NaplnKoef("SME", __Usual._NIL, true);
+		User.Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, pocstav, platvodne1, platstocne1, ks) values ('T036-S1', 36001, 1, 'Test036', 100, 'A', 'A', '38')");
 		var oOprava = Oprava("W StocneDratadex", out Window oZoznam, "KONSTAV3", "130");
 		Assert.Equal("stocne2026", G.G_FORMAT[0]);
 		// 30 m3 in the first period: water 30 x 1.20, sewage 30 x 0.80, plus last year's 5.00
@@ -162,9 +154,9 @@ public class Part036Tests : IDisposable
 	public void EvlaDorMenu_BagKindChargesRateCollectionsQuantityBags_ReliefPercent()
 	{
 		G.G_VERSION = "EvlaDor";
-		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SMK', 'm1', 'vrece m 036', 0.5, 0, 0, 2, 0)");
-		oShell.Value.NaplnKoef("SMK", __Usual._NIL, true);
-		Sql("update odpady2026 set typ_odpad='vrece m 036', perc=10 where tmst='T036-1'");
+		User.Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SMK', 'm1', 'vrece m 036', 0.5, 0, 0, 2, 0)");
+		User.Shell.NaplnKoef("SMK", __Usual._NIL, true);
+		User.Sql("update odpady2026 set typ_odpad='vrece m 036', perc=10 where tmst='T036-1'");
 		var oOprava = Oprava("W OdpadyEvlaDor", out Window oZoznam, "STOLICKY", "26", "POC_NADOB", "3");
 		// 0.50 x 26 collections x 2 x 3 bags = 78.00, minus 10 %
 		Assert.Equal(70.2, Hodnota(oOprava, "P_DAN"), 2);
@@ -177,7 +169,7 @@ public class Part036Tests : IDisposable
 	public void ElberelMenu_EditFormProratesPartOfYear_AddsSurcharge()
 	{
 		G.G_VERSION = "Elberel";
-		Sql("update odpady2026 set poc_nadob=1 where tmst='T036-1'");
+		User.Sql("update odpady2026 set poc_nadob=1 where tmst='T036-1'");
 		var oOprava = Oprava("W OdpadyElberel", out Window oZoznam, "OD1", "01.07.2026", "PERC30", "20");
 		// 36.50 for one bin, 184 of 365 days = 18.40, plus 20 %
 		Assert.Equal(22.08, Hodnota(oOprava, "P_DAN"), 2);
@@ -190,9 +182,9 @@ public class Part036Tests : IDisposable
 	public void DravelinSewageMenu_EditFormChargesPersonsAndMeterTiers_Saves()
 	{
 		G.G_VERSION = "Dravelin";
-		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Vodné', 0, 0, 0, 2, 1), ('2026', 'SME', '036b', 'Stočné', 0, 0, 0, 3, 1), ('2026', 'SME', '036c', 'Pásmo', 0, 0, 0, 1, 1), ('2026', 'SME', '036d', 'Pásmo 3', 0, 0, 0, 1.5, 0.8)");
-		oShell.Value.NaplnKoef("SME", __Usual._NIL, true);
-		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, pocstav, konstav3, ks) values ('T036-S2', 36001, 1, 'Test036', 100, 130, '38')");
+		User.Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Vodné', 0, 0, 0, 2, 1), ('2026', 'SME', '036b', 'Stočné', 0, 0, 0, 3, 1), ('2026', 'SME', '036c', 'Pásmo', 0, 0, 0, 1, 1), ('2026', 'SME', '036d', 'Pásmo 3', 0, 0, 0, 1.5, 0.8)");
+		User.Shell.NaplnKoef("SME", __Usual._NIL, true);
+		User.Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, pocstav, konstav3, ks) values ('T036-S2', 36001, 1, 'Test036', 100, 130, '38')");
 		var oOprava = Oprava("W StocneDravelin", out Window oZoznam, "MNOZSTVO", "4", "MNOZSTVO1", "2");
 		// water 4 x 2.00, sewage 2 x 3.00, last tier 30 m3 x 1.50 x 0.80
 		Assert.Equal(50.0, Hodnota(oOprava, "P_DAN"), 2);
@@ -207,9 +199,9 @@ public class Part036Tests : IDisposable
 	public void DorvelixMenu_EditFormChargesPersonsByTheKindsRate_LessSiblingsRelief()
 	{
 		G.G_VERSION = "Dorvelix";
-		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SMK', 'a2', 'osoba 036', 0, 0, 0, 20, 0)");
-		oShell.Value.NaplnKoef("SMK", __Usual._NIL, true);
-		Sql("update odpady2026 set typ_odpad='osoba 036' where tmst='T036-1'");
+		User.Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SMK', 'a2', 'osoba 036', 0, 0, 0, 20, 0)");
+		User.Shell.NaplnKoef("SMK", __Usual._NIL, true);
+		User.Sql("update odpady2026 set typ_odpad='osoba 036' where tmst='T036-1'");
 		var oOprava = Oprava("W OdpadyDorvelix", out Window oZoznam, "POCET", "3", "POKUTY", "2");
 		// 3 persons x 20.00, relief 2 x 1.66, paid 25.00
 		Assert.Equal(56.68, Hodnota(oOprava, "P_DAN"), 2);
@@ -223,9 +215,9 @@ public class Part036Tests : IDisposable
 	public void ElberelSewageMenu_SepticTankReplacesMeteredCharges()
 	{
 		G.G_VERSION = "Elberel";
-		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Žumpa', 12, 0, 0, 1, 1)");
-		oShell.Value.NaplnKoef("SME", __Usual._NIL, true);
-		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, pocstav, konstav3, ks) values ('T036-S3', 36001, 1, 'Test036', 100, 130, '38')");
+		User.Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Žumpa', 12, 0, 0, 1, 1)");
+		User.Shell.NaplnKoef("SME", __Usual._NIL, true);
+		User.Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, pocstav, konstav3, ks) values ('T036-S3', 36001, 1, 'Test036', 100, 130, '38')");
 		var oOprava = Oprava("W StocneElberel", out Window oZoznam, "MNOZSTVO_ZUMPA", "5");
 		// 5 m3 hauled x 12.00; the meter readings count for nothing
 		Assert.Equal(60.0, Hodnota(oOprava, "P_DAN"), 2);
@@ -238,9 +230,9 @@ public class Part036Tests : IDisposable
 	public void EvlaDorSewageMenu_FlatChargeOfPersonsAndMeteredWaterAndSewage()
 	{
 		G.G_VERSION = "EvlaDor";
-		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Pásmo 4', 0, 0, 0, 2, 1), ('2026', 'SME', '036b', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036c', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036d', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036e', 'Paušál', 0, 0, 0, 1.5, 10), ('2026', 'SME', '036f', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036g', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036h', '', 0, 0, 0, 0, 0)");
-		oShell.Value.NaplnKoef("SME", __Usual._NIL, true);
-		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, pod, pdo, pocstav, konstav3, chkvodne3, chkstocne3, ks) values ('T036-S4', 36001, 1, 'Test036', '01.01.2026', '31.12.2026', 100, 130, '.T.', '.T.', '38')");
+		User.Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Pásmo 4', 0, 0, 0, 2, 1), ('2026', 'SME', '036b', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036c', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036d', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036e', 'Paušál', 0, 0, 0, 1.5, 10), ('2026', 'SME', '036f', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036g', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036h', '', 0, 0, 0, 0, 0)");
+		User.Shell.NaplnKoef("SME", __Usual._NIL, true);
+		User.Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, pod, pdo, pocstav, konstav3, chkvodne3, chkstocne3, ks) values ('T036-S4', 36001, 1, 'Test036', '01.01.2026', '31.12.2026', 100, 130, '.T.', '.T.', '38')");
 		var oOprava = Oprava("W StocneEvlaDor", out Window oZoznam, "OSOB", "2");
 		// 2 persons x 10 m3 x 1.50 for the whole year, 30 m3 metered: water 2.00, sewage 1.00
 		Assert.Equal(120.0, Hodnota(oOprava, "P_DAN"), 2);
@@ -251,7 +243,7 @@ public class Part036Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 	// Issue 15: the jobs of the waste, sewage and contract windows as the menu reaches them.
-	private static Window Zoznam(string cPolozka) => User.Menu(oShell.Value, "Poplatky", cPolozka);
+	private static Window Zoznam(string cPolozka) => User.Menu(User.Shell, "Poplatky", cPolozka);
 
 	[Fact]
 	public void NewRow_FromTheListMenu_InsertsThePayersNextRowWithTheFeesKs_OpensItsEditForm()
@@ -270,7 +262,7 @@ public class Part036Tests : IDisposable
 	[Fact]
 	public void DraroTorBulkRecalculation_FromTheMenu_SavesTheFeesByTheRates()
 	{
-		Sql("update odpady2026 set poc_nadob=2 where tmst='T036-1'");
+		User.Sql("update odpady2026 set poc_nadob=2 where tmst='T036-1'");
 		var oZoznam = Zoznam("W OdpadyDraroTor");
 		User.Menu(oZoznam, "Užívateľ", "1");
 		// two bins of 36.50 for the whole year, 25.00 paid
@@ -283,15 +275,15 @@ public class Part036Tests : IDisposable
 	[Fact]
 	public void DraroTorOwnerChange_FromTheMenu_MovesTheRowAndJournalsIt_ListKeepsTheRowLeft()
 	{
-		Sql("insert into odpady2026 (tmst, rodcis, rodcis1, priezvisko) values ('T036-2', 36001, 2, 'Test036b')");
-		Sql("delete from evidpopl where rodcis=36002; insert into evidpopl (rodcis, priezvisko, ulica, prav) values (36002, 'Novy036', 'Nova 36', '.F.')");
+		User.Sql("insert into odpady2026 (tmst, rodcis, rodcis1, priezvisko) values ('T036-2', 36001, 2, 'Test036b')");
+		User.Sql("delete from evidpopl where rodcis=36002; insert into evidpopl (rodcis, priezvisko, ulica, prav) values (36002, 'Novy036', 'Nova 36', '.F.')");
 		var oZoznam = Zoznam("W OdpadyDraroTor");
 		G.G_RODCIS = 36002;
 		User.Menu(oZoznam, "Užívateľ", "7");
 		Assert.Equal(36002, (int)Pole("rodcis"));
 		// the row carries the new owner's name and street
 		Assert.Equal(1, (int)U.SelectPocet("odpady2026", "tmst='T036-1' and priezvisko='Novy036' and ulica='Nova 36'"));
-		Sql("delete from evidpopl where rodcis=36002");
+		User.Sql("delete from evidpopl where rodcis=36002");
 		// the list of payer 36001 is read again: the one row left
 		Assert.Equal(1, ((SQLSelect)((DataWindow)oZoznam).Server).RecCount);
 		Assert.Equal(1, (int)U.SelectPocet("zurnal", "tmst='T036-1' and operacia='U' and druh='V' and rodcis=36002"));
@@ -301,7 +293,7 @@ public class Part036Tests : IDisposable
 	[Fact]
 	public void CelkPrepocetMenuItem_ChecksTheWindowsRows()
 	{
-		Sql("update odpady2026 set poc_nadob=1 where tmst='T036-1'");
+		User.Sql("update odpady2026 set poc_nadob=1 where tmst='T036-1'");
 		var oZoznam = Zoznam("W OdpadyElberel");
 		User.Menu(oZoznam, "Užívateľ", "CelkPrepocet");
 		Assert.DoesNotContain("Bez závad", cSprava);
@@ -312,8 +304,8 @@ public class Part036Tests : IDisposable
 	[Fact]
 	public void EvlaDorSewageBulkRecalculation_FromTheMenu_SavesTheFee()
 	{
-		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Pásmo 4', 0, 0, 0, 2, 1), ('2026', 'SME', '036b', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036c', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036d', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036e', 'Paušál', 0, 0, 0, 1.5, 10), ('2026', 'SME', '036f', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036g', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036h', '', 0, 0, 0, 0, 0)");
-		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, osob, pod, pdo, pocstav, konstav3, chkvodne3, chkstocne3, ks) values ('T036-S4', 36001, 1, 'Test036', 2, '01.01.2026', '31.12.2026', 100, 130, '.T.', '.T.', '38')");
+		User.Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Pásmo 4', 0, 0, 0, 2, 1), ('2026', 'SME', '036b', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036c', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036d', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036e', 'Paušál', 0, 0, 0, 1.5, 10), ('2026', 'SME', '036f', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036g', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036h', '', 0, 0, 0, 0, 0)");
+		User.Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, osob, pod, pdo, pocstav, konstav3, chkvodne3, chkstocne3, ks) values ('T036-S4', 36001, 1, 'Test036', 2, '01.01.2026', '31.12.2026', 100, 130, '.T.', '.T.', '38')");
 		var oZoznam = Zoznam("W StocneEvlaDor");
 		User.Menu(oZoznam, "Užívateľ", "1");
 		Assert.Equal(120.0, (double)U.SelectValueNumeric("stocne2026", "p_dan", "tmst='T036-S4'"));
@@ -325,11 +317,11 @@ public class Part036Tests : IDisposable
 	public void EvlaDorSewageNewRow_OfAPayerWithoutStreet_HasTheStreetEmpty()
 	{
 		G.G_VERSION = "EvlaDor";
-		Sql("delete from evidpopl where rodcis=36004; insert into evidpopl (rodcis, priezvisko, prav) values (36004, 'Bezulice036', '.F.')");
+		User.Sql("delete from evidpopl where rodcis=36004; insert into evidpopl (rodcis, priezvisko, prav) values (36004, 'Bezulice036', '.F.')");
 		G.G_RODCIS = 36004;
 		var oZoznam = Zoznam("W StocneEvlaDor");
 		User.Menu(oZoznam, "Rôzne", "Nová veta").EndWindow();
-		Sql("delete from evidpopl where rodcis=36004");
+		User.Sql("delete from evidpopl where rodcis=36004");
 		Assert.Equal(1, (int)U.SelectPocet("stocne2026", "rodcis=36004 and priezvisko='Bezulice036' and coalesce(ulica, '')=''"));
 		oZoznam.EndWindow();
 	}
@@ -340,8 +332,8 @@ public class Part036Tests : IDisposable
 	public void EvlaDorSewageForm_TabLeavingAFieldWithoutRates_ShowsTheError()
 	{
 		G.G_VERSION = "EvlaDor";
-		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko) values ('T036-S5', 36001, 1, 'Test036')");
-		oShell.Value.Show();	// the form is shown inside it, so the key moves to its next field
+		User.Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko) values ('T036-S5', 36001, 1, 'Test036')");
+		User.Shell.Show();	// the form is shown inside it, so the key moves to its next field
 		var oOprava = Oprava("W StocneEvlaDor", out Window oZoznam);
 		Exception oChyba = null;
 		System.Threading.ThreadExceptionEventHandler h = (s, e) => oChyba = e.Exception;
@@ -369,25 +361,25 @@ public class Part036Tests : IDisposable
 	[Fact]
 	public void ContractNewRow_FromTheMenu_OpensTheContractForm()
 	{
-		Sql("delete from zmluvy2026 where rodcis between 36000 and 36999");
+		User.Sql("delete from zmluvy2026 where rodcis between 36000 and 36999");
 		var oZoznam = Zoznam("W ZmluvyTorrolin");
 		User.Menu(oZoznam, "Rôzne", "Nová veta");
-		var oOprava = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_ZmluvyTorrolin>().Last();
+		var oOprava = User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_ZmluvyTorrolin>().Last();
 		Assert.Equal("[Zmluvy-oprava]", oOprava.Caption);
 		Assert.Equal(1, (int)U.SelectPocet("zmluvy2026", "rodcis=36001 and ks='45'"));
 		oOprava.EndWindow();
 		oZoznam.EndWindow();
-		Sql("delete from zmluvy2026 where rodcis between 36000 and 36999");
+		User.Sql("delete from zmluvy2026 where rodcis between 36000 and 36999");
 	}
 
 	[Fact]
 	public void ContractWindow_FromTheMenu_NewContractSavedByOK_BulkRecalculationSavesTheRent_OpustitKeepsTheRow()
 	{
-		Sql("delete from zmluvy2026 where rodcis between 36000 and 36999");
+		User.Sql("delete from zmluvy2026 where rodcis between 36000 and 36999");
 		var oZoznam = Zoznam("ContractWindow");
 		Assert.IsType<ContractWindow>(oZoznam);
 		User.Menu(oZoznam, "Rôzne", "Nová veta");
-		var oOprava = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<ContractWindow>().Last();
+		var oOprava = User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<ContractWindow>().Last();
 		User.Type(oOprava, "PREDMET", "Pozemok 036");
 		User.Type(oOprava, "VYMERA1", "20");
 		User.Type(oOprava, "SADZBA1", "2.5");
@@ -400,19 +392,19 @@ public class Part036Tests : IDisposable
 		User.Menu(oOprava, "Okno", "OK");
 		Assert.Equal(1, (int)U.SelectPocet("zmluvy2026", "rodcis=36001 and predmet='Pozemok 036' and vymera1=20 and sadzba1=2.5 and p_dan=62"));
 		Assert.Equal(1, (int)U.SelectPocet("zurnal", "rodcis=36001 and operacia='U' and tabulka='zmluvy' and hodnota=62"));	// the rent the form computed is journaled
-		Sql("update zmluvy2026 set vymera2=0 where rodcis=36001");
+		User.Sql("update zmluvy2026 set vymera2=0 where rodcis=36001");
 		User.Menu(oZoznam, "Užívateľ", "1");
 		// the bulk recalculation: 20 m2 x 2.50 in the first period
 		Assert.Equal(50.0, (double)U.SelectValueNumeric("zmluvy2026", "p_dan", "rodcis=36001"));
 		// the form left by Okno > Opustiť after an edit (confirmed): the row keeps its area
 		User.Menu(oZoznam, "Rôzne", "Oprava");
-		oOprava = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<ContractWindow>().Last();
+		oOprava = User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<ContractWindow>().Last();
 		User.Type(oOprava, "VYMERA1", "30");
 		User.Menu(oOprava, "Okno", "Opustiť");
-		Assert.DoesNotContain(oOprava, oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)));
+		Assert.DoesNotContain(oOprava, User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)));
 		Assert.Equal(1, (int)U.SelectPocet("zmluvy2026", "rodcis=36001 and vymera1=20"));
 		oZoznam.EndWindow();
-		Sql("delete from zmluvy2026 where rodcis between 36000 and 36999");
+		User.Sql("delete from zmluvy2026 where rodcis between 36000 and 36999");
 	}
 
 	[Fact]
@@ -431,14 +423,14 @@ public class Part036Tests : IDisposable
 	{
 		var oZoznam = Zoznam("W OdpadyDratadex");
 		User.Menu(oZoznam, "Rôzne", "Oprava");
-		var oOprava = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_OdpadyDratadex>().Last(w => w != oZoznam);
+		var oOprava = User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_OdpadyDratadex>().Last(w => w != oZoznam);
 		User.Type(oOprava, "PRIEZV1", "kovacova");
 		User.Type(oOprava, "MENO1", "anna");
 		User.Type(oOprava, "DATNAR1", "01.02.1980");
 		User.Press(oOprava, "BTNPRIDAT");
 		Assert.Equal(1, (int)U.SelectPocet("odpady_zoznam2026", "vla_tmst='T036-1' and priezv='Kovacova' and meno='Anna' and datnar='01.02.1980'"));
 		Assert.Equal(1, ((ListView)User.Control(oOprava, "ZOZNAMVIEW")).ItemCount);
-		Sql("delete from odpady_zoznam2026 where vla_tmst='T036-1'");
+		User.Sql("delete from odpady_zoznam2026 where vla_tmst='T036-1'");
 		oOprava.EndWindow();
 		oZoznam.EndWindow();
 	}
@@ -456,7 +448,7 @@ public class Part036Tests : IDisposable
 		User.Type(oOprava, "DATNAR1", "03.04.1983");
 		User.Press(oOprava, "BTNOK");
 		Assert.Equal(1, (int)U.SelectPocet("odpady_zoznam2026", "vla_tmst='T036-1' and priezv='Urbanova' and datnar='03.04.1983'"));
-		Sql("delete from odpady_zoznam2026 where vla_tmst='T036-1'");
+		User.Sql("delete from odpady_zoznam2026 where vla_tmst='T036-1'");
 		oOprava.EndWindow();
 		oZoznam.EndWindow();
 	}
@@ -464,12 +456,12 @@ public class Part036Tests : IDisposable
 	[Fact]
 	public void ContractForm_PurposeIsOneOfTheContractRates_FeeLessReliefSaved()
 	{
-		Sql("delete from zmluvy2026 where rodcis between 36000 and 36999");
-		Sql("insert into koef (rok, skratka, druh, popis) values ('2026', 'ZML', '036', 'pozemok 036')");
+		User.Sql("delete from zmluvy2026 where rodcis between 36000 and 36999");
+		User.Sql("insert into koef (rok, skratka, druh, popis) values ('2026', 'ZML', '036', 'pozemok 036')");
 		Zoznam("W OdpadyDratadex").EndWindow();	// the waste rates are the ones loaded last
 		var oZoznam = Zoznam("W ZmluvyTorrolin");
 		User.Menu(oZoznam, "Rôzne", "Nová veta");
-		var oOprava = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_ZmluvyTorrolin>().Last();
+		var oOprava = User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_ZmluvyTorrolin>().Last();
 		User.Type(oOprava, "POV_UCEL", "120 l 036");
 		Assert.Contains("Nenašiel sa v číselníku", cSprava);
 		User.Type(oOprava, "POV_UCEL", "pozemok 036");
@@ -478,8 +470,8 @@ public class Part036Tests : IDisposable
 		User.Menu(oOprava, "Okno", "OK");
 		Assert.Equal(90.0, (double)U.SelectValueNumeric("zmluvy2026", "p_dan", "rodcis=36001 and pov_ucel='pozemok 036'"));
 		oZoznam.EndWindow();
-		Sql("delete from zmluvy2026 where rodcis between 36000 and 36999");
-		Sql("delete from koef where rok='2026' and skratka='ZML' and druh='036'");
+		User.Sql("delete from zmluvy2026 where rodcis between 36000 and 36999");
+		User.Sql("delete from koef where rok='2026' and skratka='ZML' and druh='036'");
 	}
 
 	[Fact]
@@ -495,7 +487,7 @@ public class Part036Tests : IDisposable
 	[Fact]
 	public void CytatiaAccommodationWindow_FromTheMenu_NewRowOfThePayerInTheAccommodationTable_Listed()
 	{
-		Sql("delete from ubytkap2026 where rodcis between 36000 and 36999");
+		User.Sql("delete from ubytkap2026 where rodcis between 36000 and 36999");
 		var oZoznam = Zoznam("W UbytCytatia");
 		Assert.IsType<W_UbytCytatia>(oZoznam);
 		var oOprava = User.Menu(oZoznam, "Rôzne", "Nová veta");
@@ -503,18 +495,18 @@ public class Part036Tests : IDisposable
 		Assert.Equal(1, ((SQLSelect)((DataWindow)oZoznam).Server).RecCount);
 		oOprava.EndWindow();
 		oZoznam.EndWindow();
-		Sql("delete from ubytkap2026 where rodcis between 36000 and 36999");
+		User.Sql("delete from ubytkap2026 where rodcis between 36000 and 36999");
 	}
 
 	[Fact]
 	public void SewageInvoice_ByTheFormsButton_WrittenIntoTheAccountingBook()
 	{
-		Sql("delete from evidpopl where rodcis=36001; delete from uctzdroj.adresar where nazfir1 like 'Test036%'");
-		Sql("insert into evidpopl (rodcis, rc, priezvisko, meno, ulica, psc, prav) values (36001, '036001/0001', 'Test036', 'Jan', 'Hlavna 1', '90101', '.F.')");
-		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, vodsto1, obdobie1, datvyst1) values ('T036-S5', 36001, 1, 'Test036', 50, 'I. štvrťrok', '15.03.2026')");
+		User.Sql("delete from evidpopl where rodcis=36001; delete from uctzdroj.adresar where nazfir1 like 'Test036%'");
+		User.Sql("insert into evidpopl (rodcis, rc, priezvisko, meno, ulica, psc, prav) values (36001, '036001/0001', 'Test036', 'Jan', 'Hlavna 1', '90101', '.F.')");
+		User.Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, vodsto1, obdobie1, datvyst1) values ('T036-S5', 36001, 1, 'Test036', 50, 'I. štvrťrok', '15.03.2026')");
 		var oZoznam = Zoznam("W StocneBeltabex");
 		User.Menu(oZoznam, "Rôzne", "Oprava");
-		var oOprava = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_StocneBeltabex>().Last(w => w != oZoznam);
+		var oOprava = User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_StocneBeltabex>().Last(w => w != oZoznam);
 		User.Press(oOprava, "ZAPISFAKTURY1");
 		Assert.Contains("Faktúra bola zapísaná", cSprava);
 		// the invoice of the order 6 + KS 38 + rodcis1 + slot 1 + rodcis, its item, the journal header and two ledger lines
@@ -526,11 +518,11 @@ public class Part036Tests : IDisposable
 		Assert.True((int)U.SelectValueNumeric("evidpopl", "idca", "rodcis=36001") > 0);
 		oOprava.EndWindow();
 		oZoznam.EndWindow();
-		Sql("delete from uctzdroj.polozky where idpredp in (select id from uctzdroj.predpisy where objed='6381136001')");
-		Sql("delete from uctzdroj.trans_dc2026 where idhldc in (select id from uctzdroj.predpisy where objed='6381136001')");
-		Sql("delete from uctzdroj.trans_hl2026 where id in (select id from uctzdroj.predpisy where objed='6381136001')");
-		Sql("delete from uctzdroj.predpisy where objed='6381136001'");
-		Sql("delete from evidpopl where rodcis=36001; delete from uctzdroj.adresar where nazfir1 like 'Test036%'");
+		User.Sql("delete from uctzdroj.polozky where idpredp in (select id from uctzdroj.predpisy where objed='6381136001')");
+		User.Sql("delete from uctzdroj.trans_dc2026 where idhldc in (select id from uctzdroj.predpisy where objed='6381136001')");
+		User.Sql("delete from uctzdroj.trans_hl2026 where id in (select id from uctzdroj.predpisy where objed='6381136001')");
+		User.Sql("delete from uctzdroj.predpisy where objed='6381136001'");
+		User.Sql("delete from evidpopl where rodcis=36001; delete from uctzdroj.adresar where nazfir1 like 'Test036%'");
 	}
 
 	[Fact]
@@ -547,9 +539,9 @@ public class Part036Tests : IDisposable
 	[Fact]
 	public void BeltabexLegalPersonsKind_ChargedByTheDorvelixRule()
 	{
-		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SMK', 'd1', 'firma 036', 12, 0, 0, 1100, 1)");
-		oShell.Value.NaplnKoef("SMK", __Usual._NIL, true);
-		Sql("update odpady2026 set typ_odpad='firma 036', mnozstvo=2 where tmst='T036-1'");
+		User.Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SMK', 'd1', 'firma 036', 12, 0, 0, 1100, 1)");
+		User.Shell.NaplnKoef("SMK", __Usual._NIL, true);
+		User.Sql("update odpady2026 set typ_odpad='firma 036', mnozstvo=2 where tmst='T036-1'");
 		var oOprava = Oprava("W OdpadyDorvelix", out Window oZoznam, "STOLICKY", "26");
 		double nDan = Hodnota(oOprava, "P_DAN");
 		oOprava.EndWindow();
@@ -567,7 +559,7 @@ public class Part036Tests : IDisposable
 	{
 		var oZoznam = Zoznam("W OdpadyWeldator");
 		User.Menu(oZoznam, "Rôzne", "Oprava");
-		var oOprava = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_OdpadyWeldator>().Last(w => w != oZoznam);
+		var oOprava = User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_OdpadyWeldator>().Last(w => w != oZoznam);
 		User.Type(oOprava, "ULAVA", "5");
 		User.Menu(oOprava, "Okno", "OK");
 		Assert.Equal(5.0, (double)Pole("ulava"));
@@ -578,17 +570,17 @@ public class Part036Tests : IDisposable
 	[Fact]
 	public void DorvelixEditForm_OkFromTheMenu_SavesTheFieldBeingTyped_ClosesTheForm()
 	{
-		Sql("update odpady2026 set pocet=1 where tmst='T036-1'");
+		User.Sql("update odpady2026 set pocet=1 where tmst='T036-1'");
 		var oZoznam = Zoznam("W OdpadyDorvelix");
 		User.Menu(oZoznam, "Rôzne", "Oprava");
-		var oOprava = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_OdpadyDorvelix>().Last(w => w != oZoznam);
+		var oOprava = User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_OdpadyDorvelix>().Last(w => w != oZoznam);
 		User.Type(oOprava, "ULAVA", "5");
 		// leaving the field writes it into the list's row only; the table gets it from the form's OK
 		Assert.Equal(0.0, (double)Pole("ulava"));
 		User.Menu(oOprava, "Okno", "OK");
 		Assert.Equal(5.0, (double)Pole("ulava"));
 		Assert.Equal(1, (int)U.SelectPocet("zurnal", "rodcis=36001 and operacia='U'"));
-		Assert.DoesNotContain(oShell.Value.GetAllChildren(), u => __Usual.ToObject(u) == oOprava);
+		Assert.DoesNotContain(User.Shell.GetAllChildren(), u => __Usual.ToObject(u) == oOprava);
 		oZoznam.EndWindow();
 	}
 
@@ -597,21 +589,21 @@ public class Part036Tests : IDisposable
 	{
 		var oZoznam = Zoznam("W OdpadyDorvelix");
 		User.Menu(oZoznam, "Rôzne", "Oprava");
-		var oOprava = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_OdpadyDorvelix>().Last(w => w != oZoznam);
+		var oOprava = User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_OdpadyDorvelix>().Last(w => w != oZoznam);
 		User.Type(oOprava, "ULAVA", "5");
 		User.Menu(oOprava, "Okno", "Opustiť");
 		Assert.Contains("bez zápisu", cSprava);
 		Assert.Equal(0.0, (double)Pole("ulava"));
-		Assert.DoesNotContain(oShell.Value.GetAllChildren(), u => __Usual.ToObject(u) == oOprava);
+		Assert.DoesNotContain(User.Shell.GetAllChildren(), u => __Usual.ToObject(u) == oOprava);
 		oZoznam.EndWindow();
 	}
 
 	[Fact]
 	public void BeltabexEditForm_EmptyPeriods_ChargeTheWholeYear()
 	{
-		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SMK', 'a1', 'obyvatel 036', 5, 0, 0, 20, 10)");
-		oShell.Value.NaplnKoef("SMK", __Usual._NIL, true);
-		Sql("update odpady2026 set typ_odpad='obyvatel 036', od1=null, do1=null where tmst='T036-1'");
+		User.Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SMK', 'a1', 'obyvatel 036', 5, 0, 0, 20, 10)");
+		User.Shell.NaplnKoef("SMK", __Usual._NIL, true);
+		User.Sql("update odpady2026 set typ_odpad='obyvatel 036', od1=null, do1=null where tmst='T036-1'");
 		var oOprava = Oprava("W OdpadyBeltabex", out Window oZoznam, "POCET", "2");
 		// 2 persons x 20.00; no partial-period part (alikvod/alikvdo empty) and no proration (od1/do1 empty)
 		Assert.Equal(40.0, Hodnota(oOprava, "P_DAN"), 2);
@@ -634,8 +626,8 @@ public class Part036Tests : IDisposable
 	[Fact]
 	public void WasteEditForms_ShowTheFieldsTheirKindsRuleCharges_NewRowBinsPersonsAndBagsCompute()
 	{
-		Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SMK', 'a2', 'osoba 036', 20, 0, 0, 1, 0), ('2026', 'SMK', 'c1', 'nadoba 036', 36.5, 0, 0, 120, 0), ('2026', 'SMK', 'm1', 'vrece m 036', 0.5, 0, 0, 2, 0)");
-		oShell.Value.NaplnKoef("SMK", __Usual._NIL, true);
+		User.Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SMK', 'a2', 'osoba 036', 20, 0, 0, 1, 0), ('2026', 'SMK', 'c1', 'nadoba 036', 36.5, 0, 0, 120, 0), ('2026', 'SMK', 'm1', 'vrece m 036', 0.5, 0, 0, 2, 0)");
+		User.Shell.NaplnKoef("SMK", __Usual._NIL, true);
 		// Elberel: a new row (no kind yet) shows the bins, 3 bins of the whole year
 		G.G_VERSION = "Elberel";
 		var oZoznam = Zoznam("W OdpadyElberel");
@@ -648,7 +640,7 @@ public class Part036Tests : IDisposable
 		oZoznam.EndWindow();
 		// EvlaDor: persons (kind a) are its POCETNADOB, bags (kind m) collections x bags
 		G.G_VERSION = "EvlaDor";
-		Sql("update odpady2026 set typ_odpad='osoba 036', pocetnadob=0 where tmst='T036-1'");
+		User.Sql("update odpady2026 set typ_odpad='osoba 036', pocetnadob=0 where tmst='T036-1'");
 		oOprava = Oprava("W OdpadyEvlaDor", out oZoznam);
 		Assert.True(User.Control(oOprava, "POCETNADOB").IsVisible());
 		Assert.False(User.Control(oOprava, "POC_NADOB").IsVisible());
@@ -674,14 +666,14 @@ public class Part036Tests : IDisposable
 	public void BioWasteBulkRecalculation_AfterAnotherFeeItem_TakesItsOwnWindow_EndsWithItsProgressClosed()
 	{
 		G.G_VERSION = "WeldeTec";
-		Sql("update odpady2026 set p_dan=45 where tmst='T036-1'");
+		User.Sql("update odpady2026 set p_dan=45 where tmst='T036-1'");
 		Zoznam("W OdpadyDorvelix").EndWindow();
 		var oOkno = Zoznam("W BioOdpadyWeldeTec");
 		User.Menu(oOkno, "Užívateľ", "CelkPrepocet");
 		// the WeldeTec fee is the one typed: nothing to change
 		Assert.Contains("Bez závad", cSprava);
 		Assert.Equal(45.0, (double)Pole("p_dan"));
-		Assert.DoesNotContain(System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Concat(oShell.Value.__Form.MdiChildren), f => f.Text == "Oznam");
+		Assert.DoesNotContain(System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Concat(User.Shell.__Form.MdiChildren), f => f.Text == "Oznam");
 		oOkno.EndWindow();
 	}
 

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using VO;
 using XSharp;
@@ -11,8 +10,6 @@ using U = UTILDZN.Functions;
 // "Poplatky" menu for the current payer under the version each is written for.
 public class Part038Tests : IDisposable
 {
-	private static readonly Lazy<ShellOkno> oShell = new Lazy<ShellOkno>(() => G.oShellOkno
-		?? DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini")));
 	private const int RODCIS = 38001;
 	private readonly string cVerzia, cRok;
 	private readonly string[] aFormat, aFormatBezRoku;
@@ -20,35 +17,29 @@ public class Part038Tests : IDisposable
 
 	public Part038Tests()
 	{
-		var s = oShell.Value;
+		var s = User.Shell;
 		cVerzia = G.G_VERSION; cRok = G.G_ROK; aFormat = G.G_FORMAT; aFormatBezRoku = G.G_FORMAT_BEZ_ROK;
 		G.G_ROK = "2026"; G.G_RODCIS = RODCIS; G.G_CelkovyPohlad = false; G.PAR_INDEX = "";
 		TextBox.Answer = t => { cSprava += t.Caption + ": " + t.Message + "\n"; return 6; };
-		Sql("delete from odpady_zoznam2026 where vla_tmst like 'T038%'");
-		Sql("delete from odpady2026 where rodcis between 38000 and 38999");
-		Sql("delete from stocne2026 where rodcis between 38000 and 38999");
+		User.Sql("delete from odpady_zoznam2026 where vla_tmst like 'T038%'");
+		User.Sql("delete from odpady2026 where rodcis between 38000 and 38999");
+		User.Sql("delete from stocne2026 where rodcis between 38000 and 38999");
 	}
 
 	public void Dispose()
 	{
-		Sql("delete from odpady_zoznam2026 where vla_tmst like 'T038%'");
-		Sql("delete from odpady2026 where rodcis between 38000 and 38999");
-		Sql("delete from stocne2026 where rodcis between 38000 and 38999");
-		Sql("delete from zurnal where rodcis between 38000 and 38999");
+		User.Sql("delete from odpady_zoznam2026 where vla_tmst like 'T038%'");
+		User.Sql("delete from odpady2026 where rodcis between 38000 and 38999");
+		User.Sql("delete from stocne2026 where rodcis between 38000 and 38999");
+		User.Sql("delete from zurnal where rodcis between 38000 and 38999");
 		G.G_VERSION = cVerzia; G.G_ROK = cRok; G.G_FORMAT = aFormat; G.G_FORMAT_BEZ_ROK = aFormatBezRoku;
 		TextBox.Answer = null;
-	}
-
-	private static void Sql(string c)
-	{
-		Assert.True(oShell.Value.StmtExec(c));
-		oShell.Value.Commit();
 	}
 
 	/// <summary>The list of the shell's menu item and the edit form of its current row (Rôzne > Oprava).</summary>
 	private static DataWindow Oprava(string cPolozka, out Window oZoznam)
 	{
-		oZoznam = User.Menu(oShell.Value, "Poplatky", cPolozka);
+		oZoznam = User.Menu(User.Shell, "Poplatky", cPolozka);
 		var oOprava = (DataWindow)User.Menu(oZoznam, "Rôzne", "Oprava");
 		Assert.NotSame(oZoznam, oOprava);
 		return oOprava;
@@ -61,8 +52,8 @@ public class Part038Tests : IDisposable
 	private static DataWindow Domacnost(string cVerzia, string cPolozka, string cClenovia, out Window oZoznam)
 	{
 		G.G_VERSION = cVerzia;
-		Sql("insert into odpady2026 (tmst, rodcis, rodcis1, priezvisko) values ('T038-1', 38001, 1, 'Test038')");
-		if (cClenovia != null) Sql("insert into odpady_zoznam2026 (vla_tmst, priezv, meno, datnar, datumod1, datumdo1) values " + cClenovia);
+		User.Sql("insert into odpady2026 (tmst, rodcis, rodcis1, priezvisko) values ('T038-1', 38001, 1, 'Test038')");
+		if (cClenovia != null) User.Sql("insert into odpady_zoznam2026 (vla_tmst, priezv, meno, datnar, datumod1, datumdo1) values " + cClenovia);
 		return Oprava(cPolozka, out oZoznam);
 	}
 
@@ -134,8 +125,8 @@ public class Part038Tests : IDisposable
 	{
 		G.G_VERSION = "Beltabex";
 		ZmazFakturu();
-		Sql("insert into evidpopl (rodcis, rc, priezvisko, meno, ulica, psc, prav) values (38001, '038001/0001', 'Test038', 'Jan', 'Hlavna 1', '90101', '.F.')");
-		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko) values ('T038-S1', 38001, 1, 'Test038')");
+		User.Sql("insert into evidpopl (rodcis, rc, priezvisko, meno, ulica, psc, prav) values (38001, '038001/0001', 'Test038', 'Jan', 'Hlavna 1', '90101', '.F.')");
+		User.Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko) values ('T038-S1', 38001, 1, 'Test038')");
 		try
 		{
 			var oOprava = Oprava("W StocneBeltabex", out Window oZoznam);
@@ -157,10 +148,10 @@ public class Part038Tests : IDisposable
 	/// <summary>The payer 38001 of the register and the address book, and the invoice of order 6 + KS 38 + rodcis1 + slot 1 + 38001 with its items and ledger lines.</summary>
 	private static void ZmazFakturu()
 	{
-		Sql("delete from uctzdroj.polozky where idpredp in (select id from uctzdroj.predpisy where objed='6381138001')");
-		Sql("delete from uctzdroj.trans_dc2026 where idhldc in (select id from uctzdroj.predpisy where objed='6381138001')");
-		Sql("delete from uctzdroj.trans_hl2026 where id in (select id from uctzdroj.predpisy where objed='6381138001')");
-		Sql("delete from uctzdroj.predpisy where objed='6381138001'");
-		Sql("delete from evidpopl where rodcis=38001; delete from uctzdroj.adresar where nazfir1 like 'Test038%'");
+		User.Sql("delete from uctzdroj.polozky where idpredp in (select id from uctzdroj.predpisy where objed='6381138001')");
+		User.Sql("delete from uctzdroj.trans_dc2026 where idhldc in (select id from uctzdroj.predpisy where objed='6381138001')");
+		User.Sql("delete from uctzdroj.trans_hl2026 where id in (select id from uctzdroj.predpisy where objed='6381138001')");
+		User.Sql("delete from uctzdroj.predpisy where objed='6381138001'");
+		User.Sql("delete from evidpopl where rodcis=38001; delete from uctzdroj.adresar where nazfir1 like 'Test038%'");
 	}
 }

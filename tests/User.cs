@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using VO;
@@ -9,6 +10,17 @@ using WF = System.Windows.Forms;
 // a menu item is clicked by its captions, a field is typed into and left, a button is pressed.
 public static class User
 {
+	/// <summary>The program started as ./start.sh starts it (DANZNEH.ini beside it), once for the whole test run.</summary>
+	public static ShellOkno Shell => Global.Functions.oShellOkno
+		?? DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini"));
+
+	/// <summary>Runs a statement of a test's own data through the program's connection and commits it.</summary>
+	public static void Sql(string c)
+	{
+		Assert.True(Shell.StmtExec(c));
+		Shell.Commit();
+	}
+
 	private static void Raise(WF.Control c, string cOn) =>
 		(typeof(WF.Control).GetMethod(cOn, BindingFlags.Instance | BindingFlags.NonPublic) ?? c.GetType().GetMethod(cOn, BindingFlags.Instance | BindingFlags.NonPublic)).Invoke(c, new object[] { EventArgs.Empty });
 

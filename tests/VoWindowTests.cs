@@ -12,13 +12,11 @@ using WF = System.Windows.Forms;
 // takes the field still being typed, an empty value shows empty. Payers 10000..10099.
 public class VoWindowTests : IDisposable
 {
-	private static readonly Lazy<ShellOkno> oShell = new Lazy<ShellOkno>(() => G.oShellOkno
-		?? DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini")));
 	private string cSprava = "";
 
 	public VoWindowTests()
 	{
-		oShell.Value.ToString();
+		User.Shell.ToString();
 		TextBox.Answer = t => { cSprava += t.Caption + ": " + t.Message + "\n"; return 6; };
 		DialogWindow.ShowHook = d => { cSprava += "[dialog " + d.GetType().Name + "] "; };
 		Vymaz();
@@ -32,21 +30,15 @@ public class VoWindowTests : IDisposable
 
 	private static void Vymaz()
 	{
-		foreach (string t in new[] { "evidpopl", "zurnal", "rybarsky" + G.G_ROK, "doklady", "splatky", "pes" + G.G_ROK, "autpred", "sub_autpred" }) Sql("delete from " + t + " where rodcis between 10000 and 10099");
-		Sql("delete from zurnal where rodcis in (select rodcis from evidpopl where priezvisko='Ulož010')");
-		Sql("delete from evidpopl where priezvisko='Ulož010'");
-	}
-
-	private static void Sql(string c)
-	{
-		Assert.True(oShell.Value.StmtExec(c));
-		oShell.Value.Commit();
+		foreach (string t in new[] { "evidpopl", "zurnal", "rybarsky" + G.G_ROK, "doklady", "splatky", "pes" + G.G_ROK, "autpred", "sub_autpred" }) User.Sql("delete from " + t + " where rodcis between 10000 and 10099");
+		User.Sql("delete from zurnal where rodcis in (select rodcis from evidpopl where priezvisko='Ulož010')");
+		User.Sql("delete from evidpopl where priezvisko='Ulož010'");
 	}
 
 	[Fact]
 	public void MenuSave_TakesTheFieldStillBeingTyped()
 	{
-		var oOkno = User.Menu(oShell.Value, "Evidencia", "EvidOkno");
+		var oOkno = User.Menu(User.Shell, "Evidencia", "EvidOkno");
 		User.Menu(oOkno, "Rôzne", "Nová veta");
 		var oBr = (Window)G.oEvidOknoBr;
 		User.Type(oBr, "PRIEZVISKO", "Ulož010");
@@ -59,11 +51,11 @@ public class VoWindowTests : IDisposable
 	[Fact]
 	public void NewRecord_NullValueShowsEmpty()
 	{
-		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav) values (10002, 'Test010', 'Ján', '.F.')");
+		User.Sql("insert into evidpopl (rodcis, priezvisko, meno, prav) values (10002, 'Test010', 'Ján', '.F.')");
 		G.G_RODCIS = 10002;
-		var oZoznam = User.Menu(oShell.Value, "Poplatky", "W Rybarsky133");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "W Rybarsky133");
 		User.Menu(oZoznam, "Rôzne", "Nová veta");
-		var oForm = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<Window>().Last(w => w.Caption.Contains("oprava"));
+		var oForm = User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<Window>().Last(w => w.Caption.Contains("oprava"));
 		Assert.Equal("", User.Control(oForm, "COMBOPOPIS").__Control.Text);
 		oForm.EndWindow();
 		oZoznam.EndWindow();
@@ -72,10 +64,10 @@ public class VoWindowTests : IDisposable
 	[Fact]
 	public void ComputedAmount_ShowsItsColumnsDecimals()
 	{
-		Sql("insert into autpred (tmst, rodcis, rodcis1, priezvisko, ks, prav, ulavaperc, p_dan) values ('01.02.2026  10:00:01.010', 10004, 1, 'Test010', '23', '.F.', 0, 0)");
-		Sql("insert into sub_autpred (tmst, rodcis, rodcis1, porcis, druh, sadzba, predpis) values ('01.02.2026  10:00:01.010', 10004, 1, 1, 'nápoje', 100, 100)");
+		User.Sql("insert into autpred (tmst, rodcis, rodcis1, priezvisko, ks, prav, ulavaperc, p_dan) values ('01.02.2026  10:00:01.010', 10004, 1, 'Test010', '23', '.F.', 0, 0)");
+		User.Sql("insert into sub_autpred (tmst, rodcis, rodcis1, porcis, druh, sadzba, predpis) values ('01.02.2026  10:00:01.010', 10004, 1, 1, 'nápoje', 100, 100)");
 		G.G_RODCIS = 10004;
-		var oZoznam = User.Menu(oShell.Value, "Poplatky", "W AutPred");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "W AutPred");
 		var oOprava = User.Menu(oZoznam, "Rôzne", "Oprava");
 		User.Type(oOprava, "ulavaperc", "12.5");
 		// ulava = 100.00 / 100 x 12.5, shown with the decimals of its column numeric(12,2), not the float's own
@@ -87,8 +79,8 @@ public class VoWindowTests : IDisposable
 	[Fact]
 	public void ClickingAPayerInTheRegister_MakesHimTheCurrentPayer()
 	{
-		Sql("insert into evidpopl (rodcis, priezvisko, meno, prav) values (10011, 'Test010a', 'Ján', '.F.'), (10012, 'Test010b', 'Eva', '.F.')");
-		var oOkno = User.Menu(oShell.Value, "Evidencia", "EvidOkno");
+		User.Sql("insert into evidpopl (rodcis, priezvisko, meno, prav) values (10011, 'Test010a', 'Ján', '.F.'), (10012, 'Test010b', 'Eva', '.F.')");
+		var oOkno = User.Menu(User.Shell, "Evidencia", "EvidOkno");
 		var oGrid = ((DataBrowser)__Usual.ToObject(((DataWindow)G.oEvidOknoBr).Browser)).Grid;
 		var oRiadok = oGrid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(r => ((string)r.Cells[0].Value).Trim() == "10012");
 		oGrid.CurrentCell = oRiadok.Cells[1];
@@ -99,9 +91,9 @@ public class VoWindowTests : IDisposable
 	[Fact]
 	public void OpeningTheRegister_OrClickingItsCurrentRow_MakesThatPayerCurrent()
 	{
-		Sql("insert into evidpopl (rodcis, priezvisko, prav) values (10061, 'Test010d', '.F.')");
+		User.Sql("insert into evidpopl (rodcis, priezvisko, prav) values (10061, 'Test010d', '.F.')");
 		G.G_RODCIS = __Usual._NIL;
-		var oOkno = User.Menu(oShell.Value, "Evidencia", "EvidOkno");
+		var oOkno = User.Menu(User.Shell, "Evidencia", "EvidOkno");
 		var oBr = (EvidOknoBr)G.oEvidOknoBr;
 		Assert.Equal((int)oBr.RODCIS, (int)G.G_RODCIS);
 		G.G_RODCIS = __Usual._NIL;
@@ -115,21 +107,21 @@ public class VoWindowTests : IDisposable
 	[Fact]
 	public void MessageBoxOverTheRegister_LeavesItsMenusEnabled()
 	{
-		Sql("insert into evidpopl (rodcis, priezvisko, prav) values (10051, 'Test010c', '.F.')");
-		oShell.Value.Show();
-		var oOkno = User.Menu(oShell.Value, "Evidencia", "EvidOkno");
+		User.Sql("insert into evidpopl (rodcis, priezvisko, prav) values (10051, 'Test010c', '.F.')");
+		User.Shell.Show();
+		var oOkno = User.Menu(User.Shell, "Evidencia", "EvidOkno");
 		User.Type(oOkno, "PRIEZVHLADAJ", "Test010c");
 		var oRozne = User.MenuItems(oOkno).OfType<WF.ToolStripMenuItem>().First(i => i.Text == "Rôzne");
 		bool? lSive = null;
 		WF.PaintEventHandler h = (s, e) => lSive = !oRozne.Enabled;
-		oShell.Value.__Form.MainMenuStrip.Paint += h;
+		User.Shell.__Form.MainMenuStrip.Paint += h;
 		TextBox.Answer = null;	// a real message box, answered No by the user
 		var oCas = new WF.Timer { Interval = 300 };
 		oCas.Tick += (s, e) => { oCas.Stop(); WF.Application.OpenForms.Cast<WF.Form>().Last(f => f.Modal).Controls.OfType<WF.Button>().First(b => b.Text == "No").PerformClick(); };
 		oCas.Start();
 		User.Menu(oOkno, "Rôzne", "Vymaž vetu");
 		for (int i = 0; i < 25; i++) { WF.Application.DoEvents(); System.Threading.Thread.Sleep(20); }
-		oShell.Value.__Form.MainMenuStrip.Paint -= h;
+		User.Shell.__Form.MainMenuStrip.Paint -= h;
 		Assert.Equal(1, (int)U.SelectPocet("evidpopl", "rodcis=10051"));
 		Assert.False(lSive, "the register's menus are painted grey after the box");
 		oOkno.EndWindow();
@@ -143,14 +135,14 @@ public class VoWindowTests : IDisposable
 		G.SQL_BYORDER = G.UnicavoFilter = "";
 		G.G_FORMAT_BEZ_ROK = new[] { "PES" }; G.G_FORMAT = new[] { "PES" + G.G_ROK }; G.G_INDKS = new[] { "31" };
 		G.G_KSPodmienka = G.G_KSPodmienkaHlavny = "ks='31'"; G.G_KSPodmienkaUhrady = "kspopl='31'"; G.G_DBUHRADY = "uhrady";
-		Sql("insert into evidpopl (rodcis, priezvisko, prav) values (10031, 'Dlžná010', '.F.')");
-		Sql("insert into pes" + G.G_ROK + " (rodcis, rodcis1, priezvisko, p_dan) values (10031, 1, 'Dlžná010', 40)");
-		Sql("insert into splatky (rok, ks, rodcis, pov_rodcis, priezvisko, suma, spl1, datspl1, splzvys1) values ('" + G.G_ROK + "', '31', 10031, 1, 'Dlžná010', 40, 40, '"
+		User.Sql("insert into evidpopl (rodcis, priezvisko, prav) values (10031, 'Dlžná010', '.F.')");
+		User.Sql("insert into pes" + G.G_ROK + " (rodcis, rodcis1, priezvisko, p_dan) values (10031, 1, 'Dlžná010', 40)");
+		User.Sql("insert into splatky (rok, ks, rodcis, pov_rodcis, priezvisko, suma, spl1, datspl1, splzvys1) values ('" + G.G_ROK + "', '31', 10031, 1, 'Dlžná010', 40, 40, '"
 			+ XSharp.RT.Functions.DToC(new __Date(DateTime.Today.AddDays(-20))) + "', 40)");
 		G.GKontrolaSplatnosti = "1";
 		try
 		{
-			User.Menu(oShell.Value, "Evidencia", "InfoUpomienkyInit");
+			User.Menu(User.Shell, "Evidencia", "InfoUpomienkyInit");
 			var oGrid = ((DataBrowser)__Usual.ToObject(XSharp.RT.Functions.IVarGet(G.oInfoUpomienky, "oDCbBrowser1"))).Grid;
 			int nRiadok = oGrid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(r => ((string)r.Cells[0].Value).Trim() == "10031").Index;
 			oGrid.CurrentCell = oGrid.Rows[nRiadok].Cells[7];	// 1.upom.
@@ -171,17 +163,17 @@ public class VoWindowTests : IDisposable
 	public void CheckFindings_ShowInAWindow()
 	{
 		G.G_TEMP_TXT = Path.GetTempPath();
-		Sql("insert into evidpopl (rodcis, priezvisko, prav) values (10041, 'Test010', '.F.')");
-		Sql("insert into doklady (tmst, rok, ks, rodcis, rodcis1) values ('t10041', '" + G.G_ROK + "', '31', 10041, 1500)");
-		oShell.Value.Show();	// the windows open inside it, one of them active
-		var oOkno = User.Menu(oShell.Value, "Evidencia", "EvidOkno");
-		var aPred = oShell.Value.__Form.MdiChildren;
+		User.Sql("insert into evidpopl (rodcis, priezvisko, prav) values (10041, 'Test010', '.F.')");
+		User.Sql("insert into doklady (tmst, rok, ks, rodcis, rodcis1) values ('t10041', '" + G.G_ROK + "', '31', 10041, 1500)");
+		User.Shell.Show();	// the windows open inside it, one of them active
+		var oOkno = User.Menu(User.Shell, "Evidencia", "EvidOkno");
+		var aPred = User.Shell.__Form.MdiChildren;
 		User.Menu(oOkno, "Rôzne", "Kontrola Rodcis1 tabuliek");
-		var oZobraz = oShell.Value.__Form.MdiChildren.Except(aPred).Single(f => f.Text.EndsWith("kontrola.txt"));	// inside the main window
+		var oZobraz = User.Shell.__Form.MdiChildren.Except(aPred).Single(f => f.Text.EndsWith("kontrola.txt"));	// inside the main window
 		Assert.Contains(" 10041", oZobraz.Controls[0].Text);
 		// the shell's bar keeps the register's menu (its items stay out of the register's own window) while the listing is the active window
 		oZobraz.Activate();
-		Assert.Same(oZobraz, oShell.Value.__Form.ActiveMdiChild);
+		Assert.Same(oZobraz, User.Shell.__Form.ActiveMdiChild);
 		Assert.Empty(oOkno.Menu.__Strip.Items);
 		Assert.True(User.MenuItem(oOkno, "Rôzne", "Kontrola Rodcis1 tabuliek").Enabled);
 		oZobraz.Close();
