@@ -297,20 +297,6 @@ public partial class ShellOkno : ShellWindow
 		return aZvysky;
 	}
 
-	/// <summary>Books nSuma as paid on the row nRodcis1 of the payer nRodcis in the fee's table (G_FORMAT[0]), as the database's triggers
-	/// book an overpayment paired with a fee (negative: its pairing taken back): the row's payments grow by it, its remainder is the fee
-	/// less them. Runs in the open transaction.</summary>
-	public virtual bool UhradaPoplatku(__Usual nRodcis, __Usual nRodcis1, __Usual nSuma)
-	{
-		oSpojenie1.BeginTransaction();
-		var oStmt = new SQLStatement("update " + G_FORMAT[0] + " set uhrp_dan=coalesce(uhrp_dan, 0)+?, zvysp_dan=coalesce(p_dan, 0)-coalesce(uhrp_dan, 0)-? where rodcis=? and rodcis1=?", oSpojenie1);
-		oStmt.Execute(nSuma, nSuma, Val(AsString(nRodcis)), Val(AsString(nRodcis1)));
-		bool lOk = IsNil(oStmt.Status);
-		if (!lOk) oStmt.ErrInfo?.ShowErrorMsg();
-		oStmt.FreeStmt(1);
-		return lOk;
-	}
-
 	public virtual __Usual AktualizujPokutu(__Usual nRodcis = default) => Aktualizuj("PokutaOkno");
 	public virtual __Usual AktualizujUrok(__Usual nRodcis = default) => Aktualizuj("UrokOkno");
 	public virtual __Usual AktualizujUrok1(__Usual nRodcis = default) => Aktualizuj("Urok1Okno");

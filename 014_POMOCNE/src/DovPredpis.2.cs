@@ -46,9 +46,7 @@ public partial class DovPredpis : VO.DataWindow
         by = "update dovpredpis set preplatok=0,rodcis2='0' where tmst='" + (kluc ?? "").Replace("'", "''") + "'";
         // A failed update is rolled back and nothing is refreshed; only a successful one is
         // committed.
-        // the fee's row the overpayment paid is owed again
-        if (!(bool)XSharp.RT.Functions.Send(new __Usual((object)Global.Functions.oShellOkno), "StmtExec", by)
-            || !Global.Functions.G_DANZNEHN && !Global.Functions.oShellOkno.UhradaPoplatku(XSharp.RT.Functions.Send(Server, "FIELDGET", FormFieldSymbols._rodcis), XSharp.RT.Functions.Send(Server, "FIELDGET", FormFieldSymbols._rodcis2), XSharp.RT.Functions.Send(Server, "FIELDGET", FormFieldSymbols._preplatok)))
+        if (!(bool)XSharp.RT.Functions.Send(new __Usual((object)Global.Functions.oShellOkno), "StmtExec", by))
         {
             XSharp.RT.Functions.Send(new __Usual((object)Global.Functions.oShellOkno), "Rollback");
             return __Usual._NIL;

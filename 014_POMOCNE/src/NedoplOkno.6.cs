@@ -40,8 +40,6 @@ public partial class NedoplOkno : VO.DataWindow
 
 		XSharp.__Usual shell = new XSharp.__Usual((object)Global.Functions.oShellOkno);
 		lOk = (bool)XSharp.RT.Functions.Send(shell, "StmtExec", cSQL);
-		// the fee's row the overpayment paid is owed again
-		lOk = lOk && (Global.Functions.G_DANZNEHN || Global.Functions.oShellOkno.UhradaPoplatku(XSharp.RT.Functions.Send(Server, "FIELDGET", FormFieldSymbols._rodcis), XSharp.RT.Functions.Send(Server, "FIELDGET", FormFieldSymbols._rodcis2), preplatok));
 
 		// On failure the rollback runs and the method returns before any view is refreshed.
 		if (lOk)

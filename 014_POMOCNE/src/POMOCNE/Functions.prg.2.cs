@@ -160,8 +160,7 @@ namespace POMOCNE
 					// WHERE clause stays closed; the timestamp is the row key.
 					cprikaz = cprikaz + " where tmst='" + StrTran(TimeStamp, "'", "''") + "'";
 
-					// a fee's row (not the tax's instalments, which AktualizujSplatky counts) is paid by the overpayment
-					if (!(bool)((dynamic)oShellOkno).StmtExec(cprikaz) || !G_DANZNEHN && !oShellOkno.UhradaPoplatku(G_RODCIS, nPORC, -(double)lpreplatok))
+					if (!(bool)((dynamic)oShellOkno).StmtExec(cprikaz))
 					{
 						((dynamic)oShellOkno).Rollback();
 						return __Usual._NIL;
