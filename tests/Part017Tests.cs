@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using XSharp;
 using VO;
@@ -10,6 +11,8 @@ using RT = XSharp.RT.Functions;
 // Parts 017, 018, 011: bulk payments and their checks, the code-list window. Payers 17000-17999.
 public class Part017Tests : IDisposable
 {
+	private static readonly Lazy<ShellOkno> oShell = new Lazy<ShellOkno>(() =>
+		DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini")));
 
 	private readonly List<string> aSpravy = new List<string>();
 	private int nOdpoved = 6;
@@ -19,8 +22,8 @@ public class Part017Tests : IDisposable
 		TextBox.Answer = t => { aSpravy.Add(t.Caption + ": " + t.Message); return nOdpoved; };
 		DialogWindow.ShowHook = d => { };
 		Zmaz();
-		User.Sql("insert into evidpopl (rodcis, priezvisko, meno, ulica, psc, obec) values (17002, 'Platiteľ', 'Test', 'Hlavná 1', '90001', 'Obec')");
-		User.Sql("insert into e_skratka2026 (rodcis, rodcis1, ks) values (17002, 2, '02')");
+		Sql("insert into evidpopl (rodcis, priezvisko, meno, ulica, psc, obec) values (17002, 'Platiteľ', 'Test', 'Hlavná 1', '90001', 'Obec')");
+		Sql("insert into e_skratka2026 (rodcis, rodcis1, ks) values (17002, 2, '02')");
 	}
 
 	public void Dispose() => Zmaz();
@@ -29,31 +32,37 @@ public class Part017Tests : IDisposable
 	{
 		foreach (string c in new[] { "uhrady", "evidpopl", "e_skratka2026", "eskratka", "splatky", "zurnal" })
 		{
-			User.Sql("delete from " + c + " where rodcis between 17000 and 17999");
+			Sql("delete from " + c + " where rodcis between 17000 and 17999");
 		}
-		User.Sql("delete from cisvzn where tmst like '017-%' or kod = 'K17N'");
-		User.Sql("delete from cisbanucet where tmst like '017-%'");
-		User.Sql("delete from zurnal where rodcis=99999 and tmst in (select id from uhrady where rodcis=99999 and suma=17.17)");
-		User.Sql("delete from uhrady where rodcis=99999 and suma=17.17");
+		Sql("delete from cisvzn where tmst like '017-%' or kod = 'K17N'");
+		Sql("delete from cisbanucet where tmst like '017-%'");
+		Sql("delete from zurnal where rodcis=99999 and tmst in (select id from uhrady where rodcis=99999 and suma=17.17)");
+		Sql("delete from uhrady where rodcis=99999 and suma=17.17");
 		foreach (string c in new[] { "trans_dc2026 where popisdc", "trans_ro2026 where popis", "trans_hl2026 where popis" })
 		{
-			User.Sql("delete from uctzdroj." + c + " like 'Uhrady za 17/11/2026%'");
+			Sql("delete from uctzdroj." + c + " like 'Uhrady za 17/11/2026%'");
 		}
 	}
 
 	// the window the menu item opened (the payments window shows the clock window too)
 	private static T Otvor<T>(params string[] aMenu) where T : Window
 	{
-		User.Menu(User.Shell, aMenu);
-		return System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Concat(User.Shell.__Form.MdiChildren).Select(f => f.Tag).OfType<T>().Last();
+		User.Menu(oShell.Value, aMenu);
+		return System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Concat(oShell.Value.__Form.MdiChildren).Select(f => f.Tag).OfType<T>().Last();
 	}
 
 	private static int Pocet(string cTab, string cWhere) => (int)UTILDZN.Functions.SelectPocet(cTab, cWhere);
 
+	private static void Sql(string c)
+	{
+		oShell.Value.StmtExec(c);
+		oShell.Value.Commit();
+	}
+
 	// Úhrady > PaymentsDialog, then Nový with a payment of the dog tax (KS 31, its kspopl 31) filled in.
 	private PaymentsDialog NovaUhrada(int nVs, decimal nSuma, string cDruh)
 	{
-		var oOkno = (PaymentsDialog)__Usual.ToObject(RT.Send(User.Shell, "PaymentsDialog"));
+		var oOkno = (PaymentsDialog)__Usual.ToObject(RT.Send(oShell.Value, "PaymentsDialog"));
 		RT.Send(oOkno, "btnNovy");
 		oOkno.FIELDPUT("KS", "31");
 		oOkno.FIELDPUT("ICOM", nVs);
@@ -67,9 +76,9 @@ public class Part017Tests : IDisposable
 	public void PaymentsDialog_ListsThisMonth_RecordsPaymentUnderTaxNumber()
 	{
 		string cDnes = DateTime.Today.ToString("dd/MM/yyyy");
-		User.Sql("insert into uhrady (id, datuhr, datprev, suma, rodcis, rodcis1, kspopl, ks, okruh, dd, druh, stav, podnik) values ('"
+		Sql("insert into uhrady (id, datuhr, datprev, suma, rodcis, rodcis1, kspopl, ks, okruh, dd, druh, stav, podnik) values ('"
 			+ UTILDZN.Functions.ZistiTimeStamp() + "', '" + cDnes + "', '" + cDnes + "', 12, 17001, 1, '31', '31', 'DA', 'B01', '6', 'N', 'Test 017')");
-		User.Sql("insert into uhrady (id, datuhr, datprev, suma, rodcis, rodcis1, kspopl, ks, okruh, dd, druh, stav, podnik) values ('"
+		Sql("insert into uhrady (id, datuhr, datprev, suma, rodcis, rodcis1, kspopl, ks, okruh, dd, druh, stav, podnik) values ('"
 			+ UTILDZN.Functions.ZistiTimeStamp() + "', '01/01/2025', '01/01/2025', 13, 17001, 1, '31', '31', 'DA', 'B01', '6', 'N', 'Test 017')");
 		var oOkno = NovaUhrada(17002, 25.5m, " ");
 		var oSub = (DataWindow)__Usual.ToObject(RT.IVarGet(oOkno, "oSFW_UHRADY_SUB"));
@@ -97,7 +106,7 @@ public class Part017Tests : IDisposable
 	[Fact]
 	public void BtnZAPIS_Instalment_SavedWhenSumMatches_AskedWhenNot()
 	{
-		User.Sql("insert into splatky (a_rok, rok, ks, rodcis, pov_rodcis, splzvysok, splzvys1) values ('2026', '2026', '02', 17002, 2, 40, 20)");
+		Sql("insert into splatky (a_rok, rok, ks, rodcis, pov_rodcis, splzvysok, splzvys1) values ('2026', '2026', '02', 17002, 2, 40, 20)");
 		var oOkno = NovaUhrada(17002, 20m, "6");
 		RT.Send(oOkno, "BtnZAPIS");
 		Assert.Equal(1, Pocet("uhrady", "rodcis=17002 and rodcis1=2 and suma=20 and druh='6'"));
@@ -126,8 +135,8 @@ public class Part017Tests : IDisposable
 	[Fact]
 	public void CiselnikVZN_EditSave_UpdatesRow_Delete_RemovesIt()
 	{
-		User.Sql("insert into cisvzn (tmst, ks, kod, cislo, text, datplatod, datplatdo) values ('017-1', '<02>', 'K17', '1/2026', 'VZN o dani', '01.01.2026', '31.12.2026')");
-		var oOkno = (W_CiselnikOkno)__Usual.ToObject(RT.Send(User.Shell, "Číselník_VZN"));
+		Sql("insert into cisvzn (tmst, ks, kod, cislo, text, datplatod, datplatdo) values ('017-1', '<02>', 'K17', '1/2026', 'VZN o dani', '01.01.2026', '31.12.2026')");
+		var oOkno = (W_CiselnikOkno)__Usual.ToObject(RT.Send(oShell.Value, "Číselník_VZN"));
 		var oSrv = (DataServer)__Usual.ToObject(RT.IVarGet(RT.IVarGet(oOkno, "VznBrowserWindow"), "Server"));
 		oSrv.GoTop();
 		while (!oSrv.EoF && RT.AsString(oSrv.FieldGet("TMST")).Trim() != "017-1")
@@ -140,7 +149,7 @@ public class Part017Tests : IDisposable
 		oOkno.FIELDPUT("CHKPES", true);
 		RT.Send(oOkno, "btnSave");
 		Assert.Equal(1, Pocet("cisvzn", "tmst='017-1' and text='VZN o miestnych daniach' and rozdel='<31>'"));
-		oOkno = (W_CiselnikOkno)__Usual.ToObject(RT.Send(User.Shell, "Číselník_VZN"));
+		oOkno = (W_CiselnikOkno)__Usual.ToObject(RT.Send(oShell.Value, "Číselník_VZN"));
 		oSrv = (DataServer)__Usual.ToObject(RT.IVarGet(RT.IVarGet(oOkno, "VznBrowserWindow"), "Server"));
 		oSrv.GoTop();
 		while (!oSrv.EoF && RT.AsString(oSrv.FieldGet("TMST")).Trim() != "017-1")
@@ -158,7 +167,7 @@ public class Part017Tests : IDisposable
 	{
 		foreach (int n in new[] { 12, 13 })
 		{
-			User.Sql("insert into uhrady (id, datuhr, datprev, suma, rodcis, rodcis1, kspopl, ks, okruh, dd, druh, stav) values ('"
+			Sql("insert into uhrady (id, datuhr, datprev, suma, rodcis, rodcis1, kspopl, ks, okruh, dd, druh, stav) values ('"
 				+ (string)UTILDZN.Functions.ZistiTimeStamp() + "', '16/11/2026', '17/11/2026', " + n + ", 17001, 1, '31', '31', 'DA', 'B01', ' ', 'N')");
 		}
 		var oOkno = Otvor<PaymentsDialog>("Úhrady", "PaymentsDialog");
@@ -175,7 +184,7 @@ public class Part017Tests : IDisposable
 	private static string Platba(int nRodcis, decimal nSuma, string cStav)
 	{
 		string cId = (string)UTILDZN.Functions.ZistiTimeStamp();
-		User.Sql("insert into uhrady (id, datuhr, datprev, suma, rodcis, rodcis1, kspopl, ks, okruh, dd, druh, stav, varsym, ico) values ('" + cId + "', '"
+		Sql("insert into uhrady (id, datuhr, datprev, suma, rodcis, rodcis1, kspopl, ks, okruh, dd, druh, stav, varsym, ico) values ('" + cId + "', '"
 			+ DateTime.Today.ToString("dd/MM/yyyy") + "', '" + DateTime.Today.ToString("dd/MM/yyyy") + "', " + nSuma + ", " + nRodcis + ", 2, '31', '31', 'DA', 'B01', ' ', '"
 			+ cStav + "', ' 31 2" + nRodcis + "', '      " + nRodcis + "')");
 		return cId;
@@ -235,14 +244,14 @@ public class Part017Tests : IDisposable
 		Assert.True(1 == Pocet("uhrady", "rodcis=99999 and suma=17.17 and podnik='Neznámy poplatník'"), string.Join(" | ", aSpravy));
 		Global.Functions.oEvidOknoBr = null;
 		User.Press(oOkno, "BTNOPUSTI");
-		Assert.DoesNotContain(oOkno, User.Shell.__Form.MdiChildren.Select(f => f.Tag));
+		Assert.DoesNotContain(oOkno, oShell.Value.__Form.MdiChildren.Select(f => f.Tag));
 	}
 
 	// Úhrady > InfoBrowserUhr: the prescriptions of the payer chosen in the register, each column once
 	[Fact]
 	public void InfoBrowserUhr_FromMenu_ShowsCurrentPayer_AllKeepsColumns()
 	{
-		User.Sql("insert into splatky (a_rok, rok, ks, rodcis, pov_rodcis, suma, splzvysok, splzvys1) values ('2026', '2026', '02', 17002, 2, 40, 40, 20)");
+		Sql("insert into splatky (a_rok, rok, ks, rodcis, pov_rodcis, suma, splzvysok, splzvys1) values ('2026', '2026', '02', 17002, 2, 40, 40, 20)");
 		Global.Functions.G_RODCIS = 17002;
 		try
 		{
@@ -283,7 +292,7 @@ public class Part017Tests : IDisposable
 	[Fact]
 	public void CiselnikBankovychUctov_Opravit_UpdatesAccount()
 	{
-		User.Sql("insert into cisbanucet (tmst, ks, iban, bic, konsym, datplatod, datplatdo) values ('017-B1', '<31>', 'SK3112000000198742637541', 'SUBASKBX', '0558', '01.01.2026', '')");
+		Sql("insert into cisbanucet (tmst, ks, iban, bic, konsym, datplatod, datplatdo) values ('017-B1', '<31>', 'SK3112000000198742637541', 'SUBASKBX', '0558', '01.01.2026', '')");
 		var oOkno = Otvor<W_CiselnikOkno>("Číselníky", "Číselník bankových účtov");
 		var oSrv = (DataServer)__Usual.ToObject(RT.IVarGet(RT.IVarGet(oOkno, "oSFW_CiselnikOkno_BanUcet"), "Server"));
 		oSrv.GoTop();
@@ -304,9 +313,9 @@ public class Part017Tests : IDisposable
 	[Fact]
 	public void Novy_LookupOfSeveralPayers_ThePickedOneFills_SurnameOfOneFillsHim_OpustiNone()
 	{
-		User.Sql("insert into evidpopl (rodcis, rc, priezvisko, meno, ulica, psc, obec, nazov, prav) values (17010, '7001011710', 'Dvojník', 'Ján', 'Horná 10', '90010', 'Obec', 'Obec', '.F.'), "
+		Sql("insert into evidpopl (rodcis, rc, priezvisko, meno, ulica, psc, obec, nazov, prav) values (17010, '7001011710', 'Dvojník', 'Ján', 'Horná 10', '90010', 'Obec', 'Obec', '.F.'), "
 			+ "(17011, '7001011711', 'Dvojníková', 'Eva', 'Dolná 11', '90011', 'Mesto', 'Mesto', '.F.')");
-		User.Sql("insert into " + Global.Functions.G_DBESKRATKA + " (rodcis, ks) values (17010, '" + Global.Functions.G_INDKS[0] + "'), (17011, '" + Global.Functions.G_INDKS[0] + "')");	// the fee's payers
+		Sql("insert into " + Global.Functions.G_DBESKRATKA + " (rodcis, ks) values (17010, '" + Global.Functions.G_INDKS[0] + "'), (17011, '" + Global.Functions.G_INDKS[0] + "')");	// the fee's payers
 		var oOkno = Otvor<PaymentsDialog>("Úhrady", "PaymentsDialog");
 		User.Press(oOkno, "BTNNOVY");
 		DialogWindow.ShowHook = d =>

@@ -14,31 +14,39 @@ using G = Global.Functions;
 // Part 025: the monthly transfer of the assessments into the accounting database, opened from the shell's menu.
 public class Part025Tests : IDisposable
 {
+	private static readonly Lazy<ShellOkno> oShell = new Lazy<ShellOkno>(() =>
+		DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini")));
 	private readonly List<string> aOznamy = new List<string>();
 
 	public Part025Tests()
 	{
-		User.Shell.Show();
+		oShell.Value.Show();
 		TextBox.Answer = t => { aOznamy.Add(t.Caption + ": " + t.Message); return 6; };
-		User.Sql("delete from doklady where rodcis between 25000 and 25999");
-		User.Sql("insert into doklady (rodcis, a_rok, datdokl, druh, kspopl, suma, byty, stavby, pozemky) values (25001, '" + G.G_ROK + "', '" + G.G_ROK + "-03-10', '6', '02', 120.5, 20, 40, 60.5)");
+		Sql("delete from doklady where rodcis between 25000 and 25999");
+		Sql("insert into doklady (rodcis, a_rok, datdokl, druh, kspopl, suma, byty, stavby, pozemky) values (25001, '" + G.G_ROK + "', '" + G.G_ROK + "-03-10', '6', '02', 120.5, 20, 40, 60.5)");
 	}
 
 	public void Dispose()
 	{
 		TextBox.Answer = null;
 		DialogWindow.ShowHook = null;
-		User.Sql("delete from uctzdroj.adresar where id_adr between 25000 and 25999");
-		User.Sql("delete from uctzdroj.cispopl where ks='025'");
-		User.Sql("delete from doklady where rodcis between 25000 and 25999");
+		Sql("delete from uctzdroj.adresar where id_adr between 25000 and 25999");
+		Sql("delete from uctzdroj.cispopl where ks='025'");
+		Sql("delete from doklady where rodcis between 25000 and 25999");
 		string cPrenosy = "(" + MAREC + " or popisdc like '(Predpis dzn% za I.kvartál%' and suma=120.5 or popisdc like '(Predpis 133% za 6.mesiac%' and suma=10.25)";
-		User.Sql("delete from uctzdroj.trans_hl" + G.G_ROK + " where id in (select idhldc from uctzdroj.trans_dc" + G.G_ROK + " where " + cPrenosy + ")");
-		User.Sql("delete from uctzdroj.trans_dc" + G.G_ROK + " where " + cPrenosy);
+		Sql("delete from uctzdroj.trans_hl" + G.G_ROK + " where id in (select idhldc from uctzdroj.trans_dc" + G.G_ROK + " where " + cPrenosy + ")");
+		Sql("delete from uctzdroj.trans_dc" + G.G_ROK + " where " + cPrenosy);
+	}
+
+	private static void Sql(string cSql)
+	{
+		Assert.True(oShell.Value.StmtExec(cSql));
+		oShell.Value.Commit();
 	}
 
 	private static W_MesPredpisSub2019 OtvorOkno()
 	{
-		var oOkno = (W_MesPredpisHlavny2019)__Usual.ToObject(User.Shell.NoMethod(new __Symbol("W_MesPredpisHlavny2019")));
+		var oOkno = (W_MesPredpisHlavny2019)__Usual.ToObject(oShell.Value.NoMethod(new __Symbol("W_MesPredpisHlavny2019")));
 		return (W_MesPredpisSub2019)typeof(W_MesPredpisHlavny2019).GetField("oSFW_MesPredpisSub2019", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(oOkno);
 	}
 
@@ -89,14 +97,14 @@ public class Part025Tests : IDisposable
 	[Fact]
 	public void ReportPreview_OfMissingFile_IsFalse()
 	{
-		Assert.False((bool)User.Shell.PrezeranieZostavy(Path.Combine(Path.GetTempPath(), "nie_je_025.rpt")));
+		Assert.False((bool)oShell.Value.PrezeranieZostavy(Path.Combine(Path.GetTempPath(), "nie_je_025.rpt")));
 		Assert.Contains(aOznamy, c => c.StartsWith("Chyba: Neexistuje zostava"));
 	}
 
 	[Fact]
 	public void AddressPicker_ChosenPartner_GivesItsIco_NoneFound_GivesEmpty()
 	{
-		User.Sql("insert into uctzdroj.adresar (id_adr, ico, nazfir1, ulica, pscmes) values (25001, '02500001', 'Firma025 s.r.o.', 'Hlavná 1', '01001 Mesto')");
+		Sql("insert into uctzdroj.adresar (id_adr, ico, nazfir1, ulica, pscmes) values (25001, '02500001', 'Firma025 s.r.o.', 'Hlavná 1', '01001 Mesto')");
 		DialogWindow.ShowHook = d =>
 		{
 			((ListView)d.GetControl("LISTADRESY")).SelectItem(1);
@@ -112,8 +120,8 @@ public class Part025Tests : IDisposable
 	// the transfer window of its menu item (Účtovníctvo) and its month sub-window
 	private static TSub Okno<THlavny, TSub>(string cPolozka) where THlavny : Window
 	{
-		User.Menu(User.Shell, "Účtovníctvo", cPolozka);
-		THlavny oOkno = User.Shell.__Form.MdiChildren.Select(f => f.Tag).OfType<THlavny>().Last();
+		User.Menu(oShell.Value, "Účtovníctvo", cPolozka);
+		THlavny oOkno = oShell.Value.__Form.MdiChildren.Select(f => f.Tag).OfType<THlavny>().Last();
 		return (TSub)typeof(THlavny).GetFields(BindingFlags.Instance | BindingFlags.NonPublic).First(f => f.FieldType == typeof(TSub)).GetValue(oOkno);
 	}
 
@@ -142,7 +150,7 @@ public class Part025Tests : IDisposable
 	[Fact]
 	public void OknoZakladne_DogDocument_ListedOnce()
 	{
-		User.Sql("insert into doklady (rodcis, a_rok, datdokl, druh, kspopl, suma, pes) values (25004, '" + G.G_ROK + "', '" + G.G_ROK + "-05-10', '6', '31', 24, 24)");
+		Sql("insert into doklady (rodcis, a_rok, datdokl, druh, kspopl, suma, pes) values (25004, '" + G.G_ROK + "', '" + G.G_ROK + "-05-10', '6', '31', 24, 24)");
 		string[] aKS = G.G_INDKS;
 		G.G_INDKS = new[] { "31" };	// the dog tax is the fee shown (the settings' KS)
 		try
@@ -199,7 +207,7 @@ public class Part025Tests : IDisposable
 	[Fact]
 	public void OknoPoplatky2015_FeeRYB_ListedAndTransferred()
 	{
-		User.Sql("insert into doklady (rodcis, a_rok, datdokl, druh, kspopl, suma) values (25002, '" + G.G_ROK + "', '" + G.G_ROK + "-06-10', '6', 'RYB', 10.25)");
+		Sql("insert into doklady (rodcis, a_rok, datdokl, druh, kspopl, suma) values (25002, '" + G.G_ROK + "', '" + G.G_ROK + "-06-10', '6', 'RYB', 10.25)");
 		var oSub = Okno<W_MesPredpisHlavnyPoplatok2015, W_MesPredpisSubPoplatok2015>("W MesPredpisHlavnyPoplatok2015");
 		Assert.DoesNotContain(aOznamy, c => c.StartsWith("Chyba SQL"));
 		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("PrenosDoUctovnictva", "kspopl='RYB' and suma=10.25"));
@@ -215,7 +223,7 @@ public class Part025Tests : IDisposable
 	[Fact]
 	public void OknoPoplatky2015_DogDocumentOnce_ItsPenaltyUnderPenale()
 	{
-		User.Sql("insert into doklady (rodcis, a_rok, datdokl, druh, kspopl, suma, pes) values (25005, '" + G.G_ROK + "', '" + G.G_ROK + "-05-10', '6', '31', 24, 24), (25005, '" + G.G_ROK + "', '" + G.G_ROK + "-05-11', '7', '31', 3.5, 0)");
+		Sql("insert into doklady (rodcis, a_rok, datdokl, druh, kspopl, suma, pes) values (25005, '" + G.G_ROK + "', '" + G.G_ROK + "-05-10', '6', '31', 24, 24), (25005, '" + G.G_ROK + "', '" + G.G_ROK + "-05-11', '7', '31', 3.5, 0)");
 		var oMaj = (ListView)Okno<W_MesPredpisHlavnyPoplatok2015, W_MesPredpisSubPoplatok2015>("W MesPredpisHlavnyPoplatok2015").GetControl("LISTVIEWDAN5");
 		Assert.Equal(new[] { "31 24.00", "penále 3.50" }, Enumerable.Range(0, oMaj.ItemCount).Select(i => (ListViewItem)oMaj.GetAllItems()[i])
 			.Select(o => XSharp.RT.Functions.AsString(o.GetValue(new __Symbol("KS"))).Trim() + " " + ((double)o.GetValue(new __Symbol("SUMA"))).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)).OrderBy(c => c));
@@ -225,8 +233,8 @@ public class Part025Tests : IDisposable
 	[Fact]
 	public void OknoPoplatky2015_FeeWithoutAccounts_TransferRefused()
 	{
-		User.Sql("insert into uctzdroj.cispopl (rok, ks, kspopl, nazov) values ('" + G.G_ROK + "', '025', 'T25', 'Test 025')");
-		User.Sql("insert into doklady (rodcis, a_rok, datdokl, druh, kspopl, suma) values (25002, '" + G.G_ROK + "', '" + G.G_ROK + "-06-10', '6', 'T25', 7.25)");
+		Sql("insert into uctzdroj.cispopl (rok, ks, kspopl, nazov) values ('" + G.G_ROK + "', '025', 'T25', 'Test 025')");
+		Sql("insert into doklady (rodcis, a_rok, datdokl, druh, kspopl, suma) values (25002, '" + G.G_ROK + "', '" + G.G_ROK + "-06-10', '6', 'T25', 7.25)");
 		var oSub = Okno<W_MesPredpisHlavnyPoplatok2015, W_MesPredpisSubPoplatok2015>("W MesPredpisHlavnyPoplatok2015");
 		((ListView)oSub.GetControl("LISTVIEWDAN6")).SelectItem(1);
 		User.Press(oSub, "BTNJUN");
@@ -239,9 +247,9 @@ public class Part025Tests : IDisposable
 	[Fact]
 	public void SewageInvoice_PayerChosenInTheAddressBookPicker()
 	{
-		User.Sql("insert into uctzdroj.adresar (id_adr, ico, nazfir1, ulica, pscmes) values (25003, '02500003', 'Test025 Firma', 'Hlavna 3', '90101 Mesto')");
-		User.Sql("insert into evidpopl (rodcis, rc, priezvisko, meno, ulica, psc, prav) values (25003, '025003/0003', 'Test025', 'Jan', 'Hlavna 3', '90101', '.F.')");
-		User.Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, vodsto1, obdobie1, datvyst1) values ('T025-S1', 25003, 1, 'Test025', 30, 'I. štvrťrok', '15.03.2026')");
+		Sql("insert into uctzdroj.adresar (id_adr, ico, nazfir1, ulica, pscmes) values (25003, '02500003', 'Test025 Firma', 'Hlavna 3', '90101 Mesto')");
+		Sql("insert into evidpopl (rodcis, rc, priezvisko, meno, ulica, psc, prav) values (25003, '025003/0003', 'Test025', 'Jan', 'Hlavna 3', '90101', '.F.')");
+		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, vodsto1, obdobie1, datvyst1) values ('T025-S1', 25003, 1, 'Test025', 30, 'I. štvrťrok', '15.03.2026')");
 		__Usual nRodcis = G.G_RODCIS;
 		G.G_RODCIS = 25003;
 		DialogWindow.ShowHook = d =>
@@ -251,9 +259,9 @@ public class Part025Tests : IDisposable
 		};
 		try
 		{
-			var oZoznam = User.Menu(User.Shell, "Poplatky", "W StocneBeltabex");
+			var oZoznam = User.Menu(oShell.Value, "Poplatky", "W StocneBeltabex");
 			User.Menu(oZoznam, "Rôzne", "Oprava");
-			var oOprava = User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_StocneBeltabex>().Last(w => w != oZoznam);
+			var oOprava = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_StocneBeltabex>().Last(w => w != oZoznam);
 			User.Press(oOprava, "ZAPISFAKTURY1");
 			Assert.True(25003 == (int)UTILDZN.Functions.SelectValueNumeric("evidpopl", "idca", "rodcis=25003"), string.Join(" | ", aOznamy));
 			oOprava.EndWindow();
@@ -267,7 +275,7 @@ public class Part025Tests : IDisposable
 				"uctzdroj.trans_hl" + G.G_ROK + " where id in (select id from uctzdroj.predpisy where objed='6381125003')",
 				"uctzdroj.predpisy where objed='6381125003'", "stocne2026 where tmst='T025-S1'", "evidpopl where rodcis=25003", "uctzdroj.adresar where id_adr=25003" })
 			{
-				User.Sql("delete from " + c);
+				Sql("delete from " + c);
 			}
 		}
 	}
