@@ -178,13 +178,19 @@ public class Part036Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
-	[Fact]
-	public void DravelinSewageMenu_EditFormChargesPersonsAndMeterTiers_Saves()
+	/// <summary>Under the Dravelin version its sewage rates (water 2.00, sewage 3.00, the tiers) and the payer's sewage row T036-S2 with the values given.</summary>
+	private static void StocneDravelin(string cStlpce, string cHodnoty)
 	{
 		G.G_VERSION = "Dravelin";
 		User.Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Vodné', 0, 0, 0, 2, 1), ('2026', 'SME', '036b', 'Stočné', 0, 0, 0, 3, 1), ('2026', 'SME', '036c', 'Pásmo', 0, 0, 0, 1, 1), ('2026', 'SME', '036d', 'Pásmo 3', 0, 0, 0, 1.5, 0.8)");
 		User.Shell.NaplnKoef("SME", __Usual._NIL, true);
-		User.Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, pocstav, konstav3, ks) values ('T036-S2', 36001, 1, 'Test036', 100, 130, '38')");
+		User.Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, ks, " + cStlpce + ") values ('T036-S2', 36001, 1, 'Test036', '38', " + cHodnoty + ")");
+	}
+
+	[Fact]
+	public void DravelinSewageMenu_EditFormChargesPersonsAndMeterTiers_Saves()
+	{
+		StocneDravelin("pocstav, konstav3", "100, 130");
 		var oOprava = Oprava("W StocneDravelin", out Window oZoznam, "MNOZSTVO", "4", "MNOZSTVO1", "2");
 		// water 4 x 2.00, sewage 2 x 3.00, last tier 30 m3 x 1.50 x 0.80
 		Assert.Equal(50.0, Hodnota(oOprava, "P_DAN"), 2);
@@ -312,17 +318,17 @@ public class Part036Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
-	/// <summary>A new sewage row of a payer whose street the register leaves empty (NULL) has no street, not the text "NIL".</summary>
+	/// <summary>A new sewage row of a payer whose street the register leaves empty (NULL) has no street, not the text "NIL"; a legal person's row is prav .T.</summary>
 	[Fact]
-	public void EvlaDorSewageNewRow_OfAPayerWithoutStreet_HasTheStreetEmpty()
+	public void EvlaDorSewageNewRow_OfALegalPersonWithoutStreet_HasTheStreetEmptyAndPravT()
 	{
 		G.G_VERSION = "EvlaDor";
-		User.Sql("delete from evidpopl where rodcis=36004; insert into evidpopl (rodcis, priezvisko, prav) values (36004, 'Bezulice036', '.F.')");
+		User.Sql("delete from evidpopl where rodcis=36004; insert into evidpopl (rodcis, priezvisko, prav) values (36004, 'Bezulice036', '.T.')");
 		G.G_RODCIS = 36004;
 		var oZoznam = Zoznam("W StocneEvlaDor");
 		User.Menu(oZoznam, "Rôzne", "Nová veta").EndWindow();
 		User.Sql("delete from evidpopl where rodcis=36004");
-		Assert.Equal(1, (int)U.SelectPocet("stocne2026", "rodcis=36004 and priezvisko='Bezulice036' and coalesce(ulica, '')=''"));
+		Assert.Equal(1, (int)U.SelectPocet("stocne2026", "rodcis=36004 and priezvisko='Bezulice036' and coalesce(ulica, '')='' and prav='.T.'"));
 		oZoznam.EndWindow();
 	}
 
@@ -551,6 +557,51 @@ public class Part036Tests : IDisposable
 		Assert.Equal(nDan, Hodnota(oOprava, "P_DAN"), 2);
 		User.Menu(oOprava, "Okno", "OK");
 		Assert.Equal(nDan, (double)Pole("p_dan"), 2);
+		oZoznam.EndWindow();
+	}
+
+	/// <summary>Kind d of the Beltabex form (the Dorvelix rule): a count typed after the kind's first calculation stays.</summary>
+	[Fact]
+	public void BeltabexLegalPersonsKind_TypedCountStays()
+	{
+		User.Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SMK', 'd1', 'kontajner 036', 2, 0, 0, 1.5, 110)");
+		User.Shell.NaplnKoef("SMK", __Usual._NIL, true);
+		User.Sql("update odpady2026 set typ_odpad='kontajner 036' where tmst='T036-1'");
+		var oOprava = Oprava("W OdpadyBeltabex", out Window oZoznam, "STOLICKY", "1", "POCET", "3");
+		// 3 containers x 1.50 x 110
+		Assert.Equal(495.0, Hodnota(oOprava, "P_DAN"), 2);
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+	}
+
+	/// <summary>The EvlaDor form's storno button opens the relief fields of a row without relief; the date typed is saved by OK.</summary>
+	[Fact]
+	public void EvlaDorStornoButton_OpensTheReliefFields_TheDateTypedSaved()
+	{
+		G.G_VERSION = "EvlaDor";
+		var oOprava = Oprava("W OdpadyEvlaDor", out Window oZoznam);
+		Assert.False(User.Control(oOprava, "DATSTORNO").IsVisible());
+		User.Press(oOprava, "BTNSTORNO");
+		Assert.True(User.Control(oOprava, "DATSTORNO").IsVisible() && User.Control(oOprava, "PERC").IsVisible());
+		Assert.False(User.Control(oOprava, "BTNSTORNO").IsVisible());
+		User.Type(oOprava, "DATSTORNO", "01.07.2026");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal(1, (int)U.SelectPocet("odpady2026", "tmst='T036-1' and datstorno='01.07.2026'"));
+		oZoznam.EndWindow();
+	}
+
+	/// <summary>The Dravelin sewage list's check (Užívateľ 2) reports the new fee and writes no row or journal.</summary>
+	[Fact]
+	public void DravelinSewageCheckOnly_ReportsTheNewFee_WritesNothing()
+	{
+		StocneDravelin("mnozstvo, mnozstvo1", "4, 2");
+		File.Delete(Path.Combine(G.G_TEMP_TXT, "zobraz.txt"));
+		var oZoznam = Zoznam("W StocneDravelin");
+		User.Menu(oZoznam, "Užívateľ", "2");
+		// water 4 x 2.00, sewage 2 x 3.00
+		Assert.Contains("14.00", File.ReadAllText(Path.Combine(G.G_TEMP_TXT, "zobraz.txt")));
+		Assert.Equal(0.0, (double)U.SelectValueNumeric("stocne2026", "p_dan", "tmst='T036-S2'"));
+		Assert.Equal(0, (int)U.SelectPocet("zurnal", "tmst='T036-S2'"));
 		oZoznam.EndWindow();
 	}
 

@@ -98,20 +98,25 @@ public class Part038Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
-	/// <summary>The Weldator form (Pelnevel) lists its row's household with their stay, and its buttons add, change and delete members.</summary>
+	/// <summary>The Weldator form (Pelnevel) lists its row's household with their stay, and its buttons add, change and delete members with their stay.</summary>
 	[Fact]
-	public void WeldatorHousehold_ListedWithTheirStay_MemberAddedChangedAndDeleted()
+	public void WeldatorHousehold_ListedWithTheirStay_MemberAddedChangedAndDeletedWithHisStay()
 	{
 		var oOprava = Domacnost("Pelnevel", "W OdpadyWeldator", "('T038-1', 'Novakova', 'Eva', '', '01.01.2026', '30.06.2026')", out Window oZoznam);
 		var oLv = (ListView)User.Control(oOprava, "ZOZNAMVIEW");
 		Assert.Equal("30.06.2026", ((ListViewItem)oLv.GetAllItems()[0]).GetText(new __Symbol("DATUMDO1")));
+		User.Type(oOprava, "DATUMOD1", "01.03.2026");
+		User.Type(oOprava, "DATUMDO1", "31.12.2026");
 		PridajNovaka(oOprava);
+		Assert.Equal(1, Clenov("priezv='Novak' and datumod1='01.03.2026' and datumdo1='31.12.2026'"));
 		Assert.Equal(2, oLv.ItemCount);
 		oLv.SelectItem(2);
 		User.Press(oOprava, "BTNUPRAVIT");
+		Assert.Equal("31.12.2026", (string)User.Control(oOprava, "DATUMDO1").Value);
 		User.Type(oOprava, "DATNAR1", "05.06.1985");
+		User.Type(oOprava, "DATUMDO1", "30.09.2026");
 		User.Press(oOprava, "BTNOK");
-		Assert.Equal(1, Clenov("priezv='Novak' and datnar='05.06.1985'"));
+		Assert.Equal(1, Clenov("priezv='Novak' and datnar='05.06.1985' and datumdo1='30.09.2026'"));
 		oLv.SelectItem(1);
 		User.Press(oOprava, "BTNVYMAZAT");
 		Assert.Equal(0, Clenov("priezv='Novakova'"));

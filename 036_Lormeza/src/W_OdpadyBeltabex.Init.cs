@@ -11,6 +11,7 @@ public partial class W_OdpadyBeltabex : VO.DataWindow
 	private VO.ComboBox oDCtyp_odpad;
 	private VO.SingleLineEdit oDCidzoznam, oDCtmst;
 	private VO.PushButton oCCbtnOK, oCCbtnOpustit;
+	private string P_TYP;	// the container type of kind d's last recalculation (W_OdpadyDorvelix's rule)
 
 	[ClipperCallingConvention(new string[] { "oWindow", "iCtlID", "oServer", "uExtra" })]
 	public W_OdpadyBeltabex(params __Usual[] x) : base(x)

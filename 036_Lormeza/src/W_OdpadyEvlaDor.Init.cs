@@ -50,4 +50,12 @@ public partial class W_OdpadyEvlaDor : VO.DataWindow
 	public virtual __Usual HideShow(params __Usual[] x) => Lormeza.Functions.HideShow(oDCtyp_odpad, oDCstolicky, oDCpoc_nadob);
 	public override __Usual OK(params __Usual[] x) => Lormeza.Functions.OK(this);
 	public virtual __Usual Opustiť(params __Usual[] x) => UTILDZN.Functions.Opustiť(this);
+	/// <summary>Storno of a row without relief (as W_OdpadyPrinomex's): shows the relief fields as the form does for a row with one, and hides itself.</summary>
+	public virtual __Usual btnstorno(params __Usual[] x)
+	{
+		foreach (VO.Control o in new VO.Control[] { oDCdatstorno, oDCperc, oDCtxtperc, oDCFixedText24 }) o.Show();
+		oDCP_DAN.ReadOnly = true; oDCulava.ReadOnly = false; oDCdatstorno.ReadOnly = false;
+		oCCbtnstorno.Hide();
+		return __Usual._NIL;
+	}
 }

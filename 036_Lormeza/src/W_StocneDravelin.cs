@@ -76,10 +76,13 @@ public partial class W_StocneDravelin : DataWindow
                 break;
             }
             // The journal entry and commit follow the update, so each record is logged with both
-            // its old and new charge.
-            F2_CaseFormat(G_FORMAT[0], "update", oFormat, oSel);
-            Send(this.Owner, "P_Zurnal", oSel.FIELDGET(FieldSymbols._tmst), CCODE, oSel.FIELDGET(FieldSymbols._rodcis), "U", "M", G_FORMAT[0], nPovDan, __Usual._NIL, PovDan);
-            Send(oShellOkno, "Commit");
+            // its old and new charge; a check only (IbaKontrola) writes nothing.
+            if (IbaKontrola.IsNil || !(bool)IbaKontrola)
+            {
+                F2_CaseFormat(G_FORMAT[0], "update", oFormat, oSel);
+                Send(this.Owner, "P_Zurnal", oSel.FIELDGET(FieldSymbols._tmst), CCODE, oSel.FIELDGET(FieldSymbols._rodcis), "U", "M", G_FORMAT[0], nPovDan, __Usual._NIL, PovDan);
+                Send(oShellOkno, "Commit");
+            }
             // Differences are listed only when G_PRIVILEG is false. Otherwise nPocetZastupenych
             // stays zero and the run reports no faults.
             if (!G_PRIVILEG)

@@ -68,13 +68,13 @@ public partial class W_OdpadyWeldator : VO.DataWindow
 	/// <summary>The list reads its rows again and shows the row nRecNo (sent by its edit form after OK or Opustiť).</summary>
 	public virtual __Usual ReOpenPoplatokOkno(params __Usual[] x) => Utilities.Functions.SP4_ReOpenPoplatokOkno(x.Length > 0 ? x[0] : __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, this);
 	public virtual __Usual NaplnOdpady() => Lormeza.Functions.NaplnOdpady(oDCtyp_odpad);
-	// The household list of the fee row: the buttons run the part's household commands over the form's fields (as the Prinomex form's).
-	public virtual __Usual btnPridat(params __Usual[] x) => Z23_pelnevik.Functions.btnPridat(oDCZoznamView, oDCpriezv1, oDCmeno1, oDCdatnar1, oDCulica1, oDCrc, oDCpoznamka, oDCtmst);
-	public virtual __Usual btnUpravit(params __Usual[] x) => Z23_pelnevik.Functions.btnUpravit(oDCZoznamView, oDCidzoznam, oDCpriezv1, oDCmeno1, oDCrc, oDCdatnar1, oDCulica1, oDCpoznamka, oCCbtnPridat, oCCbtnVymazat, oCCbtnUpravit, oCCbtnOK, oCCbtnOpustit);
-	public virtual __Usual btnOK(params __Usual[] x) => Z23_pelnevik.Functions.btnOK(oDCZoznamView, oDCpriezv1, oDCmeno1, oDCdatnar1, oDCulica1, oDCrc, oDCpoznamka, oDCidzoznam, oDCtmst, oCCbtnPridat, oCCbtnVymazat, oCCbtnUpravit, oCCbtnOK, oCCbtnOpustit);
-	public virtual __Usual btnOpustit(params __Usual[] x) => Z23_pelnevik.Functions.btnOpustit(oDCpriezv1, oDCmeno1, oDCdatnar1, oDCulica1, oDCrc, oDCpoznamka, oCCbtnPridat, oCCbtnVymazat, oCCbtnUpravit, oCCbtnOK, oCCbtnOpustit);
+	// The household list of the fee row: the buttons run the part's household commands over the form's fields (as the Prinomex form's) and the member's stay.
+	public virtual __Usual btnPridat(params __Usual[] x) => Z23_pelnevik.Functions.btnPridat(oDCZoznamView, oDCpriezv1, oDCmeno1, oDCdatnar1, oDCulica1, oDCrc, oDCpoznamka, oDCtmst, oDCdatumod1, oDCdatumdo1);
+	public virtual __Usual btnUpravit(params __Usual[] x) => Z23_pelnevik.Functions.btnUpravit(oDCZoznamView, oDCidzoznam, oDCpriezv1, oDCmeno1, oDCrc, oDCdatnar1, oDCulica1, oDCpoznamka, oCCbtnPridat, oCCbtnVymazat, oCCbtnUpravit, oCCbtnOK, oCCbtnOpustit, oDCdatumod1, oDCdatumdo1);
+	public virtual __Usual btnOK(params __Usual[] x) => Z23_pelnevik.Functions.btnOK(oDCZoznamView, oDCpriezv1, oDCmeno1, oDCdatnar1, oDCulica1, oDCrc, oDCpoznamka, oDCidzoznam, oDCtmst, oCCbtnPridat, oCCbtnVymazat, oCCbtnUpravit, oCCbtnOK, oCCbtnOpustit, oDCdatumod1, oDCdatumdo1);
+	public virtual __Usual btnOpustit(params __Usual[] x) => Z23_pelnevik.Functions.btnOpustit(oDCpriezv1, oDCmeno1, oDCdatnar1, oDCulica1, oDCrc, oDCpoznamka, oCCbtnPridat, oCCbtnVymazat, oCCbtnUpravit, oCCbtnOK, oCCbtnOpustit, oDCdatumod1, oDCdatumdo1);
 	public virtual __Usual btnVymazat(params __Usual[] x) => Z23_pelnevik.Functions.btnVymazat(oDCtmst, oDCZoznamView);
-	public virtual __Usual btnNuluj(params __Usual[] x) => Z23_pelnevik.Functions.ClearInputFields(oDCpriezv1, oDCmeno1, oDCdatnar1, oDCulica1, oDCrc, oDCpoznamka);
+	public virtual __Usual btnNuluj(params __Usual[] x) => Lormeza.Functions.btnNuluj(oDCpriezv1, oDCmeno1, oDCdatnar1, oDCulica1, oDCrc, oDCpoznamka, oDCdatumod1, oDCdatumdo1);
 	/// <summary>From 2024: the rule of the earlier years (no file holds a 2024 change).</summary>
 	public virtual __Usual PrepocetDaneWeldator2024(params __Usual[] x) => PrepocetDaneWeldator(x);
 

@@ -91,13 +91,13 @@ namespace Lormeza
 			int n = IsNil(nRodcis1) ? (int)Val(AsString(UTILDZN.Functions.SelectValueNumeric(G.G_FORMAT[0], "max(rodcis1)", "rodcis=" + AllTrim(Str(Val(AsString(G.G_RODCIS))))))) + 1
 				: nRodcis1.IsNumeric ? (int)nRodcis1 : (int)Val(AsString(nRodcis1));
 			bool lOk = Vykonaj("insert into " + G.G_FORMAT[0] + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, ulica) values (?, ?, ?, ?, ?, ?, ?)",
-				cTmst, Val(AsString(G.G_RODCIS)), n, G.G_PRIEZV, G.G_KSYMBOL, G.G_PRAV == "P" ? ".T." : ".F.", G.G_ULICA);
+				cTmst, Val(AsString(G.G_RODCIS)), n, G.G_PRIEZV, G.G_KSYMBOL, G.G_PRAV, G.G_ULICA);
 			if (!lOk || !(bool)G.oShellOkno.P_Zurnal(cTmst, G.CCODE, G.G_RODCIS, "N", "M", G.G_FORMAT[0], 0)) return "";
 			return cTmst;
 		}
 
 		/// <summary>Runs one statement with parameters in the shell's open transaction; false (error shown) when it fails.</summary>
-		private static bool Vykonaj(string cSql, params __Usual[] aPar)
+		internal static bool Vykonaj(string cSql, params __Usual[] aPar)
 		{
 			G.oSpojenie1.BeginTransaction();
 			var oStmt = new SQLStatement(cSql, G.oSpojenie1);
@@ -232,7 +232,10 @@ namespace Lormeza
 			var aPary = oSurodenec.GetAllChildren().Select(u => (Control)__Usual.ToObject(u)).Where(c => c.Name != "").Select(c => (c, oOkno.GetControl(c.Name))).Where(p => p.Item2 != null).ToList();
 			foreach (var p in aPary) p.Item1.Value = p.Item2.Value;
 			oSurodenec.P_poz = oOkno.P_poz;
+			bool lTyp = IsAccess(new __Usual(oOkno), "P_TYP");	// the kind the rule last saw stays with the form (the sibling is new each call), so only a change of kind resets the count
+			if (lTyp) IVarPut(oSurodenec, "P_TYP", IVarGet(oOkno, "P_TYP"));
 			__Usual nDan = Send(oSurodenec, cPravidlo, x.Length > 0 ? x[0] : __Usual._NIL);
+			if (lTyp) IVarPut(oOkno, "P_TYP", IVarGet(oSurodenec, "P_TYP"));
 			if (x.Length == 0 || x[0].IsNil) foreach (var p in aPary) p.Item2.Value = p.Item1.Value;
 			oSurodenec.Destroy();
 			return nDan;

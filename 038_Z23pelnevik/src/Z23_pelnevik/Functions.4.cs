@@ -21,10 +21,12 @@ namespace Z23_pelnevik
         "oCCbtnVymazat", // x[10]
         "oCCbtnUpravit", // x[11]
         "oCCbtnOK",     // x[12]
-        "oCCbtnOpustit" })]// x[13]
+        "oCCbtnOpustit", // x[13]
+        "oDCdatumod1",  // x[14]
+        "oDCdatumdo1" })]// x[15]
         static public __Usual btnOK(params __Usual[] x)
         {
-            __Usual pzoznamview = ArgAt(x, 0), oDCpriezv1 = ArgAt(x, 1), oDCmeno1 = ArgAt(x, 2), oDCdatnar1 = ArgAt(x, 3), oDCulica1 = ArgAt(x, 4), oDCrc = ArgAt(x, 5), oDCpoznamka = ArgAt(x, 6), oDCidzoznam = ArgAt(x, 7), oDCtmst = ArgAt(x, 8), oCCbtnPridat = ArgAt(x, 9), oCCbtnVymazat = ArgAt(x, 10), oCCbtnUpravit = ArgAt(x, 11), oCCbtnOK = ArgAt(x, 12), oCCbtnOpustit = ArgAt(x, 13);
+            __Usual pzoznamview = ArgAt(x, 0), oDCpriezv1 = ArgAt(x, 1), oDCmeno1 = ArgAt(x, 2), oDCdatnar1 = ArgAt(x, 3), oDCulica1 = ArgAt(x, 4), oDCrc = ArgAt(x, 5), oDCpoznamka = ArgAt(x, 6), oDCidzoznam = ArgAt(x, 7), oDCtmst = ArgAt(x, 8), oCCbtnPridat = ArgAt(x, 9), oCCbtnVymazat = ArgAt(x, 10), oCCbtnUpravit = ArgAt(x, 11), oCCbtnOK = ArgAt(x, 12), oCCbtnOpustit = ArgAt(x, 13), oDCdatumod1 = ArgAt(x, 14), oDCdatumdo1 = ArgAt(x, 15);
             string cDotaz = "";
             bool lOK;
             // The update is refused only when both surname and first name are empty; either one
@@ -59,7 +61,7 @@ namespace Z23_pelnevik
             // Str pads the number on the left, and AllTrim strips that padding so the key reads
             // like idzoznam=42.
             cDotaz = cDotaz + " where idzoznam=" + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(ControlGet(oDCidzoznam, "value")));
-            lOK = (bool)XSharp.RT.Functions.Send(Global.Functions.oShellOkno, "StmtExec", cDotaz);
+            lOK = (bool)XSharp.RT.Functions.Send(Global.Functions.oShellOkno, "StmtExec", cDotaz) && ZapisPobyt(oDCdatumod1, oDCdatumdo1, "idzoznam=?", XSharp.RT.Functions.Val(XSharp.RT.Functions.AsString(ControlGet(oDCidzoznam, "value"))));
             // On failure the buttons and fields are left as they are, so the user stays in edit
             // mode and can retry or leave.
             if (!lOK)
@@ -81,6 +83,7 @@ namespace Z23_pelnevik
                 XSharp.RT.Functions.Send(oCCbtnOK, "hide");
                 XSharp.RT.Functions.Send(oCCbtnOpustit, "hide");
                 ClearInputFields(oDCpriezv1, oDCmeno1, oDCdatnar1, oDCulica1, oDCrc, oDCpoznamka);
+                Lormeza.Functions.btnNuluj(oDCdatumod1, oDCdatumdo1);
                 return __Usual._NIL;
             }
         }
@@ -96,16 +99,19 @@ namespace Z23_pelnevik
         "oCCbtnVymazat", // x[7]
         "oCCbtnUpravit", // x[8]
         "oCCbtnOK",     // x[9]
-        "oCCbtnOpustit" })]// x[10]
+        "oCCbtnOpustit", // x[10]
+        "oDCdatumod1",  // x[11]
+        "oDCdatumdo1" })]// x[12]
         static public __Usual btnOpustit(params __Usual[] x)
         {
-            __Usual oDCpriezv1 = ArgAt(x, 0), oDCmeno1 = ArgAt(x, 1), oDCdatnar1 = ArgAt(x, 2), oDCulica1 = ArgAt(x, 3), oDCrc = ArgAt(x, 4), oDCpoznamka = ArgAt(x, 5), oCCbtnPridat = ArgAt(x, 6), oCCbtnVymazat = ArgAt(x, 7), oCCbtnUpravit = ArgAt(x, 8), oCCbtnOK = ArgAt(x, 9), oCCbtnOpustit = ArgAt(x, 10);
+            __Usual oDCpriezv1 = ArgAt(x, 0), oDCmeno1 = ArgAt(x, 1), oDCdatnar1 = ArgAt(x, 2), oDCulica1 = ArgAt(x, 3), oDCrc = ArgAt(x, 4), oDCpoznamka = ArgAt(x, 5), oCCbtnPridat = ArgAt(x, 6), oCCbtnVymazat = ArgAt(x, 7), oCCbtnUpravit = ArgAt(x, 8), oCCbtnOK = ArgAt(x, 9), oCCbtnOpustit = ArgAt(x, 10), oDCdatumod1 = ArgAt(x, 11), oDCdatumdo1 = ArgAt(x, 12);
             XSharp.RT.Functions.Send(oCCbtnPridat, "show");
             XSharp.RT.Functions.Send(oCCbtnVymazat, "show");
             XSharp.RT.Functions.Send(oCCbtnUpravit, "show");
             XSharp.RT.Functions.Send(oCCbtnOK, "hide");
             XSharp.RT.Functions.Send(oCCbtnOpustit, "hide");
             ClearInputFields(oDCpriezv1, oDCmeno1, oDCdatnar1, oDCulica1, oDCrc, oDCpoznamka);
+            Lormeza.Functions.btnNuluj(oDCdatumod1, oDCdatumdo1);
             return __Usual._NIL;
         }
 
@@ -117,10 +123,12 @@ namespace Z23_pelnevik
         "oDCulica1",    // x[4]
         "oDCrc",        // x[5]
         "oDCpoznamka",  // x[6]
-        "oDCtmst" })]   // x[7]
+        "oDCtmst",      // x[7]
+        "oDCdatumod1",  // x[8]
+        "oDCdatumdo1" })]// x[9]
         static public __Usual btnPridat(params __Usual[] x)
         {
-            __Usual pZoznamview = ArgAt(x, 0), oDCpriezv1 = ArgAt(x, 1), oDCmeno1 = ArgAt(x, 2), oDCdatnar1 = ArgAt(x, 3), oDCulica1 = ArgAt(x, 4), oDCrc = ArgAt(x, 5), oDCpoznamka = ArgAt(x, 6), oDCtmst = ArgAt(x, 7);
+            __Usual pZoznamview = ArgAt(x, 0), oDCpriezv1 = ArgAt(x, 1), oDCmeno1 = ArgAt(x, 2), oDCdatnar1 = ArgAt(x, 3), oDCulica1 = ArgAt(x, 4), oDCrc = ArgAt(x, 5), oDCpoznamka = ArgAt(x, 6), oDCtmst = ArgAt(x, 7), oDCdatumod1 = ArgAt(x, 8), oDCdatumdo1 = ArgAt(x, 9);
             __Usual nTimeStamp = UTILDZN.Functions.ZistiTimeStamp();
             string cDotaz = "";
             bool lOK;
@@ -154,7 +162,7 @@ namespace Z23_pelnevik
             cDotaz = cDotaz + ",'" + SqlText(ControlGet(oDCulica1, "value")) + "'";
             cDotaz = cDotaz + ",'" + SqlText(ControlGet(oDCpoznamka, "value")) + "'";
             cDotaz = cDotaz + ")";
-            lOK = (bool)XSharp.RT.Functions.Send(Global.Functions.oShellOkno, "StmtExec", cDotaz);
+            lOK = (bool)XSharp.RT.Functions.Send(Global.Functions.oShellOkno, "StmtExec", cDotaz) && ZapisPobyt(oDCdatumod1, oDCdatumdo1, "idzoznam=(select max(idzoznam) from " + Tabulka() + " where vla_tmst=?)", ControlGet(oDCtmst, "value"));
             if (!lOK)
             {
                 XSharp.RT.Functions.Send(Global.Functions.oShellOkno, "Rollback");
@@ -165,6 +173,7 @@ namespace Z23_pelnevik
                 XSharp.RT.Functions.Send(Global.Functions.oShellOkno, "Commit");
                 NaplnZoznam(ControlGet(oDCtmst, "value"), pZoznamview);
                 ClearInputFields(oDCpriezv1, oDCmeno1, oDCdatnar1, oDCulica1, oDCrc, oDCpoznamka);
+                Lormeza.Functions.btnNuluj(oDCdatumod1, oDCdatumdo1);
                 return __Usual._NIL;
             }
         }
@@ -182,10 +191,12 @@ namespace Z23_pelnevik
         "oCCbtnVymazat", // x[9]
         "oCCbtnUpravit", // x[10]
         "oCCbtnOK",      // x[11]
-        "oCCbtnOpustit" })]// x[12]
+        "oCCbtnOpustit", // x[12]
+        "oDCdatumod1",   // x[13]
+        "oDCdatumdo1" })]// x[14]
         static public __Usual btnUpravit(params __Usual[] x)
         {
-            __Usual oDCZoznamView = ArgAt(x, 0), oDCidzoznam = ArgAt(x, 1), oDCpriezv1 = ArgAt(x, 2), oDCmeno1 = ArgAt(x, 3), oDCrc = ArgAt(x, 4), oDCdatnar1 = ArgAt(x, 5), oDCulica1 = ArgAt(x, 6), oDCpoznamka = ArgAt(x, 7), oCCbtnPridat = ArgAt(x, 8), oCCbtnVymazat = ArgAt(x, 9), oCCbtnUpravit = ArgAt(x, 10), oCCbtnOK = ArgAt(x, 11), oCCbtnOpustit = ArgAt(x, 12);
+            __Usual oDCZoznamView = ArgAt(x, 0), oDCidzoznam = ArgAt(x, 1), oDCpriezv1 = ArgAt(x, 2), oDCmeno1 = ArgAt(x, 3), oDCrc = ArgAt(x, 4), oDCdatnar1 = ArgAt(x, 5), oDCulica1 = ArgAt(x, 6), oDCpoznamka = ArgAt(x, 7), oCCbtnPridat = ArgAt(x, 8), oCCbtnVymazat = ArgAt(x, 9), oCCbtnUpravit = ArgAt(x, 10), oCCbtnOK = ArgAt(x, 11), oCCbtnOpustit = ArgAt(x, 12), oDCdatumod1 = ArgAt(x, 13), oDCdatumdo1 = ArgAt(x, 14);
             // GetSelectedItem gives null when no row is selected.
             VO.ListViewItem _cpath = (VO.ListViewItem)__Usual.ToObject(XSharp.RT.Functions.Send(oDCZoznamView, "GetSelectedItem"));
             if (_cpath == null)
@@ -205,6 +216,7 @@ namespace Z23_pelnevik
                 ControlPut(oDCdatnar1, "value", _cpath.GetText(FormControlSymbols._datnar));
                 ControlPut(oDCulica1, "value", _cpath.GetText(FormControlSymbols._ulica));
                 ControlPut(oDCpoznamka, "value", _cpath.GetText(FormControlSymbols._poznamka));
+                if (!XSharp.RT.Functions.IsNil(oDCdatumod1)) { ControlPut(oDCdatumod1, "value", _cpath.GetText(FormControlSymbols._datumod1)); ControlPut(oDCdatumdo1, "value", _cpath.GetText(FormControlSymbols._datumdo1)); }
                 // Switches to edit mode, where only OK and leave are visible until btnOK succeeds
                 // or btnOpustit is pressed.
                 XSharp.RT.Functions.Send(oCCbtnPridat, "hide");
@@ -253,6 +265,18 @@ namespace Z23_pelnevik
                 return __Usual._NIL;
             }
         }
+
+        /// <summary>
+        /// The stay of a member (datumod1, datumdo1, typed as dd.mm.yyyy), which only the Weldator form has: with its fields
+        /// given it is written to the member row cKde (one parameter uKde) in the open transaction; without them nothing is done.
+        /// </summary>
+        private static bool ZapisPobyt(__Usual oDCdatumod1, __Usual oDCdatumdo1, string cKde, __Usual uKde)
+        {
+            return XSharp.RT.Functions.IsNil(oDCdatumod1) || Lormeza.Functions.Vykonaj("update " + Tabulka() + " set datumod1=?, datumdo1=? where " + cKde,
+                XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.AsString(ControlGet(oDCdatumod1, "value"))), XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.AsString(ControlGet(oDCdatumdo1, "value"))), uKde);
+        }
+
+        private static string Tabulka() => "odpady_zoznam" + (XSharp.RT.Functions.__StringEquals(Global.Functions.G_ROK, "2011") ? "" : Global.Functions.G_ROK);
 
         /// <summary>
         /// Missing trailing arguments, or a null array, come back as NIL, so a caller may pass
