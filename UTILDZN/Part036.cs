@@ -32,10 +32,10 @@ namespace UTILDZN
 			return SP4_ReOpenPoplatokOkno(nRecno, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, oZoznam);
 		}
 
-		/// <summary>Finds the first row whose focused field begins with the value typed into it.</summary>
+		/// <summary>Finds the first row whose field the user stands on (a list's clicked column, else the focused field) begins with the value typed into it.</summary>
 		public static __Usual _Hladaj(__Usual oOkno, __Usual oServer = default)
 		{
-			cHladajPole = AllTrim(G.pFokusMenoDBFPrem);
+			cHladajPole = AsString(ZistiMenoPola(oOkno));
 			if (cHladajPole.Length == 0) return OZT("Hľadanie", "Najprv sa postav na pole, podľa ktorého sa má hľadať.");
 			cHladajHodnotu = AllTrim(AsString(IVarGet(oOkno, cHladajPole)));
 			// the value was typed into the current row's field (a menu command takes what is typed): the row keeps its stored value
