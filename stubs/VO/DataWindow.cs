@@ -12,6 +12,7 @@ namespace VO
 		private __Usual uServer;
 		private DataBrowser oBrowser;
 		private bool lBrowse;
+		private int nZobrazena;	// the record the form's fields show
 
 		/// <summary>DataWindow(oOwner, iCtlID/oResourceID, oServer, uExtra).</summary>
 		public DataWindow(params __Usual[] x) : base(x)
@@ -72,6 +73,7 @@ namespace VO
 		{
 			DataServer s = DS;
 			if (s == null) return;
+			nZobrazena = s.RecNo;
 			__NameControls();
 			foreach (var c in aControls)
 			{
@@ -93,12 +95,13 @@ namespace VO
 
 		internal override void __OnNamed() => __Refresh();
 
-		/// <summary>After a command that moved the server itself (Späť, Dopredu, Koniec súboru ...) the list shown stands on its row, as
-		/// VO's browser, a client of the server, follows it.</summary>
+		/// <summary>After a command that moved the server itself (Späť, Dopredu, Koniec súboru ...) the list shown stands on its row and the
+		/// form's fields show that row, as VO's browser and form, clients of the server, follow it.</summary>
 		internal override void __AfterCommand()
 		{
 			var g = oBrowser?.Grid;
 			int n = DS?.RecNo ?? 0;
+			if (!lBrowse && n != nZobrazena) __Refresh();
 			if (g != null && lBrowse && n > 0 && n <= g.RowCount && g.ColumnCount > 0 && g.CurrentCell?.RowIndex != n - 1) g.CurrentCell = g.Rows[n - 1].Cells[g.CurrentCell?.ColumnIndex ?? 0];
 		}
 
