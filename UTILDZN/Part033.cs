@@ -42,6 +42,10 @@ namespace UTILDZN
 			return Upper(AllTrim(G.pFokusMenoDBFPrem));
 		}
 
+		/// <summary>The arguments of a fee window's CelkPrepocet (pstring, IbaKontrola, BezDialogu) as its Užívateľ 1/2 pass them: the menu item
+		/// passes none, so the select is the window's own (its rows).</summary>
+		public static __Usual[] SelectOkna(object oOkno, __Usual[] x) => x != null && x.Length > 0 ? x : new[] { IVarGet(__Usual.ToObject(IVarGet(oOkno, "Server")), "SQLString") };
+
 		/// <summary>JePomocna(cCaption): "pomocná" for a helper window (its caption says so), else "".</summary>
 		public static __Usual JePomocna(params __Usual[] x) => Lower(AsString(Arg(x, 0))).Contains("pomocn") ? "pomocná" : "";
 

@@ -6,6 +6,7 @@ public partial class W_Hroby : VO.DataWindow
 {
 	public virtual __Usual CelkPrepocet(params __Usual[] o1)
 	{
+		o1 = UTILDZN.Functions.SelectOkna(this, o1);	// the menu item passes no select: the window's rows
 		int nParam = o1 == null ? 0 : o1.Length;
 		__Usual pstring = nParam < 1 ? __Usual._NIL : o1[0];
 		__Usual IbaKontrola = nParam < 2 ? __Usual._NIL : o1[1];

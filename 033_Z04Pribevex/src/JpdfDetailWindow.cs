@@ -1078,6 +1078,7 @@ public partial class JpdfDetailWindow : VO.DataWindow
 	[XSharp.Internal.ClipperCallingConvention(new string[] { "pstring", "IbaKontrola", "BezDialogu" })]
 	virtual public XSharp.__Usual CelkPrepocet(params XSharp.__Usual[] x)
 	{
+		x = UTILDZN.Functions.SelectOkna(this, x);	// the menu item passes no select: the window's rows
 		XSharp.__Usual pstring = (x != null && x.Length >= 1) ? x[0] : XSharp.__Usual._NIL;
 		XSharp.__Usual IbaKontrola = (x != null && x.Length >= 2) ? x[1] : XSharp.__Usual._NIL;
 		XSharp.__Usual BezDialogu = (x != null && x.Length >= 3) ? x[2] : XSharp.__Usual._NIL;

@@ -103,7 +103,7 @@ public partial class ContractWindow : VO.DataWindow
 	public override __Usual PreValidate(params __Usual[] x) => Lormeza.Functions.PreValidateOpravy(this, true);
 	public override __Usual OK(params __Usual[] x) => (bool)SaveContract() ? Utilities.Functions.F_Návrat(0, this) : false;
 	public virtual __Usual Opustiť(params __Usual[] x) => UTILDZN.Functions.Opustiť(this);
-	public virtual __Usual CelkPrepocet(params __Usual[] x) => new Lormeza.W_OdpadyElberel(Owner).CelkPrepocet(x);
+	public virtual __Usual CelkPrepocet(params __Usual[] x) => new Lormeza.W_OdpadyElberel(Owner).CelkPrepocet(UTILDZN.Functions.SelectOkna(this, x));
 
 	/// <summary>The rent of the contract: area x rate of each of the six periods, their total less what is paid (no file holds the rule).</summary>
 	public virtual __Usual PrepocetDane(params __Usual[] x)

@@ -264,7 +264,7 @@ public partial class W_Ubyt : DataWindow
 	}
 
 	/// <summary>CelkPrepocet(cSelect, lIbaKontrola, lBezDialogu): every row of the select recomputed through this window (JpdfDetailWindow's run).</summary>
-	public virtual __Usual CelkPrepocet(params __Usual[] x) => new JpdfDetailWindow(Owner).CelkPrepocet(x);
+	public virtual __Usual CelkPrepocet(params __Usual[] x) => new JpdfDetailWindow(Owner).CelkPrepocet(UTILDZN.Functions.SelectOkna(this, x));
 	public virtual __Usual Užívateľ__1(params __Usual[] x)
 	{
 		CelkPrepocet(IVarGet(Server, "SQLString"));
