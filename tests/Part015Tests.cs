@@ -204,4 +204,51 @@ public class Part015Tests : IDisposable
 		oServer.GoTop();
 		Assert.Equal("A12", AsString(oServer.FieldGet(new __Symbol("strana"))));
 	}
+
+	/// <summary>Hľadanie > Hľadaj in the list takes the column clicked in it (not the field an edit form had last): the first row with
+	/// the clicked cell's value.</summary>
+	[Fact]
+	public void Hladaj_InTheList_FindsTheFirstRowWithTheClickedCellsValue()
+	{
+		User.Sql("insert into hroby" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, c_hrobu) values ('T015G', " + RODCIS + ", 1, 'Hrobár', '99', '.F.', 90), ('T015H', "
+			+ RODCIS + ", 2, 'Hrobár', '99', '.F.', 12), ('T015I', " + RODCIS + ", 3, 'Hrobár', '99', '.F.', 12)");
+		G.pFokusMenoDBFPrem = "pozn";	// the field an edit form had last
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "HROBY");
+		Klikni(oZoznam, 2, "C_HROBU");
+		User.Menu(oZoznam, "Hľadanie", "Hľadaj");
+		Assert.Equal(2, (int)IVarGet(IVarGet(oZoznam, "Server"), "RecNo"));
+	}
+
+	/// <summary>Rôzne > Dopredu and Späť in the list's form view (Rôzne > Obraz): the fields show the row moved to.</summary>
+	[Fact]
+	public void Obraz_DopreduSpat_TheFieldsShowTheRowMovedTo()
+	{
+		User.Sql("insert into hroby" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, c_hrobu) values ('T015G', " + RODCIS + ", 1, 'Hrobár', '99', '.F.', 12), ('T015H', " + RODCIS + ", 2, 'Hrobár', '99', '.F.', 15)");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "HROBY");
+		User.Menu(oZoznam, "Rôzne", "Obraz");
+		User.Menu(oZoznam, "Rôzne", "Dopredu");
+		Assert.Equal(15, (int)User.Control(oZoznam, "c_hrobu").Value);
+		User.Menu(oZoznam, "Rôzne", "Späť");
+		Assert.Equal(12, (int)User.Control(oZoznam, "c_hrobu").Value);
+	}
+
+	/// <summary>Užívateľ > CelkPrepocet of the list recalculates its rows (the list's select, as Užívateľ 1 passes it).</summary>
+	[Fact]
+	public void CelkPrepocet_FromTheListsMenu_RecalculatesItsRows()
+	{
+		User.Sql("insert into hroby" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, spec_hrobu, p_dan) values ('T015G', " + RODCIS + ", 1, 'Hrobár', '99', '.F.', 'Dvojhrob', 50)");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "HROBY");
+		VO.DialogWindow.ShowHook = d => Send(d, d is DialogPrepocet ? "Vsetky" : "EndDialog");
+		User.Menu(oZoznam, "Užívateľ", "CelkPrepocet");
+		Assert.Equal(1, Pocet("rodcis=" + RODCIS + " and p_dan=35"));
+	}
+
+	/// <summary>Opening the list recounts a row's payments and remainder, and its total (spolu) with them.</summary>
+	[Fact]
+	public void OpeningTheList_RowsTotalFollowsTheRecountedRemainder()
+	{
+		User.Sql("insert into hroby" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, p_dan, uhrp_dan, zvysp_dan, zvyspok, spolu) values ('T015G', " + RODCIS + ", 1, 'Hrobár', '99', '.F.', 35, 4, 31, 0, 31)");
+		User.Menu(User.Shell, "Poplatky", "HROBY");
+		Assert.Equal(1, Pocet("rodcis=" + RODCIS + " and uhrp_dan=0 and zvysp_dan=35 and spolu=35"));
+	}
 }

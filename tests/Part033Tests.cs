@@ -79,6 +79,7 @@ public class Part033Tests
 	[Theory]
 	[InlineData("1", 15.0)]
 	[InlineData("2", 0.0)]
+	[InlineData("CelkPrepocet", 15.0)]
 	public void JPD24_CelkPrepocet_RewritesChangedRowsOrOnlyChecks(string cPolozka, double nPDan)
 	{
 		var (oList, oEdit) = Otvor("01.26");
