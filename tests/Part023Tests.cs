@@ -258,6 +258,20 @@ public class Part023Tests : IDisposable
 		Assert.True(oPsy.__Form.IsDisposed);
 	}
 
+	/// <summary>Okno > OK on the dogs' and the machines' lists (their menu is the edit form's) leaves the list.</summary>
+	[Fact]
+	public void ObjectLists_OK_LeavesTheList()
+	{
+		User.Sql("insert into autpred (tmst, rodcis, rodcis1, priezvisko, ks, prav) values ('01.02.2026  10:00:03.023', " + VS + ", 1, 'Test023', '23', '.F.')");
+		Dogs();
+		foreach (string cMenu in new[] { "ShowDogWindow", "W Autpred2013" })
+		{
+			var oZoznam = User.Menu(User.Shell, "Poplatky", cMenu);
+			User.Menu(oZoznam, "Okno", "OK");
+			Assert.True(oZoznam.__Form.IsDisposed, cMenu);
+		}
+	}
+
 	[Fact]
 	public void PesOkno_PayerWithoutRecord_OffersNewOneAndInsertsIt()
 	{

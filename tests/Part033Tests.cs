@@ -279,4 +279,16 @@ public class Part033MenuTests : IDisposable
 			User.Sql("delete from ciszmlnajb where popis='Test033 účel'");
 		}
 	}
+
+	/// <summary>Okno > Opustiť on the fee lists leaves the list (their Opustiť reads the list behind the edit form).</summary>
+	[Fact]
+	public void FeeLists_Opustit_LeavesTheList()
+	{
+		foreach (string cMenu in new[] { "W Rybarsky133", "JPD24", "JPD27", "JPDFV", "SOCIALNEP", "ZmluvyBP1" })
+		{
+			var oZoznam = User.Menu(User.Shell, "Poplatky", cMenu);
+			User.Menu(oZoznam, "Okno", "Opustiť");
+			Assert.True(oZoznam.__Form.IsDisposed, cMenu);
+		}
+	}
 }

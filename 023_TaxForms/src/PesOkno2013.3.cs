@@ -300,6 +300,7 @@ public partial class PesOkno2013 : DataWindow
     [ClipperCallingConvention(new string[] { })]
     public override __Usual OK(params __Usual[] x)
     {
+        if (oAktBrowser == null) return Opustiť();	// the list (its menu is the edit form's) is left
         // The record number is read before saving and closing so the reopened fee list can return
         // to the same row.
         object oServer = __Usual.ToObject(IVarGet(oAktBrowser, "server"));

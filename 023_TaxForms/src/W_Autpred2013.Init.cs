@@ -76,6 +76,7 @@ public partial class W_Autpred2013 : DataWindow
 	/// <summary>Saves the edit form and shows the list again.</summary>
 	public override __Usual OK(params __Usual[] x)
 	{
+		if (base.oAktBrowser == null) return Opustiť();	// the list (its menu is the edit form's) is left
 		if (!(bool)UpdAutPred()) return false;
 		BolaZmena = false;
 		__Usual oZoznam = oAktBrowser;

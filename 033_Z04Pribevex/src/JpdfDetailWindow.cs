@@ -701,6 +701,7 @@ public partial class JpdfDetailWindow : VO.DataWindow
 		{
 			XSharp.RT.Functions.Send(Browser, "SetStandardStyle", 0);
 			this.Menu = AsUsual(new Z_UPDATEMENU());
+			oAktBrowser = this;	// the list is the browser its own form view's commands (Opustiť, the steps) work on
 		}
 		else
 		{

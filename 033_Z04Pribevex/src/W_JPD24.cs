@@ -527,6 +527,7 @@ public partial class W_JPD24 : VO.DataWindow {
         if (Rt.IsNil(uExtra)) {
             LateSend(Browser, "SetStandardStyle", 0);
             this.Menu = U(new Z_UPDATEMENU());
+            oAktBrowser = this;	// the list is the browser its own form view's commands (Opustiť, the steps) work on
         }else {
             this.Background = U(new VO.Brush(U(new VO.Color(190, 190, 190))));
             oAktBrowser = __Usual.ToObject(uExtra);

@@ -512,6 +512,7 @@ public partial class W_JPD27 : VO.DataWindow
         {
             RT.__InternalSend(Browser, "SetStandardStyle", 0);
             Menu = new Z_UPDATEMENU();
+            oAktBrowser = this;	// the list is the browser its own form view's commands (Opustiť, the steps) work on
         }
         else
         {

@@ -606,12 +606,12 @@ public partial class W_SocialneP : VO.DataWindow
         {
             CallMethod(Browser, "SetStandardStyle", 0);
             Menu = AsUsual(new Z_UPDATEMENU());
+            oAktBrowser = this;	// the list is the browser its own form view's commands (Opustiť, the steps) work on
         }
         else
         {
             Background = AsUsual(new VO.Brush(AsUsual(new VO.Color(190, 190, 190))));
-            // Setting this is the only place where oAktBrowser gets a value. AktServer reads the
-            // row from it.
+            // The list this form was opened from: AktServer reads the row from it.
             oAktBrowser = __Usual.ToObject(uExtra);
             ViewAs(FormSymbols._formview);
             Menu = AsUsual(new PaymentMenu());

@@ -48,6 +48,7 @@ public partial class ZmluvyBP1
 		{
 			Caption = "[Zmluvy]";
 			Menu = new Z_UPDATEMENU();
+			oAktBrowser = this;	// the list is the browser its own Opustiť works on
 			if (Window.Arg(x, 2).IsNil) Use(Global.Functions.OtvorPoplatok("ZMLUVYNAJB", "NAJB"));
 			return ViewTable();
 		}

@@ -125,6 +125,7 @@ namespace FishingForms
 			{
 				RT.Send(this.Browser, "SetStandardStyle", 0);
 				this.Menu = AsUsual(new Z_UPDATEMENU());
+				oAktBrowser = this;	// the list is the browser its own Opustiť works on
 			}
 			else
 			{

@@ -33,7 +33,7 @@ namespace FishingForms
 		protected VO.FixedText oDCtxtPocetPriloh;
 		protected VO.SingleLineEdit oDCPocetPriloh, oDCSC_KS;
 		protected VO.PushButton oCCbtnZobrazPrilohy;
-		/// <summary>The list window whose record this edit window shows (NIL in the list itself).</summary>
+		/// <summary>The list window whose record this edit window shows (the list itself in the list).</summary>
 		protected object oAktBrowser;
 		public bool BolaZmena;
 
