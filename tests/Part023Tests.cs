@@ -374,7 +374,7 @@ public class Part023Tests : IDisposable
 	}
 
 	[Fact]
-	public void DogBreeds_FromMenu_NewRowSaved_BiteReasonsFromDogForm()
+	public void DogBreeds_FromMenu_NewRowSaved_BiteReasonsFromDogForm_ListsLeftWithOpustit()
 	{
 		var oZoznam = User.Menu(User.Shell, "Číselníky", "W DovodUhryz2013");
 		Assert.Equal(Pocet("pes_plemena", "1=1"), (int)IVarGet(((VO.DataWindow)oZoznam).Server, "RecCount"));
@@ -383,11 +383,14 @@ public class Part023Tests : IDisposable
 		User.Menu(oOprava, "Okno", "OK");
 		Assert.Equal(1, Pocet("pes_plemena", "dovod='Test023 hladkosrstý'"));
 		User.Sql("delete from pes_plemena where dovod like 'Test023%'");
-		oZoznam.EndWindow();
+		User.Menu(oZoznam, "Okno", "Opustiť");
+		Assert.True(oZoznam.__Form.IsDisposed);
 		Dogs();
 		var oPes = User.Menu(User.Menu(User.Shell, "Poplatky", "PesOkno"), "Rôzne", "Oprava");
 		var oDovody = (VO.DataWindow)User.Press(oPes, "btnEditDovod");
 		Assert.Equal(Pocet("pes_dovod_uhryz", "1=1"), (int)IVarGet(oDovody.Server, "RecCount"));
 		Assert.Equal("DOVOD", TaxForms.Functions.Ciselnik);
+		User.Menu(oDovody, "Okno", "Opustiť");
+		Assert.True(oDovody.__Form.IsDisposed);
 	}
 }

@@ -178,7 +178,7 @@ namespace TaxForms
             }
 
             EndWindow();
-            RT.Send(oAktBrowser, "Show");
+            if (oAktBrowser != null) RT.Send(oAktBrowser, "Show");	// the list itself has no list behind it
             return this;
         }
 
