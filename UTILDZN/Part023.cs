@@ -8,7 +8,7 @@ namespace UTILDZN
 {
 	public partial class Functions
 	{
-		/// <summary>Moves the current row of the object table cTable (of the payer nRodcis) to another payer asked for; journals it and reopens the window.</summary>
+		/// <summary>Moves the current row of the object table cTable (of the payer nRodcis), with its dogs or machines, to another payer asked for; journals it and reopens the window.</summary>
 		public static __Usual F_ZmenaVlastnikaDzn(__Usual cTable, __Usual nRodcis, __Usual oOkno, __Usual oServer)
 		{
 			var oDlg = new Dialog1(new __Usual(G.oShellOkno));
@@ -33,6 +33,14 @@ namespace UTILDZN
 			oStmt.Execute(nNovy, cPriezvisko, cPrav, cTmst);
 			bool lOk = IsNil(oStmt.Status);
 			oStmt.FreeStmt(1);
+			// the record's dogs or machines (the rows of its tmst in sub_<table>) go with it
+			if (lOk && System.Array.IndexOf(new[] { G.G_DBPES, G.G_DBAUTPRED, G.G_DBAUTNEVYH }, AsString(cTable)) >= 0)
+			{
+				oStmt = new SQLStatement("update sub_" + AsString(cTable) + " set rodcis=?, priezvisko=? where tmst=?", G.oSpojenie1);
+				oStmt.Execute(nNovy, cPriezvisko, cTmst);
+				lOk = IsNil(oStmt.Status);
+				oStmt.FreeStmt(1);
+			}
 			if (!lOk || !(bool)Send(G.oShellOkno, "P_Zurnal", cTmst, __Usual._NIL, nNovy, "U", "Z", cTable, __Usual._NIL))
 			{
 				Send(G.oShellOkno, "Rollback");

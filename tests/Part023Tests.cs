@@ -272,6 +272,19 @@ public class Part023Tests : IDisposable
 		}
 	}
 
+	/// <summary>Užívateľ 7 of the dogs' list moves the record with its dogs to the payer typed.</summary>
+	[Fact]
+	public void DogList_Uzivatel7_RecordAndItsDogsGoToTheNewOwner()
+	{
+		Dogs();
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "ShowDogWindow");
+		VO.DialogWindow.ShowHook = d => { ((Dialog1)d).SetValue((VS + 1).ToString()); User.Press(d, "PBOK"); };
+		User.Menu(oZoznam, "Užívateľ", "7");
+		Assert.Equal(1, Pocet("pes2026", "tmst='01.02.2026  10:00:00.023' and rodcis=" + (VS + 1)));
+		Assert.Equal(3, Pocet("sub_pes2026", "tmst='01.02.2026  10:00:00.023' and rodcis=" + (VS + 1) + " and priezvisko='Test023b'"));
+		oZoznam.EndWindow();
+	}
+
 	[Fact]
 	public void PesOkno_PayerWithoutRecord_OffersNewOneAndInsertsIt()
 	{
