@@ -105,3 +105,6 @@ create table if not exists sub_autpred (
 	predpis numeric(12,2) default 0, predpis1 numeric(12,2) default 0, chkdodvymer varchar(3) default '.F.', splatka numeric(5) default 0,
 	aktualny varchar(3) default '');
 create table if not exists sub_autnevyh (like sub_autpred including defaults);
+-- the lists of a machine record (tmstaut: the record's tmst) that Užívateľ 8 (Kópia automatov) copies to another record
+create table if not exists zoznamautpred (tmst varchar(30), tmstaut varchar(30), zoznam1 varchar(100), zoznam2 varchar(100), zoznam3 varchar(100));
+create table if not exists zoznamautnevyh (like zoznamautpred);

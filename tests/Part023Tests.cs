@@ -40,6 +40,7 @@ public class Part023Tests : IDisposable
 		{
 			User.Shell.StmtExec("delete from " + t + " where rodcis in (" + VS + ", " + (VS + 1) + ")");
 		}
+		User.Shell.StmtExec("delete from zoznamautpred where zoznam1='Test023'");
 		User.Shell.Commit();
 		VO.TextBox.Answer = null;
 		VO.DialogWindow.ShowHook = null;
@@ -282,6 +283,23 @@ public class Part023Tests : IDisposable
 		User.Menu(oZoznam, "Užívateľ", "7");
 		Assert.Equal(1, Pocet("pes2026", "tmst='01.02.2026  10:00:00.023' and rodcis=" + (VS + 1)));
 		Assert.Equal(3, Pocet("sub_pes2026", "tmst='01.02.2026  10:00:00.023' and rodcis=" + (VS + 1) + " and priezvisko='Test023b'"));
+		oZoznam.EndWindow();
+	}
+
+	/// <summary>Užívateľ 8 of the machines' list copies the lists of the row chosen to the payer's record of the number typed.</summary>
+	[Fact]
+	public void MachineList_Uzivatel8_CopiesTheChosenRowsListsToTheRecordTyped()
+	{
+		User.Sql("insert into autpred (tmst, rodcis, rodcis1, priezvisko, ks, prav) values ('01.02.2026  10:00:04.023', " + VS + ", 1, 'Test023', '23', '.F.'), "
+			+ "('01.02.2026  10:00:05.023', " + VS + ", 2, 'Test023', '23', '.F.')");
+		User.Sql("insert into zoznamautpred values ('01.02.2026  10:00:06.023', '01.02.2026  10:00:05.023', 'Test023', 'nápoje', '')");
+		var oZoznam = (VO.DataWindow)User.Menu(User.Shell, "Poplatky", "W Autpred2013");
+		var oGrid = ((VO.DataBrowser)oZoznam.Browser).Grid;
+		oGrid.CurrentCell = oGrid.Rows[1].Cells[0];	// the user picks the second record
+		VO.DialogWindow.ShowHook = d => { ((Dialog1)d).SetValue("1"); User.Press(d, "PBOK"); };
+		VO.TextBox.Answer = t => 1;
+		User.Menu(oZoznam, "Užívateľ", "8");
+		Assert.Equal(1, Pocet("zoznamautpred", "tmstaut='01.02.2026  10:00:04.023' and zoznam1='Test023' and zoznam2='nápoje'"));
 		oZoznam.EndWindow();
 	}
 

@@ -131,7 +131,8 @@ public partial class W_Autpred2013 : DataWindow
 		{
 			cTmst1 = (string)oSel1.FIELDGET(ColumnSymbols._tmst);
 
-			cSql = "select * from zoznam" + Global.Functions.G_DBNAME + " where tmstaut='" + SqlText(TimestampEdit.Value) + "'";
+			// the machines listed for the record shown: the form's, or the list's chosen row
+			cSql = "select * from zoznam" + Global.Functions.G_DBNAME + " where tmstaut='" + SqlText(Rt.Send(Server, "FIELDGET", ColumnSymbols._tmst)) + "'";
 			oSel2 = new SQLSelect(cSql, new __Usual(Global.Functions.oSpojenie1));
 			oSel2.Execute();
 
