@@ -30,7 +30,7 @@ public class Part023Tests : IDisposable
 		User.Sql("insert into byt2026 (tmst, rodcis, priezvisko, druh, ulica, r15a, r15b, p_dan_byt) values ('01.01.2026  10:00:00.002', " + VS + ", 'Test023', 'byt', 'Hlavná 3', 40, 0, 4)");
 		User.Sql("insert into pozemky2026 (tmst, rodcis, priezvisko, druh, parcela, r13, r16, p_dan) values ('01.01.2026  10:00:00.003', " + VS + ", 'Test023', 'záhrada', '12/3', 300, 900, 9)");
 		User.Sql("insert into stavby2026 (tmst, rodcis, priezvisko, druh, ulica, parcela, free1, free2, r15, r16, r17, r19, r18, r28, p_dan) values "
-			+ "('01.01.2026  10:00:00.004', " + VS + ", 'Test023', 'a) garáž', 'Hlavná 1', '12/4', 'Z1', 1, 100, 200, 300, 10, 1000, 7, 30), "
+			+ "('01.01.2026  10:00:00.004', " + VS + ", 'Test023', 'a) garáž', null, '12/4', 'Z1', 1, 100, 200, 300, 10, 1000, 7, 30), "
 			+ "('01.01.2026  10:00:00.005', " + VS + ", 'Test023', 'b) dielňa', 'Hlavná 1', '12/4', 'Z1', 2, 0, 0, 0, 0, 500, 3, 20)");
 	}
 
@@ -86,7 +86,8 @@ public class Part023Tests : IDisposable
 		Assert.Equal("10", Pole("PubField19"));
 		Assert.Equal("500.00", Pole("PubField18b"));
 		Assert.Equal("garáž", Pole("ContractText18a"));
-		Assert.Equal("Ulica:Hlavná 1", Pole("oDCtxtUlica"));
+		Assert.Equal("Ulica:", Pole("oDCtxtUlica"));	// a building without a street
+		Assert.Equal("Parcela:12/4", Pole("oDCtxtParcela"));
 		oStavby.EndWindow();
 	}
 

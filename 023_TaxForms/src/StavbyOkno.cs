@@ -22,9 +22,16 @@ public partial class StavbyOkno : ObjektOkno
 		PostInit(x);
 	}
 
-	public virtual string E_ULICA => AllTrim(AsString(FIELDGET(new __Symbol("ulica"))));
+	public virtual string E_ULICA => TextPola("ulica");
 
-	public virtual string E_PARCELA => AllTrim(AsString(FIELDGET(new __Symbol("parcela"))));
+	public virtual string E_PARCELA => TextPola("parcela");
+
+	/// <summary>The text of the column cPole of the current row, "" when it is empty (NULL).</summary>
+	private string TextPola(string cPole)
+	{
+		__Usual u = FIELDGET(new __Symbol(cPole));
+		return IsNil(u) ? "" : AllTrim(AsString(u));
+	}
 
 	/// <summary>The sheet of rows 15-29 of the declaration (free1) of the current row.</summary>
 	public virtual __Usual btnZobrazViac(params __Usual[] x)
