@@ -14,13 +14,13 @@ public class Part028Tests : IDisposable
 {
 	private const int RODCIS = 28001;
 	private readonly string cRok, cFormatName;
-	private readonly string[] aFormat, aFormatBezRoku;
+	private readonly string[] aFormat, aFormatBezRoku, aIndKs;
 	private string cSprava = "";
 
 	public Part028Tests()
 	{
 		var s = User.Shell;
-		cRok = G.G_ROK; cFormatName = G.FORMATNAME; aFormat = G.G_FORMAT; aFormatBezRoku = G.G_FORMAT_BEZ_ROK;
+		cRok = G.G_ROK; cFormatName = G.FORMATNAME; aFormat = G.G_FORMAT; aFormatBezRoku = G.G_FORMAT_BEZ_ROK; aIndKs = G.G_INDKS;
 		G.G_ROK = "2026"; G.G_RODCIS = RODCIS; G.G_PRIEZV = "Test028"; G.PAR_INDEX = "";
 		TextBox.Answer = t => { cSprava += t.Caption + ": " + t.Message + "\n"; return 6; };
 		DialogWindow.ShowHook = d => { };
@@ -34,7 +34,7 @@ public class Part028Tests : IDisposable
 		User.Sql("delete from rozvoj2026 where rodcis between 28000 and 28999");
 		User.Sql("delete from zurnal where rodcis between 28000 and 28999");
 		foreach (string t in new[] { "evidpopl", "nedopl", "uhrady" }) User.Sql("delete from " + t + " where rodcis between 28000 and 28999");
-		G.G_ROK = cRok; G.FORMATNAME = cFormatName; G.G_FORMAT = aFormat; G.G_FORMAT_BEZ_ROK = aFormatBezRoku;
+		G.G_ROK = cRok; G.FORMATNAME = cFormatName; G.G_FORMAT = aFormat; G.G_FORMAT_BEZ_ROK = aFormatBezRoku; G.NastavKS(aIndKs[0]);
 		TextBox.Answer = null; DialogWindow.ShowHook = null;
 	}
 
@@ -104,6 +104,27 @@ public class Part028Tests : IDisposable
 		Assert.Equal(1, (int)U.SelectPocet("rozvoj2026", "rodcis=28003 and ks='29' and priezvisko='Test028c'"));
 		User.Menu(oOprava, "Okno", "Opustiť");
 		foreach (var o in User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<RozvojOkno>().ToList()) o.EndWindow();
+	}
+
+	/// <summary>After the levy's window, opened after another fee's, the payer's documents are the levy's (ks 29).</summary>
+	[Fact]
+	public void InfoDoklady_AfterTheLevysWindow_ListsTheLevysDocuments()
+	{
+		User.Sql("insert into doklady (tmst, rok, ks, rodcis, rodcis1, popis) values ('T028-23', '2026', '23', 28001, 1, 'Automaty'), ('T028-29', '2026', '29', 28001, 1, 'Rozvoj')");
+		G.NastavKS("23");	// the machines' window was opened before
+		Otvor().EndWindow();
+		G.G_InfoDoklady = true;
+		try
+		{
+			User.Menu(User.Shell, "Evidencia", "InfoDokladyInit");
+			Assert.Equal(new[] { "Rozvoj" }, G.auData.Select(r => (string)((__Array)r)[11]));
+		}
+		finally
+		{
+			G.G_InfoDoklady = false;
+			XSharp.RT.Functions.Send(G.oInfoDoklady, "EndWindow");
+			User.Sql("delete from doklady where rodcis=28001");
+		}
 	}
 
 	[Fact]
