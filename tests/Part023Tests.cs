@@ -30,7 +30,7 @@ public class Part023Tests : IDisposable
 		User.Sql("insert into byt2026 (tmst, rodcis, priezvisko, druh, ulica, r15a, r15b, p_dan_byt) values ('01.01.2026  10:00:00.002', " + VS + ", 'Test023', 'byt', 'Hlavná 3', 40, 0, 4)");
 		User.Sql("insert into pozemky2026 (tmst, rodcis, priezvisko, druh, parcela, r13, r16, p_dan) values ('01.01.2026  10:00:00.003', " + VS + ", 'Test023', 'záhrada', '12/3', 300, 900, 9)");
 		User.Sql("insert into stavby2026 (tmst, rodcis, priezvisko, druh, ulica, parcela, free1, free2, r15, r16, r17, r19, r18, r28, p_dan) values "
-			+ "('01.01.2026  10:00:00.004', " + VS + ", 'Test023', 'a) garáž', 'Hlavná 1', '12/4', 'Z1', 1, 100, 200, 300, 10, 1000, 7, 30), "
+			+ "('01.01.2026  10:00:00.004', " + VS + ", 'Test023', 'a) garáž', null, '12/4', 'Z1', 1, 100, 200, 300, 10, 1000, 7, 30), "
 			+ "('01.01.2026  10:00:00.005', " + VS + ", 'Test023', 'b) dielňa', 'Hlavná 1', '12/4', 'Z1', 2, 0, 0, 0, 0, 500, 3, 20)");
 	}
 
@@ -40,6 +40,7 @@ public class Part023Tests : IDisposable
 		{
 			User.Shell.StmtExec("delete from " + t + " where rodcis in (" + VS + ", " + (VS + 1) + ")");
 		}
+		User.Shell.StmtExec("delete from zoznamautpred where zoznam1='Test023'");
 		User.Shell.Commit();
 		VO.TextBox.Answer = null;
 		VO.DialogWindow.ShowHook = null;
@@ -85,7 +86,8 @@ public class Part023Tests : IDisposable
 		Assert.Equal("10", Pole("PubField19"));
 		Assert.Equal("500.00", Pole("PubField18b"));
 		Assert.Equal("garáž", Pole("ContractText18a"));
-		Assert.Equal("Ulica:Hlavná 1", Pole("oDCtxtUlica"));
+		Assert.Equal("Ulica:", Pole("oDCtxtUlica"));	// a building without a street
+		Assert.Equal("Parcela:12/4", Pole("oDCtxtParcela"));
 		oStavby.EndWindow();
 	}
 
@@ -258,6 +260,50 @@ public class Part023Tests : IDisposable
 		Assert.True(oPsy.__Form.IsDisposed);
 	}
 
+	/// <summary>Okno > OK on the dogs' and the machines' lists (their menu is the edit form's) leaves the list.</summary>
+	[Fact]
+	public void ObjectLists_OK_LeavesTheList()
+	{
+		User.Sql("insert into autpred (tmst, rodcis, rodcis1, priezvisko, ks, prav) values ('01.02.2026  10:00:03.023', " + VS + ", 1, 'Test023', '23', '.F.')");
+		Dogs();
+		foreach (string cMenu in new[] { "ShowDogWindow", "W Autpred2013" })
+		{
+			var oZoznam = User.Menu(User.Shell, "Poplatky", cMenu);
+			User.Menu(oZoznam, "Okno", "OK");
+			Assert.True(oZoznam.__Form.IsDisposed, cMenu);
+		}
+	}
+
+	/// <summary>Užívateľ 7 of the dogs' list moves the record with its dogs to the payer typed.</summary>
+	[Fact]
+	public void DogList_Uzivatel7_RecordAndItsDogsGoToTheNewOwner()
+	{
+		Dogs();
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "ShowDogWindow");
+		VO.DialogWindow.ShowHook = d => { ((Dialog1)d).SetValue((VS + 1).ToString()); User.Press(d, "PBOK"); };
+		User.Menu(oZoznam, "Užívateľ", "7");
+		Assert.Equal(1, Pocet("pes2026", "tmst='01.02.2026  10:00:00.023' and rodcis=" + (VS + 1)));
+		Assert.Equal(3, Pocet("sub_pes2026", "tmst='01.02.2026  10:00:00.023' and rodcis=" + (VS + 1) + " and priezvisko='Test023b'"));
+		oZoznam.EndWindow();
+	}
+
+	/// <summary>Užívateľ 8 of the machines' list copies the lists of the row chosen to the payer's record of the number typed.</summary>
+	[Fact]
+	public void MachineList_Uzivatel8_CopiesTheChosenRowsListsToTheRecordTyped()
+	{
+		User.Sql("insert into autpred (tmst, rodcis, rodcis1, priezvisko, ks, prav) values ('01.02.2026  10:00:04.023', " + VS + ", 1, 'Test023', '23', '.F.'), "
+			+ "('01.02.2026  10:00:05.023', " + VS + ", 2, 'Test023', '23', '.F.')");
+		User.Sql("insert into zoznamautpred values ('01.02.2026  10:00:06.023', '01.02.2026  10:00:05.023', 'Test023', 'nápoje', '')");
+		var oZoznam = (VO.DataWindow)User.Menu(User.Shell, "Poplatky", "W Autpred2013");
+		var oGrid = ((VO.DataBrowser)oZoznam.Browser).Grid;
+		oGrid.CurrentCell = oGrid.Rows[1].Cells[0];	// the user picks the second record
+		VO.DialogWindow.ShowHook = d => { ((Dialog1)d).SetValue("1"); User.Press(d, "PBOK"); };
+		VO.TextBox.Answer = t => 1;
+		User.Menu(oZoznam, "Užívateľ", "8");
+		Assert.Equal(1, Pocet("zoznamautpred", "tmstaut='01.02.2026  10:00:04.023' and zoznam1='Test023' and zoznam2='nápoje'"));
+		oZoznam.EndWindow();
+	}
+
 	[Fact]
 	public void PesOkno_PayerWithoutRecord_OffersNewOneAndInsertsIt()
 	{
@@ -360,7 +406,7 @@ public class Part023Tests : IDisposable
 	}
 
 	[Fact]
-	public void DogBreeds_FromMenu_NewRowSaved_BiteReasonsFromDogForm()
+	public void DogBreeds_FromMenu_NewRowSaved_BiteReasonsFromDogForm_ListsLeftWithOpustit()
 	{
 		var oZoznam = User.Menu(User.Shell, "Číselníky", "W DovodUhryz2013");
 		Assert.Equal(Pocet("pes_plemena", "1=1"), (int)IVarGet(((VO.DataWindow)oZoznam).Server, "RecCount"));
@@ -369,11 +415,14 @@ public class Part023Tests : IDisposable
 		User.Menu(oOprava, "Okno", "OK");
 		Assert.Equal(1, Pocet("pes_plemena", "dovod='Test023 hladkosrstý'"));
 		User.Sql("delete from pes_plemena where dovod like 'Test023%'");
-		oZoznam.EndWindow();
+		User.Menu(oZoznam, "Okno", "Opustiť");
+		Assert.True(oZoznam.__Form.IsDisposed);
 		Dogs();
 		var oPes = User.Menu(User.Menu(User.Shell, "Poplatky", "PesOkno"), "Rôzne", "Oprava");
 		var oDovody = (VO.DataWindow)User.Press(oPes, "btnEditDovod");
 		Assert.Equal(Pocet("pes_dovod_uhryz", "1=1"), (int)IVarGet(oDovody.Server, "RecCount"));
 		Assert.Equal("DOVOD", TaxForms.Functions.Ciselnik);
+		User.Menu(oDovody, "Okno", "Opustiť");
+		Assert.True(oDovody.__Form.IsDisposed);
 	}
 }
