@@ -368,4 +368,22 @@ public class Part017Tests : IDisposable
 		Assert.Equal("6", RT.AsString(oOkno.FIELDGET("DRUHM")).Trim());
 		oOkno.EndWindow();
 	}
+
+	// Nový, then the kind typed in Druh beside the blank Nový left there: it is taken, and the payment is saved under it
+	[Fact]
+	public void Novy_KindTypedInDruh_TakenAndSaved()
+	{
+		Sql("insert into splatky (a_rok, rok, ks, rodcis, pov_rodcis, splzvysok, splzvys1) values ('2026', '2026', '02', 17002, 2, 40, 20)");
+		var oOkno = Otvor<PaymentsDialog>("Úhrady", "PaymentsDialog");
+		User.Type(oOkno, "KS", "31");
+		User.Press(oOkno, "BTNNOVY");
+		User.Type(oOkno, "DRUHM", " 6");
+		Assert.Equal("6 Predpis", RT.AsString(oOkno.FIELDGET("DRUHUHR")));
+		User.Type(oOkno, "ICOM", "17002");
+		User.Type(oOkno, "SUMAM", "20");
+		User.Press(oOkno, "BTNZAPIS");
+		Assert.True(1 == Pocet("uhrady", "rodcis=17002 and suma=20 and druh='6' and varsym='631 217002'"), string.Join(" | ", aSpravy));
+		oOkno.EndWindow();
+	}
+
 }

@@ -238,7 +238,9 @@ Usual	uExtra = PCount_ < 4?Usual._NIL:f[3] ;
 
         if (Lower(Global.Functions.pFokusMenoDBFPrem) == "druhm")
         {
-            Pom = (string)PaymentTypeCodeField.Value;
+            // The code typed after Nový stands beside the blank that Nový put in the field: it is
+            // looked up without it.
+            Pom = AllTrim((string)PaymentTypeCodeField.Value);
             // NajdiDP returns "x" when the code is unknown. Otherwise it returns the list text, in
             // which the first character is the code and the rest is the description.
             display_zvolene = (string)HromadneUhrady.Functions.NajdiDP(new Usual[1] { Pom });
@@ -252,6 +254,7 @@ Usual	uExtra = PCount_ < 4?Usual._NIL:f[3] ;
             else
             {
                 PaymentTypeComboBox.Value = display_zvolene;
+                PaymentTypeCodeField.Value = Left(display_zvolene, 1);
                 DescriptionField.Value = AllTrim(SubStr(new Usual[] {display_zvolene, 2}));
             }
             if (Global.Functions.G_DANZNEHN)
