@@ -386,4 +386,16 @@ public class Part017Tests : IDisposable
 		oOkno.EndWindow();
 	}
 
+	// Zruš hľadanie clears what the payer lookup filled
+	[Fact]
+	public void ZrusHladanie_ClearsThePayerFound()
+	{
+		var oOkno = Otvor<PaymentsDialog>("Úhrady", "PaymentsDialog");
+		User.Press(oOkno, "BTNNOVY");
+		User.Type(oOkno, "ICOM", "17002");
+		User.Press(oOkno, "BTNNULUJHLADAJ");
+		Assert.Equal((0, "", "", ""), ((int)RT.Val(RT.AsString(oOkno.FIELDGET("ICOM"))), RT.AsString(oOkno.FIELDGET("POPLATNIK")).Trim(),
+			RT.AsString(oOkno.FIELDGET("ULICA")).Trim(), RT.AsString(oOkno.FIELDGET("PSCMESTO")).Trim()));
+		oOkno.EndWindow();
+	}
 }

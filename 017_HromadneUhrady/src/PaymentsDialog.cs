@@ -2,7 +2,7 @@ public partial class PaymentsDialog : VO.DataDialog
 {
 
     [XSharp.Internal.ClipperCallingConvention(new string[] { })]
-    public virtual XSharp.__Usual BtnClearSearch(params XSharp.__Usual[] f)
+    public virtual XSharp.__Usual btnNulujHladaj(params XSharp.__Usual[] f)
     {
         BirthNumberEdit.Value = "";
         oDCPoplatnik.Value = "";
