@@ -203,6 +203,20 @@ public class Part025Tests : IDisposable
 		}
 	}
 
+	// the 2019 window's quarter with nothing selected is posted under its item's KS, listed under the quarter's last month and
+	// counted as posted: a second press is blocked
+	[Fact]
+	public void Okno2019_Kvartal_PostedUnderTheItemsKS_ListedAndCounted()
+	{
+		var oSub = Okno<W_MesPredpisHlavny2019, W_MesPredpisSub2019>("W MesPredpisHlavny2019");
+		User.Press(oSub, "BTNKVARTAL1");
+		Assert.True(1 == Pocet("trans_dc", "popisdc like '(Predpis dzn dzn za I.kvartál%' and suma=120.5"), string.Join(" | ", aOznamy));
+		Assert.Equal(1, ((ListView)oSub.GetControl("LISTVIEWUCT3")).ItemCount);
+		User.Press(oSub, "BTNKVARTAL1");
+		Assert.Contains(aOznamy, c => c.Contains("zaúčtovanie je blokované"));
+		Assert.Equal(1, Pocet("trans_dc", "popisdc like '(Predpis dzn% za I.kvartál%' and suma=120.5"));
+	}
+
 	// the fees' window: a fee whose code is not a number (RYB) is listed and transferred, and its month's difference is less by it
 	[Fact]
 	public void OknoPoplatky2015_FeeRYB_ListedAndTransferred()

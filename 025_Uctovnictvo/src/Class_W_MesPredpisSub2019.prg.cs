@@ -140,9 +140,10 @@ public partial class W_MesPredpisSub2019 : VO.DataWindow
                 else
                 {
                     // Without a selection the symbol and description are taken from P_KS and
-                    // P_POPIS instead of from a list item.
+                    // P_POPIS, set from the quarter's single kind of item.
                     if (XSharp.RT.Functions.Empty(cKS))
                     {
+                        Uctovnictvo.Functions.JedinaPolozka(this, "P_KS", aPredpisy4, aPredpisy5, aPredpisy6);
                         cValue = P_KS;
                         cCelkSum = P_POPIS;
                     }
@@ -187,7 +188,9 @@ public partial class W_MesPredpisSub2019 : VO.DataWindow
                     else
                     {
                         // Non-fine kinds are checked against a separate booked total, so fines and
-                        // other prescriptions never offset each other.
+                        // other prescriptions never offset each other; what the quarter's months
+                        // posted of the kind counts as posted for the quarter.
+                        __Float UCT_SUMA_KV2 = this.UCT_SUMA_KV2 + Uctovnictvo.Functions.ZauctovaneMesiace(this, 4, cValue);
                         if (UCT_SUMA_KV2 != 0)
                         {
                             __Float nPomV = nSuma;

@@ -169,7 +169,7 @@ public partial class W_MesPredpisSub2013 : DataWindow
 		// single item, are used for the export.
 		if (RT.Empty(vsDan))
 		{
-			JedinaPolozka(zaznamy7, zaznamy8, zaznamy9);
+			Uctovnictvo.Functions.JedinaPolozka(this, "ConstantSymbol", zaznamy7, zaznamy8, zaznamy9);
 			cRadky7 = ConstantSymbol;
 			cRadky8 = P_POPIS;
 		}
@@ -206,7 +206,7 @@ public partial class W_MesPredpisSub2013 : DataWindow
 		}
 		else
 		{
-			__Float UCT_SUMA_KV3 = this.UCT_SUMA_KV3 + ZauctovaneMesiace(7, cRadky7);
+			__Float UCT_SUMA_KV3 = this.UCT_SUMA_KV3 + Uctovnictvo.Functions.ZauctovaneMesiace(this, 7, cRadky7);
 			if (UCT_SUMA_KV3 != 0)
 			{
 				povodnaSuma = suma;

@@ -106,7 +106,7 @@ public partial class W_MesPredpisSub2013 : VO.DataWindow
 		// Without a selected row the window's symbol and description, set from the quarter's single item, are posted.
 		if (Empty(aks))
 		{
-			JedinaPolozka(aira, aicc, arcp);
+			Uctovnictvo.Functions.JedinaPolozka(this, "ConstantSymbol", aira, aicc, arcp);
 			ks = ConstantSymbol;
 			popis = P_POPIS;
 		}
@@ -140,7 +140,7 @@ public partial class W_MesPredpisSub2013 : VO.DataWindow
 		}
 		else
 		{
-			__Float UCT_SUMA_KV4 = this.UCT_SUMA_KV4 + ZauctovaneMesiace(10, ks);
+			__Float UCT_SUMA_KV4 = this.UCT_SUMA_KV4 + Uctovnictvo.Functions.ZauctovaneMesiace(this, 10, ks);
 			if (UCT_SUMA_KV4 != 0)
 			{
 				rozdiel = uctSuma;

@@ -849,7 +849,7 @@ public partial class W_MesPredpisSub2013 : DataWindow
                         }
                     }
                 }
-                else
+                else if (!Uctovnictvo.Functions.ZauctovanyKvartal(this, cPopisDC, nSC, oLvi, cEc, cDatDC, ref nDH))
                 {
                     UTILDZN.Functions.OZT("Neexistujúci mesiac", cPopisDC);
                 }

@@ -146,7 +146,7 @@ public partial class W_MesPredpisSub2013 : VO.DataWindow
                     // quarter's single item, are posted.
                     if (Empty(selectedSymbol))
                     {
-                        JedinaPolozka(itemsDan4, itemsDan5, itemsDan6);
+                        Uctovnictvo.Functions.JedinaPolozka(this, "ConstantSymbol", itemsDan4, itemsDan5, itemsDan6);
                         symbol = ConstantSymbol;
                         description = P_POPIS;
                     }
@@ -186,7 +186,7 @@ public partial class W_MesPredpisSub2013 : VO.DataWindow
                     }
                     else
                     {
-                        __Float UCT_SUMA_KV2 = this.UCT_SUMA_KV2 + ZauctovaneMesiace(4, symbol);
+                        __Float UCT_SUMA_KV2 = this.UCT_SUMA_KV2 + Uctovnictvo.Functions.ZauctovaneMesiace(this, 4, symbol);
                         if (UCT_SUMA_KV2 != (__Float)0)
                         {
                             documentAmount = amount;

@@ -151,10 +151,11 @@ public partial class W_MesPredpisSub2019 : VO.DataWindow
             UTILDZN.Functions.OZT("Upozornenie", "Žiadny predpis pre IV. kvartál");
             return XSharp.__Usual._NIL;
         }
-        // With no selection, the window's default symbol and description are used. This path is
-        // reached only when the checks above found a single kind.
+        // With no selection, the window's symbol and description are used, set from the quarter's
+        // item. This path is reached only when the checks above found a single kind.
         if (XSharp.RT.Functions.Empty(selectedKs))
         {
+            Uctovnictvo.Functions.JedinaPolozka(this, "P_KS", items10, items11, items12);
             ks = P_KS;
             popis = P_POPIS;
         }
@@ -199,6 +200,8 @@ public partial class W_MesPredpisSub2019 : VO.DataWindow
         }
         else
         {
+            // What the quarter's months posted of the kind counts as posted for the quarter.
+            XSharp.__Float UCT_SUMA_KV4 = this.UCT_SUMA_KV4 + Uctovnictvo.Functions.ZauctovaneMesiace(this, 10, ks);
             if (UCT_SUMA_KV4 != 0)
             {
                 documentSum = sum;

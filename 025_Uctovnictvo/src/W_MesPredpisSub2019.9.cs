@@ -910,9 +910,9 @@ public partial class W_MesPredpisSub2019 : DataWindow
 							}
 						}
 					}
-					else
+					else if (!ZauctovanyKvartal(this, cPopisDc, nSuma, LVITEM, cEvcDc, cDatumDc, ref nSucet))
 					{
-						// A row with no recognisable month is reported and counted nowhere. The
+						// A row with no recognisable month nor quarter is reported and counted nowhere. The
 						// loop still moves on to the next row.
 						OZT("Neexistujúci mesiac", cPopisDc);
 					}

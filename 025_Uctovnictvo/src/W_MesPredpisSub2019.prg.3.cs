@@ -89,15 +89,18 @@ public partial class W_MesPredpisSub2019 : VO.DataWindow {
             UTILDZN.Functions.OZT(new XSharp.__Usual[] { "Upozornenie", "Žiadny predpis pre I. kvartál" });
             return XSharp.__Usual._NIL;
         }
-        // Without a selection the symbol and description come from P_KS and P_POPIS, not from the
-        // rows that were summed.
+        // Without a selection the symbol and description come from P_KS and P_POPIS, set from the
+        // quarter's single kind of item.
         if (XSharp.RT.Functions.Empty(selectedSymbol)) {
+            Uctovnictvo.Functions.JedinaPolozka(this, "P_KS", itemsDan1, itemsDan2, itemsDan3);
             constantSymbol = P_KS;
             description = P_POPIS;
         } else {
             constantSymbol = selectedSymbol;
             description = selectedDescription;
         }
+        // What the quarter's months posted of the kind counts as posted for the quarter.
+        XSharp.__Float UCT_SUMA_KV1 = this.UCT_SUMA_KV1 + Uctovnictvo.Functions.ZauctovaneMesiace(this, 1, constantSymbol);
         // Fines are recognised only by "pokuta" appearing in the lowercased symbol, and are
         // compared against UCT_POKUTA_KV1 instead of UCT_SUMA_KV1.
         if (XSharp.Core.Functions.At("pokuta", XSharp.Core.Functions.Lower(constantSymbol)) != 0u) {

@@ -144,10 +144,11 @@ public partial class W_MesPredpisSub2019 : DataWindow
                 }
                 else
                 {
-                    // When nothing was selected, the window's P_KS and P_POPIS values are exported
-                    // instead of the single item's own symbol and description.
+                    // When nothing was selected, the window's P_KS and P_POPIS values are exported,
+                    // set from the quarter's single kind of item.
                     if (RT.Empty(cKS))
                     {
+                        Uctovnictvo.Functions.JedinaPolozka(this, "P_KS", aItems, aItems1, aItems2);
                         cExportKS = P_KS;
                         cExportPopis = P_POPIS;
                     }
@@ -194,7 +195,9 @@ public partial class W_MesPredpisSub2019 : DataWindow
                     }
                     else
                     {
-                        // kontrola UCT_SUMA_KV3 = suma na ucte po dokonceni 3. kvartalu
+                        // kontrola UCT_SUMA_KV3 = suma na ucte po dokonceni 3. kvartalu; what the
+                        // quarter's months posted of the kind counts as posted for the quarter
+                        __Float UCT_SUMA_KV3 = this.UCT_SUMA_KV3 + Uctovnictvo.Functions.ZauctovaneMesiace(this, 7, cExportKS);
                         if (UCT_SUMA_KV3 != 0)
                         {
                             // The document total is kept for the message because nSuma becomes the

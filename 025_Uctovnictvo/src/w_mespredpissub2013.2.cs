@@ -150,7 +150,7 @@ public partial class W_MesPredpisSub2013 : VO.DataWindow
 		// and description are set from its item.
 		if (XSharp.RT.Functions.Empty(cOznacenyKS))
 		{
-			JedinaPolozka(aPolozky1, aPolozky2, aPolozky3);
+			Uctovnictvo.Functions.JedinaPolozka(this, "ConstantSymbol", aPolozky1, aPolozky2, aPolozky3);
 			cKS = ConstantSymbol;
 			cPopis = P_POPIS;
 		}
@@ -191,7 +191,7 @@ public partial class W_MesPredpisSub2013 : VO.DataWindow
 		}
 		else
 		{
-			__Float UCT_SUMA_KV1 = this.UCT_SUMA_KV1 + ZauctovaneMesiace(1, cKS);
+			__Float UCT_SUMA_KV1 = this.UCT_SUMA_KV1 + Uctovnictvo.Functions.ZauctovaneMesiace(this, 1, cKS);
 			if (UCT_SUMA_KV1 != (__Float)0)
 			{
 				sumaPOSTBON = nSuma;
@@ -226,31 +226,5 @@ public partial class W_MesPredpisSub2013 : VO.DataWindow
 		NastavRozdiel();
 
 		return __Usual._NIL;
-	}
-
-	/// <summary>With nothing selected the quarter has one kind of prescription: the window's KS and text are those of its item.</summary>
-	private void JedinaPolozka(params __Array[] aZoznamy)
-	{
-		foreach (__Array a in aZoznamy)
-		{
-			if (XSharp.RT.Functions.Len(a) > 0)
-			{
-				ConstantSymbol = XSharp.RT.Functions.AsString(XSharp.RT.Functions.Send(a[0], "GetValue", ControlSymbols.ConstantSymbol));
-				P_POPIS = XSharp.RT.Functions.AsString(XSharp.RT.Functions.Send(a[0], "GetValue", ControlSymbols._popis));
-				return;
-			}
-		}
-	}
-
-	/// <summary>What the three months from nPrvy already posted for the fee cKS (the months' ledger sums UCT_SUMAm_xx).</summary>
-	private __Float ZauctovaneMesiace(int nPrvy, string cKS)
-	{
-		int i = (int)XSharp.RT.Functions.AScan(ConstantSymbols, cKS);
-		__Float n = 0;
-		for (int m = nPrvy; i >= 1 && i <= 4 && m < nPrvy + 3; m++)
-		{
-			n += (__Float)XSharp.RT.Functions.IVarGet(this, "UCT_SUMA" + m + "_" + new[] { "02", "23", "24", "31" }[i - 1]);
-		}
-		return n;
 	}
 }

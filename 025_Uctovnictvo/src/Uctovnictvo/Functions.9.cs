@@ -168,5 +168,65 @@ namespace Uctovnictvo
 			oSel.Close();
 			return true;
 		}
+
+		/// <summary>JedinaPolozka(oOkno, cPoleKS, aZoznamy...): with nothing selected the quarter has one kind of prescription: the window's KS
+		/// (its field cPoleKS) and text (P_POPIS) are those of its item.</summary>
+		public static void JedinaPolozka(object oOkno, string cPoleKS, params __Array[] aZoznamy)
+		{
+			foreach (__Array a in aZoznamy)
+			{
+				if (Len(a) > 0)
+				{
+					IVarPut(oOkno, cPoleKS, AsString(Send(a[0], "GetValue", ControlSymbols.ConstantSymbol)));
+					IVarPut(oOkno, "P_POPIS", AsString(Send(a[0], "GetValue", ControlSymbols._popis)));
+					return;
+				}
+			}
+		}
+
+		// the splits (G_ROZDEL) of the first four kinds of a transfer window's ConstantSymbols, as its month sums UCT_SUMAm_xx are named
+		private static readonly int[] aRozdel = { 2, 23, 24, 31 };
+
+		/// <summary>ZauctovaneMesiace(oOkno, nPrvy, cKS): what the window's three months from nPrvy already posted for the fee cKS (its month
+		/// sums UCT_SUMAm_xx).</summary>
+		public static __Float ZauctovaneMesiace(object oOkno, int nPrvy, string cKS)
+		{
+			int i = (int)AScan((__Array)IVarGet(oOkno, "ConstantSymbols"), cKS);
+			__Float n = 0;
+			for (int m = nPrvy; i >= 1 && i <= 4 && m < nPrvy + 3; m++)
+			{
+				n += (__Float)IVarGet(oOkno, "UCT_SUMA" + m + "_" + aRozdel[i - 1].ToString("00"));
+			}
+			return n;
+		}
+
+		/// <summary>ZauctovanyKvartal(oOkno, cPopis, nSuma, oItem, cEvc, cDatum, ref nSucet): a quarter's posting (ExportPredpisuMes 13-16,
+		/// "(Predpis ks za II.kvartál rok)") of a kind the window shows (G_ROZDEL, as its month rows) is listed and booked under the quarter's
+		/// last month and counted in UCT_SUMA_KVn (a fine in UCT_POKUTA_KVn), as the base window's NaplnListViewUct counts it, and in nSucet;
+		/// false when the text names no quarter.</summary>
+		public static bool ZauctovanyKvartal(object oOkno, string cPopis, __Float nSuma, object oItem, string cEvc, string cDatum, ref __Float nSucet)
+		{
+			int n = Array.FindIndex(new[] { " I.kvartál", " II.kvartál", " III.kvartál", " IV.kvartál" }, c => At(c, cPopis) != 0) + 1;
+			if (n == 0)
+			{
+				return false;
+			}
+			var aKS = (__Array)IVarGet(oOkno, "ConstantSymbols");
+			int nDruhov = Math.Min(4, (int)Len(aKS)), i = 1;
+			while (i <= nDruhov && (At("Predpis " + AsString(aKS[i - 1]), cPopis) == 0 || i == 1 && Global.Functions.G_Bratislava))
+			{
+				i++;
+			}
+			bool lPokuta = At("pokuta", Lower(cPopis)) != 0;
+			if (lPokuta || At("penále", Lower(cPopis)) != 0 || i <= nDruhov && (Global.Functions.G_ROZDEL == 0 || Global.Functions.G_ROZDEL == aRozdel[i - 1]))
+			{
+				Send(IVarGet(oOkno, "oDCListViewUct" + 3 * n), "AddItem", new __Usual(oItem));
+				UpdateWord(3 * n, nSuma, cEvc, cDatum, cPopis);
+				string cPole = (lPokuta ? "UCT_POKUTA_KV" : "UCT_SUMA_KV") + n;
+				IVarPut(oOkno, cPole, (__Float)IVarGet(oOkno, cPole) + nSuma);
+				nSucet += nSuma;
+			}
+			return true;
+		}
 	}
 }
