@@ -33,7 +33,8 @@ public class Part025Tests : IDisposable
 		Sql("delete from uctzdroj.adresar where id_adr between 25000 and 25999");
 		Sql("delete from uctzdroj.cispopl where ks='025'");
 		Sql("delete from doklady where rodcis between 25000 and 25999");
-		string cPrenosy = "(" + MAREC + " or popisdc like '(Predpis dzn% za I.kvartál%' and suma=120.5 or popisdc like '(Predpis 133% za 6.mesiac%' and suma=10.25)";
+		string cPrenosy = "(" + MAREC + " or popisdc like '(Predpis dzn% za I.kvartál%' and suma=120.5 or popisdc like '(Predpis 133% za 6.mesiac%' and suma=10.25"
+			+ " or popisdc like '(Predpis 31% za 5.mesiac%' and suma=24)";
 		Sql("delete from uctzdroj.trans_hl" + G.G_ROK + " where id in (select idhldc from uctzdroj.trans_dc" + G.G_ROK + " where " + cPrenosy + ")");
 		Sql("delete from uctzdroj.trans_dc" + G.G_ROK + " where " + cPrenosy);
 	}
@@ -158,6 +159,28 @@ public class Part025Tests : IDisposable
 			var oMaj = (ListView)Okno<W_MesPredpisHlavny, W_MesPredpisSub>("W MesPredpisHlavny").GetControl("LISTVIEWDAN5");
 			Assert.Equal(1, oMaj.ItemCount);
 			Assert.Equal("31", XSharp.RT.Functions.AsString(((ListViewItem)oMaj.GetAllItems()[0]).GetValue(new __Symbol("KS"))).Trim());
+		}
+		finally { G.G_INDKS = aKS; }
+	}
+
+	// the base window (Verzia Velrifen): a month's posting lands once on its month, and the month's and the total difference follow it
+	[Fact]
+	public void OknoZakladne_Transfer_PostedOnce_DifferencesFollow()
+	{
+		Sql("insert into doklady (rodcis, a_rok, datdokl, druh, kspopl, suma, pes) values (25004, '" + G.G_ROK + "', '" + G.G_ROK + "-05-10', '6', '31', 24, 24)");
+		string[] aKS = G.G_INDKS;
+		G.G_INDKS = new[] { "31" };
+		try
+		{
+			var oSub = Okno<W_MesPredpisHlavny, W_MesPredpisSub>("W MesPredpisHlavny");
+			var oOkno = __Usual.ToObject(oSub.Owner);
+			double nMaj = (double)XSharp.RT.Functions.IVarGet(oSub, "maj_rozdiel"), nSpolu = (double)XSharp.RT.Functions.IVarGet(oOkno, "SumaRozdiel");
+			((ListView)oSub.GetControl("LISTVIEWDAN5")).SelectItem(1);
+			User.Press(oSub, "BTNMAJ");
+			Assert.True(1 == Pocet("trans_dc", "popisdc like '(Predpis 31% za 5.mesiac%' and suma=24"), string.Join(" | ", aOznamy));
+			Assert.Equal(24, (double)UTILDZN.Functions.SelectValueNumeric("PrenosDoUctovnictva", "sum(sumauct)", "mesiac='5'"), 2);
+			Assert.Equal(nMaj - 24, (double)XSharp.RT.Functions.IVarGet(oSub, "maj_rozdiel"), 2);
+			Assert.Equal(nSpolu - 24, (double)XSharp.RT.Functions.IVarGet(oOkno, "SumaRozdiel"), 2);
 		}
 		finally { G.G_INDKS = aKS; }
 	}

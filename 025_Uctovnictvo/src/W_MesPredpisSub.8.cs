@@ -128,6 +128,9 @@ public partial class W_MesPredpisSub : DataWindow
                 UCT_SUMA_KV2 = 0;
                 UCT_SUMA_KV3 = 0;
                 UCT_SUMA_KV4 = 0;
+                // The transfer table's booked sums are counted anew too: UpdateWord below adds
+                // each posting to them.
+                XRT.Send(Global.Functions.oShellOkno, (bool)XRT.Send(Global.Functions.oShellOkno, "StmtExec", "update dbo.PrenosDoUctovnictva set sumauct=0") ? "commit" : "Rollback");
 
                 while (!oServer.EoF)
                 {
@@ -451,6 +454,8 @@ public partial class W_MesPredpisSub : DataWindow
             // SumaUct is set on the owner through late binding by name, so the owner must expose a
             // SumaUct member.
             XRT.IVarPut(__Usual.ToObject(Owner), "SumaUct", nCelkom);
+            // The differences follow what is posted.
+            NastavRozdiel();
         }
 
         return __Usual._NIL;

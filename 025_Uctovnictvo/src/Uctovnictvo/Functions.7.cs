@@ -104,10 +104,11 @@ namespace Uctovnictvo
                 lcsql = lcsql + ",datumuct='" + SqlText(AllTrim((string)pdatum)) + "'";
                 lcsql = lcsql + ",popisuct='" + SqlText(AllTrim((string)ppopis)) + "'";
                 // Under the Velrifen setting the row is chosen by month and a category from the
-                // description text, not by the id found above.
+                // description text, not by the id found above: the month's first row of it, so
+                // the posting lands once on the month.
                 if (__StringEquals(G_VERSION, "Velrifen"))
                 {
-                    lcsql = lcsql + " where mesiac=" + AllTrim(Str(pmesiac));
+                    lcsql = lcsql + " where id=(select min(id) from dbo.PrenosDoUctovnictva where mesiac=" + AllTrim(Str(pmesiac));
                     // A description containing "pokut" updates only rows whose ks contains it,
                     // "penál" only those with that text; anything else updates rows containing
                     // neither.
@@ -123,6 +124,7 @@ namespace Uctovnictvo
                     {
                         lcsql += " and ks not like '%pokut%' and ks not like '%penál%'";
                     }
+                    lcsql += ")";
                 }
                 else
                 {

@@ -21,7 +21,6 @@ using Functions = Uctovnictvo.Functions;
             string lcSelect, lcSelect1;
             SQLSelect oSel;
             bool llFound;
-            __Float lnDan, lnUct, lnRozdiel;
 
             debugwrite(1, "DEBUG_CELKOVÝ_VÝMER", "W_MesPredpisSub:Postinit", "create table dbo.PrenosDoUctovnictva");
             // The drop result is not checked, so a missing table on first use does not stop the
@@ -355,10 +354,23 @@ using Functions = Uctovnictvo.Functions;
             // read, because those values come from them and from PrenosDoUctovnictva.
             this.NaplnListViewDan();
             this.NaplnListViewUct();
+            NastavRozdiel();
+            return __Usual._NIL;
+        }
+
+        /// <summary>
+        /// Shows the difference between charged and booked amounts in total and for each month
+        /// whose difference changed (at the opening and after each posting, NaplnListViewUct).
+        /// </summary>
+        public virtual __Usual NastavRozdiel(params __Usual[] args)
+        {
+            int lnSelect;
+            __Float lnDan, lnUct, lnRozdiel;
+            string[] aMesiace = { "jan", "feb", "mar", "apr", "maj", "jun", "jul", "aug", "sep", "okt", "nov", "dec" };
             // The overall difference is charged minus booked. For example, sumadan 1200.00 and
             // sumauct 1150.50 give 49.50.
             IVarPut(__Usual.ToObject(this.Owner), "SumaRozdiel", IVarGet(__Usual.ToObject(this.Owner), "sumadan") - IVarGet(__Usual.ToObject(this.Owner), "sumauct"));
-            // lnSelect is reused here as the month number, from 1 to 12.
+            // lnSelect is the month number, from 1 to 12.
             for (lnSelect = 1; lnSelect <= 12; lnSelect++)
             {
                 // Str pads the number with leading spaces, and AllTrim reduces it to "1" through
@@ -366,9 +378,10 @@ using Functions = Uctovnictvo.Functions;
                 lnDan = (__Float)SelectValueNumeric("PrenosDoUctovnictva", "sum(suma) as sumadan", "mesiac='" + AllTrim(Str(lnSelect)) + "'");
                 lnUct = (__Float)SelectValueNumeric("PrenosDoUctovnictva", "sum(sumauct) as sumauct", "mesiac='" + AllTrim(Str(lnSelect)) + "'");
                 lnRozdiel = lnDan - lnUct;
-                // Months whose charged and booked sums are equal are skipped, so their difference
-                // field is neither set nor shown.
-                if (lnRozdiel == 0)
+                // Months whose difference is as shown are skipped, and a month with no difference
+                // whose field was never set is neither set nor shown.
+                __Usual uBolo = IVarGet(this, aMesiace[lnSelect - 1] + "_rozdiel");
+                if (__Usual.__InexactEquals(uBolo, lnRozdiel) || lnRozdiel == 0 && Empty(uBolo))
                 {
                     continue;
                 }
