@@ -206,24 +206,13 @@ public class Part025Tests : IDisposable
 			new[] { "FIXEDTEXT1", "FIXEDTEXT2", "FIXEDTEXT3", "BTNTALMELOR" }.Select(c => oOkno.GetControl(c).__Control.Text));
 	}
 
-	// Tlač zostavy with the report file at hand: the user is told which report it is and that no report engine draws it here
+	// Tlač zostavy: the report file shipped in the settings' Vzory folder (vzory) is given to the report stand-in, which names it and
+	// tells that no report engine draws it here
 	[Fact]
 	public void Okno2013_TlacZostavy_NamesTheReport_NoEngineToDrawIt()
 	{
-		string cVzor = G.G_TalmelorVzor, cVzory = Path.Combine(Path.GetTempPath(), "vzory025-" + Guid.NewGuid().ToString("N"));
-		string cZostava = Path.Combine(Directory.CreateDirectory(Path.Combine(cVzory, "zakladnevzory", "rpt")).FullName, "PrenosDoUctovnictva.rpt");
-		File.WriteAllText(cZostava, "report");
-		G.G_TalmelorVzor = cVzory;
-		try
-		{
-			User.Press((Window)__Usual.ToObject(Okno<W_MesPredpisHlavny2013, W_MesPredpisSub2013>("W MesPredpisHlavny2013").Owner), "BTNTALMELOR");
-			Assert.Contains(aOznamy, c => c.StartsWith("Zostava: Zostava " + cZostava) && c.Contains("nie je program zostáv"));
-		}
-		finally
-		{
-			G.G_TalmelorVzor = cVzor;
-			Directory.Delete(cVzory, true);
-		}
+		User.Press((Window)__Usual.ToObject(Okno<W_MesPredpisHlavny2013, W_MesPredpisSub2013>("W MesPredpisHlavny2013").Owner), "BTNTALMELOR");
+		Assert.True(aOznamy.Exists(c => c.StartsWith("Zostava: Zostava " + G.G_TalmelorVzor + "/zakladnevzory/rpt/PrenosDoUctovnictva.rpt") && c.Contains("nie je program zostáv")), string.Join(" | ", aOznamy));
 	}
 
 	// the 2019 window's quarter with nothing selected is posted under its item's KS, listed under the quarter's last month and

@@ -109,7 +109,8 @@ namespace DANZNEH.Exe
 			G.G_EVIDOBYV = Prg("DbEvidObyv");
 			G.G_Aktualizuj_Evidpopl_z_EO = G.G_EVIDOBYV.Length > 0;
 			G.G_TEMP_TXT = Prg("Temp", Path.GetTempPath());
-			G.G_TalmelorVzor = Prg("Vzory");
+			G.G_TalmelorVzor = Prg("Vzory");   // the folder of the templates and report files; a relative one stands beside the settings file
+			if (G.G_TalmelorVzor.Length > 0) G.G_TalmelorVzor = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(cIni)), G.G_TalmelorVzor);
 			G.EvidStmt = "select rodcis from evidpopl";
 			G.FEvidPodm = "rodcis in (" + G.EvidStmt + ")";
 			G.GHttp_IXTATRO = Prg("Fenrevia");
