@@ -33,7 +33,8 @@ public class Part025Tests : IDisposable
 		Sql("delete from uctzdroj.adresar where id_adr between 25000 and 25999");
 		Sql("delete from uctzdroj.cispopl where ks='025'");
 		Sql("delete from doklady where rodcis between 25000 and 25999");
-		string cPrenosy = "(" + MAREC + " or popisdc like '(Predpis dzn% za I.kvartál%' and suma=120.5 or popisdc like '(Predpis 133% za 6.mesiac%' and suma=10.25)";
+		string cPrenosy = "(" + MAREC + " or popisdc like '(Predpis dzn% za I.kvartál%' and suma=120.5 or popisdc like '(Predpis 133% za 6.mesiac%' and suma=10.25"
+			+ " or popisdc like '(Predpis 31% za 5.mesiac%' and suma=24)";
 		Sql("delete from uctzdroj.trans_hl" + G.G_ROK + " where id in (select idhldc from uctzdroj.trans_dc" + G.G_ROK + " where " + cPrenosy + ")");
 		Sql("delete from uctzdroj.trans_dc" + G.G_ROK + " where " + cPrenosy);
 	}
@@ -162,6 +163,28 @@ public class Part025Tests : IDisposable
 		finally { G.G_INDKS = aKS; }
 	}
 
+	// the base window (Verzia Velrifen): a month's posting lands once on its month, and the month's and the total difference follow it
+	[Fact]
+	public void OknoZakladne_Transfer_PostedOnce_DifferencesFollow()
+	{
+		Sql("insert into doklady (rodcis, a_rok, datdokl, druh, kspopl, suma, pes) values (25004, '" + G.G_ROK + "', '" + G.G_ROK + "-05-10', '6', '31', 24, 24)");
+		string[] aKS = G.G_INDKS;
+		G.G_INDKS = new[] { "31" };
+		try
+		{
+			var oSub = Okno<W_MesPredpisHlavny, W_MesPredpisSub>("W MesPredpisHlavny");
+			var oOkno = __Usual.ToObject(oSub.Owner);
+			double nMaj = (double)XSharp.RT.Functions.IVarGet(oSub, "maj_rozdiel"), nSpolu = (double)XSharp.RT.Functions.IVarGet(oOkno, "SumaRozdiel");
+			((ListView)oSub.GetControl("LISTVIEWDAN5")).SelectItem(1);
+			User.Press(oSub, "BTNMAJ");
+			Assert.True(1 == Pocet("trans_dc", "popisdc like '(Predpis 31% za 5.mesiac%' and suma=24"), string.Join(" | ", aOznamy));
+			Assert.Equal(24, (double)UTILDZN.Functions.SelectValueNumeric("PrenosDoUctovnictva", "sum(sumauct)", "mesiac='5'"), 2);
+			Assert.Equal(nMaj - 24, (double)XSharp.RT.Functions.IVarGet(oSub, "maj_rozdiel"), 2);
+			Assert.Equal(nSpolu - 24, (double)XSharp.RT.Functions.IVarGet(oOkno, "SumaRozdiel"), 2);
+		}
+		finally { G.G_INDKS = aKS; }
+	}
+
 	// the transfer window names its months, quarters and totals, and each month's two lists stand beside its button
 	[Fact]
 	public void Okno2019_EachMonthsListsBesideItsButton_CaptionsNameThem()
@@ -183,24 +206,27 @@ public class Part025Tests : IDisposable
 			new[] { "FIXEDTEXT1", "FIXEDTEXT2", "FIXEDTEXT3", "BTNTALMELOR" }.Select(c => oOkno.GetControl(c).__Control.Text));
 	}
 
-	// Tlač zostavy with the report file at hand: the user is told which report it is and that no report engine draws it here
+	// Tlač zostavy: the report file shipped in the settings' Vzory folder (vzory) is given to the report stand-in, which names it and
+	// tells that no report engine draws it here
 	[Fact]
 	public void Okno2013_TlacZostavy_NamesTheReport_NoEngineToDrawIt()
 	{
-		string cVzor = G.G_TalmelorVzor, cVzory = Path.Combine(Path.GetTempPath(), "vzory025-" + Guid.NewGuid().ToString("N"));
-		string cZostava = Path.Combine(Directory.CreateDirectory(Path.Combine(cVzory, "zakladnevzory", "rpt")).FullName, "PrenosDoUctovnictva.rpt");
-		File.WriteAllText(cZostava, "report");
-		G.G_TalmelorVzor = cVzory;
-		try
-		{
-			User.Press((Window)__Usual.ToObject(Okno<W_MesPredpisHlavny2013, W_MesPredpisSub2013>("W MesPredpisHlavny2013").Owner), "BTNTALMELOR");
-			Assert.Contains(aOznamy, c => c.StartsWith("Zostava: Zostava " + cZostava) && c.Contains("nie je program zostáv"));
-		}
-		finally
-		{
-			G.G_TalmelorVzor = cVzor;
-			Directory.Delete(cVzory, true);
-		}
+		User.Press((Window)__Usual.ToObject(Okno<W_MesPredpisHlavny2013, W_MesPredpisSub2013>("W MesPredpisHlavny2013").Owner), "BTNTALMELOR");
+		Assert.True(aOznamy.Exists(c => c.StartsWith("Zostava: Zostava " + G.G_TalmelorVzor + "/zakladnevzory/rpt/PrenosDoUctovnictva.rpt") && c.Contains("nie je program zostáv")), string.Join(" | ", aOznamy));
+	}
+
+	// the 2019 window's quarter with nothing selected is posted under its item's KS, listed under the quarter's last month and
+	// counted as posted: a second press is blocked
+	[Fact]
+	public void Okno2019_Kvartal_PostedUnderTheItemsKS_ListedAndCounted()
+	{
+		var oSub = Okno<W_MesPredpisHlavny2019, W_MesPredpisSub2019>("W MesPredpisHlavny2019");
+		User.Press(oSub, "BTNKVARTAL1");
+		Assert.True(1 == Pocet("trans_dc", "popisdc like '(Predpis dzn dzn za I.kvartál%' and suma=120.5"), string.Join(" | ", aOznamy));
+		Assert.Equal(1, ((ListView)oSub.GetControl("LISTVIEWUCT3")).ItemCount);
+		User.Press(oSub, "BTNKVARTAL1");
+		Assert.Contains(aOznamy, c => c.Contains("zaúčtovanie je blokované"));
+		Assert.Equal(1, Pocet("trans_dc", "popisdc like '(Predpis dzn% za I.kvartál%' and suma=120.5"));
 	}
 
 	// the fees' window: a fee whose code is not a number (RYB) is listed and transferred, and its month's difference is less by it
