@@ -24,15 +24,15 @@ public class Part032Tests : IDisposable
 	{
 		VO.TextBox.Answer = null;
 		foreach (var u in User.Shell.GetAllChildren()) Send(u, "EndWindow");
-		foreach (string c in new[] { "verej", "jasle", "rybarsky" }) User.Sql("delete from " + c + G.G_ROK + " where rodcis=" + RODCIS);
+		foreach (string c in new[] { "verej", "jasle", "rybarsky", "zmluvynajb" }) User.Sql("delete from " + c + G.G_ROK + " where rodcis in (" + RODCIS + "," + (RODCIS + 1) + ")");
 		User.Sql("delete from evidpopl where rodcis=" + RODCIS + "; delete from zurnal where rodcis=" + RODCIS);
 	}
 
-	[Fact]
-	public void W_Verej_NewRowOfTheKind_TaxOfItsDaysSaved()
+	/// <summary>A new row of the public-space window of the menu item: a stall of 4 m² for ten days, saved by OK.</summary>
+	private void Stanok(string cMenu)
 	{
-		var oOkno = User.Menu(User.Shell, "Poplatky", "W Verej");
-		Assert.IsType<W_Verej>(oOkno);
+		var oOkno = User.Menu(User.Shell, "Poplatky", cMenu);
+		Assert.IsAssignableFrom<W_Verej>(oOkno);
 		User.Menu(oOkno, "Rôzne", "Nová veta");
 		User.Type(oOkno, "popis", "Stánok");
 		User.Type(oOkno, "datumod", "01.05." + G.G_ROK);
@@ -44,15 +44,46 @@ public class Part032Tests : IDisposable
 	}
 
 	[Fact]
-	public void W_JasleDS_NewRow_MonthSavedAsTyped()
+	public void W_Verej_NewRowOfTheKind_TaxOfItsDaysSavedAndJournaled()
+	{
+		Stanok("W Verej");
+		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zurnal", "rodcis=" + RODCIS + " and operacia='U' and tabulka='verej" + G.G_ROK + "' and hodnota=20"));
+	}
+
+	/// <summary>Opened after a window that loads other rates (the contracts'), Jalmetia's version reckons with the public-space rates.</summary>
+	[Fact]
+	public void W_VerejJalmetia_AfterContractWindow_TaxOfThePublicSpaceRates()
+	{
+		User.Menu(User.Shell, "Poplatky", "ContractWindow");
+		G.G_RODCIS = RODCIS;
+		Stanok("W VerejJalmetia");
+	}
+
+	/// <summary>With another payer's row in the table, the list of the current payer holds none of it.</summary>
+	[Theory]
+	[InlineData("W Verej", "verej")]
+	[InlineData("W JasleDS", "jasle")]
+	[InlineData("W Rybarsky133", "rybarsky")]
+	[InlineData("ZmluvyBP1", "zmluvynajb")]
+	public void List_HoldsOnlyTheCurrentPayersRows(string cMenu, string cTable)
+	{
+		User.Sql("insert into " + cTable + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko) values ('T032B', " + (RODCIS + 1) + ", 1, 'Iný')");
+		var oOkno = (VO.DataWindow)User.Menu(User.Shell, "Poplatky", cMenu);
+		Assert.Equal(0, (int)IVarGet(oOkno.Server, "RecCount"));
+	}
+
+	[Fact]
+	public void W_JasleDS_NewRow_MonthSavedAsTyped_ChangedFeeJournaled()
 	{
 		var oOkno = User.Menu(User.Shell, "Poplatky", "W JasleDS");
 		User.Menu(oOkno, "Rôzne", "Nová veta");
 		User.Type(oOkno, "datumod1", "05.01." + G.G_ROK);
 		User.Type(oOkno, "POCDNI1", "20");
 		User.Type(oOkno, "Pausal1", "250");
+		User.Type(oOkno, "P_DAN", "250");
 		User.Menu(oOkno, "Okno", "OK");
 		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("jasle" + G.G_ROK, "rodcis=" + RODCIS + " and rodcis1=1 and datumod1='" + G.G_ROK + "-01-05' and pocdni1=20 and pausal1=250 and priezvisko='Trhovník'"));
+		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zurnal", "rodcis=" + RODCIS + " and operacia='U' and tabulka='jasle" + G.G_ROK + "' and hodnota=250"));
 	}
 
 	[Fact]

@@ -225,6 +225,20 @@ public class Part033MenuTests : IDisposable
 			+ cMenu.ToLowerInvariant() + "' and rok='" + G.G_ROK + "')"));
 	}
 
+	/// <summary>Rôzne > Vymaž vetu of the list journals the deletion under the fee's table.</summary>
+	[Theory]
+	[InlineData("JPD24")]
+	[InlineData("JPD27")]
+	[InlineData("JPDFV")]
+	public void VymazVetu_JournaledUnderTheFeesTable(string cMenu)
+	{
+		var oZoznam = User.Menu(User.Shell, "Poplatky", cMenu);
+		User.Menu(oZoznam, "Rôzne", "Nová veta");
+		VO.TextBox.Answer = t => 6;
+		User.Menu(oZoznam, "Rôzne", "Vymaž vetu");
+		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zurnal", "rodcis=" + RODCIS + " and operacia='V' and tabulka='" + cMenu + G.G_ROK + "'"));
+	}
+
 	[Theory]
 	[InlineData("JPD27", 100.0)]
 	[InlineData("JPDFV", 100.0)]
@@ -257,7 +271,7 @@ public class Part033MenuTests : IDisposable
 	}
 
 	[Fact]
-	public void ZmluvyBP1_NewContract_FormSavesTheRentAndThePurposeChosenFromTheContractsList()
+	public void ZmluvyBP1_NewContract_SavedAsTyped_OpustitAsks_ChangedRentJournaled()
 	{
 		User.Menu(User.Shell, "Evidencia", "EvidOkno");	// the register, whose row gives the contract's VS
 		G.G_RODCIS = RODCIS;
@@ -271,8 +285,14 @@ public class Part033MenuTests : IDisposable
 			User.Type(oOprava, "najom1", "120");
 			User.Type(oOprava, "EVC", "B-7");
 			User.Type(oOprava, "pov_ucel", "Test033 účel");	// the purposes the form loads through the shell's NaplnG_Zmluvy
+			User.Type(oOprava, "p_dan", "120");	// the rent is typed (no file gives its rule)
+			string cOtazka = "";
+			VO.TextBox.Answer = t => { cOtazka = t.Message; return 7; };	// Opustiť after a change asks; No keeps the form
+			User.Menu(oOprava, "Okno", "Opustiť");
+			Assert.Contains("bez zápisu", cOtazka);
 			User.Menu(oOprava, "Okno", "OK");
-			Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zmluvynajb" + G.G_ROK, "rodcis=" + RODCIS + " and najom1=120 and evc='B-7' and priezvisko='Odkázaný' and pov_ucel='Test033 účel'"));
+			Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zmluvynajb" + G.G_ROK, "rodcis=" + RODCIS + " and najom1=120 and evc='B-7' and priezvisko='Odkázaný' and pov_ucel='Test033 účel' and p_dan=120"));
+			Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zurnal", "rodcis=" + RODCIS + " and operacia='U' and tabulka='ZMLUVYNAJB" + G.G_ROK + "' and hodnota=120"));
 		}
 		finally
 		{

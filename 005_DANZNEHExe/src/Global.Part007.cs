@@ -5,15 +5,16 @@ namespace Global
 	public static partial class Functions
 	{
 		/// <summary>Makes the fee table cFormat (without the year) with the fee code cKS the current fee and returns the
-		/// executed SELECT of its rows of the year.</summary>
+		/// executed SELECT of its rows of the year: the current payer's, as the other fee lists (Z04_Pribevex.OtvorFormat)
+		/// select them, every payer's when none is current or the register asks for all.</summary>
 		public static SQLSelect OtvorPoplatok(string cFormat, string cKS)
 		{
 			G_FORMAT_BEZ_ROK = new[] { cFormat };
 			G_FORMAT = new[] { cFormat + G_ROK };
 			NastavKS(cKS);
-			var oSel = new SQLSelect("select * from " + G_FORMAT[0] + " order by rodcis, rodcis1", oSpojenie1);
-			oSel.Execute();
-			return oSel;
+			UnicavoFilter = "";
+			bool lVsetky = oEvidOkno != null && (bool)(XSharp.RT.Functions.IVarGet(oEvidOkno, "CheckBox2") == true) || G_RODCIS.IsNil;
+			return (SQLSelect)XSharp.__Usual.ToObject(UTILDZN.Functions.OpenPOplatokOknoSelect(lVsetky, G_FORMAT[0], 0));
 		}
 
 		/// <summary>Makes cKS the fee code of the fee shown (G_INDKS) and of the conditions on its rows (G_KSPodmienka).</summary>

@@ -1034,7 +1034,7 @@ public partial class JpdfDetailWindow : VO.DataWindow
 		{
 			return XSharp.__Usual._NIL;
 		}
-		XSharp.RT.Functions.Send(AsUsual(Global.Functions.oHodinyOkno), "Info", "stocne", "Vymazanie vety");
+		XSharp.RT.Functions.Send(AsUsual(Global.Functions.oHodinyOkno), "Info", Global.Functions.G_FORMAT[0], "Vymazanie vety");
 		tmst = (string)XSharp.RT.Functions.IVarGet(srv, "tmst");
 		if (NewPathRec == RecCount)
 		{
@@ -1058,7 +1058,7 @@ public partial class JpdfDetailWindow : VO.DataWindow
 		else
 		{
 			RecCount = RecCount - 1;
-			XSharp.RT.Functions.Send(this.Owner, "P_Zurnal", tmst, Global.Functions.CCODE, rod_c, "V", "M", "stocne", 0, XSharp.__Usual._NIL, p_dan_pred);
+			XSharp.RT.Functions.Send(this.Owner, "P_Zurnal", tmst, Global.Functions.CCODE, rod_c, "V", "M", Global.Functions.G_FORMAT[0], 0, XSharp.__Usual._NIL, p_dan_pred);
 			XSharp.RT.Functions.Send(this.Owner, "Commit");
 			if (RecCount == 0)
 			{

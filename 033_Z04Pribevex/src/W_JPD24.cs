@@ -798,7 +798,7 @@ public partial class W_JPD24 : VO.DataWindow {
         if (cMenuItem.Show() != (__Usual)IdYes) {
             return __Usual._NIL;
         }
-        LateSend(U(Global.Functions.oHodinyOkno), "Info", "stocne", "Vymazanie vety");
+        LateSend(U(Global.Functions.oHodinyOkno), "Info", Global.Functions.G_FORMAT[0], "Vymazanie vety");
         cP1 = (string)LateGet(Server, "tmst");
         if (NRecno == NRecCount) {
             cP0 = "EOF";
@@ -815,7 +815,7 @@ public partial class W_JPD24 : VO.DataWindow {
             return __Usual._NIL;
         }
         NRecCount = NRecCount - 1;
-        LateSend(this.Owner, "P_Zurnal", cP1, Global.Functions.CCODE, rodcis, "V", "M", "stocne", 0, __Usual._NIL, p_dan);
+        LateSend(this.Owner, "P_Zurnal", cP1, Global.Functions.CCODE, rodcis, "V", "M", Global.Functions.G_FORMAT[0], 0, __Usual._NIL, p_dan);
         LateSend(this.Owner, "Commit");
         if (NRecCount == 0) {
             LateSend(U(Global.Functions.oHodinyOkno), "hide");

@@ -864,7 +864,7 @@ public partial class W_JPD27 : VO.DataWindow
         {
             return __Usual._NIL;
         }
-        RT.__InternalSend(Global.Functions.oHodinyOkno, "Info", "stocne", "Vymazanie vety");
+        RT.__InternalSend(Global.Functions.oHodinyOkno, "Info", Global.Functions.G_FORMAT[0], "Vymazanie vety");
         cTmst = (string)RT.IVarGet(server, "tmst");
         if (__Usual.__InexactEquals(nRECNO, reccount))
         {
@@ -887,7 +887,7 @@ public partial class W_JPD27 : VO.DataWindow
             return __Usual._NIL;
         }
         reccount = reccount - 1;
-        RT.__InternalSend(Owner, "P_Zurnal", cTmst, Global.Functions.CCODE, cPov_rodcis, "V", "M", "stocne", 0, __Usual._NIL, pDan);
+        RT.__InternalSend(Owner, "P_Zurnal", cTmst, Global.Functions.CCODE, cPov_rodcis, "V", "M", Global.Functions.G_FORMAT[0], 0, __Usual._NIL, pDan);
         RT.__InternalSend(Owner, "Commit");
         if (__Usual.__InexactEquals(reccount, 0))
         {

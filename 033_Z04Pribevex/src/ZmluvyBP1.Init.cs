@@ -51,12 +51,22 @@ public partial class ZmluvyBP1
 			if (Window.Arg(x, 2).IsNil) Use(Global.Functions.OtvorPoplatok("ZMLUVYNAJB", "NAJB"));
 			return ViewTable();
 		}
+		// the form is filled from the list's row, not bound to its server (as the other fee forms): UpdZmluvy journals a rent
+		// that differs from the row's
 		oAktBrowser = __Usual.ToObject(uExtra);
-		Use(XSharp.RT.Functions.IVarGet(oAktBrowser, "Server"));
 		ViewForm();
 		Menu = new UHRMENU();
 		Caption = "[Zmluvy-oprava]";
 		return NaplnZmluvy1();
+	}
+
+	/// <summary>A field of the form left after a change marks the contract changed (OK journals a changed rent, Opustiť asks), as in
+	/// the other fee forms; no file gives a rule for the rent, so p_dan and spolu stay as typed.</summary>
+	public override __Usual PreValidate(params __Usual[] x)
+	{
+		base.PreValidate();
+		if (__Usual.__InexactEquals(Caption, "[Zmluvy-oprava]")) BolaZmena = true;
+		return __Usual._NIL;
 	}
 
 	/// <summary>The form of the list's current row.</summary>

@@ -30,6 +30,14 @@ public partial class ShellOkno_external_class : ShellOkno {
 		return new global::W_Verej(this);
 	}
 
+	/// <summary>036's version of the public-space window (W_Verej under its field names) opens with the same rates.</summary>
+	[XSharp.Internal.ClipperCallingConvention(new string[] { })]
+	public virtual XSharp.__Usual W_VerejJalmetia(params XSharp.__Usual[] _p) {
+		this.NaplnKoef("VER", XSharp.__Usual._NIL, true);
+		UTILDZN.Functions.NaplnCisVerej();
+		return new global::W_VerejJalmetia(this);
+	}
+
 	private static string SqlText(string value) {
 		return value == null ? value : value.Replace("'", "''");
 	}

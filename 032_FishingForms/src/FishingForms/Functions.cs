@@ -47,13 +47,22 @@ namespace FishingForms
 			}
 		}
 
-		/// <summary>OK of those windows: the form's row (its fields were written to the row when left) into the table.</summary>
+		/// <summary>OK of those windows: the form's row (its fields were written to the row when left) into the table; a
+		/// changed fee journaled, as UpdRybarsky journals it.</summary>
 		internal static __Usual Uloz(VO.DataWindow oOkno)
 		{
-			if (!(bool)oOkno.Commit())
+			__Usual cTmst = IVarGet(oOkno.Server, "tmst");
+			var oStara = new VO.SQLSelect("select p_dan from " + Glob.G_FORMAT[0] + " where tmst=?", Glob.oSpojenie1);
+			oStara.Execute(cTmst);
+			__Usual nStaraDan = oStara.FIELDGET(1), nDan = IVarGet(oOkno.Server, "p_dan");
+			oStara.Close();
+			Glob.oSpojenie1.BeginTransaction();
+			if (!(bool)oOkno.Commit() || !__Usual.__InexactEquals(nStaraDan, nDan) && !(bool)Glob.oShellOkno.P_Zurnal(cTmst, Glob.CCODE, IVarGet(oOkno.Server, "rodcis"), "U", "M", Glob.G_FORMAT[0], nDan))
 			{
+				Glob.oShellOkno.Rollback();
 				return UTILDZN.Functions.OZT("Chyba zápisu", AsString(IVarGet(oOkno.Server, "Name")));
 			}
+			Glob.oShellOkno.Commit();
 			return oOkno.ViewTable();
 		}
 	}
