@@ -479,6 +479,28 @@ public class Part014Tests : IDisposable
 		foreach (var w in User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<PaymentsWindow>().ToList()) w.EndWindow();
 	}
 
+	/// <summary>A fine typed in Pom pokuty and interest typed in Pom urok and Pom urok1 (Rôzne > Oprava, Okno > OK) are this year's: the
+	/// payment's form lists the fine and the interest, and Užívateľ 4 pairs the payment with the fine.</summary>
+	[Fact]
+	public void Pokuty_Urok_TypedInTheProgram_PaymentPairedWithTheFine()
+	{
+		User.Sql(PLATBA + "32, '20.05.2026', 'Platba 014', '2026')");
+		foreach (string c in new[] { "Pom pokuty", "Pom urok", "Pom urok1" })
+		{
+			var oZoznam = Otvor<DataWindow>(c);
+			User.Menu(User.Menu(oZoznam, "Rôzne", "Oprava"), "Okno", "OK");
+			oZoznam.EndWindow();
+		}
+		Assert.Equal("2026|2026|2026", Hodnota("pokuty", "rok") + "|" + Hodnota("urok", "rok") + "|" + Hodnota("urok1", "rok"));
+		var oForm = (PaymentsWindow)User.Menu(Otvor<PaymentsWindow>("Pom uhrady"), "Rôzne", "Oprava");
+		Assert.Equal(1, ((bTools.bBrowser.bBrowser)__Usual.ToObject(Pole(oForm, "oDCurokview"))).Grid.RowCount);
+		DialogWindow.ShowHook = d => { if (d is Dialog1) User.Press(d, "PBOK"); };	// the amount paired: the payment's, offered
+		User.Menu(oForm, "Užívateľ", "4");
+		Assert.DoesNotContain("nemá pokutu", cSprava);
+		Assert.Equal("8", Hodnota("uhrady", "trim(druh)"));
+		foreach (var w in User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<PaymentsWindow>().ToList()) w.EndWindow();
+	}
+
 	[Fact]
 	public void Penale_EditForm_InstalmentsOfPlanFromMenu()
 	{

@@ -340,6 +340,8 @@ public partial class PokutaOkno : VO.DataWindow
         }
         cp = cp + ",'.F.',''";
         cp = cp + ",'',0";
+        // rok: the row is of this year, as the payment form reads the fines (G_RokPodmienka)
+        cp = cp + ",'" + SqlText(G_ROK) + "'";
 
         cp = cp + ")";
         // On failure the empty string tells the caller that no row was created.

@@ -96,7 +96,7 @@ public partial class Urok1Okno
             cSql += ",'','',0";
             cSql += ",'','',''";
             cSql += ",''," + Global.Functions.G_ROK;
-            // From year 2013 on, when G_DANZNEHN is set, the last column carries G_ROZDEL;
+            // From year 2013 on, when G_DANZNEHN is set, ks1 carries G_ROZDEL;
             // otherwise it is 0.
             if (XSharp.RT.Functions.Val(Global.Functions.G_ROK) >= 2013 && Global.Functions.G_DANZNEHN)
             {
@@ -106,6 +106,8 @@ public partial class Urok1Okno
             {
                 cSql += ",0";
             }
+            // pol_sadzba, id_mcasti, rok: the row is of this year, as the payment form reads the interest (G_RokPodmienka)
+            cSql += ",'.F.'," + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(Global.Functions.G_ID_MCASTI)) + ",'" + Global.Functions.G_ROK + "'";
             cSql += ")";
 
             lRetVal = (bool)XSharp.RT.Functions.Send(Global.Functions.oShellOkno, "StmtExec", cSql);

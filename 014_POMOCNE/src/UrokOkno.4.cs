@@ -70,6 +70,8 @@ public partial class UrokOkno : VO.DataWindow
 			XSharp.Core.Functions.AllTrim(Str(Global.Functions.G_ID_MCASTI)) + ",'_INS'");
 		cSQL = cSQL + ("," + XSharp.Core.Functions.AllTrim(Str(nViet)));
 		cSQL = cSQL + (",''");
+		// rok: the row is of this year, as the payment form reads the interest (G_RokPodmienka)
+		cSQL = cSQL + (",'" + EscapeSqlText(Global.Functions.G_ROK) + "'");
 		cSQL = cSQL + (")");
 		// The insert is not committed here; on success it is logged in the journal and the new
 		// timestamp is kept in P_InsertTimestamp and returned.
