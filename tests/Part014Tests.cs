@@ -501,6 +501,15 @@ public class Part014Tests : IDisposable
 		foreach (var w in User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<PaymentsWindow>().ToList()) w.EndWindow();
 	}
 
+	/// <summary>The ECB-rate button of the penalty's edit form opens the ECB rates.</summary>
+	[Fact]
+	public void Penale_EditForm_EcbRateButton_OpensTheRates() => NovePenale(41507, "", oForm =>
+	{
+		var oSadzby = User.Press(oForm, "btnSadzbaECB");
+		Assert.IsType<PnlSadzbaECB>(oSadzby);
+		oSadzby.EndWindow();
+	});
+
 	[Fact]
 	public void Penale_EditForm_InstalmentsOfPlanFromMenu()
 	{

@@ -181,7 +181,7 @@ public partial class PenaleOkno
 		oDCdatstorno = new SingleLineEdit(this, POMOCNE.PenaltyControlIds.PENALEOKNO_DATSTORNO) { FieldSpec = POMOCNE.Functions.DatumSpec };
 		oDCulava = new SingleLineEdit(this, POMOCNE.PenaltyControlIds.PENALEOKNO_ULAVA);
 		oDChromadny = new SingleLineEdit(this, POMOCNE.PenaltyControlIds.PENALEOKNO_HROMADNY);
-		EcbRateButton = new PushButton(this, 0, __Usual._NIL, __Usual._NIL, "EcbRateButton");
+		EcbRateButton = new PushButton(this, "btnSadzbaECB", __Usual._NIL, __Usual._NIL, "EcbRateButton");
 		oDCtxtUpozornenie = new FixedText(this, POMOCNE.PenaltyControlIds.PENALEOKNO_TXTUPOZORNENIE, __Usual._NIL, __Usual._NIL, "txtUpozornenie");
 		oDCFixedText23 = new FixedText(this, POMOCNE.PenaltyControlIds.PENALEOKNO_FIXEDTEXT23, __Usual._NIL, __Usual._NIL, "FixedText23");
 		DecisionNoLabel = new FixedText(this, 0, __Usual._NIL, __Usual._NIL, "DecisionNoLabel");

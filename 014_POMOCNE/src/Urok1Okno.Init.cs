@@ -47,7 +47,7 @@ public partial class Urok1Okno
 		oDCdatstorno = new SingleLineEdit(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_DATSTORNO) { FieldSpec = POMOCNE.Functions.DatumSpec };
 		oDCulava = new SingleLineEdit(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_ULAVA);
 		oDChromadny = new SingleLineEdit(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_HROMADNY);
-		RateEcbButton = new PushButton(this, 0, __Usual._NIL, __Usual._NIL, "RateEcbButton");
+		RateEcbButton = new PushButton(this, "OpenSadzbaEcbWindow", __Usual._NIL, __Usual._NIL, "RateEcbButton");
 		oDCtxtUpozornenie = new FixedText(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_TXTUPOZORNENIE, __Usual._NIL, __Usual._NIL, "txtUpozornenie");
 		DecisionNumberLabel = new FixedText(this, 0, __Usual._NIL, __Usual._NIL, "DecisionNumberLabel");
 		oDCciskon = new SingleLineEdit(this, POMOCNE.InterestWindow1Controls.UROK1OKNO_CISKON);

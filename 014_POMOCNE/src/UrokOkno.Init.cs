@@ -120,7 +120,7 @@ public partial class UrokOkno
 		oDCboxEur = new VO.GroupBox(this, POMOCNE.InterestWindowControls.UROKOKNO_BOXEUR, __Usual._NIL, __Usual._NIL, "boxEur");
 		SurnameLabel2 = new VO.FixedText(this, 0, __Usual._NIL, __Usual._NIL, "SurnameLabel2");
 		oDCindurok = new VO.ComboBox(this, POMOCNE.InterestWindowControls.UROKOKNO_INDUROK);
-		EcbRateButton = new VO.PushButton(this, 0, __Usual._NIL, __Usual._NIL, "EcbRateButton");
+		EcbRateButton = new VO.PushButton(this, "btnSadzbaECB", __Usual._NIL, __Usual._NIL, "EcbRateButton");
 		oCCbtnSplatky = new VO.PushButton(this, POMOCNE.InterestWindowControls.UROKOKNO_BTNSPLATKY, __Usual._NIL, __Usual._NIL, "Splatky");
 		oDCciskon = new VO.SingleLineEdit(this, POMOCNE.InterestWindowControls.UROKOKNO_CISKON);
 		oDCtxtCiskon = new VO.FixedText(this, POMOCNE.InterestWindowControls.UROKOKNO_TXTCISKON, __Usual._NIL, __Usual._NIL, "txtCiskon");
