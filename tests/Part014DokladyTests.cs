@@ -161,13 +161,17 @@ public class Part014DokladyTests : IDisposable
 		Assert.Contains("Predpis už bol zaslaný do účtovníctva", cSprava);
 	}
 
+	/// <summary>Storno cancels the document and journals it; the list shows it cancelled, so a second storno of it is refused.</summary>
 	[Fact]
-	public void Storno_CancelsTheDocument_Journalled()
+	public void Storno_CancelsTheDocument_Journalled_OnlyOnce()
 	{
 		G.G_RODCIS = 41601;
 		var oForm = Oprava();
+		var oZoznam = User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<DokladOkno>().First(w => !w.Caption.Contains("oprava"));
 		User.Press(oForm, "btnStornoDokladu");
 		Assert.Equal("X|" + XSharp.RT.Functions.DToC(XSharp.RT.Functions.Today()), Hodnota("druhpredpisu||'|'||datstorno"));
+		User.Press(User.Menu(oZoznam, "Rôzne", "Oprava"), "btnStornoDokladu");
+		Assert.Contains("Doklad už bol stornovaný", cSprava);
 		Assert.Equal(1, (int)U.SelectPocet("zurnal", "rodcis=41601 and operacia='S' and tabulka='doklady' and tmst='01.03.2026  10:00:00.414'"));
 	}
 

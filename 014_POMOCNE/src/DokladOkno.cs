@@ -173,8 +173,9 @@ public partial class DokladOkno : DataWindow
 
         Send(Owner, "Commit");
 
-        // The window closes only after a successful commit.
+        // The window closes only after a successful commit; the list it was opened from shows the cancellation.
         EndWindow();
+        POMOCNE.Functions.SP4_ReOpenPomSQL(IVarGet(__Usual.ToObject(IVarGet(oAktBrowser, "server")), "RECNO"), __Usual._NIL, __Usual._NIL, __Usual._NIL, new __Usual(oAktBrowser));
         return __Usual._NIL;
     }
 
