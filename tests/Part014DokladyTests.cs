@@ -175,6 +175,19 @@ public class Part014DokladyTests : IDisposable
 		Assert.Equal(1, (int)U.SelectPocet("zurnal", "rodcis=41601 and operacia='S' and tabulka='doklady' and tmst='01.03.2026  10:00:00.414'"));
 	}
 
+	/// <summary>The edit form moved on (Rôzne > Dopredu: its caption then ends in "Veta:n/m") is still the edit form: a field typed and
+	/// left keeps its Predpis and StornoDokladu.</summary>
+	[Fact]
+	public void EditForm_MovedOn_FieldLeft_KeepsPredpisAndStorno()
+	{
+		User.Sql(DOKLAD + "('01.03.2026  10:00:01.414', 41601, 2, 0, '31', '.F.', 'Doklad414', '2026', '02.03.2026', 'E-414', 15, 15, 'Rozhodnutie', 'pes', 0)");
+		var oForm = Oprava();
+		User.Menu(oForm, "Rôzne", "Dopredu");
+		Assert.Contains("Veta:", oForm.Caption);
+		User.Type(oForm, "SUMADOKL", "41");
+		Assert.True(User.Control(oForm, "btnPredpis").IsVisible() && User.Control(oForm, "btnStornoDokladu").IsVisible());
+	}
+
 	[Fact]
 	public void RozdelBSP_SplitsTheAmountByTheTaxOfFlatsBuildingsAndLand()
 	{

@@ -181,8 +181,8 @@ public partial class DokladOkno : DataWindow
             }
         }
         // In edit mode the window is marked changed and recalculated here, then recalculated again
-        // below.
-        if (Caption == "[Doklady-oprava]")
+        // below. X#'s = on strings: the caption begins so (StavRiadok adds "  Veta:n/m" after it).
+        if (RT.__StringEquals(Caption, "[Doklady-oprava]"))
         {
             BolaZmena = true;
             PrepocetDane();
