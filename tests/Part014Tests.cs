@@ -226,21 +226,28 @@ public class Part014Tests : IDisposable
 	}
 
 	[Fact]
-	public void Doklady_MailRegister_ListsRecipientDifferingFromPayer()
+	public void Doklady_MailRegister_ListsRecipientDifferingFromPayer_AndThoseMatchingHim()
 	{
 		User.Sql("insert into doklady (tmst, rodcis, ks, a_rok, datum, cisposta, popis) values ('01.03.2026 10:00:00.014', 14001, '02', '2026', '01.03.2026', '14001', 'pes')");
 		User.Sql("insert into posta.r_zaznam (evc_zaznam_rok, rok_dennik, pridelene_popis, nazov, ulica_bc, psc, mesto) values (14001, 2026, 'Iný Adresát,Hlavná 1,00000 Obec', 'Iný Adresát', 'Hlavná 1', '00000', 'Obec')");
+		// a record sent to the payer's own address (his postcode as the register holds it)
+		User.Sql("update evidpopl set psc='01234', nazov='Obec' where rodcis=14001");
+		User.Sql("insert into doklady (tmst, rodcis, ks, a_rok, datum, cisposta, popis) values ('01.03.2026 10:00:01.014', 14001, '02', '2026', '02.03.2026', '14002', 'pes')");
+		User.Sql("insert into posta.r_zaznam (evc_zaznam_rok, rok_dennik, pridelene_popis, nazov, ulica_bc, psc, mesto) values (14002, 2026, 'Test014 Ján,Hlavná 1,01234 Obec', 'Test014 Ján', 'Hlavná 1', '01234', 'Obec')");
 		try
 		{
 			var oZoznam = Otvor<DokladOkno>("Pom doklady");
 			DialogWindow.ShowHook = d => cSprava += d is InfoPanel ? (string)User.Control(d, "Text").Value : "";
 			User.Menu(oZoznam, "Užívateľ", "10");
 			Assert.Contains("P_P 01.03.2026/14001/14001 R: Iný Adresát,Hlavná 1,00000 Obec", cSprava);
+			Assert.DoesNotContain("/14002", cSprava);
+			User.Menu(oZoznam, "Užívateľ", "11");
+			Assert.Contains("02.03.2026/14001/14002 R: Test014 Ján,Hlavná 1,01234 Obec", cSprava);
 			oZoznam.EndWindow();
 		}
 		finally
 		{
-			User.Sql("delete from posta.r_zaznam where evc_zaznam_rok=14001");
+			User.Sql("delete from posta.r_zaznam where evc_zaznam_rok in (14001, 14002)");
 		}
 	}
 

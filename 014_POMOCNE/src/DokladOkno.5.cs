@@ -116,11 +116,9 @@ public partial class DokladOkno : DataWindow
                         F_titul = AllTrim((string)SelectValueString("evidpopl", "titul", "rodcis=" + AllTrim(Str(rod_cis))));
 
                         F_ulica = AllTrim((string)SelectValueString("evidpopl", "ulica", "rodcis=" + AllTrim(Str(rod_cis))));
-                        var psc = SelectValueNumeric("evidpopl", "psc", "rodcis=" + AllTrim(Str(rod_cis)));
-
-                        // The register holds the postal code as a number, so leading zeros are
-                        // lost and put back by the padding below.
-                        F_psc = AllTrim(Str(psc));
+                        // The postal code as the register holds it; one kept without its leading
+                        // zeros gets them back by the padding below.
+                        F_psc = AllTrim((string)SelectValueString("evidpopl", "psc", "rodcis=" + AllTrim(Str(rod_cis))));
                         F_psc = StrTran(F_psc, " ", "");
                         F_psc = Replicate("0", (uint)Math.Max(0, 5 - F_psc.Length)) + F_psc;
 
