@@ -79,11 +79,12 @@ public class Part007Tests : IDisposable
 	}
 
 	[Fact]
-	public void Filings_ListedDownloadedAndConfirmed_FromTheLocalMailbox()
+	public void Filings_ListedDownloadedAndConfirmed_FromTheLocalMailbox_OneNotDownloadedSkipped()
 	{
 		string cDir = Priecinok();
 		Directory.CreateDirectory(Path.Combine(cDir, "podania", "esmao.eforms.form_3301"));
 		File.WriteAllText(Path.Combine(cDir, "podania", "esmao.eforms.form_3301", "5001.xml"), "<podanie><meno>Ján</meno></podanie>");
+		File.WriteAllText(Path.Combine(cDir, "podania", "esmao.eforms.form_3301", "0X.xml"), "");	// listed, but its id is no number: it cannot be downloaded
 		VO.DialogWindow.ShowHook = d => { ((Dialog1)d).SetValue("008"); User.Press(d, "PBOK"); };
 		nOdpoved = 6;
 		try
@@ -94,8 +95,10 @@ public class Part007Tests : IDisposable
 		{
 			VO.DialogWindow.ShowHook = null;
 		}
+		Assert.Contains(aSpravy, c => c.Contains("Podanie 0 neexistuje"));
+		Assert.DoesNotContain(aSpravy, c => c.Contains("Exception"));
 		Assert.Contains(aSpravy, c => c.Contains("<meno>Ján</meno>"));
-		Assert.Contains("Počet podaní: 1", aSpravy.Last());
+		Assert.Contains("Počet podaní: 2", aSpravy.Last());
 		Assert.True(File.Exists(Path.Combine(cDir, "podania", "prevzate", "5001.xml")));
 	}
 

@@ -72,7 +72,12 @@ public partial class ShellOkno
 		for (int i = 0; i < nPocet; i++)
 		{
 			__Usual cId = Send(oZoznam, "Get", i);
-			string cXml = AsString(E.WS_R2_IRSP2(cId, true));
+			__Usual uXml = E.WS_R2_IRSP2(cId, true);
+			if (IsNil(uXml))
+			{
+				continue;	// not downloaded: WS_R2_IRSP2 has said why
+			}
+			string cXml = AsString(uXml);
 			E.WS_Pars(cXml);
 			if ((bool)UTILDZN.Functions.OznamOtazka("Podanie " + AsString(cId), cXml + "\r\n\r\nPrevziať podanie?"))
 			{

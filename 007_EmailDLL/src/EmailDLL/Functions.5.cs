@@ -255,7 +255,7 @@ namespace EmailDLL
                     UTILDZN.Functions.OZT(new Usual [] {"WS_R2_IRSP2 Chyba",XSharp.RT.Functions.IVarGet(pResponse,"errorMessage")});
                     // Only a failure of PrevezmiSpravu returns NIL. Earlier client or login
                     // failures are logged and execution still reaches this call.
-                    return (Usual)(object)null;
+                    return Usual._NIL;
                 }
 
                 if ( (bool) t )
