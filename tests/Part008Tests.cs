@@ -496,7 +496,8 @@ public class Part008Tests
 	public void Document_DeliveryDateChanged_GivesTheDatesOfLegalEffect()
 	{
 		EvidOkno oOkno = DvajaPlatci();
-		Sql("insert into doklady (tmst, rok, ks, rodcis, rodcis1, priezvisko, datum, datdor, sumadokl, sumazost, druhdokl, popis) values ('t8010', ?, ?, 8010, 1, 'Alfa008', '05.01.2026', '', 10, 10, 'Výmer', 'Výmer Alfa')", G.G_ROK, G.G_INDKS[0]);
+		Sql("insert into doklady (tmst, rok, ks, rodcis, rodcis1, priezvisko, datum, datdor, sumadokl, sumazost, druhdokl, popis) values ('t8010', ?, ?, 8010, 1, 'Alfa008', '05.01.2026', '', 10, 10, 'Výmer', 'Výmer Alfa'), ('t8012', ?, ?, 8010, 2, 'Alfa008', '06.01.2026', '', 20, 20, 'Výmer', 'Výmer Alfa 2')",
+			G.G_ROK, G.G_INDKS[0], G.G_ROK, G.G_INDKS[0]);
 		Sql("insert into posta.posta (id, typ, tmstdokl) values ('p8010', 'D', 't8010')");	// the letter that carried the document
 		var aSpravy = new System.Collections.Generic.List<string>();
 		TextBox.Answer = t => { aSpravy.Add(t.Message); return 6; };
@@ -507,6 +508,7 @@ public class Part008Tests
 			var f = ((Window)G.oInfoDoklady).__Form;
 			Assert.True(System.Windows.Forms.Screen.GetWorkingArea(f).Contains(f.Bounds), f.Bounds.ToString());	// its Origin 800,200: all of it on the screen
 			var oGrid = ((bTools.bBrowser.bBrowser)XSharp.__Usual.ToObject(XSharp.RT.Functions.IVarGet(G.oInfoDoklady, "oDCbBrowser1"))).Grid;
+			Assert.Equal(2, oGrid.DisplayedRowCount(false));	// the grid fills its window: both documents show, not a row and a half of them
 			oGrid.CurrentCell = oGrid.Rows[0].Cells[5];	// the user double-clicks the document's text
 			DialogWindow oDoklad = null;
 			DialogWindow.ShowHook = d => oDoklad = d;

@@ -10,7 +10,7 @@ partial class InfoDoklady
 	public InfoDoklady(params __Usual[] x) : base(x)
 	{
 		IsModal = false;
-		oDCbBrowser1 = new bTools.bBrowser.bBrowser(this);
+		oDCbBrowser1 = new bTools.bBrowser.bBrowser(this, 0, new VO.Point(0, 0), CanvasArea);	// the grid fills its window
 		PostInit(x);
 	}
 }
