@@ -102,6 +102,23 @@ public class Part007Tests : IDisposable
 		Assert.True(File.Exists(Path.Combine(cDir, "podania", "prevzate", "5001.xml")));
 	}
 
+	[Fact]
+	public void Filings_WithTheInterfaceOff_NothingListedNoError()
+	{
+		VO.DialogWindow.ShowHook = d => { ((Dialog1)d).SetValue("008"); User.Press(d, "PBOK"); };
+		G.G_IR_Work = false;
+		try
+		{
+			User.Menu(User.Shell, "ÚPVS", "WS R1 IRSP2");
+		}
+		finally
+		{
+			VO.DialogWindow.ShowHook = null;
+			G.G_IR_Work = true;
+		}
+		Assert.DoesNotContain(aSpravy, c => c.Contains("Exception"));
+	}
+
 	/// <summary>The register on payer 7050 (an office with IČO and eDesk), for the commands of its ÚPVS menu.</summary>
 	private static EvidOkno Platitel()
 	{

@@ -67,7 +67,8 @@ public partial class ShellOkno
 		{
 			return false;
 		}
-		object oZoznam = __Usual.ToObject(IVarGet(__Usual.ToObject(E.WS_R1_IRSP2(aTyp)), "result"));
+		object oOdpoved = __Usual.ToObject(E.WS_R1_IRSP2(aTyp));	// NIL: the interface is off or the list failed (said there)
+		object oZoznam = oOdpoved == null ? null : __Usual.ToObject(IVarGet(oOdpoved, "result"));
 		int nPocet = oZoznam == null ? 0 : (int)Send(oZoznam, "Count");
 		for (int i = 0; i < nPocet; i++)
 		{

@@ -23,7 +23,7 @@ namespace EmailDLL
                 cSluzba = "";
                 if (!Global.Functions.G_IR_Work)
                 {
-                    return (Usual)(object)null;
+                    return Usual._NIL;
                 }
 
                 UTILDZN.Functions.debugwrite(new Usual [] {Usual._NIL,"DEBUG_GET_FORMULAR","WS_R1_IRSP2",string.Concat("Call from ",Global.Functions.G_TALMELOR_MIESTO)," začiatok"});
@@ -34,19 +34,19 @@ namespace EmailDLL
                 {
                     if (!( XSharp.RT.Functions.Val(Global.Functions.G_ROK) >= (Usual)2021 ))
                     {
-                        return (Usual)(object)null;
+                        return Usual._NIL;
                     }
                 }
                 cSluzba = (string) s;
                 if ( XSharp.RT.Functions.Empty(Global.Functions.GHttp_IXTATRO) )
                 {
-                    return (Usual)(object)null;
+                    return Usual._NIL;
                 }
                 // G_IR_Work is tested again here after the other guards, so a session with the
                 // interface off never reaches the COM calls.
                 if (!Global.Functions.G_IR_Work)
                 {
-                    return (Usual)(object)null;
+                    return Usual._NIL;
                 }
                 if ( XSharp.RT.Functions.__StringEquals(Global.Functions.G_VERSION,"Velrifen") )
                 {
@@ -104,7 +104,7 @@ namespace EmailDLL
                     Global.Functions.G_IR_Work = false;
                     object oOkno = Global.Functions.oShellOkno;
                     XSharp.RT.Functions.IVarPut(oOkno,"Caption",XSharp.RT.Functions.IVarGet(oOkno,"Caption")+(Usual)" (Integračné rozhranie je vypnuté)");
-                    return (Usual)(object)null;
+                    return Usual._NIL;
                 }
                 // Returns the whole response container with errorCode, errorMessage and result,
                 // not just the result, so the caller reads the fields itself.
@@ -232,7 +232,7 @@ namespace EmailDLL
                     }
                     UTILDZN.Functions.debugwrite(new Usual [] {Usual._NIL,"DEBUG_GET_FORMULAR","WS_R2_IRSP2",string.Concat("Call from ",Global.Functions.G_TALMELOR_MIESTO),(Usual)"(bez xml) (PrevezmiSpravu) ID:"+s});
 
-                    return (Usual)(object)null;
+                    return Usual._NIL;
                 }
                 UTILDZN.Functions.debugwrite(new Usual [] {Usual._NIL,"DEBUG_GET_FORMULAR","WS_R2_IRSP2",string.Concat("Call from ",Global.Functions.G_TALMELOR_MIESTO),(Usual)"začiatok pId="+s+(Usual)" pxml="+(Usual)( (bool) t ? "true" : "false" )});
                 o = Usual.ToObject(XSharp.RT.Functions.Send(Global.Functions.GOLEAutoObjectFenrevia,"CreateObject",new Usual [] {"vs2012lib.Fenrevia.IRSP.IRSP2"}));

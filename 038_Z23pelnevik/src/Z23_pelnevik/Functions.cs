@@ -178,7 +178,7 @@ namespace Z23_pelnevik
                 o_spec.Execute();
                 if (!(bool)UTILDZN.Functions.ShowSelError_xide(false, false, o_spec))
                 {
-                    return (__Usual)(object)null;
+                    return __Usual._NIL;
                 }
             }
 
