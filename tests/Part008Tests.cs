@@ -299,13 +299,13 @@ public class Part008Tests
 			G.G_RODCIS = __Usual._NIL;
 			XSharp.RT.Functions.Send(User.Shell, "InfoDokladyInit");
 			Assert.Null(G.oInfoDoklady);
+			User.Type(oOkno, "PRIEZVHLADAJ", "Beta008");	// DvajaPlatci typed Alfa008: a change of the field chooses the payer
+			User.Menu(User.Shell, "Evidencia", "InfoDokladyInit");
+			Assert.Contains(G.auData, r => (string)((__Array)r)[11] == "Výmer Beta");
 			User.Type(oOkno, "PRIEZVHLADAJ", "Alfa008");
 			User.Menu(User.Shell, "Evidencia", "InfoDokladyInit");
 			Assert.Contains(G.auData, r => (string)((__Array)r)[11] == "Výmer Alfa");
-			User.Type(oOkno, "PRIEZVHLADAJ", "Beta008");
-			User.Menu(User.Shell, "Evidencia", "InfoDokladyInit");
-			Assert.Contains(G.auData, r => (string)((__Array)r)[11] == "Výmer Beta");
-			Assert.DoesNotContain(G.auData, r => (string)((__Array)r)[11] == "Výmer Alfa");
+			Assert.DoesNotContain(G.auData, r => (string)((__Array)r)[11] == "Výmer Beta");
 		}
 		finally
 		{
