@@ -486,8 +486,8 @@ public class Part014Tests : IDisposable
 		foreach (var w in User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<PaymentsWindow>().ToList()) w.EndWindow();
 	}
 
-	/// <summary>A fine typed in Pom pokuty and interest typed in Pom urok and Pom urok1 (Rôzne > Oprava, Okno > OK) are this year's: the
-	/// payment's form lists the fine and the interest, and Užívateľ 4 pairs the payment with the fine.</summary>
+	/// <summary>A fine typed in Pom pokuty (32) and interest typed in Pom urok and Pom urok1 (Rôzne > Oprava, Okno > OK) are this year's: the
+	/// payment's form lists the fine and the interest, and Užívateľ 4 pairs the payment of 32 with the fine: the fine is paid, nothing left.</summary>
 	[Fact]
 	public void Pokuty_Urok_TypedInTheProgram_PaymentPairedWithTheFine()
 	{
@@ -495,7 +495,9 @@ public class Part014Tests : IDisposable
 		foreach (string c in new[] { "Pom pokuty", "Pom urok", "Pom urok1" })
 		{
 			var oZoznam = Otvor<DataWindow>(c);
-			User.Menu(User.Menu(oZoznam, "Rôzne", "Oprava"), "Okno", "OK");
+			var oOprava = User.Menu(oZoznam, "Rôzne", "Oprava");
+			if (oOprava is PokutaOkno) User.Type(oOprava, "POKUTA", "32");
+			User.Menu(oOprava, "Okno", "OK");
 			oZoznam.EndWindow();
 		}
 		Assert.Equal("2026|2026|2026", Hodnota("pokuty", "rok") + "|" + Hodnota("urok", "rok") + "|" + Hodnota("urok1", "rok"));
@@ -505,6 +507,18 @@ public class Part014Tests : IDisposable
 		User.Menu(oForm, "Užívateľ", "4");
 		Assert.DoesNotContain("nemá pokutu", cSprava);
 		Assert.Equal("8", Hodnota("uhrady", "trim(druh)"));
+		Assert.Equal("32.00|0.00", Hodnota("pokuty", "uhrady||'|'||zvysok"));
+		foreach (var w in User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<PaymentsWindow>().ToList()) w.EndWindow();
+	}
+
+	/// <summary>Užívateľ 7 pairs the payment of 31 with the payer's interest of 31: the interest is paid, nothing left.</summary>
+	[Fact]
+	public void Urok_PaymentPairedWithTheInterest_InterestPaid()
+	{
+		User.Sql(PLATBA + "31, '20.05.2026', 'Platba 014', '2026')");
+		User.Sql("insert into urok (tmst, rodcis, rodcis1, ks, urokcelkom, urokuhrady, urokzvysok, a_rok, rok) values ('01.01.2026  10:00:06.014', 14001, 0, '31', 31, 0, 31, '2026', '2026')");
+		User.Menu(User.Menu(Otvor<PaymentsWindow>("Pom uhrady"), "Rôzne", "Oprava"), "Užívateľ", "7");
+		Assert.Equal("31.00|0.00", Hodnota("urok", "urokuhrady||'|'||urokzvysok"));
 		foreach (var w in User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<PaymentsWindow>().ToList()) w.EndWindow();
 	}
 

@@ -209,20 +209,23 @@ public partial class ShellOkno : ShellWindow
 
 	public virtual __Usual AktualizujPoplatok(__Usual nRodcis = default) => PrepocitajPoplatok(nRodcis) ? Aktualizuj() : false;
 	public virtual __Usual AktualizujDoklady(__Usual nRodcis = default) => Aktualizuj("DokladOkno");
-	public virtual __Usual AktualizujPenale(__Usual nRodcis = default) => Aktualizuj("PenaleOkno");
+	public virtual __Usual AktualizujPenale(__Usual nRodcis = default) => PrepocitajZvysok(GPenale1 ? "penale1" : "penale", "7", nRodcis, "sumapen") ? Aktualizuj("PenaleOkno") : false;
 	public virtual __Usual AktualizujSplatky(__Usual nRodcis = default) => PrepocitajSplatky(nRodcis) ? Aktualizuj("SplatkyOkno") : false;
 	public virtual __Usual AktualizujNedoplatok(__Usual nRodcis = default) => PrepocitajZvysok("nedopl", "9", nRodcis) ? Aktualizuj("NedoplOkno", "NedoplOkno_nv") : false;
 	public virtual __Usual AktualizujDovpredpis(__Usual nRodcis = default) => PrepocitajZvysok("dovpredpis", "3", nRodcis) ? Aktualizuj("DovPredpis") : false;
 
-	/// <summary>Corrects the rows of the year of cTabulka (the arrears, the extra assessments) of the payer nRodcis (of all when none):
-	/// their payments are the payments of kind cDruh paired with the row (its rodcis1), their remainder the amount less them and less
-	/// the overpayment paired from the row with a fee (preplatok, negative).</summary>
-	private bool PrepocitajZvysok(string cTabulka, string cDruh, __Usual nRodcis)
+	/// <summary>Corrects the rows of the year of cTabulka (the arrears, the extra assessments; the fines, interest and penalties with their
+	/// amount's column cSuma and the prefix cPredpona of their payments' and remainder's columns) of the payer nRodcis (of all when none):
+	/// their payments are the payments of kind cDruh paired with the row (its rodcis1), their remainder the amount less them and, for the
+	/// arrears and extra assessments, less the overpayment paired from the row with a fee (preplatok, negative). The relief is already out
+	/// of a fine's, interest's or penalty's amount (its forms keep the amount before it in povpokuta, povurok, povpenale).</summary>
+	private bool PrepocitajZvysok(string cTabulka, string cDruh, __Usual nRodcis, string cSuma = null, string cPredpona = "")
 	{
 		string cUhrady = "coalesce((select sum(u.suma) from " + G_DBUHRADY + " u where u.rodcis=t.rodcis and u.rodcis1=t.rodcis1 and u.kspopl=t.ks and u.druh=?), 0)";
 		bool lVsetci = IsNil(nRodcis) || Val(AsString(nRodcis)) == 0;
 		oSpojenie1.BeginTransaction();
-		var oStmt = new SQLStatement("update " + cTabulka + " t set uhrady=" + cUhrady + ", zvysok=t." + cTabulka + "-" + cUhrady + "-coalesce(t.preplatok, 0) where " + G_RokPodmienkaNedopl
+		var oStmt = new SQLStatement("update " + cTabulka + " t set " + cPredpona + "uhrady=" + cUhrady + ", " + cPredpona + "zvysok=t." + (cSuma ?? cTabulka) + "-" + cUhrady
+			+ (cSuma == null ? "-coalesce(t.preplatok, 0)" : "") + " where " + G_RokPodmienkaNedopl
 			+ (lVsetci ? "" : " and t.rodcis=?"), oSpojenie1);
 		oStmt.Execute(lVsetci ? new __Usual[] { cDruh, cDruh } : new __Usual[] { cDruh, cDruh, Val(AsString(nRodcis)) });
 		bool lOk = IsNil(oStmt.Status);
@@ -302,9 +305,9 @@ public partial class ShellOkno : ShellWindow
 		return aZvysky;
 	}
 
-	public virtual __Usual AktualizujPokutu(__Usual nRodcis = default) => Aktualizuj("PokutaOkno");
-	public virtual __Usual AktualizujUrok(__Usual nRodcis = default) => Aktualizuj("UrokOkno");
-	public virtual __Usual AktualizujUrok1(__Usual nRodcis = default) => Aktualizuj("Urok1Okno");
+	public virtual __Usual AktualizujPokutu(__Usual nRodcis = default) => PrepocitajZvysok("pokuty", "8", nRodcis, "pokuta") ? Aktualizuj("PokutaOkno") : false;
+	public virtual __Usual AktualizujUrok(__Usual nRodcis = default) => PrepocitajZvysok("urok", "4", nRodcis, "urokcelkom", "urok") ? Aktualizuj("UrokOkno") : false;
+	public virtual __Usual AktualizujUrok1(__Usual nRodcis = default) => PrepocitajZvysok("urok1", "7", nRodcis, "sumapen") ? Aktualizuj("Urok1Okno") : false;
 	/// <summary>A menu item without a method of its own opens the window class of its name, or runs the part function of its name.</summary>
 	public virtual __Usual NoMethod(params __Usual[] x)
 	{
