@@ -560,16 +560,18 @@ public class Part036Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
-	/// <summary>Kind d of the Beltabex form (the Dorvelix rule): a count typed after the kind's first calculation stays.</summary>
+	/// <summary>Kind d of the Beltabex form (the Dorvelix rule): the count the row was saved with, and a count typed, stay.</summary>
 	[Fact]
 	public void BeltabexLegalPersonsKind_TypedCountStays()
 	{
 		User.Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SMK', 'd1', 'kontajner 036', 2, 0, 0, 1.5, 110)");
 		User.Shell.NaplnKoef("SMK", __Usual._NIL, true);
-		User.Sql("update odpady2026 set typ_odpad='kontajner 036' where tmst='T036-1'");
-		var oOprava = Oprava("W OdpadyBeltabex", out Window oZoznam, "STOLICKY", "1", "POCET", "3");
+		User.Sql("update odpady2026 set typ_odpad='kontajner 036', pocet=3 where tmst='T036-1'");
+		var oOprava = Oprava("W OdpadyBeltabex", out Window oZoznam, "STOLICKY", "1");
 		// 3 containers x 1.50 x 110
 		Assert.Equal(495.0, Hodnota(oOprava, "P_DAN"), 2);
+		User.Type(oOprava, "POCET", "4");
+		Assert.Equal(660.0, Hodnota(oOprava, "P_DAN"), 2);
 		oOprava.EndWindow();
 		oZoznam.EndWindow();
 	}

@@ -48,6 +48,7 @@ public partial class W_OdpadyBeltabex : DataWindow
             Menu = new UHRMENU();
             Caption = "[Odpady-oprava]";
             NaplnOdpady();
+            P_TYP = (string)oDCtyp_odpad.Value;    // the row's kind was reckoned when it was saved: only a change of it puts the count back to the rate's
 
             oCCbtnKoef.Hide();
             if (__Usual.__InexactNotEquals(oDCulava.Value, 0)) { oDCFixedText21.Show(); } else { oDCFixedText21.Hide(); }
