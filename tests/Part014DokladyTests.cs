@@ -178,14 +178,18 @@ public class Part014DokladyTests : IDisposable
 	/// <summary>The edit form moved on (Rôzne > Dopredu: its caption then ends in "Veta:n/m") is still the edit form: a field typed and
 	/// left keeps its Predpis and StornoDokladu.</summary>
 	[Fact]
-	public void EditForm_MovedOn_FieldLeft_KeepsPredpisAndStorno()
+	public void EditForm_MovedOn_ShowsThatRecord_KeepsPredpisAndStorno_OKWritesIt()
 	{
 		User.Sql(DOKLAD + "('01.03.2026  10:00:01.414', 41601, 2, 0, '31', '.F.', 'Doklad414', '2026', '02.03.2026', 'E-414', 15, 15, 'Rozhodnutie', 'pes', 0)");
 		var oForm = Oprava();
 		User.Menu(oForm, "Rôzne", "Dopredu");
 		Assert.Contains("Veta:", oForm.Caption);
+		Assert.Equal("E-414", XSharp.RT.Functions.AsString(User.Control(oForm, "CISDOKL").Value).Trim());	// the record moved to
 		User.Type(oForm, "SUMADOKL", "41");
 		Assert.True(User.Control(oForm, "btnPredpis").IsVisible() && User.Control(oForm, "btnStornoDokladu").IsVisible());
+		User.Menu(oForm, "Okno", "OK");
+		Assert.Equal("41.00", XSharp.RT.Functions.AsString(U.SelectValueString("doklady", "sumadokl", "cisdokl='E-414'")));
+		Assert.Equal("40.00", Hodnota("sumadokl"));	// the first document is not written over
 	}
 
 	[Fact]

@@ -216,6 +216,7 @@ public partial class DokladOkno : DataWindow
 
 		RT.Send(Server, "Skip");
 		StavRiadok();
+		if (oAktBrowser != null) NaplnOkno();	// the edit form shows the record moved to (its OK writes what it shows there)
 		if ((__Symbol)CurrentView == FormFieldSymbols._browseview)
 		{
 			RT.Send(Browser, "SetFocus");
@@ -228,6 +229,7 @@ public partial class DokladOkno : DataWindow
 	{
 		RT.Send(Server, "GoTop");
 		StavRiadok();
+		if (oAktBrowser != null) NaplnOkno();	// the edit form shows the record moved to (its OK writes what it shows there)
 
 		return this;
 	}
@@ -236,6 +238,7 @@ public partial class DokladOkno : DataWindow
 	{
 		RT.Send(Server, "GoBottom");
 		StavRiadok();
+		if (oAktBrowser != null) NaplnOkno();	// the edit form shows the record moved to (its OK writes what it shows there)
 
 		return this;
 	}
@@ -275,6 +278,7 @@ public partial class DokladOkno : DataWindow
 		}
 
 		StavRiadok();
+		if (oAktBrowser != null) NaplnOkno();	// the edit form shows the record moved to (its OK writes what it shows there)
 		if ((__Symbol)CurrentView == FormFieldSymbols._browseview)
 		{
 			RT.Send(Browser, "SetFocus");
