@@ -81,6 +81,20 @@ public class Part014Tests : IDisposable
 	}
 
 	[Fact]
+	public void Uhrady_AfterAnotherFeesList_ShowsThatFeesPayments()
+	{
+		User.Sql(PLATBA.Replace("'31', '31'", "'52', '52'") + "25, '20.03.2026', 'Platba JPD24', '2026')");
+		try
+		{
+			User.Menu(User.Shell, "Poplatky", "JPD24").EndWindow();
+			var oOkno = Otvor<PaymentsWindow>("Pom uhrady");
+			Assert.Equal(1, ((SQLSelect)oOkno.Server).RecCount);
+			oOkno.EndWindow();
+		}
+		finally { NastavPsa(); }
+	}
+
+	[Fact]
 	public void Uhrady_Tlac_ShowsTheListsRows()
 	{
 		User.Sql(PLATBA + "25, '20.03.2026', 'Platba 014', '2026')");

@@ -17,11 +17,13 @@ namespace Global
 			return (SQLSelect)XSharp.__Usual.ToObject(UTILDZN.Functions.OpenPOplatokOknoSelect(lVsetky, G_FORMAT[0], 0));
 		}
 
-		/// <summary>Makes cKS the fee code of the fee shown (G_INDKS) and of the conditions on its rows (G_KSPodmienka).</summary>
+		/// <summary>Makes cKS the fee code of the fee shown (G_INDKS) and of the conditions on its rows (G_KSPodmienka) and payments
+		/// (G_KSPodmienkaUhrady), as the start sets them from the settings' KS.</summary>
 		public static void NastavKS(string cKS)
 		{
 			G_INDKS = new[] { cKS };
 			G_KSPodmienka = "ks='" + cKS + "'";
+			G_KSPodmienkaUhrady = "kspopl='" + cKS + "'";
 		}
 
 		/// <summary>The constant symbol (kspopl) of the fee table cFormat (without the year) in the accounting code list of
