@@ -112,6 +112,28 @@ public class Part014Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
+	/// <summary>The edit forms of payments, extra assessments and arrears (Rôzne > Oprava on the first of two rows, 25 and 10) moved on by
+	/// Rôzne > Dopredu show the second row, and Okno > OK writes the amount typed there to it; the first row keeps its 25.</summary>
+	[Fact]
+	public void EditForms_Dopredu_ShowTheNextRow_OKWritesIt()
+	{
+		User.Sql(PLATBA + "25, '20.03.2026', 'Platba 014', '2026')");
+		User.Sql(PLATBA.Replace("10:00:02.014", "10:00:03.014") + "10, '21.03.2026', 'Platba 014b', '2026')");
+		foreach (var (cMenu, cTab, cPole) in new[] { ("Pom uhrady", "uhrady", "SUMA"), ("Pom dovpredpis", "dovpredpis", "DOVPREDPIS"), ("Pom nedopl", "nedopl", "NEDOPL"), ("Pom nv nedopl", "nv_nedopl", "NEDOPL") })
+		{
+			foreach (int n in cTab == "uhrady" ? new int[0] : new[] { 1, 2 })
+				User.Sql("insert into " + cTab + " (tmst, rodcis, rodcis1, ks, prav, priezvisko, popis, rok, a_rok, datvyrub, ulava, uhrady, zvysok, " + cPole + ") values ('01.01.2026  10:00:0" + n + ".014', 14001, " + n + ", '31', '.F.', 'Test014', 'Popis', '2025', '2026', '01.03.2026', 0, 0, 0, " + (n == 1 ? 25 : 10) + ")");
+			var oZoznam = Otvor<DataWindow>(cMenu);
+			var oForm = User.Menu(oZoznam, "Rôzne", "Oprava");
+			User.Menu(oForm, "Rôzne", "Dopredu");
+			Assert.Equal(10, (int)User.Control(oForm, cPole).Value);
+			User.Type(oForm, cPole, "12");
+			User.Menu(oForm, "Okno", "OK");
+			Assert.Equal(cTab + " 25.00|12.00", cTab + " " + Hodnota(cTab, "string_agg(" + cPole + "::text, '|' order by " + (cTab == "uhrady" ? "id" : "tmst") + ")"));
+			oZoznam.EndWindow();
+		}
+	}
+
 	[Fact]
 	public void Uhrady_EditForm_PairsPaymentWithInstalment()
 	{

@@ -252,6 +252,7 @@ public partial class DovPredpis : VO.DataWindow
         {
             RT.Send(Server, "Skip");
             StavRiadok();
+            if (oAktBrowser != null) NaplnOkno();	// the edit form shows the record moved to (its OK writes what it shows there)
             // In browse view focus returns to the browser so the keyboard keeps moving through
             // rows.
             if ((__Symbol)CurrentView == FormFieldSymbols._browseview)
@@ -267,6 +268,7 @@ public partial class DovPredpis : VO.DataWindow
     {
         RT.Send(Server, "GoTop");
         StavRiadok();
+        if (oAktBrowser != null) NaplnOkno();	// the edit form shows the record moved to (its OK writes what it shows there)
         return AsUsual(this);
     }
 
@@ -275,6 +277,7 @@ public partial class DovPredpis : VO.DataWindow
     {
         RT.Send(Server, "GoBottom");
         StavRiadok();
+        if (oAktBrowser != null) NaplnOkno();	// the edit form shows the record moved to (its OK writes what it shows there)
         return AsUsual(this);
     }
 

@@ -33,6 +33,7 @@ public partial class DovPredpis : DataWindow
         }
         // The caption is refreshed even when the record did not change.
         this.StavRiadok();
+        if (oAktBrowser != null) this.NaplnOkno();	// the edit form shows the record moved to (its OK writes what it shows there)
         if ((__Symbol) CurrentView == FormFieldSymbols._browseview)
         {
             __InternalSend((__Usual) Browser, "SetFocus");

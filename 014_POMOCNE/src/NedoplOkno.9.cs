@@ -33,6 +33,7 @@ public partial class NedoplOkno : DataWindow
 			XSharp.RT.Functions.Send(Server, "Skip", -1);
 		}
 		this.StavRiadok();
+		if (oAktBrowser != null) this.NaplnOkno();	// the edit form shows the record moved to (its OK writes what it shows there)
 		bool bCURVIEW = base.CurrentView == FormFieldSymbols._browseview;
 		if (bCURVIEW)
 		{

@@ -1581,6 +1581,7 @@ public partial class NedoplOkno_nv : DataWindow
 		}
 		Send(Server, "Skip");
 		this.StavRiadok();
+		if (oAktBrowser != null) this.NaplnOkno();	// the edit form shows the record moved to (its OK writes what it shows there)
 		if ((__Symbol)CurrentView == FormFieldSymbols._browseview)
 		{
 			Send(Browser, "SetFocus");
@@ -1593,6 +1594,7 @@ public partial class NedoplOkno_nv : DataWindow
 	{
 		Send(Server, "GoTop");
 		this.StavRiadok();
+		if (oAktBrowser != null) this.NaplnOkno();	// the edit form shows the record moved to (its OK writes what it shows there)
 		return this;
 	}
 
@@ -1601,6 +1603,7 @@ public partial class NedoplOkno_nv : DataWindow
 	{
 		Send(Server, "GoBottom");
 		this.StavRiadok();
+		if (oAktBrowser != null) this.NaplnOkno();	// the edit form shows the record moved to (its OK writes what it shows there)
 		return this;
 	}
 
@@ -1639,6 +1642,7 @@ public partial class NedoplOkno_nv : DataWindow
 		}
 
 		this.StavRiadok();
+		if (oAktBrowser != null) this.NaplnOkno();	// the edit form shows the record moved to (its OK writes what it shows there)
 		if ((__Symbol)CurrentView == FormFieldSymbols._browseview)
 		{
 			Send(Browser, "SetFocus");

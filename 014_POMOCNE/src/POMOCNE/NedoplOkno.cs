@@ -217,6 +217,7 @@ using VO;
             }
             XSharp.RT.Functions.__InternalSend(Server, "Skip");
             StavRiadok();
+            if (oAktBrowser != null) NaplnOkno();	// the edit form shows the record moved to (its OK writes what it shows there)
             if ((__Symbol)CurrentView == FormFieldSymbols._browseview)
             {
                 XSharp.RT.Functions.__InternalSend(Browser, "SetFocus");
@@ -228,6 +229,7 @@ using VO;
         {
             XSharp.RT.Functions.__InternalSend(Server, "GoTop");
             StavRiadok();
+            if (oAktBrowser != null) NaplnOkno();	// the edit form shows the record moved to (its OK writes what it shows there)
             return new __Usual((object)this);
         }
 
@@ -235,6 +237,7 @@ using VO;
         {
             XSharp.RT.Functions.__InternalSend(Server, "GoBottom");
             StavRiadok();
+            if (oAktBrowser != null) NaplnOkno();	// the edit form shows the record moved to (its OK writes what it shows there)
             return new __Usual((object)this);
         }
 
