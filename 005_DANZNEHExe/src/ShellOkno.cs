@@ -236,19 +236,16 @@ public partial class ShellOkno : ShellWindow
 
 	/// <summary>Corrects the rows of the fee (G_FORMAT[0]) of the payer nRodcis (of all when none), as the fee windows' openers and the
 	/// pairings expect of it: a row's payments are the payments of kind 6 paired with it (its rodcis1) and the overpayments paired with it
-	/// from the arrears and extra assessments of the year (preplatok, negative); its remainder is the fee less them, and its total (spolu) that
-	/// remainder with the remaining penalty (zvyspok), as the fee forms reckon it (W_Hroby's PrepocetDane; the tables without the column: the remainder).</summary>
+	/// from the arrears and extra assessments of the year (preplatok, negative); its remainder is the fee less them, and its total (spolu), which
+	/// each fee's form reckons from what is paid (the remainder, with the remaining penalty in some), changes as the payments do.</summary>
 	private bool PrepocitajPoplatok(__Usual nRodcis)
 	{
 		string cUhrady = "(coalesce((select sum(u.suma) from " + G_DBUHRADY + " u where u.rodcis=t.rodcis and u.rodcis1=t.rodcis1 and u.kspopl=t.ks and u.druh='6'), 0)"
 			+ string.Concat(new[] { "nedopl", "dovpredpis" }.Select(c => "-coalesce((select sum(n.preplatok) from " + c + " n where n.rodcis=t.rodcis and n.rodcis2=t.rodcis1 and n.ks=t.ks and n.a_rok=?), 0)")) + ")";
-		string cZvysok = "coalesce(t.p_dan, 0)-" + cUhrady;
-		var oStlpce = new SQLSelect("select * from " + G_FORMAT[0] + " where 1=0", oSpojenie1);
-		oStlpce.Execute();
 		bool lVsetci = IsNil(nRodcis) || Val(AsString(nRodcis)) == 0;
 		oSpojenie1.BeginTransaction();
-		var oStmt = new SQLStatement("update " + G_FORMAT[0] + " t set uhrp_dan=" + cUhrady + ", zvysp_dan=" + cZvysok + ", spolu=" + cZvysok
-			+ (oStlpce.FieldPos(new __Symbol("zvyspok")) > 0 ? "+coalesce(t.zvyspok, 0)" : "") + (lVsetci ? "" : " where t.rodcis=?"), oSpojenie1);
+		var oStmt = new SQLStatement("update " + G_FORMAT[0] + " t set uhrp_dan=" + cUhrady + ", zvysp_dan=coalesce(t.p_dan, 0)-" + cUhrady
+			+ ", spolu=t.spolu-(" + cUhrady + "-coalesce(t.uhrp_dan, 0))" + (lVsetci ? "" : " where t.rodcis=?"), oSpojenie1);
 		var aParametre = new __Usual[] { G_ROK, G_ROK, G_ROK, G_ROK, G_ROK, G_ROK };
 		oStmt.Execute(lVsetci ? aParametre : aParametre.Append(Val(AsString(nRodcis))).ToArray());
 		bool lOk = IsNil(oStmt.Status);
