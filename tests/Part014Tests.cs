@@ -133,10 +133,12 @@ public class Part014Tests : IDisposable
 	{
 		User.Sql(PLATBA + "25, '20.03.2026', 'Platba 014', '2026')");
 		User.Sql(PLATBA.Replace("10:00:02.014", "10:00:03.014") + "10, '21.03.2026', 'Platba 014b', '2026')");
-		foreach (var (cMenu, cTab, cPole) in new[] { ("Pom uhrady", "uhrady", "SUMA"), ("Pom dovpredpis", "dovpredpis", "DOVPREDPIS"), ("Pom nedopl", "nedopl", "NEDOPL"), ("Pom nv nedopl", "nv_nedopl", "NEDOPL") })
+		const string NEDOPL = "popis, datvyrub, ulava, uhrady, zvysok|'Popis', '01.03.2026', 0, 0, 0";
+		foreach (var (cMenu, cTab, cPole, cIne) in new[] { ("Pom uhrady", "uhrady", "SUMA", ""), ("Pom dovpredpis", "dovpredpis", "DOVPREDPIS", NEDOPL), ("Pom nedopl", "nedopl", "NEDOPL", NEDOPL), ("Pom nv nedopl", "nv_nedopl", "NEDOPL", NEDOPL),
+			("Pom pokuty", "pokuty", "POKUTA", "popis, datpok, ulava, uhrady, zvysok|'Pokuta', '01.03.2026', 0, 0, 0"), ("Pom urok", "urok", "ODL1", "urokulava, urokuhrady, datprep|0, 0, '01.03.2026'"), ("Pom splatky", "splatky", "SPL1", "ulava, uhrady, pocet|0, 0, '1'") })
 		{
 			foreach (int n in cTab == "uhrady" ? new int[0] : new[] { 1, 2 })
-				User.Sql("insert into " + cTab + " (tmst, rodcis, rodcis1, ks, prav, priezvisko, popis, rok, a_rok, datvyrub, ulava, uhrady, zvysok, " + cPole + ") values ('01.01.2026  10:00:0" + n + ".014', 14001, " + n + ", '31', '.F.', 'Test014', 'Popis', '2025', '2026', '01.03.2026', 0, 0, 0, " + (n == 1 ? 25 : 10) + ")");
+				User.Sql("insert into " + cTab + " (tmst, rodcis, rodcis1, ks, prav, priezvisko, rok, a_rok, " + cIne.Split('|')[0] + ", " + cPole + ") values ('01.01.2026  10:00:0" + n + ".014', 14001, " + n + ", '31', '.F.', 'Test014', '2025', '2026', " + cIne.Split('|')[1] + ", " + (n == 1 ? 25 : 10) + ")");
 			var oZoznam = Otvor<DataWindow>(cMenu);
 			var oForm = User.Menu(oZoznam, "Rôzne", "Oprava");
 			User.Menu(oForm, "Rôzne", "Dopredu");

@@ -1167,6 +1167,7 @@ public partial class PokutaOkno : VO.DataWindow
         {
             RT.Send(Server, "Skip");
             StavRiadok();
+            if (oAktBrowser != null) NaplnOkno();	// the edit form shows the record moved to (its OK writes what it shows there)
             if ((__Symbol)CurrentView == FormFieldSymbols._browseview)
             {
                 RT.Send(Browser, "SetFocus");
@@ -1179,6 +1180,7 @@ public partial class PokutaOkno : VO.DataWindow
     {
         RT.Send(Server, "GoTop");
         StavRiadok();
+        if (oAktBrowser != null) NaplnOkno();	// the edit form shows the record moved to (its OK writes what it shows there)
         return new __Usual(this);
     }
 
@@ -1186,6 +1188,7 @@ public partial class PokutaOkno : VO.DataWindow
     {
         RT.Send(Server, "GoBottom");
         StavRiadok();
+        if (oAktBrowser != null) NaplnOkno();	// the edit form shows the record moved to (its OK writes what it shows there)
         return new __Usual(this);
     }
 
@@ -1246,6 +1249,7 @@ public partial class PokutaOkno : VO.DataWindow
             RT.Send(Server, "Skip", -1);
         }
         StavRiadok();
+        if (oAktBrowser != null) NaplnOkno();	// the edit form shows the record moved to (its OK writes what it shows there)
         if ((__Symbol)CurrentView == FormFieldSymbols._browseview)
         {
             RT.Send(Browser, "SetFocus");

@@ -120,6 +120,7 @@ public partial class SplatkyOkno : VO.DataWindow
         }
         XSharp.RT.Functions.__InternalSend(Server, "Skip", new __Usual[0]);
         StavRiadok();
+        if (oAktBrowser != null) NaplnOkno();	// the edit form shows the record moved to (its OK writes what it shows there)
         // In browse view focus returns to the browser after the move.
         if ((__Symbol)CurrentView == FormFieldSymbols._browseview)
         {
@@ -133,6 +134,7 @@ public partial class SplatkyOkno : VO.DataWindow
     {
         XSharp.RT.Functions.__InternalSend(Server, "GoTop", new __Usual[0]);
         StavRiadok();
+        if (oAktBrowser != null) NaplnOkno();	// the edit form shows the record moved to (its OK writes what it shows there)
         return new __Usual((object)this);
     }
 
@@ -141,6 +143,7 @@ public partial class SplatkyOkno : VO.DataWindow
     {
         XSharp.RT.Functions.__InternalSend(Server, "GoBottom", new __Usual[0]);
         StavRiadok();
+        if (oAktBrowser != null) NaplnOkno();	// the edit form shows the record moved to (its OK writes what it shows there)
         return new __Usual((object)this);
     }
 

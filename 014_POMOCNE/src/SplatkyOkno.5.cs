@@ -88,6 +88,7 @@ public partial class SplatkyOkno : DataWindow
         }
         // The caption is refreshed even when the cursor did not move.
         this.StavRiadok();
+        if (oAktBrowser != null) this.NaplnOkno();	// the edit form shows the record moved to (its OK writes what it shows there)
         if ((XSharp.__Symbol)this.CurrentView == FormFieldSymbols._browseview)
         {
             Send(Browser, "SetFocus");

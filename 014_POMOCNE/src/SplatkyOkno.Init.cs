@@ -279,6 +279,9 @@ public partial class SplatkyOkno
 		PostInit(x);
 	}
 
+	/// <summary>The edit form (opened with the list as uExtra, without a server of its own) works on the list's row: its commands read the list's server.</summary>
+	public override __Usual Server { get => base.Server.IsNil && oAktBrowser != null ? XSharp.RT.Functions.IVarGet(oAktBrowser, "Server") : base.Server; set => base.Server = value; }
+
 	/// <summary>An amount field of the plan, bound to its column cName.</summary>
 	private SingleLineEdit Pole(int nId, string cName) => new SingleLineEdit(this, nId) { HyperLabel = new HyperLabel(new __Symbol(cName)) };
 

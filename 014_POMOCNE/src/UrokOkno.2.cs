@@ -142,6 +142,7 @@ public partial class UrokOkno : DataWindow
 		}
 		// The status row is refreshed even when the pointer did not move.
 		StavRiadok();
+		if (oAktBrowser != null) NaplnOkno();	// the edit form shows the record moved to (its OK writes what it shows there)
 		if ((__Symbol)CurrentView == FormFieldSymbols._browseview)
 		{
 			Send(Browser, "SetFocus");
@@ -159,6 +160,7 @@ public partial class UrokOkno : DataWindow
 			Send(Server, "Skip", -1);
 		}
 		StavRiadok();
+		if (oAktBrowser != null) NaplnOkno();	// the edit form shows the record moved to (its OK writes what it shows there)
 		if ((__Symbol)CurrentView == FormFieldSymbols._browseview)
 		{
 			Send(Browser, "SetFocus");
@@ -171,6 +173,7 @@ public partial class UrokOkno : DataWindow
 	{
 		Send(Server, "GoTop");
 		StavRiadok();
+		if (oAktBrowser != null) NaplnOkno();	// the edit form shows the record moved to (its OK writes what it shows there)
 		return new __Usual((object)this);
 	}
 
@@ -179,6 +182,7 @@ public partial class UrokOkno : DataWindow
 	{
 		Send(Server, "GoBottom");
 		StavRiadok();
+		if (oAktBrowser != null) NaplnOkno();	// the edit form shows the record moved to (its OK writes what it shows there)
 		return new __Usual((object)this);
 	}
 
