@@ -70,7 +70,7 @@ namespace bTools.bBrowser
 				if (gc.DefaultCellStyle.WrapMode != System.Windows.Forms.DataGridViewTriState.True) continue;
 				for (int i = 0; i < aRows.Count && i < Grid.RowCount && j < aRows[i].Length; i++)
 				{
-					string c = aRows[i][j].IsNil ? "" : XSharp.RT.Functions.AsString(aRows[i][j]).TrimEnd();
+					string c = __CellText(i, j);
 					if (!c.Contains("\n")) continue;
 					var sz = System.Windows.Forms.TextRenderer.MeasureText(c, gc.DefaultCellStyle.Font ?? Grid.Font);
 					if (gc.Width < sz.Width + 8) gc.Width = sz.Width + 8;
