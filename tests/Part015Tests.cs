@@ -232,6 +232,26 @@ public class Part015Tests : IDisposable
 		Assert.Equal(12, (int)User.Control(oZoznam, "c_hrobu").Value);
 	}
 
+	/// <summary>The edit form's Rôzne > Koniec súboru, Začiatok súboru, Dopredu and Späť move over the list's rows and show the row moved
+	/// to; Okno > OK writes what was typed there into that row.</summary>
+	[Fact]
+	public void EditForm_Steps_ShowTheRowMovedTo_OKWritesIt()
+	{
+		User.Sql("insert into hroby" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, c_hrobu) values ('T015G', " + RODCIS + ", 1, 'Hrobár', '99', '.F.', 12), ('T015H', " + RODCIS + ", 2, 'Hrobár', '99', '.F.', 15)");
+		var oForm = User.Menu(User.Menu(User.Shell, "Poplatky", "HROBY"), "Rôzne", "Oprava");
+		string cKroky = "";
+		foreach (string cKrok in new[] { "Koniec súboru", "Začiatok súboru", "Dopredu", "Späť", "Dopredu" })
+		{
+			User.Menu(oForm, "Rôzne", cKrok);
+			cKroky += AsString(User.Control(oForm, "c_hrobu").Value) + " ";
+		}
+		Assert.Equal("15 12 15 12 15 ", cKroky);
+		Assert.Empty(aSpravy);
+		User.Type(oForm, "POZN", "Druhý");
+		User.Menu(oForm, "Okno", "OK");
+		Assert.Equal((1, 1), (Pocet("tmst='T015H' and pozn='Druhý'"), Pocet("tmst='T015G' and coalesce(pozn, '')=''")));
+	}
+
 	/// <summary>Užívateľ > CelkPrepocet of the list recalculates its rows (the list's select, as Užívateľ 1 passes it).</summary>
 	[Fact]
 	public void CelkPrepocet_FromTheListsMenu_RecalculatesItsRows()

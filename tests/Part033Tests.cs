@@ -256,6 +256,29 @@ public class Part033MenuTests : IDisposable
 		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet(cMenu + G.G_ROK, "rodcis=" + RODCIS + " and p_dan=" + nPDan + " and spolu=" + (nPDan - 30)));
 	}
 
+	/// <summary>The edit form's Rôzne > Koniec súboru, Začiatok súboru, Dopredu and Späť move over the list's rows and show the row moved
+	/// to; Okno > OK writes what was typed there into that row.</summary>
+	[Theory]
+	[InlineData("JPD24")]
+	[InlineData("JPD27")]
+	[InlineData("JPDFV")]
+	public void EditForm_Steps_ShowTheRowMovedTo_OKWritesIt(string cMenu)
+	{
+		User.Sql("insert into " + cMenu + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, pravoplatnost, specifikacia, davkahot) values ('T033A', " + RODCIS + ", 1, 'Odkázaný', '99', '.F.', '01."
+			+ G.G_ROK.Substring(2) + "', 'P', 10), ('T033B', " + RODCIS + ", 2, 'Odkázaný', '99', '.F.', '01." + G.G_ROK.Substring(2) + "', 'P', 20)");
+		var oForm = User.Menu(User.Menu(User.Shell, "Poplatky", cMenu), "Rôzne", "Oprava");
+		string cKroky = "";
+		foreach (string cKrok in new[] { "Koniec súboru", "Začiatok súboru", "Dopredu", "Späť", "Dopredu" })
+		{
+			User.Menu(oForm, "Rôzne", cKrok);
+			cKroky += (int)User.Control(oForm, "davkaHot").Value + " ";
+		}
+		Assert.Equal("20 10 20 10 20 ", cKroky);
+		User.Type(oForm, "pozn", "Druhý");
+		User.Menu(oForm, "Okno", "OK");
+		Assert.Equal("|Druhý", UTILDZN.Functions.SelectValueString(cMenu + G.G_ROK, "string_agg(coalesce(pozn, ''), '|' order by tmst)", "rodcis=" + RODCIS));
+	}
+
 	/// <summary>The social-care form's combos have no list: the text typed into them is saved.</summary>
 	[Fact]
 	public void SOCIALNEP_TextTypedIntoItsCombos_Saved()

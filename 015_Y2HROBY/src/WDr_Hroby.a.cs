@@ -283,6 +283,7 @@ public partial class W_Hroby : VO.DataWindow
             RT.Send(Server, "Skip", -1);
         }
         StavRiadok();
+        if (oAktBrowser != this) NaplnHrob();	// the edit form shows the record moved to (its OK writes what it shows there)
         if ((__Symbol)CurrentView == FormControlNames._browseview)
         {
             RT.Send(Browser, "SetFocus");
@@ -295,6 +296,7 @@ public partial class W_Hroby : VO.DataWindow
     {
         RT.Send(Server, "GoTop");
         StavRiadok();
+        if (oAktBrowser != this) NaplnHrob();	// the edit form shows the record moved to (its OK writes what it shows there)
         return this;
     }
 
@@ -303,6 +305,7 @@ public partial class W_Hroby : VO.DataWindow
     {
         RT.Send(Server, "GoBottom");
         StavRiadok();
+        if (oAktBrowser != this) NaplnHrob();	// the edit form shows the record moved to (its OK writes what it shows there)
         return this;
     }
 
@@ -317,6 +320,7 @@ public partial class W_Hroby : VO.DataWindow
 
         RT.Send(Server, "Skip");
         StavRiadok();
+        if (oAktBrowser != this) NaplnHrob();	// the edit form shows the record moved to (its OK writes what it shows there)
         if ((__Symbol)CurrentView == FormControlNames._browseview)
         {
             RT.Send(Browser, "SetFocus");

@@ -1204,6 +1204,7 @@ public partial class JpdfDetailWindow : VO.DataWindow
 			XSharp.RT.Functions.Send(Server, "Skip", -1);
 		}
 		this.StavRiadok();
+		if (oAktBrowser != this) NaplnJPDFV();	// the edit form shows the record moved to (its OK writes what it shows there)
 		if ((XSharp.__Symbol)CurrentView == FormSymbols._browseview)
 		{
 			XSharp.RT.Functions.Send(Browser, "SetFocus");
@@ -1216,6 +1217,7 @@ public partial class JpdfDetailWindow : VO.DataWindow
 	{
 		XSharp.RT.Functions.Send(Server, "GoTop");
 		this.StavRiadok();
+		if (oAktBrowser != this) NaplnJPDFV();	// the edit form shows the record moved to (its OK writes what it shows there)
 		return AsUsual(this);
 	}
 
@@ -1224,6 +1226,7 @@ public partial class JpdfDetailWindow : VO.DataWindow
 	{
 		XSharp.RT.Functions.Send(Server, "GoBottom");
 		this.StavRiadok();
+		if (oAktBrowser != this) NaplnJPDFV();	// the edit form shows the record moved to (its OK writes what it shows there)
 		return AsUsual(this);
 	}
 
@@ -1239,6 +1242,7 @@ public partial class JpdfDetailWindow : VO.DataWindow
 		{
 			XSharp.RT.Functions.Send(Server, "Skip");
 			this.StavRiadok();
+			if (oAktBrowser != this) NaplnJPDFV();	// the edit form shows the record moved to (its OK writes what it shows there)
 			if ((XSharp.__Symbol)CurrentView == FormSymbols._browseview)
 			{
 				XSharp.RT.Functions.Send(Browser, "SetFocus");

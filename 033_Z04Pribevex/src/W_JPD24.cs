@@ -847,6 +847,7 @@ public partial class W_JPD24 : VO.DataWindow {
             LateSend(Server, "Skip", -1);
         }
         StavRiadok();
+        if (oAktBrowser != this) Naplnjpd24();	// the edit form shows the record moved to (its OK writes what it shows there)
         if ((__Symbol)CurrentView == FormSymbols._browseview) {
             LateSend(Browser, "SetFocus");
         }
@@ -856,12 +857,14 @@ public partial class W_JPD24 : VO.DataWindow {
     public virtual __Usual Rôzne_Začiatok_súboru(params __Usual[] x) {
         LateSend(Server, "GoTop");
         StavRiadok();
+        if (oAktBrowser != this) Naplnjpd24();	// the edit form shows the record moved to (its OK writes what it shows there)
         return U(this);
     }
     [XSharp.Internal.ClipperCallingConvention(new string[] { })]
     public virtual __Usual Rôzne_Koniec_súboru(params __Usual[] x) {
         LateSend(Server, "GoBottom");
         StavRiadok();
+        if (oAktBrowser != this) Naplnjpd24();	// the edit form shows the record moved to (its OK writes what it shows there)
         return U(this);
     }
     [XSharp.Internal.ClipperCallingConvention(new string[] { })]
@@ -869,6 +872,7 @@ public partial class W_JPD24 : VO.DataWindow {
         if (LateGet(Server, "recno") != LateGet(Server, "RECCOUNT")) {
             LateSend(Server, "Skip");
             StavRiadok();
+            if (oAktBrowser != this) Naplnjpd24();	// the edit form shows the record moved to (its OK writes what it shows there)
             if ((__Symbol)CurrentView == FormSymbols._browseview) {
                 LateSend(Browser, "SetFocus");
             }

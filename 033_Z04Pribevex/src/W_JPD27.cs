@@ -927,6 +927,7 @@ public partial class W_JPD27 : VO.DataWindow
             RT.__InternalSend(Server, "Skip", -1);
         }
         StavRiadok();
+        if (oAktBrowser != this) Naplnjpd27();	// the edit form shows the record moved to (its OK writes what it shows there)
         if ((__Symbol)CurrentView == FormSymbols._browseview)
         {
             RT.__InternalSend(Browser, "SetFocus");
@@ -938,6 +939,7 @@ public partial class W_JPD27 : VO.DataWindow
     {
         RT.__InternalSend(Server, "GoTop");
         StavRiadok();
+        if (oAktBrowser != this) Naplnjpd27();	// the edit form shows the record moved to (its OK writes what it shows there)
         return this;
     }
 
@@ -945,6 +947,7 @@ public partial class W_JPD27 : VO.DataWindow
     {
         RT.__InternalSend(Server, "GoBottom");
         StavRiadok();
+        if (oAktBrowser != this) Naplnjpd27();	// the edit form shows the record moved to (its OK writes what it shows there)
         return this;
     }
 
@@ -959,6 +962,7 @@ public partial class W_JPD27 : VO.DataWindow
         {
             RT.__InternalSend(Server, "Skip");
             StavRiadok();
+            if (oAktBrowser != this) Naplnjpd27();	// the edit form shows the record moved to (its OK writes what it shows there)
             if ((__Symbol)CurrentView == FormSymbols._browseview)
             {
                 RT.__InternalSend(Browser, "SetFocus");
