@@ -171,6 +171,19 @@ public class Part031Tests : IDisposable
 		Assert.DoesNotContain("9.75", cUhrady);
 	}
 
+	/// <summary>Užívateľ 1 and Užívateľ > CelkPrepocet journal a recomputed row once, as the other fees' recount does.</summary>
+	[Theory]
+	[InlineData("1")]
+	[InlineData("CelkPrepocet")]
+	public void Recount_JournalsEachChangedRowOnce(string cPolozka)
+	{
+		User.Sql("insert into ubytkap" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, ubytkap, sadzba, ulava) values ('T031U', " + RODCIS + ", 1, 'Penzión', '99', '.F.', 10, 1.5, 2)");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "UBYTKAP");
+		VO.DialogWindow.ShowHook = d => Send(d, "Vsetky");
+		User.Menu(oZoznam, "Užívateľ", cPolozka);
+		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zurnal", "rodcis=" + RODCIS + " and operacia='U' and hodnota=13"));
+	}
+
 	[Fact]
 	public void Uzivatel1_RecomputesEveryRow_Uzivatel7_MovesTheRow()
 	{

@@ -120,7 +120,7 @@ public partial class W_Ubyt : DataWindow
 		return __Usual._NIL;
 	}
 
-	/// <summary>Updubyt([oServer]): writes the form into the row of oServer (of the browser when NIL); journals a changed fee.</summary>
+	/// <summary>Updubyt([oServer]): writes the form into the row of oServer (of the browser when NIL); journals a fee changed in the form (the whole recalculation journals its own rows).</summary>
 	public virtual __Usual Updubyt(params __Usual[] x)
 	{
 		__Usual pServer = AktServer(x != null && x.Length > 0 ? x[0] : __Usual._NIL);
@@ -137,7 +137,7 @@ public partial class W_Ubyt : DataWindow
 			oStmt.ErrInfo?.ShowErrorMsg();
 		}
 		oStmt.FreeStmt(1);
-		if (lOk && nPovodna != oDCp_dan.Value)
+		if (lOk && BolaZmena && nPovodna != oDCp_dan.Value)
 		{
 			Send(Owner, "P_Zurnal", IVarGet(pServer, "tmst"), G.CCODE, oDCRODCIS.Value, "U", "M", G.G_FORMAT[0], oDCp_dan.Value, __Usual._NIL, nPovodna);
 		}
