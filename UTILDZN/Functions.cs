@@ -173,7 +173,7 @@ namespace UTILDZN
 		/// <summary>SetTrigger(lOn): switches the database's triggers off and on around the program's own recalculation; this
 		/// database has none, so nothing is switched (G_Trigger, whether an installation uses them, stays as it is).</summary>
 		public static __Usual SetTrigger(params __Usual[] x) => __Usual._NIL;
-		/// <summary>Runs the query of a fee window again and puts it on the row of key cTmst, on record nRecNo, or on the first row.</summary>
+		/// <summary>Runs the query of a fee window again and puts it on the row of key cTmst (the last row for "EOF"), on record nRecNo, or on the first row.</summary>
 		public static __Usual SP4_ReOpenPoplatokOkno(__Usual nRecNo, __Usual cTmst = default, __Usual x3 = default, __Usual x4 = default, __Usual x5 = default, object oWindow = null)
 		{
 			object oOkno = oWindow is __Usual u ? __Usual.ToObject(u) : oWindow;
@@ -182,7 +182,12 @@ namespace UTILDZN
 			if (oServer == null) return false;
 			Send(oServer, "Execute");
 			Send(oServer, "GoTop");
-			if (!Empty(cTmst))
+			if (__StringEquals(AsString(cTmst), "EOF"))
+			{
+				// the key "EOF" asks for the last row (the row deleted was the last), as SP4_ReOpenPomSQL reads it
+				Send(oServer, "GoBottom");
+			}
+			else if (!Empty(cTmst))
 			{
 				// the key is tmst, in the code lists (pes_plemena ...) the timestamp id
 				var sKluc = new __Symbol((int)Send(oServer, "FieldPos", new __Symbol("tmst")) > 0 ? "tmst" : "id");

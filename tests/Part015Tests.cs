@@ -88,6 +88,20 @@ public class Part015Tests : IDisposable
 		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zurnal", "rodcis=" + RODCIS + " and operacia='V' and tabulka='HROBY" + G.G_ROK + "'"));	// the grave table's journal
 	}
 
+	/// <summary>Rôzne > Vymaž vetu on the list's last row: the list stands on the row now last, which Užívateľ 7 then moves.</summary>
+	[Fact]
+	public void VymazVetu_OnTheLastRow_TheListStandsOnTheRowNowLast()
+	{
+		User.Sql("insert into hroby" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, c_hrobu) values ('T015G', " + RODCIS + ", 1, 'Hrobár', '99', '.F.', 12), ('T015H', " + RODCIS + ", 2, 'Hrobár', '99', '.F.', 15)");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "HROBY");
+		Klikni(oZoznam, 1, "C_HROBU");
+		User.Menu(oZoznam, "Rôzne", "Vymaž vetu");
+		Assert.Equal(12, (int)Send(IVarGet(oZoznam, "Server"), "FIELDGET", new __Symbol("C_HROBU")));
+		VO.DialogWindow.ShowHook = d => { Send(d, "SetText", RODCIS2); Send(d, "PBOK"); };
+		User.Menu(oZoznam, "Užívateľ", "7");
+		Assert.Equal(1, Pocet("rodcis=" + RODCIS2 + " and c_hrobu=12"));
+	}
+
 	/// <summary>Okno > Opustiť in the list's form view (Rôzne > Obraz) leaves the list.</summary>
 	[Fact]
 	public void Opustit_InTheListsFormView_LeavesTheList()

@@ -240,6 +240,20 @@ public class Part033MenuTests : IDisposable
 		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zurnal", "rodcis=" + RODCIS + " and operacia='V' and tabulka='" + cMenu + G.G_ROK + "'"));
 	}
 
+	/// <summary>Užívateľ 7 of the JPD27 list refuses a VS not in the register and leaves the current payer as he was: the next
+	/// Poplatky > JPD27 and its Nová veta are his.</summary>
+	[Fact]
+	public void Uzivatel7_RefusedVS_TheNextListIsTheCurrentPayers()
+	{
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "JPD27");
+		User.Menu(oZoznam, "Rôzne", "Nová veta");
+		VO.DialogWindow.ShowHook = d => { Send(d, "SetText", 5); Send(d, "PBOK"); };
+		User.Menu(oZoznam, "Užívateľ", "7");
+		VO.DialogWindow.ShowHook = null;
+		User.Menu(User.Menu(User.Shell, "Poplatky", "JPD27"), "Rôzne", "Nová veta");
+		Assert.Equal(2, (int)UTILDZN.Functions.SelectPocet("jpd27" + G.G_ROK, "rodcis=" + RODCIS));
+	}
+
 	[Theory]
 	[InlineData("JPD27", 100.0)]
 	[InlineData("JPDFV", 100.0)]

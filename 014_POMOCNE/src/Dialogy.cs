@@ -37,7 +37,7 @@ public class Dialog1 : DialogWindow
 	}
 }
 
-/// <summary>The dialog for a payer's variable symbol: SetText(cValue), show; the symbol in P_RODCIS and in G_RODCIS (0 when cancelled).</summary>
+/// <summary>The dialog for a payer's variable symbol: SetText(cValue), show; the symbol in P_RODCIS (0 when cancelled), and in G_RODCIS when that was empty.</summary>
 public class Dialog : DialogWindow
 {
 	public __Usual P_RODCIS = 0;
@@ -58,7 +58,9 @@ public class Dialog : DialogWindow
 	public virtual __Usual PBOK(params __Usual[] x)
 	{
 		P_RODCIS = (int)XSharp.RT.Functions.Val(oDCRodcis.TextValue);
-		Global.Functions.G_RODCIS = P_RODCIS;
+		// the symbol becomes the current payer only for the callers that ask for one (they show the dialog with G_RODCIS empty);
+		// the owner changes read P_RODCIS and keep the payer whose list they work in
+		if (XSharp.RT.Functions.Empty(Global.Functions.G_RODCIS)) Global.Functions.G_RODCIS = P_RODCIS;
 		return EndDialog(true);
 	}
 
