@@ -34,7 +34,7 @@ public class Part025Tests : IDisposable
 		Sql("delete from uctzdroj.cispopl where ks='025'");
 		Sql("delete from doklady where rodcis between 25000 and 25999");
 		string cPrenosy = "(" + MAREC + " or popisdc like '(Predpis dzn% za I.kvartál%' and suma=120.5 or popisdc like '(Predpis 133% za 6.mesiac%' and suma=10.25"
-			+ " or popisdc like '(Predpis 31% za 5.mesiac%' and suma=24)";
+			+ " or popisdc like '(Predpis 31% za 5.mesiac%' and suma=24 or popisdc like '(Predpis dzn% za %' and suma in (80, 33))";
 		Sql("delete from uctzdroj.trans_hl" + G.G_ROK + " where id in (select idhldc from uctzdroj.trans_dc" + G.G_ROK + " where " + cPrenosy + ")");
 		Sql("delete from uctzdroj.trans_dc" + G.G_ROK + " where " + cPrenosy);
 	}
@@ -227,6 +227,37 @@ public class Part025Tests : IDisposable
 		User.Press(oSub, "BTNKVARTAL1");
 		Assert.Contains(aOznamy, c => c.Contains("zaúčtovanie je blokované"));
 		Assert.Equal(1, Pocet("trans_dc", "popisdc like '(Predpis dzn% za I.kvartál%' and suma=120.5"));
+	}
+
+	// the 2019 window's Apríl and September buttons post their month's selected item
+	[Fact]
+	public void Okno2019_AprilSeptember_PostTheirMonth()
+	{
+		Sql("insert into doklady (rodcis, a_rok, datdokl, druh, kspopl, suma, byty, stavby, pozemky) values (25002, '" + G.G_ROK + "', '" + G.G_ROK + "-04-10', '6', '02', 80, 20, 30, 30), (25003, '" + G.G_ROK + "', '" + G.G_ROK + "-09-10', '6', '02', 33, 10, 10, 13)");
+		var oSub = Okno<W_MesPredpisHlavny2019, W_MesPredpisSub2019>("W MesPredpisHlavny2019");
+		((ListView)oSub.GetControl("LISTVIEWDAN4")).SelectItem(1);
+		User.Press(oSub, "BTNAPRIL");
+		((ListView)oSub.GetControl("LISTVIEWDAN9")).SelectItem(1);
+		User.Press(oSub, "BTNSEP");
+		Assert.True(1 == Pocet("trans_dc", "popisdc like '(Predpis dzn% za 4.mesiac%' and suma=80"), string.Join(" | ", aOznamy));
+		Assert.Equal(1, Pocet("trans_dc", "popisdc like '(Predpis dzn% za 9.mesiac%' and suma=33"));
+	}
+
+	// a month of a posted quarter is refused in both windows: after Q2 (the April document) was posted, Apríl posts nothing
+	[Fact]
+	public void Okno2019a2013_MonthOfPostedQuarter_IsBlocked()
+	{
+		Sql("insert into doklady (rodcis, a_rok, datdokl, druh, kspopl, suma, byty, stavby, pozemky) values (25002, '" + G.G_ROK + "', '" + G.G_ROK + "-04-10', '6', '02', 80, 20, 30, 30)");
+		var oSub = Okno<W_MesPredpisHlavny2019, W_MesPredpisSub2019>("W MesPredpisHlavny2019");
+		User.Press(oSub, "BTNKVARTAL2");
+		Assert.True(1 == Pocet("trans_dc", "popisdc like '(Predpis dzn% za II.kvartál%' and suma=80"), string.Join(" | ", aOznamy));
+		((ListView)oSub.GetControl("LISTVIEWDAN4")).SelectItem(1);
+		User.Press(oSub, "BTNAPRIL");
+		var oSub2013 = Okno<W_MesPredpisHlavny2013, W_MesPredpisSub2013>("W MesPredpisHlavny2013");
+		((ListView)oSub2013.GetControl("LISTVIEWDAN4")).SelectItem(1);
+		User.Press(oSub2013, "BTNAPRIL");
+		Assert.Equal(2, aOznamy.Count(c => c.Contains("za II.kvartál je zaúčtovaný sumou 80.00, zaúčtovanie je blokované")));
+		Assert.Equal(0, Pocet("trans_dc", "popisdc like '(Predpis dzn% za 4.mesiac%' and suma=80"));
 	}
 
 	// the fees' window: a fee whose code is not a number (RYB) is listed and transferred, and its month's difference is less by it

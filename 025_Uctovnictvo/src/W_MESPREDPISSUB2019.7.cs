@@ -20,6 +20,11 @@ public partial class W_MesPredpisSub2019 : VO.DataWindow
 		string cDenM = "";
 		string cDenMin = "";
 		string m1 = "";
+		// A month of a quarter that posted the fee is refused, as the quarter of a posted month is.
+		if (pMesiac <= 12 && Uctovnictvo.Functions.ZauctovanyKvartalMesiaca(this, pMesiac, pKS))
+		{
+			return false;
+		}
 		// pmesiac: 16=4.kvartal, 15=3.kvartal, 14=2.kvartal, 13=1.kvartal
 		s = "Chceš prenos predpisu " + Core.AllTrim(RT.Str(pSuma)) + " do účtovníctva za ";
 		if (pMesiac == 13) s += "I.kvartál " + G_ROK;

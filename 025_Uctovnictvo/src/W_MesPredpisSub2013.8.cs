@@ -33,6 +33,11 @@ public partial class W_MesPredpisSub2013 : DataWindow
 		int laErr;
 		VO.SQLSelect o_server;
 
+		// A month of a quarter that posted the fee is refused, as the quarter of a posted month is.
+		if (pMesiac <= 12 && Uctovnictvo.Functions.ZauctovanyKvartalMesiaca(this, pMesiac, pKS))
+		{
+			return false;
+		}
 		cTMPcitac = "Chceš prenos predpisu " + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(pSuma)) + " do účtovníctva za ";
 		if (pMesiac == 13)
 		{

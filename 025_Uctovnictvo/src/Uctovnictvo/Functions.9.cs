@@ -200,6 +200,25 @@ namespace Uctovnictvo
 			return n;
 		}
 
+		/// <summary>ZauctovanyKvartalMesiaca(oOkno, nMesiac, cKS): the mirror of ZauctovaneMesiace: when the quarter of month nMesiac posted the
+		/// fee cKS (listed under the quarter's last month, ZauctovanyKvartal), the month's posting is refused as a posted month's is: told, true.</summary>
+		public static bool ZauctovanyKvartalMesiaca(object oOkno, __Usual nMesiac, __Usual cKS)
+		{
+			int n = ((int)nMesiac + 2) / 3;
+			string cKvartal = new[] { " I.kvartál", " II.kvartál", " III.kvartál", " IV.kvartál" }[n - 1];
+			__Float nSuma = 0;
+			foreach (ListViewItem o in ((ListView)IVarGet(oOkno, "oDCListViewUct" + 3 * n)).GetAllItems())
+			{
+				string c = AsString(o.GetValue(ControlSymbols.Description));
+				nSuma += At(cKvartal, c) != 0 && At("Predpis " + AllTrim(cKS), c) != 0 ? (__Float)o.GetValue(ControlSymbols.Amount) : 0;
+			}
+			if (nSuma != 0)
+			{
+				UTILDZN.Functions.OZT("Upozornenie", "Predpis " + AllTrim(cKS) + " za" + cKvartal + " je zaúčtovaný sumou " + AllTrim(Str(nSuma)) + ", zaúčtovanie je blokované.");
+			}
+			return nSuma != 0;
+		}
+
 		/// <summary>ZauctovanyKvartal(oOkno, cPopis, nSuma, oItem, cEvc, cDatum, ref nSucet): a quarter's posting (ExportPredpisuMes 13-16,
 		/// "(Predpis ks za II.kvartál rok)") of a kind the window shows (G_ROZDEL, as its month rows) is listed and booked under the quarter's
 		/// last month and counted in UCT_SUMA_KVn (a fine in UCT_POKUTA_KVn), as the base window's NaplnListViewUct counts it, and in nSucet;
