@@ -58,4 +58,6 @@ create table if not exists evidobyv.evidobyv (
 	rodcis varchar(20), pobyt char(1), priezvisko varchar(60), meno varchar(40), titul_pred varchar(20), trv_ulica varchar(60),
 	trv_cislo_sup numeric(10) default 0, trv_cislo_or numeric(10) default 0, trv_cislo_or1 varchar(5) default '', trv_psc varchar(10),
 	trv_mesto varchar(100), dat_umrtia varchar(10) default '', dat_prihlasenia timestamp, dat_zmeny_tp varchar(10) default '');
+-- the birth date and the flat number of a resident, read by 038's household refresh from the register (W_OdpadyPrinomex.btnAktualizuj)
+alter table evidobyv.evidobyv add column if not exists datum_nar varchar(10) default '', add column if not exists trv_cislo_bytu varchar(10) default '';
 create table if not exists evidobyv.evobyvzmeny (tmst varchar(30), typzmeny varchar(5), datumzmeny varchar(10), rc varchar(20), stav char(1));

@@ -296,6 +296,40 @@ public class Part036Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
+	/// <summary>Užívateľ 7 of a natural person's row moved to a legal person: the row takes the new payer's prav with his name and street.</summary>
+	[Fact]
+	public void DraroTorOwnerChange_ToALegalPerson_TheRowTakesHisPrav()
+	{
+		User.Sql("delete from evidpopl where rodcis=36005; insert into evidpopl (rodcis, priezvisko, ulica, prav) values (36005, 'Firma036', 'Priemyselna 36', '.T.')");
+		var oZoznam = Zoznam("W OdpadyDraroTor");
+		G.G_RODCIS = 36005;
+		User.Menu(oZoznam, "Užívateľ", "7");
+		User.Sql("delete from evidpopl where rodcis=36005");
+		Assert.Equal(1, (int)U.SelectPocet("odpady2026", "tmst='T036-1' and rodcis=36005 and priezvisko='Firma036' and prav='.T.'"));
+		oZoznam.EndWindow();
+	}
+
+	/// <summary>Hľadanie > Filter of the sewage list on its meter reading, then Návrat: the waste list opened after it shows the payer's rows, unfiltered.</summary>
+	[Fact]
+	public void SewageListsFilter_ThenNavrat_TheWasteListOpenedAfterIsNotFiltered()
+	{
+		User.Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, konstav, ks) values ('T036-S6', 36001, 1, 'Test036', 80, '38'), ('T036-S7', 36001, 2, 'Test036', 95, '38')");
+		G.G_VERSION = "EvlaDor";
+		var oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");	// the Filter's list reads the register's switch of all payers
+		G.G_RODCIS = RODCIS;
+		var oZoznam = (DataWindow)Zoznam("W StocneEvlaDor");
+		var oGrid = ((VO.DataBrowser)__Usual.ToObject(oZoznam.Browser)).Grid;
+		oGrid.CurrentCell = oGrid.Rows[0].Cells[oGrid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().First(c => c.HeaderText == "KONSTAV").Index];
+		var oFilter = (DataWindow)User.Menu(oZoznam, "Hľadanie", "Filter");
+		Assert.Equal(1, ((SQLSelect)oFilter.Server).RecCount);
+		User.Menu(oFilter, "Hľadanie", "Návrat");
+		var oOdpady = (DataWindow)Zoznam("W OdpadyDravelin");
+		Assert.DoesNotContain("konstav", cSprava);
+		Assert.Equal(1, ((SQLSelect)oOdpady.Server).RecCount);
+		oOdpady.EndWindow();
+		oRegister.EndWindow();
+	}
+
 	[Fact]
 	public void CelkPrepocetMenuItem_ChecksTheWindowsRows()
 	{

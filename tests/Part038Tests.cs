@@ -47,12 +47,12 @@ public class Part038Tests : IDisposable
 
 	private static int Clenov(string cPodmienka) => (int)U.SelectPocet("odpady_zoznam2026", "vla_tmst='T038-1' and " + cPodmienka);
 
-	/// <summary>Under the version, the edit form of the waste window's fee row T038-1 whose household has the members given
+	/// <summary>Under the version, the edit form of the waste window's fee row T038-1 (of the street given) whose household has the members given
 	/// (values of vla_tmst, priezv, meno, datnar, datumod1, datumdo1), if any.</summary>
-	private static DataWindow Domacnost(string cVerzia, string cPolozka, string cClenovia, out Window oZoznam)
+	private static DataWindow Domacnost(string cVerzia, string cPolozka, string cClenovia, out Window oZoznam, string cUlica = "")
 	{
 		G.G_VERSION = cVerzia;
-		User.Sql("insert into odpady2026 (tmst, rodcis, rodcis1, priezvisko) values ('T038-1', 38001, 1, 'Test038')");
+		User.Sql("insert into odpady2026 (tmst, rodcis, rodcis1, priezvisko, ulica) values ('T038-1', 38001, 1, 'Test038', '" + cUlica + "')");
 		if (cClenovia != null) User.Sql("insert into odpady_zoznam2026 (vla_tmst, priezv, meno, datnar, datumod1, datumdo1) values " + cClenovia);
 		return Oprava(cPolozka, out oZoznam);
 	}
@@ -123,6 +123,37 @@ public class Part038Tests : IDisposable
 		Assert.Equal(1, oLv.ItemCount);
 		oOprava.EndWindow();
 		oZoznam.EndWindow();
+	}
+
+	/// <summary>The Prinomex form's buttons: Aktualizuj puts in the household the residents of the row's street from the population register,
+	/// Nuluj clears the member fields.</summary>
+	[Fact]
+	public void PrinomexHousehold_AktualizujTakesTheResidentsOfTheStreet_NulujClearsTheFields()
+	{
+		User.Sql("delete from evidobyv.evidobyv where trv_ulica='Lesna038'");
+		User.Sql("insert into evidobyv.evidobyv (rodcis, pobyt, priezvisko, meno, trv_ulica, trv_cislo_sup, trv_mesto, datum_nar) values "
+			+ "('800101/0381', 'T', 'Kral', 'Peter', 'Lesna038', 5, 'Malacky', '01.01.1980'), ('820202/0382', 'P', 'Kralova', 'Eva', 'Lesna038', 5, 'Malacky', '02.02.1982'), "
+			+ "('830303/0383', 'T', 'Inde', 'Jan', 'Lesna038', 7, 'Malacky', '03.03.1983')");
+		try
+		{
+			var oOprava = Domacnost("Prinomex", "W OdpadyPrinomex", "('T038-1', 'Stary', 'Jozef', '', null, null)", out Window oZoznam, "Lesna038 5");
+			User.Press(oOprava, "BTNAKTUALIZUJ");
+			Assert.Equal(0, Clenov("priezv='Stary'"));
+			Assert.Equal(1, Clenov("priezv='Kral' and meno='Peter' and datnar='01.01.1980' and rc='800101/0381'"));
+			Assert.Equal(2, Clenov("1=1"));
+			Assert.Equal(2, ((ListView)User.Control(oOprava, "ZOZNAMVIEW")).ItemCount);
+			User.Type(oOprava, "PRIEZV1", "novak");
+			User.Type(oOprava, "POZNAMKA", "syn");
+			User.Press(oOprava, "BTNNULUJ");
+			Assert.Equal("", (string)User.Control(oOprava, "PRIEZV1").Value);
+			Assert.Equal("", (string)User.Control(oOprava, "POZNAMKA").Value);
+			oOprava.EndWindow();
+			oZoznam.EndWindow();
+		}
+		finally
+		{
+			User.Sql("delete from evidobyv.evidobyv where trv_ulica='Lesna038'");
+		}
 	}
 
 	[Fact]

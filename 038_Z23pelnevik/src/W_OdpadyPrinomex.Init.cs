@@ -5,7 +5,7 @@ public partial class W_OdpadyPrinomex : VO.DataWindow
 {
 	private VO.SingleLineEdit oDCulica, oDCpriezv1, oDCmeno1, oDCdatnar1, oDCrc, oDCpoznamka, oDCulica1, oDCidzoznam, oDCtmst, oDCpovpopl, oDCpoplatok, oDCdatstorno, oDCulava, oDCrodcis1, oDCpocet, oDCstolicky, oDCod1, oDCdo1, oDCDATVYST, oDCPOZN, oDCtyp_odpad, oDCdruhnadoby, oDCP_DAN, oDCpoplnadoba, oDCtxtpocet, oDCtxtvyvozov, oDCtxtnadob, oDCtxtobjem;
 	private VO.ListView oDCZoznamView;
-	private VO.PushButton oCCbtnPridat, oCCbtnVymazat, oCCbtnUpravit, oCCbtnOK, oCCbtnOpustit, oCCbtnstorno;
+	private VO.PushButton oCCbtnPridat, oCCbtnVymazat, oCCbtnUpravit, oCCbtnOK, oCCbtnOpustit, oCCbtnstorno, oCCbtnAktualizuj, oCCbtnNuluj;
 	private VO.FixedText oDCFixedText21, oDCFixedText22, oDCFixedText24;
 	private VO.CheckBox oDCkorekcia;
 
@@ -25,6 +25,8 @@ public partial class W_OdpadyPrinomex : VO.DataWindow
 		oCCbtnPridat = new VO.PushButton(this, Z23_pelnevik.CouncilFormControls.W_ODPADYPRINOMEX_BTNPRIDAT);
 		oCCbtnVymazat = new VO.PushButton(this, Z23_pelnevik.CouncilFormControls.W_ODPADYPRINOMEX_BTNVYMAZAT);
 		oCCbtnUpravit = new VO.PushButton(this, Z23_pelnevik.CouncilFormControls.W_ODPADYPRINOMEX_BTNUPRAVIT);
+		oCCbtnNuluj = new VO.PushButton(this, Z23_pelnevik.CouncilFormControls.W_ODPADYPRINOMEX_BTNNULUJ);
+		oCCbtnAktualizuj = new VO.PushButton(this, Z23_pelnevik.CouncilFormControls.W_ODPADYPRINOMEX_BTNAKTUALIZUJ);
 		oCCbtnOK = new VO.PushButton(this, Z23_pelnevik.CouncilFormControls.W_ODPADYPRINOMEX_BTNOK);
 		oCCbtnOpustit = new VO.PushButton(this, Z23_pelnevik.CouncilFormControls.W_ODPADYPRINOMEX_BTNOPUSTIT);
 		oCCbtnOK.Hide();	// OK and Opustiť end the change of a member (btnUpravit shows them)

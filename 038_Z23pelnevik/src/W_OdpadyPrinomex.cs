@@ -161,6 +161,7 @@ public partial class W_OdpadyPrinomex : DataWindow
             // The window is reopened even when the user declines, to restore the row saved in
             // srec.
             SP4_ReOpenPoplatokOkno(srec,__Usual._NIL,__Usual._NIL,__Usual._NIL,__Usual._NIL,this);
+            Z23_pelnevik.Functions.NaplnZoznam(FIELDGET(FormControlSymbols._tmst), oDCZoznamView);	// the reopened row's household, as PostInit lists it
         }
         else
         {

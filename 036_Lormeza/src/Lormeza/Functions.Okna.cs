@@ -108,7 +108,7 @@ namespace Lormeza
 			return lOk;
 		}
 
-		/// <summary>Moves the fee row shown in the window from the payer nRodcis to the payer chosen in the register (G_RODCIS), with his name and street.</summary>
+		/// <summary>Moves the fee row shown in the window from the payer nRodcis to the payer chosen in the register (G_RODCIS), with his name, prav and street.</summary>
 		public static __Usual PoplZmenaVlastnika(DataWindow oOkno, __Usual nRodcis)
 		{
 			__Usual nNovy = Val(AsString(G.G_RODCIS));
@@ -124,7 +124,7 @@ namespace Lormeza
 				return false;
 			}
 			if (!(bool)G.oShellOkno.ZistiIdentUdaje()
-				|| !Vykonaj("update " + G.G_FORMAT[0] + " set rodcis=?, priezvisko=?, ulica=? where tmst=?", nNovy, G.G_PRIEZV, G.G_ULICA, cTmst)
+				|| !Vykonaj("update " + G.G_FORMAT[0] + " set rodcis=?, priezvisko=?, prav=?, ulica=? where tmst=?", nNovy, G.G_PRIEZV, G.G_PRAV, G.G_ULICA, cTmst)
 				|| !(bool)G.oShellOkno.P_Zurnal(cTmst, G.CCODE, nNovy, "U", "V", G.G_FORMAT[0], IVarGet(oServer, "p_dan")))
 			{
 				G.oShellOkno.Rollback();
