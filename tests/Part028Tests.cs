@@ -33,7 +33,7 @@ public class Part028Tests : IDisposable
 	{
 		User.Sql("delete from rozvoj2026 where rodcis between 28000 and 28999");
 		User.Sql("delete from zurnal where rodcis between 28000 and 28999");
-		foreach (string t in new[] { "evidpopl", "nedopl", "uhrady" }) User.Sql("delete from " + t + " where rodcis between 28000 and 28999");
+		foreach (string t in new[] { "evidpopl", "eskratka", "nedopl", "uhrady" }) User.Sql("delete from " + t + " where rodcis between 28000 and 28999");
 		G.G_ROK = cRok; G.FORMATNAME = cFormatName; G.G_FORMAT = aFormat; G.G_FORMAT_BEZ_ROK = aFormatBezRoku; G.NastavKS(aIndKs[0]);
 		TextBox.Answer = null; DialogWindow.ShowHook = null;
 	}
@@ -136,6 +136,37 @@ public class Part028Tests : IDisposable
 		Assert.Contains("T028-1;28001;0;Test028;44;", cText);
 		Assert.DoesNotContain("NIL", cText);
 		oZoznam.EndWindow();
+	}
+
+	/// <summary>Rôzne > Obraz, or a double click on a row, shows the list's row as a form, though the list destroyed its street number fields.</summary>
+	[Fact]
+	public void Obraz_OrADoubleClick_ShowsTheRowAsAForm()
+	{
+		var oZoznam = Otvor();
+		User.Menu(oZoznam, "Rôzne", "Obraz");
+		Assert.Equal("FORMVIEW", oZoznam.CurrentView.ToString());
+		Assert.Equal("Test028", User.Control(oZoznam, "PRIEZVISKO").TextValue.Trim());
+		User.Menu(oZoznam, "Rôzne", "Riadok");
+		// a double click on the first row: the grid tells the cell's double click, then the mouse's
+		var g = (System.Windows.Forms.DataGridView)((Control)__Usual.ToObject(oZoznam.Browser)).__Control;
+		foreach (var (cOn, oArg) in new (string, EventArgs)[] { ("OnCellDoubleClick", new System.Windows.Forms.DataGridViewCellEventArgs(0, 0)), ("OnMouseDoubleClick", new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 2, 60, 30, 0)) })
+			typeof(System.Windows.Forms.DataGridView).GetMethod(cOn, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(g, new object[] { oArg });
+		Assert.Equal("FORMVIEW", oZoznam.CurrentView.ToString());
+		oZoznam.EndWindow();
+	}
+
+	/// <summary>Užívateľ 7 moves the row to the payer typed in the dialog, one registered for the levy.</summary>
+	[Fact]
+	public void Uzivatel7_MovesTheRowToAnotherPayer()
+	{
+		User.Sql("insert into evidpopl (rodcis, priezvisko, prav) values (28004, 'Test028d', '.T.')");
+		User.Sql("insert into eskratka (rodcis, ks) values (28004, '29')");
+		var oZoznam = Otvor();
+		DialogWindow.ShowHook = d => { XSharp.RT.Functions.Send(d, "SetText", 28004); XSharp.RT.Functions.Send(d, "PBOK"); };
+		User.Menu(oZoznam, "Užívateľ", "7");
+		Assert.Equal(1, (int)U.SelectPocet("rozvoj2026", "tmst='T028-1' and rodcis=28004 and priezvisko='Test028d' and prav='.T.'"));
+		Assert.Equal(1, (int)U.SelectPocet("zurnal", "tmst='T028-1' and operacia='U' and rodcis=28001"));
+		foreach (var o in User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<RozvojOkno>().ToList()) o.EndWindow();
 	}
 
 	[Fact]

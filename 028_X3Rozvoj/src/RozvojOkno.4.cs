@@ -135,6 +135,13 @@ public partial class RozvojOkno : DataWindow
 		return __Usual._NIL;
 	}
 
+	[ClipperCallingConvention(new string[] { })]
+	public virtual __Usual Užívateľ__7(params __Usual[] e)
+	{
+		PoplZmenaVlastnika(oDCRodCis.Value);
+		return __Usual._NIL;
+	}
+
 	// nastavenie toho, co sa bude diat po stlaceni double click ( Zmena/Browse )
 	[ClipperCallingConvention(new string[] { "oMouseEvent" })]
 	public override __Usual MouseButtonDoubleClick(params __Usual[] e)

@@ -88,7 +88,7 @@ namespace VO
 		public virtual __Usual Enable(params __Usual[] x) { __Control.Enabled = x == null || x.Length == 0 || x[0].IsNil || (bool)x[0]; return __Usual._NIL; }
 		public virtual __Usual Disable(params __Usual[] x) { __Control.Enabled = false; return __Usual._NIL; }
 		public virtual __Usual SetFocus(params __Usual[] x) { __Control.Focus(); return __Usual._NIL; }
-		public virtual __Usual Destroy(params __Usual[] x) { __Control.Parent?.Controls.Remove(__Control); __Control.Dispose(); return __Usual._NIL; }
+		public virtual __Usual Destroy(params __Usual[] x) { oWin?.aControls.Remove(this); __Control.Parent?.Controls.Remove(__Control); __Control.Dispose(); return __Usual._NIL; }
 		public virtual __Usual Refresh(params __Usual[] x) { __Control.Refresh(); return __Usual._NIL; }
 		public virtual bool IsVisible(params __Usual[] x) => lShown && (oWin == null || !oWin.__Form.Visible || __Control.Visible);
 		public virtual bool IsEnabled(params __Usual[] x) => __Control.Enabled;

@@ -91,10 +91,10 @@ namespace VO
 			// a click on the row already current tells them too (a click on another row told them as it moved)
 			Grid.MouseDown += (s, e) => lTold = false;
 			Grid.CellClick += (s, e) => { if (!lTold && e.RowIndex >= 0 && oServer?.RecNo == e.RowIndex + 1) oServer.Notify(Functions.NOTIFYRECORDCHANGE); lTold = false; };
+			// the owner window hears the double click once, as of any control (Control's MouseDoubleClick)
 			Grid.CellDoubleClick += (s, e) =>
 			{
 				if (XSharp.RT.Functions.IsMethod(new __Usual((object)this), "CellDoubleClick")) XSharp.RT.Functions.Send(this, "CellDoubleClick");
-				else __Notify(w => w.MouseButtonDoubleClick(new MouseEvent(this, this, null)));
 			};
 		}
 		public WF.DataGridView Grid => (WF.DataGridView)__Control;
