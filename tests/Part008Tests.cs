@@ -317,6 +317,36 @@ public class Part008Tests
 	}
 
 	[Fact]
+	public void InfoUpomienky_ShowsEveryOverdueInstalment_ButtonsBelowTheGrid()
+	{
+		Zmaz();
+		G.SQL_BYORDER = G.UnicavoFilter = "";
+		G.G_FORMAT_BEZ_ROK = new[] { "PES" }; G.G_FORMAT = new[] { "PES" + G.G_ROK }; G.G_INDKS = new[] { "31" };
+		G.G_KSPodmienka = G.G_KSPodmienkaHlavny = "ks='31'"; G.G_KSPodmienkaUhrady = "kspopl='31'"; G.G_DBUHRADY = "uhrady";
+		string Den(int n) => XSharp.RT.Functions.DToC(new __Date(DateTime.Today.AddDays(-n)));
+		Sql("insert into evidpopl (rodcis, priezvisko, prav) values (8006, 'Oneskorená', '.F.')");
+		Sql("insert into splatky (rok, ks, rodcis, pov_rodcis, priezvisko, suma, spl1, datspl1, splzvys1, spl2, datspl2, splzvys2, spl3, datspl3, splzvys3, spl4, datspl4, splzvys4, spl5, datspl5, splzvys5, spl6, datspl6, splzvys6)"
+			+ " values (?, ?, 8006, 1, 'Oneskorená', 120, 20, ?, 20, 20, ?, 20, 20, ?, 20, 20, ?, 20, 20, ?, 20, 20, ?, 20)", G.G_ROK, G.G_INDKS[0], Den(300), Den(240), Den(180), Den(120), Den(60), Den(20));
+		try
+		{
+			G.GKontrolaSplatnosti = "1";
+			User.Menu(User.Shell, "Evidencia", "InfoUpomienkyInit");
+			var oGrid = ((bTools.bBrowser.bBrowser)__Usual.ToObject(XSharp.RT.Functions.IVarGet(G.oInfoUpomienky, "oDCbBrowser1"))).Grid;
+			Assert.True(oGrid.DisplayedRowCount(false) >= 6, oGrid.DisplayedRowCount(false).ToString());	// the grid fills its window: the six instalments show, not three and a half
+			var oNavrat = User.Control((Window)G.oInfoUpomienky, "btnNavrat").__Control;
+			Assert.True(oNavrat.Top >= oGrid.Bottom && oNavrat.Bottom <= oNavrat.Parent.ClientSize.Height, oNavrat.Bounds + " " + oGrid.Bounds);	// its buttons below it, in the window
+			User.Press((Window)G.oInfoUpomienky, "btnNavrat");
+			Assert.Null(G.oInfoUpomienky);
+		}
+		finally
+		{
+			G.GKontrolaSplatnosti = __Usual._NIL;
+			if (G.oInfoUpomienky != null) XSharp.RT.Functions.Send(G.oInfoUpomienky, "EndWindow");
+			Zmaz();
+		}
+	}
+
+	[Fact]
 	public void InfoUpomienky_Preview_WritesNoSecondReminder()
 	{
 		Zmaz();
@@ -509,6 +539,8 @@ public class Part008Tests
 			Assert.True(System.Windows.Forms.Screen.GetWorkingArea(f).Contains(f.Bounds), f.Bounds.ToString());	// its Origin 800,200: all of it on the screen
 			var oGrid = ((bTools.bBrowser.bBrowser)XSharp.__Usual.ToObject(XSharp.RT.Functions.IVarGet(G.oInfoDoklady, "oDCbBrowser1"))).Grid;
 			Assert.Equal(2, oGrid.DisplayedRowCount(false));	// the grid fills its window: both documents show, not a row and a half of them
+			var oDatum = oGrid.Rows[0].Cells[3];	// the issue date alone (no delivery date): on one line, not "05.01.202" over "6"
+			Assert.True(System.Windows.Forms.TextRenderer.MeasureText((string)oDatum.FormattedValue, oDatum.InheritedStyle.Font).Width <= oGrid.Columns[3].Width, oGrid.Columns[3].Width.ToString());
 			oGrid.CurrentCell = oGrid.Rows[0].Cells[5];	// the user double-clicks the document's text
 			DialogWindow oDoklad = null;
 			DialogWindow.ShowHook = d => oDoklad = d;

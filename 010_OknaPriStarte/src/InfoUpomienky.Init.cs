@@ -12,10 +12,11 @@ public partial class InfoUpomienky
     public InfoUpomienky(params __Usual[] args) : base(GetArg(args, 0))
     {
         IsModal = false;
-        oDCbBrowser1 = new bTools.bBrowser.bBrowser(this);
-        oCCbtnTalmelor = new PushButton(this, __Usual._NIL, __Usual._NIL, __Usual._NIL, "Tlač upomienok");
-        viewButton = new PushButton(this, "btnPohlad", __Usual._NIL, __Usual._NIL, "Náhľad");
-        oCCbtnNavrat = new PushButton(this, __Usual._NIL, __Usual._NIL, __Usual._NIL, "Návrat");
+        Dimension oPlocha = CanvasArea;	// the grid fills its window above the row of buttons
+        oDCbBrowser1 = new bTools.bBrowser.bBrowser(this, 0, new Point(0, 0), new Dimension(oPlocha.Width, oPlocha.Height - 34));
+        oCCbtnTalmelor = new PushButton(this, __Usual._NIL, new Point(8, oPlocha.Height - 28), new Dimension(150, 22), "Tlač upomienok");
+        viewButton = new PushButton(this, "btnPohlad", new Point(166, oPlocha.Height - 28), new Dimension(150, 22), "Náhľad");
+        oCCbtnNavrat = new PushButton(this, __Usual._NIL, new Point(324, oPlocha.Height - 28), new Dimension(150, 22), "Návrat");
         PostInit(GetArg(args, 0), GetArg(args, 1));
     }
 

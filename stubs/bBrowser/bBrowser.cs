@@ -62,16 +62,15 @@ namespace bTools.bBrowser
 			int nMin = 4 + Grid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().Select(c => (c.DefaultCellStyle.Font ?? Grid.Font).Height).Append(Grid.Font.Height).Max();
 			if (Grid.RowTemplate.Height < nMin) Grid.RowTemplate.Height = nMin;
 			foreach (System.Windows.Forms.DataGridViewRow r in Grid.Rows) if (r.Height < nMin) r.Height = nMin;
-			// a cell of several lines (CRLFs in a memo column) is as wide and as high as its lines in the font drawn here, which is
-			// larger than the one the owner sized its columns and rows for
+			// a memo column's cell, of one line or several (CRLFs), is as wide and as high as its lines in the font drawn here, which is
+			// larger than the one the owner sized its columns and rows for (a date alone is not broken)
 			for (int j = 0; j < Grid.Columns.Count; j++)
 			{
 				var gc = Grid.Columns[j];
 				if (gc.DefaultCellStyle.WrapMode != System.Windows.Forms.DataGridViewTriState.True) continue;
 				for (int i = 0; i < aRows.Count && i < Grid.RowCount && j < aRows[i].Length; i++)
 				{
-					string c = __CellText(i, j);
-					if (!c.Contains("\n")) continue;
+					string c = __CellText(i, j).TrimStart();	// as the cell shows it
 					var sz = System.Windows.Forms.TextRenderer.MeasureText(c, gc.DefaultCellStyle.Font ?? Grid.Font);
 					if (gc.Width < sz.Width + 8) gc.Width = sz.Width + 8;
 					if (Grid.Rows[i].Height < sz.Height + 6) Grid.Rows[i].Height = sz.Height + 6;
