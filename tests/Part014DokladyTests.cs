@@ -192,14 +192,19 @@ public class Part014DokladyTests : IDisposable
 		Assert.Equal("40.00", Hodnota("sumadokl"));	// the first document is not written over
 	}
 
+	/// <summary>The button RozdelBSP of the edit form splits the document's 40 by the payer's tax of flats, buildings and land (10, 30, 40); the
+	/// form shows the split, and Okno > OK keeps it (it wrote the 0.00 the form had shown before).</summary>
 	[Fact]
-	public void RozdelBSP_SplitsTheAmountByTheTaxOfFlatsBuildingsAndLand()
+	public void RozdelBSP_SplitsTheAmountByTheTaxOfFlatsBuildingsAndLand_OKKeepsIt()
 	{
 		User.Sql("insert into byt2026 (rodcis, p_dan) values (41601, 10)");
 		User.Sql("insert into stavby2026 (rodcis, p_dan) values (41601, 30)");
 		User.Sql("insert into pozemky2026 (rodcis, p_dan) values (41601, 40)");
 		var oForm = Oprava();
 		User.Press(oForm, "btnRozdelBSP");
+		Assert.Equal("5.00|15.00|20.00", Hodnota("byty||'|'||stavby||'|'||pozemky"));
+		Assert.Equal("5|15|20", string.Join("|", new[] { "BYTY", "STAVBY", "POZEMKY" }.Select(c => (int)User.Control(oForm, c).Value)));
+		User.Menu(oForm, "Okno", "OK");
 		Assert.Equal("5.00|15.00|20.00", Hodnota("byty||'|'||stavby||'|'||pozemky"));
 	}
 

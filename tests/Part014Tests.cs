@@ -128,17 +128,26 @@ public class Part014Tests : IDisposable
 
 	/// <summary>The edit forms of payments, extra assessments and arrears (Rôzne > Oprava on the first of two rows, 25 and 10) moved on by
 	/// Rôzne > Dopredu show the second row, and Okno > OK writes the amount typed there to it; the first row keeps its 25.</summary>
-	[Fact]
-	public void EditForms_Dopredu_ShowTheNextRow_OKWritesIt()
+	/// <summary>Two rows, 25 and 10 (the first and the second of the list), in each list of payments, extra assessments, arrears, fines,
+	/// interest and instalment plans: the list's menu item, its table and the field of the amount.</summary>
+	private static (string, string, string)[] DveVetyVZoznamoch()
 	{
 		User.Sql(PLATBA + "25, '20.03.2026', 'Platba 014', '2026')");
 		User.Sql(PLATBA.Replace("10:00:02.014", "10:00:03.014") + "10, '21.03.2026', 'Platba 014b', '2026')");
 		const string NEDOPL = "popis, datvyrub, ulava, uhrady, zvysok|'Popis', '01.03.2026', 0, 0, 0";
-		foreach (var (cMenu, cTab, cPole, cIne) in new[] { ("Pom uhrady", "uhrady", "SUMA", ""), ("Pom dovpredpis", "dovpredpis", "DOVPREDPIS", NEDOPL), ("Pom nedopl", "nedopl", "NEDOPL", NEDOPL), ("Pom nv nedopl", "nv_nedopl", "NEDOPL", NEDOPL),
-			("Pom pokuty", "pokuty", "POKUTA", "popis, datpok, ulava, uhrady, zvysok|'Pokuta', '01.03.2026', 0, 0, 0"), ("Pom urok", "urok", "ODL1", "urokulava, urokuhrady, datprep|0, 0, '01.03.2026'"), ("Pom splatky", "splatky", "SPL1", "ulava, uhrady, pocet|0, 0, '1'") })
-		{
+		var aZoznamy = new[] { ("Pom uhrady", "uhrady", "SUMA", ""), ("Pom dovpredpis", "dovpredpis", "DOVPREDPIS", NEDOPL), ("Pom nedopl", "nedopl", "NEDOPL", NEDOPL), ("Pom nv nedopl", "nv_nedopl", "NEDOPL", NEDOPL),
+			("Pom pokuty", "pokuty", "POKUTA", "popis, datpok, ulava, uhrady, zvysok|'Pokuta', '01.03.2026', 0, 0, 0"), ("Pom urok", "urok", "ODL1", "urokulava, urokuhrady, datprep|0, 0, '01.03.2026'"), ("Pom splatky", "splatky", "SPL1", "ulava, uhrady, pocet|0, 0, '1'") };
+		foreach (var (_, cTab, cPole, cIne) in aZoznamy)
 			foreach (int n in cTab == "uhrady" ? new int[0] : new[] { 1, 2 })
 				User.Sql("insert into " + cTab + " (tmst, rodcis, rodcis1, ks, prav, priezvisko, rok, a_rok, " + cIne.Split('|')[0] + ", " + cPole + ") values ('01.01.2026  10:00:0" + n + ".014', 14001, " + n + ", '31', '.F.', 'Test014', '2025', '2026', " + cIne.Split('|')[1] + ", " + (n == 1 ? 25 : 10) + ")");
+		return aZoznamy.Select(z => (z.Item1, z.Item2, z.Item3)).ToArray();
+	}
+
+	[Fact]
+	public void EditForms_Dopredu_ShowTheNextRow_OKWritesIt()
+	{
+		foreach (var (cMenu, cTab, cPole) in DveVetyVZoznamoch())
+		{
 			var oZoznam = Otvor<DataWindow>(cMenu);
 			var oForm = User.Menu(oZoznam, "Rôzne", "Oprava");
 			User.Menu(oForm, "Rôzne", "Dopredu");
@@ -146,6 +155,25 @@ public class Part014Tests : IDisposable
 			User.Type(oForm, cPole, "12");
 			User.Menu(oForm, "Okno", "OK");
 			Assert.Equal(cTab + " 25.00|12.00", cTab + " " + Hodnota(cTab, "string_agg(" + cPole + "::text, '|' order by " + (cTab == "uhrady" ? "id" : "tmst") + ")"));
+			oZoznam.EndWindow();
+		}
+	}
+
+	/// <summary>A list whose edit form stepped back (Rôzne > Oprava on the second of two rows, Rôzne > Späť: the form shows the first) and was
+	/// left (Okno > Opustiť) highlights the row its server is on, the first (it kept the second highlighted, while its commands worked on the first).</summary>
+	[Fact]
+	public void EditForms_SpatThenOpustit_ListHighlightsTheRowItsServerIsOn()
+	{
+		foreach (var (cMenu, cTab, cPole) in DveVetyVZoznamoch())
+		{
+			var oZoznam = Otvor<DataWindow>(cMenu);
+			var oGrid = ((VO.DataBrowser)oZoznam.Browser).Grid;
+			oGrid.CurrentCell = oGrid.Rows[1].Cells[1];	// the user picks the second row
+			var oForm = User.Menu(oZoznam, "Rôzne", "Oprava");
+			User.Menu(oForm, "Rôzne", "Späť");
+			Assert.Equal(25, (int)User.Control(oForm, cPole).Value);
+			User.Menu(oForm, "Okno", "Opustiť");
+			Assert.Equal(cTab + " 1|0", cTab + " " + (int)Pole(oZoznam.Server, "RECNO") + "|" + oGrid.CurrentCell.RowIndex);
 			oZoznam.EndWindow();
 		}
 	}
@@ -227,6 +255,27 @@ public class Part014Tests : IDisposable
 		User.Menu(oPlatba, "Užívateľ", "9");
 		Assert.Equal("30.00|12.50|42.50|0.00", Plan());
 	}, PLAN423, PLATBA423);
+
+	/// <summary>The payment's form after a pairing that split the payment (Užívateľ 2: 30 of its 50 paired with instalment I, the rest a row of
+	/// its own), moved on by Rôzne > Dopredu, shows the row its caption counts, that of the list, and Okno > OK writes the amount typed there to
+	/// it (the split had given the form a server of its own: the step moved that, the fields were read from the list's, OK wrote the first row).</summary>
+	[Fact]
+	public void Uhrady_EditForm_AfterSplitPairing_DopreduShowsTheNextRow_OKWritesIt() => Poplatnik423(() =>
+	{
+		DialogWindow.ShowHook = d => { if (d is Dialog1) { User.Type(d, "HODNOTA", "30"); User.Press(d, "PBOK"); } };
+		var oZoznam = Otvor<PaymentsWindow>("Pom uhrady");
+		var oForm = (PaymentsWindow)User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Menu(oForm, "Užívateľ", "2");
+		// the payment's own two rows (the paired 30 went into a new one)
+		string Riadky() => XSharp.RT.Functions.AsString(U.SelectValueString("uhrady", "string_agg(suma::text, '|' order by id)", "rodcis=42301 and id like '01.01.2026  10:00:0%'"));
+		Assert.Equal("20.00|10.00|3", Riadky() + "|" + (int)U.SelectValueNumeric("uhrady", "count(*)", "rodcis=42301"));
+		User.Menu(oForm, "Rôzne", "Dopredu");
+		Assert.Contains("Veta:2/3", oForm.Caption);
+		Assert.Equal(10, (int)User.Control(oForm, "SUMA").Value);
+		User.Type(oForm, "SUMA", "12");
+		User.Menu(oForm, "Okno", "OK");
+		Assert.Equal("20.00|12.00", Riadky());
+	}, PLAN423, PLATBA423.Replace(", 25, ", ", 50, "), PLATBA423.Replace("10:00:02.423", "10:00:03.423").Replace("Platba 423", "Platba 423b").Replace(", 25, ", ", 10, "));
 
 	/// <summary>The payment's form shows the payer's receivables and payments in its grids: their cells' values, drawn in the cells.</summary>
 	[Fact]

@@ -118,8 +118,11 @@ public partial class DokladOkno : DataWindow
             }
         }
         // The browser is reopened at the same record number, so the new split amounts show without
-        // losing the position.
+        // losing the position; the form shows them too, so its OK keeps them.
         POMOCNE.Functions.SP4_ReOpenPomSQL(IVarGet(__Usual.ToObject(Server), "RECNO"), __Usual._NIL, __Usual._NIL, __Usual._NIL, this); // zjednoduseny browser_refresh
+        oDCbyty.Value = IVarGet(__Usual.ToObject(Server), "byty");
+        oDCstavby.Value = IVarGet(__Usual.ToObject(Server), "stavby");
+        oDCpozemky.Value = IVarGet(__Usual.ToObject(Server), "pozemky");
 
         return this;
     }

@@ -307,8 +307,7 @@ public partial class PaymentsWindow : VO.DataWindow
 
     private XSharp.__Usual ServerField(string name)
     {
-        // Reads from the server of the active browser, not from this window's own Server that the
-        // balance check uses.
+        // Reads from the server of the active browser (the edit form's Server is that one).
         return XSharp.RT.Functions.IVarGet(XSharp.__Usual.ToObject(XSharp.RT.Functions.IVarGet(oAktBrowser, "server")), name);
     }
 }

@@ -87,6 +87,15 @@ public partial class PaymentsWindow
 
 	/// <summary>The edit form (opened with the list as uExtra, without a server of its own) works on the list's row: its commands read the list's server.</summary>
 	public override __Usual Server { get => base.Server.IsNil && oAktBrowser != null ? XSharp.RT.Functions.IVarGet(oAktBrowser, "Server") : base.Server; set => base.Server = value; }
+	/// <summary>The payments read again after a command of the edit form (SP4_ReOpenPomSQL after a pairing or a split) are the list's, so its steps and
+	/// its fields stay on one server; the form shows the row read.</summary>
+	public override __Usual Use(params __Usual[] x)
+	{
+		if (!base.Server.IsNil || oAktBrowser == null) return base.Use(x);
+		XSharp.RT.Functions.Send(oAktBrowser, "Use", x);
+		NaplnOkno();
+		return true;
+	}
 
 	/// <summary>Splits payments of the property tax into flats, buildings and land by the payer's tax of each (one payment: lJeden, rodcis, rodcis1, amount, ..., kind; else all payments of the window).</summary>
 	[ClipperCallingConvention(new string[] { "lJeden", "cRodcis", "cRodcis1", "nSuma", "x5", "x6", "x7", "cDruh" })]

@@ -163,6 +163,8 @@ namespace VO
 		public override __Usual Destroy(params __Usual[] x)
 		{
 			DS?.UnRegisterClient(this);
+			// an edit form opened over a list (its uExtra) moves the list's server by its steps: the list, a client of that server, shows its row
+			if (__Usual.ToObject(uExtra) is DataWindow oZoznam && oZoznam != this && !oZoznam.lClosing) oZoznam.__AfterCommand();
 			return base.Destroy(x);
 		}
 	}
