@@ -46,8 +46,10 @@ create table if not exists uctzdroj.dms_metadata_ext (iddms numeric(12), id_poda
 
 -- the office's bank accounts by fee code (KS as "<31>") and validity, for the PAY by square code (EmailDLL.QRCode_PayBySquare)
 create table if not exists cisbanucet (tmst varchar(30), ucet varchar(40), banka varchar(60), popis varchar(100));
-alter table cisbanucet add column if not exists ks varchar(10), add column if not exists rozdel numeric(5),
+alter table cisbanucet add column if not exists ks varchar(10), add column if not exists rozdel varchar(40),
 	add column if not exists iban varchar(34), add column if not exists bic varchar(11), add column if not exists konsym varchar(4),
 	add column if not exists datplatod varchar(10), add column if not exists datplatdo varchar(10) default '';
+-- the kinds of the split as the code-list window writes them ("<2><31>")
+alter table cisbanucet alter column rozdel type varchar(40);
 -- the streets' ids of the dog register (EmailDLL.ZverejneniePesTriedaCifer)
 create table if not exists ulice_id (id numeric(10), ulica varchar(60));

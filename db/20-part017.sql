@@ -40,6 +40,8 @@ insert into cispristup (a_rok, ksymbol, skratka, format, popis) select '2026', '
 -- the kind of fee (pristup) that the payment checks read; from 2013 the taxes 31/23/24 are checked under 02
 alter table cispristup add column if not exists pristup varchar(10);
 update cispristup set pristup = skratka where pristup is null;
+-- the year as 017's payer searches select it (G_RokPodmienka, rok='<year>'), the same as the a_rok that 018 reads
+alter table cispristup add column if not exists rok char(4) generated always as (a_rok) stored;
 insert into cispristup (a_rok, ksymbol, skratka, format, popis, pristup) select '2026', '02', 'BYT', 'byt', 'Daň z nehnuteľností', 'BYT' where not exists (select 1 from cispristup where a_rok = '2026' and ksymbol = '02');
 -- payers registered for a fee in a year (e_skratka<rok>), read by the payment checks
 create table if not exists e_skratka2026 (rodcis numeric(10), rodcis1 numeric(10), ks varchar(10));

@@ -175,6 +175,43 @@ public class Part007Tests : IDisposable
 		}
 	}
 
+	// Číselníky > Číselník bankových účtov: Pridať an account of KS <02> for the split's kind 2 (box BSP), Zapísať; the PAY by
+	// square code of the property tax (G_ROZDEL 2) takes that account
+	[Fact]
+	public void BankAccountOfASplitKind_Saved_ThePaymentCodeOfThatKindTakesIt()
+	{
+		User.Sql("delete from cisbanucet where ks='<02>'");
+		User.Sql("delete from pes" + G.G_ROK + " where rodcis=7050");
+		User.Sql("insert into pes" + G.G_ROK + " (rodcis, rodcis1, priezvisko, p_dan) values (7050, 1, 'Obec Vzorová007', 20)");
+		var aPred = (G.G_TEMP_TXT, G.G_FORMAT, G.G_INDKS, G.G_ROZDEL);
+		G.G_TEMP_TXT = Priecinok(); G.G_FORMAT = new[] { "PES" + G.G_ROK }; G.G_INDKS = new[] { "02" }; G.G_ROZDEL = 2;
+		EvidOkno oOkno = null;
+		try
+		{
+			var oCiselnik = User.Menu(User.Shell, "Číselníky", "Číselník bankových účtov");
+			User.Press(oCiselnik, "BTNADD");
+			User.Type(oCiselnik, "KS", "<02>");
+			User.Check(oCiselnik, "CHKBSP", true);
+			User.Type(oCiselnik, "IBAN", "SK0211000000002612345678");
+			User.Type(oCiselnik, "BIC", "TATRSKBX");
+			User.Type(oCiselnik, "KONSYM", "0558");
+			User.Type(oCiselnik, "DATPLATOD", "01.01.2020");
+			User.Press(oCiselnik, "BTNSAVE");
+			Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("cisbanucet", "ks='<02>' and rozdel='<2>' and iban='SK0211000000002612345678'"));
+			oOkno = Platitel();
+			User.Menu(oOkno, "ÚPVS poplatníka", "QRCode PayBySquare");
+			Assert.Equal("\t1\t1\t20.00\tEUR\t\t7050\t0558\t\t\t\t1\tSK0211000000002612345678\tTATRSKBX\t0\t0", PayBySquare(aSpravy.Last().Split(' ').Last().Trim()));
+		}
+		finally
+		{
+			oOkno?.EndWindow();
+			User.Sql("delete from pes" + G.G_ROK + " where rodcis=7050");
+			User.Sql("delete from evidpopl where rodcis=7050");
+			User.Sql("delete from cisbanucet where ks='<02>'");
+			(G.G_TEMP_TXT, G.G_FORMAT, G.G_INDKS, G.G_ROZDEL) = aPred;
+		}
+	}
+
 	[Fact]
 	public void Register_VratIdentitu_OfACompanyAndAPerson_AnUnknownPersonIsLoggedByHisBirthNumber()
 	{

@@ -24,6 +24,7 @@ public class Part017Tests : IDisposable
 		Zmaz();
 		Sql("insert into evidpopl (rodcis, priezvisko, meno, ulica, psc, obec) values (17002, 'Platiteľ', 'Test', 'Hlavná 1', '90001', 'Obec')");
 		Sql("insert into e_skratka2026 (rodcis, rodcis1, ks) values (17002, 2, '02')");
+		Sql("insert into eskratka (rodcis, ks) values (17002, '31')");	// registered for the dog tax, as the payer searches ask
 	}
 
 	public void Dispose() => Zmaz();
@@ -339,6 +340,25 @@ public class Part017Tests : IDisposable
 		User.Type(oOkno, "RC", "7001011");
 		DialogWindow.ShowHook = null;
 		Assert.Equal(0, (int)RT.Val(RT.AsString(oOkno.FIELDGET("ICOM"))));
+		oOkno.EndWindow();
+	}
+
+	// Nový, a birth-number prefix of two payers of whom one is registered for the fee (eskratka): he alone is found and
+	// fills the window, no picker opens
+	[Fact]
+	public void Novy_BirthNumberSearch_OffersOnlyThePayersOfTheFee()
+	{
+		Sql("insert into evidpopl (rodcis, rc, priezvisko, meno, ulica, psc, obec, nazov, prav) values (17012, '7002021712', 'Zapísaný', 'Ján', 'Horná 12', '90012', 'Obec', 'Obec', '.F.'), "
+			+ "(17013, '7002021713', 'Nezapísaný', 'Eva', 'Dolná 13', '90013', 'Mesto', 'Mesto', '.F.')");
+		Sql("insert into " + Global.Functions.G_DBESKRATKA + " (rodcis, ks) values (17012, '" + Global.Functions.G_INDKS[0] + "')");
+		var oOkno = Otvor<PaymentsDialog>("Úhrady", "PaymentsDialog");
+		User.Press(oOkno, "BTNNOVY");
+		bool lZoznam = false;
+		DialogWindow.ShowHook = d => lZoznam = true;
+		User.Type(oOkno, "RC", "7002021");
+		DialogWindow.ShowHook = null;
+		Assert.False(lZoznam);
+		Assert.Equal((17012, "Zapísaný Ján"), ((int)RT.Val(RT.AsString(oOkno.FIELDGET("ICOM"))), RT.AsString(oOkno.FIELDGET("POPLATNIK")).Trim()));
 		oOkno.EndWindow();
 	}
 

@@ -156,12 +156,13 @@ public class Part038Tests : IDisposable
 		}
 	}
 
+	// the payer, not in the address book yet, goes there with his postcode and town
 	[Fact]
 	public void BeltabexSewageInvoice_ThenOK_SavesTheTypedDateAmountAndPeriodWithTheInvoicesNumber()
 	{
 		G.G_VERSION = "Beltabex";
 		ZmazFakturu();
-		User.Sql("insert into evidpopl (rodcis, rc, priezvisko, meno, ulica, psc, prav) values (38001, '038001/0001', 'Test038', 'Jan', 'Hlavna 1', '90101', '.F.')");
+		User.Sql("insert into evidpopl (rodcis, rc, priezvisko, meno, ulica, psc, nazov, prav) values (38001, '038001/0001', 'Test038', 'Jan', 'Hlavna 1', '90101', 'Malacky', '.F.')");
 		User.Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko) values ('T038-S1', 38001, 1, 'Test038')");
 		try
 		{
@@ -171,6 +172,7 @@ public class Part038Tests : IDisposable
 			User.Type(oOprava, "OBDOBIE1", "I. polrok 2026");
 			User.Press(oOprava, "ZAPISFAKTURY1");
 			Assert.Contains("Faktúra bola zapísaná", cSprava);
+			Assert.Equal(1, (int)U.SelectPocet("uctzdroj.adresar", "nazfir1 like 'Test038%' and pscmes='90101 Malacky'"));
 			User.Menu(oOprava, "Okno", "OK");
 			Assert.Equal(1, (int)U.SelectPocet("stocne2026", "tmst='T038-S1' and datvyst1='15.12.2026' and vodsto1=48.5 and obdobie1='I. polrok 2026' and trim(cfaktury1)<>''"));
 			oZoznam.EndWindow();

@@ -97,6 +97,7 @@ namespace DANZNEH.Exe
 			G.G_UROK_BROWSER = "urok_browser" + G.G_ROK; G.G_PENALE_BROWSER = "penale_browser" + G.G_ROK;
 			G.EvidStmt = "select rodcis from evidpopl";
 			G.G_DBESKRATKA = Prg("TabEskratka", "eskratka");
+			G.GCISPRISTUP = "cispristup";   // the fees' access list that 017's payer searches read (the table 018 reads as cispristup)
 			G.G_DBPES = Prg("TabPes");
 			G.G_DBAUTPRED = Prg("TabAutPred");
 			G.G_DBAUTNEVYH = Prg("TabAutNevyh");

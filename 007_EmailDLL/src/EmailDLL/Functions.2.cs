@@ -38,7 +38,7 @@ namespace EmailDLL
             // the bank account table, so values that were passed in are overwritten as well.
             if (RT.Empty(pIBAN) || RT.Empty(pSWIFT) || RT.Empty(pKONSYM))
             {
-                cZTemp = "select top 1 *  from CisBanUcet where KS=? and (Rozdel is null or Rozdel=?)";
+                cZTemp = "select top 1 *  from CisBanUcet where KS=? and (Rozdel is null or Rozdel like ?)";
                 cZTemp += " and convert(datetime,DatPlatOd,103)<=convert(datetime,?,103)";
                 cZTemp += " and (DatPlatDo = '' or convert(datetime,DatPlatDo,103)>=convert(datetime,?,103))";
                 // DatPlatDo is compared with '' as a string, so an open-ended row with an empty
@@ -47,10 +47,11 @@ namespace EmailDLL
                 // one with a null Rozdel.
                 cZTemp += " order by DatPlatDo, Rozdel DESC";
                 oSpojenie1 = new SQLSelect(cZTemp, Global.Functions.oSpojenie1);
-                // The constant symbol is wrapped in angle brackets to match how KS is stored. Both
-                // dates are dd.mm.yyyy, which matches style 103, so the row must be valid
-                // somewhere in year G_ROK.
-                oSpojenie1.Execute("<" + Global.Functions.G_KSYMBOL + ">", Global.Functions.G_ROZDEL, "01.01." + Global.Functions.G_ROK, "31.12." + Global.Functions.G_ROK);
+                // The constant symbol is wrapped in angle brackets to match how KS is stored, and so is
+                // the kind of the split among the kinds Rozdel lists ("<2><31>", as the code-list window
+                // writes them). Both dates are dd.mm.yyyy, which matches style 103, so the row must be
+                // valid somewhere in year G_ROK.
+                oSpojenie1.Execute("<" + Global.Functions.G_KSYMBOL + ">", "%<" + Global.Functions.G_ROZDEL + ">%", "01.01." + Global.Functions.G_ROK, "31.12." + Global.Functions.G_ROK);
                 if (!(bool)Util.ShowSelError_xide(false, false, oSpojenie1))
                 {
                     Util.OZT("Chyba QRCode_PayBySquare ", "Číselník CisBanUcet neexistuje");

@@ -134,7 +134,7 @@ namespace Z23_pelnevik
             string BANKA = "", KONSYM = "", UMD = "", UDAL = "";
             string cUr = "", cMeno = "", cTitul = "", cRC = "";
             string kombi = "", cMesto = "", cFax = "";
-            int psc;
+            string psc;
 
             bool pdph = false;
             string cc = "";
@@ -262,7 +262,7 @@ namespace Z23_pelnevik
 
                 cUr = (string)UTILDZN.Functions.SelectValueString("evidpopl", "ulica", "rodcis=" + SqlNumberOrNull(pRodcis));
                 cUr = XSharp.Core.Functions.AllTrim(cUr);
-                psc = (int)UTILDZN.Functions.SelectValueNumeric("evidpopl", "psc", "rodcis=" + SqlNumberOrNull(pRodcis));
+                psc = XSharp.Core.Functions.AllTrim((string)UTILDZN.Functions.SelectValueString("evidpopl", "psc", "rodcis=" + SqlNumberOrNull(pRodcis)));
                 cMesto = (string)UTILDZN.Functions.SelectValueString("evidpopl", "nazov", "rodcis=" + SqlNumberOrNull(pRodcis));
                 cMesto = XSharp.Core.Functions.AllTrim(cMesto);
                 cFax = (string)UTILDZN.Functions.SelectValueString("evidpopl", "fax", "rodcis=" + SqlNumberOrNull(pRodcis));
@@ -272,7 +272,7 @@ namespace Z23_pelnevik
                 priezvisko2 = XSharp.Core.Functions.AllTrim(priezvisko2) + " " + XSharp.Core.Functions.AllTrim(cMeno) + " " + XSharp.Core.Functions.AllTrim(cTitul);
                 // InsertAdresar returns text; Val gives 0 when it is not a number, which skips the
                 // link update and passes 0 as the payer ID.
-                f = (int)XSharp.RT.Functions.Val((string)UTILDZN.Functions.InsertAdresar(XSharp.RT.Functions.Val((string)pRodcis), pdph, kombi, cUr, XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(psc)), cMesto, priezvisko2, cMeno, cRC, cTitul, "", cFax, "", "", "", "", ""));
+                f = (int)XSharp.RT.Functions.Val((string)UTILDZN.Functions.InsertAdresar(XSharp.RT.Functions.Val((string)pRodcis), pdph, kombi, cUr, psc, cMesto, priezvisko2, cMeno, cRC, cTitul, "", cFax, "", "", "", "", ""));
 
                 if (f > 0) // vrátil poradové... pre update
                 {
