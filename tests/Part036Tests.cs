@@ -39,6 +39,7 @@ public class Part036Tests : IDisposable
 		User.Sql("delete from zurnal where rodcis between 36000 and 36999");
 		User.Sql("delete from koef where rok='2026' and skratka='SMK' and popis like '%036'");
 		User.Sql("delete from stocne2026 where rodcis between 36000 and 36999");
+		User.Sql("delete from pes2026 where rodcis between 36000 and 36999");
 		User.Sql("delete from uhrady where rodcis between 36000 and 36999");
 		User.Sql("delete from koef where rok='2026' and skratka='SME' and druh like '036%'");
 		G.G_VERSION = cVerzia; G.G_ROK = cRok; G.G_FORMAT = aFormat; G.G_FORMAT_BEZ_ROK = aFormatBezRoku;
@@ -323,10 +324,14 @@ public class Part036Tests : IDisposable
 		var oFilter = (DataWindow)User.Menu(oZoznam, "Hľadanie", "Filter");
 		Assert.Equal(1, ((SQLSelect)oFilter.Server).RecCount);
 		User.Menu(oFilter, "Hľadanie", "Návrat");
+		User.Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko) values ('01.02.2026  10:00:01.036', 36001, 1, 'Test036')");
+		var oPes = User.Menu(User.Shell, "Poplatky", "PesOkno");	// the dog list opens by its own opener
+		Assert.DoesNotContain("Filter", User.Menu(oPes, "Rôzne", "Riadok").Caption);	// its caption, as it shows a step
 		var oOdpady = (DataWindow)Zoznam("W OdpadyDravelin");
 		Assert.DoesNotContain("konstav", cSprava);
 		Assert.Equal(1, ((SQLSelect)oOdpady.Server).RecCount);
 		oOdpady.EndWindow();
+		oPes.EndWindow();
 		oRegister.EndWindow();
 	}
 

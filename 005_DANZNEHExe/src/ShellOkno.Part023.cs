@@ -8,6 +8,7 @@ public partial class ShellOkno
 	public virtual __Usual OtvorObjekt(string cTabulka, string cKs)
 	{
 		FORMATNAME = cTabulka;
+		UnicavoFilter = "";	// a list's Filter is that list's, as the shell's other fee openings clear it
 		G_CelkovyPohlad = oEvidOkno != null && XSharp.RT.Functions.IVarGet(oEvidOkno, "CheckBox2") == true;
 		NastavKS(cKs);	// the fee shown: its code in the window's queries
 		ZistiIdentUdaje(cKs);
