@@ -33,8 +33,8 @@ public class Part025Tests : IDisposable
 		Sql("delete from uctzdroj.adresar where id_adr between 25000 and 25999");
 		Sql("delete from uctzdroj.cispopl where ks='025'");
 		Sql("delete from doklady where rodcis between 25000 and 25999");
-		string cPrenosy = "(" + MAREC + " or popisdc like '(Predpis dzn% za I.kvartál%' and suma=120.5 or popisdc like '(Predpis 133% za 6.mesiac%' and suma=10.25"
-			+ " or popisdc like '(Predpis 31% za 5.mesiac%' and suma=24 or popisdc like '(Predpis dzn% za %' and suma in (80, 33))";
+		string cPrenosy = "(" + MAREC + " or popisdc like '(Predpis dzn% za I.kvartál%' and suma=120.5 or popisdc like '(Predpis 133% za %' and suma=10.25"
+			+ " or popisdc like '(Predpis 31% za 5.mesiac%' and suma=24 or popisdc like '(Predpis dzn% za %' and suma in (80, 33, 41, 42))";
 		Sql("delete from uctzdroj.trans_hl" + G.G_ROK + " where id in (select idhldc from uctzdroj.trans_dc" + G.G_ROK + " where " + cPrenosy + ")");
 		Sql("delete from uctzdroj.trans_dc" + G.G_ROK + " where " + cPrenosy);
 	}
@@ -231,16 +231,28 @@ public class Part025Tests : IDisposable
 
 	// the 2019 window's Apríl and September buttons post their month's selected item
 	[Fact]
-	public void Okno2019_AprilSeptember_PostTheirMonth()
+	public void Okno2019_AprilSeptember_PostTheirMonth() => MesiacePrenesu<W_MesPredpisHlavny2019, W_MesPredpisSub2019>("W MesPredpisHlavny2019", (4, "BTNAPRIL", 80), (9, "BTNSEP", 33));
+
+	// the 2013 window's Január and Február buttons post their month's selected item
+	[Fact]
+	public void Okno2013_JanuarFebruar_PostTheirMonth() => MesiacePrenesu<W_MesPredpisHlavny2013, W_MesPredpisSub2013>("W MesPredpisHlavny2013", (1, "BTNJANUAR", 41), (2, "BTNFEBRUAR", 42));
+
+	// a DzN document of each month (payers 25002, 25003 ...), the window of the menu item, the month's item selected and its button
+	// pressed: each month's sum is posted once under its month
+	private void MesiacePrenesu<THlavny, TSub>(string cPolozka, params (int nMes, string cTlacidlo, int nSuma)[] aMesiace) where THlavny : Window where TSub : Window
 	{
-		Sql("insert into doklady (rodcis, a_rok, datdokl, druh, kspopl, suma, byty, stavby, pozemky) values (25002, '" + G.G_ROK + "', '" + G.G_ROK + "-04-10', '6', '02', 80, 20, 30, 30), (25003, '" + G.G_ROK + "', '" + G.G_ROK + "-09-10', '6', '02', 33, 10, 10, 13)");
-		var oSub = Okno<W_MesPredpisHlavny2019, W_MesPredpisSub2019>("W MesPredpisHlavny2019");
-		((ListView)oSub.GetControl("LISTVIEWDAN4")).SelectItem(1);
-		User.Press(oSub, "BTNAPRIL");
-		((ListView)oSub.GetControl("LISTVIEWDAN9")).SelectItem(1);
-		User.Press(oSub, "BTNSEP");
-		Assert.True(1 == Pocet("trans_dc", "popisdc like '(Predpis dzn% za 4.mesiac%' and suma=80"), string.Join(" | ", aOznamy));
-		Assert.Equal(1, Pocet("trans_dc", "popisdc like '(Predpis dzn% za 9.mesiac%' and suma=33"));
+		Sql("insert into doklady (rodcis, a_rok, datdokl, druh, kspopl, suma, byty, stavby, pozemky) values " + string.Join(", ", aMesiace.Select((m, i) =>
+			"(" + (25002 + i) + ", '" + G.G_ROK + "', '" + G.G_ROK + "-" + m.nMes.ToString("00") + "-10', '6', '02', " + m.nSuma + ", 0, 0, " + m.nSuma + ")")));
+		var oSub = Okno<THlavny, TSub>(cPolozka);
+		foreach (var m in aMesiace)
+		{
+			((ListView)oSub.GetControl("LISTVIEWDAN" + m.nMes)).SelectItem(1);
+			User.Press(oSub, m.cTlacidlo);
+		}
+		foreach (var m in aMesiace)
+		{
+			Assert.True(1 == Pocet("trans_dc", "popisdc like '(Predpis dzn% za " + m.nMes + ".mesiac%' and suma=" + m.nSuma), string.Join(" | ", aOznamy));
+		}
 	}
 
 	// a month of a posted quarter is refused in both windows: after Q2 (the April document) was posted, Apríl posts nothing
@@ -284,6 +296,17 @@ public class Part025Tests : IDisposable
 		var oMaj = (ListView)Okno<W_MesPredpisHlavnyPoplatok2015, W_MesPredpisSubPoplatok2015>("W MesPredpisHlavnyPoplatok2015").GetControl("LISTVIEWDAN5");
 		Assert.Equal(new[] { "31 24.00", "penále 3.50" }, Enumerable.Range(0, oMaj.ItemCount).Select(i => (ListViewItem)oMaj.GetAllItems()[i])
 			.Select(o => XSharp.RT.Functions.AsString(o.GetValue(new __Symbol("KS"))).Trim() + " " + ((double)o.GetValue(new __Symbol("SUMA"))).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)).OrderBy(c => c));
+	}
+
+	// the fees' window's September button posts its month's selected item
+	[Fact]
+	public void OknoPoplatky2015_September_PostsItsMonth()
+	{
+		Sql("insert into doklady (rodcis, a_rok, datdokl, druh, kspopl, suma) values (25002, '" + G.G_ROK + "', '" + G.G_ROK + "-09-10', '6', 'RYB', 10.25)");
+		var oSub = Okno<W_MesPredpisHlavnyPoplatok2015, W_MesPredpisSubPoplatok2015>("W MesPredpisHlavnyPoplatok2015");
+		((ListView)oSub.GetControl("LISTVIEWDAN9")).SelectItem(1);
+		User.Press(oSub, "BTNSEP");
+		Assert.True(1 == Pocet("trans_dc", "popisdc like '(Predpis 133% za 9.mesiac%' and suma=10.25"), string.Join(" | ", aOznamy));
 	}
 
 	// a fee of the code list without text and accounts is listed, and its transfer is refused without posting

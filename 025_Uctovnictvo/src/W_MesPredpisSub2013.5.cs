@@ -134,11 +134,15 @@ public partial class W_MesPredpisSub2013 : VO.DataWindow
         return XSharp.__Usual._NIL;
     }
 
+    public virtual XSharp.__Usual btnJanuar(params XSharp.__Usual[] args) => PrenosMesiaca(1, "január");
+    public virtual XSharp.__Usual btnFebruar(params XSharp.__Usual[] args) => PrenosMesiaca(2, "február");
+    public virtual XSharp.__Usual btnMarec(params XSharp.__Usual[] args) => PrenosMesiaca(3, "marec");
+
     /// <summary>
-    /// Mirrors btnMaj for March: it uses the March list, the March posted sums and period 3 in the
-    /// export, with the same rules for blocking, for the difference and for rollback.
+    /// Mirrors btnMaj for month nMes: it uses the month's list (oDCListViewDan), its posted sums (UCT_POKUTA,
+    /// UCT_SUMAnMes_xx) and period nMes in the export, with the same rules for blocking, for the difference and for rollback.
     /// </summary>
-    public virtual XSharp.__Usual btnMarec(params XSharp.__Usual[] args)
+    private XSharp.__Usual PrenosMesiaca(int nMes, string cMes)
     {
         XSharp.__Float lnSuma;
         XSharp.__Float lnUCT_SUMA;
@@ -146,14 +150,16 @@ public partial class W_MesPredpisSub2013 : VO.DataWindow
         string ucSUBUCET = "";
         string ucPOPIS = "";
         VO.ListViewItem lvItem;
+        var oDCListViewDan = (VO.ListView)XSharp.RT.Functions.IVarGet(this, "oDCListViewDan" + nMes);
+        XSharp.__Float UCT_POKUTA = (XSharp.__Float)XSharp.RT.Functions.IVarGet(this, "UCT_POKUTA" + nMes);
 
         // Porovnanie celkovej zauctovanej sumy vo vybranom obdobi so sumou predpisu
-        if (oDCListViewDan3.ItemCount == 0)
+        if (oDCListViewDan.ItemCount == 0)
         {
-            UTILDZN.Functions.OZT("Upozornenie", "Žiadny predpis pre marec");
+            UTILDZN.Functions.OZT("Upozornenie", "Žiadny predpis pre " + cMes);
             return XSharp.__Usual._NIL;
         }
-        lvItem = (VO.ListViewItem)(object)oDCListViewDan3.GetSelectedItem();
+        lvItem = (VO.ListViewItem)(object)oDCListViewDan.GetSelectedItem();
         if (lvItem == null)
         {
             UTILDZN.Functions.OZT("Upozornenie", "Vyber konkrétnu položku pre prenos");
@@ -167,16 +173,16 @@ public partial class W_MesPredpisSub2013 : VO.DataWindow
         //pokuty
         if (XSharp.Core.Functions.At("pokuta", XSharp.Core.Functions.Lower(ucKS)) != 0)
         {
-            if (UCT_POKUTA3 != 0)
+            if (UCT_POKUTA != 0)
             {
-                // With a March fine already posted, a different charge exports only the
+                // With a fine of the month already posted, a different charge exports only the
                 // difference; e.g. a charge of 50 with 30 posted exports 20.
-                if (lnSuma != UCT_POKUTA3)
+                if (lnSuma != UCT_POKUTA)
                 {
-                    lnSuma = lnSuma - UCT_POKUTA3;   // pokracujem len v rozdieli
+                    lnSuma = lnSuma - UCT_POKUTA;   // pokracujem len v rozdieli
                     if (!UTILDZN.Functions.OznamOtazka("Chceš pokračovať ?",
                             "Suma dokladov pokuty " + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(lvItem.GetValue(ControlSymbols.Amount))) + " sa nerovná zaúčtovanej sume "
-                            + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(UCT_POKUTA3)) + ", chceš zaúčtovať rozdiel " + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(lnSuma)) + " ?"))
+                            + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(UCT_POKUTA)) + ", chceš zaúčtovať rozdiel " + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(lnSuma)) + " ?"))
                     {
                         return XSharp.__Usual._NIL;
                     }
@@ -184,13 +190,13 @@ public partial class W_MesPredpisSub2013 : VO.DataWindow
                 else
                 {
                     UTILDZN.Functions.OZT("Upozornenie", "Suma dokladov pokuty " + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(lvItem.GetValue(ControlSymbols.Amount))) + " sa rovná zaúčtovanej sume "
-                            + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(UCT_POKUTA3)) + ", zaúčtovanie je blokované.");
+                            + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(UCT_POKUTA)) + ", zaúčtovanie je blokované.");
                     return XSharp.__Usual._NIL;
                 }
             }
-            // Period 3 selects March; a failed export rolls back and leaves the transfer record
+            // Period nMes selects the month; a failed export rolls back and leaves the transfer record
             // unwritten.
-            if (!ExportPredpisuMes(3, lnSuma, ucKS, ucPOPIS))
+            if (!ExportPredpisuMes(nMes, lnSuma, ucKS, ucPOPIS))
             {
                 XSharp.RT.Functions.Send(Global.Functions.oShellOkno, "Rollback");
             }
@@ -208,19 +214,19 @@ public partial class W_MesPredpisSub2013 : VO.DataWindow
             // comparison.
             if (XSharp.RT.Functions.__StringEquals(ucSUBUCET, "02"))
             {
-                lnUCT_SUMA = UCT_SUMA3_02;
+                lnUCT_SUMA = (XSharp.__Float)XSharp.RT.Functions.IVarGet(this, "UCT_SUMA" + nMes + "_02");
             }
             else if (XSharp.RT.Functions.__StringEquals(ucSUBUCET, "31"))
             {
-                lnUCT_SUMA = UCT_SUMA3_31;
+                lnUCT_SUMA = (XSharp.__Float)XSharp.RT.Functions.IVarGet(this, "UCT_SUMA" + nMes + "_31");
             }
             else if (XSharp.RT.Functions.__StringEquals(ucSUBUCET, "23"))
             {
-                lnUCT_SUMA = UCT_SUMA3_23;
+                lnUCT_SUMA = (XSharp.__Float)XSharp.RT.Functions.IVarGet(this, "UCT_SUMA" + nMes + "_23");
             }
             else if (XSharp.RT.Functions.__StringEquals(ucSUBUCET, "24"))
             {
-                lnUCT_SUMA = UCT_SUMA3_24;
+                lnUCT_SUMA = (XSharp.__Float)XSharp.RT.Functions.IVarGet(this, "UCT_SUMA" + nMes + "_24");
             }
             if (lnUCT_SUMA != 0)
             {
@@ -241,7 +247,7 @@ public partial class W_MesPredpisSub2013 : VO.DataWindow
                     return XSharp.__Usual._NIL;
                 }
             }
-            if (!ExportPredpisuMes(3, lnSuma, ucKS, ucPOPIS))
+            if (!ExportPredpisuMes(nMes, lnSuma, ucKS, ucPOPIS))
             {
                 XSharp.RT.Functions.Send(Global.Functions.oShellOkno, "Rollback");
             }

@@ -117,11 +117,16 @@ public partial class W_MesPredpisSubPoplatok2015 : DataWindow
         return __Usual._NIL;
     }
 
-    /// <summary>
-    /// Same flow as btnNov, but for the October list, the month 10 totals and export month 10.
-    /// </summary>
     [XSharp.Internal.ClipperCallingConvention(new string[] { })]
-    public virtual __Usual btnOkt(params __Usual[] k)
+    public virtual __Usual btnSep(params __Usual[] k) => PrenosMesiaca(9, "september");
+    [XSharp.Internal.ClipperCallingConvention(new string[] { })]
+    public virtual __Usual btnOkt(params __Usual[] k) => PrenosMesiaca(10, "október");
+
+    /// <summary>
+    /// Same flow as btnNov, but for the list of month nMes (oDCListViewDan), its totals (UCT_POKUTA, UCT_SUMAnMes_02)
+    /// and export month nMes.
+    /// </summary>
+    private __Usual PrenosMesiaca(int nMes, string cMes)
     {
         __Float nSuma;
         __Float nZauctovane;
@@ -129,12 +134,14 @@ public partial class W_MesPredpisSubPoplatok2015 : DataWindow
         string cKspopl = "";
         string cPOPIS = "";
         ListViewItem oItem;
-        if (__Usual.__InexactEquals(oDCListViewDan10.ItemCount, (__Usual)0))
+        var oDCListViewDan = (ListView)RT.IVarGet(this, "oDCListViewDan" + nMes);
+        __Float UCT_POKUTA = (__Float)RT.IVarGet(this, "UCT_POKUTA" + nMes);
+        if (__Usual.__InexactEquals(oDCListViewDan.ItemCount, (__Usual)0))
         {
-            OZT("Upozornenie", "Žiadny predpis pre október");
+            OZT("Upozornenie", "Žiadny predpis pre " + cMes);
             return __Usual._NIL;
         }
-        oItem = (ListViewItem)__Usual.ToObject(oDCListViewDan10.GetSelectedItem());
+        oItem = (ListViewItem)__Usual.ToObject(oDCListViewDan.GetSelectedItem());
         if (oItem == null)
         {
             OZT("Upozornenie", "Vyber konkrétnu položku pre prenos");
@@ -150,14 +157,14 @@ public partial class W_MesPredpisSubPoplatok2015 : DataWindow
         // Every other item takes the tax/fee branch.
         if (Core.At("pokuta", Core.Lower(cKonsS)) != 0)
         {
-            if (UCT_POKUTA10 != (__Float)0)
+            if (UCT_POKUTA != (__Float)0)
             {
-                if (nSuma != UCT_POKUTA10)
+                if (nSuma != UCT_POKUTA)
                 {
                     // Only the difference is posted. For example, documents of 120 with 100
                     // already posted give 20.
-                    nSuma = nSuma - UCT_POKUTA10;
-                    if (!(bool)OznamOtazka("Chceš pokračovať ?", "Suma dokladov pokuty " + Core.AllTrim(RT.Str(oItem.GetValue(ControlSymbols.Amount))) + " sa nerovná zaúčtovanej sume " + Core.AllTrim(RT.Str(UCT_POKUTA10)) + ", chceš zaúčtovať rozdiel " + Core.AllTrim(RT.Str(nSuma)) + " ?"))
+                    nSuma = nSuma - UCT_POKUTA;
+                    if (!(bool)OznamOtazka("Chceš pokračovať ?", "Suma dokladov pokuty " + Core.AllTrim(RT.Str(oItem.GetValue(ControlSymbols.Amount))) + " sa nerovná zaúčtovanej sume " + Core.AllTrim(RT.Str(UCT_POKUTA)) + ", chceš zaúčtovať rozdiel " + Core.AllTrim(RT.Str(nSuma)) + " ?"))
                     {
                         return __Usual._NIL;
                     }
@@ -166,13 +173,13 @@ public partial class W_MesPredpisSubPoplatok2015 : DataWindow
                 {
                     // Equal amounts mean the fine is fully posted, so a second transfer is
                     // refused.
-                    OZT("Upozornenie", "Suma dokladov pokuty " + Core.AllTrim(RT.Str(oItem.GetValue(ControlSymbols.Amount))) + " sa rovná zaúčtovanej sume " + Core.AllTrim(RT.Str(UCT_POKUTA10)) + ", zaúčtovanie je blokované.");
+                    OZT("Upozornenie", "Suma dokladov pokuty " + Core.AllTrim(RT.Str(oItem.GetValue(ControlSymbols.Amount))) + " sa rovná zaúčtovanej sume " + Core.AllTrim(RT.Str(UCT_POKUTA)) + ", zaúčtovanie je blokované.");
                     return __Usual._NIL;
                 }
             }
             // The month number picks the ledger month. On failure, the shell window rolls back
             // before returning.
-            if (!(bool)ExportPredpisuMes(10, nSuma, cKonsS, cPOPIS))
+            if (!(bool)ExportPredpisuMes(nMes, nSuma, cKonsS, cPOPIS))
             {
                 RT.Send((object)Global.Functions.oShellOkno, "Rollback");
                 return __Usual._NIL;
@@ -188,7 +195,7 @@ public partial class W_MesPredpisSubPoplatok2015 : DataWindow
         else
         {
             // Tax and fee items are checked against their own posted total, kept apart from fines.
-            nZauctovane = UCT_SUMA10_02;
+            nZauctovane = (__Float)RT.IVarGet(this, "UCT_SUMA" + nMes + "_02");
             if (nZauctovane != (__Float)0)
             {
                 if (nSuma != nZauctovane)
@@ -207,7 +214,7 @@ public partial class W_MesPredpisSubPoplatok2015 : DataWindow
                     return __Usual._NIL;
                 }
             }
-            if (!(bool)ExportPredpisuMes(10, nSuma, cKonsS, cPOPIS))
+            if (!(bool)ExportPredpisuMes(nMes, nSuma, cKonsS, cPOPIS))
             {
                 RT.Send((object)Global.Functions.oShellOkno, "Rollback");
                 return __Usual._NIL;
