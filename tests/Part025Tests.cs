@@ -34,7 +34,7 @@ public class Part025Tests : IDisposable
 		Sql("delete from uctzdroj.cispopl where ks='025'");
 		Sql("delete from doklady where rodcis between 25000 and 25999");
 		string cPrenosy = "(" + MAREC + " or popisdc like '(Predpis dzn% za I.kvartál%' and suma=120.5 or popisdc like '(Predpis 133% za %' and suma=10.25"
-			+ " or popisdc like '(Predpis 31% za 5.mesiac%' and suma=24 or popisdc like '(Predpis dzn% za %' and suma in (80, 33, 41, 42))";
+			+ " or popisdc like '(Predpis 31% za 5.mesiac%' and suma=24 or popisdc like '(Predpis JAS za %' and suma=5 or popisdc like '(Predpis dzn% za %' and suma in (80, 33, 41, 42))";
 		Sql("delete from uctzdroj.trans_hl" + G.G_ROK + " where id in (select idhldc from uctzdroj.trans_dc" + G.G_ROK + " where " + cPrenosy + ")");
 		Sql("delete from uctzdroj.trans_dc" + G.G_ROK + " where " + cPrenosy);
 	}
@@ -307,6 +307,25 @@ public class Part025Tests : IDisposable
 		((ListView)oSub.GetControl("LISTVIEWDAN9")).SelectItem(1);
 		User.Press(oSub, "BTNSEP");
 		Assert.True(1 == Pocet("trans_dc", "popisdc like '(Predpis 133% za 9.mesiac%' and suma=10.25"), string.Join(" | ", aOznamy));
+	}
+
+	// the fees' window refuses a posted month of a fee: September's first fee pressed again is blocked by what it posted, while the
+	// month's other fee posts its whole sum; and Máj after the II. quarter (the May document) was posted is blocked by the quarter
+	[Fact]
+	public void OknoPoplatky2015_PostedMonth_MonthOfPostedQuarter_AreBlocked()
+	{
+		Sql("insert into doklady (rodcis, a_rok, datdokl, druh, kspopl, suma) values (25002, '" + G.G_ROK + "', '" + G.G_ROK + "-09-10', '6', 'RYB', 10.25), (25003, '"
+			+ G.G_ROK + "', '" + G.G_ROK + "-09-10', '6', 'JAS', 5), (25004, '" + G.G_ROK + "', '" + G.G_ROK + "-05-10', '6', 'RYB', 10.25)");
+		var oSub = Okno<W_MesPredpisHlavnyPoplatok2015, W_MesPredpisSubPoplatok2015>("W MesPredpisHlavnyPoplatok2015");
+		foreach (var (nMes, nPolozka, cTlacidlo) in new[] { (9, 1, "BTNSEP"), (9, 1, "BTNSEP"), (9, 2, "BTNSEP"), (5, 1, "BTNKVARTAL2"), (5, 1, "BTNMAJ") })
+		{
+			((ListView)oSub.GetControl("LISTVIEWDAN" + nMes)).SelectItem(nPolozka);
+			User.Press(oSub, cTlacidlo);
+		}
+		Assert.True(1 == aOznamy.Count(c => c.Contains(" sa rovná zaúčtovanej sume ") && c.Contains("zaúčtovanie je blokované")), string.Join(" | ", aOznamy));
+		Assert.Contains("Upozornenie: Predpis 133 za II.kvartál je zaúčtovaný sumou 10.25, zaúčtovanie je blokované.", aOznamy);
+		Assert.Equal(new[] { 1, 1, 1, 0 }, new[] { "133 za 9.mesiac%' and suma=10.25", "JAS za 9.mesiac%' and suma=5", "133 za II.kvartál%' and suma=10.25",
+			"133 za 5.mesiac%'" }.Select(c => Pocet("trans_dc", "popisdc like '(Predpis " + c)));
 	}
 
 	// a fee of the code list without text and accounts is listed, and its transfer is refused without posting

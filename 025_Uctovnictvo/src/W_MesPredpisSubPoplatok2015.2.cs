@@ -34,6 +34,7 @@ public partial class W_MesPredpisSubPoplatok2015 : DataWindow
 		{
 			suma = (__Float)oLV.GetValue(ControlSymbols.Amount);
 			ks = (string)oLV.GetValue(ControlSymbols.ConstantSymbol);
+			ZauctovanyMesiac(2, ks);
 			popis = (string)oLV.GetValue(ControlSymbols._popis);
 			ksPopl = (string)oLV.GetValue(ControlSymbols._kspopl);
 
@@ -141,6 +142,7 @@ public partial class W_MesPredpisSubPoplatok2015 : DataWindow
 		{
 			suma = (__Float)oLV.GetValue(ControlSymbols.Amount);
 			ks = (string)oLV.GetValue(ControlSymbols.ConstantSymbol);
+			ZauctovanyMesiac(1, ks);
 			ksPopl = (string)oLV.GetValue(ControlSymbols._kspopl);
 			popis = (string)oLV.GetValue(ControlSymbols._popis);
 

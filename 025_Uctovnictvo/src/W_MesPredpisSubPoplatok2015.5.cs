@@ -35,6 +35,7 @@ public partial class W_MesPredpisSubPoplatok2015 : DataWindow
 
 		nSum = (__Float)oLVI.GetValue(ControlSymbols.Amount);
 		cKS = (string)oLVI.GetValue(ControlSymbols.ConstantSymbol);
+		ZauctovanyMesiac(5, cKS);
 		cPopis = (string)oLVI.GetValue(ControlSymbols._popis);
 		cKSPopl = (string)oLVI.GetValue(ControlSymbols._kspopl);
 
@@ -137,6 +138,7 @@ public partial class W_MesPredpisSubPoplatok2015 : DataWindow
 
 		nSum = (__Float)oLVI.GetValue(ControlSymbols.Amount);
 		cKS = (string)oLVI.GetValue(ControlSymbols.ConstantSymbol);
+		ZauctovanyMesiac(3, cKS);
 		cPopis = (string)oLVI.GetValue(ControlSymbols._popis);
 		cKSPopl = (string)oLVI.GetValue(ControlSymbols._kspopl);
 

@@ -35,6 +35,7 @@ public partial class W_MesPredpisSubPoplatok2015 : DataWindow
         // difference.
         nSuma = (__Float)oItem.GetValue(ControlSymbols.Amount);
         cKonsS = (string)oItem.GetValue(ControlSymbols.ConstantSymbol);
+        ZauctovanyMesiac(11, cKonsS);
         cPOPIS = (string)oItem.GetValue(ControlSymbols.Description);
         cKspopl = (string)oItem.GetValue(ControlSymbols.FeeConstantSymbol);
 
@@ -135,7 +136,6 @@ public partial class W_MesPredpisSubPoplatok2015 : DataWindow
         string cPOPIS = "";
         ListViewItem oItem;
         var oDCListViewDan = (ListView)RT.IVarGet(this, "oDCListViewDan" + nMes);
-        __Float UCT_POKUTA = (__Float)RT.IVarGet(this, "UCT_POKUTA" + nMes);
         if (__Usual.__InexactEquals(oDCListViewDan.ItemCount, (__Usual)0))
         {
             OZT("Upozornenie", "Žiadny predpis pre " + cMes);
@@ -150,6 +150,8 @@ public partial class W_MesPredpisSubPoplatok2015 : DataWindow
 
         nSuma = (__Float)oItem.GetValue(ControlSymbols.Amount);
         cKonsS = (string)oItem.GetValue(ControlSymbols.ConstantSymbol);
+        ZauctovanyMesiac(nMes, cKonsS);
+        __Float UCT_POKUTA = (__Float)RT.IVarGet(this, "UCT_POKUTA" + nMes);
         cPOPIS = (string)oItem.GetValue(ControlSymbols.Description);
         cKspopl = (string)oItem.GetValue(ControlSymbols.FeeConstantSymbol);
 

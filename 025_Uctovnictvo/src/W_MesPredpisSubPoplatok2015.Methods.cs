@@ -241,6 +241,7 @@ public partial class W_MesPredpisSubPoplatok2015 : VO.DataWindow
 		// total.
 		nSuma = (__Float)oListViewItem.GetValue(ControlSymbols.Amount);
 		cKS = (string)oListViewItem.GetValue(ControlSymbols.ConstantSymbol);
+		ZauctovanyMesiac(4, cKS);
 		cPopis = (string)oListViewItem.GetValue(ControlSymbols._popis);
 		cKSPOPL = (string)oListViewItem.GetValue(ControlSymbols._kspopl);
 

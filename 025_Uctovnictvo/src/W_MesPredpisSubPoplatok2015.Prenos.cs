@@ -92,4 +92,20 @@ public partial class W_MesPredpisSubPoplatok2015
 		IVarPut(__Usual.ToObject(Owner), "SumaUct", nCelkom);
 		return __Usual._NIL;
 	}
+
+	/// <summary>ZauctovanyMesiac(nMes, cKS): what the fee cKS already posted for month nMes (its lines "(Predpis cKS za nMes.mesiac ..." in the
+	/// lists above) into the posted sum the month's button compares with, UCT_SUMAnMes_02 (a fine's UCT_POKUTAnMes), as the 2013/2019 windows'
+	/// NaplnListViewUct sums a month's postings of a kind, so a posted month of a fee is refused and another fee of the month is not.</summary>
+	private void ZauctovanyMesiac(int nMes, string cKS)
+	{
+		__Float nSuma = 0;
+		for (int i = 1; i <= 12; i++)
+		{
+			foreach (ListViewItem o in ((ListView)GetControl("LISTVIEWUCT" + i.ToString())).GetAllItems())
+			{
+				nSuma += AsString(o.GetValue(ControlSymbols._popis)).StartsWith("(Predpis " + AllTrim(cKS) + " za " + nMes.ToString() + ".mesiac") ? (__Float)o.GetValue(ControlSymbols.Amount) : 0;
+			}
+		}
+		IVarPut(this, At("pokuta", Lower(cKS)) != 0 ? "UCT_POKUTA" + nMes.ToString() : "UCT_SUMA" + nMes.ToString() + "_02", nSuma);
+	}
 }

@@ -29,6 +29,7 @@ partial class W_MesPredpisSubPoplatok2015
 
 			nRozdiel = (__Float)oItemAug.GetValue(ControlSymbols.Amount);
 			cKS = (string)oItemAug.GetValue(ControlSymbols.ConstantSymbol);
+			ZauctovanyMesiac(8, cKS);
 			cKontoSZ = (string)oItemAug.GetValue(ControlSymbols.Description);
 			cVS = (string)oItemAug.GetValue(ControlSymbols.FeeConstantSymbol);
 			// An item counts as a fine when its constant-symbol text contains "pokuta" in any
@@ -138,6 +139,7 @@ partial class W_MesPredpisSubPoplatok2015
 
 			nRozdiel = (__Float)oItemDec.GetValue(ControlSymbols.Amount);
 			cKS = (string)oItemDec.GetValue(ControlSymbols.ConstantSymbol);
+			ZauctovanyMesiac(12, cKS);
 			cKontoSZ = (string)oItemDec.GetValue(ControlSymbols.Description);
 			cVS = (string)oItemDec.GetValue(ControlSymbols.FeeConstantSymbol);
 			// The same case-insensitive "pokuta" test as in August picks which posted sum is

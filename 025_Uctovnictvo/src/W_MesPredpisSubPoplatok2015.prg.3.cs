@@ -17,6 +17,11 @@ public partial class W_MesPredpisSubPoplatok2015 : DataWindow
 
 		string dic = "";
 
+		// A month of a quarter that posted the fee is refused, as in the 2013/2019 windows.
+		if (pMesiac <= 12 && Uctovnictvo.Functions.ZauctovanyKvartalMesiaca(this, pMesiac, pKS))
+		{
+			return false;
+		}
 		string sText = "Chceš prenos predpisu " + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(pSuma)) + " do účtovníctva za ";
 		if (pMesiac == 13)
 			sText += "I.kvartál " + Global.Functions.G_ROK;

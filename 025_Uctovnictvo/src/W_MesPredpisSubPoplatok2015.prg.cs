@@ -33,6 +33,7 @@ public partial class W_MesPredpisSubPoplatok2015 : DataWindow
 
         nRozdiel = (__Float)oLI.GetValue(ControlSymbols.Amount);
         cKS = (string)oLI.GetValue(ControlSymbols.ConstantSymbol);
+        ZauctovanyMesiac(7, cKS);
         cPopis = (string)oLI.GetValue(ControlSymbols.Description);
         cKSPopl = (string)oLI.GetValue(ControlSymbols.FeeConstantSymbol);
 
@@ -148,6 +149,7 @@ public partial class W_MesPredpisSubPoplatok2015 : DataWindow
 
         nRozdiel = (__Float)oLI.GetValue(ControlSymbols.Amount);
         cKS = (string)oLI.GetValue(ControlSymbols.ConstantSymbol);
+        ZauctovanyMesiac(6, cKS);
         cPopis = (string)oLI.GetValue(ControlSymbols.Description);
         cKSPopl = (string)oLI.GetValue(ControlSymbols.FeeConstantSymbol);
 
