@@ -277,6 +277,26 @@ public class Part014Tests : IDisposable
 		Assert.Equal("20.00|12.00", Riadky());
 	}, PLAN423, PLATBA423.Replace(", 25, ", ", 50, "), PLATBA423.Replace("10:00:02.423", "10:00:03.423").Replace("Platba 423", "Platba 423b").Replace(", 25, ", ", 10, "));
 
+	/// <summary>After the split pairing the payment's form, moved by Rôzne > Koniec súboru to the paired part (kind 6) and by Späť to the
+	/// second payment, shows each row's state and lock: the new part "Rozdelený-nový" with its amount locked, the second payment neither
+	/// split nor locked, so the amount typed there is written (the steps kept the state of the row opened and the lock of the paired part).</summary>
+	[Fact]
+	public void Uhrady_EditForm_Steps_ShowTheStateAndLockOfTheRowMovedTo() => Poplatnik423(() =>
+	{
+		DialogWindow.ShowHook = d => { if (d is Dialog1) { User.Type(d, "HODNOTA", "30"); User.Press(d, "PBOK"); } };
+		var oForm = (PaymentsWindow)User.Menu(Otvor<PaymentsWindow>("Pom uhrady"), "Rôzne", "Oprava");
+		User.Menu(oForm, "Užívateľ", "2");
+		string Stav() => User.Control(oForm, "PAR").TextValue.Trim() + "|" + User.Control(oForm, "SUMA").__Control.Enabled;
+		Assert.Equal("Rozdelený-pôv.|True", Stav());
+		User.Menu(oForm, "Rôzne", "Koniec súboru");
+		Assert.Equal("Rozdelený-nový|False", Stav());
+		User.Menu(oForm, "Rôzne", "Späť");
+		Assert.Equal("|True", Stav());
+		User.Type(oForm, "SUMA", "12");
+		User.Menu(oForm, "Okno", "OK");
+		Assert.Equal(12.0, (double)U.SelectValueNumeric("uhrady", "suma", "id='01.01.2026  10:00:03.423'"));
+	}, PLAN423, PLATBA423.Replace(", 25, ", ", 50, "), PLATBA423.Replace("10:00:02.423", "10:00:03.423").Replace("Platba 423", "Platba 423b").Replace(", 25, ", ", 10, "));
+
 	/// <summary>The payment's form shows the payer's receivables and payments in its grids: their cells' values, drawn in the cells.</summary>
 	[Fact]
 	public void Uhrady_EditForm_GridsShowInstalmentsAndPayments() => Poplatnik423(() =>

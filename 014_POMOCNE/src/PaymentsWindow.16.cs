@@ -213,7 +213,7 @@ public partial class PaymentsWindow : VO.DataWindow
         {
             XSharp.RT.Functions.Send(Server, "Skip");
             StavRiadok();
-            if (oAktBrowser != null) NaplnOkno();	// the edit form shows the record moved to (its OK writes what it shows there)
+            if (oAktBrowser != null) { NaplnOkno(); PridajListBoxy(); }	// the edit form shows the record moved to, its state and its payer's receivables (its OK writes what it shows there)
             // Focus returns to the browser only in list view; in form view the focused control
             // keeps it.
             if ((__Symbol)CurrentView == new __Symbol("BROWSEVIEW"))
@@ -229,7 +229,7 @@ public partial class PaymentsWindow : VO.DataWindow
     {
         XSharp.RT.Functions.Send(Server, "GoTop");
         StavRiadok();
-        if (oAktBrowser != null) NaplnOkno();	// the edit form shows the record moved to (its OK writes what it shows there)
+        if (oAktBrowser != null) { NaplnOkno(); PridajListBoxy(); }	// the edit form shows the record moved to, its state and its payer's receivables (its OK writes what it shows there)
         return this;
     }
 
@@ -238,7 +238,7 @@ public partial class PaymentsWindow : VO.DataWindow
     {
         XSharp.RT.Functions.Send(Server, "GoBottom");
         StavRiadok();
-        if (oAktBrowser != null) NaplnOkno();	// the edit form shows the record moved to (its OK writes what it shows there)
+        if (oAktBrowser != null) { NaplnOkno(); PridajListBoxy(); }	// the edit form shows the record moved to, its state and its payer's receivables (its OK writes what it shows there)
 
         return this;
     }
@@ -288,7 +288,7 @@ public partial class PaymentsWindow : VO.DataWindow
         }
 
         StavRiadok();
-        if (oAktBrowser != null) NaplnOkno();	// the edit form shows the record moved to (its OK writes what it shows there)
+        if (oAktBrowser != null) { NaplnOkno(); PridajListBoxy(); }	// the edit form shows the record moved to, its state and its payer's receivables (its OK writes what it shows there)
         if ((__Symbol)CurrentView == new __Symbol("BROWSEVIEW"))
         {
             XSharp.RT.Functions.Send(Browser, "SetFocus");

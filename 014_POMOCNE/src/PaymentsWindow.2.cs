@@ -257,10 +257,14 @@ public partial class PaymentsWindow : VO.DataWindow
         // logical value.
         this.CheckCorrect.Value = XSharp.__Usual.__InexactEquals(ServerField("prav"), ".T.");
         this.oDCsuma.Value = ServerField("suma");
-        // A payment with a type (druh) set has its amount locked on the form.
+        // A payment with a type (druh) set has its amount locked on the form (one without, a step moves to, has it open).
         if (XSharp.RT.Functions.Len(XSharp.Core.Functions.AllTrim((string)ServerField("druh"))) != 0)
         {
             this.oDCsuma.Disable();
+        }
+        else
+        {
+            this.oDCsuma.Enable();
         }
         // A NIL byty is read as the whole breakdown being absent, so all parts are shown as zero.
         if (XSharp.RT.Functions.IsNil(ServerField("byty")))
