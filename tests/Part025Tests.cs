@@ -328,6 +328,24 @@ public class Part025Tests : IDisposable
 			"133 za 5.mesiac%'" }.Select(c => Pocet("trans_dc", "popisdc like '(Predpis " + c)));
 	}
 
+	// the fees' window refuses a posted quarter of a fee: May's first fee (JAS) posts the II. quarter, pressed again it is blocked; the
+	// second fee (133) posts Máj, and its II. quarter is then blocked by the posted month
+	[Fact]
+	public void OknoPoplatky2015_PostedQuarter_QuarterOfPostedMonth_AreBlocked()
+	{
+		Sql("insert into doklady (rodcis, a_rok, datdokl, druh, kspopl, suma) values (25002, '" + G.G_ROK + "', '" + G.G_ROK + "-05-10', '6', 'RYB', 10.25), (25003, '"
+			+ G.G_ROK + "', '" + G.G_ROK + "-05-10', '6', 'JAS', 5)");
+		var oSub = Okno<W_MesPredpisHlavnyPoplatok2015, W_MesPredpisSubPoplatok2015>("W MesPredpisHlavnyPoplatok2015");
+		foreach (var (nPolozka, cTlacidlo) in new[] { (1, "BTNKVARTAL2"), (1, "BTNKVARTAL2"), (2, "BTNMAJ"), (2, "BTNKVARTAL2") })
+		{
+			((ListView)oSub.GetControl("LISTVIEWDAN5")).SelectItem(nPolozka);
+			User.Press(oSub, cTlacidlo);
+		}
+		Assert.True(2 == aOznamy.Count(c => c.Contains(" sa rovná zaúčtovanej sume ") && c.Contains("zaúčtovanie je blokované")), string.Join(" | ", aOznamy));
+		Assert.Equal(new[] { 1, 1, 0 }, new[] { "JAS za II.kvartál%' and suma=5", "133 za 5.mesiac%' and suma=10.25", "133 za II.kvartál%'" }
+			.Select(c => Pocet("trans_dc", "popisdc like '(Predpis " + c)));
+	}
+
 	// a fee of the code list without text and accounts is listed, and its transfer is refused without posting
 	[Fact]
 	public void OknoPoplatky2015_FeeWithoutAccounts_TransferRefused()

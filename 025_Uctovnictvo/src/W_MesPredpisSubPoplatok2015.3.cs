@@ -90,6 +90,7 @@ public partial class W_MesPredpisSubPoplatok2015 : VO.DataWindow {
             ks = selectedKs;
             popis = selectedPopis;
         }
+        ZauctovanyMesiac(15, ks);
 
         // A description counts as a fine when it contains "pokuta" in any letter case; fines are
         // compared against their own posted amount, everything else against the general quarter

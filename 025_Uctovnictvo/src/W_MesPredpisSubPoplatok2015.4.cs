@@ -152,6 +152,7 @@ public partial class W_MesPredpisSubPoplatok2015 : VO.DataWindow
             cKs = P_KS;
             cPopis = P_POPIS;
         }
+        ZauctovanyMesiac(16, cKs);
 
         __Float UCT_SUMA;
 

@@ -95,17 +95,21 @@ public partial class W_MesPredpisSubPoplatok2015
 
 	/// <summary>ZauctovanyMesiac(nMes, cKS): what the fee cKS already posted for month nMes (its lines "(Predpis cKS za nMes.mesiac ..." in the
 	/// lists above) into the posted sum the month's button compares with, UCT_SUMAnMes_02 (a fine's UCT_POKUTAnMes), as the 2013/2019 windows'
-	/// NaplnListViewUct sums a month's postings of a kind, so a posted month of a fee is refused and another fee of the month is not.</summary>
+	/// NaplnListViewUct sums a month's postings of a kind, so a posted month of a fee is refused and another fee of the month is not. A quarter
+	/// (nMes 13-16, as ExportPredpisuMes numbers it): its lines "(Predpis cKS za II.kvartál ..." and its three months' into UCT_SUMA_KVn
+	/// (UCT_POKUTA_KVn), as the 2013/2019 windows' quarter buttons add their months' postings (ZauctovaneMesiace).</summary>
 	private void ZauctovanyMesiac(int nMes, string cKS)
 	{
 		__Float nSuma = 0;
+		string[] aZa = nMes <= 12 ? new[] { nMes.ToString() + ".mesiac" } : new[] { new[] { "I", "II", "III", "IV" }[nMes - 13] + ".kvartál", 3 * nMes - 38 + ".mesiac", 3 * nMes - 37 + ".mesiac", 3 * nMes - 36 + ".mesiac" };
 		for (int i = 1; i <= 12; i++)
 		{
 			foreach (ListViewItem o in ((ListView)GetControl("LISTVIEWUCT" + i.ToString())).GetAllItems())
 			{
-				nSuma += AsString(o.GetValue(ControlSymbols._popis)).StartsWith("(Predpis " + AllTrim(cKS) + " za " + nMes.ToString() + ".mesiac") ? (__Float)o.GetValue(ControlSymbols.Amount) : 0;
+				nSuma += System.Array.Exists(aZa, c => AsString(o.GetValue(ControlSymbols._popis)).StartsWith("(Predpis " + AllTrim(cKS) + " za " + c)) ? (__Float)o.GetValue(ControlSymbols.Amount) : 0;
 			}
 		}
-		IVarPut(this, At("pokuta", Lower(cKS)) != 0 ? "UCT_POKUTA" + nMes.ToString() : "UCT_SUMA" + nMes.ToString() + "_02", nSuma);
+		bool lPokuta = At("pokuta", Lower(cKS)) != 0;
+		IVarPut(this, nMes > 12 ? (lPokuta ? "UCT_POKUTA_KV" : "UCT_SUMA_KV") + (nMes - 12).ToString() : lPokuta ? "UCT_POKUTA" + nMes.ToString() : "UCT_SUMA" + nMes.ToString() + "_02", nSuma);
 	}
 }

@@ -155,6 +155,7 @@ public partial class W_MesPredpisSubPoplatok2015 : VO.DataWindow
 			cKs = cKsPre;
 			cPopisPredpisu = cPopis;
 		}
+		ZauctovanyMesiac(13, cKs);
 		// The lowercased symbol is searched for "pokuta", which picks which already-posted total
 		// it is compared against.
 		if (XSharp.Core.Functions.At("pokuta", XSharp.Core.Functions.Lower(cKs)) != 0)

@@ -153,6 +153,7 @@ public partial class W_MesPredpisSubPoplatok2015 : VO.DataWindow
 		{
 			cKS = cKS_poplatok;
 		}
+		ZauctovanyMesiac(14, cKS);
 
 		// A kind containing "pokuta" (case-insensitive) is compared with UCT_POKUTA_KV2, every
 		// other kind with UCT_SUMA_KV2.
