@@ -34,7 +34,7 @@ public class Part025Tests : IDisposable
 		Sql("delete from uctzdroj.cispopl where ks='025'");
 		Sql("delete from doklady where rodcis between 25000 and 25999");
 		string cPrenosy = "(" + MAREC + " or popisdc like '(Predpis dzn% za I.kvartál%' and suma=120.5 or popisdc like '(Predpis 133% za %' and suma=10.25"
-			+ " or popisdc like '(Predpis 31% za 5.mesiac%' and suma=24 or popisdc like '(Predpis JAS za %' and suma=5 or popisdc like '(Predpis dzn% za %' and suma in (80, 33, 41, 42))";
+			+ " or popisdc like '(Predpis 31% za %' and suma in (24, 30, 20, 50) or popisdc like '(Predpis JAS za %' and suma=5 or popisdc like '(Predpis dzn% za %' and suma in (80, 33, 41, 42))";
 		Sql("delete from uctzdroj.trans_hl" + G.G_ROK + " where id in (select idhldc from uctzdroj.trans_dc" + G.G_ROK + " where " + cPrenosy + ")");
 		Sql("delete from uctzdroj.trans_dc" + G.G_ROK + " where " + cPrenosy);
 	}
@@ -184,6 +184,41 @@ public class Part025Tests : IDisposable
 		}
 		finally { G.G_INDKS = aKS; }
 	}
+
+	// the base window of the dog tax (the settings' KS 31) with dog documents of the given dates and sums
+	private static void VOknePsov(string cDoklady, Action<W_MesPredpisSub> a)
+	{
+		Sql("insert into doklady (rodcis, a_rok, datdokl, druh, kspopl, suma, pes) values " + cDoklady);
+		string[] aKS = G.G_INDKS;
+		G.G_INDKS = new[] { "31" };
+		try { a(Okno<W_MesPredpisHlavny, W_MesPredpisSub>("W MesPredpisHlavny")); }
+		finally { G.G_INDKS = aKS; }
+	}
+
+	// the base window refuses a month of a posted quarter, as the 2013/2019 windows do: after 2. štvrťrok was posted, Máj posts nothing
+	[Fact]
+	public void OknoZakladne_MonthOfPostedQuarter_IsBlocked() => VOknePsov("(25004, '" + G.G_ROK + "', '" + G.G_ROK + "-05-10', '6', '31', 24, 24)", oSub =>
+	{
+		((ListView)oSub.GetControl("LISTVIEWDAN5")).SelectItem(1);
+		User.Press(oSub, "BTNKVARTAL2");
+		Assert.True(1 == Pocet("trans_dc", "popisdc like '(Predpis 31% za II.kvartál%' and suma=24"), string.Join(" | ", aOznamy));
+		User.Press(oSub, "BTNMAJ");
+		Assert.Contains("Upozornenie: Predpis 31 za II.kvartál je zaúčtovaný sumou 24.00, zaúčtovanie je blokované.", aOznamy);
+		Assert.Equal(0, Pocet("trans_dc", "popisdc like '(Predpis 31% za 5.mesiac%'"));
+	});
+
+	// the base window's quarter counts its months already posted: after Január (30) was posted, 1. štvrťrok posts only February's 20
+	[Fact]
+	public void OknoZakladne_QuarterOfPostedMonth_PostsTheRest() => VOknePsov("(25004, '" + G.G_ROK + "', '" + G.G_ROK + "-01-10', '6', '31', 30, 30), (25005, '"
+		+ G.G_ROK + "', '" + G.G_ROK + "-02-10', '6', '31', 20, 20)", oSub =>
+	{
+		((ListView)oSub.GetControl("LISTVIEWDAN1")).SelectItem(1);
+		User.Press(oSub, "BTNJANUAR");
+		User.Press(oSub, "BTNKVARTAL1");
+		Assert.True(aOznamy.Contains("Chceš pokračovať ?: Suma dokladov dane/poplatku 50 sa nerovná zaúčtovanej sume 30.00, chceš zaúčtovať rozdiel 20.00 ?"), string.Join(" | ", aOznamy));
+		Assert.Equal(new[] { 1, 1, 0 }, new[] { "1.mesiac%' and suma=30", "I.kvartál%' and suma=20", "I.kvartál%' and suma=50" }
+			.Select(c => Pocet("trans_dc", "popisdc like '(Predpis 31% za " + c)));
+	});
 
 	// the transfer window names its months, quarters and totals, and each month's two lists stand beside its button
 	[Fact]

@@ -91,7 +91,7 @@ public partial class W_MesPredpisSub : VO.DataWindow {
 
         __Float bookedAmount;
         // Only pokuta and penále codes have their own booked totals; any other code is compared
-        // with the general first-quarter sum.
+        // with the general first-quarter sum and what the quarter's months booked.
         if (CoreFunctions.At("pokuta", CoreFunctions.Lower(kindCode)) != 0u) {
             bookedAmount = UCT_POKUTA_KV1;
         }
@@ -99,7 +99,7 @@ public partial class W_MesPredpisSub : VO.DataWindow {
             bookedAmount = UCT_PENALE_KV1;
         }
         else {
-            bookedAmount = UCT_SUMA_KV1;
+            bookedAmount = UCT_SUMA_KV1 + UCT_SUMA1 + UCT_SUMA2 + UCT_SUMA3;
         }
 
         // With nothing booked yet the full document total is exported without asking.

@@ -130,6 +130,8 @@ public partial class W_MesPredpisSub : DataWindow
         {
             cKS = cKontrola;
         }
+        // the general quarter sum counts what the quarter's months posted too, as in the 2013/2019 windows
+        __Float UCT_SUMA_KV2 = this.UCT_SUMA_KV2 + UCT_SUMA4 + UCT_SUMA5 + UCT_SUMA6;
         if (Core.At("pokuta", Core.Lower(cKS)) != 0)
         {
             if (UCT_POKUTA_KV2 != (__Float)0)

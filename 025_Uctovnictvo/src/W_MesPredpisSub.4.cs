@@ -213,7 +213,8 @@ public partial class W_MesPredpisSub : VO.DataWindow
         }
         else
         {
-            // Any other kind is compared with the general posted total for the quarter.
+            // Any other kind is compared with the general posted total for the quarter and its months.
+            __Float UCT_SUMA_KV3 = this.UCT_SUMA_KV3 + UCT_SUMA7 + UCT_SUMA8 + UCT_SUMA9;
             lPenale = UCT_SUMA_KV3 != 0.0;
             if (lPenale)
             {

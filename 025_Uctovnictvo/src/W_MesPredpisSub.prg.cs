@@ -237,6 +237,8 @@ public partial class W_MesPredpisSub : VO.DataWindow
 			}
 			else
 			{
+				// the general quarter sum counts what the quarter's months posted too, as in the 2013/2019 windows
+				__Float UCT_SUMA_KV4 = this.UCT_SUMA_KV4 + UCT_SUMA10 + UCT_SUMA11 + UCT_SUMA12;
 				if (UCT_SUMA_KV4 != 0)
 				{
 					sumadb = suma4;

@@ -53,6 +53,11 @@ using Acct = Uctovnictvo.Functions;
 			string cPopis = "";
 			SQLSelect oSql;
 
+			// A month of a quarter that posted the fee is refused, as in the 2013/2019 windows.
+			if (pMesiac <= 12 && Acct.ZauctovanyKvartalMesiaca(this, pMesiac, pKS))
+			{
+				return false;
+			}
 			// Months 13–16 name a quarter; any other month is shown zero-padded to two digits.
 			cOZNAM = "Chceš prenos predpisu " + Core.AllTrim(RT.Str(pSuma)) + " do účtovníctva za ";
 			if (pMesiac == 13)
