@@ -207,6 +207,15 @@ public class Part025Tests : IDisposable
 		Assert.Equal(0, Pocet("trans_dc", "popisdc like '(Predpis 31% za 5.mesiac%'"));
 	});
 
+	// a III. quarter's posting is dated the quarter's last day, 30/09
+	[Fact]
+	public void OknoZakladne_ThirdQuarter_DatedSeptemberThirtieth() => VOknePsov("(25004, '" + G.G_ROK + "', '" + G.G_ROK + "-09-10', '6', '31', 24, 24)", oSub =>
+	{
+		((ListView)oSub.GetControl("LISTVIEWDAN9")).SelectItem(1);
+		User.Press(oSub, "BTNKVARTAL3");
+		Assert.Equal(1, Pocet("trans_dc", "popisdc like '(Predpis 31% za III.kvartál%' and suma=24 and datum='30/09/" + G.G_ROK + "'"));
+	});
+
 	// the base window's quarter counts its months already posted: after Január (30) was posted, 1. štvrťrok posts only February's 20
 	[Fact]
 	public void OknoZakladne_QuarterOfPostedMonth_PostsTheRest() => VOknePsov("(25004, '" + G.G_ROK + "', '" + G.G_ROK + "-01-10', '6', '31', 30, 30), (25005, '"

@@ -62,7 +62,7 @@ public partial class W_MesPredpisSub2019 : VO.DataWindow
 		else if (pMesiac == 12) { cDenM = "31"; cDenMin = "12"; }
 		else if (pMesiac == 13) { cDenM = "31"; cDenMin = "03"; }
 		else if (pMesiac == 14) { cDenM = "30"; cDenMin = "06"; }
-		else if (pMesiac == 15) { cDenM = "31"; cDenMin = "09"; }
+		else if (pMesiac == 15) { cDenM = "30"; cDenMin = "09"; }
 		else if (pMesiac == 16) { cDenM = "31"; cDenMin = "12"; }
 
 		string UCT_ID = Core.AllTrim((string)SelectValueString("paramsamo", "hodnota", G_RokPodmienka + " and kod='UCT_ID'"));

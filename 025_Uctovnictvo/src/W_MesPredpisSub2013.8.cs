@@ -146,7 +146,7 @@ public partial class W_MesPredpisSub2013 : DataWindow
 		}
 		else if (pMesiac == 15) // prevod z III.Q
 		{
-			ACT_DEN = "31";
+			ACT_DEN = "30";
 			ACT_MES = "09";
 		}
 		else if (pMesiac == 16) // prevod z IV.Q

@@ -61,7 +61,7 @@ public partial class W_MesPredpisSubPoplatok2015 : DataWindow
 		else if (pMesiac == 12) { den = "31"; mesiac = "12"; }
 		else if (pMesiac == 13) { den = "31"; mesiac = "03"; }
 		else if (pMesiac == 14) { den = "30"; mesiac = "06"; }
-		else if (pMesiac == 15) { den = "31"; mesiac = "09"; }
+		else if (pMesiac == 15) { den = "30"; mesiac = "09"; }
 		else if (pMesiac == 16) { den = "31"; mesiac = "12"; }
 
 		string druhDokladu = XSharp.Core.Functions.AllTrim((string)UTILDZN.Functions.SelectValueString("paramsamo", "hodnota", Global.Functions.G_RokPodmienka + " and kod='UCT_ID'"));
@@ -140,7 +140,7 @@ public partial class W_MesPredpisSubPoplatok2015 : DataWindow
 		else
 		{
 			// The posting date is the last day of the requested month. For a quarter code (13-16)
-			// it is the quarter's last day, e.g. 15 gives "31/09/" + rok.
+			// it is the quarter's last day, e.g. 15 gives "30/09/" + rok.
 			stDatum = den + "/" + mesiac + "/" + rok;
 			endkey = rok + mesiac;
 		}

@@ -166,7 +166,7 @@ using Acct = Uctovnictvo.Functions;
 			}
 			else if (pMesiac == 15)
 			{
-				cDatVyh = "31";
+				cDatVyh = "30";
 				cDatVyhM = "09";
 			}
 			else if (pMesiac == 16)
