@@ -304,6 +304,24 @@ public class Part023Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
+	/// <summary>OK of the machines' edit form opened on the second row: the list stands on that row again.</summary>
+	[Fact]
+	public void MachineList_EditFormsOK_TheListStaysOnTheRowSaved()
+	{
+		User.Sql("insert into autpred (tmst, rodcis, rodcis1, priezvisko, ks, prav) values ('01.02.2026  10:00:07.023', " + VS + ", 1, 'Test023', '23', '.F.'), "
+			+ "('01.02.2026  10:00:08.023', " + VS + ", 2, 'Test023', '23', '.F.')");
+		var oZoznam = (VO.DataWindow)User.Menu(User.Shell, "Poplatky", "W Autpred2013");
+		var oGrid = ((VO.DataBrowser)oZoznam.Browser).Grid;
+		oGrid.CurrentCell = oGrid.Rows[1].Cells[0];	// the user picks the second record
+		var oOprava = User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Type(oOprava, "pozn", "druhy");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal(1, Pocet("autpred", "tmst='01.02.2026  10:00:08.023' and pozn='druhy'"));
+		Assert.Equal("01.02.2026  10:00:08.023", AllTrim(AsString(IVarGet(__Usual.ToObject(oZoznam.Server), "tmst"))));
+		Assert.Equal(1, oGrid.CurrentCell.RowIndex);
+		oZoznam.EndWindow();
+	}
+
 	[Fact]
 	public void PesOkno_PayerWithoutRecord_OffersNewOneAndInsertsIt()
 	{

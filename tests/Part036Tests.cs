@@ -40,6 +40,7 @@ public class Part036Tests : IDisposable
 		User.Sql("delete from koef where rok='2026' and skratka='SMK' and popis like '%036'");
 		User.Sql("delete from stocne2026 where rodcis between 36000 and 36999");
 		User.Sql("delete from pes2026 where rodcis between 36000 and 36999");
+		User.Sql("delete from odpady_zoznam2026 where vla_tmst='T036-2'");
 		User.Sql("delete from uhrady where rodcis between 36000 and 36999");
 		User.Sql("delete from koef where rok='2026' and skratka='SME' and druh like '036%'");
 		G.G_VERSION = cVerzia; G.G_ROK = cRok; G.G_FORMAT = aFormat; G.G_FORMAT_BEZ_ROK = aFormatBezRoku;
@@ -314,14 +315,7 @@ public class Part036Tests : IDisposable
 	[Fact]
 	public void SewageListsFilter_ThenNavrat_TheWasteListOpenedAfterIsNotFiltered()
 	{
-		User.Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, konstav, ks) values ('T036-S6', 36001, 1, 'Test036', 80, '38'), ('T036-S7', 36001, 2, 'Test036', 95, '38')");
-		G.G_VERSION = "EvlaDor";
-		var oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");	// the Filter's list reads the register's switch of all payers
-		G.G_RODCIS = RODCIS;
-		var oZoznam = (DataWindow)Zoznam("W StocneEvlaDor");
-		var oGrid = ((VO.DataBrowser)__Usual.ToObject(oZoznam.Browser)).Grid;
-		oGrid.CurrentCell = oGrid.Rows[0].Cells[oGrid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().First(c => c.HeaderText == "KONSTAV").Index];
-		var oFilter = (DataWindow)User.Menu(oZoznam, "Hľadanie", "Filter");
+		var oFilter = FilterStocneho("konstav", out Window oRegister);
 		Assert.Equal(1, ((SQLSelect)oFilter.Server).RecCount);
 		User.Menu(oFilter, "Hľadanie", "Návrat");
 		User.Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko) values ('01.02.2026  10:00:01.036', 36001, 1, 'Test036')");
@@ -478,6 +472,53 @@ public class Part036Tests : IDisposable
 		User.Sql("delete from odpady_zoznam2026 where vla_tmst='T036-1'");
 		oOprava.EndWindow();
 		oZoznam.EndWindow();
+	}
+
+	/// <summary>Rôzne's steps of the Dratadex edit form move the list's row and show it, with its household; OK writes the row shown.</summary>
+	[Fact]
+	public void EditForm_Steps_ShowTheRowMovedToWithItsHousehold_OKWritesIt()
+	{
+		User.Sql("insert into odpady2026 (tmst, rodcis, rodcis1, priezvisko, typ_odpad, pocetnadob, ks) values ('T036-2', 36001, 2, 'Test036', '120 l 036', 3, '32')");
+		User.Sql("insert into odpady_zoznam2026 (vla_tmst, priezv, meno) values ('T036-2', 'Druha', 'Eva')");
+		var oOprava = Oprava("W OdpadyDratadex", out Window oZoznam);
+		string cKroky = "";
+		foreach (string cKrok in new[] { "Koniec súboru", "Začiatok súboru", "Dopredu", "Späť", "Dopredu" })
+		{
+			User.Menu(oOprava, "Rôzne", cKrok);
+			cKroky += XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(User.Control(oOprava, "RODCIS1").Value)) + ((ListView)User.Control(oOprava, "ZOZNAMVIEW")).ItemCount + " ";
+		}
+		Assert.Equal("21 10 21 10 21 ", cKroky);	// the row's number and its household's count
+		User.Type(oOprava, "POZN", "druhy");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal(1, (int)U.SelectPocet("odpady2026", "tmst='T036-2' and pozn='druhy'"));
+		Assert.Equal(1, (int)U.SelectPocet("odpady2026", "tmst='T036-1' and coalesce(pozn, '')=''"));
+		oZoznam.EndWindow();
+	}
+
+	/// <summary>Hľadanie > Filter of the sewage list on its meter reading, then the bio-waste list: it shows the payer's rows, unfiltered.</summary>
+	[Fact]
+	public void SewageListsFilter_ThenTheBioWasteList_IsNotFiltered()
+	{
+		var oFilter = FilterStocneho("pocstav", out Window oRegister);
+		var oBio = (DataWindow)Zoznam("W BioOdpadyWeldeTec");
+		Assert.DoesNotContain("pocstav", cSprava);
+		Assert.Equal(1, ((SQLSelect)oBio.Server).RecCount);
+		oBio.EndWindow();
+		oFilter.EndWindow();
+		oRegister.EndWindow();
+	}
+
+	/// <summary>Hľadanie > Filter of the EvlaDor sewage list of two rows (the register open) on the reading cStav of its first row.</summary>
+	private static DataWindow FilterStocneho(string cStav, out Window oRegister)
+	{
+		User.Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, " + cStav + ", ks) values ('T036-S6', 36001, 1, 'Test036', 80, '38'), ('T036-S7', 36001, 2, 'Test036', 95, '38')");
+		G.G_VERSION = "EvlaDor";
+		oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");	// the Filter's list reads the register's switch of all payers
+		G.G_RODCIS = RODCIS;
+		var oZoznam = (DataWindow)Zoznam("W StocneEvlaDor");
+		var oGrid = ((VO.DataBrowser)__Usual.ToObject(oZoznam.Browser)).Grid;
+		oGrid.CurrentCell = oGrid.Rows[0].Cells[oGrid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().First(c => c.HeaderText == cStav.ToUpper()).Index];
+		return (DataWindow)User.Menu(oZoznam, "Hľadanie", "Filter");
 	}
 
 	[Fact]

@@ -81,7 +81,7 @@ public partial class W_Autpred2013 : DataWindow
 		BolaZmena = false;
 		__Usual oZoznam = oAktBrowser;
 		EndWindow();
-		return Util.SP4_ReOpenPoplatokOkno(__Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual.ToObject(oZoznam));
+		return Util.SP4_ReOpenPoplatokOkno(__Usual._NIL, P_MainTMST, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual.ToObject(oZoznam));	// the list again on the row saved
 	}
 
 	public virtual __Usual OpenSub_AutPredOkno(params __Usual[] x) => oSFSub_Autpred.Otvor(x.Length > 0 ? x[0] : __Usual._NIL, x.Length > 1 ? x[1] : __Usual._NIL);

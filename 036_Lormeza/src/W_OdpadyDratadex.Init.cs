@@ -107,6 +107,11 @@ public partial class W_OdpadyDratadex : VO.DataWindow
 	public virtual __Usual btnNuluj(params __Usual[] x) => Lormeza.Functions.btnNuluj(oDCpriezv1, oDCmeno1, oDCdatnar1, oDCulica1, oDCrc, oDCpoznamka);
 
 	public virtual __Usual NaplnZoznam(__Usual cTmst) => Lormeza.Functions.NaplnZoznam(cTmst, oDCZoznamView);
+	/// <summary>The edit form shows the list's row moved to (Rôzne steps): its fields, read as the form opens, and the row's household list.</summary>
+	public virtual __Usual NaplnOpravu() { Use(Server); Use(__Usual._NIL); return NaplnZoznam(XSharp.RT.Functions.Send(Server, "FIELDGET", FieldSymbols._tmst)); }
+
+	/// <summary>The edit form (opened with the list as uExtra, without a server of its own) works on the list's row: its commands read the list's server.</summary>
+	public override __Usual Server { get => base.Server.IsNil && oAktBrowser != null && oAktBrowser != this ? XSharp.RT.Functions.IVarGet(oAktBrowser, "Server") : base.Server; set => base.Server = value; }
 
 	/// <summary>Talrivik from 2025 on: the 2024 rules with the year's rates from the rate table.</summary>
 	public virtual __Usual prepocetDaneTalrivik2025(params __Usual[] x) => prepocetDaneTalrivik2024(x);

@@ -582,6 +582,7 @@ public partial class W_OdpadyDratadex : VO.DataWindow
             Send(Server, "Skip", -1);
         }
         StavRiadok();
+        if (oAktBrowser != null) NaplnOpravu();	// the edit form shows the record moved to (its OK writes what it shows there)
         if ((__Symbol)CurrentView == FieldSymbols._browseview)
         {
             Send(Browser, "SetFocus");
@@ -594,6 +595,7 @@ public partial class W_OdpadyDratadex : VO.DataWindow
     {
         Send(Server, "GoTop");
         StavRiadok();
+        if (oAktBrowser != null) NaplnOpravu();	// the edit form shows the record moved to (its OK writes what it shows there)
         return this;
     }
 
@@ -602,6 +604,7 @@ public partial class W_OdpadyDratadex : VO.DataWindow
     {
         Send(Server, "GoBottom");
         StavRiadok();
+        if (oAktBrowser != null) NaplnOpravu();	// the edit form shows the record moved to (its OK writes what it shows there)
         return this;
     }
 
@@ -616,6 +619,7 @@ public partial class W_OdpadyDratadex : VO.DataWindow
         {
             Send(Server, "Skip");
             StavRiadok();
+            if (oAktBrowser != null) NaplnOpravu();	// the edit form shows the record moved to (its OK writes what it shows there)
             if ((__Symbol)CurrentView == FieldSymbols._browseview)
             {
                 Send(Browser, "SetFocus");
