@@ -175,32 +175,34 @@ public class Part007Tests : IDisposable
 		}
 	}
 
-	// Číselníky > Číselník bankových účtov: Pridať an account of KS <02> for the split's kind 2 (box BSP), Zapísať; the PAY by
-	// square code of the property tax (G_ROZDEL 2) takes that account
-	[Fact]
-	public void BankAccountOfASplitKind_Saved_ThePaymentCodeOfThatKindTakesIt()
+	/// <summary>Číselníky > Číselník bankových účtov: each account of KS <02> added by Pridať (its Rozdelenie box ticked, none when null) and
+	/// Zapísať, stored with that kind (cRozdel); then the payer's PAY by square code (dog tax 20) under G_ROZDEL nRozdel, decoded.</summary>
+	private string KodSUctami(int nRozdel, params (string cBox, string cRozdel, string cIban)[] aUcty)
 	{
 		User.Sql("delete from cisbanucet where ks='<02>'");
 		User.Sql("delete from pes" + G.G_ROK + " where rodcis=7050");
 		User.Sql("insert into pes" + G.G_ROK + " (rodcis, rodcis1, priezvisko, p_dan) values (7050, 1, 'Obec Vzorová007', 20)");
 		var aPred = (G.G_TEMP_TXT, G.G_FORMAT, G.G_INDKS, G.G_ROZDEL);
-		G.G_TEMP_TXT = Priecinok(); G.G_FORMAT = new[] { "PES" + G.G_ROK }; G.G_INDKS = new[] { "02" }; G.G_ROZDEL = 2;
+		G.G_TEMP_TXT = Priecinok(); G.G_FORMAT = new[] { "PES" + G.G_ROK }; G.G_INDKS = new[] { "02" }; G.G_ROZDEL = nRozdel;
 		EvidOkno oOkno = null;
 		try
 		{
-			var oCiselnik = User.Menu(User.Shell, "Číselníky", "Číselník bankových účtov");
-			User.Press(oCiselnik, "BTNADD");
-			User.Type(oCiselnik, "KS", "<02>");
-			User.Check(oCiselnik, "CHKBSP", true);
-			User.Type(oCiselnik, "IBAN", "SK0211000000002612345678");
-			User.Type(oCiselnik, "BIC", "TATRSKBX");
-			User.Type(oCiselnik, "KONSYM", "0558");
-			User.Type(oCiselnik, "DATPLATOD", "01.01.2020");
-			User.Press(oCiselnik, "BTNSAVE");
-			Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("cisbanucet", "ks='<02>' and rozdel='<2>' and iban='SK0211000000002612345678'"));
+			foreach (var (cBox, cRozdel, cIban) in aUcty)
+			{
+				var oCiselnik = User.Menu(User.Shell, "Číselníky", "Číselník bankových účtov");
+				User.Press(oCiselnik, "BTNADD");
+				User.Type(oCiselnik, "KS", "<02>");
+				if (cBox != null) User.Check(oCiselnik, cBox, true);
+				User.Type(oCiselnik, "IBAN", cIban);
+				User.Type(oCiselnik, "BIC", "TATRSKBX");
+				User.Type(oCiselnik, "KONSYM", "0558");
+				User.Type(oCiselnik, "DATPLATOD", "01.01.2020");
+				User.Press(oCiselnik, "BTNSAVE");
+				Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("cisbanucet", "ks='<02>' and iban='" + cIban + "' and " + (cRozdel == null ? "rozdel is null" : "rozdel='" + cRozdel + "'")));
+			}
 			oOkno = Platitel();
 			User.Menu(oOkno, "ÚPVS poplatníka", "QRCode PayBySquare");
-			Assert.Equal("\t1\t1\t20.00\tEUR\t\t7050\t0558\t\t\t\t1\tSK0211000000002612345678\tTATRSKBX\t0\t0", PayBySquare(aSpravy.Last().Split(' ').Last().Trim()));
+			return PayBySquare(aSpravy.Last().Split(' ').Last().Trim());
 		}
 		finally
 		{
@@ -211,6 +213,17 @@ public class Part007Tests : IDisposable
 			(G.G_TEMP_TXT, G.G_FORMAT, G.G_INDKS, G.G_ROZDEL) = aPred;
 		}
 	}
+
+	// an account of KS <02> for the split's kind 2 (box BSP): the PAY by square code of the property tax (G_ROZDEL 2) takes it
+	[Fact]
+	public void BankAccountOfASplitKind_Saved_ThePaymentCodeOfThatKindTakesIt() =>
+		Assert.Equal("\t1\t1\t20.00\tEUR\t\t7050\t0558\t\t\t\t1\tSK0211000000002612345678\tTATRSKBX\t0\t0", KodSUctami(2, ("CHKBSP", "<2>", "SK0211000000002612345678")));
+
+	// the general account of KS <02> (no box: Rozdel NULL) and the dogs' (box Pes): the dog tax's code (G_ROZDEL 31) takes the dogs' one,
+	// as SQL Server sorts the NULL last
+	[Fact]
+	public void BankAccountOfTheDogsBesideTheGeneralOne_ThePaymentCodeOfTheDogsTakesIt() =>
+		Assert.Contains("\tSK0211000000002612345678\t", KodSUctami(31, (null, null, "SK3112000000198742637541"), ("CHKPES", "<31>", "SK0211000000002612345678")));
 
 	[Fact]
 	public void Register_VratIdentitu_OfACompanyAndAPerson_AnUnknownPersonIsLoggedByHisBirthNumber()

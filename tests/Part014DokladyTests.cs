@@ -257,6 +257,18 @@ public class Part014DokladyTests : IDisposable
 		Assert.Equal("", Hodnota("trim(cisposta)||trim(datposta)"));
 	}
 
+	/// <summary>Užívateľ 2 right after typing the filing number: the form keeps it (it takes only the mail fields as stored), OK saves both.</summary>
+	[Fact]
+	public void Posta_KeepsTheFilingNumberTyped_OkSavesIt()
+	{
+		DialogWindow.ShowHook = d => { if (d is Dialog1) User.Press(d, "PBOK"); };
+		var oForm = Oprava();
+		User.Type(oForm, "CPODANIA", "POD-7");
+		User.Menu(oForm, "Užívateľ", "2");
+		User.Menu(oForm, "Okno", "OK");
+		Assert.Equal("POD-7|" + XSharp.RT.Functions.DToC(XSharp.RT.Functions.Today()), Hodnota("trim(cpodania)||'|'||datposta"));
+	}
+
 	/// <summary>Hľadanie > Filter of the list: the rows with the value of the column clicked in the current row; the filter is that list's,
 	/// the list opened after it shows all rows.</summary>
 	[Fact]
@@ -273,6 +285,23 @@ public class Part014DokladyTests : IDisposable
 		Assert.Contains("Filter:DATUM='02.03.2026'", oFilter.Caption);
 		Assert.Equal(1, (int)((SQLSelect)__Usual.ToObject(oFilter.Server)).RecCount);
 		Assert.Equal(2, (int)((SQLSelect)__Usual.ToObject(Zoznam().Server)).RecCount);
+	}
+
+	/// <summary>With the documents panel on (start-up switch InfoDoklady), Hľadanie > Filter of the list shows it: a document with no number
+	/// (a printed reminder) starts its line empty.</summary>
+	[Fact]
+	public void InfoDoklady_AfterTheFilter_ADocumentWithNoNumberStartsItsLineEmpty()
+	{
+		User.Sql(DOKLAD + "('01.03.2026  10:00:00.414', 41601, 1, 0, '31', '.F.', 'Doklad414', '2026', '01.03.2026', null, 40, 40, 'Upomienka', 'pes', 0)");
+		var oZoznam = Zoznam();
+		var oGrid = ((VO.DataBrowser)__Usual.ToObject(oZoznam.Browser)).Grid;
+		oGrid.CurrentCell = oGrid.Rows[0].Cells[oGrid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().First(c => c.HeaderText == "DATUM").Index];
+		string cPanel = null;
+		DialogWindow.ShowHook = d => { if (d is InfoPanel) cPanel = (string)User.Control(d, "Text").Value; };
+		G.G_InfoDoklady = true;
+		try { User.Menu(oZoznam, "Hľadanie", "Filter"); }
+		finally { G.G_InfoDoklady = false; G.UnicavoFilter = ""; }
+		Assert.StartsWith("  01.03.2026 ", cPanel);
 	}
 
 	[Fact]

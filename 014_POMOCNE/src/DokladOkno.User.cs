@@ -23,6 +23,7 @@ public partial class DokladOkno : DataWindow
         string sSelect2;
         string cCAPTION;
         string buff;
+        string cpodania;   // the row's filing number as read (not the window's field cpodania: that would put it into the form over what was typed)
         int HRO;
 
         // Filter and sort are taken from the server's current SQL so the batch covers the same
@@ -194,9 +195,14 @@ public partial class DokladOkno : DataWindow
             return __Usual._NIL;
         }
         Rt.Send(Owner, "Commit");
-        // Reopening at RECNO keeps the same record current after the refresh; the edit form shows it as stored (its mail fields).
+        // Reopening at RECNO keeps the same record current after the refresh; the edit form takes the mail fields as stored,
+        // the rest it keeps as typed.
         Pomocne.SP4_ReOpenPomSQL(Rt.IVarGet(__Usual.ToObject(Server), "RECNO"), __Usual._NIL, __Usual._NIL, __Usual._NIL, new __Usual(this));
-        if (oAktBrowser != null) NaplnOkno();
+        if (oAktBrowser != null)
+        {
+            oDCcisposta.Value = Core.AllTrim((string)Rt.IVarGet(__Usual.ToObject(Rt.IVarGet(oAktBrowser, "server")), "cisposta"));
+            oDCdatposta.Value = Rt.IVarGet(__Usual.ToObject(Rt.IVarGet(oAktBrowser, "server")), "datposta");
+        }
         return __Usual._NIL;
     }
 
