@@ -173,7 +173,7 @@ namespace UTILDZN
 		/// <summary>SetTrigger(lOn): switches the database's triggers off and on around the program's own recalculation; this
 		/// database has none, so nothing is switched (G_Trigger, whether an installation uses them, stays as it is).</summary>
 		public static __Usual SetTrigger(params __Usual[] x) => __Usual._NIL;
-		/// <summary>Runs the query of a fee window again and puts it on the row of key cTmst (the last row for "EOF"), on record nRecNo, or on the first row.</summary>
+		/// <summary>Runs the query of a fee window again and puts it on the row of key cTmst (the last row for "EOF", the first when the key is gone), on record nRecNo, or on the first row.</summary>
 		public static __Usual SP4_ReOpenPoplatokOkno(__Usual nRecNo, __Usual cTmst = default, __Usual x3 = default, __Usual x4 = default, __Usual x5 = default, object oWindow = null)
 		{
 			object oOkno = oWindow is __Usual u ? __Usual.ToObject(u) : oWindow;
@@ -195,6 +195,8 @@ namespace UTILDZN
 				{
 					Send(oServer, "Skip");
 				}
+				// a key no longer among the rows (the row left the list): the first row, which the browser shows
+				if ((bool)IVarGet(oServer, "EoF")) Send(oServer, "GoTop");
 			}
 			else if (nRecNo.IsNumeric && (int)nRecNo > 0)
 			{

@@ -202,6 +202,22 @@ public class Part036Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
+	/// <summary>Užívateľ 7 of the Dravelin sewage list after its recount (Užívateľ > CelkPrepocet) journals the fee the recount stored.</summary>
+	[Fact]
+	public void DravelinSewageOwnerChange_AfterTheRecount_JournalsTheFeeStored()
+	{
+		StocneDravelin("mnozstvo, mnozstvo1", "4, 2");
+		var oZoznam = Zoznam("W StocneDravelin");
+		User.Menu(oZoznam, "Užívateľ", "CelkPrepocet");
+		User.Sql("delete from evidpopl where rodcis=36002; insert into evidpopl (rodcis, priezvisko, ulica, prav) values (36002, 'Novy036', 'Nova 36', '.F.')");
+		G.G_RODCIS = 36002;
+		User.Menu(oZoznam, "Užívateľ", "7");
+		User.Sql("delete from evidpopl where rodcis=36002");
+		// water 4 x 2.00, sewage 2 x 3.00
+		Assert.Equal(1, (int)U.SelectPocet("zurnal", "tmst='T036-S2' and druh='V' and hodnota=14"));
+		oZoznam.EndWindow();
+	}
+
 	[Fact]
 	public void DorvelixMenu_EditFormChargesPersonsByTheKindsRate_LessSiblingsRelief()
 	{
@@ -280,7 +296,7 @@ public class Part036Tests : IDisposable
 	}
 
 	[Fact]
-	public void DraroTorOwnerChange_FromTheMenu_MovesTheRowAndJournalsIt_ListKeepsTheRowLeft()
+	public void DraroTorOwnerChange_FromTheMenu_MovesTheRowAndJournalsIt_ListKeepsTheRowLeft_SecondChangeToItsPayerRefused()
 	{
 		User.Sql("insert into odpady2026 (tmst, rodcis, rodcis1, priezvisko) values ('T036-2', 36001, 2, 'Test036b')");
 		User.Sql("delete from evidpopl where rodcis=36002; insert into evidpopl (rodcis, priezvisko, ulica, prav) values (36002, 'Novy036', 'Nova 36', '.F.')");
@@ -294,6 +310,10 @@ public class Part036Tests : IDisposable
 		// the list of payer 36001 is read again: the one row left
 		Assert.Equal(1, ((SQLSelect)((DataWindow)oZoznam).Server).RecCount);
 		Assert.Equal(1, (int)U.SelectPocet("zurnal", "tmst='T036-1' and operacia='U' and druh='V' and rodcis=36002"));
+		// a second change in the list, to the payer the row left has: refused as the first would be
+		G.G_RODCIS = 36001; cSprava = "";
+		User.Menu(oZoznam, "Užívateľ", "7");
+		Assert.Contains("Vyberte v evidencii nového poplatníka", cSprava);
 		oZoznam.EndWindow();
 	}
 

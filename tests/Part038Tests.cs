@@ -72,6 +72,8 @@ public class Part038Tests : IDisposable
 	{
 		var oOprava = Domacnost("Prinomex", "W OdpadyPrinomex", null, out Window oZoznam);
 		PridajNovaka(oOprava);
+		// the street, never typed into, stored empty
+		Assert.Equal(1, Clenov("priezv='Novak' and ulica=''"));
 		Assert.Equal(1, ((ListView)User.Control(oOprava, "ZOZNAMVIEW")).ItemCount);
 		oOprava.EndWindow();
 		oZoznam.EndWindow();

@@ -123,9 +123,11 @@ namespace Lormeza
 			{
 				return false;
 			}
-			if (!(bool)G.oShellOkno.ZistiIdentUdaje()
+			// the fee stored for the row is journaled: a recount leaves the list's p_dan as the list read it
+			var oDan = new SQLSelect("select p_dan from " + G.G_FORMAT[0] + " where tmst=?", G.oSpojenie1);
+			if (!(bool)G.oShellOkno.ZistiIdentUdaje() || !oDan.Execute(cTmst)
 				|| !Vykonaj("update " + G.G_FORMAT[0] + " set rodcis=?, priezvisko=?, prav=?, ulica=? where tmst=?", nNovy, G.G_PRIEZV, G.G_PRAV, G.G_ULICA, cTmst)
-				|| !(bool)G.oShellOkno.P_Zurnal(cTmst, G.CCODE, nNovy, "U", "V", G.G_FORMAT[0], IVarGet(oServer, "p_dan")))
+				|| !(bool)G.oShellOkno.P_Zurnal(cTmst, G.CCODE, nNovy, "U", "V", G.G_FORMAT[0], oDan.FIELDGET(1)))
 			{
 				G.oShellOkno.Rollback();
 				return false;

@@ -303,11 +303,11 @@ namespace Z23_pelnevik
 
         /// <summary>
         /// Doubles every single quote so the text can sit inside '...' in SQL, for example O'Neil
-        /// becomes O''Neil. A null string gives "".
+        /// becomes O''Neil. NIL (a field never typed into) gives "".
         /// </summary>
         private static string SqlText(__Usual value)
         {
-            string text = XSharp.RT.Functions.AsString(value);
+            string text = XSharp.RT.Functions.IsNil(value) ? "" : XSharp.RT.Functions.AsString(value);
             return text == null ? "" : text.Replace("'", "''");
         }
 
