@@ -216,6 +216,10 @@ public class Part036Tests : IDisposable
 		User.Sql("delete from evidpopl where rodcis=36002");
 		// water 4 x 2.00, sewage 2 x 3.00
 		Assert.Equal(1, (int)U.SelectPocet("zurnal", "tmst='T036-S2' and druh='V' and hodnota=14"));
+		// a second change in the list, left without rows: refused, nothing journaled
+		User.Menu(oZoznam, "Užívateľ", "7");
+		Assert.Contains("Vyberte v evidencii nového poplatníka", cSprava);
+		Assert.Equal(0, (int)U.SelectPocet("zurnal", "tmst='NIL' and rodcis=36002"));
 		oZoznam.EndWindow();
 	}
 

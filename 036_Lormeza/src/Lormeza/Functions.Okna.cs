@@ -108,16 +108,17 @@ namespace Lormeza
 			return lOk;
 		}
 
-		/// <summary>Moves the fee row shown in the window from the payer nRodcis to the payer chosen in the register (G_RODCIS), with his name, prav and street.</summary>
+		/// <summary>Moves the fee row shown in the window from its payer (the row's rodcis) to the payer chosen in the register (G_RODCIS), with his name, prav and street.</summary>
 		public static __Usual PoplZmenaVlastnika(DataWindow oOkno, __Usual nRodcis)
 		{
+			object oServer = __Usual.ToObject(oOkno.Server);
+			nRodcis = IVarGet(oServer, "rodcis");	// the row's payer (the form's RODCIS is NIL once the list is read again), none in a list left empty
 			__Usual nNovy = Val(AsString(G.G_RODCIS));
-			if (Empty(nNovy) || nNovy == Val(AsString(nRodcis)))
+			if (Empty(nNovy) || Empty(nRodcis) || nNovy == Val(AsString(nRodcis)))
 			{
 				UTILDZN.Functions.OZT("Zmena vlastníka", "Vyberte v evidencii nového poplatníka");
 				return false;
 			}
-			object oServer = __Usual.ToObject(oOkno.Server);
 			string cTmst = AllTrim(AsString(IVarGet(oServer, "tmst")));
 			if (!(bool)UTILDZN.Functions.OznamOtazka("Zmena vlastníka", "Previesť poplatok poplatníka " + AllTrim(AsString(nRodcis)) + " na poplatníka " + AllTrim(AsString(nNovy)) + "?"))
 			{
