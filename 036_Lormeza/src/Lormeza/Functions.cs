@@ -248,6 +248,8 @@ namespace Lormeza
 
         private static string SqlText(__Usual value)
         {
+            if (RT.IsNil(value))
+                return "";  // a field never typed into is stored empty
             if (RT.IsString(value))
                 return ((string)value).Replace("'", "''");
             return ((string)RT.AsString(value)).Replace("'", "''");
