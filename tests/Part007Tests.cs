@@ -138,6 +138,7 @@ public class Part007Tests : IDisposable
 		User.Sql("insert into cisbanucet (ks, iban, bic, konsym, datplatod, datplatdo) values ('<31>', 'SK3112000000198742637541', 'TATRSKBX', '0308', '01.01.2020', '')");
 		User.Sql("delete from pes" + G.G_ROK + " where rodcis=7050");
 		User.Sql("insert into pes" + G.G_ROK + " (rodcis, rodcis1, priezvisko, p_dan) values (7050, 1, 'Obec Vzorová007', 12.5)");
+		User.CloseWindows();
 		var aPred = (G.G_TEMP_TXT, G.G_FORMAT_BEZ_ROK, G.G_FORMAT, G.G_INDKS);
 		G.G_TEMP_TXT = cDir;
 		G.G_FORMAT_BEZ_ROK = new[] { "PES" }; G.G_FORMAT = new[] { "PES" + G.G_ROK }; G.G_INDKS = new[] { "31" };
@@ -183,6 +184,7 @@ public class Part007Tests : IDisposable
 		User.Sql("delete from cisbanucet where ks='<02>'");
 		User.Sql("delete from pes" + G.G_ROK + " where rodcis=7050");
 		User.Sql("insert into pes" + G.G_ROK + " (rodcis, rodcis1, priezvisko, p_dan) values (7050, 1, 'Obec Vzorová007', 20)");
+		User.CloseWindows();
 		var aPred = (G.G_TEMP_TXT, G.G_FORMAT, G.G_INDKS, G.G_ROZDEL);
 		G.G_TEMP_TXT = Priecinok(); G.G_FORMAT = new[] { "PES" + G.G_ROK }; G.G_INDKS = new[] { "02" }; G.G_ROZDEL = 2;
 		EvidOkno oOkno = null;

@@ -170,6 +170,7 @@ public class Part008Tests
 		TextBox.Answer = t => 6;
 		G.G_TEMP_TXT = Path.GetTempPath();
 		// the dog tax as the settings start it (other tests open other fees, which set these)
+		User.CloseWindows();
 		G.SQL_BYORDER = G.UnicavoFilter = "";
 		G.G_FORMAT_BEZ_ROK = new[] { "PES" }; G.G_FORMAT = new[] { "PES" + G.G_ROK }; G.G_INDKS = new[] { "31" };
 		G.G_KSPodmienka = G.G_KSPodmienkaHlavny = "ks='31'"; G.G_KSPodmienkaUhrady = "kspopl='31'"; G.G_DBUHRADY = "uhrady";
@@ -263,6 +264,29 @@ public class Part008Tests
 		}
 	}
 
+	/// <summary>Poplatky > PesOkno after a sewage list: the register's Iba daň lists the payers of the dog table, not of the sewage one.</summary>
+	[Fact]
+	public void Register_IbaDan_AfterSewageThenDogList_ListsTheDogsPayers()
+	{
+		EvidOkno oOkno = DvajaPlatci();
+		Sql("insert into pes" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, p_dan) values ('01.01.2026  08:00:00.008', 8011, 1, 'Beta008', 10)");
+		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, ks) values ('T008S', 8010, 1, 'Alfa008', '38')");
+		try
+		{
+			User.Type(oOkno, "PRIEZVHLADAJ", "Beta008");
+			User.Menu(User.Shell, "Poplatky", "W StocneEvlaDor");
+			User.Menu(User.Shell, "Poplatky", "PesOkno");
+			User.Check(oOkno, "CHK_IBA_DAN", true);
+			Assert.Contains(8011, Riadky(oOkno)); Assert.DoesNotContain(8010, Riadky(oOkno));
+		}
+		finally
+		{
+			User.CloseWindows();
+			Sql("delete from stocne2026 where rodcis between 8000 and 8999");
+			Zmaz();
+		}
+	}
+
 	[Fact]
 	public void Telverel_BatchFromTheRow_SendsEachPayer_ThreeChecksCompareTheSubject()
 	{
@@ -320,6 +344,7 @@ public class Part008Tests
 	public void InfoUpomienky_ShowsEveryOverdueInstalment_ButtonsBelowTheGrid()
 	{
 		Zmaz();
+		User.CloseWindows();
 		G.SQL_BYORDER = G.UnicavoFilter = "";
 		G.G_FORMAT_BEZ_ROK = new[] { "PES" }; G.G_FORMAT = new[] { "PES" + G.G_ROK }; G.G_INDKS = new[] { "31" };
 		G.G_KSPodmienka = G.G_KSPodmienkaHlavny = "ks='31'"; G.G_KSPodmienkaUhrady = "kspopl='31'"; G.G_DBUHRADY = "uhrady";
@@ -352,6 +377,7 @@ public class Part008Tests
 		Zmaz();
 		TextBox.Answer = t => 6;
 		G.G_TEMP_TXT = Path.GetTempPath();
+		User.CloseWindows();
 		G.SQL_BYORDER = G.UnicavoFilter = "";
 		G.G_FORMAT_BEZ_ROK = new[] { "PES" }; G.G_FORMAT = new[] { "PES" + G.G_ROK }; G.G_INDKS = new[] { "31" };
 		G.G_KSPodmienka = G.G_KSPodmienkaHlavny = "ks='31'"; G.G_KSPodmienkaUhrady = "kspopl='31'"; G.G_DBUHRADY = "uhrady";

@@ -33,6 +33,7 @@ public class Part014Tests : IDisposable
 	/// <summary>The dog tax as the settings start it, without the register's order and filter (other tests leave other values).</summary>
 	internal static void NastavPsa()
 	{
+		User.CloseWindows();
 		G.SQL_BYORDER = G.UnicavoFilter = G.pFokusMenoDBFPrem = "";
 		G.G_FORMAT_BEZ_ROK = new[] { "PES" }; G.G_FORMAT = new[] { "PES" + G.G_ROK }; G.G_INDKS = new[] { "31" };
 		G.G_KSPodmienka = G.G_KSPodmienkaHlavny = "ks='31'"; G.G_KSPodmienkaUhrady = "kspopl='31'"; G.G_DBUHRADY = "uhrady"; G.G_Okruh = "1=1";

@@ -111,6 +111,7 @@ public class Part028Tests : IDisposable
 	public void InfoDoklady_AfterTheLevysWindow_ListsTheLevysDocuments()
 	{
 		User.Sql("insert into doklady (tmst, rok, ks, rodcis, rodcis1, popis) values ('T028-23', '2026', '23', 28001, 1, 'Automaty'), ('T028-29', '2026', '29', 28001, 1, 'Rozvoj')");
+		User.CloseWindows();
 		G.NastavKS("23");	// the machines' window was opened before
 		Otvor().EndWindow();
 		G.G_InfoDoklady = true;

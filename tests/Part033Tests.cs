@@ -202,7 +202,7 @@ public class Part031Tests : IDisposable
 [Collection("Part033")]
 public class Part033MenuTests : IDisposable
 {
-	private const int RODCIS = 33101;
+	private const int RODCIS = 33101, RODCIS2 = 33102;
 
 	public Part033MenuTests()
 	{
@@ -216,8 +216,8 @@ public class Part033MenuTests : IDisposable
 	{
 		VO.TextBox.Answer = null;
 		foreach (var u in User.Shell.GetAllChildren()) Send(u, "EndWindow");
-		foreach (string c in new[] { "zmluvynajb", "jpd24", "jpd27", "jpdfv", "socialnep", "hroby", "ubytkap" }) User.Sql("delete from " + c + G.G_ROK + " where rodcis=" + RODCIS);
-		foreach (string c in new[] { "evidpopl", "zurnal" }) User.Sql("delete from " + c + " where rodcis=" + RODCIS);
+		foreach (string c in new[] { "zmluvynajb", "jpd24", "jpd27", "jpdfv", "socialnep", "hroby", "ubytkap" }) User.Sql("delete from " + c + G.G_ROK + " where rodcis in (" + RODCIS + ", " + RODCIS2 + ")");
+		foreach (string c in new[] { "evidpopl", "zurnal", "eskratka" }) User.Sql("delete from " + c + " where rodcis in (" + RODCIS + ", " + RODCIS2 + ")");
 	}
 
 	/// <summary>A new row of a fee opened after another fee's window (the nursery, code JAS) carries its own fee's code of the
@@ -265,6 +265,32 @@ public class Part033MenuTests : IDisposable
 		VO.DialogWindow.ShowHook = null;
 		User.Menu(User.Menu(User.Shell, "Poplatky", "JPD27"), "Rôzne", "Nová veta");
 		Assert.Equal(2, (int)UTILDZN.Functions.SelectPocet("jpd27" + G.G_ROK, "rodcis=" + RODCIS));
+	}
+
+	/// <summary>The JPD27 list and its edit form brought back to the front after the grave list work on the JPD27 table: the form's OK
+	/// saves its row, Užívateľ 7 moves the list's row to the VS typed, journaled under JPD27.</summary>
+	[Fact]
+	public void JPD27_BackInFrontAfterGraves_OKAndUzivatel7_WorkOnItsTable()
+	{
+		User.Shell.Show();	// the windows open inside it, the one clicked comes to the front
+		User.Sql("insert into evidpopl (rodcis, priezvisko, prav) values (" + RODCIS2 + ", 'Nový033', '.F.')");
+		User.Sql("insert into eskratka (rodcis, ks) values (" + RODCIS2 + ", '" + G.KsPoplatku("JPD27") + "')");
+		User.Sql("insert into jpd27" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, pravoplatnost, specifikacia, davkahot) values ('T033A', " + RODCIS + ", 1, 'Odkázaný', '99', '.F.', '01."
+			+ G.G_ROK.Substring(2) + "', 'P', 10), ('T033B', " + RODCIS + ", 2, 'Odkázaný', '99', '.F.', '01." + G.G_ROK.Substring(2) + "', 'P', 20)");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "JPD27");
+		var oOprava = User.Menu(oZoznam, "Rôzne", "Oprava");
+		var oHroby = User.Menu(User.Shell, "Poplatky", "HROBY");
+		oOprava.__Form.Activate();
+		User.Type(oOprava, "pozn", "Oprava033");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("jpd27" + G.G_ROK, "tmst='T033A' and pozn='Oprava033'"));
+		oHroby.__Form.Activate();
+		oZoznam.__Form.Activate();
+		VO.DialogWindow.ShowHook = d => { Send(d, "SetText", RODCIS2); Send(d, "PBOK"); };
+		User.Menu(oZoznam, "Užívateľ", "7");
+		VO.DialogWindow.ShowHook = null;
+		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("jpd27" + G.G_ROK, "rodcis=" + RODCIS2));
+		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zurnal", "hodnota=" + RODCIS2 + " and operacia='U' and tabulka='JPD27" + G.G_ROK + "'"));
 	}
 
 	[Theory]

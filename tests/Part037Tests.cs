@@ -30,6 +30,7 @@ public class Part037Tests : IDisposable
 	public void AccommodationWindow_FromTheMenu_ListsThePayersRows_NewRowGoesIntoTheAccommodationTableWithItsCode()
 	{
 		User.Sql("insert into ubytkap2026 (tmst, rodcis, rodcis1, priezvisko) values ('T037-1', 37001, 1, 'Test037')");
+		User.Shell.Show();	// the windows open inside it: the one in front gets its fee back after a command
 		G.G_FORMAT = new[] { "JPD242026" };	// the fee opened before
 		var oZoznam = (DataWindow)User.Menu(User.Shell, "Poplatky", "W Ubyt");
 		Assert.IsType<W_Ubyt>(oZoznam);

@@ -14,6 +14,16 @@ public static class User
 	public static ShellOkno Shell => Global.Functions.oShellOkno
 		?? DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini"));
 
+	/// <summary>Closes the windows earlier tests left in the shell, as the program starts with none: a fee list in front would give its
+	/// fee back after each command.</summary>
+	public static void CloseWindows()
+	{
+		var fAnswer = TextBox.Answer;
+		TextBox.Answer = t => 7;	// a form asking whether to save what was typed there: no
+		try { foreach (var u in Shell.GetAllChildren()) XSharp.RT.Functions.Send(u, "EndWindow"); }
+		finally { TextBox.Answer = fAnswer; }
+	}
+
 	/// <summary>Runs a statement of a test's own data through the program's connection and commits it.</summary>
 	public static void Sql(string c)
 	{

@@ -132,6 +132,7 @@ public class VoWindowTests : IDisposable
 	{
 		G.G_TEMP_TXT = Path.GetTempPath();
 		// the dog tax as the settings start it (other tests open other fees, which set these)
+		User.CloseWindows();
 		G.SQL_BYORDER = G.UnicavoFilter = "";
 		G.G_FORMAT_BEZ_ROK = new[] { "PES" }; G.G_FORMAT = new[] { "PES" + G.G_ROK }; G.G_INDKS = new[] { "31" };
 		G.G_KSPodmienka = G.G_KSPodmienkaHlavny = "ks='31'"; G.G_KSPodmienkaUhrady = "kspopl='31'"; G.G_DBUHRADY = "uhrady";

@@ -8,6 +8,8 @@ public partial class ShellOkno
 	public virtual __Usual OtvorObjekt(string cTabulka, string cKs)
 	{
 		FORMATNAME = cTabulka;
+		G_FORMAT = new[] { cTabulka };	// the register's checks and the fee's queries read the table shown
+		G_FORMAT_BEZ_ROK = new[] { cTabulka.EndsWith(G_ROK) ? cTabulka.Substring(0, cTabulka.Length - G_ROK.Length) : cTabulka };
 		UnicavoFilter = "";	// a list's Filter is that list's, as the shell's other fee openings clear it
 		G_CelkovyPohlad = oEvidOkno != null && XSharp.RT.Functions.IVarGet(oEvidOkno, "CheckBox2") == true;
 		NastavKS(cKs);	// the fee shown: its code in the window's queries

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Text.RegularExpressions;
 using XSharp;
 using XSharp.Internal;
 using VO;
@@ -95,6 +96,36 @@ public partial class ShellOkno : ShellWindow
 		return true;
 	}
 	private string cNaplnenyKoef = "";
+
+	/// <summary>A fee list keeps the fee its opener chose, an edit form opened over it (its uExtra) the list's, and gets it back when it is
+	/// in front, so its commands work on its own table; the other windows (the register) work on the fee chosen last.</summary>
+	public override __Usual ChildActivate(params __Usual[] x)
+	{
+		var oOkno = (Window)x[0];
+		foreach (Window o in aPoplatky.Keys.Where(o => o.__Form.IsDisposed).ToList()) aPoplatky.Remove(o);
+		if (aPoplatky.TryGetValue(oOkno, out Action fPoplatok)) fPoplatok();
+		else if (__Usual.ToObject(oOkno.uExtra) is Window oZoznam && aPoplatky.TryGetValue(oZoznam, out fPoplatok)) aPoplatky[oOkno] = fPoplatok;
+		else if (oOkno is DataWindow w && __Usual.ToObject(w.Server) is SQLSelect s && G_FORMAT[0] != ""
+			&& Regex.IsMatch(s.SQLString ?? "", @"\bfrom\s+" + Regex.Escape(G_FORMAT[0]) + @"\b", RegexOptions.IgnoreCase))
+		{
+			aPoplatky[oOkno] = Poplatok();	// a list over the fee's table, just opened
+		}
+		return __Usual._NIL;
+	}
+	private readonly System.Collections.Generic.Dictionary<Window, Action> aPoplatky = new System.Collections.Generic.Dictionary<Window, Action>();
+
+	/// <summary>The fee chosen now (its tables, fee codes, rates and the window class of its list), as the action that chooses it again.</summary>
+	private Action Poplatok()
+	{
+		string[] aFormat = G_FORMAT, aBezRoku = G_FORMAT_BEZ_ROK, aKs = G_INDKS;
+		string cNazov = FORMATNAME, cKsymbol = G_KSYMBOL, cKsPodm = G_KSPodmienka, cKsUhrady = G_KSPodmienkaUhrady, cTrieda = Lormeza.Functions.cTriedaOkna, cKoef = cNaplnenyKoef;
+		return () =>
+		{
+			G_FORMAT = aFormat; G_FORMAT_BEZ_ROK = aBezRoku; G_INDKS = aKs; FORMATNAME = cNazov; G_KSYMBOL = cKsymbol;
+			G_KSPodmienka = cKsPodm; G_KSPodmienkaUhrady = cKsUhrady; Lormeza.Functions.cTriedaOkna = cTrieda;
+			if (cKoef != "") NaplnKoef(cKoef);
+		};
+	}
 
 	/// <summary>Loads a code list (popis of cTable, or the column cColumn) into G_CISELNIK.</summary>
 	public virtual __Usual NaplnCiselnik(string cTable, string cColumn = "popis")
@@ -237,9 +268,11 @@ public partial class ShellOkno : ShellWindow
 	/// <summary>Corrects the rows of the fee (G_FORMAT[0]) of the payer nRodcis (of all when none), as the fee windows' openers and the
 	/// pairings expect of it: a row's payments are the payments of kind 6 paired with it (its rodcis1) and the overpayments paired with it
 	/// from the arrears and extra assessments of the year (preplatok, negative); its remainder is the fee less them, and its total (spolu), which
-	/// each fee's form reckons from what is paid (the remainder, with the remaining penalty in some), changes as the payments do.</summary>
+	/// each fee's form reckons from what is paid (the remainder, with the remaining penalty in some), changes as the payments do.
+	/// The real estate's objects (flats, buildings, land) have no payments of their own: their rows stay.</summary>
 	private bool PrepocitajPoplatok(__Usual nRodcis)
 	{
+		if (JeObjekt(G_FORMAT[0])) return true;
 		string cUhrady = "(coalesce((select sum(u.suma) from " + G_DBUHRADY + " u where u.rodcis=t.rodcis and u.rodcis1=t.rodcis1 and u.kspopl=t.ks and u.druh='6'), 0)"
 			+ string.Concat(new[] { "nedopl", "dovpredpis" }.Select(c => "-coalesce((select sum(n.preplatok) from " + c + " n where n.rodcis=t.rodcis and n.rodcis2=t.rodcis1 and n.ks=t.ks and n.a_rok=?), 0)")) + ")";
 		bool lVsetci = IsNil(nRodcis) || Val(AsString(nRodcis)) == 0;

@@ -323,6 +323,7 @@ namespace VO
 			__Form.IsMdiContainer = true;
 			__Form.Bounds = WF.Screen.PrimaryScreen.WorkingArea;	// the screen, so the menus merged from a window fit
 			__Form.MdiChildActivate += (s, e) => __Activated(__Form.ActiveMdiChild);
+			oShell = this;
 		}
 
 		/// <summary>Its windows, the one active last at the end.</summary>
@@ -330,14 +331,37 @@ namespace VO
 		private void __Activated(WF.Form f)
 		{
 			if (f == null) return;
-			if (!aActive.Remove(f)) f.FormClosing += (s, e) => { if (!e.Cancel) __Closing(f); };
+			bool lNove = !aActive.Remove(f);
+			// Mono tells the shell of a window that opens; of a window the user clicks only the window itself is told
+			if (lNove) { f.FormClosing += (s, e) => { if (!e.Cancel) __Closing(f); }; f.Activated += (s, e) => __Activated(f); }
 			aActive.Add(f);
 			aActive.RemoveAll(o => o.IsDisposed);
 			// a window of no program's class (a text listing, which stands for the desktop's viewer) leaves the menu of the
 			// window the user worked in on the shell's bar, as the program's own windows are still its active ones
 			WF.Form oMenu = f.Tag is Window ? null : aActive.LastOrDefault(o => o != f && o.Tag is Window && o.MainMenuStrip != null && o.Visible);
 			if (oMenu != null) WF.ToolStripManager.Merge(oMenu.MainMenuStrip, __Form.MainMenuStrip);
+			if (!(f.Tag is Window w)) return;
+			w.Activate(new Event(w));
+			if (lNove || nPrikazy == 0) ChildActivate(w);
 		}
+
+		/// <summary>The stand-in's own notice (VO sends the window its Activate): the window x[0] is in front, as a window opens, as the user
+		/// brings it to the front and once a command is done; a window that comes to the front while a command runs (the one behind a
+		/// window the command closes, to open its successor) is told when the command is done, the one then in front.</summary>
+		public virtual __Usual ChildActivate(params __Usual[] x) => __Usual._NIL;
+
+		/// <summary>Runs a command (a menu item's, a button's); one runs inside another through their dialogs.</summary>
+		internal static void __Prikaz(Action a)
+		{
+			nPrikazy++;
+			try { a(); }
+			finally
+			{
+				if (--nPrikazy == 0 && oShell?.__Form.ActiveMdiChild?.Tag is Window oVpredu) oShell.ChildActivate(oVpredu);
+			}
+		}
+		private static int nPrikazy;
+		private static ShellWindow oShell;
 
 		/// <summary>When the active window closes, the one the user worked in before it comes to the front (Mono would bring up
 		/// another, mostly the first window opened, the payer register).</summary>
