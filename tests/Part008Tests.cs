@@ -287,6 +287,32 @@ public class Part008Tests
 		}
 	}
 
+	/// <summary>The dog list, then a sewage list: the register's Kontrola splátok compares the sewage plans (code 38) with the sewage
+	/// table, not the dog's plans.</summary>
+	[Fact]
+	public void KontrolaSplatok_AfterDogThenSewageList_ComparesTheSewagePlans()
+	{
+		EvidOkno oOkno = DvajaPlatci();
+		G.G_TEMP_TXT = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "p008-" + Guid.NewGuid().ToString("N"))).FullName;
+		Sql("insert into pes" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, p_dan) values ('01.01.2026  08:00:00.018', 8010, 1, 'Alfa008', 10)");
+		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, ks, p_dan) values ('T008K', 8010, 1, 'Alfa008', '38', 50)");
+		Sql("insert into splatky (rok, ks, rodcis, pov_rodcis, suma, spl1) values (?, '38', 8010, 1, 60, 60), (?, '31', 8011, 1, 10, 10)", G.G_ROK, G.G_ROK);
+		try
+		{
+			User.Menu(User.Shell, "Poplatky", "PesOkno");
+			User.Menu(User.Shell, "Poplatky", "W StocneEvlaDor");
+			User.Menu(oOkno, "Rôzne", "Kontrola splátok");
+			string cKontrola = File.ReadAllText(Path.Combine(G.G_TEMP_TXT, "kontrola.txt"));
+			Assert.Contains("dani pre VS:  8010/1", cKontrola); Assert.DoesNotContain("8011", cKontrola);
+		}
+		finally
+		{
+			User.CloseWindows();
+			Sql("delete from stocne2026 where rodcis between 8000 and 8999");
+			Zmaz();
+		}
+	}
+
 	[Fact]
 	public void Telverel_BatchFromTheRow_SendsEachPayer_ThreeChecksCompareTheSubject()
 	{

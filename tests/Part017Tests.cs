@@ -406,6 +406,26 @@ public class Part017Tests : IDisposable
 		oOkno.EndWindow();
 	}
 
+	// KS 31 chosen in the payments window, a fee list of another code (sewage, 38) brought to the front, then the payments window
+	// again: the payment of a payer registered for 31 is found and saved under 31
+	[Fact]
+	public void Zapis_AfterAnotherFeeListInFront_SavesUnderTheKSChosen()
+	{
+		User.CloseWindows();
+		oShell.Value.Show();	// the windows open inside it, the one clicked comes to the front
+		var oOkno = Otvor<PaymentsDialog>("Úhrady", "PaymentsDialog");
+		User.Type(oOkno, "KS", "31");
+		var oZoznam = User.Menu(oShell.Value, "Poplatky", "W StocneEvlaDor");
+		oOkno.__Form.Activate();
+		User.Press(oOkno, "BTNNOVY");
+		User.Type(oOkno, "ICOM", "17002");
+		User.Type(oOkno, "SUMAM", "21");
+		User.Press(oOkno, "BTNZAPIS");
+		Assert.True(1 == Pocet("uhrady", "rodcis=17002 and suma=21 and ks='31' and kspopl='31' and varsym=' 31 217002'"), string.Join(" | ", aSpravy));
+		oZoznam.EndWindow();
+		oOkno.EndWindow();
+	}
+
 	// Zruš hľadanie clears what the payer lookup filled
 	[Fact]
 	public void ZrusHladanie_ClearsThePayerFound()

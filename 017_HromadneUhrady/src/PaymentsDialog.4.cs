@@ -74,6 +74,17 @@ public partial class PaymentsDialog : DataDialog
         return cfirstscreen;
     }
 
+    /// <summary>The constant symbol the dialog works on: the fee's when it opened, then the one chosen in its KS box.</summary>
+    private string cKSymbol = Global.Functions.G_KSYMBOL;
+
+    /// <summary>Back in front, the dialog takes its own symbol again, whatever a fee list clicked meanwhile set.</summary>
+    [ClipperCallingConvention(new string[] { "oEvent" })]
+    public override __Usual Activate(params __Usual[] f)
+    {
+        Global.Functions.G_KSYMBOL = cKSymbol;
+        return base.Activate(f);
+    }
+
     [ClipperCallingConvention(new string[] { "oControlEvent" })]
     public override __Usual ListBoxSelect(params __Usual[] f)
     {
@@ -126,7 +137,7 @@ public partial class PaymentsDialog : DataDialog
             }
             else
             {
-                Global.Functions.G_KSYMBOL = Core.AllTrim(Global.Functions.G_KSYMBOL);
+                Global.Functions.G_KSYMBOL = cKSymbol = Core.AllTrim(Global.Functions.G_KSYMBOL);
             }
             // Entry 3 of the payment-type list is relabelled to match the tax the chosen symbol
             // stands for.

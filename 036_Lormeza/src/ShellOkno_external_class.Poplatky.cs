@@ -11,8 +11,8 @@ public partial class ShellOkno_external_class
 		G_FORMAT = new[] { cFormat + (G_ROK == "2011" ? "" : G_ROK) };
 		FORMATNAME = G_FORMAT[0];
 		UnicavoFilter = "";	// a list's Filter is that list's, as the shell's other fee openings (OtvorFormat) clear it
-		// new rows get the fee's constant symbol from the accounting code list of the year
-		G_KSYMBOL = KsPoplatku(cFormat);
+		// the fee's constant symbol from the accounting code list of the year: the code of the fee shown (the register's checks), new rows get it
+		NastavKS(G_KSYMBOL = KsPoplatku(cFormat));
 		if (cSkratka != null && !(bool)NaplnKoef(cSkratka))
 		{
 			return false;
