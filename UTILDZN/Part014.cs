@@ -83,7 +83,6 @@ namespace UTILDZN
 			}
 			oSel.Close();
 			if (G.oInfoPanel == null) G.oInfoPanel = new InfoPanel(G.oShellOkno);
-			G.oInfoDoklady = G.oInfoPanel;
 			G.oInfoPanel.napln("Doklady VS " + AllTrim(AsString(Arg(x, 0))), oText.ToString());
 			return G.oInfoPanel.Show();
 		}

@@ -304,6 +304,29 @@ public class Part014DokladyTests : IDisposable
 		Assert.StartsWith("  01.03.2026 ", cPanel);
 	}
 
+	/// <summary>After the Filter's "Doklady VS" panel, Evidencia > InfoDokladyInit shows the payer's documents window listing his document.</summary>
+	[Fact]
+	public void InfoDokladyInit_AfterTheFiltersPanel_ListsThePayersDocuments()
+	{
+		User.Sql(DOKLAD.Replace(") values", ", rok) values") + "('01.03.2026  10:00:00.414', 41601, 1, 0, '31', '.F.', 'Doklad414', '2026', '01.03.2026', 'D-414', 40, 40, 'Rozhodnutie', 'pes', 0, '2026')");
+		var oZoznam = Zoznam();
+		var oGrid = ((VO.DataBrowser)__Usual.ToObject(oZoznam.Browser)).Grid;
+		oGrid.CurrentCell = oGrid.Rows[0].Cells[oGrid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().First(c => c.HeaderText == "DATUM").Index];
+		G.G_InfoDoklady = true;
+		try
+		{
+			User.Menu(oZoznam, "Hľadanie", "Filter");
+			User.Menu(User.Shell, "Evidencia", "InfoDokladyInit");
+			Assert.Equal("InfoDoklady", G.oInfoDoklady?.GetType().Name);
+			Assert.Contains(G.auData, r => (string)((__Array)r)[11] == "pes");
+		}
+		finally
+		{
+			G.G_InfoDoklady = false; G.UnicavoFilter = "";
+			if (G.oInfoDoklady != null) XSharp.RT.Functions.Send(G.oInfoDoklady, "EndWindow");
+		}
+	}
+
 	[Fact]
 	public void Uzivatel4_ListsTheRegistryRecordsDifferingFromThePayer()
 	{

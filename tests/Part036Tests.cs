@@ -301,14 +301,16 @@ public class Part036Tests : IDisposable
 	}
 
 	[Fact]
-	public void DraroTorOwnerChange_FromTheMenu_MovesTheRowAndJournalsIt_ListKeepsTheRowLeft_SecondChangeToItsPayerRefused()
+	public void DraroTorOwnerChange_FromTheMenu_MovesTheRowAsTheNewPayersNextAndJournalsIt_ListKeepsTheRowLeft_SecondChangeToItsPayerRefused()
 	{
-		User.Sql("insert into odpady2026 (tmst, rodcis, rodcis1, priezvisko) values ('T036-2', 36001, 2, 'Test036b')");
+		User.Sql("insert into odpady2026 (tmst, rodcis, rodcis1, priezvisko) values ('T036-2', 36001, 2, 'Test036b'), ('T036-7', 36002, 1, 'Novy036')");
 		User.Sql("delete from evidpopl where rodcis=36002; insert into evidpopl (rodcis, priezvisko, ulica, prav) values (36002, 'Novy036', 'Nova 36', '.F.')");
 		var oZoznam = Zoznam("W OdpadyDraroTor");
 		G.G_RODCIS = 36002;
 		User.Menu(oZoznam, "Užívateľ", "7");
 		Assert.Equal(36002, (int)Pole("rodcis"));
+		// the new owner had a row 1: the moved row is his row 2
+		Assert.Equal(2, (int)Pole("rodcis1"));
 		// the row carries the new owner's name and street
 		Assert.Equal(1, (int)U.SelectPocet("odpady2026", "tmst='T036-1' and priezvisko='Novy036' and ulica='Nova 36'"));
 		User.Sql("delete from evidpopl where rodcis=36002");

@@ -108,7 +108,7 @@ namespace Lormeza
 			return lOk;
 		}
 
-		/// <summary>Moves the fee row shown in the window from its payer (the row's rodcis) to the payer chosen in the register (G_RODCIS), with his name, prav and street.</summary>
+		/// <summary>Moves the fee row shown in the window from its payer (the row's rodcis) to the payer chosen in the register (G_RODCIS), with his name, prav, street and his next row number.</summary>
 		public static __Usual PoplZmenaVlastnika(DataWindow oOkno, __Usual nRodcis)
 		{
 			object oServer = __Usual.ToObject(oOkno.Server);
@@ -127,7 +127,7 @@ namespace Lormeza
 			// the fee stored for the row is journaled: a recount leaves the list's p_dan as the list read it
 			var oDan = new SQLSelect("select p_dan from " + G.G_FORMAT[0] + " where tmst=?", G.oSpojenie1);
 			if (!(bool)G.oShellOkno.ZistiIdentUdaje() || !oDan.Execute(cTmst)
-				|| !Vykonaj("update " + G.G_FORMAT[0] + " set rodcis=?, priezvisko=?, prav=?, ulica=? where tmst=?", nNovy, G.G_PRIEZV, G.G_PRAV, G.G_ULICA, cTmst)
+				|| !Vykonaj("update " + G.G_FORMAT[0] + " set rodcis=?, priezvisko=?, prav=?, ulica=?, rodcis1=(select case when max(rodcis1) is null then 0 else max(rodcis1)+1 end from " + G.G_FORMAT[0] + " where rodcis=?) where tmst=?", nNovy, G.G_PRIEZV, G.G_PRAV, G.G_ULICA, nNovy, cTmst)
 				|| !(bool)G.oShellOkno.P_Zurnal(cTmst, G.CCODE, nNovy, "U", "V", G.G_FORMAT[0], oDan.FIELDGET(1)))
 			{
 				G.oShellOkno.Rollback();
