@@ -68,8 +68,8 @@ namespace VO
 		public DataServer oServer;
 		private bool lLoading, lTold;
 
-		/// <summary>The text a cell shows (0-based row and column of the rows read): NIL empty, without trailing blanks.</summary>
-		protected string __CellText(int nRow, int nCol) => aRows[nRow][nCol].IsNil ? "" : XSharp.RT.Functions.AsString(aRows[nRow][nCol]).TrimEnd();
+		/// <summary>The text a cell shows (0-based row and column of the rows read): NIL and a null string empty, without trailing blanks.</summary>
+		protected string __CellText(int nRow, int nCol) => aRows[nRow][nCol].IsNil ? "" : (XSharp.RT.Functions.AsString(aRows[nRow][nCol]) ?? "").TrimEnd();
 
 		public DataBrowser(params __Usual[] x) : this(x, 0) { }
 		protected DataBrowser(__Usual[] x, int _) : base(new WF.DataGridView { ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, SelectionMode = WF.DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, RowHeadersWidth = 20, VirtualMode = true }, x)
