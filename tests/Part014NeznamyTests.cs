@@ -23,6 +23,7 @@ public class Part014NeznamyTests : IDisposable
 		Vymaz();
 		User.Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (41701, 'Neznamy417', 'Ján', '.F.', 'Hlavná 1', 'Obec')");
 		User.Sql("insert into eskratka (rodcis, ks, rozdel) values (41701, '31', " + G.G_ROZDEL + ")");
+		User.Sql("insert into evidpopl (rodcis, priezvisko, prav) values (99999, 'Neznamy417', '.F.')");	// the unknown payer in the register: Pomocné opens only a registered payer's lists
 	}
 
 	public void Dispose()
@@ -34,6 +35,7 @@ public class Part014NeznamyTests : IDisposable
 
 	private static void Vymaz()
 	{
+		User.Sql("delete from evidpopl where rodcis=99999 and priezvisko='Neznamy417'");
 		User.Sql("delete from uhrady where rodcis=99999 and popis='Neznamy417'");
 		User.Sql("delete from doklady where rodcis=99999 and cisdokl='Neznamy417'");
 		User.Sql("delete from zurnal where tmst='01.01.2026  10:00:02.417'");

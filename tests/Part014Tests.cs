@@ -47,7 +47,7 @@ public class Part014Tests : IDisposable
 
 	private static void Vymaz()
 	{
-		foreach (string t in new[] { "evidpopl", "doklady", "splatky", "nedopl", "nv_nedopl", "dovpredpis", "pokuty", "penale", "penale1", "urok", "urok1", "uhrady", "zurnal", "pes2026", "penale_browser2026", "urok_browser2026" })
+		foreach (string t in new[] { "evidpopl", "doklady", "splatky", "nedopl", "nv_nedopl", "dovpredpis", "pokuty", "penale", "penale1", "urok", "urok1", "uhrady", "zurnal", "pes2026", "hroby2026", "penale_browser2026", "urok_browser2026" })
 		{
 			User.Sql("delete from " + t + " where rodcis between 14000 and 14999");
 		}
@@ -223,6 +223,41 @@ public class Part014Tests : IDisposable
 		Assert.Equal("0.00/40.00", Poplatok());
 		oForm.EndWindow();
 		oZoznam.EndWindow();
+	}
+
+	/// <summary>The payments list opened over the graves' list and clicked back after the dog list opened: its form pairs the graves payment
+	/// (Užívateľ 2) with the graves row of 20, not the dog row of 30 (the form read the fee of the list clicked last).</summary>
+	[Fact]
+	public void Uhrady_BackInFrontAfterDogList_FormPairsWithTheFeeItWasOpenedWith()
+	{
+		User.Shell.Show();	// the windows open inside it, the one clicked comes to the front
+		User.Sql("insert into hroby2026 (tmst, rodcis, rodcis1, priezvisko, ks, p_dan, uhrp_dan) values ('01.01.2026  10:00:07.014', 14001, 1, 'Test014', '41', 20, 0)");
+		User.Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, ks, p_dan, uhrp_dan, zvysp_dan) values ('01.01.2026  10:00:06.014', 14001, 1, 'Test014', '31', 30, 0, 30)");
+		User.Sql(PLATBA.Replace("'31', '31'", "'41', '41'") + "20, '20.03.2026', 'Platba hrob', '2026')");
+		DialogWindow.ShowHook = d => { if (d is Dialog1) User.Press(d, "PBOK"); };
+		try
+		{
+			User.Menu(User.Shell, "Poplatky", "HROBY");
+			var oZoznam = Otvor<PaymentsWindow>("Pom uhrady");
+			User.Menu(User.Shell, "Poplatky", "PesOkno");
+			oZoznam.__Form.Activate();
+			User.Menu(User.Menu(oZoznam, "Rôzne", "Oprava"), "Užívateľ", "2");
+			Assert.Equal("HROBY2026", Hodnota("uhrady", "string_agg(trim(popis), '|')"));
+		}
+		finally { NastavPsa(); }
+	}
+
+	/// <summary>Pomocné > Pom uhrady with no current payer and a VS typed in the dialog that is not in the register (14777): "Var.symbol
+	/// neexistuje", no list opens and no payer becomes the current one.</summary>
+	[Fact]
+	public void PomUhrady_VSNotInTheRegister_OpensNothing()
+	{
+		G.G_RODCIS = __Usual._NIL;
+		DialogWindow.ShowHook = d => { User.Type(d, "RODCIS", "14777"); User.Press(d, "PBOK"); };
+		var oOkno = User.Menu(User.Shell, "Pomocné", "Pom uhrady");
+		Assert.Contains("Var.symbol neexistuje v tvojej evidencii", cSprava);
+		Assert.IsNotType<PaymentsWindow>(oOkno);
+		Assert.True(XSharp.RT.Functions.Empty(G.G_RODCIS));
 	}
 
 	/// <summary>A payer of his own (VS 42301, no other test uses 42300-42399) with the rows aSql, current while the job runs; removed after.</summary>

@@ -397,6 +397,27 @@ public class Part023Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
+	/// <summary>The vending machines' list clicked back after the non-prize machines' list opened: Oprava opens its own row with its two machines
+	/// (it opened "[Aut.nevýherné-oprava]" without machines, the machines' table being the other list's).</summary>
+	[Fact]
+	public void W_Autpred2013_BackInFrontAfterAutNevyh_OpravaOpensItsRowWithItsMachines()
+	{
+		User.Shell.Show();	// the windows open inside it, the one clicked comes to the front
+		User.Sql("insert into autpred (tmst, rodcis, rodcis1, priezvisko, ks, prav, pocet, p_dan) values ('01.02.2026  10:00:09.023', " + VS + ", 1, 'Test023', '23', '.F.', 2, 175.5)");
+		User.Sql("insert into sub_autpred (tmst, rodcis, rodcis1, porcis, druh, sadzba, predpis) values ('01.02.2026  10:00:09.023', " + VS + ", 1, 1, 'nápoje', 100, 100), ('01.02.2026  10:00:09.023', " + VS + ", 1, 2, 'káva', 75.5, 75.5)");
+		User.Sql("insert into autnevyh (tmst, rodcis, rodcis1, priezvisko, ks, prav) values ('01.02.2026  10:00:10.023', " + VS + ", 1, 'Test023', '24', '.F.')");
+		try
+		{
+			var oZoznam = User.Menu(User.Shell, "Poplatky", "W Autpred2013");
+			User.Menu(User.Shell, "Poplatky", "W AutNevyh");
+			oZoznam.__Form.Activate();
+			var oOprava = User.Menu(oZoznam, "Rôzne", "Oprava");
+			Assert.StartsWith("[Aut.predajné-oprava]", oOprava.Caption);
+			Assert.Equal(2, ((VO.DataBrowser)((VO.DataWindow)__Usual.ToObject(IVarGet(oOprava, "oSFSub_Autpred"))).Browser).Grid.RowCount);
+		}
+		finally { User.CloseWindows(); }
+	}
+
 	[Fact]
 	public void RealEstateWindows_OpenThroughOpenerWithPayersObjects()
 	{

@@ -26,12 +26,18 @@ public partial class ShellOkno
 
 	private __Usual OtvorPomocne(string cTabulka)
 	{
+		__Usual nRodcis = G_RODCIS;
 		if (XSharp.RT.Functions.Empty(G_RODCIS))
 		{
 			new Dialog(this).Show();
 			if (XSharp.RT.Functions.Empty(G_RODCIS)) return __Usual._NIL;
 		}
-		ZistiIdentUdaje(G_INDKS[0]);
+		if (!(bool)ZistiIdentUdaje(G_INDKS[0]))	// a VS not in the register: nothing opens, the payer before the dialog stays the current one
+		{
+			WarningMessage(XSharp.RT.Functions.Str(G_RODCIS, 6), "Var.symbol neexistuje v tvojej evidencii");
+			G_RODCIS = nRodcis;
+			return __Usual._NIL;
+		}
 		return POMOCNE.Functions.OpenPomSQL(G_RODCIS, cTabulka, true);
 	}
 }

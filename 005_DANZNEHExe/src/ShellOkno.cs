@@ -97,8 +97,9 @@ public partial class ShellOkno : ShellWindow
 	}
 	private string cNaplnenyKoef = "";
 
-	/// <summary>A fee list keeps the fee its opener chose, an edit form opened over it (its uExtra) the list's, and gets it back when it is
-	/// in front, so its commands work on its own table; the other windows (the register) work on the fee chosen last.</summary>
+	/// <summary>A fee list and a part 014 list (payments, documents, arrears, fines, interest ...) keep the fee their opener chose, an edit form
+	/// opened over them (its uExtra) the list's, and get it back when in front, so their commands work on their own fee; the other windows
+	/// (the register) work on the fee chosen last.</summary>
 	public override __Usual ChildActivate(params __Usual[] x)
 	{
 		var oOkno = (Window)x[0];
@@ -110,6 +111,8 @@ public partial class ShellOkno : ShellWindow
 		{
 			aPoplatky[oOkno] = Poplatok();	// a list over the fee's table, just opened
 		}
+		else if (oOkno is PaymentsWindow || oOkno is DokladOkno || oOkno is NedoplOkno || oOkno is NedoplOkno_nv || oOkno is DovPredpis || oOkno is SplatkyOkno
+			|| oOkno is PokutaOkno || oOkno is PenaleOkno || oOkno is UrokOkno || oOkno is Urok1Okno) aPoplatky[oOkno] = Poplatok();	// a part 014 list, just opened
 		return __Usual._NIL;
 	}
 	private readonly System.Collections.Generic.Dictionary<Window, Action> aPoplatky = new System.Collections.Generic.Dictionary<Window, Action>();
@@ -118,10 +121,10 @@ public partial class ShellOkno : ShellWindow
 	private Action Poplatok()
 	{
 		string[] aFormat = G_FORMAT, aBezRoku = G_FORMAT_BEZ_ROK, aKs = G_INDKS;
-		string cNazov = FORMATNAME, cKsymbol = G_KSYMBOL, cKsPodm = G_KSPodmienka, cKsUhrady = G_KSPodmienkaUhrady, cTrieda = Lormeza.Functions.cTriedaOkna, cKoef = cNaplnenyKoef;
+		string cNazov = FORMATNAME, cKsymbol = G_KSYMBOL, cKsPodm = G_KSPodmienka, cKsUhrady = G_KSPodmienkaUhrady, cTrieda = Lormeza.Functions.cTriedaOkna, cKoef = cNaplnenyKoef, cDbName = G_DBNAME;
 		return () =>
 		{
-			G_FORMAT = aFormat; G_FORMAT_BEZ_ROK = aBezRoku; G_INDKS = aKs; FORMATNAME = cNazov; G_KSYMBOL = cKsymbol;
+			G_FORMAT = aFormat; G_FORMAT_BEZ_ROK = aBezRoku; G_INDKS = aKs; FORMATNAME = cNazov; G_KSYMBOL = cKsymbol; G_DBNAME = cDbName;
 			G_KSPodmienka = cKsPodm; G_KSPodmienkaUhrady = cKsUhrady; Lormeza.Functions.cTriedaOkna = cTrieda;
 			if (cKoef != "") NaplnKoef(cKoef);
 		};
