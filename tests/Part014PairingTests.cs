@@ -34,7 +34,7 @@ public class Part014PairingTests : IDisposable
 
 	private static void Vymaz()
 	{
-		foreach (string t in new[] { "evidpopl", "eskratka", "nedopl", "nv_nedopl", "dovpredpis", "pokuty", "urok", "uhrady", "zurnal", "pes2026" })
+		foreach (string t in new[] { "evidpopl", "eskratka", "nedopl", "nv_nedopl", "dovpredpis", "pokuty", "penale", "urok", "uhrady", "zurnal", "pes2026" })
 		{
 			User.Sql("delete from " + t + " where rodcis between 61400 and 61499");
 		}
@@ -109,6 +109,18 @@ public class Part014PairingTests : IDisposable
 		Assert.Equal(DNES, Hodnota("nedopl", "datpar"));
 	}
 
+	/// <summary>Užívateľ 5 undoes the pairing of Užívateľ 4: both pairing payments are gone, the arrear is not paired, the journal names the
+	/// pairing (its key, the arrear's tmst).</summary>
+	[Fact]
+	public void Nedopl_Uzivatel5_UndoesThePairingWithFine()
+	{
+		User.Sql(ARREAR + "-50, -50, '', '')");
+		User.Sql("insert into pokuty (tmst, rodcis, rodcis1, ks, prav, priezvisko, pokuta, zvysok, rok, a_rok) values ('01.01.2026  10:00:07.614', 61401, 1, '31', '.F.', 'Test614', 20, 20, '2026', '2026')");
+		Spusti<NedoplOkno>("Pom nedopl", true, "4", "1");
+		Spusti<NedoplOkno>("Pom nedopl", false, "5");
+		Assert.Equal("||1", Parovanie("01.01.2026  10:00:01.614") + "|" + Hodnota("nedopl", "datpar") + "|" + Hodnota("zurnal", "count(*)", "rodcis=61401 and operacia='D' and tmst='01.01.2026  10:00:01.614'"));
+	}
+
 	/// <summary>The interest's remainder is read as zvysok of urok (the window writes it as urokzvysok).</summary>
 	[Fact]
 	public void Nedopl_Uzivatel9_OverpaymentPairedWithInterest()
@@ -117,6 +129,20 @@ public class Part014PairingTests : IDisposable
 		User.Sql("insert into urok (tmst, rodcis, rodcis1, ks, prav, priezvisko, urokcelkom, urokzvysok, rok, a_rok) values ('01.01.2026  10:00:09.614', 61401, 1, '31', '.F.', 'Test614', 10, 10, '2026', '2026')");
 		Spusti<NedoplOkno>("Pom nedopl", false, "Párovanie preplatku s úrokom", "1");
 		Assert.Equal("-10.00/9/1 10.00/4/1", Parovanie("01.01.2026  10:00:01.614"));
+	}
+
+	/// <summary>Užívateľ 5 of the payment's form pairs 10 of the dog payment of 25 with the penalty: the payment is split (15 and 10); the
+	/// payer's graves payments (another fee code) are not in the total its parts are checked against.</summary>
+	[Fact]
+	public void Uhrady_Uzivatel5_SplitPaymentOfPayerWithAnotherFeesPayments()
+	{
+		User.Sql("insert into penale (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, a_rok, rok, datprep, sumapen, ulava, uhrady, zvysok, povpenale) values ('01.01.2026  10:00:05.614', 61401, 1, 1, '31', '.F.', 'Test614', '2026', '2026', '30.11.2026', 10, 0, 0, 10, 10)");
+		foreach (string c in new[] { "02.614', '31', '31', 25", "03.614', '41', '41', 30", "04.614', '41', '41', 30" })	// the dog payment, the graves payments
+		{
+			User.Sql("insert into uhrady (id, ks, kspopl, suma, rodcis, rodcis1, druh, okruh, dd, stav, idbadc, idpredp, datuhr, popis, a_rok) values ('01.01.2026  10:00:" + c + ", 61401, 0, ' ', 'DA', 'DaP', 'E    ', '', '', '20.03.2026', 'Platba 614', '2026')");
+		}
+		Spusti<PaymentsWindow>("Pom uhrady", true, "5", "10");
+		Assert.Equal("15.00|10.00", Hodnota("uhrady", "string_agg(suma::text, '|' order by id)", "rodcis=61401 and kspopl='31'"));
 	}
 
 	[Fact]

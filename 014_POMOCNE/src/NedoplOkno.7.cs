@@ -17,7 +17,8 @@ public partial class NedoplOkno : VO.DataWindow
 		string ccTMST;
 		string cCmd;
 
-		ccIDParuj = XSharp.RT.Functions.Send(Server, "FIELDGET", (__Usual)"IDParuj").ToString() ;
+		// The pairing (Užívateľ 4) writes the row's tmst as its payments' IDparuj.
+		ccIDParuj = XSharp.RT.Functions.Send(Server, "FIELDGET", (__Usual)"TMST").ToString() ;
 		// Cleared first so the variable is never left unassigned before the field read.
 		ccTMST = "" ;
 		ccTMST = XSharp.RT.Functions.Send(Server, "FIELDGET", (__Usual)"TMST").ToString() ;

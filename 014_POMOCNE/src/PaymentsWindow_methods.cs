@@ -201,10 +201,16 @@ public partial class PaymentsWindow : VO.DataWindow
             cRodcis = Core.AllTrim(Rt.Str(Rt.__InternalSend(Server, "FIELDGET", new __Usual[] { FormFieldSymbols._rodcis })));
         }
 
-        // The trailing true is passed to SumaUhrad as a flag. This total is taken before the ID
-        // queries and serves as the reference that the split sums must add up to.
-        nSumaUhrad = (__Float)Rt.__InternalSend(new __Usual((object)oShellOkno), "SumaUhrad",
-            new __Usual[] { cRodcis, __Usual._NIL, __Usual._NIL, true });
+        // This total is taken before the ID queries and serves as the reference that the split sums
+        // must add up to, so it counts the payments they count: this fee's and area's.
+        oSelect = new VO.SQLSelect("select sum(suma) as suma from " + G_DBUHRADY + " where RODCIS=? and " + G_KSPodmienkaUhrady + " and " + G_Okruh, new __Usual((object)oSpojenie1));
+        oSelect.Execute(Rt.Val(cRodcis));
+        if (!(bool)Utils.ShowSelError_xide(false, false, new __Usual((object)oSelect)))
+        {
+            return false;
+        }
+        nSumaUhrad = Rt.IsNil(oSelect.FIELDGET(FormFieldSymbols._suma)) ? 0 : (__Float)oSelect.FIELDGET(FormFieldSymbols._suma);
+        oSelect.Close();
 
         if (GUhradyCezIdent)
         {
