@@ -77,8 +77,8 @@ namespace UTILDZN
 			var oText = new System.Text.StringBuilder();
 			while (!oSel.EoF)
 			{
-				// a document with no number (the printed reminders) starts its line empty
-				oText.Append(IsNil(oSel.FIELDGET(1)) ? "" : AllTrim(AsString(oSel.FIELDGET(1)))).Append("  ").Append(AsString(oSel.FIELDGET(2))).Append("  ").Append(AsString(oSel.FIELDGET(3))).Append("  ").Append(AllTrim(AsString(oSel.FIELDGET(4)))).Append("\r\n");
+				// a document with no number (the printed reminders) starts its line empty, one with no description ends it empty
+				oText.Append(IsNil(oSel.FIELDGET(1)) ? "" : AllTrim(AsString(oSel.FIELDGET(1)))).Append("  ").Append(AsString(oSel.FIELDGET(2))).Append("  ").Append(AsString(oSel.FIELDGET(3))).Append("  ").Append(IsNil(oSel.FIELDGET(4)) ? "" : AllTrim(AsString(oSel.FIELDGET(4)))).Append("\r\n");
 				oSel.Skip();
 			}
 			oSel.Close();
