@@ -82,7 +82,7 @@ namespace UTILDZN
 				oSel.Skip();
 			}
 			oSel.Close();
-			if (G.oInfoPanel == null) G.oInfoPanel = new InfoPanel(G.oShellOkno);
+			G.oInfoPanel = new InfoPanel(G.oShellOkno);	// a panel closed by its OK is gone: each Filter shows a new one
 			G.oInfoPanel.napln("Doklady VS " + AllTrim(AsString(Arg(x, 0))), oText.ToString());
 			return G.oInfoPanel.Show();
 		}

@@ -57,6 +57,15 @@ public class Part014DokladyTests : IDisposable
 		return User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<DokladOkno>().Last();
 	}
 
+	/// <summary>The payer's documents list with the cursor on its first row's DATUM (where Hľadanie > Filter takes its condition).</summary>
+	private DokladOkno ZoznamNaDatume()
+	{
+		var oZoznam = Zoznam();
+		var oGrid = ((VO.DataBrowser)__Usual.ToObject(oZoznam.Browser)).Grid;
+		oGrid.CurrentCell = oGrid.Rows[0].Cells[oGrid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().First(c => c.HeaderText == "DATUM").Index];
+		return oZoznam;
+	}
+
 	/// <summary>The payer's one document (rodcis 41601, 40 due) and its edit form (Rôzne > Oprava).</summary>
 	private DokladOkno Oprava(string cStlpce = "", string cHodnoty = "")
 	{
@@ -293,9 +302,7 @@ public class Part014DokladyTests : IDisposable
 	public void InfoDoklady_AfterTheFilter_ADocumentWithNoNumberStartsItsLineEmpty()
 	{
 		User.Sql(DOKLAD + "('01.03.2026  10:00:00.414', 41601, 1, 0, '31', '.F.', 'Doklad414', '2026', '01.03.2026', null, 40, 40, 'Upomienka', 'pes', 0)");
-		var oZoznam = Zoznam();
-		var oGrid = ((VO.DataBrowser)__Usual.ToObject(oZoznam.Browser)).Grid;
-		oGrid.CurrentCell = oGrid.Rows[0].Cells[oGrid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().First(c => c.HeaderText == "DATUM").Index];
+		var oZoznam = ZoznamNaDatume();
 		string cPanel = null;
 		DialogWindow.ShowHook = d => { if (d is InfoPanel) cPanel = (string)User.Control(d, "Text").Value; };
 		G.G_InfoDoklady = true;
@@ -309,9 +316,7 @@ public class Part014DokladyTests : IDisposable
 	public void InfoDokladyInit_AfterTheFiltersPanel_ListsThePayersDocuments()
 	{
 		User.Sql(DOKLAD.Replace(") values", ", rok) values") + "('01.03.2026  10:00:00.414', 41601, 1, 0, '31', '.F.', 'Doklad414', '2026', '01.03.2026', 'D-414', 40, 40, 'Rozhodnutie', 'pes', 0, '2026')");
-		var oZoznam = Zoznam();
-		var oGrid = ((VO.DataBrowser)__Usual.ToObject(oZoznam.Browser)).Grid;
-		oGrid.CurrentCell = oGrid.Rows[0].Cells[oGrid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().First(c => c.HeaderText == "DATUM").Index];
+		var oZoznam = ZoznamNaDatume();
 		G.G_InfoDoklady = true;
 		try
 		{
@@ -325,6 +330,24 @@ public class Part014DokladyTests : IDisposable
 			G.G_InfoDoklady = false; G.UnicavoFilter = "";
 			if (G.oInfoDoklady != null) XSharp.RT.Functions.Send(G.oInfoDoklady, "EndWindow");
 		}
+	}
+
+	/// <summary>The Filter's "Doklady VS" panel closed by its OK, a second Hľadanie > Filter shows it again (not an error of the closed panel).</summary>
+	[Fact]
+	public void Filter_SecondTime_AfterThePanelsOK_ShowsThePanelAgain()
+	{
+		User.Sql(DOKLAD + "('01.03.2026  10:00:00.414', 41601, 1, 0, '31', '.F.', 'Doklad414', '2026', '01.03.2026', 'D-414', 40, 40, 'Rozhodnutie', 'pes', 0)");
+		var oZoznam = ZoznamNaDatume();
+		var aPanely = new System.Collections.Generic.List<bool>();	// each panel shown: whether it is a window closed already (on screen an ObjectDisposedException)
+		DialogWindow.ShowHook = d => { if (d is InfoPanel) { aPanely.Add(d.__Form.IsDisposed); if (!d.__Form.IsDisposed) User.Press(d, "INFOPANEL_OK"); } };
+		G.G_InfoDoklady = true;
+		try
+		{
+			User.Menu(oZoznam, "Hľadanie", "Filter");
+			User.Menu(User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<DokladOkno>().Last(), "Hľadanie", "Filter");
+		}
+		finally { G.G_InfoDoklady = false; G.UnicavoFilter = ""; }
+		Assert.Equal(new[] { false, false }, aPanely);
 	}
 
 	[Fact]
