@@ -16,4 +16,5 @@ total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$line"); errors=$(sed -E 's/.*Err
 failed=$(sed -E 's/.*Failed: ([0-9]+).*/\1/' <<<"$line"); skipped=$(sed -E 's/.*Skipped: ([0-9]+).*/\1/' <<<"$line")
 [ -z "$line" ] && { echo "0 passed, 1 failed"; exit 1; }
 echo "$((total - failed - errors - skipped)) passed, $((failed + errors)) failed"
+[ $((failed + errors)) -gt 0 ] && exit 1
 exit $rc

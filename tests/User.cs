@@ -10,6 +10,11 @@ using WF = System.Windows.Forms;
 // a menu item is clicked by its captions, a field is typed into and left, a button is pressed.
 public static class User
 {
+	/// <summary>Ends the runner's process as soon as it returns, before Mono's shutdown finalizes drawing objects after libgdiplus was shut
+	/// down (an occasional double free that aborted the run after its summary and hung in the crash dumper); test.sh reads the summary.</summary>
+	static User() => AppDomain.CurrentDomain.ProcessExit += (s, e) => _exit(Environment.ExitCode);
+	[System.Runtime.InteropServices.DllImport("libc")] private static extern void _exit(int nStatus);
+
 	/// <summary>The program started as ./start.sh starts it (DANZNEH.ini beside it), once for the whole test run.</summary>
 	public static ShellOkno Shell => Global.Functions.oShellOkno
 		?? DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini"));
