@@ -266,6 +266,22 @@ public class Part014DokladyTests : IDisposable
 		Assert.Equal("", Hodnota("trim(cisposta)||trim(datposta)"));
 	}
 
+	/// <summary>Pomocné > Pom doklady for a payer typed in the VS dialog (the register not opened), the document's form, Užívateľ 2: the
+	/// letter reaches the mail book with the payer's identity, as from the register.</summary>
+	[Fact]
+	public void Posta_FromPomocneWithoutTheRegister_SendsWithThePayersIdentity()
+	{
+		User.Sql("update evidpopl set rc='415601/0001', hro=7, psc='01234', nazov='Obec' where rodcis=41601");
+		User.Sql(DOKLAD + "('01.03.2026  10:00:00.414', 41601, 1, 0, '31', '.F.', 'Doklad414', '2026', '01.03.2026', 'D-414', 40, 40, 'Rozhodnutie', 'pes', 41601)");
+		DialogWindow.ShowHook = d => { if (d is Dialog) { User.Type(d, "RODCIS", "41601"); User.Press(d, "PBOK"); } else if (d is Dialog1) User.Press(d, "PBOK"); };
+		G.G_RODCIS = 0;
+		User.Menu(User.Shell, "Pomocné", "Pom doklady");
+		var oForm = User.Menu(User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<DokladOkno>().Last(), "Rôzne", "Oprava");
+		User.Menu(oForm, "Užívateľ", "2");
+		Assert.Equal("F|41601|Doklad414|Hlavná 1|01234 Obec", U.SelectValueString("posta.posta_pri", "pri_typ||'|'||trim(pri_cislo)||'|'||pri_meno||'|'||pri_ulica||'|'||pri_mesto",
+			"id=(select id from posta.posta where trim(cis_pd)='" + Hodnota("trim(cisposta)") + "')").ToString());
+	}
+
 	/// <summary>Užívateľ 2 right after typing the filing number: the form keeps it (it takes only the mail fields as stored), OK saves both.</summary>
 	[Fact]
 	public void Posta_KeepsTheFilingNumberTyped_OkSavesIt()

@@ -166,10 +166,13 @@ public partial class DokladOkno : DataWindow
 
         // zaslanie aktualneho dokladu do pošty
         G.G_RODCIS = (int)Rt.Send(Server, "FIELDGET", FormFieldSymbols._rodcis);
-        G.G_RC = Core.AllTrim((string)Rt.Send(new __Usual(G.dbevidpopl), "FIELDGET", FormFieldSymbols._rc));
+        // Opened from Pomocné there is no register (G.dbevidpopl): the payer's row is read by his VS into a server of the register's kind.
+        SQLSelect oEvid = (SQLSelect)G.dbevidpopl ?? new EvidpoplServer("select * from evidpopl where rodcis=?", G.oSpojenie1);
+        if (G.dbevidpopl == null) oEvid.Execute(G.G_RODCIS);
+        G.G_RC = Core.AllTrim((string)Rt.Send(new __Usual(oEvid), "FIELDGET", FormFieldSymbols._rc));
         G.G_PRAV = (string)Rt.Send(Server, "FIELDGET", FormFieldSymbols.ClientRight);
         cpodania = Core.AllTrim((string)Rt.Send(Server, "FIELDGET", FormFieldSymbols._cpodania));
-        __Usual hro = Rt.Send(new __Usual(G.dbevidpopl), "FIELDGET", FormFieldSymbols._hro);
+        __Usual hro = Rt.Send(new __Usual(oEvid), "FIELDGET", FormFieldSymbols._hro);
         // A NIL hro becomes 0 so the int cast cannot fail.
         HRO = Rt.IsNil(hro) ? 0 : (int)hro;
         // Refuses a document where either mail field is already filled, matching the batch rule.
@@ -178,7 +181,7 @@ public partial class DokladOkno : DataWindow
             Utils.OZT("Oznam", "Doklad už bol zaslaný do pošty");
             return __Usual._NIL;
         }
-        Rt.Send(new __Usual(G.dbevidpopl), "VykonajPro", false, "GetRodcis", "IDENT", "", "");
+        Rt.Send(new __Usual(oEvid), "VykonajPro", false, "GetRodcis", "IDENT", "", "");
         if (!ZistiCisloPosty(cCAPTION, HRO, Rt.Send(Server, "FIELDGET", FormFieldSymbols._druhdokl), out buff))
         {
             return __Usual._NIL;
