@@ -29,15 +29,16 @@ namespace UTILDZN
 			oSel.Close();
 			string cTmst = AllTrim(AsString(Send(oServer, "FIELDGET", new __Symbol("tmst"))));
 			G.oSpojenie1.BeginTransaction();
-			var oStmt = new SQLStatement("update " + AsString(cTable) + " set rodcis=?, priezvisko=?, prav=? where tmst=?", G.oSpojenie1);
-			oStmt.Execute(nNovy, cPriezvisko, cPrav, cTmst);
+			// the row takes the new payer's next number: the key (rodcis, rodcis1) refuses his number in use
+			var oStmt = new SQLStatement("update " + AsString(cTable) + " set rodcis=?, priezvisko=?, prav=?, rodcis1=(select case when max(rodcis1) is null then 0 else max(rodcis1)+1 end from " + AsString(cTable) + " where rodcis=?) where tmst=?", G.oSpojenie1);
+			oStmt.Execute(nNovy, cPriezvisko, cPrav, nNovy, cTmst);
 			bool lOk = IsNil(oStmt.Status);
 			oStmt.FreeStmt(1);
 			// the record's dogs or machines (the rows of its tmst in sub_<table>) go with it
 			if (lOk && System.Array.IndexOf(new[] { G.G_DBPES, G.G_DBAUTPRED, G.G_DBAUTNEVYH }, AsString(cTable)) >= 0)
 			{
-				oStmt = new SQLStatement("update sub_" + AsString(cTable) + " set rodcis=?, priezvisko=? where tmst=?", G.oSpojenie1);
-				oStmt.Execute(nNovy, cPriezvisko, cTmst);
+				oStmt = new SQLStatement("update sub_" + AsString(cTable) + " set rodcis=?, priezvisko=?, rodcis1=(select rodcis1 from " + AsString(cTable) + " where tmst=?) where tmst=?", G.oSpojenie1);
+				oStmt.Execute(nNovy, cPriezvisko, cTmst, cTmst);
 				lOk = IsNil(oStmt.Status);
 				oStmt.FreeStmt(1);
 			}

@@ -287,6 +287,20 @@ public class Part023Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
+	/// <summary>Užívateľ 7 to a payer who has a dog row of the same number: the record goes to him as his next number, with its dogs.</summary>
+	[Fact]
+	public void DogList_Uzivatel7_NewOwnerHasTheRowsNumber_RecordGoesAsHisNextNumber()
+	{
+		Dogs();
+		User.Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, ks, prav) values ('01.02.2026  10:00:01.023', " + (VS + 1) + ", 1, 'Test023b', '31', '.F.')");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "ShowDogWindow");
+		VO.DialogWindow.ShowHook = d => { ((Dialog1)d).SetValue((VS + 1).ToString()); User.Press(d, "PBOK"); };
+		User.Menu(oZoznam, "Užívateľ", "7");
+		Assert.Equal(1, Pocet("pes2026", "tmst='01.02.2026  10:00:00.023' and rodcis=" + (VS + 1) + " and rodcis1=2"));
+		Assert.Equal(3, Pocet("sub_pes2026", "tmst='01.02.2026  10:00:00.023' and rodcis=" + (VS + 1) + " and rodcis1=2"));
+		oZoznam.EndWindow();
+	}
+
 	/// <summary>Užívateľ 8 of the machines' list copies the lists of the row chosen to the payer's record of the number typed.</summary>
 	[Fact]
 	public void MachineList_Uzivatel8_CopiesTheChosenRowsListsToTheRecordTyped()
@@ -320,6 +334,20 @@ public class Part023Tests : IDisposable
 		Assert.Equal("01.02.2026  10:00:08.023", AllTrim(AsString(IVarGet(__Usual.ToObject(oZoznam.Server), "tmst"))));
 		Assert.Equal(1, oGrid.CurrentCell.RowIndex);
 		oZoznam.EndWindow();
+	}
+
+	/// <summary>Oprava of a dog row of 20.00, relief 50 % typed, OK: the row keeps its tax less its payments as the remainder.</summary>
+	[Fact]
+	public void PesOkno_OpravaReliefTyped_OK_StoresTheRemainingTax()
+	{
+		User.Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, ks, prav, predpis, p_dan) values ('01.02.2026  10:00:02.023', " + VS + ", 1, 'Test023', '31', '.F.', 20, 20)");
+		User.Sql("insert into sub_pes2026 (tmst, rodcis, rodcis1, porcis, druh, meno_psa, sadzba, predpis) values ('01.02.2026  10:00:02.023', " + VS + ", 1, 1, 'jazvečík', 'Rex', 20, 20)");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "ShowDogWindow");
+		var oOprava = User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Type(oOprava, "IncreaseEdit", "50");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal(1, Pocet("pes2026", "tmst='01.02.2026  10:00:02.023' and p_dan=10 and zvysp_dan=10"));
+		User.CloseWindows();
 	}
 
 	[Fact]

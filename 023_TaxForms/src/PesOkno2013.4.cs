@@ -88,6 +88,8 @@ public partial class PesOkno2013 : VO.DataWindow
         }
 
         TaxEdit.Value = Util.EuroOdsekni(oDCpredpis.Value - oDCulava.Value);
+        // the remaining tax (zvysp_dan) is the tax less what is paid
+        IncreasedTaxEdit.Value = TaxEdit.Value - SettledTaxEdit.Value;
 
         return TaxEdit.Value;
     }
