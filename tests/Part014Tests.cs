@@ -247,6 +247,26 @@ public class Part014Tests : IDisposable
 		finally { NastavPsa(); }
 	}
 
+	/// <summary>Pomocné > Pom uhrady after the graves list's Hľadanie > Filter (PRIEZVISKO of its row): the payer's graves payment is listed,
+	/// the list's Filter is not carried into the payments' select.</summary>
+	[Fact]
+	public void PomUhrady_AfterAFeeListsFilter_ListsThePayersPayments()
+	{
+		User.Sql("insert into hroby2026 (tmst, rodcis, rodcis1, priezvisko, ks, p_dan, uhrp_dan) values ('01.01.2026  10:00:07.014', 14001, 1, 'Test014', '41', 20, 0)");
+		User.Sql(PLATBA.Replace("'31', '31'", "'41', '41'") + "20, '20.03.2026', 'Platba hrob', '2026')");
+		try
+		{
+			var oZoznam = User.Menu(User.Shell, "Poplatky", "HROBY");
+			var oGrid = ((VO.DataBrowser)__Usual.ToObject(Pole(oZoznam, "Browser"))).Grid;
+			oGrid.CurrentCell = oGrid.Rows[0].Cells[oGrid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().Single(c => c.HeaderText == "PRIEZVISKO").Index];
+			Assert.Contains("PRIEZVISKO='Test014'", User.Menu(oZoznam, "Hľadanie", "Filter").Caption);
+			User.Menu(User.Shell, "Pomocné", "Pom uhrady");
+			Assert.DoesNotContain("Nulový počet viet filtra", cSprava);
+			Assert.Equal(1, ((SQLSelect)User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<PaymentsWindow>().Last().Server).RecCount);
+		}
+		finally { NastavPsa(); }
+	}
+
 	/// <summary>Pomocné > Pom uhrady with no current payer and a VS typed in the dialog that is not in the register (14777): "Var.symbol
 	/// neexistuje", no list opens and no payer becomes the current one.</summary>
 	[Fact]

@@ -233,6 +233,24 @@ public class Part015Tests : IDisposable
 		Assert.Equal(2, (int)IVarGet(IVarGet(oZoznam, "Server"), "RecNo"));
 	}
 
+	/// <summary>Hľadanie > Filter of the list with the register (Evidencia > EvidOkno) not opened since the start: the register's overall
+	/// view counts as off, the list reopens with the rows of the clicked cell's value.</summary>
+	[Fact]
+	public void Filter_WithoutTheRegisterOpened_FiltersTheList()
+	{
+		User.Sql("insert into hroby" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, c_hrobu) values ('T015G', " + RODCIS + ", 1, 'Hrobár', '99', '.F.', 12), ('T015H', " + RODCIS + ", 2, 'Hrobár', '99', '.F.', 15)");
+		Assert.Null(G.oEvidOkno);
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "HROBY");
+		Klikni(oZoznam, 1, "C_HROBU");
+		try
+		{
+			var oFilter = User.Menu(oZoznam, "Hľadanie", "Filter");
+			Assert.Empty(aSpravy);
+			Assert.Equal((1, 15), ((int)IVarGet(IVarGet(oFilter, "Server"), "RecCount"), (int)Send(IVarGet(oFilter, "Server"), "FIELDGET", new __Symbol("C_HROBU"))));
+		}
+		finally { G.UnicavoFilter = ""; }
+	}
+
 	/// <summary>Rôzne > Dopredu and Späť in the list's form view (Rôzne > Obraz): the fields show the row moved to.</summary>
 	[Fact]
 	public void Obraz_DopreduSpat_TheFieldsShowTheRowMovedTo()

@@ -38,6 +38,7 @@ public partial class ShellOkno
 			G_RODCIS = nRodcis;
 			return __Usual._NIL;
 		}
+		UnicavoFilter = "";	// a list's Filter is that list's, as the shell's fee openings clear it
 		return POMOCNE.Functions.OpenPomSQL(G_RODCIS, cTabulka, true);
 	}
 }

@@ -301,7 +301,7 @@ public partial class PesOkno2013 : DataWindow
 			cselect = "select * from " + Global.Functions.FORMATNAME + "";
 			// When CheckBox2 in the register window is ticked, all owners in EvidStmt are loaded.
 			// Otherwise only the owner in this window is loaded.
-			if ((bool)XSharp.RT.Functions.IVarGet(Global.Functions.oEvidOkno, "CheckBox2"))
+			if (POMOCNE.Functions.CelkovyPohlad())
 			{
 				cselect = cselect + " where rodcis IN (" + Global.Functions.EvidStmt + ")";
 			}

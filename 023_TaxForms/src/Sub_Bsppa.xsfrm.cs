@@ -180,7 +180,7 @@ public class Sub_Bsppa : VO.DataWindow
 		this.Use(new XSharp.__Usual((object)oDCQuery));
 		// Unless CheckBox2 on the register window is set, birth number and surname columns are
 		// removed from the grid.
-		if (!(bool)XSharp.RT.Functions.IVarGet(Global.Functions.oEvidOkno, "CheckBox2"))
+		if (!POMOCNE.Functions.CelkovyPohlad())
 		{
 			XSharp.RT.Functions.Send(Browser, "RemoveColumn", new XSharp.__Usual((object)oDBRODCIS));
 			XSharp.RT.Functions.Send(Browser, "RemoveColumn", new XSharp.__Usual((object)oDBPRIEZVISKO));

@@ -238,7 +238,7 @@ public class Sub_Bsppa1 : DataWindow
 		}
 		this.Use(oSQLSelect);
 		// zisti ci platobny vykaz zobrazuje mceru
-		if (!(bool)IVarGet(oEvidOkno, "CheckBox2"))
+		if (!POMOCNE.Functions.CelkovyPohlad())
 		{
 			Send(Browser, "RemoveColumn", oDBRODCIS);
 			Send(Browser, "RemoveColumn", oDBPRIEZVISKO);

@@ -130,7 +130,7 @@ namespace Y2_HROBY
 			if (CelkovyPohlad.IsNil)
 			{
 				// When not given, the overall-view flag follows CheckBox2 of the evidence window.
-				if (RT.IVarGet(G.oEvidOkno, "CheckBox2") == true)
+				if (POMOCNE.Functions.CelkovyPohlad())
 				{
 					CelkovyPohlad = true;
 				}

@@ -58,7 +58,7 @@ namespace TaxForms
             // When no view flag is passed, the overview checkbox of the records window decides
             // whether all taxpayers or only the current one are listed.
             if (RT.IsNil(celkovyPohlad))
-                celkovyPohlad = RT.IVarGet(Globals.oEvidOkno, "CheckBox2") == true;
+                celkovyPohlad = POMOCNE.Functions.CelkovyPohlad();
 
             string format = (string)pformat;
             bool celkovy = (bool)celkovyPohlad;

@@ -358,7 +358,7 @@ namespace X3_Rozvoj
 			{
 				// When no view mode is passed, the overall view follows CheckBox2 on the records
 				// window.
-				if ( XSharp.RT.Functions.IVarGet(Global.Functions.oEvidOkno, "CheckBox2") == true ) 
+				if ( POMOCNE.Functions.CelkovyPohlad() ) 
 				{
 					CelkovyPohlad = true;
 				}

@@ -51,7 +51,7 @@ namespace Y4_VEREJNE
             }
             if (IsNil(celkovyPohlad))
             {
-                if (IVarGet(Global.Functions.oEvidOkno, "CheckBox2") == true)
+                if (POMOCNE.Functions.CelkovyPohlad())
                 {
                     celkovyPohlad = true;
                 }

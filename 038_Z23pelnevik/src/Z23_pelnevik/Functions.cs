@@ -131,7 +131,7 @@ namespace Z23_pelnevik
             {
                 // When the caller gives no view mode, the state of CheckBox2 on the register
                 // window decides between the overall and single-person view.
-                if (RT.IVarGet(Global.Functions.oEvidOkno, "CheckBox2") == true)
+                if (POMOCNE.Functions.CelkovyPohlad())
                 {
                     CelkovyPohlad = true;
                 }

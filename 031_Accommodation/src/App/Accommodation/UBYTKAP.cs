@@ -55,7 +55,7 @@ namespace Accommodation
 
                 if (CelkovyPohlad.IsNil)
                 {
-                    if (IVarGet(oEvidOkno, "CheckBox2") == true)
+                    if (POMOCNE.Functions.CelkovyPohlad())
                     {
                         CelkovyPohlad = true;
                     }
