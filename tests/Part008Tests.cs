@@ -617,4 +617,41 @@ public class Part008Tests
 			Zmaz();
 		}
 	}
+
+	/// <summary>A payer's dog document and sewage document, both of row number 1: in the dog fee's documents list (InfoDokladyInit), a double
+	/// click on the dog document shows that one, and the delivery date typed there goes to it (issue 47 item 8).</summary>
+	[Fact]
+	public void InfoDokladyInit_DoubleClickOnTheFeesDocument_ShowsAndWritesThatOneNotAnotherFeesOfTheSameNumber()
+	{
+		User.CloseWindows();	// the dog fee, as the settings start it (a fee list in front would set its own)
+		G.G_FORMAT_BEZ_ROK = new[] { "PES" }; G.G_FORMAT = new[] { "PES" + G.G_ROK }; G.G_INDKS = new[] { "31" };
+		EvidOkno oOkno = DvajaPlatci();	// the register chooses Alfa008 (8010)
+		Sql("insert into doklady (tmst, rok, ks, rodcis, rodcis1, priezvisko, datum, datdor, sumadokl, sumazost, druhdokl, popis) values ('t8010s', ?, '38', 8010, 1, 'Alfa008', '05.01.2026', '', 30, 30, 'Výmer', 'Výmer stočné'), ('t8010p', ?, '31', 8010, 1, 'Alfa008', '05.01.2026', '', 10, 10, 'Výmer', 'Výmer pes')",
+			G.G_ROK, G.G_ROK);
+		G.G_InfoDoklady = true;
+		try
+		{
+			if (G.oInfoDoklady != null) XSharp.RT.Functions.Send(G.oInfoDoklady, "EndWindow");
+			User.Menu(User.Shell, "Evidencia", "InfoDokladyInit");
+			Assert.Equal("Výmer pes", (string)((__Array)Assert.Single(G.auData))[11]);
+			var oGrid = ((bTools.bBrowser.bBrowser)XSharp.__Usual.ToObject(XSharp.RT.Functions.IVarGet(G.oInfoDoklady, "oDCbBrowser1"))).Grid;
+			oGrid.CurrentCell = oGrid.Rows[0].Cells[5];
+			DialogWindow oDoklad = null;
+			DialogWindow.ShowHook = d => oDoklad = d;
+			typeof(System.Windows.Forms.DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(oGrid, new object[] { new System.Windows.Forms.DataGridViewCellEventArgs(5, 0) });
+			DialogWindow.ShowHook = null;
+			Assert.Contains("Poplatok:31", oDoklad.Caption);
+			Assert.Equal(10, (int)User.Control(oDoklad, "SUMADOKL").Value);
+			User.Type(oDoklad, "DATDOR", "12.01.2026");
+			oDoklad.EndDialog();
+			Assert.Equal("12.01.2026|", Hodnota("doklady", "datdor", "tmst='t8010p'") + "|" + Hodnota("doklady", "datdor", "tmst='t8010s'"));
+		}
+		finally
+		{
+			G.G_InfoDoklady = false;
+			if (G.oInfoDoklady != null) XSharp.RT.Functions.Send(G.oInfoDoklady, "EndWindow");
+			oOkno.EndWindow();
+			Zmaz();
+		}
+	}
 }

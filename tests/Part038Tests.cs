@@ -79,6 +79,19 @@ public class Part038Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
+	/// <summary>A member added with only his surname typed is stored and listed with an empty first name (issue 47 item 7).</summary>
+	[Fact]
+	public void PrinomexHousehold_MemberAddedWithOnlyHisSurname_StoredWithEmptyFirstName()
+	{
+		var oOprava = Domacnost("Prinomex", "W OdpadyPrinomex", null, out Window oZoznam);
+		User.Type(oOprava, "PRIEZV1", "novak");
+		User.Press(oOprava, "BTNPRIDAT");
+		Assert.Equal(1, Clenov("priezv='Novak' and meno=''"));
+		Assert.Equal("", ((ListViewItem)((ListView)User.Control(oOprava, "ZOZNAMVIEW")).GetAllItems()[0]).GetText(new __Symbol("MENO")));
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+	}
+
 	[Fact]
 	public void PrinomexHousehold_MembersListed_OneChangedAndOneDeletedThroughTheList()
 	{

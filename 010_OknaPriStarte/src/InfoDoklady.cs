@@ -8,6 +8,7 @@ partial class InfoDoklady : VO.DialogWindow
 	protected bTools.bBrowser.bBrowser oDCbBrowser1;
 	protected XSharp.__Array auStruct;
 	protected object oZobrazDoklad;
+	protected string cKsZoznamu;
 
 	[ClipperCallingConvention(new string[] { })]
 	public virtual __Usual AlterSize(params __Usual[] x)
@@ -96,11 +97,10 @@ partial class InfoDoklady : VO.DialogWindow
 		cSql += " where " + Global.Functions.G_RokPodmienka + " and rodcis=" + AllTrim(Str(pRodcis));
 
 		// From 2013 on, with G_DANZNEHN set, the filter uses the fixed code '02' instead of the
-		// first G_INDKS entry; the same year test picks the branch for "Staré Mesto" below.
-		if (Val(Global.Functions.G_ROK) >= 2013 && Global.Functions.G_DANZNEHN)
-			cSql += " and ks ='02'";
-		else
-			cSql += (string)(" and ks='" + Global.Functions.G_INDKS[0] + "'");
+		// first G_INDKS entry; the same year test picks the branch for "Staré Mesto" below. The
+		// list's fee is kept: ZobrazDoklad opens the document of that fee.
+		this.cKsZoznamu = Val(Global.Functions.G_ROK) >= 2013 && Global.Functions.G_DANZNEHN ? "02" : Global.Functions.G_INDKS[0];
+		cSql += " and ks='" + this.cKsZoznamu + "'";
 		// Ordering by rodcis then rodcis1 keeps the numbering in POCC stable across reloads.
 		cSql += " order by 1,2";
 
@@ -487,9 +487,9 @@ partial class InfoDoklady : VO.DialogWindow
 		string cSql;
 		cSql = "select * from doklady where ";
 		cSql += Global.Functions.G_RokPodmienka + " and rodcis=" + AllTrim(Str(prodcis));
-		cSql += " and rodcis1=" + AllTrim(Str(prodcis1));
+		cSql += " and rodcis1=" + AllTrim(Str(prodcis1)) + " and ks=?";
 		oSQL = new VO.SQLSelect(cSql, Global.Functions.oSpojenie1);
-		oSQL.Execute();
+		oSQL.Execute(this.cKsZoznamu);
 		if (!(bool)UTILDZN.Functions.ShowSelError_xide(false, false, oSQL))
 			return __Usual._NIL;
 

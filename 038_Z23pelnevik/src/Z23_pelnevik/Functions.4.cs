@@ -148,8 +148,8 @@ namespace Z23_pelnevik
             // here.
             cDotaz = "insert into odpady_zoznam" + (XSharp.RT.Functions.__StringEquals(Global.Functions.G_ROK, "2011") ? "" : Global.Functions.G_ROK) + " values(";
             cDotaz = cDotaz + "'" + SqlText(ControlGet(oDCtmst, "value")) + "'";
-            cDotaz = cDotaz + ",'" + SqlText(UTILDZN.Functions.PrveVelke(ControlGet(oDCpriezv1, "value"))) + "'";
-            cDotaz = cDotaz + ",'" + SqlText(UTILDZN.Functions.PrveVelke(ControlGet(oDCmeno1, "value"))) + "'";
+            cDotaz = cDotaz + ",'" + UTILDZN.Functions.PrveVelke(SqlText(ControlGet(oDCpriezv1, "value"))) + "'";
+            cDotaz = cDotaz + ",'" + UTILDZN.Functions.PrveVelke(SqlText(ControlGet(oDCmeno1, "value"))) + "'";
             if (XSharp.RT.Functions.__StringCompare(XSharp.RT.Functions.SubStr(ControlGet(oDCdatnar1, "CurrentText"), 1, 1), "0") < 0)
             {
                 cDotaz = cDotaz + ",'" + XSharp.Core.Functions.Space(10u) + "'";
