@@ -27,7 +27,7 @@ internal static partial class FieldSymbols
 
 public class ZobrazDoklad_external_class : ZobrazDoklad
 {
-    private string cKsDokladu;  // the fee of the document shown, which Close writes the date to
+    private string cTmstDokladu;  // the document shown, which Close writes the date to
 
     [XSharp.Internal.ClipperCallingConvention(new string[] { "oParent", "uExtra" })]
     public ZobrazDoklad_external_class(params __Usual[] args) : base(args)
@@ -44,9 +44,8 @@ public class ZobrazDoklad_external_class : ZobrazDoklad
         if (__Usual.__InexactNotEquals(oDCDATDOR.CurrentText, __Usual._NIL) && P_DATDOR != RT.CToD((string)oDCDATDOR.CurrentText))
         {
             // The delivery date is written with the dates of legal effect it gives, as the register's documents' cell edit
-            // does (column 6); the row is found by rodcis, rodcis1 and the fee (ks) of the year.
-            string cTmst = (string)Util.SelectValueString("doklady", "tmst", G.G_RokPodmienka + " and rodcis=" + Core.AllTrim(RT.Str(oDCRODCIS.Value)) + " and rodcis1=" + Core.AllTrim(RT.Str(oDCrodcis1.Value)) + " and ks='" + OknaPriStarte.Functions.QuoteSql(cKsDokladu) + "'");
-            if (!(bool)OknaPriStarte.Functions.EvidOkno_DokladyCellEdit(oDCDATDOR.CurrentText, 6, cTmst))
+            // does (column 6), to the row shown.
+            if (!(bool)OknaPriStarte.Functions.EvidOkno_DokladyCellEdit(oDCDATDOR.CurrentText, 6, cTmstDokladu))
             {
                 // On failure the method returns before P_DATDOR is updated, so a later close tries
                 // the same update again.
@@ -75,8 +74,8 @@ public class ZobrazDoklad_external_class : ZobrazDoklad
         rcs = (int)OknaPriStarte.Functions.Send(oSel, "FIELDGET", FieldSymbols._rodcis);
         rcs1 = (int)OknaPriStarte.Functions.Send(oSel, "FIELDGET", FieldSymbols._rodcis1);
         rz2 = (int)OknaPriStarte.Functions.Send(oSel, "FIELDGET", FieldSymbols._rodcis2);
-        cKsDokladu = RT.AsString(OknaPriStarte.Functions.Send(oSel, "FIELDGET", FieldSymbols._ks));
-        Caption = "Priezvisko/Názov:" + Core.AllTrim((string)OknaPriStarte.Functions.Send(oSel, "FIELDGET", FieldSymbols._priezvisko)) + "   Poplatok:" + cKsDokladu;
+        cTmstDokladu = RT.AsString(OknaPriStarte.Functions.Send(oSel, "FIELDGET", FieldSymbols._tmst));
+        Caption = "Priezvisko/Názov:" + Core.AllTrim((string)OknaPriStarte.Functions.Send(oSel, "FIELDGET", FieldSymbols._priezvisko)) + "   Poplatok:" + RT.AsString(OknaPriStarte.Functions.Send(oSel, "FIELDGET", FieldSymbols._ks));
         oDCRODCIS.Value = rcs;
         oDCrodcis1.Value = rcs1;
         oDCrodcis2.Value = rz2;
