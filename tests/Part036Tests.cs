@@ -223,6 +223,39 @@ public class Part036Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
+	/// <summary>Rôzne > Nová veta of payer 36001's Dravelin sewage list, clicked back after payer 36002 was chosen in the register: the new row
+	/// is 36001's next (2), the form opened on it and its OK write into it; 36001's row 1 stays, 36002 gets nothing.</summary>
+	[Fact]
+	public void DravelinSewageNewRow_InTheListOfAPayerTheRegisterLeft_IsThatPayersNextRow_TheFormWritesIt()
+	{
+		User.Shell.Show();	// the windows open inside it, the one clicked comes to the front
+		StocneDravelin("mnozstvo, mnozstvo1", "4, 2");
+		User.Sql("delete from evidpopl where rodcis in (36001, 36002); insert into evidpopl (rodcis, priezvisko, prav) values (36001, 'Prvy036', '.F.'), (36002, 'Druhy036', '.F.')");
+		var oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");
+		try
+		{
+			User.Type(oRegister, "PRIEZVHLADAJ", "Prvy036");
+			var oZoznam = Zoznam("W StocneDravelin");
+			oRegister.__Form.Activate();
+			User.Type(oRegister, "PRIEZVHLADAJ", "Druhy036");
+			oZoznam.__Form.Activate();
+			User.Menu(oZoznam, "Rôzne", "Nová veta");
+			var oOprava = (Window)User.Shell.__Form.ActiveMdiChild.Tag;	// in front of the busy window Nová veta showed
+			Assert.Equal("[Stočné-oprava]", oOprava.Caption);
+			User.Type(oOprava, "MNOZSTVO", "9");
+			User.Menu(oOprava, "Okno", "OK");
+			Assert.Equal(1, (int)U.SelectPocet("stocne2026", "rodcis=36001 and rodcis1=2 and mnozstvo=9 and priezvisko='Prvy036'"));
+			Assert.Equal(1, (int)U.SelectPocet("stocne2026", "tmst='T036-S2' and rodcis1=1 and mnozstvo=4 and p_dan=0"));
+			Assert.Equal(0, (int)U.SelectPocet("stocne2026", "rodcis=36002"));
+			oZoznam.EndWindow();
+		}
+		finally
+		{
+			oRegister.EndWindow();
+			User.Sql("delete from evidpopl where rodcis in (36001, 36002)");
+		}
+	}
+
 	[Fact]
 	public void DorvelixMenu_EditFormChargesPersonsByTheKindsRate_LessSiblingsRelief()
 	{
@@ -370,6 +403,7 @@ public class Part036Tests : IDisposable
 	public void EvlaDorSewageBulkRecalculation_FromTheMenu_SavesTheFee()
 	{
 		User.Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Pásmo 4', 0, 0, 0, 2, 1), ('2026', 'SME', '036b', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036c', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036d', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036e', 'Paušál', 0, 0, 0, 1.5, 10), ('2026', 'SME', '036f', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036g', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036h', '', 0, 0, 0, 0, 0)");
+		User.Shell.NaplnKoef("SME", __Usual._NIL, true);	// the rates just typed, not those an earlier test left loaded
 		User.Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, osob, pod, pdo, pocstav, konstav3, chkvodne3, chkstocne3, ks) values ('T036-S4', 36001, 1, 'Test036', 2, '01.01.2026', '31.12.2026', 100, 130, '.T.', '.T.', '38')");
 		var oZoznam = Zoznam("W StocneEvlaDor");
 		User.Menu(oZoznam, "Užívateľ", "1");

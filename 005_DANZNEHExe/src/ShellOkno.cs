@@ -103,19 +103,24 @@ public partial class ShellOkno : ShellWindow
 	public override __Usual ChildActivate(params __Usual[] x)
 	{
 		var oOkno = (Window)x[0];
-		foreach (Window o in aPoplatky.Keys.Where(o => o.__Form.IsDisposed).ToList()) aPoplatky.Remove(o);
+		foreach (Window o in aPoplatky.Keys.Where(o => o.__Form.IsDisposed).ToList()) { aPoplatky.Remove(o); aPoplatnici.Remove(o); }
 		if (aPoplatky.TryGetValue(oOkno, out Action fPoplatok)) fPoplatok();
 		else if (__Usual.ToObject(oOkno.uExtra) is Window oZoznam && aPoplatky.TryGetValue(oZoznam, out fPoplatok)) aPoplatky[oOkno] = fPoplatok;
 		else if (oOkno is DataWindow w && __Usual.ToObject(w.Server) is SQLSelect s && G_FORMAT[0] != ""
 			&& Regex.IsMatch(s.SQLString ?? "", @"\bfrom\s+" + Regex.Escape(G_FORMAT[0]) + @"\b", RegexOptions.IgnoreCase))
 		{
 			aPoplatky[oOkno] = Poplatok();	// a list over the fee's table, just opened
+			aPoplatnici[oOkno] = G_RODCIS;	// of the payer it was opened for, not given back on activation (Užívateľ 7 moves its row to the payer chosen since)
 		}
 		else if (oOkno is PaymentsWindow || oOkno is DokladOkno || oOkno is NedoplOkno || oOkno is NedoplOkno_nv || oOkno is DovPredpis || oOkno is SplatkyOkno
 			|| oOkno is PokutaOkno || oOkno is PenaleOkno || oOkno is UrokOkno || oOkno is Urok1Okno) aPoplatky[oOkno] = Poplatok();	// a part 014 list, just opened
 		return __Usual._NIL;
 	}
 	private readonly System.Collections.Generic.Dictionary<Window, Action> aPoplatky = new System.Collections.Generic.Dictionary<Window, Action>();
+	private readonly System.Collections.Generic.Dictionary<Window, __Usual> aPoplatnici = new System.Collections.Generic.Dictionary<Window, __Usual>();
+
+	/// <summary>The payer a fee list was opened for (its Nová veta's new row is his), the current payer for another window.</summary>
+	public virtual __Usual PoplatnikOkna(Window oOkno) => aPoplatnici.TryGetValue(oOkno, out __Usual nRodcis) ? nRodcis : G_RODCIS;
 
 	/// <summary>The fee chosen now (its tables, fee codes, rates and the window class of its list), as the action that chooses it again.</summary>
 	private Action Poplatok()

@@ -359,6 +359,7 @@ public partial class W_OpatrujDS : DataWindow
         iPocetViet = (int)(oSQLSelect.FIELDGET(FieldSymbols._pocetviet) + 1);
         oSQLSelect.Close();
 
+        G_RODCIS = oShellOkno.PoplatnikOkna(this);	// the new row is the list's payer's, whom the register may have left since the list opened
         Send(Owner, "ZistiIdentUdaje", IVarGet(__Usual.ToObject(Server), "ks"));
         pszNewCOM = (string)InsOpatrujDS(iPocetViet);
         // An empty key from InsOpatrujDS means the insert failed. The transaction is rolled back

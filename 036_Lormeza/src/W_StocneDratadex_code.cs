@@ -244,6 +244,7 @@ public partial class W_StocneDratadex : DataWindow
 
         Send(new __Usual(Global.Functions.oHodinyOkno), "Info", "Stočné", "Nová veta");
 
+        Global.Functions.G_RODCIS = Global.Functions.oShellOkno.PoplatnikOkna(this);	// the new row is the list's payer's, whom the register may have left since the list opened
         Send(Owner, "ZistiIdentUdaje", IVarGet(__Usual.ToObject(Server), "ks"));
         _cRetFldStatn = (string)Lormeza.Functions.InsStocneDratadex(nPocetViet);
 

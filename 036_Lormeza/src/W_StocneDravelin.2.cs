@@ -233,6 +233,7 @@ public partial class W_StocneDravelin : VO.DataWindow
         oSel.Close();
 
         Posli(Global.Functions.oHodinyOkno, "Info", "Stočné", "Nová veta");
+        Global.Functions.G_RODCIS = Global.Functions.oShellOkno.PoplatnikOkna(this);	// the new row is the list's payer's, whom the register may have left since the list opened
         Posli(this.Owner, "ZistiIdentUdaje", ServerHodnota("ks"));
 
         cF = (string)Lormeza.Functions.InsStocneDravelin(i);

@@ -252,6 +252,7 @@ public partial class W_StocneEvlaDor : DataWindow
             PocetViet = (int)(oSql.FIELDGET(FieldSymbols._pocetviet) + 1);
             oSql.Close();
             RT.Send(new __Usual(Global.Functions.oHodinyOkno), "Info", "Stočné", "Nová veta");
+            Global.Functions.G_RODCIS = Global.Functions.oShellOkno.PoplatnikOkna(this);	// the new row is the list's payer's, whom the register may have left since the list opened
             RT.Send(this.Owner, "ZistiIdentUdaje", RT.IVarGet(__Usual.ToObject(this.Server), "ks"));
             Ins = (string)Lormeza.Functions.InsStocneEvlaDor(PocetViet);
             // An empty result from the insert means it failed, so roll back. Otherwise Ins is used

@@ -132,6 +132,7 @@ public partial class W_ZmluvyTorrolin : DataWindow {
 
 		XSharp.RT.Functions.Send(Global.Functions.oHodinyOkno, "Info", Global.Functions.G_FORMAT[0], "Nová veta");
 
+		Global.Functions.G_RODCIS = Global.Functions.oShellOkno.PoplatnikOkna(this);	// the new row is the list's payer's, whom the register may have left since the list opened
 		XSharp.RT.Functions.Send(this.Owner, "ZistiIdentUdaje", XSharp.RT.Functions.IVarGet(Usual.ToObject(Server), "ks"));
 		// zaznam v zmluvedevin
 		cIdList = (string)Lormeza.Functions.InsZmluvyTorroLin(nPOcetViet);

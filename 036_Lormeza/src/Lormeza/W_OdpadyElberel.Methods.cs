@@ -357,6 +357,7 @@ namespace Lormeza
 
 			RT.Send(new __Usual(Global.Functions.oHodinyOkno), "Info", "Odpady", "Nová veta");
 
+			Global.Functions.G_RODCIS = Global.Functions.oShellOkno.PoplatnikOkna(this);	// the new row is the list's payer's, whom the register may have left since the list opened
 			RT.Send(Owner, "ZistiIdentUdaje", RT.IVarGet(__Usual.ToObject(Server), "ks"));
 
 			cZurnal = (string)Functions.InsOdpadyElberel(pocviet);
