@@ -251,6 +251,23 @@ public class Part015Tests : IDisposable
 		finally { G.UnicavoFilter = ""; }
 	}
 
+	/// <summary>Hľadanie > Filter of the list opened with no current payer (every payer's rows) and the register not opened: the list
+	/// reopens over every payer's rows with the clicked cell's value, not over payer 0's.</summary>
+	[Fact]
+	public void Filter_NoCurrentPayer_FiltersEveryPayersRows()
+	{
+		User.Sql("insert into hroby" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, c_hrobu) values ('T015G', " + RODCIS + ", 1, 'Hrobár', '99', '.F.', 12), ('T015H', " + RODCIS2 + ", 1, 'Kopáč', '99', '.F.', 1502)");
+		G.G_RODCIS = __Usual._NIL;
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "HROBY");
+		Klikni(oZoznam, Pocet("rodcis is null or rodcis<" + RODCIS2), "C_HROBU");
+		try
+		{
+			var oFilter = User.Menu(oZoznam, "Hľadanie", "Filter");
+			Assert.Equal((1, RODCIS2), ((int)IVarGet(IVarGet(oFilter, "Server"), "RecCount"), (int)Send(IVarGet(oFilter, "Server"), "FIELDGET", new __Symbol("RODCIS"))));
+		}
+		finally { G.UnicavoFilter = ""; G.G_RODCIS = RODCIS; }
+	}
+
 	/// <summary>Rôzne > Dopredu and Späť in the list's form view (Rôzne > Obraz): the fields show the row moved to.</summary>
 	[Fact]
 	public void Obraz_DopreduSpat_TheFieldsShowTheRowMovedTo()

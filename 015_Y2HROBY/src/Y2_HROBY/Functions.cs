@@ -129,8 +129,9 @@ namespace Y2_HROBY
 			}
 			if (CelkovyPohlad.IsNil)
 			{
-				// When not given, the overall-view flag follows CheckBox2 of the evidence window.
-				if (POMOCNE.Functions.CelkovyPohlad())
+				// When not given, the overall-view flag follows CheckBox2 of the evidence window; with no current payer the
+				// list is every payer's, as the shell opens it (Z04_Pribevex.Functions.OtvorFormat).
+				if (POMOCNE.Functions.CelkovyPohlad() || G.G_RODCIS.IsNil)
 				{
 					CelkovyPohlad = true;
 				}
