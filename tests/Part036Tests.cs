@@ -228,6 +228,30 @@ public class Part036Tests : IDisposable
 	[Fact]
 	public void DravelinSewageNewRow_InTheListOfAPayerTheRegisterLeft_IsThatPayersNextRow_TheFormWritesIt()
 	{
+		NovaVetaVZoznamePoplatnikaOpustenehoRegistrom(oZoznam =>
+		{
+			Assert.Equal(1, (int)U.SelectPocet("stocne2026", "rodcis=36001 and rodcis1=2 and mnozstvo=9 and priezvisko='Prvy036'"));
+			Assert.Equal(1, (int)U.SelectPocet("stocne2026", "tmst='T036-S2' and rodcis1=1 and mnozstvo=4 and p_dan=0"));
+			Assert.Equal(0, (int)U.SelectPocet("stocne2026", "rodcis=36002"));
+		});
+	}
+
+	/// <summary>Užívateľ 7 of that list after its Nová veta moves the new row to the payer the register chose since (36002), as before it.</summary>
+	[Fact]
+	public void DravelinSewageOwnerChange_AfterNewRowInTheListOfAPayerTheRegisterLeft_MovesTheRowToTheRegistersPayer()
+	{
+		NovaVetaVZoznamePoplatnikaOpustenehoRegistrom(oZoznam =>
+		{
+			User.Menu(oZoznam, "Užívateľ", "7");
+			Assert.Equal(1, (int)U.SelectPocet("stocne2026", "rodcis=36002 and mnozstvo=9 and priezvisko='Druhy036'"));
+			Assert.Equal(1, (int)U.SelectPocet("stocne2026", "rodcis=36001"));
+		});
+	}
+
+	/// <summary>Payer 36001's Dravelin sewage list (row 1, T036-S2), clicked back after payer 36002 was chosen in the register: Rôzne > Nová veta,
+	/// 9 typed into the form's MNOZSTVO, OK; then fPotom on the list.</summary>
+	private static void NovaVetaVZoznamePoplatnikaOpustenehoRegistrom(Action<Window> fPotom)
+	{
 		User.Shell.Show();	// the windows open inside it, the one clicked comes to the front
 		StocneDravelin("mnozstvo, mnozstvo1", "4, 2");
 		User.Sql("delete from evidpopl where rodcis in (36001, 36002); insert into evidpopl (rodcis, priezvisko, prav) values (36001, 'Prvy036', '.F.'), (36002, 'Druhy036', '.F.')");
@@ -244,9 +268,7 @@ public class Part036Tests : IDisposable
 			Assert.Equal("[Stočné-oprava]", oOprava.Caption);
 			User.Type(oOprava, "MNOZSTVO", "9");
 			User.Menu(oOprava, "Okno", "OK");
-			Assert.Equal(1, (int)U.SelectPocet("stocne2026", "rodcis=36001 and rodcis1=2 and mnozstvo=9 and priezvisko='Prvy036'"));
-			Assert.Equal(1, (int)U.SelectPocet("stocne2026", "tmst='T036-S2' and rodcis1=1 and mnozstvo=4 and p_dan=0"));
-			Assert.Equal(0, (int)U.SelectPocet("stocne2026", "rodcis=36002"));
+			fPotom(oZoznam);
 			oZoznam.EndWindow();
 		}
 		finally

@@ -359,9 +359,11 @@ public partial class W_OpatrujDS : DataWindow
         iPocetViet = (int)(oSQLSelect.FIELDGET(FieldSymbols._pocetviet) + 1);
         oSQLSelect.Close();
 
+        __Usual nRodcisRegistra = G_RODCIS;
         G_RODCIS = oShellOkno.PoplatnikOkna(this);	// the new row is the list's payer's, whom the register may have left since the list opened
         Send(Owner, "ZistiIdentUdaje", IVarGet(__Usual.ToObject(Server), "ks"));
         pszNewCOM = (string)InsOpatrujDS(iPocetViet);
+        G_RODCIS = nRodcisRegistra;	// the register's payer the current one again (Užívateľ 7 and the lists opened next are his)
         // An empty key from InsOpatrujDS means the insert failed. The transaction is rolled back
         // and the window is left as it was.
         if (string.IsNullOrEmpty(pszNewCOM))

@@ -244,9 +244,11 @@ public partial class W_StocneDratadex : DataWindow
 
         Send(new __Usual(Global.Functions.oHodinyOkno), "Info", "Stočné", "Nová veta");
 
+        __Usual nRodcisRegistra = Global.Functions.G_RODCIS;
         Global.Functions.G_RODCIS = Global.Functions.oShellOkno.PoplatnikOkna(this);	// the new row is the list's payer's, whom the register may have left since the list opened
         Send(Owner, "ZistiIdentUdaje", IVarGet(__Usual.ToObject(Server), "ks"));
         _cRetFldStatn = (string)Lormeza.Functions.InsStocneDratadex(nPocetViet);
+        Global.Functions.G_RODCIS = nRodcisRegistra;	// the register's payer the current one again (Užívateľ 7 and the lists opened next are his)
 
         // An empty key means the insert failed, so the transaction is rolled back and nothing is
         // reopened.

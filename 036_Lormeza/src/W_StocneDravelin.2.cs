@@ -233,10 +233,12 @@ public partial class W_StocneDravelin : VO.DataWindow
         oSel.Close();
 
         Posli(Global.Functions.oHodinyOkno, "Info", "Stočné", "Nová veta");
+        __Usual nRodcisRegistra = Global.Functions.G_RODCIS;
         Global.Functions.G_RODCIS = Global.Functions.oShellOkno.PoplatnikOkna(this);	// the new row is the list's payer's, whom the register may have left since the list opened
         Posli(this.Owner, "ZistiIdentUdaje", ServerHodnota("ks"));
 
         cF = (string)Lormeza.Functions.InsStocneDravelin(i);
+        Global.Functions.G_RODCIS = nRodcisRegistra;	// the register's payer the current one again (Užívateľ 7 and the lists opened next are his)
 
         // An empty key from the insert means it failed, so the transaction is rolled back and no
         // window is opened.

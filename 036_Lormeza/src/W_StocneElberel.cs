@@ -177,10 +177,12 @@ using Functions = XSharp.RT.Functions;
                 v1 = (int)(objSQLSelect1.FIELDGET((__Usual)FieldSymbols._pocetviet) + 1);
                 ((DataServer)objSQLSelect1).Close();
                 Functions.__InternalSend(Global.Functions.oHodinyOkno, "Info", new __Usual[]{"Stočné","Nová veta"});
+                __Usual nRodcisRegistra = Global.Functions.G_RODCIS;
                 Global.Functions.G_RODCIS = Global.Functions.oShellOkno.PoplatnikOkna(this);	// the new row is the list's payer's, whom the register may have left since the list opened
                 __Usual f2 = this.Owner;
                 __Usual[] args2 = new __Usual[]{Functions.IVarGet(__Usual.ToObject(Server), "ks")};Functions.__InternalSend(f2, "ZistiIdentUdaje", args2);
                 cttt = (string)Lormeza.Functions.InsStocneElberel(new __Usual[]{v1});
+                Global.Functions.G_RODCIS = nRodcisRegistra;	// the register's payer the current one again (Užívateľ 7 and the lists opened next are his)
                 // An empty key from the insert means the new record was not created, so the
                 // transaction is rolled back.
                 if (Functions.Len(cttt) == 0) //neuspesne vytvorenie novej vety

@@ -252,9 +252,11 @@ public partial class W_StocneEvlaDor : DataWindow
             PocetViet = (int)(oSql.FIELDGET(FieldSymbols._pocetviet) + 1);
             oSql.Close();
             RT.Send(new __Usual(Global.Functions.oHodinyOkno), "Info", "Stočné", "Nová veta");
+            __Usual nRodcisRegistra = Global.Functions.G_RODCIS;
             Global.Functions.G_RODCIS = Global.Functions.oShellOkno.PoplatnikOkna(this);	// the new row is the list's payer's, whom the register may have left since the list opened
             RT.Send(this.Owner, "ZistiIdentUdaje", RT.IVarGet(__Usual.ToObject(this.Server), "ks"));
             Ins = (string)Lormeza.Functions.InsStocneEvlaDor(PocetViet);
+            Global.Functions.G_RODCIS = nRodcisRegistra;	// the register's payer the current one again (Užívateľ 7 and the lists opened next are his)
             // An empty result from the insert means it failed, so roll back. Otherwise Ins is used
             // to reopen the list on the new record.
             if (string.IsNullOrEmpty(Ins))

@@ -132,10 +132,12 @@ public partial class W_ZmluvyTorrolin : DataWindow {
 
 		XSharp.RT.Functions.Send(Global.Functions.oHodinyOkno, "Info", Global.Functions.G_FORMAT[0], "Nová veta");
 
+		__Usual nRodcisRegistra = Global.Functions.G_RODCIS;
 		Global.Functions.G_RODCIS = Global.Functions.oShellOkno.PoplatnikOkna(this);	// the new row is the list's payer's, whom the register may have left since the list opened
 		XSharp.RT.Functions.Send(this.Owner, "ZistiIdentUdaje", XSharp.RT.Functions.IVarGet(Usual.ToObject(Server), "ks"));
 		// zaznam v zmluvedevin
 		cIdList = (string)Lormeza.Functions.InsZmluvyTorroLin(nPOcetViet);
+		Global.Functions.G_RODCIS = nRodcisRegistra;	// the register's payer the current one again (Užívateľ 7 and the lists opened next are his)
 		// An empty id list means the insert did not go through, so the transaction is rolled back.
 		if (XSharp.RT.Functions.Len(cIdList) == 0) {
 			XSharp.RT.Functions.Send(this.Owner, "Rollback");

@@ -213,9 +213,11 @@ namespace Lormeza
 		/// <summary>Rôzne_Nová_veta of the waste windows that have none, as W_OdpadyElberel's: an empty row of the payer with the next number, shown in the list and opened in the edit form.</summary>
 		public static __Usual NovaVeta(DataWindow oZoznam)
 		{
+			__Usual nRodcisRegistra = G.G_RODCIS;
 			G.G_RODCIS = G.oShellOkno.PoplatnikOkna(oZoznam);	// the new row is the list's payer's, whom the register may have left since the list opened
 			G.oShellOkno.ZistiIdentUdaje(IVarGet(__Usual.ToObject(oZoznam.Server), "ks"));
 			string cTmst = AsString(InsPoplatok(__Usual._NIL));
+			G.G_RODCIS = nRodcisRegistra;	// the register's payer the current one again (Užívateľ 7 and the lists opened next are his)
 			if (Len(cTmst) == 0)
 			{
 				G.oShellOkno.Rollback();

@@ -357,10 +357,12 @@ namespace Lormeza
 
 			RT.Send(new __Usual(Global.Functions.oHodinyOkno), "Info", "Odpady", "Nová veta");
 
+			__Usual nRodcisRegistra = Global.Functions.G_RODCIS;
 			Global.Functions.G_RODCIS = Global.Functions.oShellOkno.PoplatnikOkna(this);	// the new row is the list's payer's, whom the register may have left since the list opened
 			RT.Send(Owner, "ZistiIdentUdaje", RT.IVarGet(__Usual.ToObject(Server), "ks"));
 
 			cZurnal = (string)Functions.InsOdpadyElberel(pocviet);
+			Global.Functions.G_RODCIS = nRodcisRegistra;	// the register's payer the current one again (Užívateľ 7 and the lists opened next are his)
 
 			// An empty journal key means the insert failed, so the transaction is rolled back.
 			if (RT.Len(cZurnal) == 0)
