@@ -113,7 +113,11 @@ public partial class ShellOkno : ShellWindow
 			aPoplatnici[oOkno] = G_RODCIS;	// of the payer it was opened for, not given back on activation (Užívateľ 7 moves its row to the payer chosen since)
 		}
 		else if (oOkno is PaymentsWindow || oOkno is DokladOkno || oOkno is NedoplOkno || oOkno is NedoplOkno_nv || oOkno is DovPredpis || oOkno is SplatkyOkno
-			|| oOkno is PokutaOkno || oOkno is PenaleOkno || oOkno is UrokOkno || oOkno is Urok1Okno) aPoplatky[oOkno] = Poplatok();	// a part 014 list, just opened
+			|| oOkno is PokutaOkno || oOkno is PenaleOkno || oOkno is UrokOkno || oOkno is Urok1Okno)
+		{
+			aPoplatky[oOkno] = Poplatok();	// a part 014 list, just opened
+			aPoplatnici[oOkno] = G_RODCIS;
+		}
 		return __Usual._NIL;
 	}
 	private readonly System.Collections.Generic.Dictionary<Window, Action> aPoplatky = new System.Collections.Generic.Dictionary<Window, Action>();
