@@ -654,4 +654,33 @@ public class Part008Tests
 			Zmaz();
 		}
 	}
+
+	/// <summary>Právnické osoby ticked, Rôzne > Nová veta: the form stands on the new payer, whom the switch leaves out, and Ulož writes what is
+	/// typed to him and keeps him shown; the legal person the register showed first keeps his name (issue 50 item 3).</summary>
+	[Fact]
+	public void Register_NovaVetaUnderASwitchTheNewPayerDoesNotMeet_FormAndUlozOnTheNewPayer()
+	{
+		EvidOkno oOkno = DvajaPlatci();
+		Sql("insert into evidpopl (rodcis, priezvisko, prav) values (8012, 'Gama008', '.T.')");
+		User.Check(oOkno, "CHECKBOXPRAV", true);
+		User.Menu(oOkno, "Rôzne", "Nová veta");
+		int nRodcis = (int)U.SelectValueNumeric("evidpopl", "max(rodcis)");
+		var oBr = (EvidOknoBr)G.oEvidOknoBr;
+		try
+		{
+			Assert.Equal(nRodcis, (int)oBr.RODCIS);
+			User.Type(oBr, "PRIEZVISKO", "Delta008");
+			User.Type(oBr, "ICO", "80080080");
+			User.Menu(oOkno, "Rôzne", "Ulož");
+			Assert.Equal("Delta008|80080080|Gama008", Hodnota("evidpopl", "priezvisko", "rodcis=" + nRodcis) + "|" + Hodnota("evidpopl", "ico", "rodcis=" + nRodcis) + "|" + Hodnota("evidpopl", "priezvisko", "rodcis=8012"));
+			Assert.Equal(nRodcis, (int)oOkno.Aktualny());
+		}
+		finally
+		{
+			oOkno.EndWindow();
+			Sql("delete from zurnal where rodcis=?", nRodcis);
+			Sql("delete from evidpopl where rodcis=?", nRodcis);
+			Zmaz();
+		}
+	}
 }

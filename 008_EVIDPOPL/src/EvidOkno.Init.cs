@@ -106,7 +106,8 @@ public partial class EvidOkno
 		Glob.oEvidOknoBr = oSFEvidOknoBr;
 	}
 
-	private static string SqlEvid() => "select * from evidpopl where rodcis in (" + Glob.EvidStmt + ") order by priezvisko,meno,rodcis";
+	/// <summary>The payers the switches let through, and a new payer nNovy (Nová veta) though he does not meet them, until the switches change.</summary>
+	private static string SqlEvid(int nNovy = 0) => "select * from evidpopl where rodcis in (" + Glob.EvidStmt + ")" + (nNovy == 0 ? "" : " or rodcis=" + nNovy) + " order by priezvisko,meno,rodcis";
 
 	/// <summary>The switches make EvidFilter; EvidStmt (and FEvidPodm) select the payers it lets through.</summary>
 	public virtual __Usual NastavFilter(params __Usual[] x)
@@ -231,6 +232,7 @@ public partial class EvidOkno
 		}
 		Glob.oShellOkno.P_Zurnal(cTmst, Glob.CCODE, nRodcis, "N", "E", "evidpopl", 0);
 		Glob.oShellOkno.Commit();
+		oEvidServer.SQLString = SqlEvid(nRodcis);
 		Obnov(nRodcis);
 		oSFEvidOknoBr.ViewAs(new __Symbol("FORMVIEW"));
 		NastavFocus("PRIEZVISKO");
