@@ -683,4 +683,34 @@ public class Part008Tests
 			Zmaz();
 		}
 	}
+
+	/// <summary>The graves list's Hľadanie > Filter (RODCIS1 of its row), then the register's Poplatník > Pom uhrady: the payer's payment is
+	/// listed, the list's Filter is not carried into the payments' select (issue 50 item 8).</summary>
+	[Fact]
+	public void PomUhrady_FromTheRegisterAfterAFeeListsFilter_ListsThePayersPayments()
+	{
+		EvidOkno oOkno = DvajaPlatci();
+		Sql("insert into hroby" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, p_dan, uhrp_dan) values ('01.01.2026  10:00:07.008', 8010, 1, 'Alfa008', '41', 20, 0)");
+		Sql("insert into uhrady (id, rodcis, rodcis1, ks, kspopl, druh, okruh, dd, stav, idbadc, suma, datuhr, popis, a_rok) values ('01.01.2026  10:00:02.008', 8010, 0, '41', '41', ' ', 'DA', 'DaP', 'E    ', '', 20, '20.03.2026', 'Platba hrob', '2026')");
+		string cSprava = "";
+		TextBox.Answer = t => { cSprava += t.Caption + ": " + t.Message + "\n"; return 6; };
+		try
+		{
+			var oZoznam = User.Menu(User.Shell, "Poplatky", "HROBY");
+			var oGrid = ((DataBrowser)__Usual.ToObject(XSharp.RT.Functions.IVarGet(oZoznam, "Browser"))).Grid;
+			oGrid.CurrentCell = oGrid.Rows[0].Cells[oGrid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().Single(c => c.HeaderText == "RODCIS1").Index];
+			Assert.Contains("RODCIS1=1", User.Menu(oZoznam, "Hľadanie", "Filter").Caption);
+			User.Menu(oOkno, "Poplatník", "Pom uhrady");
+			Assert.DoesNotContain("Nulový počet viet filtra", cSprava);
+			Assert.Equal(1, ((SQLSelect)User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<PaymentsWindow>().Last().Server).RecCount);
+		}
+		finally
+		{
+			G.UnicavoFilter = "";
+			User.CloseWindows();
+			Sql("delete from hroby" + G.G_ROK + " where rodcis between 8000 and 8999");
+			Sql("delete from uhrady where rodcis between 8000 and 8999");
+			Zmaz();
+		}
+	}
 }

@@ -357,6 +357,7 @@ public partial class EvidOkno
 		__Usual nRodcis = Aktualny();
 		if (cMeno.StartsWith("POM_", StringComparison.OrdinalIgnoreCase))
 		{
+			Glob.UnicavoFilter = "";	// a list's Filter is that list's, as the shell's Pom_* openings clear it
 			return OpenPomSQL()?.Invoke(null, new object[] { new __Usual[] { nRodcis, cMeno.Substring(4).ToLowerInvariant(), true } }) is __Usual u ? u : __Usual._NIL;
 		}
 		return Glob.oShellOkno.NoMethod(new __Symbol(cMeno));
