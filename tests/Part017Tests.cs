@@ -270,6 +270,30 @@ public class Part017Tests : IDisposable
 		}
 	}
 
+	// Úhrady > InfoBrowserUhr for a payer with a plan, then for one without: "Zadaný VS nemá predpis", none of the first payer's rows (issue 50 item 6)
+	[Fact]
+	public void InfoBrowserUhr_PayerWithoutAPlanAfterOneWithAPlan_ShowsNoneOfItsRows()
+	{
+		Sql("insert into splatky (a_rok, rok, ks, rodcis, pov_rodcis, suma, splzvysok, splzvys1) values ('2026', '2026', '02', 17002, 2, 70, 70, 35)");
+		Sql("insert into evidpopl (rodcis, priezvisko, meno, ulica, psc, obec) values (17001, 'Bezpredpisu', 'Test', 'Hlavná 2', '90001', 'Obec')");
+		Global.Functions.G_RODCIS = 17002;
+		try
+		{
+			var oBrowser = (bTools.bBrowser.bBrowser)__Usual.ToObject(RT.IVarGet(Otvor<InfoBrowserUhr>("Úhrady", "InfoBrowserUhr"), "oDCbBrowser1"));
+			Assert.Equal(1, ((DataServer)__Usual.ToObject(oBrowser.Server)).RecCount);
+			Global.Functions.G_RODCIS = 17001;
+			var oOkno = Otvor<InfoBrowserUhr>("Úhrady", "InfoBrowserUhr");
+			Assert.Contains(aSpravy, c => c.Contains("Zadaný VS nemá predpis"));
+			oBrowser = (bTools.bBrowser.bBrowser)__Usual.ToObject(RT.IVarGet(oOkno, "oDCbBrowser1"));
+			Assert.True(oBrowser.Server.IsNil || ((DataServer)__Usual.ToObject(oBrowser.Server)).RecCount == 0);
+			oOkno.EndWindow();
+		}
+		finally
+		{
+			Global.Functions.G_RODCIS = __Usual._NIL;
+		}
+	}
+
 	// Číselníky > Číselník VZN: Pridať, the fields, the Rozdelenie the KS <02> opens, Zapísať
 	[Fact]
 	public void CiselnikVZN_Pridat_InsertsRow()

@@ -222,18 +222,12 @@ public partial class InfoBrowserUhr : VO.DialogWindow
 		if (__Usual.__InexactEquals(pKS, "45") && (XCore.At("Náj.Krač", (string)pKONSYM) > 0 || XCore.At("Vod.stoč", (string)pKONSYM) > 0 || XCore.At("GOfond", (string)pKONSYM) > 0))
 		{
 			NaplnauDataDSNajom(pRodcis, pRok, DBPOPL, pAll, pKS);
-			if (XRt.Len(App.auDataUhr) != 0)
-			{
-				ZadefinujbBrowserDSNajom(__Usual._NIL, pAll);
-			}
+			ZadefinujbBrowserDSNajom(__Usual._NIL, pAll);
 		}
 		else
 		{
 			NaplnauData(pRodcis, pRok, DBPOPL, pAll, pKS);
-			if (XRt.Len(App.auDataUhr) != 0)
-			{
-				ZadefinujbBrowser(__Usual._NIL, pAll);
-			}
+			ZadefinujbBrowser(__Usual._NIL, pAll);
 		}
 
 		XRt.Send(App.oInfoBrowserUhr, "show");
@@ -281,6 +275,7 @@ public partial class InfoBrowserUhr : VO.DialogWindow
 
 			RODCIS = (string)pRodcis;
 
+			App.auDataUhr = new __Array(new __Usual[0]);
 			ls_sql = "select * from " + (string)DBPOPL + ".dbo.e_skratka" + (pRok > "2011" ? (string)pRok : "") + " where rodcis=" + SqlNumber(RODCIS);
 
 			SQLSkratka = new VO.SQLSelect(ls_sql, P_Spojenie);
@@ -347,8 +342,6 @@ public partial class InfoBrowserUhr : VO.DialogWindow
 				NaplnauDataDSNajom(pRodcis, pRok, DBPOPL, pAll, taUHR[0]);
 				return this;
 			}
-
-			App.auDataUhr = new __Array(new __Usual[0]);
 
 			for (int i = 1; i <= (int)XRt.Len(taUHR); i++)
 			{
