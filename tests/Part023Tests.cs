@@ -492,4 +492,26 @@ public class Part023Tests : IDisposable
 		User.Menu(oDovody, "Okno", "Opustiť");
 		Assert.True(oDovody.__Form.IsDisposed);
 	}
+
+	/// <summary>The dog's edit form: tax 15 (30 less a 50 % relief) less 10 paid; OK stores the remaining tax 5 and the total with it (issue 50 item 5).</summary>
+	[Fact]
+	public void PesOkno_OpravaReliefTyped_OK_StoresTheTotalWithTheRemainingTax()
+	{
+		User.Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, ks, prav, predpis, p_dan, uhrp_dan, zvysp_dan, spolu) values ('01.02.2026  10:00:05.023', " + VS + ", 1, 'Test023', '31', '.F.', 30, 30, 10, 20, 20)");
+		User.Sql("insert into sub_pes2026 (tmst, rodcis, rodcis1, porcis, druh, meno_psa, sadzba, predpis) values ('01.02.2026  10:00:05.023', " + VS + ", 1, 1, 'jazvečík', 'Rex', 30, 30)");
+		User.Sql("insert into uhrady (id, rodcis, rodcis1, ks, kspopl, druh, okruh, dd, stav, idbadc, suma, datuhr, popis, a_rok) values ('01.02.2026  10:00:06.023', " + VS + ", 1, '31', '31', '6', 'DA', 'DaP', 'E    ', '', 10, '20.03.2026', 'Platba pes', '2026')");
+		try
+		{
+			var oZoznam = User.Menu(User.Shell, "Poplatky", "ShowDogWindow");
+			var oOprava = User.Menu(oZoznam, "Rôzne", "Oprava");
+			User.Type(oOprava, "IncreaseEdit", "50");
+			User.Menu(oOprava, "Okno", "OK");
+			Assert.Equal(1, Pocet("pes2026", "tmst='01.02.2026  10:00:05.023' and p_dan=15 and uhrp_dan=10 and zvysp_dan=5 and spolu=5"));
+		}
+		finally
+		{
+			User.CloseWindows();
+			User.Sql("delete from uhrady where rodcis=" + VS);
+		}
+	}
 }

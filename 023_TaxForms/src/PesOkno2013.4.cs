@@ -88,8 +88,9 @@ public partial class PesOkno2013 : VO.DataWindow
         }
 
         TaxEdit.Value = Util.EuroOdsekni(oDCpredpis.Value - oDCulava.Value);
-        // the remaining tax (zvysp_dan) is the tax less what is paid
+        // the remaining tax (zvysp_dan) is the tax less what is paid; the total (spolu) follows it
         IncreasedTaxEdit.Value = TaxEdit.Value - SettledTaxEdit.Value;
+        oDCspolu.Value = IncreasedTaxEdit.Value;
 
         return TaxEdit.Value;
     }
