@@ -106,8 +106,9 @@ public partial class EvidOkno
 		Glob.oEvidOknoBr = oSFEvidOknoBr;
 	}
 
-	/// <summary>The payers the switches let through, and a new payer nNovy (Nová veta) though he does not meet them, until the switches change.</summary>
-	private static string SqlEvid(int nNovy = 0) => "select * from evidpopl where rodcis in (" + Glob.EvidStmt + ")" + (nNovy == 0 ? "" : " or rodcis=" + nNovy) + " order by priezvisko,meno,rodcis";
+	/// <summary>The payers the switches let through, and the new payer nNovy (Nová veta) though he does not meet them, until the switches change.</summary>
+	private string SqlEvid() => "select * from evidpopl where rodcis in (" + Glob.EvidStmt + ")" + (nNovy == 0 ? "" : " or rodcis=?") + " order by priezvisko,meno,rodcis";
+	private int nNovy;
 
 	/// <summary>The switches make EvidFilter; EvidStmt (and FEvidPodm) select the payers it lets through.</summary>
 	public virtual __Usual NastavFilter(params __Usual[] x)
@@ -140,6 +141,7 @@ public partial class EvidOkno
 		Glob.FEvidPodm = "rodcis in (" + Glob.EvidStmt + ")";
 		if (oEvidServer != null)
 		{
+			nNovy = 0;
 			oEvidServer.SQLString = SqlEvid();
 			oEvidServer.Execute();
 			oSFEvidOknoBr?.GoTop();
@@ -232,7 +234,8 @@ public partial class EvidOkno
 		}
 		Glob.oShellOkno.P_Zurnal(cTmst, Glob.CCODE, nRodcis, "N", "E", "evidpopl", 0);
 		Glob.oShellOkno.Commit();
-		oEvidServer.SQLString = SqlEvid(nRodcis);
+		nNovy = (int)nRodcis;
+		oEvidServer.SQLString = SqlEvid();
 		Obnov(nRodcis);
 		oSFEvidOknoBr.ViewAs(new __Symbol("FORMVIEW"));
 		NastavFocus("PRIEZVISKO");
@@ -320,7 +323,7 @@ public partial class EvidOkno
 	/// <summary>Rereads the register and puts it on payer nRodcis (on the first row when NIL or gone).</summary>
 	protected virtual void Obnov(__Usual nRodcis)
 	{
-		oEvidServer.Execute();
+		if (nNovy == 0) oEvidServer.Execute(); else oEvidServer.Execute(nNovy);
 		int nRec = 1;
 		for (int i = 1; !nRodcis.IsNil && i <= oEvidServer.RecCount; i++)
 		{
