@@ -492,4 +492,38 @@ public class Part023Tests : IDisposable
 		User.Menu(oDovody, "Okno", "Opustiť");
 		Assert.True(oDovody.__Form.IsDisposed);
 	}
+
+	/// <summary>Nová veta in the land, machines and dog lists of payer VS, clicked back after VS+1 was chosen in the register: the new row is
+	/// VS's, numbered after his rows, with his name, the form on it; the register's payer VS+1 the current one again after.</summary>
+	[Fact]
+	public void ObjectLists_NovaVetaInTheListOfAPayerTheRegisterLeft_MakesTheListPayersRow()
+	{
+		User.Shell.Show();	// the windows open inside it, the one clicked comes to the front
+		User.Sql("update pozemky2026 set rodcis1=3 where rodcis=" + VS);
+		User.Sql("insert into autpred (tmst, rodcis, rodcis1, priezvisko, ks, prav) values ('01.02.2026  10:00:09.023', " + VS + ", 1, 'Test023', '23', '.F.')");
+		Dogs();
+		var oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");
+		try
+		{
+			foreach (var (cMenu, cPolozka, cTabulka, nCislo) in new[] { ("Daň z nehnuteľností", "PozemkyOkno", "pozemky2026", 4), ("Poplatky", "W Autpred2013", "autpred", 2), ("Poplatky", "PesOkno", "pes2026", 2) })
+			{
+				G.G_RODCIS = VS;
+				var oZoznam = (VO.DataWindow)User.Menu(User.Shell, cMenu, cPolozka);
+				oRegister.__Form.Activate();
+				User.Type(oRegister, "PRIEZVHLADAJ", "Test023b");
+				oZoznam.__Form.Activate();
+				User.Menu(oZoznam, "Rôzne", "Nová veta");
+				Assert.Equal(1, Pocet(cTabulka, "rodcis=" + VS + " and rodcis1=" + nCislo + " and priezvisko='Test023'"));
+				Assert.Equal(0, Pocet(cTabulka, "rodcis=" + (VS + 1)));
+				Assert.Equal(nCislo, (int)IVarGet(__Usual.ToObject(oZoznam.Server), "rodcis1"));	// the row the form opened on
+				Assert.Equal(VS + 1, (int)G.G_RODCIS);
+				User.CloseWindows();
+				oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");
+			}
+		}
+		finally
+		{
+			oRegister.EndWindow();
+		}
+	}
 }

@@ -125,11 +125,13 @@ public partial class PesOkno2013 : DataWindow
     }
 
     /// <summary>
-    /// Inserts a blank dog record for the current payer and returns its timestamp key, or an empty
+    /// Inserts a blank dog record for the payer the list was opened for and returns its timestamp key, or an empty
     /// string on any failure.
     /// </summary>
     [ClipperCallingConvention(new string[] { "maxrodcis1" })]
-    public virtual __Usual InsertPesRecord(params __Usual[] x)
+    public virtual __Usual InsertPesRecord(params __Usual[] x) => TaxForms.Prvky.ZaPoplatnikaZoznamu(this, () => VlozPes(x));
+
+    private __Usual VlozPes(__Usual[] x)
     {
         int argCount = x == null ? 0 : x.Length;
         __Usual maxrodcis1 = argCount >= 1 ? x[0] : __Usual._NIL;

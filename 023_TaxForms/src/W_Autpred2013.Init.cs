@@ -70,8 +70,8 @@ public partial class W_Autpred2013 : DataWindow
 		return oSFSub_Autpred.Use(oSel);
 	}
 
-	/// <summary>Inserts an empty record nRodcis1 of the payer G_RODCIS; its tmst, "" when it fails.</summary>
-	public virtual __Usual Ins(__Usual nRodcis1) => TaxForms.Prvky.Ins(G.G_DBNAME, nRodcis1);
+	/// <summary>Inserts an empty record nRodcis1 of the list's payer; its tmst, "" when it fails.</summary>
+	public virtual __Usual Ins(__Usual nRodcis1) => TaxForms.Prvky.Ins(this, G.G_DBNAME, nRodcis1);
 
 	/// <summary>Saves the edit form and shows the list again.</summary>
 	public override __Usual OK(params __Usual[] x)

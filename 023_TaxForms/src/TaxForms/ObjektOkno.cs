@@ -34,14 +34,14 @@ public class ObjektOkno : DataWindow
 
 	public virtual __Usual HideBtnKataster(params __Usual[] x) => oCCbtnKataster.Hide();
 
-	/// <summary>Inserts the payer's empty object nRodcis1 into the window's table; its tmst, "" when it fails.</summary>
-	public virtual __Usual Ins(__Usual nRodcis1 = default) => TaxForms.Prvky.Ins(cTabulka, nRodcis1);
+	/// <summary>Inserts the list's payer's empty object nRodcis1 into the window's table; its tmst, "" when it fails.</summary>
+	public virtual __Usual Ins(__Usual nRodcis1 = default) => TaxForms.Prvky.Ins(this, cTabulka, nRodcis1);
 
-	/// <summary>A new object numbered after the payer's last one, opened in the edit form.</summary>
+	/// <summary>A new object numbered after the last one of the list's payer, opened in the edit form.</summary>
 	public virtual __Usual Rôzne_Nová_veta(params __Usual[] x)
 	{
 		var oSel = new SQLSelect("select max(rodcis1) as posledny from " + cTabulka + " where abs(rodcis)=?", G.oSpojenie1);
-		oSel.Execute(G.G_RODCIS);
+		oSel.Execute(G.oShellOkno.PoplatnikOkna(this));
 		__Usual nPosledny = oSel.FIELDGET(new __Symbol("posledny"));
 		oSel.Close();
 		string cTmst = AsString(Ins(IsNil(nPosledny) ? 1 : nPosledny + 1));

@@ -9,8 +9,8 @@ namespace TaxForms
 	/// <summary>The control creation of the window editor: each control field a window declares, with its id from the id class.</summary>
 	internal static class Prvky
 	{
-		/// <summary>Inserts an empty record nRodcis1 (1 without) of the payer G_RODCIS into cTabulka; its tmst, "" when it fails.</summary>
-		internal static __Usual Ins(string cTabulka, __Usual nRodcis1)
+		/// <summary>Inserts an empty record nRodcis1 (1 without) of the payer of the list oZoznam into cTabulka; its tmst, "" when it fails.</summary>
+		internal static __Usual Ins(VO.Window oZoznam, string cTabulka, __Usual nRodcis1) => ZaPoplatnikaZoznamu(oZoznam, () =>
 		{
 			string cTmst = XSharp.RT.Functions.AsString(UTILDZN.Functions.ZistiTimeStamp());
 			Global.Functions.oSpojenie1.BeginTransaction();
@@ -20,6 +20,24 @@ namespace TaxForms
 			if (!lOk) oStmt.ErrInfo?.ShowErrorMsg();
 			oStmt.FreeStmt(1);
 			return lOk ? cTmst : "";
+		});
+
+		/// <summary>Runs fVloz, the insert of a list's new row, with the payer the list oZoznam was opened for (whom the register may have left
+		/// since) as the current one (G_RODCIS, his name and address); the register's payer is the current one again after.</summary>
+		internal static __Usual ZaPoplatnikaZoznamu(VO.Window oZoznam, Func<__Usual> fVloz)
+		{
+			__Usual nRodcisRegistra = Global.Functions.G_RODCIS;
+			Global.Functions.G_RODCIS = Global.Functions.oShellOkno.PoplatnikOkna(oZoznam);
+			try
+			{
+				Global.Functions.oShellOkno.ZistiIdentUdaje();
+				return fVloz();
+			}
+			finally
+			{
+				Global.Functions.G_RODCIS = nRodcisRegistra;
+				Global.Functions.oShellOkno.ZistiIdentUdaje();
+			}
 		}
 
 		/// <summary>Creates the window's empty control fields in declaration order; the id is the constant cPredpona_NAME of oIds (0 without).</summary>
