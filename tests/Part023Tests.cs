@@ -526,4 +526,24 @@ public class Part023Tests : IDisposable
 			oRegister.EndWindow();
 		}
 	}
+
+	/// <summary>Poplatky > PesOkno with no payer chosen since the start: the VS is asked for; one not in the register is refused, nothing opens.</summary>
+	[Fact]
+	public void PesOkno_NoPayerChosen_AsksForTheVs_RefusesOneNotInTheRegister()
+	{
+		User.CloseWindows();
+		G.G_RODCIS = 0;
+		string cSprava = "";
+		VO.TextBox.Answer = t => { cSprava += t.Message; return 6; };
+		VO.DialogWindow.ShowHook = d => { ((Dialog)d).SetText("23999"); User.Press(d, "PBOK"); };
+		var oOkno = User.Menu(User.Shell, "Poplatky", "PesOkno");
+		Assert.Same(User.Shell, oOkno);
+		Assert.Contains("Var.symbol neexistuje", cSprava);
+		Assert.Equal(0, (int)G.G_RODCIS);
+		Assert.Equal(0, Pocet("pes2026", "rodcis in (0, 23999)"));
+		VO.DialogWindow.ShowHook = d => { ((Dialog)d).SetText(VS.ToString()); User.Press(d, "PBOK"); };
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "PesOkno");	// Yes: the payer's first dog record
+		Assert.Equal(1, Pocet("pes2026", "rodcis=" + VS + " and priezvisko='Test023'"));
+		oZoznam.EndWindow();
+	}
 }
