@@ -8,9 +8,13 @@ namespace UTILDZN
 {
 	public partial class Functions
 	{
-		/// <summary>Moves the current row of the object table cTable (of the payer nRodcis), with its dogs or machines, to another payer asked for; journals it and reopens the window.</summary>
+		/// <summary>Moves the current row of the object table cTable (of the payer nRodcis), with its dogs or machines, to another payer asked for; journals it and reopens the window.
+		/// From an edit form the row of its list moves: the form closes without writing and the list shows the payer's remaining rows.</summary>
 		public static __Usual F_ZmenaVlastnikaDzn(__Usual cTable, __Usual nRodcis, __Usual oOkno, __Usual oServer)
 		{
+			var oForm = __Usual.ToObject(oOkno) as DataWindow;
+			object oZoznam = oForm == null ? null : oForm.oAktBrowser ?? __Usual.ToObject(oForm.uExtra) as Window;
+			if (oZoznam != null) oServer = IVarGet(oZoznam, "Server");
 			var oDlg = new Dialog1(new __Usual(G.oShellOkno));
 			oDlg.Caption = "Zmena vlastníka";
 			oDlg.SetText("Zadaj VS nového vlastníka (teraz " + AllTrim(AsString(nRodcis)) + ")");
@@ -48,7 +52,8 @@ namespace UTILDZN
 				return false;
 			}
 			Send(G.oShellOkno, "Commit");
-			SP4_ReOpenPoplatokOkno(__Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual.ToObject(oOkno));
+			if (oZoznam != null) oForm.EndWindow(true);
+			SP4_ReOpenPoplatokOkno(__Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, oZoznam ?? __Usual.ToObject(oOkno));
 			return true;
 		}
 

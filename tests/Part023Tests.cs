@@ -546,4 +546,31 @@ public class Part023Tests : IDisposable
 		Assert.Equal(1, Pocet("pes2026", "rodcis=" + VS + " and priezvisko='Test023'"));
 		oZoznam.EndWindow();
 	}
+
+	/// <summary>Užívateľ 7 from the machines' and the dogs' edit form of the payer's second record: it moves to the payer typed as from the list
+	/// (journaled), the form closes without writing and the list shows the payer's remaining record, unchanged.</summary>
+	[Fact]
+	public void EditForms_Uzivatel7_RecordMovesAsFromTheList_FormClosesAndTheListShowsTheRest()
+	{
+		User.Sql("insert into autpred (tmst, rodcis, rodcis1, priezvisko, ks, prav, pozn) values ('01.02.2026  10:00:10.023', " + VS + ", 1, 'Test023', '23', '.F.', 'prvy'), "
+			+ "('01.02.2026  10:00:11.023', " + VS + ", 2, 'Test023', '23', '.F.', 'druhy')");
+		Dogs();
+		User.Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, ks, prav) values ('01.02.2026  10:00:12.023', " + VS + ", 2, 'Test023', '31', '.F.')");
+		VO.DialogWindow.ShowHook = d => { ((Dialog1)d).SetValue((VS + 1).ToString()); User.Press(d, "PBOK"); };
+		foreach (var (cPolozka, cTabulka, cTmst, cPrvy) in new[] { ("W Autpred2013", "autpred", "01.02.2026  10:00:11.023", "pozn='prvy'"), ("PesOkno", "pes2026", "01.02.2026  10:00:12.023", "zvys=50") })
+		{
+			G.G_RODCIS = VS;
+			var oZoznam = (VO.DataWindow)User.Menu(User.Shell, "Poplatky", cPolozka);
+			var oGrid = ((VO.DataBrowser)oZoznam.Browser).Grid;
+			oGrid.CurrentCell = oGrid.Rows[1].Cells[0];	// the user picks the second record
+			var oOprava = User.Menu(oZoznam, "Rôzne", "Oprava");
+			User.Menu(oOprava, "Užívateľ", "7");
+			Assert.True(oOprava.__Form.IsDisposed, cPolozka);
+			Assert.Equal(1, Pocet(cTabulka, "tmst='" + cTmst + "' and rodcis=" + (VS + 1) + " and priezvisko='Test023b'"));
+			Assert.Equal(1, Pocet("zurnal", "tmst='" + cTmst + "' and rodcis=" + (VS + 1) + " and operacia='U'"));
+			Assert.Equal(1, (int)IVarGet(__Usual.ToObject(oZoznam.Server), "RecCount"));
+			Assert.Equal(1, Pocet(cTabulka, "rodcis=" + VS + " and rodcis1=1 and " + cPrvy));
+			oZoznam.EndWindow();
+		}
+	}
 }
