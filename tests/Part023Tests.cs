@@ -514,4 +514,85 @@ public class Part023Tests : IDisposable
 			User.Sql("delete from uhrady where rodcis=" + VS);
 		}
 	}
+
+	/// <summary>Nová veta in the land, machines and dog lists of payer VS, clicked back after VS+1 was chosen in the register: the new row is
+	/// VS's, numbered after his rows, with his name, the form on it; the register's payer VS+1 the current one again after.</summary>
+	[Fact]
+	public void ObjectLists_NovaVetaInTheListOfAPayerTheRegisterLeft_MakesTheListPayersRow()
+	{
+		User.Shell.Show();	// the windows open inside it, the one clicked comes to the front
+		User.Sql("update pozemky2026 set rodcis1=3 where rodcis=" + VS);
+		User.Sql("insert into autpred (tmst, rodcis, rodcis1, priezvisko, ks, prav) values ('01.02.2026  10:00:09.023', " + VS + ", 1, 'Test023', '23', '.F.')");
+		Dogs();
+		var oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");
+		try
+		{
+			foreach (var (cMenu, cPolozka, cTabulka, nCislo) in new[] { ("Daň z nehnuteľností", "PozemkyOkno", "pozemky2026", 4), ("Poplatky", "W Autpred2013", "autpred", 2), ("Poplatky", "PesOkno", "pes2026", 2) })
+			{
+				G.G_RODCIS = VS;
+				var oZoznam = (VO.DataWindow)User.Menu(User.Shell, cMenu, cPolozka);
+				oRegister.__Form.Activate();
+				User.Type(oRegister, "PRIEZVHLADAJ", "Test023b");
+				oZoznam.__Form.Activate();
+				User.Menu(oZoznam, "Rôzne", "Nová veta");
+				Assert.Equal(1, Pocet(cTabulka, "rodcis=" + VS + " and rodcis1=" + nCislo + " and priezvisko='Test023'"));
+				Assert.Equal(0, Pocet(cTabulka, "rodcis=" + (VS + 1)));
+				Assert.Equal(nCislo, (int)IVarGet(__Usual.ToObject(oZoznam.Server), "rodcis1"));	// the row the form opened on
+				Assert.Equal(VS + 1, (int)G.G_RODCIS);
+				User.CloseWindows();
+				oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");
+			}
+		}
+		finally
+		{
+			oRegister.EndWindow();
+		}
+	}
+
+	/// <summary>Poplatky > PesOkno with no payer chosen since the start: the VS is asked for; one not in the register is refused, nothing opens.</summary>
+	[Fact]
+	public void PesOkno_NoPayerChosen_AsksForTheVs_RefusesOneNotInTheRegister()
+	{
+		User.CloseWindows();
+		G.G_RODCIS = 0;
+		string cSprava = "";
+		VO.TextBox.Answer = t => { cSprava += t.Message; return 6; };
+		VO.DialogWindow.ShowHook = d => { ((Dialog)d).SetText("23999"); User.Press(d, "PBOK"); };
+		var oOkno = User.Menu(User.Shell, "Poplatky", "PesOkno");
+		Assert.Same(User.Shell, oOkno);
+		Assert.Contains("Var.symbol neexistuje", cSprava);
+		Assert.Equal(0, (int)G.G_RODCIS);
+		Assert.Equal(0, Pocet("pes2026", "rodcis in (0, 23999)"));
+		VO.DialogWindow.ShowHook = d => { ((Dialog)d).SetText(VS.ToString()); User.Press(d, "PBOK"); };
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "PesOkno");	// Yes: the payer's first dog record
+		Assert.Equal(1, Pocet("pes2026", "rodcis=" + VS + " and priezvisko='Test023'"));
+		oZoznam.EndWindow();
+	}
+
+	/// <summary>Užívateľ 7 from the machines' and the dogs' edit form of the payer's second record: it moves to the payer typed as from the list
+	/// (journaled), the form closes without writing and the list shows the payer's remaining record, unchanged.</summary>
+	[Fact]
+	public void EditForms_Uzivatel7_RecordMovesAsFromTheList_FormClosesAndTheListShowsTheRest()
+	{
+		User.Sql("insert into autpred (tmst, rodcis, rodcis1, priezvisko, ks, prav, pozn) values ('01.02.2026  10:00:10.023', " + VS + ", 1, 'Test023', '23', '.F.', 'prvy'), "
+			+ "('01.02.2026  10:00:11.023', " + VS + ", 2, 'Test023', '23', '.F.', 'druhy')");
+		Dogs();
+		User.Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, ks, prav) values ('01.02.2026  10:00:12.023', " + VS + ", 2, 'Test023', '31', '.F.')");
+		VO.DialogWindow.ShowHook = d => { ((Dialog1)d).SetValue((VS + 1).ToString()); User.Press(d, "PBOK"); };
+		foreach (var (cPolozka, cTabulka, cTmst, cPrvy) in new[] { ("W Autpred2013", "autpred", "01.02.2026  10:00:11.023", "pozn='prvy'"), ("PesOkno", "pes2026", "01.02.2026  10:00:12.023", "zvys=50") })
+		{
+			G.G_RODCIS = VS;
+			var oZoznam = (VO.DataWindow)User.Menu(User.Shell, "Poplatky", cPolozka);
+			var oGrid = ((VO.DataBrowser)oZoznam.Browser).Grid;
+			oGrid.CurrentCell = oGrid.Rows[1].Cells[0];	// the user picks the second record
+			var oOprava = User.Menu(oZoznam, "Rôzne", "Oprava");
+			User.Menu(oOprava, "Užívateľ", "7");
+			Assert.True(oOprava.__Form.IsDisposed, cPolozka);
+			Assert.Equal(1, Pocet(cTabulka, "tmst='" + cTmst + "' and rodcis=" + (VS + 1) + " and priezvisko='Test023b'"));
+			Assert.Equal(1, Pocet("zurnal", "tmst='" + cTmst + "' and rodcis=" + (VS + 1) + " and operacia='U'"));
+			Assert.Equal(1, (int)IVarGet(__Usual.ToObject(oZoznam.Server), "RecCount"));
+			Assert.Equal(1, Pocet(cTabulka, "rodcis=" + VS + " and rodcis1=1 and " + cPrvy));
+			oZoznam.EndWindow();
+		}
+	}
 }
