@@ -196,4 +196,38 @@ public class Part028Tests : IDisposable
 		Assert.Equal(nPred + 1, (int)U.SelectPocet("nedopl", "rodcis=28002 and a_rok='_INS' and priezvisko='Test028' and datvyrub<>''"));
 		foreach (var o in User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<NedoplOkno>().ToList()) o.EndWindow();
 	}
+
+	/// <summary>Nová veta in the list of payer 28001 clicked back after payer 28005 was chosen in the register: the new row is 28001's next,
+	/// the form opens on it and OK writes 160 m2 x 10 there, no other row changes; the register's payer is the current one again.</summary>
+	[Fact]
+	public void NewRecord_InTheListOfAPayerTheRegisterLeft_IsThatPayersNextRow_TheFormWritesIt()
+	{
+		User.Sql("insert into evidpopl (rodcis, priezvisko, prav) values (28001, 'Prvy028', '.F.'), (28005, 'Druhy028', '.F.')");
+		User.Shell.Show();
+		var oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");
+		try
+		{
+			User.Type(oRegister, "PRIEZVHLADAJ", "Prvy028");
+			var oZoznam = Otvor();
+			oRegister.__Form.Activate();
+			User.Type(oRegister, "PRIEZVHLADAJ", "Druhy028");
+			oZoznam.__Form.Activate();
+			User.Menu(oZoznam, "Rôzne", "Nová veta");
+			var oOprava = (RozvojOkno)User.Shell.__Form.ActiveMdiChild.Tag;
+			Assert.Equal("[Rozvoj-oprava]", oOprava.Caption);
+			User.Type(oOprava, "DRUH", "01 " + "Stavba na bývanie".PadRight(56));
+			foreach (var (cPole, cHodnota) in new[] { ("celkvymera1", "160"), ("sadzba1", "10") })
+				User.Type(oOprava, cPole, cHodnota);
+			User.Menu(oOprava, "Okno", "OK");
+			Assert.Equal(1, (int)U.SelectPocet("rozvoj2026", "rodcis=28001 and rodcis1=1 and p_dan=1600 and priezvisko='Prvy028'"));
+			Assert.Equal(0.0, (double)U.SelectValueNumeric("rozvoj2026", "p_dan", "tmst='T028-1'"));
+			Assert.Equal(0, (int)U.SelectPocet("rozvoj2026", "rodcis=28005"));
+			Assert.Equal(28005, (int)G.G_RODCIS);
+			oZoznam.EndWindow();
+		}
+		finally
+		{
+			oRegister.EndWindow();
+		}
+	}
 }

@@ -29,9 +29,10 @@ public class Part032Tests : IDisposable
 	}
 
 	/// <summary>A new row of the public-space window of the menu item: a stall of 4 m² for ten days, saved by OK.</summary>
-	private void Stanok(string cMenu)
+	private void Stanok(string cMenu) => Stanok(User.Menu(User.Shell, "Poplatky", cMenu));
+
+	private void Stanok(VO.Window oOkno)
 	{
-		var oOkno = User.Menu(User.Shell, "Poplatky", cMenu);
 		Assert.IsAssignableFrom<W_Verej>(oOkno);
 		User.Menu(oOkno, "Rôzne", "Nová veta");
 		User.Type(oOkno, "popis", "Stánok");
@@ -93,5 +94,57 @@ public class Part032Tests : IDisposable
 		User.Menu(oZoznam, "Rôzne", "Nová veta");
 		Assert.Contains(User.Shell.GetAllChildren().Select(u => AsString(IVarGet(u, "Caption"))), c => c.StartsWith("[Správne poplatky - oprava]"));
 		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("rybarsky" + G.G_ROK, "rodcis=" + RODCIS + " and combopopis=''"));
+	}
+
+	/// <summary>The list of the menu item opened for the payer chosen in the register (Trhovník), clicked back after another was chosen there.</summary>
+	private static VO.Window ZoznamPoplatnikaOpustenehoRegistrom(string cMenu)
+	{
+		User.Sql("insert into evidpopl (tmst, rodcis, priezvisko, prav) values ('T032C', " + (RODCIS + 1) + ", 'Iný032', '.F.')");
+		User.Shell.Show();
+		var oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");
+		User.Type(oRegister, "PRIEZVHLADAJ", "Trhovník");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", cMenu);
+		oRegister.__Form.Activate();
+		User.Type(oRegister, "PRIEZVHLADAJ", "Iný032");
+		oZoznam.__Form.Activate();
+		return oZoznam;
+	}
+
+	/// <summary>Nová veta in a public-space list whose payer the register has left: the stall typed is the list payer's row; the register's payer stays the current one.</summary>
+	[Fact]
+	public void W_Verej_NovaVeta_InTheListOfAPayerTheRegisterLeft_TheTypedStallIsThatPayersRow()
+	{
+		try
+		{
+			Stanok(ZoznamPoplatnikaOpustenehoRegistrom("W Verej"));
+			Assert.Equal(0, (int)UTILDZN.Functions.SelectPocet("verej" + G.G_ROK, "rodcis=" + (RODCIS + 1)));
+			Assert.Equal(RODCIS + 1, (int)G.G_RODCIS);
+		}
+		finally
+		{
+			User.Sql("delete from evidpopl where rodcis=" + (RODCIS + 1));
+		}
+	}
+
+	/// <summary>Nová veta in a fishing-permit list whose payer the register has left: the form opens on the list payer's new row and OK writes what was typed there.</summary>
+	[Fact]
+	public void W_Rybarsky133_NovaVeta_InTheListOfAPayerTheRegisterLeft_TheFormWritesThatPayersNewRow()
+	{
+		try
+		{
+			var oZoznam = ZoznamPoplatnikaOpustenehoRegistrom("W Rybarsky133");
+			User.Menu(oZoznam, "Rôzne", "Nová veta");
+			var oOprava = (VO.Window)User.Shell.__Form.ActiveMdiChild.Tag;
+			Assert.StartsWith("[Správne poplatky - oprava]", oOprava.Caption);
+			User.Type(oOprava, "POZN", "Povolenka032");
+			User.Menu(oOprava, "Okno", "OK");
+			Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("rybarsky" + G.G_ROK, "rodcis=" + RODCIS + " and rodcis1=1 and pozn='Povolenka032' and priezvisko='Trhovník'"));
+			Assert.Equal(0, (int)UTILDZN.Functions.SelectPocet("rybarsky" + G.G_ROK, "rodcis=" + (RODCIS + 1)));
+			Assert.Equal(RODCIS + 1, (int)G.G_RODCIS);
+		}
+		finally
+		{
+			User.Sql("delete from evidpopl where rodcis=" + (RODCIS + 1));
+		}
 	}
 }

@@ -196,6 +196,29 @@ public class Part031Tests : IDisposable
 		User.Menu(oZoznam, "Užívateľ", "7");
 		Assert.Equal(1, Pocet("rodcis=" + RODCIS2 + " and priezvisko='Hotel'"));
 	}
+
+	/// <summary>Nová veta in the list of the payer clicked back after another was chosen in the register: the new row is the list payer's
+	/// next, the form opens on it and OK writes the relief there, no other row changes; the register's payer is the current one again.</summary>
+	[Fact]
+	public void NovaVeta_InTheListOfAPayerTheRegisterLeft_IsThatPayersNextRow_TheFormWritesIt()
+	{
+		User.Sql("insert into ubytkap" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, ubytkap, sadzba) values ('T031U', " + RODCIS + ", 1, 'Penzión', '99', '.F.', 10, 1.5)");
+		User.Shell.Show();
+		var oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");
+		User.Type(oRegister, "PRIEZVHLADAJ", "Penzión");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "UBYTKAP");
+		oRegister.__Form.Activate();
+		User.Type(oRegister, "PRIEZVHLADAJ", "Hotel");
+		oZoznam.__Form.Activate();
+		var oOprava = User.Menu(oZoznam, "Rôzne", "Nová veta");
+		Assert.StartsWith("[Ubytovanie-oprava]", oOprava.Caption);
+		User.Type(oOprava, "ulava", "5");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal(1, Pocet("rodcis=" + RODCIS + " and rodcis1=2 and ulava=5 and priezvisko='Penzión'"));
+		Assert.Equal(1, Pocet("tmst='T031U' and rodcis1=1 and ulava=0 and p_dan=0"));
+		Assert.Equal(0, Pocet("rodcis=" + RODCIS2));
+		Assert.Equal(RODCIS2, (int)G.G_RODCIS);
+	}
 }
 
 // Part 033: the social benefits JPD27, JPDFV and social care from the menu: a new row, its form computes and saves.

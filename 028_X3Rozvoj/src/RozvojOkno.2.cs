@@ -433,10 +433,13 @@ partial class RozvojOkno
         string cID_Veta = "";
 
         RT.__InternalSend(new __Usual(G.oHodinyOkno), "Info", "Rozvoj", "Nová veta");
+        __Usual nRodcisRegistra = G.G_RODCIS;
+        G.G_RODCIS = G.oShellOkno.PoplatnikOkna(this);	// the new row is the list's payer's, whom the register may have left since the list opened
         RT.__InternalSend(Owner, "ZistiIdentUdaje", RT.IVarGet(__Usual.ToObject(Server), "ks"));
         // An empty id means the insert did not produce a record. The transaction is then rolled
         // back and nothing is reopened.
         cID_Veta = (string)X3_Rozvoj.Functions.InsRozvoj();
+        G.G_RODCIS = nRodcisRegistra;	// the register's payer the current one again (Užívateľ 7 and the lists opened next are his)
 
         if (RT.Len((__Usual)cID_Veta) == 0)
         {

@@ -242,11 +242,14 @@ namespace FishingForms
 
 			RT.Send(this.Owner, "ZistiWhere", RT.IVarGet(Usual.ToObject(this.Server), "SQLString"));
 			RT.Send(AsUsual(Glob.oHodinyOkno), "Info", Glob.G_FORMAT[0], "Nová veta");
+			Usual nRodcisRegistra = Glob.G_RODCIS;
+			Glob.G_RODCIS = Glob.oShellOkno.PoplatnikOkna(this);	// the new row is the list's payer's, whom the register may have left since the list opened
 			RT.Send(this.Owner, "ZistiIdentUdaje", RT.IVarGet(Usual.ToObject(this.Server), "ks"));
 
 			// An empty result rolls back. Any other text commits and is handed on to the reopened
 			// window.
 			cChyby = (string)Functions.InsRybarsky133();
+			Glob.G_RODCIS = nRodcisRegistra;	// the register's payer the current one again (Užívateľ 7 and the lists opened next are his)
 
 			if (RT.Len(cChyby) == 0u)
 			{
