@@ -230,4 +230,25 @@ public class Part028Tests : IDisposable
 			oRegister.EndWindow();
 		}
 	}
+
+	/// <summary>Užívateľ 7 from the correction form moves the list's row as from the list; the form closes without writing what was typed
+	/// and the list shows the payer's remaining row.</summary>
+	[Fact]
+	public void Uzivatel7_FromTheCorrectionForm_MovesTheRow_TheFormClosesWithoutWriting()
+	{
+		User.Sql("insert into evidpopl (rodcis, priezvisko, prav) values (28004, 'Test028d', '.T.')");
+		User.Sql("insert into eskratka (rodcis, ks) values (28004, '29')");
+		User.Sql("insert into rozvoj2026 (tmst, rodcis, rodcis1, priezvisko, ks, prav, popis, celkvymera1, p_dan, a_ins) values ('T028-2', 28001, 1, 'Test028', '44', '.F.', 'garáž', 20, 200, '2026')");
+		var oZoznam = Otvor();
+		var oOprava = Oprava(oZoznam);
+		User.Type(oOprava, "celkvymera1", "50");
+		DialogWindow.ShowHook = d => { XSharp.RT.Functions.Send(d, "SetText", 28004); XSharp.RT.Functions.Send(d, "PBOK"); };
+		User.Menu(oOprava, "Užívateľ", "7");
+		Assert.Equal(1, (int)U.SelectPocet("rozvoj2026", "tmst='T028-1' and rodcis=28004 and celkvymera1=0"));
+		Assert.Equal(1, (int)U.SelectPocet("rozvoj2026", "tmst='T028-2' and rodcis=28001 and celkvymera1=20 and p_dan=200"));
+		Assert.Equal(1, (int)U.SelectPocet("zurnal", "tmst='T028-1' and operacia='U' and rodcis=28001"));
+		Assert.True(oOprava.__Form.IsDisposed);
+		Assert.Equal(1, ((SQLSelect)oZoznam.Server).RecCount);
+		oZoznam.EndWindow();
+	}
 }

@@ -219,6 +219,25 @@ public class Part031Tests : IDisposable
 		Assert.Equal(0, Pocet("rodcis=" + RODCIS2));
 		Assert.Equal(RODCIS2, (int)G.G_RODCIS);
 	}
+
+	/// <summary>Užívateľ 7 from the edit form moves the list's row as from the list; the form closes without writing what was typed and the
+	/// list shows the payer's remaining row.</summary>
+	[Fact]
+	public void Uzivatel7_FromTheEditForm_MovesTheRow_TheFormClosesWithoutWriting()
+	{
+		User.Sql("insert into ubytkap" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, ubytkap, sadzba, p_dan) values ('T031U', " + RODCIS + ", 1, 'Penzión', '99', '.F.', 10, 1.5, 0), "
+			+ "('T031V', " + RODCIS + ", 2, 'Penzión', '99', '.F.', 4, 2, 8)");
+		var oZoznam = (VO.DataWindow)User.Menu(User.Shell, "Poplatky", "UBYTKAP");
+		var oOprava = User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Type(oOprava, "ulava", "5");
+		VO.DialogWindow.ShowHook = d => { Send(d, "SetValue", RODCIS2); Send(d, "PBOK"); };
+		User.Menu(oOprava, "Užívateľ", "7");
+		Assert.Equal(1, Pocet("tmst='T031U' and rodcis=" + RODCIS2 + " and priezvisko='Hotel' and ulava=0"));
+		Assert.Equal(1, Pocet("tmst='T031V' and rodcis=" + RODCIS + " and ulava=0 and p_dan=8"));
+		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zurnal", "tmst='T031U' and operacia='U' and rodcis=" + RODCIS2));
+		Assert.True(oOprava.__Form.IsDisposed);
+		Assert.Equal(1, (int)IVarGet(oZoznam.Server, "RecCount"));
+	}
 }
 
 // Part 033: the social benefits JPD27, JPDFV and social care from the menu: a new row, its form computes and saves.

@@ -69,7 +69,7 @@ public partial class RozvojOkno : DataWindow
 		// his highest is 2. Quotes in names are doubled.
 		cstatement += ",priezvisko='" + (cpriezvisko ?? "").Replace("'", "''") + "'" + ",prav='" + (cprav ?? "").Replace("'", "''") + "'" + ",rodcis1=(select case when max(rodcis1) is null then 0 else max(rodcis1)+1 end from " + AsString(G_FORMAT[0]) + " where rodcis=" + AllTrim(Str(nrodcis)) + ")";
 		cstatement += " where tmst='" + AsString(IVarGet(__Usual.ToObject(Server), "tmst")) + "'";
-		// On failure everything is rolled back and false is returned, unlike the other exits.
+		// On failure everything is rolled back and false is returned; a move done returns true, the other exits NIL.
 		lok = (bool)Send(this.Owner, "StmtExec", cstatement);
 		if (!lok)
 		{
@@ -120,7 +120,7 @@ public partial class RozvojOkno : DataWindow
 			SP4_ReOpenPoplatokOkno(__Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, new __Usual(this));
 		}
 
-		return __Usual._NIL;
+		return true;
 	}
 
 	[ClipperCallingConvention(new string[] { })]
@@ -138,7 +138,12 @@ public partial class RozvojOkno : DataWindow
 	[ClipperCallingConvention(new string[] { })]
 	public virtual __Usual Užívateľ__7(params __Usual[] e)
 	{
-		PoplZmenaVlastnika(oDCRodCis.Value);
+		// the form (no server of its own) moves its list's row; moved, it closes without writing, as Opustiť, and the list shows the payer's remaining rows
+		if ((bool)((RozvojOkno)oAktBrowser ?? this).PoplZmenaVlastnika(oDCRodCis.Value) && oAktBrowser != null)
+		{
+			BolaZmena = false;
+			EndWindow(true);
+		}
 		return __Usual._NIL;
 	}
 
