@@ -196,4 +196,59 @@ public class Part028Tests : IDisposable
 		Assert.Equal(nPred + 1, (int)U.SelectPocet("nedopl", "rodcis=28002 and a_rok='_INS' and priezvisko='Test028' and datvyrub<>''"));
 		foreach (var o in User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<NedoplOkno>().ToList()) o.EndWindow();
 	}
+
+	/// <summary>Nová veta in the list of payer 28001 clicked back after payer 28005 was chosen in the register: the new row is 28001's next,
+	/// the form opens on it and OK writes 160 m2 x 10 there, no other row changes; the register's payer is the current one again.</summary>
+	[Fact]
+	public void NewRecord_InTheListOfAPayerTheRegisterLeft_IsThatPayersNextRow_TheFormWritesIt()
+	{
+		User.Sql("insert into evidpopl (rodcis, priezvisko, prav) values (28001, 'Prvy028', '.F.'), (28005, 'Druhy028', '.F.')");
+		User.Shell.Show();
+		var oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");
+		try
+		{
+			User.Type(oRegister, "PRIEZVHLADAJ", "Prvy028");
+			var oZoznam = Otvor();
+			oRegister.__Form.Activate();
+			User.Type(oRegister, "PRIEZVHLADAJ", "Druhy028");
+			oZoznam.__Form.Activate();
+			User.Menu(oZoznam, "Rôzne", "Nová veta");
+			var oOprava = (RozvojOkno)User.Shell.__Form.ActiveMdiChild.Tag;
+			Assert.Equal("[Rozvoj-oprava]", oOprava.Caption);
+			User.Type(oOprava, "DRUH", "01 " + "Stavba na bývanie".PadRight(56));
+			foreach (var (cPole, cHodnota) in new[] { ("celkvymera1", "160"), ("sadzba1", "10") })
+				User.Type(oOprava, cPole, cHodnota);
+			User.Menu(oOprava, "Okno", "OK");
+			Assert.Equal(1, (int)U.SelectPocet("rozvoj2026", "rodcis=28001 and rodcis1=1 and p_dan=1600 and priezvisko='Prvy028'"));
+			Assert.Equal(0.0, (double)U.SelectValueNumeric("rozvoj2026", "p_dan", "tmst='T028-1'"));
+			Assert.Equal(0, (int)U.SelectPocet("rozvoj2026", "rodcis=28005"));
+			Assert.Equal(28005, (int)G.G_RODCIS);
+			oZoznam.EndWindow();
+		}
+		finally
+		{
+			oRegister.EndWindow();
+		}
+	}
+
+	/// <summary>Užívateľ 7 from the correction form moves the list's row as from the list; the form closes without writing what was typed
+	/// and the list shows the payer's remaining row.</summary>
+	[Fact]
+	public void Uzivatel7_FromTheCorrectionForm_MovesTheRow_TheFormClosesWithoutWriting()
+	{
+		User.Sql("insert into evidpopl (rodcis, priezvisko, prav) values (28004, 'Test028d', '.T.')");
+		User.Sql("insert into eskratka (rodcis, ks) values (28004, '29')");
+		User.Sql("insert into rozvoj2026 (tmst, rodcis, rodcis1, priezvisko, ks, prav, popis, celkvymera1, p_dan, a_ins) values ('T028-2', 28001, 1, 'Test028', '44', '.F.', 'garáž', 20, 200, '2026')");
+		var oZoznam = Otvor();
+		var oOprava = Oprava(oZoznam);
+		User.Type(oOprava, "celkvymera1", "50");
+		DialogWindow.ShowHook = d => { XSharp.RT.Functions.Send(d, "SetText", 28004); XSharp.RT.Functions.Send(d, "PBOK"); };
+		User.Menu(oOprava, "Užívateľ", "7");
+		Assert.Equal(1, (int)U.SelectPocet("rozvoj2026", "tmst='T028-1' and rodcis=28004 and celkvymera1=0"));
+		Assert.Equal(1, (int)U.SelectPocet("rozvoj2026", "tmst='T028-2' and rodcis=28001 and celkvymera1=20 and p_dan=200"));
+		Assert.Equal(1, (int)U.SelectPocet("zurnal", "tmst='T028-1' and operacia='U' and rodcis=28001"));
+		Assert.True(oOprava.__Form.IsDisposed);
+		Assert.Equal(1, ((SQLSelect)oZoznam.Server).RecCount);
+		oZoznam.EndWindow();
+	}
 }
