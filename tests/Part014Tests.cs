@@ -822,26 +822,15 @@ public class Part014Tests : IDisposable
 		User.Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (41502, 'Penalovy2', 'Ján', '.F.', 'Hlavná 1', 'Obec')");
 		User.Sql("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, spl1, datspl1, a_rok, rok, pocet) values ('01.01.2026  10:00:01.415', 41502, 0, 0, '31', '.F.', 'Penalovy2', 300, 300, '15.03.2026', '2026', '2026', '1')");
 		G.G_DATUM_SANKCNY_UROK = "SPLATKY";
-		var oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");
 		try
 		{
-			User.Type(oRegister, "PriezvHladaj", "Penalovy2");
-			var oZoznam = Otvor<PenaleOkno>("Pom penale");
-			DialogWindow.ShowHook = d =>
-			{
-				if (!(d is DialogPenale)) return;
-				User.Type(d, "datum_od", "30.11.2026");
-				User.Press(d, "PBOK");
-			};
-			User.Menu(oZoznam, "Užívateľ", "HromadnyPrepocet");
+			HromadnyPrepocetPenale("Penalovy2");
 			Assert.DoesNotContain("Exception", cSprava);
 			// 300 * 18 % * 260 days / 36500 = 38.4657
 			Assert.Equal("38.47|260|30.11.2026|HP", XSharp.RT.Functions.AsString(U.SelectValueString("penale", "pen1||'|'||dni1||'|'||trim(datprep)||'|'||hromadny", "rodcis=41502 and a_rok='2026'")));
-			oZoznam.EndWindow();
 		}
 		finally
 		{
-			oRegister.EndWindow();
 			G.G_DATUM_SANKCNY_UROK = "";
 			foreach (string t in new[] { "evidpopl", "splatky", "penale", "zurnal" }) User.Sql("delete from " + t + " where rodcis between 41500 and 41599");
 		}
@@ -889,6 +878,71 @@ public class Part014Tests : IDisposable
 		Assert.DoesNotContain(aTexty, l => l.Text.StartsWith("SC_") || l.Text.StartsWith("txt") || l.Text.StartsWith("FixedText"));
 		oForm.EndWindow();
 		oZoznam.EndWindow();
+	}
+
+	/// <summary>Rôzne > Nová veta of payer 14002's Pom urok1 list, clicked back after payer 14001 was chosen in the register: the row is 14002's,
+	/// numbered after his row 0, the form opens on it and OK saves it; Hľadanie > Filter keeps the list on 14002; the register's payer stays current.</summary>
+	[Fact]
+	public void Urok1_NovaVeta_InTheListOfAPayerTheRegisterLeft_MakesTheListPayersRow()
+	{
+		User.Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (14002, 'Druhy014', 'Eva', '.F.', 'Hlavná 2', 'Obec')");
+		User.Shell.Show();	// the windows open inside it, the one clicked comes to the front
+		var oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");
+		try
+		{
+			User.Type(oRegister, "PriezvHladaj", "Druhy014");
+			var oZoznam = Otvor<Urok1Okno>("Pom urok1");
+			oRegister.__Form.Activate();
+			User.Type(oRegister, "PriezvHladaj", "Test014");
+			oZoznam.__Form.Activate();
+			User.Menu(oZoznam, "Rôzne", "Nová veta");
+			var oForm = Oprava<Urok1Okno>();
+			Assert.Equal(14002, (int)User.Control(oForm, "RODCIS").Value);
+			Assert.Equal(1, (int)User.Control(oForm, "RODCIS1").Value);
+			User.Menu(oForm, "Okno", "OK");
+			Assert.Equal("14002/0/_INS 14002/1/2026", U.SelectValueString("urok1", "string_agg(rodcis||'/'||rodcis1||'/'||trim(a_rok), ' ' order by rodcis1)", "rodcis between 14001 and 14002").ToString());
+			Assert.Equal(14001, (int)G.G_RODCIS);
+			var oGrid = ((VO.DataBrowser)oZoznam.Browser).Grid;
+			oGrid.CurrentCell = oGrid.Rows[0].Cells[oGrid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().First(c => c.HeaderText == "RODCIS1").Index];
+			User.Menu(oZoznam, "Hľadanie", "Filter");
+			var oFilter = Okno<Urok1Okno>();
+			Assert.Contains("Filter:RODCIS1=0", oFilter.Caption);
+			((SQLSelect)oFilter.Server).GoTop();
+			Assert.Equal(14002, (int)Pole(oFilter.Server, "RODCIS"));
+			Assert.Equal(14001, (int)G.G_RODCIS);
+			oFilter.EndWindow();
+		}
+		finally { oRegister.EndWindow(); }
+	}
+
+	/// <summary>The penalty list's bulk run (Užívateľ > HromadnyPrepocet) over the register's payers (14001, 14002) gives the register's payer
+	/// back: the current payer is 14001 after it, not the run's last.</summary>
+	[Fact]
+	public void Penale_HromadnyPrepocet_TheRegistersPayerStaysCurrent()
+	{
+		User.Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (14002, 'Test014b', 'Eva', '.F.', 'Hlavná 2', 'Obec')");
+		HromadnyPrepocetPenale("Test014");
+		Assert.Equal(14001, (int)G.G_RODCIS);
+	}
+
+	/// <summary>Evidencia > EvidOkno, the payer found by his surname, Pomocné > Pom penale, Užívateľ > HromadnyPrepocet to 30.11.2026; the windows closed.</summary>
+	private static void HromadnyPrepocetPenale(string cPriezvisko)
+	{
+		var oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");
+		try
+		{
+			User.Type(oRegister, "PriezvHladaj", cPriezvisko);
+			var oZoznam = Otvor<PenaleOkno>("Pom penale");
+			DialogWindow.ShowHook = d =>
+			{
+				if (!(d is DialogPenale)) return;
+				User.Type(d, "datum_od", "30.11.2026");
+				User.Press(d, "PBOK");
+			};
+			User.Menu(oZoznam, "Užívateľ", "HromadnyPrepocet");
+			oZoznam.EndWindow();
+		}
+		finally { oRegister.EndWindow(); }
 	}
 
 	/// <summary>The list window of type T open in the shell.</summary>

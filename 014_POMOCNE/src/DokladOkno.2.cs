@@ -151,10 +151,8 @@ public partial class DokladOkno : VO.DataWindow
         string id = "";
         Send(oHodinyOkno, "Info", "Doklady", "Nová veta");
 
-        // Identity data for the current "ks" must be set on the owner before the insert uses it.
-        Send(Owner, "ZistiIdentUdaje", IVarGet(__Usual.ToObject(Server), "ks"));
-
-        id = (string)InsertIntoDoklady();
+        // Identity data of the list's payer for the current "ks" must be set before the insert uses them.
+        id = (string)POMOCNE.Functions.VlozVetuPoplatnikaZoznamu(this, IVarGet(__Usual.ToObject(Server), "ks"), () => InsertIntoDoklady());
         // An empty id means the insert failed; the owner's transaction is rolled back and no edit
         // window opens.
         if (Core.SLen(id) == 0)

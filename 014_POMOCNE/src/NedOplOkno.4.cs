@@ -129,9 +129,8 @@ public partial class NedoplOkno : DataWindow
     {
         string lcRetInsertTimestamp = "";
         Send(new __Usual(Global.Functions.oHodinyOkno), "Info", "Nedoplatky", "Nová veta");
-        Send(Owner, "ZistiIdentUdaje", IVarGet(__Usual.ToObject(Server), "ks"));
 
-        lcRetInsertTimestamp = (string)InsNedoplOkno();
+        lcRetInsertTimestamp = (string)POMOCNE.Functions.VlozVetuPoplatnikaZoznamu(this, IVarGet(__Usual.ToObject(Server), "ks"), () => InsNedoplOkno());
 
         // An empty or null timestamp means the insert failed, so the open transaction is rolled
         // back and no edit window opens.

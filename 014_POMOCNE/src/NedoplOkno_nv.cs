@@ -1290,8 +1290,7 @@ public partial class NedoplOkno_nv : DataWindow
 	{
 		string cPrievozne;
 		Send(oHodinyOkno, "Info", "Nedoplatky", "Nová veta");
-		Send(this.Owner, "ZistiIdentUdaje", IVarGet(ServerObject, "ks"));
-		cPrievozne = (string)this.InsNedoplOkno_nv();
+		cPrievozne = (string)POMOCNE.Functions.VlozVetuPoplatnikaZoznamu(this, IVarGet(ServerObject, "ks"), () => this.InsNedoplOkno_nv());
 		if (Len(cPrievozne) == 0)
 		{
 			Send(oHodinyOkno, "hide");

@@ -280,13 +280,9 @@ public partial class PaymentsWindow : VO.DataWindow {
         string infoMethod = "Info";
         XSharp.__Usual[] infoArgs = { (XSharp.__Usual)"Úhrady", (XSharp.__Usual)"Nová veta" };
         XSharp.RT.Functions.__InternalSend(clockWindow, infoMethod, infoArgs);
-        XSharp.__Usual owner = (XSharp.__Usual)Owner;
-        string identMethod = "ZistiIdentUdaje";
-        // The owner loads identification data for the constant symbol of the current payment
+        // The identification data of the list's payer are loaded for the constant symbol of the current payment
         // before the insert dialog opens.
-        XSharp.__Usual[] identArgs = { XSharp.RT.Functions.IVarGet(XSharp.__Usual.ToObject(Server), "kspopl") };
-        XSharp.RT.Functions.__InternalSend(owner, identMethod, identArgs);
-        insertedKey = (string)InsUhradyOkno();
+        insertedKey = (string)POMOCNE.Functions.VlozVetuPoplatnikaZoznamu(this, XSharp.RT.Functions.IVarGet(XSharp.__Usual.ToObject(Server), "kspopl"), () => InsUhradyOkno());
         // An empty key from InsUhradyOkno means nothing was inserted. The owner's transaction is
         // then rolled back, and NIL tells the caller no record was added.
         bool isEmpty = XSharp.RT.Functions.Len((XSharp.__Usual)insertedKey) == 0u;

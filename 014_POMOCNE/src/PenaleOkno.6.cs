@@ -96,6 +96,7 @@ public partial class PenaleOkno : VO.DataWindow
 		// The original penalty total is taken before the loop, so records inserted during the run
 		// do not change it.
 		nStarySank = aSucet[0];
+		__Usual nRodcisRegistra = Global.Functions.G_RODCIS; string cPravRegistra = Global.Functions.G_PRAV, cPriezvRegistra = Global.Functions.G_PRIEZV;
 
 		for (nFox = 1; nFox <= nPocDoklad; nFox++)
 		{
@@ -182,6 +183,8 @@ public partial class PenaleOkno : VO.DataWindow
 				}
 			}
 		}
+		// the loop's payer was each payer's in turn: the register's payer is the current one again
+		Global.Functions.G_RODCIS = nRodcisRegistra; Global.Functions.G_PRAV = cPravRegistra; Global.Functions.G_PRIEZV = cPriezvRegistra;
 
 		XSharp.RT.Functions.Send(this.Owner, "commit");
 

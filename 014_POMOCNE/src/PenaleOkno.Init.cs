@@ -273,8 +273,7 @@ public partial class PenaleOkno
 	/// <summary>A new penalty of the payer: its row, then its edit form.</summary>
 	public virtual __Usual Rôzne_Nová_veta(params __Usual[] x)
 	{
-		XSharp.RT.Functions.Send(Owner, "ZistiIdentUdaje", XSharp.RT.Functions.IVarGet(Server, "ks"));
-		string cTmst = XSharp.RT.Functions.AsString(InsPenaleOkno());
+		string cTmst = XSharp.RT.Functions.AsString(POMOCNE.Functions.VlozVetuPoplatnikaZoznamu(this, XSharp.RT.Functions.IVarGet(Server, "ks"), () => InsPenaleOkno()));
 		if (cTmst.Length == 0)
 		{
 			XSharp.RT.Functions.Send(Owner, "Rollback");

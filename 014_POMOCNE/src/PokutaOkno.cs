@@ -927,18 +927,9 @@ public partial class PokutaOkno : VO.DataWindow
     {
         __Usual prodcis1 = x != null && x.Length >= 1 ? x[0] : __Usual._NIL;
         string cTmst = "";
-        int nRodcis;
-        if (RT.IsNil(prodcis1))
-        {
-            nRodcis = (int)HladajMaxRodcis1Pokuta();
-        }
-        else
-        {
-            nRodcis = (int)prodcis1;
-        }
         SendTo(oHodinyOkno, "Info", "Pokuty", "Nová veta");
-        RT.Send(Owner, "ZistiIdentUdaje", RT.IVarGet(ServerObject(), "ks"));
-        cTmst = (string)InsPokutaOkno(nRodcis);
+        // without prodcis1 the insert numbers the fine after the list payer's
+        cTmst = (string)POMOCNE.Functions.VlozVetuPoplatnikaZoznamu(this, RT.IVarGet(ServerObject(), "ks"), () => InsPokutaOkno(prodcis1));
 
         if (RT.Len(cTmst) == 0)
         {

@@ -48,10 +48,9 @@ public partial class SplatkyOkno : VO.DataWindow
         }
 
         RT.Send(new __Usual(Global.Functions.oHodinyOkno), "Info", "Splátky", "Nová veta");
-        RT.Send(Owner, "ZistiIdentUdaje", ks);
 
         // An empty timestamp means the insert failed, so the open transaction is rolled back.
-        cDoklad = (string)InsSplatkyOkno();
+        cDoklad = (string)POMOCNE.Functions.VlozVetuPoplatnikaZoznamu(this, ks, () => InsSplatkyOkno());
 
         if (string.IsNullOrEmpty(cDoklad))
         {

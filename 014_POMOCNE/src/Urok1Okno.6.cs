@@ -10,11 +10,10 @@ public partial class Urok1Okno : DataWindow
 		string istmst = "";
 
 		Send(new __Usual(Global.Functions.oHodinyOkno), "Info", "Úrok", "Nová veta");
-		Send(Owner, "ZistiIdentUdaje", IVarGet(__Usual.ToObject(Server), "KS"));
 
 		// An empty timestamp means the insert failed, so the transaction is rolled back and
 		// nothing is reopened.
-		istmst = InsUrok1Okno();
+		istmst = (string)POMOCNE.Functions.VlozVetuPoplatnikaZoznamu(this, IVarGet(__Usual.ToObject(Server), "KS"), () => InsUrok1Okno());
 		if (string.IsNullOrEmpty(istmst))
 		{
 			Send(new __Usual(Global.Functions.oHodinyOkno), "hide");

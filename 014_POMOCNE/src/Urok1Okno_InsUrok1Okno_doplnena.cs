@@ -193,6 +193,7 @@ public partial class Urok1Okno
 
             cKS = XSharp.Core.Functions.AllTrim((string)((__Array)pKS)[0]);
             oProgress.NastavRange(n_PocetZam, "Hromadné penále Počet:" + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(n_PocetZam)));
+            __Usual nRodcisRegistra = Global.Functions.G_RODCIS; string cPravRegistra = Global.Functions.G_PRAV, cPriezvRegistra = Global.Functions.G_PRIEZV;
 
             for (i = 1; i <= n_PocetZam; i++)
             {
@@ -280,6 +281,8 @@ public partial class Urok1Okno
                     XSharp.RT.Functions.Send(this.Owner, "commit");
                 }
             }
+            // the loop's payer was each row's in turn: the register's payer is the current one again
+            Global.Functions.G_RODCIS = nRodcisRegistra; Global.Functions.G_PRAV = cPravRegistra; Global.Functions.G_PRIEZV = cPriezvRegistra;
 
             oProgress.EndDialog();
 

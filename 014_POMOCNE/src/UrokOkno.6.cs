@@ -316,10 +316,9 @@ public partial class UrokOkno : VO.DataWindow
 		string cPS = "";
 
 		XSharp.RT.Functions.Send(Global.Functions.oHodinyOkno, "Info", "Úrok", "Nová veta");
-		XSharp.RT.Functions.Send(Owner, "ZistiIdentUdaje", XSharp.RT.Functions.IVarGet(XSharp.__Usual.ToObject(Server), "ks"));
 		// An empty key means the insert failed, so the transaction is rolled back and no edit
 		// window opens.
-		cPS = (string)InsUrokOkno();
+		cPS = (string)POMOCNE.Functions.VlozVetuPoplatnikaZoznamu(this, XSharp.RT.Functions.IVarGet(XSharp.__Usual.ToObject(Server), "ks"), () => InsUrokOkno());
 		if (string.IsNullOrEmpty(cPS))
 		{
 			XSharp.RT.Functions.Send(Global.Functions.oHodinyOkno, "hide");

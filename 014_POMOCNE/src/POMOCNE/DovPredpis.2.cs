@@ -298,10 +298,9 @@ using Core = XSharp.Core.Functions;
 
             cSpoc = "";
             RT.Send(new __Usual(Global.Functions.oHodinyOkno), "Info", "Dov.predpis", "Nová veta");
-            RT.Send(this.Owner, "ZistiIdentUdaje", RT.IVarGet(__Usual.ToObject(Server), "ks"));
             // An empty result from the insert means it failed. Everything in the owner's
             // transaction is rolled back and the window stays as it was.
-            cSpoc = (string)InsDovPredpis();
+            cSpoc = (string)POMOCNE.Functions.VlozVetuPoplatnikaZoznamu(this, RT.IVarGet(__Usual.ToObject(Server), "ks"), () => InsDovPredpis());
 
             if (RT.Len(cSpoc) == 0)
             {

@@ -96,7 +96,7 @@ namespace POMOCNE
 				return false;
 			}
 			SQL_BYORDER = cStlpec;
-			ReopenOkno(x.Length > 1 ? x[1] : __Usual._NIL, G_RODCIS);
+			ReopenZoznam(x.Length > 1 ? x[1] : __Usual._NIL);
 			SQL_BYORDER = "";
 			return true;
 		}
@@ -115,9 +115,18 @@ namespace POMOCNE
 			}
 			__Usual uHodnota = Send(IVarGet(oOkno, "Server"), "FIELDGET", new __Symbol(cStlpec));
 			UnicavoFilter = cStlpec + "=" + (uHodnota.IsNumeric ? AllTrim(Str(uHodnota)) : "'" + AllTrim(AsString(uHodnota)).Replace("'", "''") + "'");
-			ReopenOkno(oOkno, G_RODCIS);
+			ReopenZoznam(oOkno);
 			UnicavoFilter = "";
 			return true;
+		}
+
+		/// <summary>The list reopened (Index, Filter) over the payer it was opened for, whom the register may have left since; the register's
+		/// payer is the current one again after it.</summary>
+		private static void ReopenZoznam(__Usual oOkno)
+		{
+			__Usual nRodcisRegistra = G_RODCIS;
+			ReopenOkno(oOkno, IsObject(oOkno) ? oShellOkno.PoplatnikOkna((VO.Window)__Usual.ToObject(oOkno)) : G_RODCIS);
+			G_RODCIS = nRodcisRegistra;
 		}
 
 		/// <summary>One line of the pairing check (@cText, cCount, cDruh, cWhere): how many documents of the kind have that many pairing payments.</summary>
