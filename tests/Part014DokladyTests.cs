@@ -312,6 +312,23 @@ public class Part014DokladyTests : IDisposable
 		Assert.Equal(2, (int)((SQLSelect)__Usual.ToObject(Zoznam().Server)).RecCount);
 	}
 
+	/// <summary>Rôzne > Nová veta of the list under a Filter (DATUM='02.03.2026') the new document (of today) does not meet: the form opens on it,
+	/// OK saves it and the list shows it beside the filtered document, which does not change; no empty row stays.</summary>
+	[Fact]
+	public void NewDocument_UnderAFilterItDoesNotMeet_SavedAndShown()
+	{
+		User.Sql(DOKLAD + "('01.03.2026  10:00:00.414', 41601, 1, 0, '31', '.F.', 'Doklad414', '2026', '02.03.2026', 'D-414', 40, 40, 'Rozhodnutie', 'pes', 0)");
+		User.Menu(ZoznamNaDatume(), "Hľadanie", "Filter");
+		var oFilter = User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<DokladOkno>().Last();
+		var oForm = (DokladOkno)User.Menu(oFilter, "Rôzne", "Nová veta");
+		User.Type(oForm, "CISDOKL", "414/F");
+		User.Type(oForm, "SUMADOKL", "25");
+		User.Menu(oForm, "Okno", "OK");
+		Assert.DoesNotContain("Exception", cSprava);
+		Assert.Equal("D-414|40.00|2026 414/F|25.00|2026", U.SelectValueString("doklady", "string_agg(trim(cisdokl)||'|'||sumadokl||'|'||trim(a_rok), ' ' order by tmst)", "rodcis=41601").ToString());
+		Assert.Equal(2, (int)((SQLSelect)__Usual.ToObject(oFilter.Server)).RecCount);
+	}
+
 	/// <summary>With the documents panel on (start-up switch InfoDoklady), Hľadanie > Filter of the list shows it: a document with no number
 	/// (a printed reminder) starts its line empty.</summary>
 	[Fact]
