@@ -379,4 +379,19 @@ public class Part014DokladyTests : IDisposable
 		Assert.Contains("Iný Adresát,Hlavná 1", cSprava);
 		Assert.Contains("Doklad414 Ján", cSprava);
 	}
+
+	/// <summary>RozdelBSP splits the sum typed in the form (90 over the stored 40) by the tax of flats, buildings and land (10, 30, 40), and OK
+	/// saves the 90 with its split (issue 50 item 9: it split the stored 40).</summary>
+	[Fact]
+	public void RozdelBSP_SplitsTheSumTypedInTheForm()
+	{
+		User.Sql("insert into byt2026 (rodcis, p_dan) values (41601, 10)");
+		User.Sql("insert into stavby2026 (rodcis, p_dan) values (41601, 30)");
+		User.Sql("insert into pozemky2026 (rodcis, p_dan) values (41601, 40)");
+		var oForm = Oprava();
+		User.Type(oForm, "SUMADOKL", "90");
+		User.Press(oForm, "btnRozdelBSP");
+		User.Menu(oForm, "Okno", "OK");
+		Assert.Equal("90.00|11.25|33.75|45.00", Hodnota("sumadokl||'|'||byty||'|'||stavby||'|'||pozemky"));
+	}
 }

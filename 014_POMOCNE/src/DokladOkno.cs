@@ -112,7 +112,7 @@ public partial class DokladOkno : DataWindow
         }
         else
         {
-            if (DialogUtils.Functions.RozdelDokladNaBSP(Send(Server, "FIELDGET", FormFieldSymbols._tlactyp), Send(Server, "FIELDGET", FormFieldSymbols._tmst), Send(Server, "FIELDGET", FormFieldSymbols._sumadokl), true))
+            if (DialogUtils.Functions.RozdelDokladNaBSP(Send(Server, "FIELDGET", FormFieldSymbols._tlactyp), Send(Server, "FIELDGET", FormFieldSymbols._tmst), oDCsumadokl.Value, true))
             {
                 Send(Global.Functions.oShellOkno, "Commit");
             }
