@@ -905,4 +905,23 @@ public class Part014Tests : IDisposable
 		}
 		return it;
 	}
+
+	/// <summary>Pom nv nedopl (two rows, 25 and 10), the list's NEDOPL clicked: Hľadanie > Index orders the rows by it (10 first), Filter on
+	/// the row of 10 lists that row only (issue 50 item 7: both left the list as it was).</summary>
+	[Fact]
+	public void NvNedopl_HladanieIndexAndFilter_ReopenTheListOrderedAndFiltered()
+	{
+		DveVetyVZoznamoch();
+		var oZoznam = Otvor<NedoplOkno_nv>("Pom nv nedopl");
+		var oGrid = ((VO.DataBrowser)oZoznam.Browser).Grid;
+		int nStlpec = oGrid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().First(c => c.HeaderText == "NEDOPL").Index;
+		oGrid.CurrentCell = oGrid.Rows[0].Cells[nStlpec];
+		User.Menu(oZoznam, "Hľadanie", "Index");
+		oZoznam = Okno<NedoplOkno_nv>();
+		oGrid = ((VO.DataBrowser)oZoznam.Browser).Grid;
+		Assert.Equal("10.00", ((string)oGrid.Rows[0].Cells[nStlpec].FormattedValue).Trim());
+		oGrid.CurrentCell = oGrid.Rows[0].Cells[nStlpec];
+		User.Menu(oZoznam, "Hľadanie", "Filter");
+		Assert.Equal(1, (int)((SQLSelect)__Usual.ToObject(Okno<NedoplOkno_nv>().Server)).RecCount);
+	}
 }

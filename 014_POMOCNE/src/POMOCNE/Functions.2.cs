@@ -323,11 +323,11 @@ try
                             }
                             else
                             {
-                                if (cTyp == "[Nedoplatok]")
+                                if (cTyp == "[Nedoplatok]" || cTyp == "[Nevymožiteľný nedoplatok]")
                                 {
                                     RT.__InternalSend( p_pointer, "EndWindow", true );
                                     p_pointer = USUAL._NIL;
-                                      OpenPomSQL(RODCIS,"nedopl",true);
+                                      OpenPomSQL(RODCIS,cTyp == "[Nedoplatok]" ? "nedopl" : "nv_nedopl",true);
                                 }
                                 else
                                 {
