@@ -924,4 +924,26 @@ public class Part014Tests : IDisposable
 		User.Menu(oZoznam, "Hľadanie", "Filter");
 		Assert.Equal(1, (int)((SQLSelect)__Usual.ToObject(Okno<NedoplOkno_nv>().Server)).RecCount);
 	}
+
+	/// <summary>Užívateľ 6 (owner change) from the arrears edit form (on the 50.00 of two arrears, 50.00 and -10.00) moves the 50.00 to VS 14002
+	/// as from the list, closes the form without writing and the list shows the payer's -10.00 left (issue 50 item 2: the form stayed, and its OK
+	/// wrote the -10.00 row over the moved arrear).</summary>
+	[Fact]
+	public void Nedopl_Uzivatel6FromTheEditForm_MovesTheArrear_ClosesTheForm_ListShowsTheRest()
+	{
+		User.Sql("insert into evidpopl (rodcis, priezvisko, meno, prav) values (14002, 'Test014b', 'Eva', '.F.')");
+		User.Sql("insert into eskratka (rodcis, ks) values (14002, '31')");
+		try
+		{
+			foreach (var (n, nSuma) in new[] { (0, 50), (1, -10) })
+				User.Sql("insert into nedopl (tmst, rodcis, rodcis1, ks, prav, priezvisko, rok, a_rok, popis, datvyrub, ulava, uhrady, zvysok, nedopl) values ('01.01.2026  10:00:0" + n + ".014', 14001, " + n + ", '31', '.F.', 'Test014', '2025', '2026', 'Popis', '01.03.2026', 0, 0, " + nSuma + ", " + nSuma + ")");
+			var oForm = User.Menu(Otvor<NedoplOkno>("Pom nedopl"), "Rôzne", "Oprava");
+			DialogWindow.ShowHook = d => { XSharp.RT.Functions.Send(d, "SetText", 14002); XSharp.RT.Functions.Send(d, "PBOK"); };
+			User.Menu(oForm, "Užívateľ", "6");
+			Assert.Null(Oprava<NedoplOkno>());
+			Assert.Equal(-10, (int)XSharp.RT.Functions.IVarGet(Okno<NedoplOkno>().Server, "NEDOPL"));
+			Assert.Equal("14002 50.00|14001 -10.00", XSharp.RT.Functions.AsString(U.SelectValueString("nedopl", "string_agg(rodcis||' '||nedopl, '|' order by tmst)", "rodcis in (14001, 14002)")));
+		}
+		finally { User.Sql("delete from eskratka where rodcis=14002"); }
+	}
 }

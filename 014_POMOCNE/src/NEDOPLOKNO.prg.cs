@@ -248,16 +248,22 @@ public partial class NedoplOkno : DataWindow
                 Send(Owner, "P_Zurnal", OwnServerField("tmst"), CCODE, OwnServerField("rodcis"), "U", "Z", "Nedopl", lcrodcis);
 
                 Send(Owner, "Commit");
+                // Started from the edit form, the move closes it without writing, as its Opustiť
+                // does (its OK would write the form over a row of the list).
+                if (oAktBrowser != this)
+                {
+                    BolaZmena = false;
+                    EndWindow(true);
+                }
                 // With a single row in the list there is nothing left to show after the move, so
-                // the window is closed; otherwise the helper list is reopened to reflect the new
-                // owner.
+                // the list is closed; otherwise it is reopened to reflect the new owner.
                 if (lcsr == 1)
                 {
-                    _Návrat();
+                    Send(oAktBrowser, "_Návrat");
                 }
                 else
                 {
-                    POMOCNE.Functions.SP4_ReOpenPomSQL(__Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, AsUsual(this));
+                    POMOCNE.Functions.SP4_ReOpenPomSQL(__Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, AsUsual(oAktBrowser));
                 }
             }
         }
