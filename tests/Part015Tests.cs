@@ -320,4 +320,25 @@ public class Part015Tests : IDisposable
 		User.Menu(User.Shell, "Poplatky", "HROBY");
 		Assert.Equal(1, Pocet("rodcis=" + RODCIS + " and uhrp_dan=0 and zvysp_dan=35 and spolu=35"));
 	}
+
+	/// <summary>Rôzne > Nová veta in payer RODCIS's grave list, clicked back after RODCIS2 was chosen in the register (issue 50 item 1): the new
+	/// row is RODCIS's next (2), the form opened on it and its OK write into it; row 1 stays, RODCIS2 gets nothing and is the register's payer again.</summary>
+	[Fact]
+	public void NovaVeta_InTheListOfAPayerTheRegisterLeft_IsThatPayersNextRow_TheFormWritesIt()
+	{
+		User.Shell.Show();	// the windows open inside it, the one clicked comes to the front
+		User.Sql("insert into hroby" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, c_hrobu) values ('T015G', " + RODCIS + ", 1, 'Hrobár', '99', '.F.', 77)");
+		var oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");
+		User.Type(oRegister, "PRIEZVHLADAJ", "Hrobár");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "HROBY");
+		oRegister.__Form.Activate();
+		User.Type(oRegister, "PRIEZVHLADAJ", "Kopáč");
+		oZoznam.__Form.Activate();
+		User.Menu(oZoznam, "Rôzne", "Nová veta");
+		var oOprava = Oprava();
+		User.Type(oOprava, "POZN", "Nový");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal((1, 1, 0), (Pocet("rodcis=" + RODCIS + " and rodcis1=2 and pozn='Nový'"), Pocet("tmst='T015G' and c_hrobu=77 and coalesce(pozn, '')=''"), Pocet("rodcis=" + RODCIS2)));
+		Assert.Equal(RODCIS2, (int)G.G_RODCIS);
+	}
 }

@@ -388,4 +388,35 @@ public class Part033MenuTests : IDisposable
 			Assert.True(oZoznam.__Form.IsDisposed, cMenu);
 		}
 	}
+
+	/// <summary>Rôzne > Nová veta in payer RODCIS's list, clicked back after RODCIS2 was chosen in the register (issue 50 item 1): the new row is
+	/// RODCIS's next (2), the form opened on it and its OK write into it; row 1 stays, RODCIS2 gets nothing and is the register's payer again.</summary>
+	[Theory]
+	[InlineData("JPD24")]
+	[InlineData("JPD27")]
+	[InlineData("JPDFV")]
+	[InlineData("SOCIALNEP")]
+	public void NovaVeta_InTheListOfAPayerTheRegisterLeft_IsThatPayersNextRow_TheFormWritesIt(string cMenu)
+	{
+		User.Shell.Show();	// the windows open inside it, the one clicked comes to the front
+		User.Sql("insert into evidpopl (rodcis, priezvisko, prav) values (" + RODCIS2 + ", 'Nový033', '.F.')");
+		User.Sql("insert into " + cMenu + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, pravoplatnost, specifikacia, davkahot) values ('T033A', " + RODCIS + ", 1, 'Odkázaný', '99', '.F.', '01."
+			+ G.G_ROK.Substring(2) + "', 'P', 10)");
+		var oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");
+		User.Type(oRegister, "PRIEZVHLADAJ", "Odkázaný");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", cMenu);
+		oRegister.__Form.Activate();
+		User.Type(oRegister, "PRIEZVHLADAJ", "Nový033");
+		oZoznam.__Form.Activate();
+		User.Menu(oZoznam, "Rôzne", "Nová veta");
+		var oOprava = (VO.Window)User.Shell.__Form.ActiveMdiChild.Tag;
+		Assert.StartsWith("[Soc.dávky-oprava]", oOprava.Caption);
+		User.Type(oOprava, "pravoplatnost", "01." + G.G_ROK.Substring(2));
+		if (cMenu != "SOCIALNEP") User.Type(oOprava, "davkaHot", "100");
+		User.Type(oOprava, "pozn", "Nový");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal("1:10:|2:" + (cMenu != "SOCIALNEP" ? 100 : 0) + ":Nový", UTILDZN.Functions.SelectValueString(cMenu + G.G_ROK, "string_agg(rodcis1 || ':' || davkahot::int || ':' || coalesce(pozn, ''), '|' order by rodcis1)", "rodcis=" + RODCIS));
+		Assert.Equal(0, (int)UTILDZN.Functions.SelectPocet(cMenu + G.G_ROK, "rodcis=" + RODCIS2));
+		Assert.Equal(RODCIS2, (int)G.G_RODCIS);
+	}
 }

@@ -57,8 +57,6 @@ public partial class W_Hroby : DataWindow
 		cWhere = RtFunctions.Send(Owner, "ZistiWhere", RtFunctions.IVarGet(__Usual.ToObject(Server), "SQLString"));
 		RtFunctions.Send(new __Usual(Global.Functions.oHodinyOkno), "Info", "Hroby", "Nová veta");
 
-		RtFunctions.Send(Owner, "ZistiIdentUdaje", RtFunctions.IVarGet(__Usual.ToObject(Server), "ks"));
-
 		oSQLSelect = new SQLSelect("select POcetViet=Max(rodcis1) from " + (string)Global.Functions.G_FORMAT[0] + "  where " + (string)cWhere, new __Usual(Global.Functions.oSpojenie1));
 		oSQLSelect.Execute();
 		if (!(bool)UTILDZN.Functions.ShowSelError_xide(false, false, new __Usual(oSQLSelect)))
@@ -69,7 +67,11 @@ public partial class W_Hroby : DataWindow
 		// values 4, 7 and 9 the new number is 10.
 		nPocetViet = (int)(oSQLSelect.FIELDGET(FormControlNames._pocetviet) + 1);
 		oSQLSelect.Close();
+		__Usual nRodcisRegistra = Global.Functions.G_RODCIS;
+		Global.Functions.G_RODCIS = Global.Functions.oShellOkno.PoplatnikOkna(this);	// the new row is the list's payer's, whom the register may have left since the list opened
+		RtFunctions.Send(Owner, "ZistiIdentUdaje", RtFunctions.IVarGet(__Usual.ToObject(Server), "ks"));
 		p_error = (string)Y2_HROBY.Functions.InsHrob(nPocetViet);
+		Global.Functions.G_RODCIS = nRodcisRegistra;	// the register's payer the current one again (Užívateľ 7 and the lists opened next are his)
 		// An empty result from InsHrob is treated as failure and rolled back; a non-empty result
 		// is passed on to reopen the fee window.
 		if (string.IsNullOrEmpty(p_error))

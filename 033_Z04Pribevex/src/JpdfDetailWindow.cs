@@ -752,8 +752,7 @@ public partial class JpdfDetailWindow : VO.DataWindow
 		int ii = (int)(q.FIELDGET(FormSymbols._pocetviet) + 1);
 		q.Close();
 		XSharp.RT.Functions.Send(AsUsual(Global.Functions.oHodinyOkno), "Info", "JPDFV", "Nová veta");
-		XSharp.RT.Functions.Send(this.Owner, "ZistiIdentUdaje", XSharp.RT.Functions.IVarGet(XSharp.__Usual.ToObject(Server), "ks"));
-		aa = (string)Z04_Pribevex.Functions.InsJPDFV(ii);
+		aa = (string)Z04_Pribevex.Functions.InsJPDFV(ii, this);
 		if (XSharp.RT.Functions.Len(aa) == 0)
 		{
 			XSharp.RT.Functions.Send(this.Owner, "Rollback");

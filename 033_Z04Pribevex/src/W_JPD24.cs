@@ -569,8 +569,7 @@ public partial class W_JPD24 : VO.DataWindow {
         int nPoslVeta = (int)(oSelServer.FIELDGET((__Usual)FormSymbols._pocetviet) + 1);
         oSelServer.Close();
         LateSend(U(Global.Functions.oHodinyOkno), "Info", Global.Functions.G_FORMAT[0], "Nová veta");
-        LateSend(this.Owner, "ZistiIdentUdaje", LateGet(Server, "ks"));
-        cRetVal = (string)Z04_Pribevex.Functions.InsJPD24(nPoslVeta);
+        cRetVal = (string)Z04_Pribevex.Functions.InsJPD24(nPoslVeta, this);
         if (Rt.Len(cRetVal) == 0) {
             LateSend(this.Owner, "Rollback");
             return __Usual._NIL;

@@ -560,8 +560,7 @@ public partial class W_JPD27 : VO.DataWindow
         int nPocet = (int)(((VO.DataServer)oSel).FIELDGET(FormSymbols._pocetviet) + 1);
         ((VO.DataServer)oSel).Close();
         RT.__InternalSend(Global.Functions.oHodinyOkno, "Info", "jpd27", "Nová veta");
-        RT.__InternalSend(Owner, "ZistiIdentUdaje", RT.IVarGet(__Usual.ToObject(Server), "ks"));
-        cTmst = (string)Z04_Pribevex.Functions.InsJPD27(nPocet);
+        cTmst = (string)Z04_Pribevex.Functions.InsJPD27(nPocet, this);
         if (RT.Len(cTmst) == 0)
         {
             RT.__InternalSend(Owner, "Rollback");

@@ -672,8 +672,7 @@ public partial class W_SocialneP : VO.DataWindow
 
         CallMethod(AsUsual(G.oHodinyOkno), "Info", "Socialne", "Nová veta");
 
-        CallMethod(Owner, "ZistiIdentUdaje", ReadVar(Server, "ks"));
-        cRodcis = (string)CallMethod(Owner, "InsSocialneP", iits);
+        cRodcis = (string)Z04_Pribevex.Functions.InsRiadokZoznamu(iits, this);
 
         // An empty symbol from InsSocialneP means the insert did not complete, so the transaction
         // is rolled back.
