@@ -341,4 +341,21 @@ public class Part015Tests : IDisposable
 		Assert.Equal((1, 1, 0), (Pocet("rodcis=" + RODCIS + " and rodcis1=2 and pozn='Nový'"), Pocet("tmst='T015G' and c_hrobu=77 and coalesce(pozn, '')=''"), Pocet("rodcis=" + RODCIS2)));
 		Assert.Equal(RODCIS2, (int)G.G_RODCIS);
 	}
+
+	/// <summary>Užívateľ 7 run from the grave edit form (issue 50 item 2) moves its row as from the list, journaled; the form closes without
+	/// writing and the list shows the payer's other row, which keeps its values.</summary>
+	[Fact]
+	public void Uzivatel7_FromTheEditForm_MovesItsRow_TheFormClosesWithoutWriting()
+	{
+		User.Sql("insert into hroby" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, c_hrobu, pozn) values ('T015G', " + RODCIS + ", 1, 'Hrobár', '99', '.F.', 77, 'Prvý'), ('T015H', " + RODCIS + ", 2, 'Hrobár', '99', '.F.', 15, '')");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "HROBY");
+		Klikni(oZoznam, 1, "C_HROBU");
+		var oOprava = User.Menu(oZoznam, "Rôzne", "Oprava");
+		VO.DialogWindow.ShowHook = d => { Send(d, "SetText", RODCIS2); Send(d, "PBOK"); };
+		User.Menu(oOprava, "Užívateľ", "7");
+		Assert.True(oOprava.__Form.IsDisposed);
+		Assert.Equal((1, 1), (Pocet("tmst='T015H' and rodcis=" + RODCIS2 + " and c_hrobu=15"), Pocet("tmst='T015G' and rodcis=" + RODCIS + " and c_hrobu=77 and pozn='Prvý'")));
+		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zurnal", "tmst='T015H' and operacia='U' and hodnota=" + RODCIS2));
+		Assert.Equal((1, 77), ((int)IVarGet(IVarGet(oZoznam, "Server"), "RecCount"), (int)Send(IVarGet(oZoznam, "Server"), "FIELDGET", new __Symbol("C_HROBU"))));
+	}
 }

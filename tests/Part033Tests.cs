@@ -419,4 +419,30 @@ public class Part033MenuTests : IDisposable
 		Assert.Equal(0, (int)UTILDZN.Functions.SelectPocet(cMenu + G.G_ROK, "rodcis=" + RODCIS2));
 		Assert.Equal(RODCIS2, (int)G.G_RODCIS);
 	}
+
+	/// <summary>Užívateľ 7 run from the edit form (issue 50 item 2) moves its row as from the list, journaled; the form closes without writing
+	/// and the list shows the payer's other row, which keeps its values.</summary>
+	[Theory]
+	[InlineData("JPD24")]
+	[InlineData("JPD27")]
+	[InlineData("JPDFV")]
+	[InlineData("SOCIALNEP")]
+	public void Uzivatel7_FromTheEditForm_MovesItsRow_TheFormClosesWithoutWriting(string cMenu)
+	{
+		User.Sql("insert into evidpopl (rodcis, priezvisko, prav) values (" + RODCIS2 + ", 'Nový033', '.F.')");
+		User.Sql("insert into eskratka (rodcis, ks) values (" + RODCIS2 + ", '" + G.KsPoplatku(cMenu) + "')");
+		User.Sql("insert into " + cMenu + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, davkahot, pozn) values ('T033A', " + RODCIS + ", 1, 'Odkázaný', '99', '.F.', 10, 'Prvý'), ('T033B', "
+			+ RODCIS + ", 2, 'Odkázaný', '99', '.F.', 20, '')");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", cMenu);
+		var oGrid = ((VO.DataBrowser)__Usual.ToObject(IVarGet(oZoznam, "Browser"))).Grid;
+		oGrid.CurrentCell = oGrid.Rows[1].Cells[0];
+		var oOprava = User.Menu(oZoznam, "Rôzne", "Oprava");
+		VO.DialogWindow.ShowHook = d => { Send(d, "SetText", RODCIS2); Send(d, "PBOK"); };
+		try { User.Menu(oOprava, "Užívateľ", "7"); }
+		finally { VO.DialogWindow.ShowHook = null; }
+		Assert.True(oOprava.__Form.IsDisposed);
+		Assert.Equal("T033A:" + RODCIS + ":10:Prvý|T033B:" + RODCIS2 + ":20:", UTILDZN.Functions.SelectValueString(cMenu + G.G_ROK, "string_agg(tmst || ':' || rodcis || ':' || davkahot::int || ':' || coalesce(pozn, ''), '|' order by tmst)", "tmst like 'T033_'"));
+		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zurnal", "tmst='T033B' and operacia='U' and hodnota=" + RODCIS2));
+		Assert.Equal(1, (int)IVarGet(IVarGet(oZoznam, "Server"), "RecCount"));
+	}
 }

@@ -175,14 +175,15 @@ public partial class W_Hroby : VO.DataWindow
         RT.Send(Owner, "P_Zurnal", RT.IVarGet(__Usual.ToObject(Server), "tmst"), Global.Functions.CCODE, RT.IVarGet(__Usual.ToObject(Server), "rodcis"), "U", "Z", Global.Functions.G_FORMAT[0], poc1);
 
         RT.Send(Owner, "Commit");
-        // poc was read before the move. If the window showed a single record, it is closed through
-        // _Návrat; otherwise the window is reopened so the moved record drops out.
-        if (poc == 1)
+        // poc was read before the move. If the list showed a single record, it is closed through
+        // _Návrat; otherwise the list is reopened so the moved record drops out.
+        if (poc == 1 && oAktBrowser == this)
         {
             _Návrat();
         }
         else
         {
+            if (oAktBrowser != this) EndWindow(true);	// run from the edit form: it closes without writing (as its Opustiť does), its list (the form's server) shows the payer's remaining rows
             UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, this);
         }
         return __Usual._NIL;

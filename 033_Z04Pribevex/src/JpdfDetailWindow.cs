@@ -980,12 +980,13 @@ public partial class JpdfDetailWindow : VO.DataWindow
 		}
 		XSharp.RT.Functions.Send(AsUsual(Global.Functions.oShellOkno), "P_Zurnal", XSharp.RT.Functions.IVarGet(srv, "tmst"), Global.Functions.CCODE, XSharp.RT.Functions.IVarGet(srv, "rodcis"), "U", "Z", Global.Functions.G_FORMAT[0], rod_c);
 		XSharp.RT.Functions.Send(AsUsual(Global.Functions.oShellOkno), "Commit");
-		if (viet_recount == 1)
+		if (viet_recount == 1 && oAktBrowser == this)
 		{
 			_Návrat();
 		}
 		else
 		{
+			if (oAktBrowser != this) EndWindow(true);	// run from the edit form: it closes without writing (as its Opustiť does), its list (the form's server) shows the payer's remaining rows
 			UTILDZN.Functions.SP4_ReOpenPoplatokOkno(XSharp.__Usual._NIL, XSharp.__Usual._NIL, XSharp.__Usual._NIL, XSharp.__Usual._NIL, XSharp.__Usual._NIL, AsUsual(this));
 		}
 		return XSharp.__Usual._NIL;

@@ -759,9 +759,10 @@ public partial class W_JPD24 : VO.DataWindow {
         }
         LateSend(U(Global.Functions.oShellOkno), "P_Zurnal", LateGet(Server, "tmst"), Global.Functions.CCODE, LateGet(Server, "rodcis"), "U", "Z", Global.Functions.G_FORMAT[0], nov_rec);
         LateSend(U(Global.Functions.oShellOkno), "Commit");
-        if (cReccount == 1) {
+        if (cReccount == 1 && oAktBrowser == this) {
             _Návrat();
         }else {
+            if (oAktBrowser != this) EndWindow(true);	// run from the edit form: it closes without writing (as its Opustiť does), its list (the form's server) shows the payer's remaining rows
             UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, U(this));
         }
         return __Usual._NIL;

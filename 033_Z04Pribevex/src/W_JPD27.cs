@@ -810,12 +810,13 @@ public partial class W_JPD27 : VO.DataWindow
             }
             RT.__InternalSend(Global.Functions.oShellOkno, "P_Zurnal", RT.IVarGet(server, "tmst"), Global.Functions.CCODE, RT.IVarGet(server, "rodcis"), "U", "Z", Global.Functions.G_FORMAT[0], nVs);
             RT.__InternalSend(Global.Functions.oShellOkno, "Commit");
-            if (ReccountOld == 1)
+            if (ReccountOld == 1 && oAktBrowser == this)
             {
                 _Návrat();
             }
             else
             {
+                if (oAktBrowser != this) EndWindow(true);	// run from the edit form: it closes without writing (as its Opustiť does), its list (the form's server) shows the payer's remaining rows
                 UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, this);
             }
             return __Usual._NIL;

@@ -68,4 +68,7 @@ public partial class W_SocialneP
 		Caption = "[Soc.dávky]";
 		PostInit(x);
 	}
+
+	/// <summary>The edit form (opened with the list as uExtra, without a server of its own) works on the list's row: its commands read the list's server.</summary>
+	public override __Usual Server { get => base.Server.IsNil && oAktBrowser != null && oAktBrowser != this ? XSharp.RT.Functions.IVarGet(oAktBrowser, "Server") : base.Server; set => base.Server = value; }
 }

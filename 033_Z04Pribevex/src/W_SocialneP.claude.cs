@@ -894,8 +894,8 @@ public partial class W_SocialneP : VO.DataWindow
         string cTmst = "";
         string cNewTmst = "";
 
-        // The record count is read before the update. When it was 1, the window closes through
-        // _Návrat instead of reopening the browser.
+        // The record count is read before the update. When the list held 1, it closes through
+        // _Návrat instead of reopening.
         int count = (int)ReadVar(Server, "RecCount");
         Dialog oDialog = new Dialog(AsUsual(this));
         oDialog.Origin = AsUsual(new VO.Point(70, 65));
@@ -983,12 +983,13 @@ public partial class W_SocialneP : VO.DataWindow
         CallMethod(AsUsual(G.oShellOkno), "P_Zurnal", ReadVar(Server, "tmst"), G.CCODE, ReadVar(Server, "rodcis"), "U", "Z", G.G_FORMAT[0], l_RODCIS);
         CallMethod(AsUsual(G.oShellOkno), "Commit");
 
-        if (count == 1)
+        if (count == 1 && oAktBrowser == this)
         {
             _Návrat();
         }
         else
         {
+            if (oAktBrowser != this) EndWindow(true);	// run from the edit form: it closes without writing (as its Opustiť does), its list (the form's server) shows the payer's remaining rows
             Util.SP4_ReOpenPoplatokOkno(__Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, AsUsual(this));
         }
 
