@@ -192,8 +192,22 @@ public class Part015Tests : IDisposable
 		Assert.Equal(1, oGrid.CurrentCell.RowIndex);
 	}
 
+	/// <summary>The list of the menu entry for the payer found by cPrvy in the register (Evidencia > EvidOkno), clicked back to the front after
+	/// the payer found by cDruhy was chosen there.</summary>
+	internal static Window ZoznamPoplatnikaOpustenehoRegistrom(string cMenu, string cPrvy, string cDruhy)
+	{
+		User.Shell.Show();	// the windows open inside it, the one clicked comes to the front
+		var oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");
+		User.Type(oRegister, "PRIEZVHLADAJ", cPrvy);
+		var oZoznam = User.Menu(User.Shell, "Poplatky", cMenu);
+		oRegister.__Form.Activate();
+		User.Type(oRegister, "PRIEZVHLADAJ", cDruhy);
+		oZoznam.__Form.Activate();
+		return oZoznam;
+	}
+
 	/// <summary>Clicks the list's row (from 0, another than the current one: the list moves to it) in the column of the field.</summary>
-	private static void Klikni(Window oZoznam, int nRiadok, string cPole)
+	internal static void Klikni(Window oZoznam, int nRiadok, string cPole)
 	{
 		var oGrid = ((DataBrowser)__Usual.ToObject(IVarGet(oZoznam, "Browser"))).Grid;
 		oGrid.CurrentCell = oGrid.Rows[nRiadok].Cells[System.Linq.Enumerable.Single(System.Linq.Enumerable.Cast<System.Windows.Forms.DataGridViewColumn>(oGrid.Columns), c => c.HeaderText == cPole).Index];
@@ -326,14 +340,8 @@ public class Part015Tests : IDisposable
 	[Fact]
 	public void NovaVeta_InTheListOfAPayerTheRegisterLeft_IsThatPayersNextRow_TheFormWritesIt()
 	{
-		User.Shell.Show();	// the windows open inside it, the one clicked comes to the front
 		User.Sql("insert into hroby" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, c_hrobu) values ('T015G', " + RODCIS + ", 1, 'Hrobár', '99', '.F.', 77)");
-		var oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");
-		User.Type(oRegister, "PRIEZVHLADAJ", "Hrobár");
-		var oZoznam = User.Menu(User.Shell, "Poplatky", "HROBY");
-		oRegister.__Form.Activate();
-		User.Type(oRegister, "PRIEZVHLADAJ", "Kopáč");
-		oZoznam.__Form.Activate();
+		var oZoznam = ZoznamPoplatnikaOpustenehoRegistrom("HROBY", "Hrobár", "Kopáč");
 		User.Menu(oZoznam, "Rôzne", "Nová veta");
 		var oOprava = Oprava();
 		User.Type(oOprava, "POZN", "Nový");
@@ -357,5 +365,26 @@ public class Part015Tests : IDisposable
 		Assert.Equal((1, 1), (Pocet("tmst='T015H' and rodcis=" + RODCIS2 + " and c_hrobu=15"), Pocet("tmst='T015G' and rodcis=" + RODCIS + " and c_hrobu=77 and pozn='Prvý'")));
 		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zurnal", "tmst='T015H' and operacia='U' and hodnota=" + RODCIS2));
 		Assert.Equal((1, 77), ((int)IVarGet(IVarGet(oZoznam, "Server"), "RecCount"), (int)Send(IVarGet(oZoznam, "Server"), "FIELDGET", new __Symbol("C_HROBU"))));
+	}
+
+	/// <summary>Hľadanie > Index and Filter in payer RODCIS's grave list, clicked back after RODCIS2 was chosen in the register (issue 50 item 1):
+	/// the list reopens over RODCIS's rows, sorted or filtered, and RODCIS2 is the register's payer again.</summary>
+	[Fact]
+	public void Index_Filter_InTheListOfAPayerTheRegisterLeft_KeepTheListsPayer()
+	{
+		User.Sql("insert into hroby" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, c_hrobu) values ('T015G', " + RODCIS + ", 1, 'Hrobár', '99', '.F.', 90), ('T015H', " + RODCIS + ", 2, 'Hrobár', '99', '.F.', 12), ('T015I', "
+			+ RODCIS2 + ", 1, 'Kopáč', '99', '.F.', 12)");
+		var oZoznam = ZoznamPoplatnikaOpustenehoRegistrom("HROBY", "Hrobár", "Kopáč");
+		Klikni(oZoznam, 0, "C_HROBU");
+		var oIndex = User.Menu(oZoznam, "Hľadanie", "Index");
+		Assert.Equal((2, "T015H"), ((int)IVarGet(IVarGet(oIndex, "Server"), "RecCount"), AsString(Send(IVarGet(oIndex, "Server"), "FIELDGET", new __Symbol("TMST")))));
+		Klikni(oIndex, 0, "C_HROBU");
+		try
+		{
+			var oFilter = User.Menu(oIndex, "Hľadanie", "Filter");
+			Assert.Equal((1, "T015H"), ((int)IVarGet(IVarGet(oFilter, "Server"), "RecCount"), AsString(Send(IVarGet(oFilter, "Server"), "FIELDGET", new __Symbol("TMST")))));
+		}
+		finally { G.UnicavoFilter = ""; }
+		Assert.Equal(RODCIS2, (int)G.G_RODCIS);
 	}
 }

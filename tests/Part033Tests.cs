@@ -272,7 +272,6 @@ public class Part033MenuTests : IDisposable
 	[Fact]
 	public void JPD27_BackInFrontAfterGraves_OKAndUzivatel7_WorkOnItsTable()
 	{
-		User.Shell.Show();	// the windows open inside it, the one clicked comes to the front
 		User.Sql("insert into evidpopl (rodcis, priezvisko, prav) values (" + RODCIS2 + ", 'Nový033', '.F.')");
 		User.Sql("insert into eskratka (rodcis, ks) values (" + RODCIS2 + ", '" + G.KsPoplatku("JPD27") + "')");
 		User.Sql("insert into jpd27" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, pravoplatnost, specifikacia, davkahot) values ('T033A', " + RODCIS + ", 1, 'Odkázaný', '99', '.F.', '01."
@@ -398,16 +397,10 @@ public class Part033MenuTests : IDisposable
 	[InlineData("SOCIALNEP")]
 	public void NovaVeta_InTheListOfAPayerTheRegisterLeft_IsThatPayersNextRow_TheFormWritesIt(string cMenu)
 	{
-		User.Shell.Show();	// the windows open inside it, the one clicked comes to the front
 		User.Sql("insert into evidpopl (rodcis, priezvisko, prav) values (" + RODCIS2 + ", 'Nový033', '.F.')");
 		User.Sql("insert into " + cMenu + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, pravoplatnost, specifikacia, davkahot) values ('T033A', " + RODCIS + ", 1, 'Odkázaný', '99', '.F.', '01."
 			+ G.G_ROK.Substring(2) + "', 'P', 10)");
-		var oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");
-		User.Type(oRegister, "PRIEZVHLADAJ", "Odkázaný");
-		var oZoznam = User.Menu(User.Shell, "Poplatky", cMenu);
-		oRegister.__Form.Activate();
-		User.Type(oRegister, "PRIEZVHLADAJ", "Nový033");
-		oZoznam.__Form.Activate();
+		var oZoznam = Part015Tests.ZoznamPoplatnikaOpustenehoRegistrom(cMenu, "Odkázaný", "Nový033");
 		User.Menu(oZoznam, "Rôzne", "Nová veta");
 		var oOprava = (VO.Window)User.Shell.__Form.ActiveMdiChild.Tag;
 		Assert.StartsWith("[Soc.dávky-oprava]", oOprava.Caption);
@@ -444,5 +437,30 @@ public class Part033MenuTests : IDisposable
 		Assert.Equal("T033A:" + RODCIS + ":10:Prvý|T033B:" + RODCIS2 + ":20:", UTILDZN.Functions.SelectValueString(cMenu + G.G_ROK, "string_agg(tmst || ':' || rodcis || ':' || davkahot::int || ':' || coalesce(pozn, ''), '|' order by tmst)", "tmst like 'T033_'"));
 		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zurnal", "tmst='T033B' and operacia='U' and hodnota=" + RODCIS2));
 		Assert.Equal(1, (int)IVarGet(IVarGet(oZoznam, "Server"), "RecCount"));
+	}
+
+	/// <summary>Hľadanie > Index and Filter in payer RODCIS's list, clicked back after RODCIS2 was chosen in the register (issue 50 item 1): the list
+	/// reopens over RODCIS's rows, sorted or filtered, and RODCIS2 is the register's payer again.</summary>
+	[Theory]
+	[InlineData("JPD24")]
+	[InlineData("JPD27")]
+	[InlineData("JPDFV")]
+	public void Index_Filter_InTheListOfAPayerTheRegisterLeft_KeepTheListsPayer(string cMenu)
+	{
+		User.Sql("insert into evidpopl (rodcis, priezvisko, prav) values (" + RODCIS2 + ", 'Nový033', '.F.')");
+		User.Sql("insert into " + cMenu + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, davkahot) values ('T033A', " + RODCIS + ", 1, 'Odkázaný', '99', '.F.', 90), ('T033B', " + RODCIS
+			+ ", 2, 'Odkázaný', '99', '.F.', 12), ('T033C', " + RODCIS2 + ", 1, 'Nový033', '99', '.F.', 12)");
+		var oZoznam = Part015Tests.ZoznamPoplatnikaOpustenehoRegistrom(cMenu, "Odkázaný", "Nový033");
+		Part015Tests.Klikni(oZoznam, 0, "DAVKAHOT");
+		var oIndex = User.Menu(oZoznam, "Hľadanie", "Index");
+		Assert.Equal((2, "T033B"), ((int)IVarGet(IVarGet(oIndex, "Server"), "RecCount"), AsString(Send(IVarGet(oIndex, "Server"), "FIELDGET", new __Symbol("TMST")))));
+		Part015Tests.Klikni(oIndex, 0, "DAVKAHOT");
+		try
+		{
+			var oFilter = User.Menu(oIndex, "Hľadanie", "Filter");
+			Assert.Equal((1, "T033B"), ((int)IVarGet(IVarGet(oFilter, "Server"), "RecCount"), AsString(Send(IVarGet(oFilter, "Server"), "FIELDGET", new __Symbol("TMST")))));
+		}
+		finally { G.UnicavoFilter = ""; }
+		Assert.Equal(RODCIS2, (int)G.G_RODCIS);
 	}
 }

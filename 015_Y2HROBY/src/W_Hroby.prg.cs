@@ -242,7 +242,7 @@ public partial class W_Hroby : DataWindow
                 Send(new __Usual(oVymerOkno), "EndWindow", true);
                 oVymerOkno = null;
             }
-            F_OpenPoplatokOkno(__Usual._NIL, __Usual._NIL, true, __Usual._NIL, lBrow);
+            Z04_Pribevex.Functions.OtvorZnovu(oAktBrowser, lBrow, F_OpenPoplatokOkno);
         }
 
         InfoDokladyListview(G_RODCIS);

@@ -29,7 +29,7 @@ public partial class W_Hroby : VO.DataWindow
         Send(Browser, "SetFocus");
         if ((bool)F_Index(Caption, new __Usual(this)))
         {
-            F_OpenPoplatokOkno(__Usual._NIL, __Usual._NIL, true, __Usual._NIL, isBrowseView);
+            Z04_Pribevex.Functions.OtvorZnovu(oAktBrowser, isBrowseView, F_OpenPoplatokOkno);
         }
         return true;
     }

@@ -1473,7 +1473,7 @@ public partial class JpdfDetailWindow : VO.DataWindow
 				XSharp.RT.Functions.Send(AsUsual(Global.Functions.oVymerOkno), "EndWindow", true);
 				Global.Functions.oVymerOkno = null;
 			}
-			Z04_Pribevex.Functions.F_OpenPoplatokOkno(XSharp.__Usual._NIL, XSharp.__Usual._NIL, true, XSharp.__Usual._NIL, symbol);
+			Z04_Pribevex.Functions.OtvorZnovu(oAktBrowser, symbol, Z04_Pribevex.Functions.F_OpenPoplatokOkno);
 		}
 		UTILDZN.Functions.InfoDokladyListview(Global.Functions.G_RODCIS);
 		return XSharp.__Usual._NIL;
@@ -1555,7 +1555,7 @@ public partial class JpdfDetailWindow : VO.DataWindow
 		XSharp.RT.Functions.Send(Browser, "SetFocus");
 		if ((bool)UTILDZN.Functions.F_Index(this.Caption, AsUsual(this)))
 		{
-			Z04_Pribevex.Functions.F_OpenPoplatokOkno(XSharp.__Usual._NIL, XSharp.__Usual._NIL, true, XSharp.__Usual._NIL, symbol);
+			Z04_Pribevex.Functions.OtvorZnovu(oAktBrowser, symbol, Z04_Pribevex.Functions.F_OpenPoplatokOkno);
 		}
 		return true;
 	}

@@ -1040,7 +1040,7 @@ public partial class W_JPD24 : VO.DataWindow {
                 LateSend(U(Global.Functions.oVymerOkno), "EndWindow", true);
                 Global.Functions.oVymerOkno = null;
             }
-            Z04_Pribevex.Functions.F_OpenPoplatokOkno(__Usual._NIL, __Usual._NIL, true, __Usual._NIL, lbrowse);
+            Z04_Pribevex.Functions.OtvorZnovu(oAktBrowser, lbrowse, Z04_Pribevex.Functions.F_OpenPoplatokOkno);
         }
         UTILDZN.Functions.InfoDokladyListview(Global.Functions.G_RODCIS);
         return __Usual._NIL;
@@ -1108,7 +1108,7 @@ public partial class W_JPD24 : VO.DataWindow {
         }
         LateSend(Browser, "SetFocus");
         if ((bool)UTILDZN.Functions.F_Index(this.Caption, U(this))) {
-            Z04_Pribevex.Functions.F_OpenPoplatokOkno(__Usual._NIL, __Usual._NIL, true, __Usual._NIL, lbrowse);
+            Z04_Pribevex.Functions.OtvorZnovu(oAktBrowser, lbrowse, Z04_Pribevex.Functions.F_OpenPoplatokOkno);
         }
         return true;
     }

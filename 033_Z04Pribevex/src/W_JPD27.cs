@@ -1197,7 +1197,7 @@ public partial class W_JPD27 : VO.DataWindow
                 RT.__InternalSend(Global.Functions.oVymerOkno, "EndWindow", true);
                 Global.Functions.oVymerOkno = null;
             }
-            Z04_Pribevex.Functions.F_OpenPoplatokOkno(__Usual._NIL, __Usual._NIL, true, __Usual._NIL, isvalid);
+            Z04_Pribevex.Functions.OtvorZnovu(oAktBrowser, isvalid, Z04_Pribevex.Functions.F_OpenPoplatokOkno);
         }
         UTILDZN.Functions.InfoDokladyListview(Global.Functions.G_RODCIS);
         return __Usual._NIL;
@@ -1284,7 +1284,7 @@ public partial class W_JPD27 : VO.DataWindow
         RT.__InternalSend(Browser, "SetFocus");
         if ((bool)UTILDZN.Functions.F_Index(Caption, this))
         {
-            Z04_Pribevex.Functions.F_OpenPoplatokOkno(__Usual._NIL, __Usual._NIL, true, __Usual._NIL, isvalid);
+            Z04_Pribevex.Functions.OtvorZnovu(oAktBrowser, isvalid, Z04_Pribevex.Functions.F_OpenPoplatokOkno);
         }
         return true;
     }
