@@ -314,7 +314,6 @@ public class Part033MenuTests : IDisposable
 	[Fact]
 	public void JPD27_BackInFrontAfterGraves_OKAndUzivatel7_WorkOnItsTable()
 	{
-		User.Shell.Show();	// the windows open inside it, the one clicked comes to the front
 		User.Sql("insert into evidpopl (rodcis, priezvisko, prav) values (" + RODCIS2 + ", 'Nový033', '.F.')");
 		User.Sql("insert into eskratka (rodcis, ks) values (" + RODCIS2 + ", '" + G.KsPoplatku("JPD27") + "')");
 		User.Sql("insert into jpd27" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, pravoplatnost, specifikacia, davkahot) values ('T033A', " + RODCIS + ", 1, 'Odkázaný', '99', '.F.', '01."
@@ -429,5 +428,81 @@ public class Part033MenuTests : IDisposable
 			User.Menu(oZoznam, "Okno", "Opustiť");
 			Assert.True(oZoznam.__Form.IsDisposed, cMenu);
 		}
+	}
+
+	/// <summary>Rôzne > Nová veta in payer RODCIS's list, clicked back after RODCIS2 was chosen in the register (issue 50 item 1): the new row is
+	/// RODCIS's next (2), the form opened on it and its OK write into it; row 1 stays, RODCIS2 gets nothing and is the register's payer again.</summary>
+	[Theory]
+	[InlineData("JPD24")]
+	[InlineData("JPD27")]
+	[InlineData("JPDFV")]
+	[InlineData("SOCIALNEP")]
+	public void NovaVeta_InTheListOfAPayerTheRegisterLeft_IsThatPayersNextRow_TheFormWritesIt(string cMenu)
+	{
+		User.Sql("insert into evidpopl (rodcis, priezvisko, prav) values (" + RODCIS2 + ", 'Nový033', '.F.')");
+		User.Sql("insert into " + cMenu + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, pravoplatnost, specifikacia, davkahot) values ('T033A', " + RODCIS + ", 1, 'Odkázaný', '99', '.F.', '01."
+			+ G.G_ROK.Substring(2) + "', 'P', 10)");
+		var oZoznam = Part015Tests.ZoznamPoplatnikaOpustenehoRegistrom(cMenu, "Odkázaný", "Nový033");
+		User.Menu(oZoznam, "Rôzne", "Nová veta");
+		var oOprava = (VO.Window)User.Shell.__Form.ActiveMdiChild.Tag;
+		Assert.StartsWith("[Soc.dávky-oprava]", oOprava.Caption);
+		User.Type(oOprava, "pravoplatnost", "01." + G.G_ROK.Substring(2));
+		if (cMenu != "SOCIALNEP") User.Type(oOprava, "davkaHot", "100");
+		User.Type(oOprava, "pozn", "Nový");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal("1:10:|2:" + (cMenu != "SOCIALNEP" ? 100 : 0) + ":Nový", UTILDZN.Functions.SelectValueString(cMenu + G.G_ROK, "string_agg(rodcis1 || ':' || davkahot::int || ':' || coalesce(pozn, ''), '|' order by rodcis1)", "rodcis=" + RODCIS));
+		Assert.Equal(0, (int)UTILDZN.Functions.SelectPocet(cMenu + G.G_ROK, "rodcis=" + RODCIS2));
+		Assert.Equal(RODCIS2, (int)G.G_RODCIS);
+	}
+
+	/// <summary>Užívateľ 7 run from the edit form (issue 50 item 2) moves its row as from the list, journaled; the form closes without writing
+	/// and the list shows the payer's other row, which keeps its values.</summary>
+	[Theory]
+	[InlineData("JPD24")]
+	[InlineData("JPD27")]
+	[InlineData("JPDFV")]
+	[InlineData("SOCIALNEP")]
+	public void Uzivatel7_FromTheEditForm_MovesItsRow_TheFormClosesWithoutWriting(string cMenu)
+	{
+		User.Sql("insert into evidpopl (rodcis, priezvisko, prav) values (" + RODCIS2 + ", 'Nový033', '.F.')");
+		User.Sql("insert into eskratka (rodcis, ks) values (" + RODCIS2 + ", '" + G.KsPoplatku(cMenu) + "')");
+		User.Sql("insert into " + cMenu + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, davkahot, pozn) values ('T033A', " + RODCIS + ", 1, 'Odkázaný', '99', '.F.', 10, 'Prvý'), ('T033B', "
+			+ RODCIS + ", 2, 'Odkázaný', '99', '.F.', 20, '')");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", cMenu);
+		var oGrid = ((VO.DataBrowser)__Usual.ToObject(IVarGet(oZoznam, "Browser"))).Grid;
+		oGrid.CurrentCell = oGrid.Rows[1].Cells[0];
+		var oOprava = User.Menu(oZoznam, "Rôzne", "Oprava");
+		VO.DialogWindow.ShowHook = d => { Send(d, "SetText", RODCIS2); Send(d, "PBOK"); };
+		try { User.Menu(oOprava, "Užívateľ", "7"); }
+		finally { VO.DialogWindow.ShowHook = null; }
+		Assert.True(oOprava.__Form.IsDisposed);
+		Assert.Equal("T033A:" + RODCIS + ":10:Prvý|T033B:" + RODCIS2 + ":20:", UTILDZN.Functions.SelectValueString(cMenu + G.G_ROK, "string_agg(tmst || ':' || rodcis || ':' || davkahot::int || ':' || coalesce(pozn, ''), '|' order by tmst)", "tmst like 'T033_'"));
+		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zurnal", "tmst='T033B' and operacia='U' and hodnota=" + RODCIS2));
+		Assert.Equal(1, (int)IVarGet(IVarGet(oZoznam, "Server"), "RecCount"));
+	}
+
+	/// <summary>Hľadanie > Index and Filter in payer RODCIS's list, clicked back after RODCIS2 was chosen in the register (issue 50 item 1): the list
+	/// reopens over RODCIS's rows, sorted or filtered, and RODCIS2 is the register's payer again.</summary>
+	[Theory]
+	[InlineData("JPD24")]
+	[InlineData("JPD27")]
+	[InlineData("JPDFV")]
+	public void Index_Filter_InTheListOfAPayerTheRegisterLeft_KeepTheListsPayer(string cMenu)
+	{
+		User.Sql("insert into evidpopl (rodcis, priezvisko, prav) values (" + RODCIS2 + ", 'Nový033', '.F.')");
+		User.Sql("insert into " + cMenu + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, davkahot) values ('T033A', " + RODCIS + ", 1, 'Odkázaný', '99', '.F.', 90), ('T033B', " + RODCIS
+			+ ", 2, 'Odkázaný', '99', '.F.', 12), ('T033C', " + RODCIS2 + ", 1, 'Nový033', '99', '.F.', 12)");
+		var oZoznam = Part015Tests.ZoznamPoplatnikaOpustenehoRegistrom(cMenu, "Odkázaný", "Nový033");
+		Part015Tests.Klikni(oZoznam, 0, "DAVKAHOT");
+		var oIndex = User.Menu(oZoznam, "Hľadanie", "Index");
+		Assert.Equal((2, "T033B"), ((int)IVarGet(IVarGet(oIndex, "Server"), "RecCount"), AsString(Send(IVarGet(oIndex, "Server"), "FIELDGET", new __Symbol("TMST")))));
+		Part015Tests.Klikni(oIndex, 0, "DAVKAHOT");
+		try
+		{
+			var oFilter = User.Menu(oIndex, "Hľadanie", "Filter");
+			Assert.Equal((1, "T033B"), ((int)IVarGet(IVarGet(oFilter, "Server"), "RecCount"), AsString(Send(IVarGet(oFilter, "Server"), "FIELDGET", new __Symbol("TMST")))));
+		}
+		finally { G.UnicavoFilter = ""; }
+		Assert.Equal(RODCIS2, (int)G.G_RODCIS);
 	}
 }

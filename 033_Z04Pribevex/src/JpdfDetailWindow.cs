@@ -752,8 +752,7 @@ public partial class JpdfDetailWindow : VO.DataWindow
 		int ii = (int)(q.FIELDGET(FormSymbols._pocetviet) + 1);
 		q.Close();
 		XSharp.RT.Functions.Send(AsUsual(Global.Functions.oHodinyOkno), "Info", "JPDFV", "Nová veta");
-		XSharp.RT.Functions.Send(this.Owner, "ZistiIdentUdaje", XSharp.RT.Functions.IVarGet(XSharp.__Usual.ToObject(Server), "ks"));
-		aa = (string)Z04_Pribevex.Functions.InsJPDFV(ii);
+		aa = (string)Z04_Pribevex.Functions.InsJPDFV(ii, this);
 		if (XSharp.RT.Functions.Len(aa) == 0)
 		{
 			XSharp.RT.Functions.Send(this.Owner, "Rollback");
@@ -981,12 +980,13 @@ public partial class JpdfDetailWindow : VO.DataWindow
 		}
 		XSharp.RT.Functions.Send(AsUsual(Global.Functions.oShellOkno), "P_Zurnal", XSharp.RT.Functions.IVarGet(srv, "tmst"), Global.Functions.CCODE, XSharp.RT.Functions.IVarGet(srv, "rodcis"), "U", "Z", Global.Functions.G_FORMAT[0], rod_c);
 		XSharp.RT.Functions.Send(AsUsual(Global.Functions.oShellOkno), "Commit");
-		if (viet_recount == 1)
+		if (viet_recount == 1 && oAktBrowser == this)
 		{
 			_Návrat();
 		}
 		else
 		{
+			if (oAktBrowser != this) EndWindow(true);	// run from the edit form: it closes without writing (as its Opustiť does), its list (the form's server) shows the payer's remaining rows
 			UTILDZN.Functions.SP4_ReOpenPoplatokOkno(XSharp.__Usual._NIL, XSharp.__Usual._NIL, XSharp.__Usual._NIL, XSharp.__Usual._NIL, XSharp.__Usual._NIL, AsUsual(this));
 		}
 		return XSharp.__Usual._NIL;
@@ -1473,7 +1473,7 @@ public partial class JpdfDetailWindow : VO.DataWindow
 				XSharp.RT.Functions.Send(AsUsual(Global.Functions.oVymerOkno), "EndWindow", true);
 				Global.Functions.oVymerOkno = null;
 			}
-			Z04_Pribevex.Functions.F_OpenPoplatokOkno(XSharp.__Usual._NIL, XSharp.__Usual._NIL, true, XSharp.__Usual._NIL, symbol);
+			Z04_Pribevex.Functions.OtvorZnovu(oAktBrowser, symbol, Z04_Pribevex.Functions.F_OpenPoplatokOkno);
 		}
 		UTILDZN.Functions.InfoDokladyListview(Global.Functions.G_RODCIS);
 		return XSharp.__Usual._NIL;
@@ -1555,7 +1555,7 @@ public partial class JpdfDetailWindow : VO.DataWindow
 		XSharp.RT.Functions.Send(Browser, "SetFocus");
 		if ((bool)UTILDZN.Functions.F_Index(this.Caption, AsUsual(this)))
 		{
-			Z04_Pribevex.Functions.F_OpenPoplatokOkno(XSharp.__Usual._NIL, XSharp.__Usual._NIL, true, XSharp.__Usual._NIL, symbol);
+			Z04_Pribevex.Functions.OtvorZnovu(oAktBrowser, symbol, Z04_Pribevex.Functions.F_OpenPoplatokOkno);
 		}
 		return true;
 	}

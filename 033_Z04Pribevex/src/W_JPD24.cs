@@ -569,8 +569,7 @@ public partial class W_JPD24 : VO.DataWindow {
         int nPoslVeta = (int)(oSelServer.FIELDGET((__Usual)FormSymbols._pocetviet) + 1);
         oSelServer.Close();
         LateSend(U(Global.Functions.oHodinyOkno), "Info", Global.Functions.G_FORMAT[0], "Nová veta");
-        LateSend(this.Owner, "ZistiIdentUdaje", LateGet(Server, "ks"));
-        cRetVal = (string)Z04_Pribevex.Functions.InsJPD24(nPoslVeta);
+        cRetVal = (string)Z04_Pribevex.Functions.InsJPD24(nPoslVeta, this);
         if (Rt.Len(cRetVal) == 0) {
             LateSend(this.Owner, "Rollback");
             return __Usual._NIL;
@@ -760,9 +759,10 @@ public partial class W_JPD24 : VO.DataWindow {
         }
         LateSend(U(Global.Functions.oShellOkno), "P_Zurnal", LateGet(Server, "tmst"), Global.Functions.CCODE, LateGet(Server, "rodcis"), "U", "Z", Global.Functions.G_FORMAT[0], nov_rec);
         LateSend(U(Global.Functions.oShellOkno), "Commit");
-        if (cReccount == 1) {
+        if (cReccount == 1 && oAktBrowser == this) {
             _Návrat();
         }else {
+            if (oAktBrowser != this) EndWindow(true);	// run from the edit form: it closes without writing (as its Opustiť does), its list (the form's server) shows the payer's remaining rows
             UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, U(this));
         }
         return __Usual._NIL;
@@ -1040,7 +1040,7 @@ public partial class W_JPD24 : VO.DataWindow {
                 LateSend(U(Global.Functions.oVymerOkno), "EndWindow", true);
                 Global.Functions.oVymerOkno = null;
             }
-            Z04_Pribevex.Functions.F_OpenPoplatokOkno(__Usual._NIL, __Usual._NIL, true, __Usual._NIL, lbrowse);
+            Z04_Pribevex.Functions.OtvorZnovu(oAktBrowser, lbrowse, Z04_Pribevex.Functions.F_OpenPoplatokOkno);
         }
         UTILDZN.Functions.InfoDokladyListview(Global.Functions.G_RODCIS);
         return __Usual._NIL;
@@ -1108,7 +1108,7 @@ public partial class W_JPD24 : VO.DataWindow {
         }
         LateSend(Browser, "SetFocus");
         if ((bool)UTILDZN.Functions.F_Index(this.Caption, U(this))) {
-            Z04_Pribevex.Functions.F_OpenPoplatokOkno(__Usual._NIL, __Usual._NIL, true, __Usual._NIL, lbrowse);
+            Z04_Pribevex.Functions.OtvorZnovu(oAktBrowser, lbrowse, Z04_Pribevex.Functions.F_OpenPoplatokOkno);
         }
         return true;
     }

@@ -560,8 +560,7 @@ public partial class W_JPD27 : VO.DataWindow
         int nPocet = (int)(((VO.DataServer)oSel).FIELDGET(FormSymbols._pocetviet) + 1);
         ((VO.DataServer)oSel).Close();
         RT.__InternalSend(Global.Functions.oHodinyOkno, "Info", "jpd27", "Nová veta");
-        RT.__InternalSend(Owner, "ZistiIdentUdaje", RT.IVarGet(__Usual.ToObject(Server), "ks"));
-        cTmst = (string)Z04_Pribevex.Functions.InsJPD27(nPocet);
+        cTmst = (string)Z04_Pribevex.Functions.InsJPD27(nPocet, this);
         if (RT.Len(cTmst) == 0)
         {
             RT.__InternalSend(Owner, "Rollback");
@@ -811,12 +810,13 @@ public partial class W_JPD27 : VO.DataWindow
             }
             RT.__InternalSend(Global.Functions.oShellOkno, "P_Zurnal", RT.IVarGet(server, "tmst"), Global.Functions.CCODE, RT.IVarGet(server, "rodcis"), "U", "Z", Global.Functions.G_FORMAT[0], nVs);
             RT.__InternalSend(Global.Functions.oShellOkno, "Commit");
-            if (ReccountOld == 1)
+            if (ReccountOld == 1 && oAktBrowser == this)
             {
                 _Návrat();
             }
             else
             {
+                if (oAktBrowser != this) EndWindow(true);	// run from the edit form: it closes without writing (as its Opustiť does), its list (the form's server) shows the payer's remaining rows
                 UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, this);
             }
             return __Usual._NIL;
@@ -1197,7 +1197,7 @@ public partial class W_JPD27 : VO.DataWindow
                 RT.__InternalSend(Global.Functions.oVymerOkno, "EndWindow", true);
                 Global.Functions.oVymerOkno = null;
             }
-            Z04_Pribevex.Functions.F_OpenPoplatokOkno(__Usual._NIL, __Usual._NIL, true, __Usual._NIL, isvalid);
+            Z04_Pribevex.Functions.OtvorZnovu(oAktBrowser, isvalid, Z04_Pribevex.Functions.F_OpenPoplatokOkno);
         }
         UTILDZN.Functions.InfoDokladyListview(Global.Functions.G_RODCIS);
         return __Usual._NIL;
@@ -1284,7 +1284,7 @@ public partial class W_JPD27 : VO.DataWindow
         RT.__InternalSend(Browser, "SetFocus");
         if ((bool)UTILDZN.Functions.F_Index(Caption, this))
         {
-            Z04_Pribevex.Functions.F_OpenPoplatokOkno(__Usual._NIL, __Usual._NIL, true, __Usual._NIL, isvalid);
+            Z04_Pribevex.Functions.OtvorZnovu(oAktBrowser, isvalid, Z04_Pribevex.Functions.F_OpenPoplatokOkno);
         }
         return true;
     }
