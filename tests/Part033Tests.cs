@@ -314,6 +314,7 @@ public class Part033MenuTests : IDisposable
 	[Fact]
 	public void JPD27_BackInFrontAfterGraves_OKAndUzivatel7_WorkOnItsTable()
 	{
+		User.Shell.Show();	// the windows open inside it, the one clicked comes to the front
 		User.Sql("insert into evidpopl (rodcis, priezvisko, prav) values (" + RODCIS2 + ", 'Nový033', '.F.')");
 		User.Sql("insert into eskratka (rodcis, ks) values (" + RODCIS2 + ", '" + G.KsPoplatku("JPD27") + "')");
 		User.Sql("insert into jpd27" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, pravoplatnost, specifikacia, davkahot) values ('T033A', " + RODCIS + ", 1, 'Odkázaný', '99', '.F.', '01."

@@ -123,8 +123,8 @@ public partial class ShellOkno : ShellWindow
 	private readonly System.Collections.Generic.Dictionary<Window, Action> aPoplatky = new System.Collections.Generic.Dictionary<Window, Action>();
 	private readonly System.Collections.Generic.Dictionary<Window, __Usual> aPoplatnici = new System.Collections.Generic.Dictionary<Window, __Usual>();
 
-	/// <summary>The payer a fee list was opened for (its Nová veta's new row is his), the current payer for another window.</summary>
-	public virtual __Usual PoplatnikOkna(Window oOkno) => aPoplatnici.TryGetValue(oOkno, out __Usual nRodcis) ? nRodcis : G_RODCIS;
+	/// <summary>The payer a fee list was opened for (its Nová veta's new row is his), the current payer for another window and for a list opened with none.</summary>
+	public virtual __Usual PoplatnikOkna(Window oOkno) => aPoplatnici.TryGetValue(oOkno, out __Usual nRodcis) && !XSharp.RT.Functions.Empty(nRodcis) ? nRodcis : G_RODCIS;
 
 	/// <summary>The fee chosen now (its tables, fee codes, rates and the window class of its list), as the action that chooses it again.</summary>
 	private Action Poplatok()
