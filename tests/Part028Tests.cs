@@ -251,4 +251,29 @@ public class Part028Tests : IDisposable
 		Assert.Equal(1, ((SQLSelect)oZoznam.Server).RecCount);
 		oZoznam.EndWindow();
 	}
+
+	/// <summary>Hľadanie > Index and Filter in payer 28001's list, clicked back after 28005 was chosen in the register: the list reopens over
+	/// 28001's rows, sorted or filtered, and 28005 is the register's payer again.</summary>
+	[Fact]
+	public void IndexFilter_InTheListOfAPayerTheRegisterLeft_KeepTheListsPayer()
+	{
+		User.Sql("insert into evidpopl (rodcis, priezvisko, prav) values (28001, 'Prvy028', '.F.'), (28005, 'Druhy028', '.F.')");
+		User.Sql("insert into rozvoj2026 (tmst, rodcis, rodcis1, priezvisko, ks, prav, p_dan, a_ins) values ('T028-2', 28001, 1, 'Test028', '44', '.F.', 200, '2026'), ('T028-3', 28005, 0, 'Druhy028', '44', '.F.', 50, '2026')");
+		try
+		{
+			var oZoznam = Part015Tests.ZoznamPoplatnikaOpustenehoRegistrom("Poplatok za rozvoj", "Prvy028", "Druhy028");
+			Part015Tests.Klikni(oZoznam, 1, "RODCIS1");
+			var oIndex = (DataWindow)User.Menu(oZoznam, "Hľadanie", "Index");
+			Assert.Equal((2, "T028-1"), ((int)((SQLSelect)oIndex.Server).RecCount, XSharp.RT.Functions.AsString(((SQLSelect)oIndex.Server).FIELDGET(new XSharp.__Symbol("TMST")))));
+			Part015Tests.Klikni(oIndex, 1, "RODCIS1");
+			var oFilter = (DataWindow)User.Menu(oIndex, "Hľadanie", "Filter");
+			Assert.Equal((1, "T028-2"), ((int)((SQLSelect)oFilter.Server).RecCount, XSharp.RT.Functions.AsString(((SQLSelect)oFilter.Server).FIELDGET(new XSharp.__Symbol("TMST")))));
+			Assert.Equal(28005, (int)G.G_RODCIS);
+		}
+		finally
+		{
+			G.UnicavoFilter = "";
+			User.CloseWindows();
+		}
+	}
 }

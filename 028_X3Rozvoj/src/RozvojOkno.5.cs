@@ -216,7 +216,7 @@ public partial class RozvojOkno : VO.DataWindow
                 RT.__InternalSend(new __Usual(Glob.oVymerOkno), "EndWindow", new __Usual[] { true });
                 Glob.oVymerOkno = null;
             }
-            X3_Rozvoj.Functions.F1_OpenPoplatokOkno_rozvoj(__Usual._NIL, __Usual._NIL, true, __Usual._NIL, lBrowse);
+            Z04_Pribevex.Functions.OtvorZnovu(oAktBrowser ?? this, lBrowse, X3_Rozvoj.Functions.F1_OpenPoplatokOkno_rozvoj);
         }
 
         Util.InfoDokladyListview(Glob.G_RODCIS);
@@ -318,7 +318,7 @@ public partial class RozvojOkno : VO.DataWindow
         RT.__InternalSend(Browser, "SetFocus", new __Usual[0]);
         if ((bool)Util.F_Index(this.Caption, new __Usual(this)))
         {
-            X3_Rozvoj.Functions.F1_OpenPoplatokOkno_rozvoj(__Usual._NIL, __Usual._NIL, true, __Usual._NIL, lBrowse);
+            Z04_Pribevex.Functions.OtvorZnovu(oAktBrowser ?? this, lBrowse, X3_Rozvoj.Functions.F1_OpenPoplatokOkno_rozvoj);
         }
 
         return true;
