@@ -280,15 +280,6 @@ public partial class W_Ubyt : DataWindow
 		oDlg.NaplnView(IVarGet(Server, "rodcis"), IVarGet(Server, "rodcis1"));
 		return oDlg.Show();
 	}
-	/// <summary>Moves the row (the form's: its list's current row) to another payer asked for.</summary>
-	public virtual __Usual Užívateľ__7(params __Usual[] x)
-	{
-		bool lOk = UTILDZN.Functions.F_ZmenaVlastnikaDzn(G.G_FORMAT[0], IVarGet(AktServer(Server), "rodcis"), new __Usual(oAktBrowser ?? this), AktServer(Server));
-		if (lOk && oAktBrowser != null)
-		{
-			BolaZmena = false;	// the form's row moved: the form closes without writing, as Opustiť, and its list shows the payer's remaining rows
-			EndWindow(true);
-		}
-		return lOk;
-	}
+	/// <summary>Moves the row (the form's: its list's current row, the form closing) to another payer asked for.</summary>
+	public virtual __Usual Užívateľ__7(params __Usual[] x) => UTILDZN.Functions.F_ZmenaVlastnikaDzn(G.G_FORMAT[0], IVarGet(AktServer(Server), "rodcis"), this, Server);
 }
