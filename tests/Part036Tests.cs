@@ -915,4 +915,37 @@ public class Part036Tests : IDisposable
 		Assert.Equal(1, (int)U.SelectPocet("zurnal", "tmst='T036-1' and operacia='U' and hodnota=104.5"));
 		oZoznam.EndWindow();
 	}
+
+	/// <summary>Hľadanie > Index of payer 36001's Dratadex list, clicked back after payer 36002 was chosen in the register: the list reopened over
+	/// 36001's rows (issue 50 item 1), not 36002's; the register's payer the current one again after.</summary>
+	[Fact]
+	public void DratadexIndex_InTheListOfAPayerTheRegisterLeft_ReopensOverThatPayersRows()
+	{
+		User.Shell.Show();
+		User.Sql("insert into odpady2026 (tmst, rodcis, rodcis1, priezvisko) values ('T036-7', 36002, 1, 'Druhy036')");
+		User.Sql("delete from evidpopl where rodcis in (36001, 36002); insert into evidpopl (rodcis, priezvisko, prav) values (36001, 'Prvy036', '.F.'), (36002, 'Druhy036', '.F.')");
+		var oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");
+		try
+		{
+			User.Type(oRegister, "PRIEZVHLADAJ", "Prvy036");
+			var oZoznam = (DataWindow)Zoznam("W OdpadyDratadex");
+			oRegister.__Form.Activate();
+			User.Type(oRegister, "PRIEZVHLADAJ", "Druhy036");
+			oZoznam.__Form.Activate();
+			var oGrid = ((VO.DataBrowser)__Usual.ToObject(oZoznam.Browser)).Grid;
+			oGrid.CurrentCell = oGrid.Rows[0].Cells[oGrid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().First(c => c.HeaderText == "RODCIS1").Index];
+			var oIndex = (DataWindow)User.Menu(oZoznam, "Hľadanie", "Index");
+			Assert.NotSame(oZoznam, oIndex);
+			Assert.Equal("T036-1", ((string)((SQLSelect)oIndex.Server).FIELDGET(new __Symbol("tmst"))).Trim());
+			Assert.Equal(1, ((SQLSelect)oIndex.Server).RecCount);
+			Assert.Equal(36002, (int)G.G_RODCIS);
+			oIndex.EndWindow();
+			oZoznam.EndWindow();
+		}
+		finally
+		{
+			oRegister.EndWindow();
+			User.Sql("delete from evidpopl where rodcis in (36001, 36002)");
+		}
+	}
 }

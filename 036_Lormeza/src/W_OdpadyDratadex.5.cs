@@ -31,7 +31,7 @@ public partial class W_OdpadyDratadex : VO.DataWindow
 
 		if ((bool)Utilities.Functions.F_Index(Caption, this))
 		{
-			Lormeza.Functions.F_OpenPoplatokOkno(__Usual._NIL, __Usual._NIL, true, __Usual._NIL, lOK);
+			Z04_Pribevex.Functions.OtvorZnovu(this, lOK, Lormeza.Functions.F_OpenPoplatokOkno);
 		}
 
 		return true;

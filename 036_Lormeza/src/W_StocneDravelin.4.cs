@@ -34,7 +34,7 @@ public partial class W_StocneDravelin : VO.DataWindow
         RT.__InternalSend(Browser, "SetFocus");
         if ((bool)Utilities.Functions.F_Index(this.Caption, new __Usual(this)))
         {
-            Lormeza.Functions.F_OpenPoplatokOkno(__Usual._NIL, __Usual._NIL, true, __Usual._NIL, ocelost);
+            Z04_Pribevex.Functions.OtvorZnovu(this, ocelost, Lormeza.Functions.F_OpenPoplatokOkno);
         }
         return true;
     }

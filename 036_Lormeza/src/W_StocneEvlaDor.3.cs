@@ -222,7 +222,7 @@ public partial class W_StocneEvlaDor : VO.DataWindow
 				XSharp.RT.Functions.Send(new __Usual((object)Global.Functions.oVymerOkno), "EndWindow", true);
 				Global.Functions.oVymerOkno = null;
 			}
-			Lormeza.Functions.F_OpenPoplatokOkno(__Usual._NIL, __Usual._NIL, true, __Usual._NIL, lBrowse);
+			Z04_Pribevex.Functions.OtvorZnovu(this, lBrowse, Lormeza.Functions.F_OpenPoplatokOkno);
 		}
 		Utilities.Functions.InfoDokladyListview(Global.Functions.G_RODCIS);
 
