@@ -383,13 +383,19 @@ public class Part036Tests : IDisposable
 	[Fact]
 	public void DraroTorOwnerChange_ToALegalPerson_TheRowTakesHisPrav()
 	{
-		User.Sql("delete from evidpopl where rodcis=36005; insert into evidpopl (rodcis, priezvisko, ulica, prav) values (36005, 'Firma036', 'Priemyselna 36', '.T.')");
 		var oZoznam = Zoznam("W OdpadyDraroTor");
-		G.G_RODCIS = 36005;
-		User.Menu(oZoznam, "Užívateľ", "7");
-		User.Sql("delete from evidpopl where rodcis=36005");
+		Uzivatel7(oZoznam, 36005, "Firma036", "Priemyselna 36", ".T.");
 		Assert.Equal(1, (int)U.SelectPocet("odpady2026", "tmst='T036-1' and rodcis=36005 and priezvisko='Firma036' and prav='.T.'"));
 		oZoznam.EndWindow();
+	}
+
+	/// <summary>Užívateľ 7 of the window oOkno with the payer nRodcis (name, street, prav) in the register, chosen there.</summary>
+	private static void Uzivatel7(Window oOkno, int nRodcis, string cPriezvisko, string cUlica, string cPrav)
+	{
+		User.Sql("delete from evidpopl where rodcis=" + nRodcis + "; insert into evidpopl (rodcis, priezvisko, ulica, prav) values (" + nRodcis + ", '" + cPriezvisko + "', '" + cUlica + "', '" + cPrav + "')");
+		G.G_RODCIS = nRodcis;
+		User.Menu(oOkno, "Užívateľ", "7");
+		User.Sql("delete from evidpopl where rodcis=" + nRodcis);
 	}
 
 	/// <summary>Hľadanie > Filter of the sewage list on its meter reading, then Návrat: the waste list opened after it shows the payer's rows, unfiltered.</summary>
@@ -947,5 +953,22 @@ public class Part036Tests : IDisposable
 			oRegister.EndWindow();
 			User.Sql("delete from evidpopl where rodcis in (36001, 36002)");
 		}
+	}
+
+	/// <summary>Užívateľ 7 from the Dratadex edit form of payer 36001's row 1 (issue 50 item 2): the row moves to 36002, the form closes without
+	/// writing and the list shows 36001's row left (row 2, 3 bins/120.00), which keeps its values.</summary>
+	[Fact]
+	public void DratadexEditForm_Uzivatel7_ClosesTheForm_TheOtherRowKeepsItsValues()
+	{
+		User.Sql("insert into odpady2026 (tmst, rodcis, rodcis1, priezvisko, pocetnadob, p_dan, ks) values ('T036-2', 36001, 2, 'Test036', 3, 120, '32')");
+		var oOprava = Oprava("W OdpadyDratadex", out Window oZoznam);
+		Uzivatel7(oOprava, 36002, "Novy036", "Nova 36", ".F.");
+		Assert.Equal(1, (int)U.SelectPocet("odpady2026", "tmst='T036-1' and rodcis=36002"));
+		Assert.DoesNotContain(oOprava, User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)));
+		Assert.Equal(1, ((SQLSelect)((DataWindow)oZoznam).Server).RecCount);
+		Assert.Equal("T036-2", ((string)((SQLSelect)((DataWindow)oZoznam).Server).FIELDGET(new __Symbol("tmst"))).Trim());
+		Assert.Equal(1, (int)U.SelectPocet("odpady2026", "tmst='T036-2' and rodcis=36001 and pocetnadob=3 and p_dan=120"));
+		Assert.Equal(0, (int)U.SelectPocet("zurnal", "tmst='T036-2'"));
+		oZoznam.EndWindow();
 	}
 }

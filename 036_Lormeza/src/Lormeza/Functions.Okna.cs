@@ -108,7 +108,7 @@ namespace Lormeza
 			return lOk;
 		}
 
-		/// <summary>Moves the fee row shown in the window from its payer (the row's rodcis) to the payer chosen in the register (G_RODCIS), with his name, prav, street and his next row number.</summary>
+		/// <summary>Moves the fee row shown in the window from its payer (the row's rodcis) to the payer chosen in the register (G_RODCIS), with his name, prav, street and his next row number; an edit form closes with the move.</summary>
 		public static __Usual PoplZmenaVlastnika(DataWindow oOkno, __Usual nRodcis)
 		{
 			object oServer = __Usual.ToObject(oOkno.Server);
@@ -134,7 +134,9 @@ namespace Lormeza
 				return false;
 			}
 			G.oShellOkno.Commit();
-			return UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, cTmst, __Usual._NIL, __Usual._NIL, __Usual._NIL, oOkno);
+			object oZoznam = oOkno.oAktBrowser ?? __Usual.ToObject(oOkno.uExtra) as Window;
+			if (oZoznam != null) oOkno.EndWindow(true);	// an edit form closes with the move, without writing (as its Opustiť): its list shows the payer's rows left
+			return UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, cTmst, __Usual._NIL, __Usual._NIL, __Usual._NIL, oZoznam ?? oOkno);
 		}
 
 		/// <summary>
