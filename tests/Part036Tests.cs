@@ -971,4 +971,26 @@ public class Part036Tests : IDisposable
 		Assert.Equal(0, (int)U.SelectPocet("zurnal", "tmst='T036-2'"));
 		oZoznam.EndWindow();
 	}
+
+	/// <summary>Rôzne > Nová veta of the EvlaDor sewage list under a Filter that shows row 1 of payer 36001's two rows (issue 50 item 3): the new row
+	/// is his row 3, the list shows it (its Filter dropped), the form opens on it and its OK writes into it; row 1 keeps its values.</summary>
+	[Fact]
+	public void EvlaDorSewageNewRow_UnderAFilter_IsThePayersNextRow_ShownAndWrittenByTheForm()
+	{
+		User.Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Pásmo 4', 0, 0, 0, 2, 1), ('2026', 'SME', '036b', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036c', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036d', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036e', 'Paušál', 0, 0, 0, 1.5, 10), ('2026', 'SME', '036f', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036g', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036h', '', 0, 0, 0, 0, 0)");
+		User.Shell.NaplnKoef("SME", __Usual._NIL, true);
+		var oFilter = FilterStocneho("konstav", out Window oRegister);
+		User.Menu(oFilter, "Rôzne", "Nová veta");
+		var oOprava = User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_StocneEvlaDor>().Last();
+		Assert.Equal("[Stočné-oprava]", oOprava.Caption);
+		Assert.Equal(1, (int)U.SelectPocet("stocne2026", "rodcis=36001 and rodcis1=3"));
+		Assert.Equal(3, (int)((DataWindow)oOprava).FIELDGET(new __Symbol("rodcis1")));
+		User.Type(oOprava, "POZN", "Nova036");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal(1, (int)U.SelectPocet("stocne2026", "rodcis=36001 and rodcis1=3 and pozn='Nova036'"));
+		Assert.Equal(1, (int)U.SelectPocet("stocne2026", "tmst='T036-S6' and rodcis1=1 and konstav=80 and (pozn is null or pozn='')"));
+		Assert.Equal(3, ((SQLSelect)oFilter.Server).RecCount);
+		oFilter.EndWindow();
+		oRegister.EndWindow();
+	}
 }

@@ -235,8 +235,9 @@ public partial class W_StocneEvlaDor : DataWindow
         int PocetViet;
         SQLSelect oSql;
 
-        Where = (string)RT.Send(this.Owner, "ZistiWhere", RT.IVarGet(__Usual.ToObject(this.Server), "SQLString"));
-        // New key is the highest rodcis1 within the owner's current filter plus one. For example,
+        string cSql = (string)RT.IVarGet(__Usual.ToObject(this.Server), "SQLString"), cRodcis = XSharp.Core.Functions.AllTrim(RT.Str(RT.Val(RT.AsString(Global.Functions.oShellOkno.PoplatnikOkna(this)))));
+        Where = "(rodcis=" + cRodcis + " or rodcis=-" + cRodcis + ")";
+        // New key is the highest rodcis1 of the list's payer plus one (the rows a Filter hides too). For example,
         // a maximum of 7 gives 8.
         oSql = new SQLSelect("select PocetViet=Max(rodcis1) from " + (string)Global.Functions.G_FORMAT[0] + " where " + Where, new __Usual(Global.Functions.oSpojenie1));
 
@@ -265,6 +266,13 @@ public partial class W_StocneEvlaDor : DataWindow
                 return __Usual._NIL;
             }
             RT.Send(this.Owner, "Commit");
+            string cWhereZoznamu = (string)RT.Send(this.Owner, "ZistiWhere", cSql);
+            if (cWhereZoznamu != Where)
+            {
+                // the new row, which the list's Filter may not show, is shown: the list drops its Filter (as Filter again does)
+                Global.Functions.UnicavoFilter = "";
+                RT.IVarPut(__Usual.ToObject(this.Server), "SQLString", cSql.Replace(cWhereZoznamu, Where));
+            }
             Utilities.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, Ins, __Usual._NIL, __Usual._NIL, __Usual._NIL, new __Usual(this));
 
             // The new record is opened straight away in the edit window.
