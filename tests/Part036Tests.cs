@@ -993,4 +993,18 @@ public class Part036Tests : IDisposable
 		oFilter.EndWindow();
 		oRegister.EndWindow();
 	}
+
+	/// <summary>ContractWindow's Užívateľ 7 (issue 50 item 10): the contract moved to payer 36003 as his row 0 takes the VS of the rule
+	/// (6 + KS + rodcis1 + rodcis), no longer the old payer's.</summary>
+	[Fact]
+	public void ContractWindow_Uzivatel7_TheMovedContractsVsFollowsTheRule()
+	{
+		User.Sql("delete from zmluvy2026 where rodcis between 36000 and 36999");
+		User.Sql("insert into zmluvy2026 (tmst, rodcis, rodcis1, priezvisko, ks, vs) values ('T036-Z1', 36001, 1, 'Test036', '45', '6450136001')");
+		var oZoznam = Zoznam("ContractWindow");
+		Uzivatel7(oZoznam, 36003, "Treti036", "Tretia 36", ".F.");
+		Assert.Equal(1, (int)U.SelectPocet("zmluvy2026", "tmst='T036-Z1' and rodcis=36003 and rodcis1=0 and vs='6450036003'"));
+		oZoznam.EndWindow();
+		User.Sql("delete from zmluvy2026 where rodcis between 36000 and 36999");
+	}
 }

@@ -108,7 +108,7 @@ namespace Lormeza
 			return lOk;
 		}
 
-		/// <summary>Moves the fee row shown in the window from its payer (the row's rodcis) to the payer chosen in the register (G_RODCIS), with his name, prav, street and his next row number; an edit form closes with the move.</summary>
+		/// <summary>Moves the fee row shown in the window from its payer (the row's rodcis) to the payer chosen in the register (G_RODCIS), with his name, prav, street and his next row number (a contract with its VS); an edit form closes with the move.</summary>
 		public static __Usual PoplZmenaVlastnika(DataWindow oOkno, __Usual nRodcis)
 		{
 			object oServer = __Usual.ToObject(oOkno.Server);
@@ -128,6 +128,8 @@ namespace Lormeza
 			var oDan = new SQLSelect("select p_dan from " + G.G_FORMAT[0] + " where tmst=?", G.oSpojenie1);
 			if (!(bool)G.oShellOkno.ZistiIdentUdaje() || !oDan.Execute(cTmst)
 				|| !Vykonaj("update " + G.G_FORMAT[0] + " set rodcis=?, priezvisko=?, prav=?, ulica=?, rodcis1=(select case when max(rodcis1) is null then 0 else max(rodcis1)+1 end from " + G.G_FORMAT[0] + " where rodcis=?) where tmst=?", nNovy, G.G_PRIEZV, G.G_PRAV, G.G_ULICA, nNovy, cTmst)
+				// a contract's VS follows its rule (W_ZmluvyTorrolin's PreValidate: 6 + KS + rodcis1 + rodcis, padded with zeros, not cut)
+				|| G.G_FORMAT_BEZ_ROK[0] == "zmluvy" && !Vykonaj("update " + G.G_FORMAT[0] + " set vs='6'||lpad(trim(ks),greatest(2,length(trim(ks))),'0')||lpad(rodcis1::text,greatest(2,length(rodcis1::text)),'0')||lpad(rodcis::text,greatest(5,length(rodcis::text)),'0') where tmst=?", cTmst)
 				|| !(bool)G.oShellOkno.P_Zurnal(cTmst, G.CCODE, nNovy, "U", "V", G.G_FORMAT[0], oDan.FIELDGET(1)))
 			{
 				G.oShellOkno.Rollback();
