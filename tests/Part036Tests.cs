@@ -383,13 +383,19 @@ public class Part036Tests : IDisposable
 	[Fact]
 	public void DraroTorOwnerChange_ToALegalPerson_TheRowTakesHisPrav()
 	{
-		User.Sql("delete from evidpopl where rodcis=36005; insert into evidpopl (rodcis, priezvisko, ulica, prav) values (36005, 'Firma036', 'Priemyselna 36', '.T.')");
 		var oZoznam = Zoznam("W OdpadyDraroTor");
-		G.G_RODCIS = 36005;
-		User.Menu(oZoznam, "Užívateľ", "7");
-		User.Sql("delete from evidpopl where rodcis=36005");
+		Uzivatel7(oZoznam, 36005, "Firma036", "Priemyselna 36", ".T.");
 		Assert.Equal(1, (int)U.SelectPocet("odpady2026", "tmst='T036-1' and rodcis=36005 and priezvisko='Firma036' and prav='.T.'"));
 		oZoznam.EndWindow();
+	}
+
+	/// <summary>Užívateľ 7 of the window oOkno with the payer nRodcis (name, street, prav) in the register, chosen there.</summary>
+	private static void Uzivatel7(Window oOkno, int nRodcis, string cPriezvisko, string cUlica, string cPrav)
+	{
+		User.Sql("delete from evidpopl where rodcis=" + nRodcis + "; insert into evidpopl (rodcis, priezvisko, ulica, prav) values (" + nRodcis + ", '" + cPriezvisko + "', '" + cUlica + "', '" + cPrav + "')");
+		G.G_RODCIS = nRodcis;
+		User.Menu(oOkno, "Užívateľ", "7");
+		User.Sql("delete from evidpopl where rodcis=" + nRodcis);
 	}
 
 	/// <summary>Hľadanie > Filter of the sewage list on its meter reading, then Návrat: the waste list opened after it shows the payer's rows, unfiltered.</summary>
@@ -914,5 +920,91 @@ public class Part036Tests : IDisposable
 		User.Menu(oOprava, "Okno", "OK");
 		Assert.Equal(1, (int)U.SelectPocet("zurnal", "tmst='T036-1' and operacia='U' and hodnota=104.5"));
 		oZoznam.EndWindow();
+	}
+
+	/// <summary>Hľadanie > Index of payer 36001's Dratadex list, clicked back after payer 36002 was chosen in the register: the list reopened over
+	/// 36001's rows (issue 50 item 1), not 36002's; the register's payer the current one again after.</summary>
+	[Fact]
+	public void DratadexIndex_InTheListOfAPayerTheRegisterLeft_ReopensOverThatPayersRows()
+	{
+		User.Shell.Show();
+		User.Sql("insert into odpady2026 (tmst, rodcis, rodcis1, priezvisko) values ('T036-7', 36002, 1, 'Druhy036')");
+		User.Sql("delete from evidpopl where rodcis in (36001, 36002); insert into evidpopl (rodcis, priezvisko, prav) values (36001, 'Prvy036', '.F.'), (36002, 'Druhy036', '.F.')");
+		var oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");
+		try
+		{
+			User.Type(oRegister, "PRIEZVHLADAJ", "Prvy036");
+			var oZoznam = (DataWindow)Zoznam("W OdpadyDratadex");
+			oRegister.__Form.Activate();
+			User.Type(oRegister, "PRIEZVHLADAJ", "Druhy036");
+			oZoznam.__Form.Activate();
+			var oGrid = ((VO.DataBrowser)__Usual.ToObject(oZoznam.Browser)).Grid;
+			oGrid.CurrentCell = oGrid.Rows[0].Cells[oGrid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().First(c => c.HeaderText == "RODCIS1").Index];
+			var oIndex = (DataWindow)User.Menu(oZoznam, "Hľadanie", "Index");
+			Assert.NotSame(oZoznam, oIndex);
+			Assert.Equal("T036-1", ((string)((SQLSelect)oIndex.Server).FIELDGET(new __Symbol("tmst"))).Trim());
+			Assert.Equal(1, ((SQLSelect)oIndex.Server).RecCount);
+			Assert.Equal(36002, (int)G.G_RODCIS);
+			oIndex.EndWindow();
+			oZoznam.EndWindow();
+		}
+		finally
+		{
+			oRegister.EndWindow();
+			User.Sql("delete from evidpopl where rodcis in (36001, 36002)");
+		}
+	}
+
+	/// <summary>Užívateľ 7 from the Dratadex edit form of payer 36001's row 1 (issue 50 item 2): the row moves to 36002, the form closes without
+	/// writing and the list shows 36001's row left (row 2, 3 bins/120.00), which keeps its values.</summary>
+	[Fact]
+	public void DratadexEditForm_Uzivatel7_ClosesTheForm_TheOtherRowKeepsItsValues()
+	{
+		User.Sql("insert into odpady2026 (tmst, rodcis, rodcis1, priezvisko, pocetnadob, p_dan, ks) values ('T036-2', 36001, 2, 'Test036', 3, 120, '32')");
+		var oOprava = Oprava("W OdpadyDratadex", out Window oZoznam);
+		Uzivatel7(oOprava, 36002, "Novy036", "Nova 36", ".F.");
+		Assert.Equal(1, (int)U.SelectPocet("odpady2026", "tmst='T036-1' and rodcis=36002"));
+		Assert.DoesNotContain(oOprava, User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)));
+		Assert.Equal(1, ((SQLSelect)((DataWindow)oZoznam).Server).RecCount);
+		Assert.Equal("T036-2", ((string)((SQLSelect)((DataWindow)oZoznam).Server).FIELDGET(new __Symbol("tmst"))).Trim());
+		Assert.Equal(1, (int)U.SelectPocet("odpady2026", "tmst='T036-2' and rodcis=36001 and pocetnadob=3 and p_dan=120"));
+		Assert.Equal(0, (int)U.SelectPocet("zurnal", "tmst='T036-2'"));
+		oZoznam.EndWindow();
+	}
+
+	/// <summary>Rôzne > Nová veta of the EvlaDor sewage list under a Filter that shows row 1 of payer 36001's two rows (issue 50 item 3): the new row
+	/// is his row 3, the list shows it (its Filter dropped), the form opens on it and its OK writes into it; row 1 keeps its values.</summary>
+	[Fact]
+	public void EvlaDorSewageNewRow_UnderAFilter_IsThePayersNextRow_ShownAndWrittenByTheForm()
+	{
+		User.Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Pásmo 4', 0, 0, 0, 2, 1), ('2026', 'SME', '036b', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036c', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036d', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036e', 'Paušál', 0, 0, 0, 1.5, 10), ('2026', 'SME', '036f', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036g', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036h', '', 0, 0, 0, 0, 0)");
+		User.Shell.NaplnKoef("SME", __Usual._NIL, true);
+		var oFilter = FilterStocneho("konstav", out Window oRegister);
+		User.Menu(oFilter, "Rôzne", "Nová veta");
+		var oOprava = User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_StocneEvlaDor>().Last();
+		Assert.Equal("[Stočné-oprava]", oOprava.Caption);
+		Assert.Equal(1, (int)U.SelectPocet("stocne2026", "rodcis=36001 and rodcis1=3"));
+		Assert.Equal(3, (int)((DataWindow)oOprava).FIELDGET(new __Symbol("rodcis1")));
+		User.Type(oOprava, "POZN", "Nova036");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal(1, (int)U.SelectPocet("stocne2026", "rodcis=36001 and rodcis1=3 and pozn='Nova036'"));
+		Assert.Equal(1, (int)U.SelectPocet("stocne2026", "tmst='T036-S6' and rodcis1=1 and konstav=80 and (pozn is null or pozn='')"));
+		Assert.Equal(3, ((SQLSelect)oFilter.Server).RecCount);
+		oFilter.EndWindow();
+		oRegister.EndWindow();
+	}
+
+	/// <summary>ContractWindow's Užívateľ 7 (issue 50 item 10): the contract moved to payer 36003 as his row 0 takes the VS of the rule
+	/// (6 + KS + rodcis1 + rodcis), no longer the old payer's.</summary>
+	[Fact]
+	public void ContractWindow_Uzivatel7_TheMovedContractsVsFollowsTheRule()
+	{
+		User.Sql("delete from zmluvy2026 where rodcis between 36000 and 36999");
+		User.Sql("insert into zmluvy2026 (tmst, rodcis, rodcis1, priezvisko, ks, vs) values ('T036-Z1', 36001, 1, 'Test036', '45', '6450136001')");
+		var oZoznam = Zoznam("ContractWindow");
+		Uzivatel7(oZoznam, 36003, "Treti036", "Tretia 36", ".F.");
+		Assert.Equal(1, (int)U.SelectPocet("zmluvy2026", "tmst='T036-Z1' and rodcis=36003 and rodcis1=0 and vs='6450036003'"));
+		oZoznam.EndWindow();
+		User.Sql("delete from zmluvy2026 where rodcis between 36000 and 36999");
 	}
 }
