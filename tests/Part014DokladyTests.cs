@@ -411,4 +411,19 @@ public class Part014DokladyTests : IDisposable
 		User.Menu(oForm, "Okno", "OK");
 		Assert.Equal("90.00|11.25|33.75|45.00", Hodnota("sumadokl||'|'||byty||'|'||stavby||'|'||pozemky"));
 	}
+
+	/// <summary>Rôzne > Nová veta, then the form's Okno > Opustiť: the empty new row is gone and the list shows the payer's document again
+	/// (before, its reopen ran on the closed form: a TargetInvocationException box and the list kept the deleted row).</summary>
+	[Fact]
+	public void NewDocument_Opustit_TheListShowsThePayersDocumentsAgain()
+	{
+		User.Sql(DOKLAD + "('01.03.2026  10:00:00.414', 41601, 1, 0, '31', '.F.', 'Doklad414', '2026', '01.03.2026', 'D-414', 40, 40, 'Rozhodnutie', 'pes', 0)");
+		var oZoznam = Zoznam();
+		var oForm = (DokladOkno)User.Menu(oZoznam, "Rôzne", "Nová veta");
+		User.Menu(oForm, "Okno", "Opustiť");
+		Assert.Equal(1, (int)U.SelectPocet("doklady", "rodcis=41601"));
+		var oNovy = User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<DokladOkno>().Last();
+		Assert.Equal(1, (int)((SQLSelect)__Usual.ToObject(oNovy.Server)).RecCount);
+		Assert.Contains("Veta:1/1", oNovy.Caption);
+	}
 }
