@@ -1,3 +1,4 @@
+using System;
 using XSharp;
 using VO;
 using G = Global.Functions;
@@ -28,6 +29,44 @@ namespace UTILDZN
 			var oSel = new SQLSelect("select * from " + cTable + (cWhere.Length > 0 ? " where " + cWhere : "") + " order by " + cOrder, G.oSpojenie1);
 			oSel.Execute();
 			return (bool)ShowSelError_xide(false, false, oSel) ? new __Usual(oSel) : __Usual._NIL;
+		}
+
+		/// <summary>NovaVetaZoznamu(oZoznam, fVloz): Rôzne > Nová veta of the fee list oZoznam: fVloz(nRodcis1) inserts the row (its tmst, "" when it
+		/// fails: rolled back) of the payer the list was opened for (G_RODCIS and his data while it runs, the register's payer the current one
+		/// again after), nRodcis1 his next row (the highest of his rows of either sign, those a Filter hides too, plus one; nPrvy when he has
+		/// none); the list drops its Filter (as Filter again does) so that, read again, it shows the new row and stands on it. The new row's
+		/// tmst, "" when none was made.</summary>
+		public static string NovaVetaZoznamu(DataWindow oZoznam, Func<int, __Usual> fVloz, int nPrvy = 1)
+		{
+			__Usual nRodcisRegistra = G.G_RODCIS, nPoplatnik = G.oShellOkno.PoplatnikOkna(oZoznam);
+			string cRodcis = AllTrim(Str(Val(AsString(nPoplatnik))));
+			string cWhere = "(rodcis=" + cRodcis + " or rodcis=-" + cRodcis + ")";
+			var oSel = new SQLSelect("select PocetViet=Max(rodcis1) from " + G.G_FORMAT[0] + " where " + cWhere, G.oSpojenie1);
+			oSel.Execute();
+			if (!(bool)ShowSelError_xide(false, false, oSel)) return "";
+			__Usual nMax = oSel.FIELDGET(new __Symbol("pocetviet"));
+			int nRodcis1 = IsNil(nMax) ? nPrvy : (int)nMax + 1;
+			oSel.Close();
+			object oServer = __Usual.ToObject(oZoznam.Server);
+			G.G_RODCIS = nPoplatnik;
+			G.oShellOkno.ZistiIdentUdaje(IVarGet(oServer, "ks"));
+			string cTmst = AsString(fVloz(nRodcis1));
+			G.G_RODCIS = nRodcisRegistra;
+			if (Len(cTmst) == 0)
+			{
+				G.oShellOkno.Rollback();
+				return "";
+			}
+			G.oShellOkno.Commit();
+			string cSql = AsString(IVarGet(oServer, "SQLString")), cWhereZoznamu = G.oShellOkno.ZistiWhere(cSql);
+			if (cWhereZoznamu.Length > 0 && cWhereZoznamu != cWhere)
+			{
+				// the payer's rows (all payers' in the overall view) without the Filter's condition
+				G.UnicavoFilter = "";
+				IVarPut(oServer, "SQLString", cSql.Replace(" where " + cWhereZoznamu, cWhereZoznamu.StartsWith(cWhere) ? " where " + cWhere : ""));
+			}
+			SP4_ReOpenPoplatokOkno(__Usual._NIL, cTmst, __Usual._NIL, __Usual._NIL, __Usual._NIL, oZoznam);
+			return cTmst;
 		}
 
 		/// <summary>The column the user stands on: the browser's current column, else the last edit that had the focus.</summary>

@@ -387,4 +387,28 @@ public class Part015Tests : IDisposable
 		finally { G.UnicavoFilter = ""; }
 		Assert.Equal(RODCIS2, (int)G.G_RODCIS);
 	}
+
+	/// <summary>Rôzne > Nová veta in the list under a Filter that shows the payer's grave 1 of two (issue 50 item 3): the new grave is his row 3,
+	/// the list (its Filter dropped) shows it, the form opens on it and its OK writes into it; grave 1 keeps its values, no empty row stays.</summary>
+	[Fact]
+	public void NovaVeta_UnderAFilter_IsThePayersNextGrave_ShownAndWrittenByTheForm()
+	{
+		User.Sql("insert into hroby" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, c_hrobu) values ('T015G', " + RODCIS + ", 1, 'Hrobár', '99', '.F.', 12), ('T015H', " + RODCIS + ", 2, 'Hrobár', '99', '.F.', 15)");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "HROBY");
+		Klikni(oZoznam, 1, "C_HROBU");
+		Klikni(oZoznam, 0, "C_HROBU");
+		try
+		{
+			var oFilter = User.Menu(oZoznam, "Hľadanie", "Filter");
+			Assert.Equal(1, (int)IVarGet(IVarGet(oFilter, "Server"), "RecCount"));
+			User.Menu(oFilter, "Rôzne", "Nová veta");
+			var oOprava = Oprava();
+			Assert.Equal(3, (int)Send(IVarGet(oFilter, "Server"), "FIELDGET", new __Symbol("RODCIS1")));
+			User.Type(oOprava, "spec_hrobu", "Dvojhrob");
+			User.Menu(oOprava, "Okno", "OK");
+			Assert.Equal("1:12:|2:15:|3:0:Dvojhrob", UTILDZN.Functions.SelectValueString("hroby" + G.G_ROK, "string_agg(rodcis1 || ':' || coalesce(c_hrobu, 0) || ':' || coalesce(spec_hrobu, ''), '|' order by rodcis1)", "rodcis=" + RODCIS));
+			Assert.Equal(3, (int)IVarGet(IVarGet(oFilter, "Server"), "RecCount"));
+		}
+		finally { G.UnicavoFilter = ""; }
+	}
 }

@@ -276,4 +276,34 @@ public class Part028Tests : IDisposable
 			User.CloseWindows();
 		}
 	}
+
+	/// <summary>Rôzne > Nová veta in the list under a Filter that shows payer 28001's row 0 of two (issue 50 item 3): the new row is his row 2, the list
+	/// (its Filter dropped) shows it, the form opens on it and its OK writes into it; row 0 keeps its values.</summary>
+	[Fact]
+	public void NewRecord_UnderAFilter_IsThePayersNextRow_ShownAndWrittenByTheForm()
+	{
+		User.Sql("insert into rozvoj2026 (tmst, rodcis, rodcis1, priezvisko, ks, prav, ulica, p_dan, a_ins) values ('T028-2', 28001, 1, 'Test028', '44', '.F.', 'Bočná', 0, '2026')");
+		try
+		{
+			var oZoznam = Otvor();
+			Part015Tests.Klikni(oZoznam, 1, "ULICA");
+			Part015Tests.Klikni(oZoznam, 0, "ULICA");
+			var oFilter = (DataWindow)User.Menu(oZoznam, "Hľadanie", "Filter");
+			Assert.Equal(1, ((SQLSelect)oFilter.Server).RecCount);
+			User.Menu(oFilter, "Rôzne", "Nová veta");
+			var oOprava = User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<RozvojOkno>().Last();
+			Assert.NotSame(oFilter, oOprava);
+			Assert.Equal(2, (int)((SQLSelect)oFilter.Server).FIELDGET(new __Symbol("RODCIS1")));
+			User.Type(oOprava, "DRUH", "01 " + "Stavba na bývanie".PadRight(56));
+			User.Type(oOprava, "ulica", "Nová");
+			User.Menu(oOprava, "Okno", "OK");
+			Assert.Equal("0:Hlavná|1:Bočná|2:Nová", U.SelectValueString("rozvoj2026", "string_agg(rodcis1 || ':' || trim(ulica), '|' order by rodcis1)", "rodcis=28001"));
+			Assert.Equal(3, ((SQLSelect)oFilter.Server).RecCount);
+		}
+		finally
+		{
+			G.UnicavoFilter = "";
+			User.CloseWindows();
+		}
+	}
 }

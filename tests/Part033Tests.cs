@@ -351,6 +351,13 @@ public class Part033MenuTests : IDisposable
 		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet(cMenu + G.G_ROK, "rodcis=" + RODCIS + " and p_dan=" + nPDan + " and spolu=" + (nPDan - 30)));
 	}
 
+	/// <summary>The payer's rows 1 (10) and 2 (20) of the fee cMenu.</summary>
+	private static void DveVety(string cMenu)
+	{
+		User.Sql("insert into " + cMenu + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, pravoplatnost, specifikacia, davkahot) values ('T033A', " + RODCIS + ", 1, 'Odkázaný', '99', '.F.', '01."
+			+ G.G_ROK.Substring(2) + "', 'P', 10), ('T033B', " + RODCIS + ", 2, 'Odkázaný', '99', '.F.', '01." + G.G_ROK.Substring(2) + "', 'P', 20)");
+	}
+
 	/// <summary>The edit form's Rôzne > Koniec súboru, Začiatok súboru, Dopredu and Späť move over the list's rows and show the row moved
 	/// to; Okno > OK writes what was typed there into that row.</summary>
 	[Theory]
@@ -359,8 +366,7 @@ public class Part033MenuTests : IDisposable
 	[InlineData("JPDFV")]
 	public void EditForm_Steps_ShowTheRowMovedTo_OKWritesIt(string cMenu)
 	{
-		User.Sql("insert into " + cMenu + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, pravoplatnost, specifikacia, davkahot) values ('T033A', " + RODCIS + ", 1, 'Odkázaný', '99', '.F.', '01."
-			+ G.G_ROK.Substring(2) + "', 'P', 10), ('T033B', " + RODCIS + ", 2, 'Odkázaný', '99', '.F.', '01." + G.G_ROK.Substring(2) + "', 'P', 20)");
+		DveVety(cMenu);
 		var oForm = User.Menu(User.Menu(User.Shell, "Poplatky", cMenu), "Rôzne", "Oprava");
 		string cKroky = "";
 		foreach (string cKrok in new[] { "Koniec súboru", "Začiatok súboru", "Dopredu", "Späť", "Dopredu" })
@@ -505,5 +511,34 @@ public class Part033MenuTests : IDisposable
 		}
 		finally { G.UnicavoFilter = ""; }
 		Assert.Equal(RODCIS2, (int)G.G_RODCIS);
+	}
+
+	/// <summary>Rôzne > Nová veta in the list under a Filter that shows the payer's row 1 of two (issue 50 item 3): the new row is his row 3, the list
+	/// (its Filter dropped) shows it, the form opens on it and its OK writes into it; row 1 keeps its values, no empty row stays.</summary>
+	[Theory]
+	[InlineData("JPD24")]
+	[InlineData("JPD27")]
+	[InlineData("JPDFV")]
+	public void NovaVeta_UnderAFilter_IsThePayersNextRow_ShownAndWrittenByTheForm(string cMenu)
+	{
+		DveVety(cMenu);
+		var oZoznam = User.Menu(User.Shell, "Poplatky", cMenu);
+		Part015Tests.Klikni(oZoznam, 1, "DAVKAHOT");
+		Part015Tests.Klikni(oZoznam, 0, "DAVKAHOT");
+		try
+		{
+			var oFilter = User.Menu(oZoznam, "Hľadanie", "Filter");
+			Assert.Equal(1, (int)IVarGet(IVarGet(oFilter, "Server"), "RecCount"));
+			User.Menu(oFilter, "Rôzne", "Nová veta");
+			var oOprava = System.Linq.Enumerable.Single(System.Linq.Enumerable.OfType<VO.Window>(System.Linq.Enumerable.Select(User.Shell.GetAllChildren(), u => __Usual.ToObject(u))), w => w.Caption.StartsWith("[Soc.dávky-oprava]"));
+			Assert.Equal(3, (int)Send(IVarGet(oFilter, "Server"), "FIELDGET", new __Symbol("RODCIS1")));
+			User.Type(oOprava, "pravoplatnost", "01." + G.G_ROK.Substring(2));
+			User.Type(oOprava, "davkaHot", "100");
+			User.Type(oOprava, "pozn", "Nový");
+			User.Menu(oOprava, "Okno", "OK");
+			Assert.Equal("1:10:|2:20:|3:100:Nový", UTILDZN.Functions.SelectValueString(cMenu + G.G_ROK, "string_agg(rodcis1 || ':' || davkahot::int || ':' || coalesce(pozn, ''), '|' order by rodcis1)", "rodcis=" + RODCIS));
+			Assert.Equal(3, (int)IVarGet(IVarGet(oFilter, "Server"), "RecCount"));
+		}
+		finally { G.UnicavoFilter = ""; }
 	}
 }

@@ -50,37 +50,13 @@ public partial class W_Hroby : DataWindow
 	[ClipperCallingConvention(new string[] { })]
 	public virtual __Usual Rôzne_Nová_veta(params __Usual[] o)
 	{
-		string p_error = "";
-		__Usual cWhere;
-		SQLSelect oSQLSelect;
-		int nPocetViet;
-		cWhere = RtFunctions.Send(Owner, "ZistiWhere", RtFunctions.IVarGet(__Usual.ToObject(Server), "SQLString"));
 		RtFunctions.Send(new __Usual(Global.Functions.oHodinyOkno), "Info", "Hroby", "Nová veta");
-
-		oSQLSelect = new SQLSelect("select POcetViet=Max(rodcis1) from " + (string)Global.Functions.G_FORMAT[0] + "  where " + (string)cWhere, new __Usual(Global.Functions.oSpojenie1));
-		oSQLSelect.Execute();
-		if (!(bool)UTILDZN.Functions.ShowSelError_xide(false, false, new __Usual(oSQLSelect)))
+		// The new record takes the highest rodcis1 of the list's payer plus one; with rodcis1 values 4, 7 and 9 the new number is 10.
+		// The fee window (its Filter dropped) reopens on it.
+		if (UTILDZN.Functions.NovaVetaZoznamu(this, n => Y2_HROBY.Functions.InsHrob(n)).Length == 0)
 		{
 			return __Usual._NIL;
 		}
-		// The new record takes the highest rodcis1 in the current selection plus one; with rodcis1
-		// values 4, 7 and 9 the new number is 10.
-		nPocetViet = (int)(oSQLSelect.FIELDGET(FormControlNames._pocetviet) + 1);
-		oSQLSelect.Close();
-		__Usual nRodcisRegistra = Global.Functions.G_RODCIS;
-		Global.Functions.G_RODCIS = Global.Functions.oShellOkno.PoplatnikOkna(this);	// the new row is the list's payer's, whom the register may have left since the list opened
-		RtFunctions.Send(Owner, "ZistiIdentUdaje", RtFunctions.IVarGet(__Usual.ToObject(Server), "ks"));
-		p_error = (string)Y2_HROBY.Functions.InsHrob(nPocetViet);
-		Global.Functions.G_RODCIS = nRodcisRegistra;	// the register's payer the current one again (Užívateľ 7 and the lists opened next are his)
-		// An empty result from InsHrob is treated as failure and rolled back; a non-empty result
-		// is passed on to reopen the fee window.
-		if (string.IsNullOrEmpty(p_error))
-		{
-			RtFunctions.Send(Owner, "Rollback");
-			return __Usual._NIL;
-		}
-		RtFunctions.Send(Owner, "Commit");
-		UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, p_error, __Usual._NIL, __Usual._NIL, __Usual._NIL, new __Usual(this));
 		// Opens the edit window for the record at the server's current position after the reopen.
 		Rôzne_Oprava();
 		RtFunctions.Send(new __Usual(Global.Functions.oHodinyOkno), "hide");

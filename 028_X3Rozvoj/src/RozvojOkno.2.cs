@@ -433,32 +433,16 @@ partial class RozvojOkno
         string cID_Veta = "";
 
         RT.__InternalSend(new __Usual(G.oHodinyOkno), "Info", "Rozvoj", "Nová veta");
-        __Usual nRodcisRegistra = G.G_RODCIS;
-        G.G_RODCIS = G.oShellOkno.PoplatnikOkna(this);	// the new row is the list's payer's, whom the register may have left since the list opened
-        RT.__InternalSend(Owner, "ZistiIdentUdaje", RT.IVarGet(__Usual.ToObject(Server), "ks"));
-        // An empty id means the insert did not produce a record. The transaction is then rolled
-        // back and nothing is reopened.
-        cID_Veta = (string)X3_Rozvoj.Functions.InsRozvoj();
-        G.G_RODCIS = nRodcisRegistra;	// the register's payer the current one again (Užívateľ 7 and the lists opened next are his)
-
-        if (RT.Len((__Usual)cID_Veta) == 0)
+        // An empty id means the insert did not produce a record (rolled back, nothing reopened); else the list (its Filter
+        // dropped) is reopened on the new id and switched to editing. InsRozvoj numbers the payer's row itself.
+        cID_Veta = Util.NovaVetaZoznamu(this, n => X3_Rozvoj.Functions.InsRozvoj());
+        if (RT.Len((__Usual)cID_Veta) > 0)
         {
-            RT.__InternalSend(new __Usual(G.oHodinyOkno), "hide");
-            RT.__InternalSend(Owner, "Rollback");
-        }
-        else
-        {
-            // The commit happens before the record is reopened by its new id and switched to
-            // editing.
-            RT.__InternalSend(Owner, "Commit");
-
-            Util.SP4_ReOpenPoplatokOkno(__Usual._NIL, cID_Veta, __Usual._NIL, __Usual._NIL, __Usual._NIL, new __Usual(this));
             // the form knows its fresh record, so that Opustiť removes it again
             if (__Usual.ToObject(Rôzne_Oprava()) is RozvojOkno oOprava) oOprava.P_InsertTimestamp = cID_Veta;
-
-            // The progress window is hidden on both paths.
-            RT.__InternalSend(new __Usual(G.oHodinyOkno), "hide");
         }
+        // The progress window is hidden on both paths.
+        RT.__InternalSend(new __Usual(G.oHodinyOkno), "hide");
         return __Usual._NIL;
     }
 }

@@ -740,27 +740,9 @@ public partial class JpdfDetailWindow : VO.DataWindow
 	[XSharp.Internal.ClipperCallingConvention(new string[] { })]
 	virtual public XSharp.__Usual Rôzne_Nová_veta(params XSharp.__Usual[] x)
 	{
-		string aa = "";
-		XSharp.__Usual podm = XSharp.RT.Functions.Send(this.Owner, "ZistiWhere", XSharp.RT.Functions.IVarGet(XSharp.__Usual.ToObject(Server), "SQLString"));
-		VO.SQLSelect q = new VO.SQLSelect("select POcetViet=Max(rodcis1) from " + Global.Functions.G_FORMAT[0] + " where " + podm, AsUsual(Global.Functions.oSpojenie1));
-		q.Execute();
-		if (!(bool)UTILDZN.Functions.ShowSelError_xide(false, false, AsUsual(q)))
-		{
-			UTILDZN.Functions.OZT("Chyba pri hľadaní max.rodcis1", podm);
-			return XSharp.__Usual._NIL;
-		}
-		int ii = (int)(q.FIELDGET(FormSymbols._pocetviet) + 1);
-		q.Close();
 		XSharp.RT.Functions.Send(AsUsual(Global.Functions.oHodinyOkno), "Info", "JPDFV", "Nová veta");
-		aa = (string)Z04_Pribevex.Functions.InsJPDFV(ii, this);
-		if (XSharp.RT.Functions.Len(aa) == 0)
+		if (UTILDZN.Functions.NovaVetaZoznamu(this, n => Z04_Pribevex.Functions.InsJPDFV(n)).Length > 0)
 		{
-			XSharp.RT.Functions.Send(this.Owner, "Rollback");
-		}
-		else
-		{
-			XSharp.RT.Functions.Send(this.Owner, "Commit");
-			UTILDZN.Functions.SP4_ReOpenPoplatokOkno(XSharp.__Usual._NIL, aa, XSharp.__Usual._NIL, XSharp.__Usual._NIL, XSharp.__Usual._NIL, AsUsual(this));
 			this.Rôzne_Oprava();
 			XSharp.RT.Functions.Send(AsUsual(Global.Functions.oHodinyOkno), "hide");
 		}

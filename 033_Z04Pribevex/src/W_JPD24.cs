@@ -557,25 +557,10 @@ public partial class W_JPD24 : VO.DataWindow {
     }
     [XSharp.Internal.ClipperCallingConvention(new string[] { })]
     public virtual __Usual Rôzne_Nová_veta(params __Usual[] x) {
-        string cRetVal = "";
-        __Usual cSQLSKrit = LateSend(this.Owner, "ZistiWhere", LateGet(Server, "SQLString"));
-        __Usual cSQLSelect = (__Usual)"select POcetViet=Max(rodcis1) from " + Global.Functions.G_FORMAT[0] + (__Usual)" where " + cSQLSKrit;
-        VO.SQLSelect oSelServer = new VO.SQLSelect(cSQLSelect, U(Global.Functions.oSpojenie1));
-        oSelServer.Execute();
-        if (!(bool)UTILDZN.Functions.ShowSelError_xide(false, false, U(oSelServer))) {
-            UTILDZN.Functions.OZT("Chyba pri hľadaní max.rodcis1", cSQLSKrit);
-            return __Usual._NIL;
-        }
-        int nPoslVeta = (int)(oSelServer.FIELDGET((__Usual)FormSymbols._pocetviet) + 1);
-        oSelServer.Close();
         LateSend(U(Global.Functions.oHodinyOkno), "Info", Global.Functions.G_FORMAT[0], "Nová veta");
-        cRetVal = (string)Z04_Pribevex.Functions.InsJPD24(nPoslVeta, this);
-        if (Rt.Len(cRetVal) == 0) {
-            LateSend(this.Owner, "Rollback");
+        if (UTILDZN.Functions.NovaVetaZoznamu(this, n => Z04_Pribevex.Functions.InsJPD24(n)).Length == 0) {
             return __Usual._NIL;
         }
-        LateSend(this.Owner, "Commit");
-        UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, cRetVal, __Usual._NIL, __Usual._NIL, __Usual._NIL, U(this));
         Rôzne_Oprava();
         LateSend(U(Global.Functions.oHodinyOkno), "hide");
         return __Usual._NIL;

@@ -548,32 +548,14 @@ public partial class W_JPD27 : VO.DataWindow
 
     public virtual __Usual Rôzne_Nová_veta(params __Usual[] x)
     {
-        string cTmst = "";
-        __Usual cWhere = RT.__InternalSend(Owner, "ZistiWhere", RT.IVarGet(__Usual.ToObject(Server), "SQLString"));
-        VO.SQLSelect oSel = new VO.SQLSelect("select POcetViet=Max(rodcis1) from " + Global.Functions.G_FORMAT[0] + " where " + cWhere, Global.Functions.oSpojenie1);
-        oSel.Execute();
-        if (!(bool)UTILDZN.Functions.ShowSelError_xide(false, false, oSel))
-        {
-            UTILDZN.Functions.OZT("Chyba pri hľadaní max.rodcis1", cWhere);
-            return __Usual._NIL;
-        }
-        int nPocet = (int)(((VO.DataServer)oSel).FIELDGET(FormSymbols._pocetviet) + 1);
-        ((VO.DataServer)oSel).Close();
         RT.__InternalSend(Global.Functions.oHodinyOkno, "Info", "jpd27", "Nová veta");
-        cTmst = (string)Z04_Pribevex.Functions.InsJPD27(nPocet, this);
-        if (RT.Len(cTmst) == 0)
+        if (UTILDZN.Functions.NovaVetaZoznamu(this, n => Z04_Pribevex.Functions.InsJPD27(n)).Length == 0)
         {
-            RT.__InternalSend(Owner, "Rollback");
             return __Usual._NIL;
         }
-        else
-        {
-            RT.__InternalSend(Owner, "Commit");
-            UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, cTmst, __Usual._NIL, __Usual._NIL, __Usual._NIL, this);
-            Rôzne_Oprava();
-            RT.__InternalSend(Global.Functions.oHodinyOkno, "hide");
-            return __Usual._NIL;
-        }
+        Rôzne_Oprava();
+        RT.__InternalSend(Global.Functions.oHodinyOkno, "hide");
+        return __Usual._NIL;
     }
 
     public virtual __Usual Rôzne_Oprava(params __Usual[] x)

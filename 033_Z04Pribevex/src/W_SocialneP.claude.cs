@@ -656,34 +656,14 @@ public partial class W_SocialneP : VO.DataWindow
     public virtual __Usual Rôzne_Nová_veta(params __Usual[] args)
     {
         //*********************************************
-        string cRodcis = "";
-        __Usual mCiFilter = CallMethod(Owner, "ZistiWhere", ReadVar(Server, "SQLString"));
-        // The next rodcis1 is the maximum within the browser's current filter plus one, so a
-        // maximum of 4 gives 5.
-        VO.SQLSelect oSQL = new VO.SQLSelect("select POcetViet=Max(rodcis1) from " + G.G_FORMAT[0] + " where " + mCiFilter, AsUsual(G.oSpojenie1));
-        oSQL.Execute();
-        if (!(bool)Util.ShowSelError_xide(false, false, AsUsual(oSQL)))
-        {
-            Util.OZT("Chyba pri hľadaní max.rodcis1", mCiFilter);
-            return __Usual._NIL;
-        }
-        int iits = (int)(oSQL.FIELDGET(FormSymbols._pocetviet) + 1);
-        oSQL.Close();
-
         CallMethod(AsUsual(G.oHodinyOkno), "Info", "Socialne", "Nová veta");
 
-        cRodcis = (string)Z04_Pribevex.Functions.InsRiadokZoznamu(iits, this);
-
-        // An empty symbol from InsSocialneP means the insert did not complete, so the transaction
-        // is rolled back.
-        if (string.IsNullOrEmpty(cRodcis))
+        // The next rodcis1 is the highest of the list's payer plus one, so a maximum of 4 gives 5. The browser (its Filter
+        // dropped) reopens on the new row and the edit form opens on it.
+        if (Util.NovaVetaZoznamu(this, n => Z04_Pribevex.Functions.InsRiadok(n)).Length == 0)
         {
-            CallMethod(Owner, "Rollback");
             return __Usual._NIL;
         }
-        CallMethod(Owner, "Commit");
-        // After the commit, the browser reopens on the new symbol and the edit form opens on it.
-        Util.SP4_ReOpenPoplatokOkno(__Usual._NIL, cRodcis, __Usual._NIL, __Usual._NIL, __Usual._NIL, AsUsual(this));
         Rôzne_Oprava();
         CallMethod(AsUsual(G.oHodinyOkno), "hide");
         return __Usual._NIL;

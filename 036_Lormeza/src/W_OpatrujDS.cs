@@ -338,43 +338,12 @@ public partial class W_OpatrujDS : DataWindow
     [XSharp.Internal.ClipperCallingConvention(new string[] { })]
     public virtual __Usual Rôzne_Nová_veta(params __Usual[] args)
     {
-        string pszNewCOM;
-        __Usual S;
-        int iPocetViet;
-        SQLSelect oSQLSelect;
-
-        S = Send(Owner, "ZistiWhere", IVarGet(__Usual.ToObject(Server), "SQLString"));
         Send(new __Usual(oHodinyOkno), "Info", "Opatruj", "Nová veta");
-        // The new record number is one more than the highest rodcis1 matching the owner's current
-        // WHERE clause.
-        oSQLSelect = new SQLSelect("select POcetViet=Max(rodcis1) from " + G_FORMAT[0] + " where " + S, new __Usual(oSpojenie1));
-        oSQLSelect.Execute();
-        // If the lookup fails, the method stops before any insert, so there is nothing to roll
-        // back.
-        if (!(bool)ShowSelError_xide(false, false, new __Usual(oSQLSelect)))
+        // The payer's new record; the list (its Filter dropped) reopened on it, so Rôzne_Oprava edits that record.
+        if (NovaVetaZoznamu(this, n => InsOpatrujDS(n)).Length == 0)
         {
-            OZT("Chyba pri hľadaní max.rodcis1", S);
             return __Usual._NIL;
         }
-        iPocetViet = (int)(oSQLSelect.FIELDGET(FieldSymbols._pocetviet) + 1);
-        oSQLSelect.Close();
-
-        __Usual nRodcisRegistra = G_RODCIS;
-        G_RODCIS = oShellOkno.PoplatnikOkna(this);	// the new row is the list's payer's, whom the register may have left since the list opened
-        Send(Owner, "ZistiIdentUdaje", IVarGet(__Usual.ToObject(Server), "ks"));
-        pszNewCOM = (string)InsOpatrujDS(iPocetViet);
-        G_RODCIS = nRodcisRegistra;	// the register's payer the current one again (Užívateľ 7 and the lists opened next are his)
-        // An empty key from InsOpatrujDS means the insert failed. The transaction is rolled back
-        // and the window is left as it was.
-        if (string.IsNullOrEmpty(pszNewCOM))
-        {
-            Send(Owner, "Rollback");
-            return __Usual._NIL;
-        }
-        Send(Owner, "Commit");
-        // Reopening on the new key positions the list on the inserted record, so Rôzne_Oprava
-        // edits that record.
-        SP4_ReOpenPoplatokOkno(__Usual._NIL, pszNewCOM, __Usual._NIL, __Usual._NIL, __Usual._NIL, new __Usual(this));
         Rôzne_Oprava();
         Send(new __Usual(oHodinyOkno), "hide");
         return new __Usual(this);

@@ -226,43 +226,13 @@ public partial class W_StocneDratadex : DataWindow
     [ClipperCallingConvention(new string[] { })]
     public virtual __Usual Rôzne_Nová_veta(params __Usual[] x)
     {
-        string _cRetFldStatn = "";
-        __Usual SQLString = Send(Owner, "ZistiWhere", IVarGet(__Usual.ToObject(Server), "SQLString"));
-        // The new number is one above the highest rodcis1 under the same filter as the current
-        // selection. Example: a maximum of 41 gives 42.
-        string cSelect = "select PocetViet=Max(rodcis1) from " + (string)Global.Functions.G_FORMAT[0] +
-            " where " + (string)SQLString;
-        SQLSelect oData = new SQLSelect(cSelect, new __Usual(Global.Functions.oSpojenie1));
-        oData.Execute();
-        if (!(bool)Utilities.Functions.ShowSelError_xide(false, false, new __Usual(oData)))
-        {
-            return __Usual._NIL;
-        }
-
-        int nPocetViet = (int)(oData.FIELDGET(FieldSymbols._pocetviet) + 1);   // nove cislo
-        oData.Close();
-
         Send(new __Usual(Global.Functions.oHodinyOkno), "Info", "Stočné", "Nová veta");
-
-        __Usual nRodcisRegistra = Global.Functions.G_RODCIS;
-        Global.Functions.G_RODCIS = Global.Functions.oShellOkno.PoplatnikOkna(this);	// the new row is the list's payer's, whom the register may have left since the list opened
-        Send(Owner, "ZistiIdentUdaje", IVarGet(__Usual.ToObject(Server), "ks"));
-        _cRetFldStatn = (string)Lormeza.Functions.InsStocneDratadex(nPocetViet);
-        Global.Functions.G_RODCIS = nRodcisRegistra;	// the register's payer the current one again (Užívateľ 7 and the lists opened next are his)
-
-        // An empty key means the insert failed, so the transaction is rolled back and nothing is
-        // reopened.
-        if (string.IsNullOrEmpty(_cRetFldStatn))
+        // The window (its Filter dropped) is reopened on the payer's new record before the edit form opens, so the edit form
+        // starts on that record.
+        if (Utilities.Functions.NovaVetaZoznamu(this, n => Lormeza.Functions.InsStocneDratadex(n)).Length == 0)
         {
-            Send(Owner, "Rollback");
             return __Usual._NIL;
         }
-        Send(Owner, "Commit");
-
-        // The window is reopened on the new record before the edit form opens, so the edit form
-        // starts on that record.
-        Utilities.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, _cRetFldStatn, __Usual._NIL, __Usual._NIL,
-            __Usual._NIL, new __Usual(this));
         Rôzne_Oprava();
 
         Send(new __Usual(Global.Functions.oHodinyOkno), "hide");

@@ -216,44 +216,12 @@ public partial class W_StocneDravelin : VO.DataWindow
 
     public virtual __Usual Rôzne_Nová_veta(params __Usual[] x)
     {
-        string cF = "";
-        __Usual cStavajuceF;
-        int i;
-
-        // The new record number is one above the highest existing number within the owner's
-        // current filter.
-        cStavajuceF = Posli(this.Owner, "ZistiWhere", ServerHodnota("SQLString"));
-        VO.SQLSelect oSel = new VO.SQLSelect("select PocetViet=Max(rodcis1) from " + (string)Global.Functions.G_FORMAT[0] + " where " + (string)cStavajuceF, Global.Functions.oSpojenie1);
-        oSel.Execute();
-        if (!(bool)Utilities.Functions.ShowSelError_xide(false, false, oSel))
-        {
-            return __Usual._NIL;
-        }
-        i = (int)(oSel.FIELDGET(FieldSymbols._pocetviet) + 1);
-        oSel.Close();
-
         Posli(Global.Functions.oHodinyOkno, "Info", "Stočné", "Nová veta");
-        __Usual nRodcisRegistra = Global.Functions.G_RODCIS;
-        Global.Functions.G_RODCIS = Global.Functions.oShellOkno.PoplatnikOkna(this);	// the new row is the list's payer's, whom the register may have left since the list opened
-        Posli(this.Owner, "ZistiIdentUdaje", ServerHodnota("ks"));
-
-        cF = (string)Lormeza.Functions.InsStocneDravelin(i);
-        Global.Functions.G_RODCIS = nRodcisRegistra;	// the register's payer the current one again (Užívateľ 7 and the lists opened next are his)
-
-        // An empty key from the insert means it failed, so the transaction is rolled back and no
-        // window is opened.
-        if (string.IsNullOrEmpty(cF))
+        // The list (its Filter dropped) is reopened on the payer's new record so the edit window that follows shows it.
+        if (Utilities.Functions.NovaVetaZoznamu(this, n => Lormeza.Functions.InsStocneDravelin(n)).Length == 0)
         {
-            Posli(this.Owner, "Rollback");
             return __Usual._NIL;
         }
-        else
-        {
-            Posli(this.Owner, "Commit");
-        }
-
-        // The list is reopened on the new record so the edit window that follows shows it.
-        Utilities.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, cF, __Usual._NIL, __Usual._NIL, __Usual._NIL, this);
         this.Rôzne_Oprava();
 
         Posli(Global.Functions.oHodinyOkno, "hide");

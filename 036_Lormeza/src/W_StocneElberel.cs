@@ -156,52 +156,15 @@ using Functions = XSharp.RT.Functions;
 
         [ClipperCallingConvention(new string[] { })]
         public virtual __Usual Rôzne_Nová_veta(params __Usual[] x) {
-            string cttt;
-            cttt = "";
-            __Usual we = this.Owner;
-            __Usual[] args = new __Usual[]{Functions.IVarGet(__Usual.ToObject(Server), "SQLString")};__Usual rs = Functions.__InternalSend(we, "ZistiWhere", args);
-            // The next sequence number is the highest one within the current selection filter plus
-            // one.
-            var objSQLSelect1 = new VO.SQLSelect(new __Usual[]{(__Usual)("select PocetViet=Max(rodcis1) from " + Global.Functions.G_FORMAT[0] + " where " + rs), Global.Functions.oSpojenie1});
-            objSQLSelect1.Execute();
-            __Usual[] args1 = new __Usual[]{false, false, objSQLSelect1};
-            __Usual nx;
-            // If the query fails, nothing is inserted and NIL is returned.
-            if ((bool)!Utilities.Functions.ShowSelError_xide(args1))
+            Functions.__InternalSend(Global.Functions.oHodinyOkno, "Info", new __Usual[]{"Stočné","Nová veta"});
+            // The window (its Filter dropped) is reopened on the payer's new record and an edit copy is opened for it.
+            if (Utilities.Functions.NovaVetaZoznamu(this, n => Lormeza.Functions.InsStocneElberel(new __Usual[]{n})).Length == 0) //neuspesne vytvorenie novej vety
             {
-                nx = __Usual._NIL;
+                return __Usual._NIL;
             }
-            else
-            {
-                int v1;
-                v1 = (int)(objSQLSelect1.FIELDGET((__Usual)FieldSymbols._pocetviet) + 1);
-                ((DataServer)objSQLSelect1).Close();
-                Functions.__InternalSend(Global.Functions.oHodinyOkno, "Info", new __Usual[]{"Stočné","Nová veta"});
-                __Usual nRodcisRegistra = Global.Functions.G_RODCIS;
-                Global.Functions.G_RODCIS = Global.Functions.oShellOkno.PoplatnikOkna(this);	// the new row is the list's payer's, whom the register may have left since the list opened
-                __Usual f2 = this.Owner;
-                __Usual[] args2 = new __Usual[]{Functions.IVarGet(__Usual.ToObject(Server), "ks")};Functions.__InternalSend(f2, "ZistiIdentUdaje", args2);
-                cttt = (string)Lormeza.Functions.InsStocneElberel(new __Usual[]{v1});
-                Global.Functions.G_RODCIS = nRodcisRegistra;	// the register's payer the current one again (Užívateľ 7 and the lists opened next are his)
-                // An empty key from the insert means the new record was not created, so the
-                // transaction is rolled back.
-                if (Functions.Len(cttt) == 0) //neuspesne vytvorenie novej vety
-                {
-                    Functions.__InternalSend(this.Owner, "Rollback", new __Usual[]{});
-                    return __Usual._NIL;
-                }
-                else
-                {
-                    Functions.__InternalSend(this.Owner, "Commit", new __Usual[]{});
-                    // After the commit, the window is reopened on the new record and an edit copy
-                    // is opened for it.
-                    Utilities.Functions.SP4_ReOpenPoplatokOkno((__Usual[])new __Usual[]{__Usual._NIL,cttt,__Usual._NIL,__Usual._NIL,__Usual._NIL,(__Usual)(this)});
-                    this.Rôzne_Oprava();
-                    Functions.__InternalSend(Global.Functions.oHodinyOkno, "hide", new __Usual[]{});
-                    return this;
-                }
-            }
-            return nx;
+            this.Rôzne_Oprava();
+            Functions.__InternalSend(Global.Functions.oHodinyOkno, "hide", new __Usual[]{});
+            return this;
         }
 
         [ClipperCallingConvention(new string[] { })]

@@ -231,57 +231,19 @@ public partial class W_StocneEvlaDor : DataWindow
 
     public virtual __Usual Rôzne_Nová_veta(params __Usual[] args)
     {
-        string Where, Ins;
-        int PocetViet;
-        SQLSelect oSql;
-
-        string cSql = (string)RT.IVarGet(__Usual.ToObject(this.Server), "SQLString"), cRodcis = XSharp.Core.Functions.AllTrim(RT.Str(RT.Val(RT.AsString(Global.Functions.oShellOkno.PoplatnikOkna(this)))));
-        Where = "(rodcis=" + cRodcis + " or rodcis=-" + cRodcis + ")";
-        // New key is the highest rodcis1 of the list's payer plus one (the rows a Filter hides too). For example,
-        // a maximum of 7 gives 8.
-        oSql = new SQLSelect("select PocetViet=Max(rodcis1) from " + (string)Global.Functions.G_FORMAT[0] + " where " + Where, new __Usual(Global.Functions.oSpojenie1));
-
-        oSql.Execute();
-
-        // On a failed select, return before any insert or transaction step.
-        if (!(bool)Utilities.Functions.ShowSelError_xide(false, false, new __Usual(oSql)))
+        RT.Send(new __Usual(Global.Functions.oHodinyOkno), "Info", "Stočné", "Nová veta");
+        // the list's payer's next row, the list (its Filter dropped) read again on it
+        if (Utilities.Functions.NovaVetaZoznamu(this, n => Lormeza.Functions.InsStocneEvlaDor(n)).Length == 0)
         {
             return __Usual._NIL;
         }
-        else
-        {
-            PocetViet = (int)(oSql.FIELDGET(FieldSymbols._pocetviet) + 1);
-            oSql.Close();
-            RT.Send(new __Usual(Global.Functions.oHodinyOkno), "Info", "Stočné", "Nová veta");
-            __Usual nRodcisRegistra = Global.Functions.G_RODCIS;
-            Global.Functions.G_RODCIS = Global.Functions.oShellOkno.PoplatnikOkna(this);	// the new row is the list's payer's, whom the register may have left since the list opened
-            RT.Send(this.Owner, "ZistiIdentUdaje", RT.IVarGet(__Usual.ToObject(this.Server), "ks"));
-            Ins = (string)Lormeza.Functions.InsStocneEvlaDor(PocetViet);
-            Global.Functions.G_RODCIS = nRodcisRegistra;	// the register's payer the current one again (Užívateľ 7 and the lists opened next are his)
-            // An empty result from the insert means it failed, so roll back. Otherwise Ins is used
-            // to reopen the list on the new record.
-            if (string.IsNullOrEmpty(Ins))
-            {
-                RT.Send(this.Owner, "Rollback");
-                return __Usual._NIL;
-            }
-            RT.Send(this.Owner, "Commit");
-            string cWhereZoznamu = (string)RT.Send(this.Owner, "ZistiWhere", cSql);
-            if (cWhereZoznamu != Where)
-            {
-                // the new row, which the list's Filter may not show, is shown: the list drops its Filter (as Filter again does)
-                Global.Functions.UnicavoFilter = "";
-                RT.IVarPut(__Usual.ToObject(this.Server), "SQLString", cSql.Replace(cWhereZoznamu, Where));
-            }
-            Utilities.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, Ins, __Usual._NIL, __Usual._NIL, __Usual._NIL, new __Usual(this));
 
-            // The new record is opened straight away in the edit window.
-            Rôzne_Oprava();
+        // The new record is opened straight away in the edit window.
+        Rôzne_Oprava();
 
-            RT.Send(new __Usual(Global.Functions.oHodinyOkno), "hide");
+        RT.Send(new __Usual(Global.Functions.oHodinyOkno), "hide");
 
-            return new __Usual(this);
-        }
+        return new __Usual(this);
     }
 
     public virtual __Usual Rôzne_Oprava(params __Usual[] args)

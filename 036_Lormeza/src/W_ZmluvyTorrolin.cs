@@ -115,40 +115,14 @@ public partial class W_ZmluvyTorrolin : DataWindow {
 
 	[ClipperCallingConvention(new string[]{})]
 	public virtual Usual Rôzne_Nová_veta(params Usual[] args) {
-		string cIdList = "";
-		// niekedy je v okne podmienka - tu jej vyhodnotenie
-		var ZistiWhere = XSharp.RT.Functions.Send(this.Owner, "ZistiWhere", XSharp.RT.Functions.IVarGet(Usual.ToObject(Server), "SQLString"));
-
-		var oSel = new SQLSelect((Usual)"select POcetViet=Max(rodcis1) from " + Global.Functions.G_FORMAT[0] + " where " + ZistiWhere, Global.Functions.oSpojenie1);
-		oSel.Execute();
-		if (!(bool)Utilities.Functions.ShowSelError_xide(false, false, oSel)) {
-			Utilities.Functions.OZT("Chyba pri hľadaní max.rodcis1", ZistiWhere);
-			return Usual._NIL;
-		}
-		// An empty result from Max yields 0 for the new record's rodcis1, otherwise the current
-		// maximum plus one.
-		var nPOcetViet = !(oSel.FIELDGET(FieldSymbols._pocetviet).IsNil) ? ((int)oSel.FIELDGET(FieldSymbols._pocetviet)) + 1 : 0;
-		oSel.Close();
-
 		XSharp.RT.Functions.Send(Global.Functions.oHodinyOkno, "Info", Global.Functions.G_FORMAT[0], "Nová veta");
-
-		__Usual nRodcisRegistra = Global.Functions.G_RODCIS;
-		Global.Functions.G_RODCIS = Global.Functions.oShellOkno.PoplatnikOkna(this);	// the new row is the list's payer's, whom the register may have left since the list opened
-		XSharp.RT.Functions.Send(this.Owner, "ZistiIdentUdaje", XSharp.RT.Functions.IVarGet(Usual.ToObject(Server), "ks"));
-		// zaznam v zmluvedevin
-		cIdList = (string)Lormeza.Functions.InsZmluvyTorroLin(nPOcetViet);
-		Global.Functions.G_RODCIS = nRodcisRegistra;	// the register's payer the current one again (Užívateľ 7 and the lists opened next are his)
-		// An empty id list means the insert did not go through, so the transaction is rolled back.
-		if (XSharp.RT.Functions.Len(cIdList) == 0) {
-			XSharp.RT.Functions.Send(this.Owner, "Rollback");
+		// zaznam v zmluvedevin: the payer's first contract is row 0, the next the highest plus one; the list (its Filter dropped) reopened on it
+		if (Utilities.Functions.NovaVetaZoznamu(this, n => Lormeza.Functions.InsZmluvyTorroLin(n), 0).Length == 0) {
 			return Usual._NIL;
-		} else {
-			XSharp.RT.Functions.Send(this.Owner, "Commit");
-			Utilities.Functions.SP4_ReOpenPoplatokOkno(Usual._NIL, cIdList, Usual._NIL, Usual._NIL, Usual._NIL, this);
-			Rôzne_Oprava();
-			XSharp.RT.Functions.Send(Global.Functions.oHodinyOkno, "hide");
-			return this;
 		}
+		Rôzne_Oprava();
+		XSharp.RT.Functions.Send(Global.Functions.oHodinyOkno, "hide");
+		return this;
 	}
 
 

@@ -68,22 +68,10 @@ namespace Z04_Pribevex
 			return __Usual._NIL;
 		}
 
-		public static __Usual InsJPD24(__Usual nRodcis1, DataWindow oZoznam) => InsRiadokZoznamu(nRodcis1, oZoznam);
-		public static __Usual InsJPD27(__Usual nRodcis1, DataWindow oZoznam) => InsRiadokZoznamu(nRodcis1, oZoznam);
-		public static __Usual InsJPDFV(__Usual nRodcis1, DataWindow oZoznam) => InsRiadokZoznamu(nRodcis1, oZoznam);
+		public static __Usual InsJPD24(__Usual nRodcis1) => InsRiadok(nRodcis1);
+		public static __Usual InsJPD27(__Usual nRodcis1) => InsRiadok(nRodcis1);
+		public static __Usual InsJPDFV(__Usual nRodcis1) => InsRiadok(nRodcis1);
 		public static __Usual InsZmluvy(__Usual nRodcis1) => InsRiadok(nRodcis1);
-
-		/// <summary>Rôzne > Nová veta of the list oZoznam: its blank row (row nRodcis1) of the payer the list was opened for, whom the register may
-		/// have left since; the register's payer the current one again after (Užívateľ 7 and the lists opened next are his).</summary>
-		internal static __Usual InsRiadokZoznamu(__Usual nRodcis1, DataWindow oZoznam)
-		{
-			__Usual nRodcisRegistra = G.G_RODCIS;
-			G.G_RODCIS = G.oShellOkno.PoplatnikOkna(oZoznam);
-			G.oShellOkno.ZistiIdentUdaje(IVarGet(__Usual.ToObject(oZoznam.Server), "ks"));
-			__Usual cTmst = InsRiadok(nRodcis1);
-			G.G_RODCIS = nRodcisRegistra;
-			return cTmst;
-		}
 
 		/// <summary>A blank row of the payer G_RODCIS (row nRodcis1) in G_FORMAT[0], journaled; its tmst, "" when it fails.</summary>
 		internal static __Usual InsRiadok(__Usual nRodcis1)

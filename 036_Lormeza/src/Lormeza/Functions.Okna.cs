@@ -214,21 +214,10 @@ namespace Lormeza
 			return UTILDZN.Functions.SP4_ReOpenPoplatokOkno(nRecno, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, oZoznam);
 		}
 
-		/// <summary>Rôzne_Nová_veta of the waste windows that have none, as W_OdpadyElberel's: an empty row of the payer with the next number, shown in the list and opened in the edit form.</summary>
+		/// <summary>Rôzne_Nová_veta of the waste windows that have none, as W_OdpadyElberel's: an empty row of the list's payer with his next number, shown in the list (its Filter dropped) and opened in the edit form.</summary>
 		public static __Usual NovaVeta(DataWindow oZoznam)
 		{
-			__Usual nRodcisRegistra = G.G_RODCIS;
-			G.G_RODCIS = G.oShellOkno.PoplatnikOkna(oZoznam);	// the new row is the list's payer's, whom the register may have left since the list opened
-			G.oShellOkno.ZistiIdentUdaje(IVarGet(__Usual.ToObject(oZoznam.Server), "ks"));
-			string cTmst = AsString(InsPoplatok(__Usual._NIL));
-			G.G_RODCIS = nRodcisRegistra;	// the register's payer the current one again (Užívateľ 7 and the lists opened next are his)
-			if (Len(cTmst) == 0)
-			{
-				G.oShellOkno.Rollback();
-				return __Usual._NIL;
-			}
-			G.oShellOkno.Commit();
-			UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, cTmst, __Usual._NIL, __Usual._NIL, __Usual._NIL, oZoznam);
+			if (UTILDZN.Functions.NovaVetaZoznamu(oZoznam, n => InsPoplatok(n)).Length == 0) return __Usual._NIL;
 			return OtvorOpravu(oZoznam);
 		}
 

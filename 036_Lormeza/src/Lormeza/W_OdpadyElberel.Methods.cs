@@ -336,51 +336,18 @@ namespace Lormeza
 
 		public virtual __Usual Rôzne_Nová_veta(params __Usual[] args)
 		{
-			string cZurnal = "";
-			__Usual cWhere;
-			int pocviet;
-			SQLSelect oSel;
-
-			cWhere = RT.Send(Owner, "ZistiWhere", RT.IVarGet(__Usual.ToObject(Server), "SQLString"));
-
-			oSel = new SQLSelect("select PocetViet=Max(rodcis1) from " + Global.Functions.G_FORMAT[0] + " where " + cWhere, new __Usual(Global.Functions.oSpojenie1));
-			oSel.Execute();
-
-			if (!(bool)Utilities.Functions.ShowSelError_xide(false, false, new __Usual(oSel)))
-			{
-				return __Usual._NIL;
-			}
-
-			// The new number is the highest rodcis1 within the current filter plus one.
-			pocviet = (int)(oSel.FIELDGET(FieldSymbols._pocetviet) + 1);
-			oSel.Close();
-
 			RT.Send(new __Usual(Global.Functions.oHodinyOkno), "Info", "Odpady", "Nová veta");
 
-			__Usual nRodcisRegistra = Global.Functions.G_RODCIS;
-			Global.Functions.G_RODCIS = Global.Functions.oShellOkno.PoplatnikOkna(this);	// the new row is the list's payer's, whom the register may have left since the list opened
-			RT.Send(Owner, "ZistiIdentUdaje", RT.IVarGet(__Usual.ToObject(Server), "ks"));
-
-			cZurnal = (string)Functions.InsOdpadyElberel(pocviet);
-			Global.Functions.G_RODCIS = nRodcisRegistra;	// the register's payer the current one again (Užívateľ 7 and the lists opened next are his)
-
-			// An empty journal key means the insert failed, so the transaction is rolled back.
-			if (RT.Len(cZurnal) == 0)
+			// The payer's new row, the list (its Filter dropped) reopened on it.
+			if (Utilities.Functions.NovaVetaZoznamu(this, n => Functions.InsOdpadyElberel(n)).Length == 0)
 			{
-				RT.Send(Owner, "Rollback");
 				return __Usual._NIL;
 			}
-			else
-			{
-				RT.Send(Owner, "Commit");
 
-				Utilities.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, cZurnal, __Usual._NIL, __Usual._NIL, __Usual._NIL, new __Usual(this));
+			Rôzne_Oprava();
 
-				Rôzne_Oprava();
-
-				RT.Send(new __Usual(Global.Functions.oHodinyOkno), "hide");
-				return new __Usual(this);
-			}
+			RT.Send(new __Usual(Global.Functions.oHodinyOkno), "hide");
+			return new __Usual(this);
 		}
 	}
 }
