@@ -38,7 +38,7 @@ namespace UTILDZN
 		/// tmst, "" when none was made.</summary>
 		public static string NovaVetaZoznamu(DataWindow oZoznam, Func<int, __Usual> fVloz, int nPrvy = 1)
 		{
-			__Usual nRodcisRegistra = G.G_RODCIS, nPoplatnik = G.oShellOkno.PoplatnikOkna(oZoznam);
+			__Usual nRodcisRegistra = G.G_RODCIS, nPoplatnik = G.oShellOkno.PoplatnikOkna(oZoznam.oAktBrowser as Window ?? __Usual.ToObject(oZoznam.uExtra) as Window ?? oZoznam);	// from an edit form: its list's payer
 			string cRodcis = AllTrim(Str(Val(AsString(nPoplatnik))));
 			string cWhere = "(rodcis=" + cRodcis + " or rodcis=-" + cRodcis + ")";
 			var oSel = new SQLSelect("select PocetViet=Max(rodcis1) from " + G.G_FORMAT[0] + " where " + cWhere, G.oSpojenie1);

@@ -541,4 +541,22 @@ public class Part033MenuTests : IDisposable
 		}
 		finally { G.UnicavoFilter = ""; }
 	}
+
+	/// <summary>Nová veta from the edit form of a list whose payer the register has left: the row is the list payer's next, the list keeps
+	/// showing only his rows; the register's payer is the current one again.</summary>
+	[Fact]
+	public void NovaVeta_FromTheEditForm_OfAListTheRegisterLeft_IsTheListPayersRow_TheListKeepsHisRows()
+	{
+		DveVety("JPD24");
+		User.Shell.Show();
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "JPD24");
+		oZoznam.__Form.Activate();
+		var oOprava = User.Menu(oZoznam, "Rôzne", "Oprava");
+		G.G_RODCIS = RODCIS2;	// another payer chosen in the register
+		User.Menu(oOprava, "Rôzne", "Nová veta");
+		Assert.Equal("1|2|3", UTILDZN.Functions.SelectValueString("jpd24" + G.G_ROK, "string_agg(rodcis1::text, '|' order by rodcis1)", "rodcis=" + RODCIS));
+		Assert.Equal(0, (int)UTILDZN.Functions.SelectPocet("jpd24" + G.G_ROK, "rodcis=" + RODCIS2));
+		Assert.Equal(3, (int)IVarGet(IVarGet(oZoznam, "Server"), "RecCount"));
+		Assert.Equal(RODCIS2, (int)G.G_RODCIS);
+	}
 }
