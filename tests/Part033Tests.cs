@@ -559,4 +559,22 @@ public class Part033MenuTests : IDisposable
 		Assert.Equal(3, (int)IVarGet(IVarGet(oZoznam, "Server"), "RecCount"));
 		Assert.Equal(RODCIS2, (int)G.G_RODCIS);
 	}
+
+	/// <summary>Rôzne > Nová veta in payer RODCIS's contract list (ZmluvyBP1), clicked back after RODCIS2 was chosen in the register (issue 50
+	/// item 1): the new contract is RODCIS's 2 with the contracts' code, the form opens on it and its OK writes there; contract 1 keeps its EVC.</summary>
+	[Fact]
+	public void ZmluvyBP1_NovaVeta_InTheListOfAPayerTheRegisterLeft_IsThatPayersNextContract_TheFormWritesIt()
+	{
+		User.Sql("insert into evidpopl (rodcis, priezvisko, prav) values (" + RODCIS2 + ", 'Nový033', '.F.')");
+		User.Sql("insert into zmluvynajb" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, evc) values ('T033A', " + RODCIS + ", 1, 'Odkázaný', 'NAJB', '.F.', 'A-1')");
+		var oZoznam = Part015Tests.ZoznamPoplatnikaOpustenehoRegistrom("ZmluvyBP1", "Odkázaný", "Nový033");
+		User.Menu(oZoznam, "Rôzne", "Nová veta");
+		var oOprava = (VO.Window)User.Shell.__Form.ActiveMdiChild.Tag;
+		Assert.StartsWith("[Zmluvy-oprava]", oOprava.Caption);
+		User.Type(oOprava, "EVC", "B-2");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal("1:A-1:NAJB|2:B-2:NAJB", UTILDZN.Functions.SelectValueString("zmluvynajb" + G.G_ROK, "string_agg(rodcis1 || ':' || evc || ':' || ks, '|' order by rodcis1)", "rodcis=" + RODCIS));
+		Assert.Equal(0, (int)UTILDZN.Functions.SelectPocet("zmluvynajb" + G.G_ROK, "rodcis=" + RODCIS2));
+		Assert.Equal(RODCIS2, (int)G.G_RODCIS);
+	}
 }

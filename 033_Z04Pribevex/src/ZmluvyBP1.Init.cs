@@ -78,13 +78,11 @@ public partial class ZmluvyBP1
 		return oOprava;
 	}
 
-	/// <summary>A blank contract of the current payer (the next rodcis1), journaled; its form opens.</summary>
+	/// <summary>A blank contract of the list's payer (his next rodcis1), journaled; its form opens.</summary>
 	public virtual __Usual Rôzne_Nová_veta(params __Usual[] x)
 	{
-		XSharp.RT.Functions.Send(Owner, "ZistiIdentUdaje", Global.Functions.G_INDKS[0]);
-		__Usual cTmst = Z04_Pribevex.Functions.InsZmluvy((int)UTILDZN.Functions.SelectValueNumeric(Global.Functions.G_FORMAT[0], "max(rodcis1)", "rodcis=" + XSharp.RT.Functions.AsString(Global.Functions.G_RODCIS)) + 1);
-		XSharp.RT.Functions.Send(Owner, XSharp.RT.Functions.Empty(cTmst) ? "Rollback" : "Commit");
-		UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, cTmst, __Usual._NIL, __Usual._NIL, __Usual._NIL, this);
+		XSharp.RT.Functions.Send(Owner, "ZistiIdentUdaje", Global.Functions.G_INDKS[0]);	// the contracts' code, also for a first contract
+		if (UTILDZN.Functions.NovaVetaZoznamu(this, n => Z04_Pribevex.Functions.InsZmluvy(n)).Length == 0) return __Usual._NIL;
 		return Rôzne_Oprava();
 	}
 }
