@@ -238,27 +238,11 @@ namespace FishingForms
 
 		public virtual Usual Rôzne_Nová_veta(params Usual[] args)
 		{
-			string cChyby = "";
-
-			RT.Send(this.Owner, "ZistiWhere", RT.IVarGet(Usual.ToObject(this.Server), "SQLString"));
 			RT.Send(AsUsual(Glob.oHodinyOkno), "Info", Glob.G_FORMAT[0], "Nová veta");
-			Usual nRodcisRegistra = Glob.G_RODCIS;
-			Glob.G_RODCIS = Glob.oShellOkno.PoplatnikOkna(this);	// the new row is the list's payer's, whom the register may have left since the list opened
-			RT.Send(this.Owner, "ZistiIdentUdaje", RT.IVarGet(Usual.ToObject(this.Server), "ks"));
 
-			// An empty result rolls back. Any other text commits and is handed on to the reopened
-			// window.
-			cChyby = (string)Functions.InsRybarsky133();
-			Glob.G_RODCIS = nRodcisRegistra;	// the register's payer the current one again (Užívateľ 7 and the lists opened next are his)
-
-			if (RT.Len(cChyby) == 0u)
+			// The list's payer's row (InsRybarsky133 numbers it), committed; the list reopens on it and its form opens.
+			if (Util.NovaVetaZoznamu(this, n => Functions.InsRybarsky133()).Length > 0)
 			{
-				RT.Send(this.Owner, "Rollback");
-			}
-			else
-			{
-				RT.Send(this.Owner, "Commit");
-				Util.SP4_ReOpenPoplatokOkno(Usual._NIL, cChyby, Usual._NIL, Usual._NIL, Usual._NIL, AsUsual(this));
 				this.Rôzne_Oprava();
 				RT.Send(AsUsual(Glob.oHodinyOkno), "hide");
 			}
