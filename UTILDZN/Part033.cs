@@ -38,7 +38,8 @@ namespace UTILDZN
 		/// tmst, "" when none was made.</summary>
 		public static string NovaVetaZoznamu(DataWindow oZoznam, Func<int, __Usual> fVloz, int nPrvy = 1)
 		{
-			__Usual nRodcisRegistra = G.G_RODCIS, nPoplatnik = G.oShellOkno.PoplatnikOkna(oZoznam.oAktBrowser as Window ?? __Usual.ToObject(oZoznam.uExtra) as Window ?? oZoznam);	// from an edit form: its list's payer
+			Window oList = oZoznam.oAktBrowser as Window ?? __Usual.ToObject(oZoznam.uExtra) as Window ?? oZoznam;	// from an edit form: its list's payer
+			__Usual nPoplatnik = G.oShellOkno.PoplatnikOkna(oList);
 			string cRodcis = AllTrim(Str(Val(AsString(nPoplatnik))));
 			string cWhere = "(rodcis=" + cRodcis + " or rodcis=-" + cRodcis + ")";
 			var oSel = new SQLSelect("select PocetViet=Max(rodcis1) from " + G.G_FORMAT[0] + " where " + cWhere, G.oSpojenie1);
@@ -48,10 +49,11 @@ namespace UTILDZN
 			int nRodcis1 = IsNil(nMax) ? nPrvy : (int)nMax + 1;
 			oSel.Close();
 			object oServer = __Usual.ToObject(oZoznam.Server);
-			G.G_RODCIS = nPoplatnik;
-			G.oShellOkno.ZistiIdentUdaje(IVarGet(oServer, "ks"));
-			string cTmst = AsString(fVloz(nRodcis1));
-			G.G_RODCIS = nRodcisRegistra;
+			string cTmst = AsString(G.oShellOkno.ZaPoplatnikaOkna(oList, () =>
+			{
+				G.oShellOkno.ZistiIdentUdaje(IVarGet(oServer, "ks"));
+				return fVloz(nRodcis1);
+			}));
 			if (Len(cTmst) == 0)
 			{
 				G.oShellOkno.Rollback();

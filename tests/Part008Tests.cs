@@ -208,6 +208,15 @@ public class Part008Tests
 		}
 	}
 
+	/// <summary>The documents panel switched off and closed, the register closed, the test's rows deleted.</summary>
+	private static void ZavriInfoDoklady(EvidOkno oOkno)
+	{
+		G.G_InfoDoklady = false;
+		if (G.oInfoDoklady != null) XSharp.RT.Functions.Send(G.oInfoDoklady, "EndWindow");
+		oOkno.EndWindow();
+		Zmaz();
+	}
+
 	/// <summary>Two payers of the register, opened at the first (rodcis, surname, extra columns and values).</summary>
 	private static EvidOkno DvajaPlatci(string cStlpce = "", params __Usual[] aHodnoty)
 	{
@@ -359,10 +368,7 @@ public class Part008Tests
 		}
 		finally
 		{
-			G.G_InfoDoklady = false;
-			if (G.oInfoDoklady != null) XSharp.RT.Functions.Send(G.oInfoDoklady, "EndWindow");
-			oOkno.EndWindow();
-			Zmaz();
+			ZavriInfoDoklady(oOkno);
 		}
 	}
 
@@ -611,10 +617,7 @@ public class Part008Tests
 		finally
 		{
 			Sql("delete from posta.posta where id='p8010'");
-			G.G_InfoDoklady = false;
-			if (G.oInfoDoklady != null) XSharp.RT.Functions.Send(G.oInfoDoklady, "EndWindow");
-			oOkno.EndWindow();
-			Zmaz();
+			ZavriInfoDoklady(oOkno);
 		}
 	}
 
@@ -648,10 +651,7 @@ public class Part008Tests
 		}
 		finally
 		{
-			G.G_InfoDoklady = false;
-			if (G.oInfoDoklady != null) XSharp.RT.Functions.Send(G.oInfoDoklady, "EndWindow");
-			oOkno.EndWindow();
-			Zmaz();
+			ZavriInfoDoklady(oOkno);
 		}
 	}
 

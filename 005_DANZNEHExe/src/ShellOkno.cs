@@ -124,7 +124,17 @@ public partial class ShellOkno : ShellWindow
 	private readonly System.Collections.Generic.Dictionary<Window, __Usual> aPoplatnici = new System.Collections.Generic.Dictionary<Window, __Usual>();
 
 	/// <summary>The payer a fee list was opened for (its Nová veta's new row is his), the current payer for another window and for a list opened with none.</summary>
-	public virtual __Usual PoplatnikOkna(Window oOkno) => aPoplatnici.TryGetValue(oOkno, out __Usual nRodcis) && !XSharp.RT.Functions.Empty(nRodcis) ? nRodcis : G_RODCIS;
+	public virtual __Usual PoplatnikOkna(Window oOkno) => oOkno != null && aPoplatnici.TryGetValue(oOkno, out __Usual nRodcis) && !XSharp.RT.Functions.Empty(nRodcis) ? nRodcis : G_RODCIS;
+
+	/// <summary>Runs f (a list's new row, its reopen) with the payer the list oZoznam was opened for as the current one (G_RODCIS), whom the register
+	/// may have left since; the register's payer is the current one again after (Užívateľ 7 and the lists opened next are his).</summary>
+	public virtual __Usual ZaPoplatnikaOkna(Window oZoznam, Func<__Usual> f)
+	{
+		__Usual nRodcisRegistra = G_RODCIS;
+		G_RODCIS = PoplatnikOkna(oZoznam);
+		try { return f(); }
+		finally { G_RODCIS = nRodcisRegistra; }
+	}
 
 	/// <summary>The fee chosen now (its tables, fee codes, rates and the window class of its list), as the action that chooses it again.</summary>
 	private Action Poplatok()

@@ -122,12 +122,7 @@ namespace POMOCNE
 
 		/// <summary>The list reopened (Index, Filter) over the payer it was opened for, whom the register may have left since; the register's
 		/// payer is the current one again after it.</summary>
-		private static void ReopenZoznam(__Usual oOkno)
-		{
-			__Usual nRodcisRegistra = G_RODCIS;
-			ReopenOkno(oOkno, IsObject(oOkno) ? oShellOkno.PoplatnikOkna((VO.Window)__Usual.ToObject(oOkno)) : G_RODCIS);
-			G_RODCIS = nRodcisRegistra;
-		}
+		private static void ReopenZoznam(__Usual oOkno) => oShellOkno.ZaPoplatnikaOkna(__Usual.ToObject(oOkno) as VO.Window, () => ReopenOkno(oOkno, G_RODCIS));
 
 		/// <summary>One line of the pairing check (@cText, cCount, cDruh, cWhere): how many documents of the kind have that many pairing payments.</summary>
 		[ClipperCallingConvention(new string[] { "cText", "cCount", "cDruh", "cWhere" })]

@@ -708,15 +708,11 @@ namespace POMOCNE
 
 		/// <summary>The insert of a part 014 list's Nová veta (fVloz): the new row is the payer's the list was opened for, whom the register may have
 		/// left since (his data read for the fee code cKs); the register's payer is the current one again after it.</summary>
-		public static __Usual VlozVetuPoplatnikaZoznamu(VO.Window oZoznam, __Usual cKs, Func<__Usual> fVloz)
+		public static __Usual VlozVetuPoplatnikaZoznamu(VO.Window oZoznam, __Usual cKs, Func<__Usual> fVloz) => oShellOkno.ZaPoplatnikaOkna(oZoznam, () =>
 		{
-			__Usual nRodcisRegistra = G_RODCIS;
-			G_RODCIS = oShellOkno.PoplatnikOkna(oZoznam);
 			oShellOkno.ZistiIdentUdaje(cKs);
-			__Usual cKluc = fVloz();
-			G_RODCIS = nRodcisRegistra;	// Užívateľ 7 and the lists opened next are the register's payer's
-			return cKluc;
-		}
+			return fVloz();
+		});
 
 		private static __Usual Arg(__Usual[] args, int index)
 		{

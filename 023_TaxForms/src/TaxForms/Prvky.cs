@@ -26,16 +26,16 @@ namespace TaxForms
 		/// since) as the current one (G_RODCIS, his name and address); the register's payer is the current one again after.</summary>
 		internal static __Usual ZaPoplatnikaZoznamu(VO.Window oZoznam, Func<__Usual> fVloz)
 		{
-			__Usual nRodcisRegistra = Global.Functions.G_RODCIS;
-			Global.Functions.G_RODCIS = Global.Functions.oShellOkno.PoplatnikOkna(oZoznam);
 			try
 			{
-				Global.Functions.oShellOkno.ZistiIdentUdaje();
-				return fVloz();
+				return Global.Functions.oShellOkno.ZaPoplatnikaOkna(oZoznam, () =>
+				{
+					Global.Functions.oShellOkno.ZistiIdentUdaje();
+					return fVloz();
+				});
 			}
 			finally
 			{
-				Global.Functions.G_RODCIS = nRodcisRegistra;
 				Global.Functions.oShellOkno.ZistiIdentUdaje();
 			}
 		}

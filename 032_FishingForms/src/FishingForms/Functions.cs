@@ -27,11 +27,11 @@ namespace FishingForms
 		/// payer, committed; the window reads its rows again and shows the new one as a form.</summary>
 		internal static __Usual NovaVeta(VO.DataWindow oOkno)
 		{
-			__Usual nRodcisRegistra = Glob.G_RODCIS;
-			Glob.G_RODCIS = Glob.oShellOkno.PoplatnikOkna(oOkno);	// the new row is the list's payer's, whom the register may have left since the list opened
-			Glob.oShellOkno.ZistiIdentUdaje(Glob.G_INDKS[0]);
-			__Usual cTmst = Z04_Pribevex.Functions.InsRiadok((int)UTILDZN.Functions.SelectValueNumeric(Glob.G_FORMAT[0], "max(rodcis1)", "rodcis=" + AsString(Val(AsString(Glob.G_RODCIS)))) + 1);
-			Glob.G_RODCIS = nRodcisRegistra;	// the register's payer the current one again (Užívateľ 7 and the lists opened next are his)
+			__Usual cTmst = Glob.oShellOkno.ZaPoplatnikaOkna(oOkno, () =>	// the new row is the list's payer's, whom the register may have left since the list opened
+			{
+				Glob.oShellOkno.ZistiIdentUdaje(Glob.G_INDKS[0]);
+				return Z04_Pribevex.Functions.InsRiadok((int)UTILDZN.Functions.SelectValueNumeric(Glob.G_FORMAT[0], "max(rodcis1)", "rodcis=" + AsString(Val(AsString(Glob.G_RODCIS)))) + 1);
+			});
 			if (Empty(cTmst))
 			{
 				return Glob.oShellOkno.Rollback();

@@ -105,14 +105,8 @@ namespace Z04_Pribevex
 
 		/// <summary>Hľadanie > Index and Filter of a fee list (or of its edit form), oZoznam the list: fOtvor (F_OpenPoplatokOkno) opens it again over the
 		/// rows of the payer it was opened for, whom the register may have left since; the register's payer the current one again after.</summary>
-		public static __Usual OtvorZnovu(object oZoznam, __Usual lBrowse, Func<__Usual[], __Usual> fOtvor)
-		{
-			__Usual nRodcisRegistra = G.G_RODCIS;
-			G.G_RODCIS = G.oShellOkno.PoplatnikOkna((Window)oZoznam);
-			__Usual oOkno = fOtvor(new __Usual[] { __Usual._NIL, __Usual._NIL, true, __Usual._NIL, lBrowse });
-			G.G_RODCIS = nRodcisRegistra;
-			return oOkno;
-		}
+		public static __Usual OtvorZnovu(object oZoznam, __Usual lBrowse, Func<__Usual[], __Usual> fOtvor) =>
+			G.oShellOkno.ZaPoplatnikaOkna((Window)oZoznam, () => fOtvor(new __Usual[] { __Usual._NIL, __Usual._NIL, true, __Usual._NIL, lBrowse }));
 
 		public static __Usual JPD24() => OtvorFormat("JPD24", F_OpenPoplatokOkno);
 		public static __Usual JPD27() => OtvorFormat("JPD27", F_OpenPoplatokOkno);

@@ -214,11 +214,11 @@ public partial class W_Ubyt : DataWindow
 	/// <summary>A blank row of the current payer (the next rodcis1), journaled; the list shows it and its edit form opens.</summary>
 	public virtual __Usual Rôzne_Nová_veta(params __Usual[] x)
 	{
-		__Usual nRodcisRegistra = G.G_RODCIS;
-		G.G_RODCIS = G.oShellOkno.PoplatnikOkna(this);	// the new row is the list's payer's, whom the register may have left since the list opened
-		Send(Owner, "ZistiIdentUdaje", G.KsPoplatku("UBYTKAP"));	// its own fee's code (a fee window opened after the list made another the one shown)
-		__Usual cTmst = Accommodation.Functions.InsUbyt((int)UTILDZN.Functions.SelectValueNumeric(G.G_FORMAT[0], "max(rodcis1)", "rodcis=" + AllTrim(Str(G.G_RODCIS))) + 1);
-		G.G_RODCIS = nRodcisRegistra;	// the register's payer the current one again (Užívateľ 7 and the lists opened next are his)
+		__Usual cTmst = G.oShellOkno.ZaPoplatnikaOkna(this, () =>	// the new row is the list's payer's, whom the register may have left since the list opened
+		{
+			Send(Owner, "ZistiIdentUdaje", G.KsPoplatku("UBYTKAP"));	// its own fee's code (a fee window opened after the list made another the one shown)
+			return Accommodation.Functions.InsUbyt((int)UTILDZN.Functions.SelectValueNumeric(G.G_FORMAT[0], "max(rodcis1)", "rodcis=" + AllTrim(Str(G.G_RODCIS))) + 1);
+		});
 		if (Empty(cTmst))
 		{
 			return Send(Owner, "Rollback");
