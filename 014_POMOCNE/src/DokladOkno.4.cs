@@ -10,7 +10,8 @@ public partial class DokladOkno : VO.DataWindow
 	/// Assigns a taxpayer to the current document, but only when the document still carries the
 	/// placeholder variable symbol and the session is not read-only.
 	/// </summary>
-	public virtual XSharp.__Usual Užívateľ__1(params XSharp.__Usual[] x)
+	public virtual XSharp.__Usual Užívateľ__1(params XSharp.__Usual[] x) => oShellOkno.ZaPoplatnikaOkna(oAktBrowser as VO.Window ?? this, PriradPoplatnikovi);	// it makes the VS typed the current payer; the register's payer is the current one again after
+	private XSharp.__Usual PriradPoplatnikovi()
 	{
 		string _cSql = "", _tmst = "", _cpriezvisko = "", _cprav = "";
 		bool _lOK;

@@ -14,7 +14,8 @@ public partial class DokladOkno : DataWindow
     /// Returns NIL in every path.
     /// </summary>
     [XSharp.Internal.ClipperCallingConvention(new string[] { })]
-    public virtual __Usual Užívateľ__2(params __Usual[] args)
+    public virtual __Usual Užívateľ__2(params __Usual[] args) => G.oShellOkno.ZaPoplatnikaOkna(oAktBrowser as VO.Window ?? this, ZaslanieDoPosty);	// it makes the documents' payers the current one; the register's payer is the current one again after
+    private __Usual ZaslanieDoPosty()
     {
         const int ButtonYesNoQuestion = 36;
         const int BoxReplyYes = 6;

@@ -3,7 +3,8 @@ using XSharp;
 public partial class DovPredpis : VO.DataWindow
 {
     [XSharp.Internal.ClipperCallingConvention(new string[] { })]
-    public virtual __Usual Užívateľ__5(params __Usual[] x)
+    public virtual __Usual Užívateľ__5(params __Usual[] x) => Global.Functions.oShellOkno.ZaPoplatnikaOkna(oAktBrowser as VO.Window ?? this, ZrusParovanieSPokutou);	// the list's payer's rows, whom the register may have left since the list opened
+    private __Usual ZrusParovanieSPokutou()
     {
         __Usual tmst = XSharp.RT.Functions.__InternalSend(Server, "FIELDGET", new __Usual[] { FormFieldSymbols._tmst });
         string stmt = "";

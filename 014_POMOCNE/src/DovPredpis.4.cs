@@ -10,7 +10,8 @@ using System.Windows.Forms;
 public partial class DovPredpis : VO.DataWindow
 {
 	[XSharp.Internal.ClipperCallingConvention(new string[] { })]
-	public virtual __Usual Užívateľ__8(params __Usual[] x)
+	public virtual __Usual Užívateľ__8(params __Usual[] x) => Global.Functions.oShellOkno.ZaPoplatnikaOkna(oAktBrowser as VO.Window ?? this, ZrusParovanieSUrokom);	// the list's payer's rows, whom the register may have left since the list opened
+	private __Usual ZrusParovanieSUrokom()
 	{
 		__Usual cUzivatel = XSharp.RT.Functions.__InternalSend(Server, "FIELDGET", new __Usual[] { FormFieldSymbols._tmst });
 		string cKSPOPL, cMsgTxt;

@@ -15,7 +15,8 @@ public partial class DovPredpis : VO.DataWindow
     }
 
     [ClipperCallingConvention(new string[] { })]
-    public virtual __Usual Užívateľ__9(params __Usual[] args)
+    public virtual __Usual Užívateľ__9(params __Usual[] args) => Global.Functions.oShellOkno.ZaPoplatnikaOkna(oAktBrowser as VO.Window ?? this, ParujPreplatokSNedoplatkom);	// the list's payer's rows, whom the register may have left since the list opened
+    private __Usual ParujPreplatokSNedoplatkom()
     {
         // VS stays the register's own code and filters the arrear lookup; KS may be replaced by a
         // division-specific code when fees and taxes are booked.

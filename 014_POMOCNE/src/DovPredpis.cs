@@ -240,7 +240,8 @@ public partial class DovPredpis : VO.DataWindow
         return this;
     }
 
-    public virtual __Usual Užívateľ__10(params __Usual[] args)
+    public virtual __Usual Užívateľ__10(params __Usual[] args) => Global.Functions.oShellOkno.ZaPoplatnikaOkna(oAktBrowser as VO.Window ?? this, ZrusParovanieSNedoplatkom);	// the list's payer's rows, whom the register may have left since the list opened
+    private __Usual ZrusParovanieSNedoplatkom()
     {
         __Usual tmst = RT.__InternalSend(Server, "FIELDGET", new __Usual[] { FormFieldSymbols._tmst });
         string sql = "";

@@ -1511,7 +1511,8 @@ public partial class NedoplOkno_nv : DataWindow
 	/// deleting it from nv_nedopl in one transaction. Only from year 2014, not in read-only mode,
 	/// and only when both the storno date and reason are filled.
 	/// </summary>
-	public virtual __Usual Užívateľ__11(params __Usual[] x)
+	public virtual __Usual Užívateľ__11(params __Usual[] x) => oShellOkno.ZaPoplatnikaOkna(oAktBrowser as VO.Window ?? this, PreradMedziVymozitelne);	// the list's payer's rows, whom the register may have left since the list opened
+	private __Usual PreradMedziVymozitelne()
 	{
 		__Usual pTmst = Send(Server, "FIELDGET", FormFieldSymbols._tmst);
 		string cVyroc = "";

@@ -287,7 +287,8 @@ public partial class PaymentsWindow : DataWindow
     /// Offers automatic pairing for two particular configurations and a single batch tax pairing
     /// for all others.
     /// </summary>
-    public virtual __Usual Užívateľ__10(params __Usual[] x)
+    public virtual __Usual Užívateľ__10(params __Usual[] x) => oShellOkno.ZaPoplatnikaOkna(oAktBrowser as VO.Window ?? this, HromadneParovanieDane);	// the list's payer's rows, whom the register may have left since the list opened
+    private __Usual HromadneParovanieDane()
     {
         __Usual iRecno;
         string cMessage;

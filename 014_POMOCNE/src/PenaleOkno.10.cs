@@ -48,7 +48,7 @@ public partial class PenaleOkno : VO.DataWindow
 
 		// The message is built up front because both failure branches append the same text to
 		// P_BUF.
-		pom1 = "VS:" + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(G_RODCIS)) + "/" + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(G_RODCIS)) + " Chyba pri čítaní sumy poplatku, povolený je iba manuálny výpočet sankčného úroku" + "\r\n";
+		pom1 = "VS:" + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(oDCRODCIS.Value)) + "/" + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(oDCpov_rodcis.Value)) + " Chyba pri čítaní sumy poplatku, povolený je iba manuálny výpočet sankčného úroku" + "\r\n";
 
 		citajspl = (string)("select * from " + G_FORMAT[0] + " where rodcis=" + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(oDCRODCIS.Value)));
 		citajspl += " and rodcis1=" + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(oDCpov_rodcis.Value));
