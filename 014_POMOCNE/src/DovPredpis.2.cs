@@ -22,7 +22,7 @@ public partial class DovPredpis : VO.DataWindow
     /// Clears the overpayment link on the current additional charge, then refreshes the owner's
     /// views and reopens this form on the same record.
     /// </summary>
-    public virtual __Usual Užívateľ__2(params __Usual[] args)
+    public virtual __Usual Užívateľ__2(params __Usual[] args) => Global.Functions.oShellOkno.ZaPoplatnikaOkna(oAktBrowser as VO.Window, () =>
     {
         string by;
         string kluc;
@@ -72,5 +72,5 @@ public partial class DovPredpis : VO.DataWindow
         // Uses the tmst read before the update to reopen on the same row.
         POMOCNE.Functions.SP4_ReOpenPomSQL(__Usual._NIL, tmst, __Usual._NIL, __Usual._NIL, new __Usual((object)this));
         return __Usual._NIL;
-    }
+    });
 }

@@ -235,7 +235,7 @@ public partial class DovPredpis : VO.DataWindow
             return __Usual._NIL;
         }
 
-        POMOCNE.Functions.ParovaniePreplatkuSDanou(new __Usual[] { "dovpredpis", remainder, default(__Float), rodcis2, tmst });
+        POMOCNE.Functions.ParovaniePreplatkuSDanou(new __Usual[] { "dovpredpis", remainder, default(__Float), rodcis2, tmst, new __Usual(oAktBrowser) });
         POMOCNE.Functions.SP4_ReOpenPomSQL(new __Usual[] { __Usual._NIL, tmst, __Usual._NIL, __Usual._NIL, this });
         return this;
     }

@@ -131,13 +131,13 @@ public partial class NedoplOkno : DataWindow
             }
         }
         // nPom is passed at its default value.
-        POMOCNE.Functions.ParovaniePreplatkuSDanou("nedopl", dNed, nPom, cRodC, cTMPavo);
+        POMOCNE.Functions.ParovaniePreplatkuSDanou("nedopl", dNed, nPom, cRodC, cTMPavo, new __Usual(oAktBrowser));
         POMOCNE.Functions.SP4_ReOpenPomSQL(__Usual._NIL, cTMP, __Usual._NIL, __Usual._NIL, new __Usual(this));
         return new __Usual(this);
     }
 
     [ClipperCallingConvention(new string[] { })]
-    public virtual __Usual Užívateľ__10(params __Usual[] x)
+    public virtual __Usual Užívateľ__10(params __Usual[] x) => oShellOkno.ZaPoplatnikaOkna(oAktBrowser as VO.Window, () =>
     {
         __Usual cidparuj = Send(Server, "FIELDGET", FormFieldSymbols._tmst);
         string cUpd = "";
@@ -179,7 +179,7 @@ public partial class NedoplOkno : DataWindow
                 return __Usual._NIL;
             }
         }
-    }
+    });
 
     [ClipperCallingConvention(new string[] { })]
     public virtual __Usual Užívateľ__11(params __Usual[] x)

@@ -9,7 +9,7 @@ public partial class NedoplOkno : VO.DataWindow
 	/// confirmation, clears the pairing, then refreshes the owner's views.
 	/// </summary>
 	[XSharp.Internal.ClipperCallingConvention(new string[] { })]
-	public virtual XSharp.__Usual Užívateľ__2(params XSharp.__Usual[] x)
+	public virtual XSharp.__Usual Užívateľ__2(params XSharp.__Usual[] x) => Global.Functions.oShellOkno.ZaPoplatnikaOkna(oAktBrowser as VO.Window, () =>
 	{
 		XSharp.__Usual uTmst = XSharp.RT.Functions.Send(Server, "FIELDGET", FormFieldSymbols._tmst);
 		string cSQL = "";
@@ -73,5 +73,5 @@ public partial class NedoplOkno : VO.DataWindow
 		POMOCNE.Functions.SP4_ReOpenPomSQL(XSharp.__Usual._NIL, uTmst, XSharp.__Usual._NIL, XSharp.__Usual._NIL, new XSharp.__Usual((object)this));
 
 		return XSharp.__Usual._NIL;
-	}
+	});
 }

@@ -12,7 +12,7 @@ public partial class NedoplOkno : VO.DataWindow
    /// succeed.
    /// </summary>
    [ClipperCallingConventionAttribute(new string[] { })]
-	public virtual __Usual Užívateľ__5(params __Usual[] x) {
+	public virtual __Usual Užívateľ__5(params __Usual[] x) => Global.Functions.oShellOkno.ZaPoplatnikaOkna(oAktBrowser as VO.Window, () => {
 		string ccIDParuj ;
 		string ccTMST;
 		string cCmd;
@@ -51,7 +51,7 @@ public partial class NedoplOkno : VO.DataWindow
 		DialogUtils.Functions.SetTrigger((__Usual)true);
 		POMOCNE.Functions.SP4_ReOpenPomSQL(__Usual._NIL, (__Usual)ccIDParuj, __Usual._NIL, __Usual._NIL, new __Usual((object)this));
 		return __Usual._NIL;
-   }
+   });
 
 	/// <summary>
 	/// Doubles single quotes so the value stays one SQL string literal; null becomes an empty

@@ -8,7 +8,7 @@ using VO;
 public partial class NedoplOkno : VO.DataWindow
 {
     [XSharp.Internal.ClipperCallingConvention(new string[] { })]
-    public virtual __Usual Užívateľ__7(params __Usual[] x)
+    public virtual __Usual Užívateľ__7(params __Usual[] x) => oShellOkno.ZaPoplatnikaOkna(oAktBrowser as VO.Window, () =>
     {
         const int BoxYesNoQuestion = 36;
         const int AnswerYes = 6;
@@ -196,7 +196,7 @@ public partial class NedoplOkno : VO.DataWindow
         POMOCNE.Functions.SP4_ReOpenPomSQL(__Usual._NIL, cPrik, __Usual._NIL, __Usual._NIL, new __Usual(this));
 
         return __Usual._NIL;
-    }
+    });
 
     private static string DoplnInsert(string cKluc)
     {

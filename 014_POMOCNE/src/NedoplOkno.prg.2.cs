@@ -14,7 +14,7 @@ using static XSharp.VO.Functions;
 public partial class NedoplOkno : VO.DataWindow
 {
 	[XSharp.Internal.ClipperCallingConvention(new string[] { })]
-	public virtual __Usual Užívateľ__4([System.Runtime.CompilerServices.CompilerGenerated]params __Usual[] x)
+	public virtual __Usual Užívateľ__4([System.Runtime.CompilerServices.CompilerGenerated]params __Usual[] x) => Global.Functions.oShellOkno.ZaPoplatnikaOkna(oAktBrowser as VO.Window, () =>
 	{
 		__Float nPriepocitat = default(__Float);
 		object oUlozUpd;
@@ -220,7 +220,7 @@ public partial class NedoplOkno : VO.DataWindow
 
 		POMOCNE.Functions.SP4_ReOpenPomSQL(__Usual._NIL, cKsdatum_pl, __Usual._NIL, __Usual._NIL, this);
 		return __Usual._NIL;
-	}
+	});
 
 	private static string EscapeSql(string cText)
 	{

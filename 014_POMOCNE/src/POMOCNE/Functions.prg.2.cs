@@ -12,11 +12,13 @@ namespace POMOCNE
 	public static partial class Functions
 	{
 		/// <summary>
-		/// Clipper calling convention: callers may pass fewer than five arguments, and missing ones
+		/// Clipper calling convention: callers may pass fewer than six arguments, and missing ones
 		/// read as NIL; the third argument is written back to the caller in the finally block.
+		/// The pairing is of the payer the list oZoznam (the command's) was opened for, whom the
+		/// register may have left since; the register's payer is the current one again after it.
 		/// </summary>
-		[ClipperCallingConvention(new String[] { "pdruh", "lpredpis", "lpreplatok", "prodcis2", "TimeStamp" })]
-		public static __Usual ParovaniePreplatkuSDanou(params __Usual[] x)
+		[ClipperCallingConvention(new String[] { "pdruh", "lpredpis", "lpreplatok", "prodcis2", "TimeStamp", "oZoznam" })]
+		public static __Usual ParovaniePreplatkuSDanou(params __Usual[] x) => oShellOkno.ZaPoplatnikaOkna(x != null && x.Length > 5 ? __Usual.ToObject(x[5]) as Window : null, () =>
 		{
 			int argCount = x == null ? 0 : x.Length;
 			var pdruh = argCount < 1 ? __Usual._NIL : x[0];
@@ -197,6 +199,6 @@ namespace POMOCNE
 				}
 			}
 			return __Usual._NIL;
-		}
+		});
 	}
 }

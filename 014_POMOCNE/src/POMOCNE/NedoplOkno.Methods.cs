@@ -12,7 +12,7 @@ using USual = XSharp.__Usual;
 		/// Rrušenie párovania s preplatok so sančným úrokm
 		/// </summary>
 		[ClipperCallingConvention]
-		virtual public USual Užívateľ__8(params USual[] x) // Rušenie párovania
+		virtual public USual Užívateľ__8(params USual[] x) => Global.Functions.oShellOkno.ZaPoplatnikaOkna(oAktBrowser as VO.Window, () => // Rušenie párovania
 		{
 			// The current row's _tmst serves both as the IDparuj key of the pairing payment and as
 			// the tmst key of the arrears entry.
@@ -51,5 +51,5 @@ using USual = XSharp.__Usual;
 				POMOCNE.Functions.SP4_ReOpenPomSQL(USual._NIL, idUhrada, USual._NIL, USual._NIL, this);
 			}
 			return USual._NIL;
-		}
+		});
 	}

@@ -10,7 +10,7 @@ using VO;
         private const int ReplyYes = 6;
         private const string PairingText = "Párovanie preplatku s úrokom";
 
-        public virtual __Usual Užívateľ__9(params __Usual[] x)
+        public virtual __Usual Užívateľ__9(params __Usual[] x) => Global.Functions.oShellOkno.ZaPoplatnikaOkna(oAktBrowser as VO.Window, () =>
         {
             string ks = (string)Global.Functions.G_INDKS[0];
             __Float nedoplatok = (__Float)GetField(FormFieldSymbols._nedopl);
@@ -164,7 +164,7 @@ using VO;
             // The record set is reopened on the same tmst so the window shows the refreshed row.
             POMOCNE.Functions.SP4_ReOpenPomSQL(__Usual._NIL, tmst, __Usual._NIL, __Usual._NIL, new __Usual((object)this));
             return __Usual._NIL;
-        }
+        });
 
         private __Usual GetField(__Symbol field)
         {

@@ -1,0 +1,117 @@
+using System;
+using System.Linq;
+using VO;
+using XSharp;
+using Xunit;
+using G = Global.Functions;
+using U = UTILDZN.Functions;
+
+// Part 014: the pairing commands (Užívateľ) of the arrears (Pomocné > Pom nedopl) and extra-assessment (Pom dovpredpis) lists of payer 61501,
+// clicked back after payer 61502 was chosen in the register (issue 53 item 1): they pair and recount 61501's rows, write his number, leave
+// 61502's rows as they were, and 61502 is the register's payer again after.
+[Collection("Part014")]
+public class Part014NedoplTests : IDisposable
+{
+	private const string ARREAR = "insert into nedopl (tmst, rodcis, rodcis1, ks, prav, priezvisko, popis, druh, rok, a_rok, datpar, pozn, ulava, sumaexekucie, uhrady, preplatok, rodcis2, zvysok, nedopl, datstorno, dovod) values ('01.01.2026  10:15:1{0}.615', 6150{0}, 1, '31', '.F.', 'Platca615', 'Nedoplatok dane/poplatku', '6', '2025', '2026', '', '', 0, 0, 0, 0, 0, -20, -20, '', '')";
+	private const string ASSESSMENT = "insert into dovpredpis (tmst, rodcis, rodcis1, ks, prav, priezvisko, popis, rok, a_rok, uhrady, zvysok, preplatok, rodcis2, ulava, povdovpredpis, dovpredpis) values ('01.01.2026  10:15:2{0}.615', 6150{0}, 1, '31', '.F.', 'Platca615', 'Dovyrubený predpis', '2026', '2026', 0, 0, 0, '0', 0, -20, -20)";
+	private Window oRegister;
+
+	public Part014NedoplTests()
+	{
+		Part014Tests.NastavPsa();
+		TextBox.Answer = t => 6;
+		Vymaz();
+		foreach (int n in new[] { 1, 2 })	// each payer's overpayment of 20 and his fee (30, 40), fine, penalty and interest of 20
+		{
+			User.Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (6150" + n + ", 'Platca615" + n + "', 'Ján', '.F.', 'Hlavná 1', 'Obec')");
+			User.Sql(string.Format(ARREAR, n));
+			User.Sql(string.Format(ASSESSMENT, n));
+			User.Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, ks, p_dan, uhrp_dan, zvysp_dan) values ('01.01.2026  10:15:3" + n + ".615', 6150" + n + ", 1, 'Platca615', '31', " + (20 + 10 * n) + ", 0, " + (20 + 10 * n) + ")");
+			User.Sql("insert into pokuty (tmst, rodcis, rodcis1, ks, prav, priezvisko, pokuta, zvysok, rok, a_rok) values ('01.01.2026  10:15:4" + n + ".615', 6150" + n + ", 1, '31', '.F.', 'Platca615', 20, 20, '2026', '2026')");
+			User.Sql("insert into penale (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, a_rok, rok, datprep, sumapen, ulava, uhrady, zvysok, povpenale) values ('01.01.2026  10:15:5" + n + ".615', 6150" + n + ", 1, 1, '31', '.F.', 'Platca615', '2026', '2026', '30.11.2026', 20, 0, 0, 20, 20)");
+			User.Sql("insert into urok (tmst, rodcis, rodcis1, ks, prav, priezvisko, urokcelkom, urokzvysok, rok, a_rok) values ('01.01.2026  10:15:6" + n + ".615', 6150" + n + ", 1, '31', '.F.', 'Platca615', 20, 20, '2026', '2026')");
+		}
+	}
+
+	public void Dispose()
+	{
+		oRegister?.EndWindow();
+		User.CloseWindows();
+		Vymaz();
+		TextBox.Answer = null; DialogWindow.ShowHook = null;
+	}
+
+	private static void Vymaz()
+	{
+		foreach (string t in new[] { "evidpopl", "nedopl", "dovpredpis", "pes2026", "pokuty", "penale", "urok", "uhrady", "zurnal" })
+		{
+			User.Sql("delete from " + t + " where rodcis between 61500 and 61599");
+		}
+	}
+
+	private static string Hodnota(string cTab, string cStlpce, string cPodm) => XSharp.RT.Functions.AsString(U.SelectValueString(cTab, cStlpce, cPodm));
+
+	/// <summary>Payer 61501's list (Pomocné > cMenu), clicked back after 61502 was chosen in the register.</summary>
+	private Window ZoznamPrveho(string cMenu)
+	{
+		User.Shell.Show();	// the windows open inside it, the one clicked comes to the front
+		oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");
+		User.Type(oRegister, "PriezvHladaj", "Platca6151");
+		User.Menu(User.Shell, "Pomocné", cMenu);
+		var oZoznam = User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<Window>().Last(w => w is NedoplOkno || w is DovPredpis);
+		oRegister.__Form.Activate();
+		User.Type(oRegister, "PriezvHladaj", "Platca6152");
+		oZoznam.__Form.Activate();
+		return oZoznam;
+	}
+
+	/// <summary>Chooses Užívateľ > cPolozka in the window, typing the values into the dialogs it opens in turn and choosing OK.</summary>
+	private static void Uzivatel(Window oOkno, string cPolozka, params string[] aHodnoty)
+	{
+		int i = 0;
+		DialogWindow.ShowHook = d =>
+		{
+			if (i >= aHodnoty.Length || !(d is Dialog1)) return;
+			User.Type(d, "HODNOTA", aHodnoty[i++]);
+			User.Press(d, "PBOK");
+		};
+		User.Menu(oOkno, "Užívateľ", cPolozka);
+		DialogWindow.ShowHook = null;
+	}
+
+	/// <summary>Užívateľ 1 (of the arrear list, of the extra assessment's edit form) pairs 61501's overpayment with his fee 1 (30, not 61502's 40)
+	/// and recounts his fee (20 paid); Užívateľ 2 undoes it and recounts it again.</summary>
+	[Theory]
+	[InlineData("Pom nedopl", "nedopl", false)]
+	[InlineData("Pom dovpredpis", "dovpredpis", true)]
+	public void Uzivatel1_2_InTheListOfAPayerTheRegisterLeft_PairTheListPayersOverpaymentWithHisFee(string cMenu, string cTab, bool lOprava)
+	{
+		var oZoznam = ZoznamPrveho(cMenu);
+		Uzivatel(lOprava ? User.Menu(oZoznam, "Rôzne", "Oprava") : oZoznam, "1", "-20", "1");
+		Assert.Equal("-20.00/1|20.00/10.00|0.00/40.00", Hodnota(cTab, "preplatok||'/'||rodcis2", "rodcis=61501") + "|" + Hodnota("pes2026", "uhrp_dan||'/'||zvysp_dan", "rodcis=61501")
+			+ "|" + Hodnota("pes2026", "uhrp_dan||'/'||zvysp_dan", "rodcis=61502"));
+		Assert.Equal(61502, (int)G.G_RODCIS);
+		Uzivatel(oZoznam, "2");
+		Assert.Equal("0.00/0|0.00/30.00", Hodnota(cTab, "preplatok||'/'||rodcis2", "rodcis=61501") + "|" + Hodnota("pes2026", "uhrp_dan||'/'||zvysp_dan", "rodcis=61501"));
+		Assert.Equal(61502, (int)G.G_RODCIS);
+	}
+
+	/// <summary>The pairing of 61501's overpayment with his fine (4), penalty (7) or interest (9), chosen in the arrear's edit form, writes its
+	/// two payments under his number, and its undo (5, 8, 10) chosen in the list deletes them; 61502 gets no payment.</summary>
+	[Theory]
+	[InlineData("4", "5")]
+	[InlineData("7", "8")]
+	[InlineData("9", "Zrušenie párovania preplatku s úrokom")]	// the list names its 9 and 10
+	public void PairingWithFinePenaltyInterest_InTheListOfAPayerTheRegisterLeft_IsTheListPayers(string cParovanie, string cZrusenie)
+	{
+		var oZoznam = ZoznamPrveho("Pom nedopl");
+		var oOprava = User.Menu(oZoznam, "Rôzne", "Oprava");
+		Uzivatel(oOprava, cParovanie, "1");
+		oOprava.EndWindow();
+		Assert.Equal("2|0", Hodnota("uhrady", "count(*)", "rodcis=61501 and idparuj='01.01.2026  10:15:11.615'") + "|" + Hodnota("uhrady", "count(*)", "rodcis=61502"));
+		Assert.Equal(61502, (int)G.G_RODCIS);
+		Uzivatel(oZoznam, cZrusenie);
+		Assert.Equal("0|", Hodnota("uhrady", "count(*)", "rodcis=61501") + "|" + Hodnota("nedopl", "trim(datpar)", "rodcis=61501"));
+		Assert.Equal(61502, (int)G.G_RODCIS);
+	}
+}
