@@ -15,6 +15,8 @@ public class Part014RegisterLeftTests : IDisposable
 	private const string ARREAR = "insert into nedopl (tmst, rodcis, rodcis1, ks, prav, priezvisko, popis, druh, rok, a_rok, datpar, pozn, ulava, sumaexekucie, uhrady, preplatok, rodcis2, zvysok, nedopl, datstorno, dovod) values ('01.01.2026  10:00:01.615', 61501, 2, '31', '.F.', 'Prvy615', 'Nedoplatok dane/poplatku', '6', '2025', '2026', '', '', 0, 0, 0, 0, 0, 40, 40, ";
 	private const string PAYMENT = "insert into uhrady (id, rodcis, rodcis1, ks, kspopl, druh, okruh, dd, stav, idbadc, suma, datuhr, popis, a_rok) values ('01.01.2026  10:00:02.615', 61501, 0, '31', '31', ' ', 'DA', 'DaP', 'E    ', '', 25, '20.03.2026', 'Platba 615', '2026')";
 	private const string DOCUMENT = "insert into doklady (tmst, rodcis, rodcis1, rodcis2, ks, prav, priezvisko, a_rok, datum, cisdokl, sumadokl, sumazost, druhdokl, popis) values ('01.03.2026  10:00:00.615', 61501, 1, 0, '31', '.F.', 'Prvy615', '2026', '01.03.2026', 'Neznamy615', 40, 40, 'Rozhodnutie', 'pes')";
+	private const string OVERPAYMENT = "insert into dovpredpis (tmst, rodcis, rodcis1, ks, prav, priezvisko, popis, rok, a_rok, uhrady, zvysok, preplatok, rodcis2, ulava, povdovpredpis, dovpredpis) values ('01.01.2026  10:00:05.615', 61501, 1, '31', '.F.', 'Prvy615', 'Dovyrubený predpis', '2026', '2026', 0, 0, 0, '0', 0, -50, -50)";
+	private const string PENALTY = "insert into penale (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, a_rok, rok, datprep, sumapen, ulava, uhrady, zvysok, povpenale) values ('01.01.2026  10:00:05.615', 61501, 1, 3, '31', '.F.', 'Prvy615', '2026', '2026', '30.11.2026', 10, 0, 0, 10, 10)";
 	private string cSprava = "";
 	private Window oRegister;
 
@@ -40,6 +42,7 @@ public class Part014RegisterLeftTests : IDisposable
 	{
 		User.Sql("delete from evidpopl where rodcis=99999 and priezvisko='Neznamy615'");
 		User.Sql("delete from doklady where rodcis=99999 and cisdokl='Neznamy615'");
+		User.Sql("delete from uhrady where rodcis=99999 and popis='Neznamy615'");
 		foreach (string t in new[] { "evidpopl", "eskratka", "doklady", "nedopl", "nv_nedopl", "dovpredpis", "penale", "uhrady", "zurnal", "pes2026" })
 		{
 			User.Sql("delete from " + t + " where rodcis between 61500 and 61599");
@@ -77,7 +80,7 @@ public class Part014RegisterLeftTests : IDisposable
 	[Fact]
 	public void DovPredpis_Uzivatel9_AndItsUndo_AreTheListPayers()
 	{
-		User.Sql("insert into dovpredpis (tmst, rodcis, rodcis1, ks, prav, priezvisko, popis, rok, a_rok, uhrady, zvysok, preplatok, rodcis2, ulava, povdovpredpis, dovpredpis) values ('01.01.2026  10:00:05.615', 61501, 1, '31', '.F.', 'Prvy615', 'Dovyrubený predpis', '2026', '2026', 0, 0, 0, '0', 0, -50, -50)");
+		User.Sql(OVERPAYMENT);
 		User.Sql(ARREAR + "'', '')");
 		User.Sql(ARREAR.Replace("61501, 2", "61502, 1").Replace("01.615", "03.615") + "'', '')");
 		var oZoznam = Zoznam<DovPredpis>("Pom dovpredpis");
@@ -105,7 +108,7 @@ public class Part014RegisterLeftTests : IDisposable
 	[Fact]
 	public void Penale_EditForm_WarningNamesTheRowsVS()
 	{
-		User.Sql("insert into penale (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, a_rok, rok, datprep, sumapen, ulava, uhrady, zvysok, povpenale) values ('01.01.2026  10:00:05.615', 61501, 1, 3, '31', '.F.', 'Prvy615', '2026', '2026', '30.11.2026', 10, 0, 0, 10, 10)");
+		User.Sql(PENALTY);
 		var oZoznam = Zoznam<PenaleOkno>("Pom penale");
 		cSprava = "";
 		User.Menu(oZoznam, "Rôzne", "Oprava");
@@ -143,6 +146,31 @@ public class Part014RegisterLeftTests : IDisposable
 		Odpovedaj("61501");
 		User.Menu(Zoznam<DokladOkno>("Pom doklady", "Neznamy615"), "Užívateľ", "1");
 		Assert.Equal("61501|Prvy615", Hodnota("doklady", "rodcis||'|'||trim(priezvisko)", "tmst='01.03.2026  10:00:00.615'"));
+		Assert.Equal(61502, (int)G.G_RODCIS);
+	}
+
+	/// <summary>Užívateľ 7 pairs 61501's overpayment with his penalty interest 1 (61502 has one of that number too): the payments are 61501's.</summary>
+	[Fact]
+	public void DovPredpis_Uzivatel7_PairsWithTheListPayersPenalty()
+	{
+		User.Sql(OVERPAYMENT);
+		User.Sql(PENALTY);
+		User.Sql(PENALTY.Replace("61501, 1", "61502, 1").Replace("05.615", "06.615"));
+		var oZoznam = Zoznam<DovPredpis>("Pom dovpredpis");
+		Odpovedaj("1");
+		User.Menu(oZoznam, "Užívateľ", "7");
+		Assert.Equal("61501:-10.00 61501:10.00", Hodnota("uhrady", "string_agg(rodcis||':'||suma, ' ' order by suma)", "rodcis between 61501 and 61502"));
+		Assert.Equal(61502, (int)G.G_RODCIS);
+	}
+
+	/// <summary>Užívateľ 1 of 99999's payments list moves his payment to the VS typed (61501) and gives the register's payer back.</summary>
+	[Fact]
+	public void Uhrady_Uzivatel1_MovesTheUnknownPayersPayment_TheRegistersPayerStaysCurrent()
+	{
+		User.Sql(PAYMENT.Replace("61501, 0", "99999, 0").Replace("Platba 615", "Neznamy615"));
+		Odpovedaj("61501");
+		User.Menu(Zoznam<PaymentsWindow>("Pom uhrady", "Neznamy615"), "Užívateľ", "1");
+		Assert.Equal("61501", Hodnota("uhrady", "rodcis", "id='01.01.2026  10:00:02.615'"));
 		Assert.Equal(61502, (int)G.G_RODCIS);
 	}
 }

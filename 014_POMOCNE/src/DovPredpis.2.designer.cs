@@ -8,7 +8,8 @@ public partial class DovPredpis : VO.DataWindow
 	private const int BUTTONYESNO = 4;
 	private const int ICONQUESTIONMARK = 32;
 
-	public virtual __Usual Užívateľ__7(params __Usual[] x)
+	public virtual __Usual Užívateľ__7(params __Usual[] x) => G.oShellOkno.ZaPoplatnikaOkna(oAktBrowser as VO.Window ?? this, ParujPreplatokSUrokom);	// the list's payer's rows, whom the register may have left since the list opened
+	private __Usual ParujPreplatokSUrokom()
 	{
 		__Float cm = default(__Float);
 		object oDlg1;

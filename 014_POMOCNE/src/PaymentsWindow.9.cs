@@ -19,7 +19,8 @@ public partial class PaymentsWindow : DataWindow
     /// there, to a variable symbol chosen in a dialog and found in the register. Does nothing in
     /// read-only mode.
     /// </summary>
-    public virtual __Usual Užívateľ__1(params __Usual[] x)
+    public virtual __Usual Užívateľ__1(params __Usual[] x) => oShellOkno.ZaPoplatnikaOkna(oAktBrowser as VO.Window ?? this, PreradUhradu);	// it makes the VS typed the current payer; the register's payer is the current one again after
+    private __Usual PreradUhradu()
     {
         string cId = "";
         string cIdBadc = "";
