@@ -38,7 +38,7 @@ public class Part023Tests : IDisposable
 	{
 		foreach (string t in new[] { "byt2026", "pozemky2026", "stavby2026", "bytstapoz2026", "pes2026", "sub_pes2026", "autpred", "sub_autpred", "autnevyh", "zurnal", "evidpopl" })
 		{
-			User.Shell.StmtExec("delete from " + t + " where rodcis in (" + VS + ", " + (VS + 1) + ")");
+			User.Shell.StmtExec("delete from " + t + " where abs(rodcis) in (" + VS + ", " + (VS + 1) + ")");
 		}
 		User.Shell.StmtExec("delete from zoznamautpred where zoznam1='Test023'");
 		User.Shell.Commit();
@@ -594,5 +594,79 @@ public class Part023Tests : IDisposable
 			Assert.Equal(1, Pocet(cTabulka, "rodcis=" + VS + " and rodcis1=1 and " + cPrvy));
 			oZoznam.EndWindow();
 		}
+	}
+
+	/// <summary>Runs f in the list cPolozka of payer VS clicked back after VS+1 was chosen in the register; the register's payer VS+1 is the
+	/// current one again after.</summary>
+	private static void VZoznameKtoryRegisterOpustil(string cMenu, string cPolozka, Action<VO.DataWindow> f)
+	{
+		User.Shell.Show();	// the windows open inside it, the one clicked comes to the front
+		var oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");
+		try
+		{
+			G.G_RODCIS = VS;
+			var oZoznam = (VO.DataWindow)User.Menu(User.Shell, cMenu, cPolozka);
+			oRegister.__Form.Activate();
+			User.Type(oRegister, "PRIEZVHLADAJ", "Test023b");
+			oZoznam.__Form.Activate();
+			f(oZoznam);
+			Assert.Equal(VS + 1, (int)G.G_RODCIS);
+		}
+		finally
+		{
+			User.CloseWindows();
+		}
+	}
+
+	/// <summary>Užívateľ 8 in the machines' list of payer VS that the register has left (VS+1 chosen there has a record 1 too): the goods of
+	/// the row chosen are copied to VS's record 1, none to VS+1's.</summary>
+	[Fact]
+	public void MachineList_Uzivatel8_InTheListOfAPayerTheRegisterLeft_CopiesToThatPayersRecord()
+	{
+		User.Sql("insert into autpred (tmst, rodcis, rodcis1, priezvisko, ks, prav) values ('01.02.2026  10:00:13.023', " + VS + ", 1, 'Test023', '23', '.F.'), "
+			+ "('01.02.2026  10:00:14.023', " + VS + ", 2, 'Test023', '23', '.F.'), ('01.02.2026  10:00:15.023', " + (VS + 1) + ", 1, 'Test023b', '23', '.F.')");
+		User.Sql("insert into zoznamautpred values ('01.02.2026  10:00:16.023', '01.02.2026  10:00:14.023', 'Test023', 'nápoje', '')");
+		VO.DialogWindow.ShowHook = d => { ((Dialog1)d).SetValue("1"); User.Press(d, "PBOK"); };
+		VO.TextBox.Answer = t => 1;
+		VZoznameKtoryRegisterOpustil("Poplatky", "W Autpred2013", oZoznam =>
+		{
+			var oGrid = ((VO.DataBrowser)oZoznam.Browser).Grid;
+			oGrid.CurrentCell = oGrid.Rows[1].Cells[0];	// the user picks the second record
+			User.Menu(oZoznam, "Užívateľ", "8");
+		});
+		Assert.Equal(1, Pocet("zoznamautpred", "tmstaut='01.02.2026  10:00:13.023' and zoznam2='nápoje'"));
+		Assert.Equal(0, Pocet("zoznamautpred", "tmstaut='01.02.2026  10:00:15.023'"));
+	}
+
+	/// <summary>Užívateľ 9 (non-taxable) in the machines' list and Užívateľ 10 (taxable) in the non-prize machines' list of payer VS that the
+	/// register has left: VS's row gets rodcis -VS, VS.</summary>
+	[Theory]
+	[InlineData("W Autpred2013", "autpred", 1, "9", -1)]
+	[InlineData("W AutNevyh", "autnevyh", -1, "10", 1)]
+	public void MachineLists_Uzivatel9And10_InTheListOfAPayerTheRegisterLeft_TurnThatPayersRow(string cPolozka, string cTabulka, int nPred, string cPrikaz, int nPo)
+	{
+		User.Sql("insert into " + cTabulka + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, p_dan) values ('01.02.2026  10:00:17.023', " + nPred * VS + ", 1, 'Test023', '23', '.F.', 12)");
+		VO.TextBox.Answer = t => 6;
+		VZoznameKtoryRegisterOpustil("Poplatky", cPolozka, oZoznam => User.Menu(oZoznam, "Užívateľ", cPrikaz));
+		Assert.Equal(1, Pocet(cTabulka, "tmst='01.02.2026  10:00:17.023' and rodcis=" + nPo * VS));
+	}
+
+	/// <summary>The buildings' btnZobrazViac in the list of payer VS that the register has left (VS+1 has a declaration Z1 too): the sheet
+	/// shows VS's declaration under his VS.</summary>
+	[Fact]
+	public void StavbyOkno_ZobrazViac_InTheListOfAPayerTheRegisterLeft_ShowsThatPayersDeclaration()
+	{
+		User.Sql("insert into stavby2026 (tmst, rodcis, priezvisko, druh, parcela, free1, free2, r15, r19) values ('01.01.2026  10:00:00.007', " + (VS + 1) + ", 'Test023b', 'a) garáž', '9/9', 'Z1', 1, 999, 1)");
+		VZoznameKtoryRegisterOpustil("Daň z nehnuteľností", "StavbyOkno", oStavby =>
+		{
+			User.Menu(oStavby, "Rôzne", "Obraz");
+			VO.DialogWindow oSheet = null;
+			VO.DialogWindow.ShowHook = d => oSheet = d;
+			User.Press(oStavby, "btnZobrazViac");
+			string Pole(string c) => AllTrim(AsString(IVarGet(IVarGet(oSheet, c), "TextValue")));
+			Assert.Equal("100.00", Pole("PubField15"));
+			Assert.Equal("VS:" + VS, Pole("oDCtxtRodcis"));
+			Assert.Equal("Priezvisko:Test023", Pole("oDCtxtPriezvisko"));
+		});
 	}
 }

@@ -34,7 +34,7 @@ public partial class StavbyOkno : ObjektOkno
 	}
 
 	/// <summary>The sheet of rows 15-29 of the declaration (free1) of the current row.</summary>
-	public virtual __Usual btnZobrazViac(params __Usual[] x)
+	public virtual __Usual btnZobrazViac(params __Usual[] x) => TaxForms.Prvky.ZaPoplatnikaZoznamu(this, () =>
 	{
 		// a row without a declaration (no rows 15-29) is only reported, the sheet has nothing to show
 		__Usual lNaplnene = Send(Global.Functions.oShellOkno, "ViacNaplnPUB2015", AllTrim(AsString(FIELDGET(new __Symbol("free1")))), AllTrim(Str(Global.Functions.G_RODCIS)));
@@ -42,5 +42,5 @@ public partial class StavbyOkno : ObjektOkno
 		var oOkno = new ZobrazOkno2015(this, AllTrim(AsString(FIELDGET(new __Symbol("free1")))));
 		oOkno.Show();
 		return oOkno;
-	}
+	});
 }

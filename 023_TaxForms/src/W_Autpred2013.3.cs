@@ -47,7 +47,7 @@ public partial class W_Autpred2013 : DataWindow
 	[ClipperCallingConvention(new string[] { })]
 	public virtual __Usual Užívateľ__10(params __Usual[] args)
 	{
-		ZmenaObjektuNaDanovyPopl();
+		TaxForms.Prvky.ZaPoplatnikaZoznamu(this, () => ZmenaObjektuNaDanovyPopl());
 		return new __Usual(this);
 	}
 
@@ -87,7 +87,7 @@ public partial class W_Autpred2013 : DataWindow
 	}
 
 	[ClipperCallingConvention(new string[] { })]
-	public virtual __Usual Užívateľ__8(params __Usual[] args)
+	public virtual __Usual Užívateľ__8(params __Usual[] args) => TaxForms.Prvky.ZaPoplatnikaZoznamu(this, () =>
 	{
 		SQLSelect oSel1, oSel2;
 		string cSql = "";
@@ -177,12 +177,12 @@ public partial class W_Autpred2013 : DataWindow
 		}
 
 		return __Usual._NIL;
-	}
+	});
 
 	[ClipperCallingConvention(new string[] { })]
 	public virtual __Usual Užívateľ__9(params __Usual[] args)
 	{
-		ZmenaObjektuNaNedanovyPopl();
+		TaxForms.Prvky.ZaPoplatnikaZoznamu(this, () => ZmenaObjektuNaNedanovyPopl());
 		return new __Usual(this);
 	}
 

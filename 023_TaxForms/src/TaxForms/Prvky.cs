@@ -22,13 +22,14 @@ namespace TaxForms
 			return lOk ? cTmst : "";
 		});
 
-		/// <summary>Runs fVloz, the insert of a list's new row, with the payer the list oZoznam was opened for (whom the register may have left
-		/// since) as the current one (G_RODCIS, his name and address); the register's payer is the current one again after.</summary>
+		/// <summary>Runs fVloz, the insert of a list's new row or a command of the list or of its edit form, with the payer the list oZoznam (an
+		/// edit form's: its uExtra) was opened for (whom the register may have left since) as the current one (G_RODCIS, his name and address);
+		/// the register's payer is the current one again after.</summary>
 		internal static __Usual ZaPoplatnikaZoznamu(VO.Window oZoznam, Func<__Usual> fVloz)
 		{
 			try
 			{
-				return Global.Functions.oShellOkno.ZaPoplatnikaOkna(oZoznam, () =>
+				return Global.Functions.oShellOkno.ZaPoplatnikaOkna(__Usual.ToObject(oZoznam.uExtra) as VO.Window ?? oZoznam, () =>
 				{
 					Global.Functions.oShellOkno.ZistiIdentUdaje();
 					return fVloz();
