@@ -238,6 +238,30 @@ public class Part031Tests : IDisposable
 		Assert.True(oOprava.__Form.IsDisposed);
 		Assert.Equal(1, (int)IVarGet(oZoznam.Server, "RecCount"));
 	}
+
+	/// <summary>The edit form's Užívateľ 2, 1, CelkPrepocet and KopiaZaznamu work on its list's rows as from the list: the recount writes the
+	/// fees and the form shows its row's, the copy is the payer's next row and the form goes on to it; OK writes the copy only.</summary>
+	[Fact]
+	public void EditFormsUserCommands_WorkOnTheListsRows_OKWritesTheFormsRow()
+	{
+		User.Sql("insert into ubytkap" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, ubytkap, sadzba, ulava, p_dan) values ('T031U', " + RODCIS + ", 1, 'Penzión', '99', '.F.', 10, 1.5, 2, 0), "
+			+ "('T031V', " + RODCIS + ", 2, 'Penzión', '99', '.F.', 4, 2, 0, 0)");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "UBYTKAP");
+		var oOprava = User.Menu(oZoznam, "Rôzne", "Oprava");
+		VO.DialogWindow.ShowHook = d => Send(d, "Vsetky");
+		User.Menu(oOprava, "Užívateľ", "2");
+		Assert.Equal(2, Pocet("rodcis=" + RODCIS + " and p_dan=0"));
+		User.Menu(oOprava, "Užívateľ", "1");
+		Assert.Equal(2, Pocet("tmst='T031U' and p_dan=13 or tmst='T031V' and p_dan=8"));
+		Assert.Equal(13.0, (double)oOprava.GetControl("p_dan").Value);
+		User.Menu(oOprava, "Užívateľ", "CelkPrepocet");
+		User.Menu(oOprava, "Užívateľ", "KopiaZaznamu");
+		Assert.Equal(3, (int)oOprava.GetControl("rodcis1").Value);
+		User.Type(oOprava, "pozn", "kópia");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal(1, Pocet("rodcis=" + RODCIS + " and rodcis1=3 and p_dan=13 and pozn='kópia'"));
+		Assert.Equal(2, Pocet("rodcis=" + RODCIS + " and rodcis1<3 and coalesce(pozn, '')=''"));
+	}
 }
 
 // Part 033: the social benefits JPD27, JPDFV and social care from the menu: a new row, its form computes and saves.

@@ -710,6 +710,16 @@ public class Part036Tests : IDisposable
 		oOkno.EndWindow();
 	}
 
+	/// <summary>The bio-waste window declares no fields: Rôzne > Obraz stands grey, as Nová veta and Oprava do.</summary>
+	[Fact]
+	public void BioWasteWindow_Obraz_StandsGreyAsNovaVetaAndOprava()
+	{
+		var oOkno = Zoznam("W BioOdpadyWeldeTec");
+		Assert.False(User.MenuItem(oOkno, "Rôzne", "Obraz").Enabled);
+		Assert.False(User.MenuItem(oOkno, "Rôzne", "Nová veta").Enabled || User.MenuItem(oOkno, "Rôzne", "Oprava").Enabled);
+		oOkno.EndWindow();
+	}
+
 	[Fact]
 	public void BeltabexLegalPersonsKind_ChargedByTheDorvelixRule()
 	{

@@ -134,6 +134,7 @@ public class VoWindowTests : IDisposable
 		// the dog tax as the settings start it (other tests open other fees, which set these)
 		User.CloseWindows();
 		G.SQL_BYORDER = G.UnicavoFilter = "";
+		G.EvidStmt = "select rodcis from evidpopl";	// every payer, as the program starts (the register's Právnické osoby left on by an earlier test: no reminder, the window closes)
 		G.G_FORMAT_BEZ_ROK = new[] { "PES" }; G.G_FORMAT = new[] { "PES" + G.G_ROK }; G.G_INDKS = new[] { "31" };
 		G.G_KSPodmienka = G.G_KSPodmienkaHlavny = "ks='31'"; G.G_KSPodmienkaUhrady = "kspopl='31'"; G.G_DBUHRADY = "uhrady";
 		User.Sql("insert into evidpopl (rodcis, priezvisko, prav) values (10031, 'Dlžná010', '.F.')");
@@ -156,7 +157,7 @@ public class VoWindowTests : IDisposable
 		finally
 		{
 			G.GKontrolaSplatnosti = __Usual._NIL;
-			XSharp.RT.Functions.Send(G.oInfoUpomienky, "EndWindow");
+			if (G.oInfoUpomienky != null) XSharp.RT.Functions.Send(G.oInfoUpomienky, "EndWindow");	// a failure before it opened shows, not this
 		}
 	}
 

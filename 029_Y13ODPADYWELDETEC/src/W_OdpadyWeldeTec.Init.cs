@@ -23,7 +23,5 @@ public partial class W_OdpadyWeldeTec : VO.DataWindow
 	/// <summary>No file holds the WeldeTec fee rule: the fee is the one typed (as W_OdpadyPrinomex's), which the bulk recalculation keeps.</summary>
 	public virtual __Usual PrepocetDane(params __Usual[] x) => XSharp.RT.Functions.IVarGet(__Usual.ToObject(Server), "p_dan");
 
-	public virtual __Usual Rôzne_Obraz(params __Usual[] x) => ViewAs(FieldSymbols._formview);
-
 	public virtual __Usual Rôzne_Riadok(params __Usual[] x) => ViewAs(FieldSymbols._browseview);
 }

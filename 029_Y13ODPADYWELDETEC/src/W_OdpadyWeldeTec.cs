@@ -143,11 +143,8 @@ public partial class W_OdpadyWeldeTec : VO.DataWindow
     [XSharp.Internal.ClipperCallingConvention(new string[] { "oMouseEvent" })]
     public override __Usual MouseButtonDoubleClick(params __Usual[] args)
     {
-        if ((__Symbol)CurrentView == FieldSymbols._browseview)
-        {
-            Rôzne_Obraz();
-        }
-        else
+        // no form view to switch to: the window declares no fields (Rôzne > Obraz stands grey)
+        if ((__Symbol)CurrentView != FieldSymbols._browseview)
         {
             Rôzne_Riadok();
         }

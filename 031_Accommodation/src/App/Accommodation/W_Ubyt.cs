@@ -209,7 +209,16 @@ public partial class W_Ubyt : DataWindow
 	}
 
 	// ---- the list's commands that its menus (Z_UPDATEMENU, PaymentMenu) offer, as the other fee windows have them ----
-	private __Usual Znova(__Usual cTmst) => UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, cTmst, __Usual._NIL, __Usual._NIL, __Usual._NIL, this);
+	private __Usual Znova(__Usual cTmst)
+	{
+		if (oAktBrowser == null)
+		{
+			return UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, cTmst, __Usual._NIL, __Usual._NIL, __Usual._NIL, this);
+		}
+		// the edit form: its list read again on the form's row (or the copy made) and the form shows that row, which OK writes
+		UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, Empty(cTmst) ? IVarGet(AktServer(Server), "tmst") : cTmst, __Usual._NIL, __Usual._NIL, __Usual._NIL, oAktBrowser);
+		return Naplnubyt();
+	}
 
 	/// <summary>A blank row of the current payer (the next rodcis1), journaled; the list shows it and its edit form opens.</summary>
 	public virtual __Usual Rôzne_Nová_veta(params __Usual[] x)
@@ -249,8 +258,9 @@ public partial class W_Ubyt : DataWindow
 	/// <summary>A copy of the current row as the payer's next row (rodcis1), with a new tmst; the list shows it.</summary>
 	public virtual __Usual KopiaZaznamu(params __Usual[] x)
 	{
-		__Usual nRodcis = Abs(IVarGet(Server, "rodcis"));
-		if (!(bool)UTILDZN.Functions.OznamOtazka("Kópia záznamu", "Chceš naozaj kópiu záznamu " + AllTrim(AsString(IVarGet(Server, "priezvisko"))) + ",VS=" + AllTrim(Str(nRodcis))))
+		__Usual oServer = AktServer(Server);	// the edit form's: its list's current row
+		__Usual nRodcis = Abs(IVarGet(oServer, "rodcis"));
+		if (!(bool)UTILDZN.Functions.OznamOtazka("Kópia záznamu", "Chceš naozaj kópiu záznamu " + AllTrim(AsString(IVarGet(oServer, "priezvisko"))) + ",VS=" + AllTrim(Str(nRodcis))))
 		{
 			return __Usual._NIL;
 		}
@@ -258,7 +268,7 @@ public partial class W_Ubyt : DataWindow
 		__Usual cTmst = UTILDZN.Functions.ZistiTimeStamp();
 		__Usual nRodcis1 = UTILDZN.Functions.SelectValueNumeric(G.G_FORMAT[0], "max(rodcis1)", "abs(rodcis)=" + AllTrim(Str(nRodcis))) + 1;
 		G.oSpojenie1.BeginTransaction();
-		bool lOk = new SQLStatement("select * into " + cKopia + " from " + G.G_FORMAT[0] + " where tmst=?", G.oSpojenie1).Execute(IVarGet(Server, "tmst"))
+		bool lOk = new SQLStatement("select * into " + cKopia + " from " + G.G_FORMAT[0] + " where tmst=?", G.oSpojenie1).Execute(IVarGet(oServer, "tmst"))
 			&& new SQLStatement("update " + cKopia + " set tmst=?, rodcis=abs(rodcis), rodcis1=?", G.oSpojenie1).Execute(cTmst, nRodcis1)
 			&& new SQLStatement("insert into " + G.G_FORMAT[0] + " select * from " + cKopia, G.oSpojenie1).Execute()
 			&& new SQLStatement("drop table " + cKopia, G.oSpojenie1).Execute();
@@ -267,13 +277,13 @@ public partial class W_Ubyt : DataWindow
 	}
 
 	/// <summary>CelkPrepocet(cSelect, lIbaKontrola, lBezDialogu): every row of the select recomputed through this window (JpdfDetailWindow's run).</summary>
-	public virtual __Usual CelkPrepocet(params __Usual[] x) => new JpdfDetailWindow(Owner).CelkPrepocet(UTILDZN.Functions.SelectOkna(this, x));
+	public virtual __Usual CelkPrepocet(params __Usual[] x) => new JpdfDetailWindow(Owner).CelkPrepocet(UTILDZN.Functions.SelectOkna(oAktBrowser ?? this, x));	// the edit form's: its list's rows
 	public virtual __Usual Užívateľ__1(params __Usual[] x)
 	{
-		CelkPrepocet(IVarGet(Server, "SQLString"));
+		CelkPrepocet();
 		return Znova(__Usual._NIL);
 	}
-	public virtual __Usual Užívateľ__2(params __Usual[] x) => CelkPrepocet(IVarGet(Server, "SQLString"), true);
+	public virtual __Usual Užívateľ__2(params __Usual[] x) => CelkPrepocet(IVarGet(AktServer(Server), "SQLString"), true);
 	public virtual __Usual Užívateľ__6(params __Usual[] x)
 	{
 		var oDlg = new DlgUhrady(this);	// the payments of the row
