@@ -173,13 +173,17 @@ namespace UTILDZN
 		/// <summary>SetTrigger(lOn): switches the database's triggers off and on around the program's own recalculation; this
 		/// database has none, so nothing is switched (G_Trigger, whether an installation uses them, stays as it is).</summary>
 		public static __Usual SetTrigger(params __Usual[] x) => __Usual._NIL;
-		/// <summary>Runs the query of a fee window again and puts it on the row of key cTmst (the last row for "EOF", the first when the key is gone), on record nRecNo, or on the first row.</summary>
+		/// <summary>Runs the query of a fee window again and puts it on the row of key cTmst (the last row for "EOF", the first when the key is gone), on record nRecNo, or on the row it stood on.</summary>
 		public static __Usual SP4_ReOpenPoplatokOkno(__Usual nRecNo, __Usual cTmst = default, __Usual x3 = default, __Usual x4 = default, __Usual x5 = default, object oWindow = null)
 		{
 			object oOkno = oWindow is __Usual u ? __Usual.ToObject(u) : oWindow;
 			if (oOkno == null || !IsAccess(new __Usual(oOkno), "Server")) return false;
 			object oServer = __Usual.ToObject(IVarGet(oOkno, "Server"));
 			if (oServer == null) return false;
+			// the key is tmst, in the code lists (pes_plemena ...) the timestamp id
+			var sKluc = new __Symbol((int)Send(oServer, "FieldPos", new __Symbol("tmst")) > 0 ? "tmst" : "id");
+			// neither given (a recount): the row it stands on, so that an edit form's OK after its Užívateľ 1 writes its own row, not the first
+			if (Empty(cTmst) && !(nRecNo.IsNumeric && (int)nRecNo > 0)) cTmst = Send(oServer, "FIELDGET", sKluc);
 			Send(oServer, "Execute");
 			Send(oServer, "GoTop");
 			if (__StringEquals(AsString(cTmst), "EOF"))
@@ -189,8 +193,6 @@ namespace UTILDZN
 			}
 			else if (!Empty(cTmst))
 			{
-				// the key is tmst, in the code lists (pes_plemena ...) the timestamp id
-				var sKluc = new __Symbol((int)Send(oServer, "FieldPos", new __Symbol("tmst")) > 0 ? "tmst" : "id");
 				while (!(bool)IVarGet(oServer, "EoF") && !__StringEquals(AllTrim(AsString(Send(oServer, "FIELDGET", sKluc))), AllTrim(AsString(cTmst))))
 				{
 					Send(oServer, "Skip");

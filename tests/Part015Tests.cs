@@ -206,6 +206,14 @@ public class Part015Tests : IDisposable
 		return oZoznam;
 	}
 
+	/// <summary>RODCIS's grave list (his graves 1 and 2, c_hrobu 90 and 12; RODCIS2's grave 1, c_hrobu 12), clicked back after RODCIS2 was chosen in the register.</summary>
+	private static Window HrobyPoplatnikaOpustenehoRegistrom()
+	{
+		User.Sql("insert into hroby" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, c_hrobu) values ('T015G', " + RODCIS + ", 1, 'Hrobár', '99', '.F.', 90), ('T015H', " + RODCIS + ", 2, 'Hrobár', '99', '.F.', 12), ('T015I', "
+			+ RODCIS2 + ", 1, 'Kopáč', '99', '.F.', 12)");
+		return ZoznamPoplatnikaOpustenehoRegistrom("HROBY", "Hrobár", "Kopáč");
+	}
+
 	/// <summary>Clicks the list's row (from 0, another than the current one: the list moves to it) in the column of the field.</summary>
 	internal static void Klikni(Window oZoznam, int nRiadok, string cPole)
 	{
@@ -372,9 +380,7 @@ public class Part015Tests : IDisposable
 	[Fact]
 	public void Index_Filter_InTheListOfAPayerTheRegisterLeft_KeepTheListsPayer()
 	{
-		User.Sql("insert into hroby" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, c_hrobu) values ('T015G', " + RODCIS + ", 1, 'Hrobár', '99', '.F.', 90), ('T015H', " + RODCIS + ", 2, 'Hrobár', '99', '.F.', 12), ('T015I', "
-			+ RODCIS2 + ", 1, 'Kopáč', '99', '.F.', 12)");
-		var oZoznam = ZoznamPoplatnikaOpustenehoRegistrom("HROBY", "Hrobár", "Kopáč");
+		var oZoznam = HrobyPoplatnikaOpustenehoRegistrom();
 		Klikni(oZoznam, 0, "C_HROBU");
 		var oIndex = User.Menu(oZoznam, "Hľadanie", "Index");
 		Assert.Equal((2, "T015H"), ((int)IVarGet(IVarGet(oIndex, "Server"), "RecCount"), AsString(Send(IVarGet(oIndex, "Server"), "FIELDGET", new __Symbol("TMST")))));
@@ -410,5 +416,37 @@ public class Part015Tests : IDisposable
 			Assert.Equal(3, (int)IVarGet(IVarGet(oFilter, "Server"), "RecCount"));
 		}
 		finally { G.UnicavoFilter = ""; }
+	}
+
+	/// <summary>Rôzne > Vyplň in payer RODCIS's grave list, clicked back after RODCIS2 was chosen in the register (issue 53 item 1): RODCIS's rows
+	/// filled, RODCIS2's not; the list reopens over RODCIS's rows and RODCIS2 is the register's payer again.</summary>
+	[Fact]
+	public void Vypln_InTheListOfAPayerTheRegisterLeft_FillsAndReopensThatPayersRows()
+	{
+		var oZoznam = HrobyPoplatnikaOpustenehoRegistrom();
+		Klikni(oZoznam, 0, "POZN");
+		VO.DialogWindow.ShowHook = d => { IVarPut(d, "Vyraz", "Rad 3"); Send(d, "OK"); };
+		User.Menu(oZoznam, "Rôzne", "Vyplň");
+		var oNovy = System.Linq.Enumerable.Single(System.Linq.Enumerable.OfType<W_Hroby>(System.Linq.Enumerable.Select(User.Shell.GetAllChildren(), u => __Usual.ToObject(u))), w => w != oZoznam);
+		Assert.Equal((2, 0), (Pocet("rodcis=" + RODCIS + " and pozn='Rad 3'"), Pocet("rodcis=" + RODCIS2 + " and pozn='Rad 3'")));
+		Assert.Equal((2, RODCIS), ((int)IVarGet(IVarGet(oNovy, "Server"), "RecCount"), (int)Send(IVarGet(oNovy, "Server"), "FIELDGET", new __Symbol("RODCIS"))));
+		Assert.Equal(RODCIS2, (int)G.G_RODCIS);
+	}
+
+	/// <summary>The edit form opened on row 3, its Užívateľ 1 (the recount), then OK (issue 53 item 2): the form stays on row 3 and OK writes
+	/// it; row 1 keeps its values.</summary>
+	[Fact]
+	public void EditForm_Uzivatel1_ThenOK_WritesTheFormsRowOnly()
+	{
+		User.Sql("insert into hroby" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, c_hrobu) values ('T015G', " + RODCIS + ", 1, 'Hrobár', '99', '.F.', 11), ('T015H', " + RODCIS + ", 2, 'Hrobár', '99', '.F.', 22), ('T015I', "
+			+ RODCIS + ", 3, 'Hrobár', '99', '.F.', 33)");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "HROBY");
+		Klikni(oZoznam, 2, "C_HROBU");
+		var oOprava = User.Menu(oZoznam, "Rôzne", "Oprava");
+		VO.DialogWindow.ShowHook = d => Send(d, d is DialogPrepocet ? "Vsetky" : "EndDialog");
+		User.Menu(oOprava, "Užívateľ", "1");
+		User.Type(oOprava, "POZN", "Tretí");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal("1:11:|2:22:|3:33:Tretí", UTILDZN.Functions.SelectValueString("hroby" + G.G_ROK, "string_agg(rodcis1 || ':' || coalesce(c_hrobu, 0) || ':' || coalesce(pozn, ''), '|' order by rodcis1)", "rodcis=" + RODCIS));
 	}
 }

@@ -191,7 +191,7 @@ public partial class W_Hroby : DataWindow
                 return __Usual._NIL;
             }
 
-            F_OpenPoplatokOkno(__Usual._NIL, __Usual._NIL, true, __Usual._NIL, lBrow);
+            Z04_Pribevex.Functions.OtvorZnovu(oAktBrowser, lBrow, F_OpenPoplatokOkno);
         }
 
         return __Usual._NIL;

@@ -167,7 +167,7 @@ public partial class RozvojOkno : VO.DataWindow
             this.EndWindow(true);
             if (!(bool)RT.__InternalSend(new __Usual(Glob.oShellOkno), "JeObjekt", new __Usual[] { Core.Lower((string)Glob.G_FORMAT[0]) }))
             {
-                X3_Rozvoj.Functions.F1_OpenPoplatokOkno_rozvoj(__Usual._NIL, __Usual._NIL, true, __Usual._NIL, lBrowse);
+                Z04_Pribevex.Functions.OtvorZnovu(oAktBrowser ?? this, lBrowse, X3_Rozvoj.Functions.F1_OpenPoplatokOkno_rozvoj);
             }
         }
 

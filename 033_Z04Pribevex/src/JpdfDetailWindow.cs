@@ -1416,7 +1416,7 @@ public partial class JpdfDetailWindow : VO.DataWindow
 		}
 		else
 		{
-			Z04_Pribevex.Functions.F_OpenPoplatokOkno(XSharp.__Usual._NIL, XSharp.__Usual._NIL, true, XSharp.__Usual._NIL, symbol);
+			Z04_Pribevex.Functions.OtvorZnovu(oAktBrowser, symbol, Z04_Pribevex.Functions.F_OpenPoplatokOkno);
 		}
 		return XSharp.__Usual._NIL;
 	}

@@ -994,7 +994,7 @@ public partial class W_JPD24 : VO.DataWindow {
         }
         EndWindow(true);
         if (!(bool)LateSend(U(Global.Functions.oShellOkno), "JeObjekt", Core.Lower((string)Global.Functions.G_FORMAT[0]))) {
-            Z04_Pribevex.Functions.F_OpenPoplatokOkno(__Usual._NIL, __Usual._NIL, true, __Usual._NIL, lbrowse);
+            Z04_Pribevex.Functions.OtvorZnovu(oAktBrowser, lbrowse, Z04_Pribevex.Functions.F_OpenPoplatokOkno);
         }
         return __Usual._NIL;
     }

@@ -1132,7 +1132,7 @@ public partial class W_JPD27 : VO.DataWindow
                 EndWindow(true);
                 if (!(bool)RT.__InternalSend(Global.Functions.oShellOkno, "JeObjekt", Core.Lower((string)Global.Functions.G_FORMAT[0])))
                 {
-                    Z04_Pribevex.Functions.F_OpenPoplatokOkno(__Usual._NIL, __Usual._NIL, true, __Usual._NIL, formview);
+                    Z04_Pribevex.Functions.OtvorZnovu(oAktBrowser, formview, Z04_Pribevex.Functions.F_OpenPoplatokOkno);
                 }
                 return __Usual._NIL;
             }

@@ -167,7 +167,7 @@ public partial class W_StocneEvlaDor : VO.DataWindow
 				EndWindow(true);
 				if (!(bool)XSharp.RT.Functions.Send(new __Usual((object)Global.Functions.oShellOkno), "JeObjekt", XSharp.Core.Functions.Lower((string)Global.Functions.G_FORMAT[0])))
 				{
-					Lormeza.Functions.F_OpenPoplatokOkno(__Usual._NIL, __Usual._NIL, true, __Usual._NIL, lBrowse);
+					Z04_Pribevex.Functions.OtvorZnovu(this, lBrowse, Lormeza.Functions.F_OpenPoplatokOkno);
 				}
 				return __Usual._NIL;
 			}
