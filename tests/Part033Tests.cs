@@ -262,6 +262,18 @@ public class Part031Tests : IDisposable
 		Assert.Equal(1, Pocet("rodcis=" + RODCIS + " and rodcis1=3 and p_dan=13 and pozn='kópia'"));
 		Assert.Equal(2, Pocet("rodcis=" + RODCIS + " and rodcis1<3 and coalesce(pozn, '')=''"));
 	}
+
+	/// <summary>Užívateľ > CelkPrepocet in the edit form of a row whose fee is stale: the form then shows the recounted fee, so OK keeps it.</summary>
+	[Fact]
+	public void EditFormsCelkPrepocet_ThenOK_KeepsTheRecountedFee()
+	{
+		User.Sql("insert into ubytkap" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, ubytkap, sadzba, ulava, p_dan) values ('T031U', " + RODCIS + ", 1, 'Penzión', '99', '.F.', 10, 1.5, 2, 0)");
+		var oOprava = User.Menu(User.Menu(User.Shell, "Poplatky", "UBYTKAP"), "Rôzne", "Oprava");
+		VO.DialogWindow.ShowHook = d => Send(d, "Vsetky");
+		User.Menu(oOprava, "Užívateľ", "CelkPrepocet");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal(1, Pocet("tmst='T031U' and p_dan=13"));
+	}
 }
 
 // Part 033: the social benefits JPD27, JPDFV and social care from the menu: a new row, its form computes and saves.

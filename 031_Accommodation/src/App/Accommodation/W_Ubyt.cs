@@ -277,10 +277,14 @@ public partial class W_Ubyt : DataWindow
 	}
 
 	/// <summary>CelkPrepocet(cSelect, lIbaKontrola, lBezDialogu): every row of the select recomputed through this window (JpdfDetailWindow's run).</summary>
-	public virtual __Usual CelkPrepocet(params __Usual[] x) => new JpdfDetailWindow(Owner).CelkPrepocet(UTILDZN.Functions.SelectOkna(oAktBrowser ?? this, x));	// the edit form's: its list's rows
+	public virtual __Usual CelkPrepocet(params __Usual[] x)
+	{
+		new JpdfDetailWindow(Owner).CelkPrepocet(UTILDZN.Functions.SelectOkna(oAktBrowser ?? this, x));	// the edit form's: its list's rows
+		return oAktBrowser != null && (x == null || x.Length == 0) ? Znova(__Usual._NIL) : __Usual._NIL;	// the edit form's menu item: the form shows its row recounted, which OK writes
+	}
 	public virtual __Usual Užívateľ__1(params __Usual[] x)
 	{
-		CelkPrepocet();
+		CelkPrepocet(IVarGet(AktServer(Server), "SQLString"));
 		return Znova(__Usual._NIL);
 	}
 	public virtual __Usual Užívateľ__2(params __Usual[] x) => CelkPrepocet(IVarGet(AktServer(Server), "SQLString"), true);
