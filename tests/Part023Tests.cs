@@ -549,6 +549,16 @@ public class Part023Tests : IDisposable
 		}
 	}
 
+	/// <summary>Nová veta chosen in the edit form of VS's land list, clicked back after VS+1 was chosen in the register: VS's new row is numbered
+	/// after his last (3), not after VS+1's.</summary>
+	[Fact]
+	public void PozemkyOkno_NovaVetaFromTheEditForm_InTheListOfAPayerTheRegisterLeft_NumbersAfterThatPayersLast()
+	{
+		User.Sql("update pozemky2026 set rodcis1=3 where rodcis=" + VS);
+		VZoznameKtoryRegisterOpustil("Daň z nehnuteľností", "PozemkyOkno", oZoznam => User.Menu(User.Menu(oZoznam, "Rôzne", "Oprava"), "Rôzne", "Nová veta"));
+		Assert.Equal("3 4", AsString(UTILDZN.Functions.SelectValueString("pozemky2026", "string_agg(rodcis1::text, ' ' order by rodcis1)", "rodcis=" + VS)));
+	}
+
 	/// <summary>Poplatky > PesOkno with no payer chosen since the start: the VS is asked for; one not in the register is refused, nothing opens.</summary>
 	[Fact]
 	public void PesOkno_NoPayerChosen_AsksForTheVs_RefusesOneNotInTheRegister()

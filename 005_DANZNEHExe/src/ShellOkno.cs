@@ -123,8 +123,10 @@ public partial class ShellOkno : ShellWindow
 	private readonly System.Collections.Generic.Dictionary<Window, Action> aPoplatky = new System.Collections.Generic.Dictionary<Window, Action>();
 	private readonly System.Collections.Generic.Dictionary<Window, __Usual> aPoplatnici = new System.Collections.Generic.Dictionary<Window, __Usual>();
 
-	/// <summary>The payer a fee list was opened for (its Nová veta's new row is his), the current payer for another window and for a list opened with none.</summary>
-	public virtual __Usual PoplatnikOkna(Window oOkno) => oOkno != null && aPoplatnici.TryGetValue(oOkno, out __Usual nRodcis) && !XSharp.RT.Functions.Empty(nRodcis) ? nRodcis : G_RODCIS;
+	/// <summary>The payer a fee list was opened for (its Nová veta's new row is his), an edit form's: its list's (uExtra); the current payer for
+	/// another window and for a list opened with none.</summary>
+	public virtual __Usual PoplatnikOkna(Window oOkno) => oOkno != null && (aPoplatnici.TryGetValue(oOkno, out __Usual nRodcis)
+		|| __Usual.ToObject(oOkno.uExtra) is Window oZoznam && aPoplatnici.TryGetValue(oZoznam, out nRodcis)) && !XSharp.RT.Functions.Empty(nRodcis) ? nRodcis : G_RODCIS;
 
 	/// <summary>Runs f (a list's new row, its reopen) with the payer the list oZoznam was opened for as the current one (G_RODCIS), whom the register
 	/// may have left since; the register's payer is the current one again after (Užívateľ 7 and the lists opened next are his).</summary>

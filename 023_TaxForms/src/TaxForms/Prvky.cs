@@ -29,7 +29,7 @@ namespace TaxForms
 		{
 			try
 			{
-				return Global.Functions.oShellOkno.ZaPoplatnikaOkna(__Usual.ToObject(oZoznam.uExtra) as VO.Window ?? oZoznam, () =>
+				return Global.Functions.oShellOkno.ZaPoplatnikaOkna(oZoznam, () =>
 				{
 					Global.Functions.oShellOkno.ZistiIdentUdaje();
 					return fVloz();
