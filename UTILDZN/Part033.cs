@@ -38,7 +38,7 @@ namespace UTILDZN
 		/// tmst, "" when none was made.</summary>
 		public static string NovaVetaZoznamu(DataWindow oZoznam, Func<int, __Usual> fVloz, int nPrvy = 1)
 		{
-			Window oList = oZoznam.oAktBrowser as Window ?? __Usual.ToObject(oZoznam.uExtra) as Window ?? oZoznam;	// from an edit form: its list's payer
+			Window oList = oZoznam.oAktBrowser as Window ?? oZoznam;	// from an edit form: its list's payer (PoplatnikOkna follows its uExtra)
 			__Usual nPoplatnik = G.oShellOkno.PoplatnikOkna(oList);
 			string cRodcis = AllTrim(Str(Val(AsString(nPoplatnik))));
 			string cWhere = "(rodcis=" + cRodcis + " or rodcis=-" + cRodcis + ")";

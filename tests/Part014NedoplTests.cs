@@ -14,7 +14,6 @@ public class Part014NedoplTests : IDisposable
 {
 	private const string ARREAR = "insert into nedopl (tmst, rodcis, rodcis1, ks, prav, priezvisko, popis, druh, rok, a_rok, datpar, pozn, ulava, sumaexekucie, uhrady, preplatok, rodcis2, zvysok, nedopl, datstorno, dovod) values ('01.01.2026  10:15:1{0}.615', 6150{0}, 1, '31', '.F.', 'Platca615', 'Nedoplatok dane/poplatku', '6', '2025', '2026', '', '', 0, 0, 0, 0, 0, -20, -20, '', '')";
 	private const string ASSESSMENT = "insert into dovpredpis (tmst, rodcis, rodcis1, ks, prav, priezvisko, popis, rok, a_rok, uhrady, zvysok, preplatok, rodcis2, ulava, povdovpredpis, dovpredpis) values ('01.01.2026  10:15:2{0}.615', 6150{0}, 1, '31', '.F.', 'Platca615', 'Dovyrubený predpis', '2026', '2026', 0, 0, 0, '0', 0, -20, -20)";
-	private Window oRegister;
 
 	public Part014NedoplTests()
 	{
@@ -35,7 +34,6 @@ public class Part014NedoplTests : IDisposable
 
 	public void Dispose()
 	{
-		oRegister?.EndWindow();
 		User.CloseWindows();
 		Vymaz();
 		TextBox.Answer = null; DialogWindow.ShowHook = null;
@@ -52,18 +50,8 @@ public class Part014NedoplTests : IDisposable
 	private static string Hodnota(string cTab, string cStlpce, string cPodm) => XSharp.RT.Functions.AsString(U.SelectValueString(cTab, cStlpce, cPodm));
 
 	/// <summary>Payer 61501's list (Pomocné > cMenu), clicked back after 61502 was chosen in the register.</summary>
-	private Window ZoznamPrveho(string cMenu)
-	{
-		User.Shell.Show();	// the windows open inside it, the one clicked comes to the front
-		oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");
-		User.Type(oRegister, "PriezvHladaj", "Platca6151");
-		User.Menu(User.Shell, "Pomocné", cMenu);
-		var oZoznam = User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<Window>().Last(w => w is NedoplOkno || w is DovPredpis);
-		oRegister.__Form.Activate();
-		User.Type(oRegister, "PriezvHladaj", "Platca6152");
-		oZoznam.__Form.Activate();
-		return oZoznam;
-	}
+	private static Window ZoznamPrveho(string cMenu) => cMenu == "Pom nedopl" ? (Window)Part014RegisterLeftTests.Zoznam<NedoplOkno>(cMenu, "Platca6151", "Platca6152")
+		: Part014RegisterLeftTests.Zoznam<DovPredpis>(cMenu, "Platca6151", "Platca6152");
 
 	/// <summary>Chooses Užívateľ > cPolozka in the window, typing the values into the dialogs it opens in turn and choosing OK.</summary>
 	private static void Uzivatel(Window oOkno, string cPolozka, params string[] aHodnoty)

@@ -18,7 +18,6 @@ public class Part014RegisterLeftTests : IDisposable
 	private const string OVERPAYMENT = "insert into dovpredpis (tmst, rodcis, rodcis1, ks, prav, priezvisko, popis, rok, a_rok, uhrady, zvysok, preplatok, rodcis2, ulava, povdovpredpis, dovpredpis) values ('01.01.2026  10:00:05.615', 61501, 1, '31', '.F.', 'Prvy615', 'Dovyrubený predpis', '2026', '2026', 0, 0, 0, '0', 0, -50, -50)";
 	private const string PENALTY = "insert into penale (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, a_rok, rok, datprep, sumapen, ulava, uhrady, zvysok, povpenale) values ('01.01.2026  10:00:05.615', 61501, 1, 3, '31', '.F.', 'Prvy615', '2026', '2026', '30.11.2026', 10, 0, 0, 10, 10)";
 	private string cSprava = "";
-	private Window oRegister;
 
 	public Part014RegisterLeftTests()
 	{
@@ -51,17 +50,17 @@ public class Part014RegisterLeftTests : IDisposable
 
 	private static string Hodnota(string cTab, string cStlpce, string cPodm) => XSharp.RT.Functions.AsString(U.SelectValueString(cTab, cStlpce, cPodm));
 
-	/// <summary>The register chooses the payer of cPriezvisko, Pomocné > cMenu opens his list, the register chooses Druhy615 (61502), the
-	/// list is clicked back: the list.</summary>
-	private T Zoznam<T>(string cMenu, string cPriezvisko = "Prvy615") where T : Window
+	/// <summary>The register chooses the payer of cPriezvisko, Pomocné > cMenu opens his list, the register chooses cDruhy (Druhy615: 61502),
+	/// the list is clicked back: the list.</summary>
+	internal static T Zoznam<T>(string cMenu, string cPriezvisko = "Prvy615", string cDruhy = "Druhy615") where T : Window
 	{
 		User.Shell.Show();	// the windows open inside it, the one clicked comes to the front
-		oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");
+		var oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");
 		User.Type(oRegister, "PriezvHladaj", cPriezvisko);
 		User.Menu(User.Shell, "Pomocné", cMenu);
 		var oZoznam = User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<T>().Last();
 		oRegister.__Form.Activate();
-		User.Type(oRegister, "PriezvHladaj", "Druhy615");
+		User.Type(oRegister, "PriezvHladaj", cDruhy);
 		oZoznam.__Form.Activate();
 		return oZoznam;
 	}
