@@ -296,6 +296,27 @@ public class Part008Tests
 		}
 	}
 
+	/// <summary>The sewage list current: the register's Iba ÚPVS lists the payers whose sewage rows came by ÚPVS.</summary>
+	[Fact]
+	public void Register_IbaUpvs_SewageCurrent_ListsItsUpvsPayers()
+	{
+		EvidOkno oOkno = DvajaPlatci();
+		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, ks, id_upvs) values ('T008U', 8010, 1, 'Alfa008', '38', 'upvs-8010')");
+		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, ks) values ('T008V', 8011, 1, 'Beta008', '38')");
+		try
+		{
+			User.Menu(User.Shell, "Poplatky", "W StocneEvlaDor");
+			User.Check(oOkno, "CHKIBAUPVS", true);
+			Assert.Equal(new[] { 8010 }, Riadky(oOkno));
+		}
+		finally
+		{
+			User.CloseWindows();
+			Sql("delete from stocne2026 where rodcis between 8000 and 8999");
+			Zmaz();
+		}
+	}
+
 	/// <summary>The dog list, then a sewage list: the register's Kontrola splátok compares the sewage plans (code 38) with the sewage
 	/// table, not the dog's plans.</summary>
 	[Fact]

@@ -156,6 +156,23 @@ public class Part031Tests : IDisposable
 		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zurnal", "rodcis=" + RODCIS + " and operacia='V'"));
 	}
 
+	/// <summary>Under Verzia Dratadex and Solvitro the opener sends the shell its own names: the list opens and its Nová veta writes a row.</summary>
+	[Theory]
+	[InlineData("Dratadex")]
+	[InlineData("Solvitro")]
+	public void OtherVersions_OpenTheListAndItsNovaVeta(string cVerzia)
+	{
+		string cStara = G.G_VERSION;
+		G.G_VERSION = cVerzia;
+		try
+		{
+			var oZoznam = User.Menu(User.Shell, "Poplatky", "UBYTKAP");
+			User.Menu(oZoznam, "Rôzne", "Nová veta");
+			Assert.Equal(1, Pocet("rodcis=" + RODCIS + " and rodcis1=1"));
+		}
+		finally { G.G_VERSION = cStara; }
+	}
+
 	/// <summary>Užívateľ 6 lists the row's payments of the accommodation fee's code, not those of the dog tax (the settings' KS).</summary>
 	[Fact]
 	public void Uzivatel6_ListsThePaymentsOfTheAccommodationFee()

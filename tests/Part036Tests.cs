@@ -699,12 +699,15 @@ public class Part036Tests : IDisposable
 		User.Sql("delete from evidpopl where rodcis=36001; delete from uctzdroj.adresar where nazfir1 like 'Test036%'");
 	}
 
-	[Fact]
-	public void BioWasteWindow_OpensFromTheMenuOverThePayersWasteRows()
+	/// <summary>Poplatky > W BioOdpadyWeldeTec and its municipal-waste sibling WOdpadyWeldeTec open over the payer's waste rows.</summary>
+	[Theory]
+	[InlineData("W BioOdpadyWeldeTec", typeof(W_BioOdpadyWeldeTec))]
+	[InlineData("WOdpadyWeldeTec", typeof(W_OdpadyWeldeTec))]
+	public void WeldeTecWasteWindows_OpenFromTheMenuOverThePayersWasteRows(string cPolozka, Type oTrieda)
 	{
 		G.G_FORMAT = new[] { "pes2026" };
-		var oOkno = Zoznam("W BioOdpadyWeldeTec");
-		Assert.IsType<W_BioOdpadyWeldeTec>(oOkno);
+		var oOkno = Zoznam(cPolozka);
+		Assert.IsType(oTrieda, oOkno);
 		Assert.Equal(1, ((SQLSelect)((DataWindow)oOkno).Server).RecCount);
 		Assert.NotNull(oOkno.Menu);
 		oOkno.EndWindow();

@@ -55,7 +55,7 @@ public class ShellMenu : PonukaOkna
 		Popup("Evidencia", "EvidOkno", "EvidOknoBr", "InfoDokladyInit", "InfoUpomienkyInit", "AktualizujEvidpoplZEvidObyv", "EmailOkno");
 		Popup("Daň z nehnuteľností", "InsertApartmentRecords", "InsertBuildingRecords", "InsertLandRecords", "BytOkno", "StavbyOkno", "PozemkyOkno", "OpenPrehladDzn");
 		Popup("Poplatky", "PesOkno", "ShowDogWindow", "W_AutPred", "W_Autpred2013", "W_AutNevyh", "ShowCarsNotVat", "W_Verej",
-			"W_VerejJalmetia", "W_Ubyt", "W_UbytCytatia", "W_Priestupky", "W_OdpadyCytatia", "W_BioOdpadyWeldeTec", "W_OdpadyBeltabex",
+			"W_VerejJalmetia", "W_Ubyt", "W_UbytCytatia", "W_Priestupky", "W_OdpadyCytatia", "WOdpadyWeldeTec", "W_BioOdpadyWeldeTec", "W_OdpadyBeltabex",
 			"W_OdpadyDorvelix", "W_OdpadyDraroTor", "W_OdpadyDratadex", "W_OdpadyDravelin", "W_OdpadyElberel", "W_OdpadyEvlaDor",
 			"W_OdpadyPrinomex", "W_OdpadyWeldator", "W_StocneBeltabex", "W_StocneDratadex", "W_StocneDravelin", "W_StocneElberel",
 			"W_StocneEvlaDor", "W_ZmluvyTorrolin", "W_JasleDS", "W_Rybarsky133", "JPD24", "JPD27", "JPDFV", "SOCIALNEP", "HROBY", "UBYTKAP", "ContractWindow", "ContractCorrectionWindow", "ZmluvyBP1",

@@ -175,9 +175,14 @@ namespace VO
 			if (string.IsNullOrEmpty(cName) || !XSharp.RT.Functions.IsMethod(new __Usual((object)this), cName)) return false;
 			__Usual u = XSharp.RT.Functions.Send(this, cName);
 			if (!lClosing) __AfterCommand();
-			// a shell command that makes a window (W_Verej, W_Ubyt) opens it, as VO's shell does
-			if (this is ShellWindow && __Usual.ToObject(u) is DataWindow w && w != this && !w.__Form.Visible && !w.lClosing) w.Show();
+			__Otvor(u);
 			return true;
+		}
+
+		/// <summary>A shell command that makes a window (W_Verej, W_Ubyt, a part's function such as WOdpadyWeldeTec) opens it, as VO's shell does.</summary>
+		internal void __Otvor(__Usual u)
+		{
+			if (this is ShellWindow && __Usual.ToObject(u) is DataWindow w && w != this && !w.__Form.Visible && !w.lClosing) w.Show();
 		}
 
 		internal virtual void __AfterCommand() { }
