@@ -308,6 +308,7 @@ public class Part008Tests
 			User.Menu(User.Shell, "Poplatky", "W StocneEvlaDor");
 			User.Check(oOkno, "CHKIBAUPVS", true);
 			Assert.Equal(new[] { 8010 }, Riadky(oOkno));
+			User.Check(oOkno, "CHKIBAUPVS", false);
 		}
 		finally
 		{
