@@ -982,6 +982,30 @@ public class Part036Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
+	/// <summary>Each Dratadex edit form writes and moves the row it shows (issue 56 item 4): row 1's form, Nová veta in it, the new row 2's form OK, then
+	/// row 1's form OK writes row 1, not row 2; a copy made from row 2's form is shown by it and its OK writes the copy only; Užívateľ 7 from row 3's
+	/// form after a Nová veta in it moves row 3, not the new row 4.</summary>
+	[Fact]
+	public void DratadexEditForm_AfterNovaVetaOrKopiaFromIt_WritesAndMovesTheRowItShows()
+	{
+		var oOprava = Oprava("W OdpadyDratadex", out Window oZoznam, "POZN", "prvy");
+		var oNova = User.Menu(oOprava, "Rôzne", "Nová veta");
+		User.Type(oNova, "POZN", "druhy");
+		User.Menu(oNova, "Okno", "OK");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal(2, (int)U.SelectPocet("odpady2026", "rodcis=36001 and (tmst='T036-1' and pozn='prvy' or rodcis1=2 and pozn='druhy')"));
+		oOprava = (DataWindow)User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Menu(oOprava, "Užívateľ", "KopiaZaznamu");
+		User.Type(oOprava, "POZN", "kopia");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal(2, (int)U.SelectPocet("odpady2026", "rodcis=36001 and (rodcis1=2 and pozn='druhy' or rodcis1=3 and pozn='kopia')"));
+		oOprava = (DataWindow)User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Menu(oOprava, "Rôzne", "Nová veta").EndWindow();
+		Uzivatel7(oOprava, 36002, "Novy036", "Nova 36", ".F.");
+		Assert.Equal(1, (int)U.SelectPocet("odpady2026", "rodcis=36002 and pozn='kopia'"));
+		oZoznam.EndWindow();
+	}
+
 	/// <summary>Rôzne > Nová veta of the EvlaDor sewage list under a Filter that shows row 1 of payer 36001's two rows (issue 50 item 3): the new row
 	/// is his row 3, the list shows it (its Filter dropped), the form opens on it and its OK writes into it; row 1 keeps its values.</summary>
 	[Fact]

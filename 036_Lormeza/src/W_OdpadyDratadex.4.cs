@@ -10,16 +10,10 @@ public partial class W_OdpadyDratadex : DataWindow
     [ClipperCallingConvention(new string[] { "ppointer" })]
     public virtual __Usual UpdOdpady(params __Usual[] args)
     {
-        __Usual pNewServed = args != null && args.Length >= 1 ? args[0] : __Usual._NIL;
         string cStmt = "";
-        if (pNewServed.IsNil)
-        {
-            pNewServed = RT.IVarGet(oAktBrowser, "server");
-        }
-        object server = __Usual.ToObject(pNewServed);
-        // Taken before the update runs, while the server still holds the stored p_dan, so it can
-        // later be compared with the edited tax amount.
-        bool lDanZmena = RT.IVarGet(server, "p_dan") != TaxAmount.Value;
+        // The row the window shows and the fee it loaded: an edit form's own row (see Init), wherever its list stands.
+        __Usual cTmst = FIELDGET(FieldSymbols._tmst);
+        bool lDanZmena = P_PovDan != TaxAmount.Value;
 
         cStmt = "update " + (string)Global.Functions.G_FORMAT[0] + " set rodcis=" + Core.AllTrim(RT.Str(oDCRODCIS.Value));
         cStmt += ",priezvisko='" + SqlText(Core.AllTrim((string)oDCPRIEZVISKO.Value)) + "'";
@@ -91,9 +85,8 @@ public partial class W_OdpadyDratadex : DataWindow
         cStmt += ",odberatel='" + SqlText(Core.AllTrim((string)oDCodberatel.CurrentText)) + "'";
         cStmt += ",cmbpripojenie='" + SqlText(Core.AllTrim((string)oDCcmbPripojenie.CurrentText)) + "'";
         cStmt += ",odbmiesto='" + SqlText(Core.AllTrim((string)oDCodbmiesto.CurrentText)) + "'";
-        // The row is found by the tmst of the server record, not by rodcis, which is itself
-        // updated.
-        cStmt += " where tmst='" + SqlText((string)RT.IVarGet(server, "tmst")) + "'";
+        // The row is found by its tmst, not by rodcis, which is itself updated.
+        cStmt += " where tmst='" + SqlText((string)cTmst) + "'";
 
         // On a failed statement the transaction is rolled back and BolaZmena stays set, so no
         // journal entry is written.
@@ -105,10 +98,10 @@ public partial class W_OdpadyDratadex : DataWindow
 
         if (BolaZmena)
         {
-            // The journal gets the new tax amount and the previous stored p_dan.
+            // The journal gets the new tax amount and the fee the form loaded.
             if (lDanZmena)
             {
-                RT.Send(this.Owner, "P_Zurnal", RT.IVarGet(server, "tmst"), Global.Functions.CCODE, oDCRODCIS.Value, "U", "M", "odpady", TaxAmount.Value, __Usual._NIL, RT.IVarGet(server, "p_dan"));
+                RT.Send(this.Owner, "P_Zurnal", cTmst, Global.Functions.CCODE, oDCRODCIS.Value, "U", "M", "odpady", TaxAmount.Value, __Usual._NIL, P_PovDan);
             }
             BolaZmena = false;
         }

@@ -110,10 +110,11 @@ public partial class W_OdpadyDratadex : VO.DataWindow
 			cRokDole = Core.AllTrim(RT.Str(RT.Val(cRokDole) - 1));
 		}
 
-		nRodCis = (int)RT.Abs(RT.IVarGet(__Usual.ToObject(Server), "RODCIS"));
-		nRodCis1 = (int)RT.IVarGet(__Usual.ToObject(Server), "rodcis1");
-		cTMST = (string)RT.IVarGet(__Usual.ToObject(Server), "tmst");
-		cPriezvisko = Core.AllTrim((string)RT.IVarGet(__Usual.ToObject(Server), "priezvisko"));
+		// the row the window shows (an edit form keeps its own when its list moves)
+		nRodCis = (int)RT.Abs(FIELDGET(FieldSymbols._rodcis));
+		nRodCis1 = (int)FIELDGET(FieldSymbols._rodcis1);
+		cTMST = (string)FIELDGET(FieldSymbols._tmst);
+		cPriezvisko = Core.AllTrim((string)FIELDGET(FieldSymbols._priezvisko));
 
 		cText = cPriezvisko +
 			",VS=" + Core.AllTrim(RT.Str(nRodCis)) +
@@ -244,6 +245,7 @@ public partial class W_OdpadyDratadex : VO.DataWindow
 		RT.Send(Owner, "Commit");
 		// The window reopens positioned on the new record through its fresh timestamp.
 		Utilities.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, cNovyTMST, __Usual._NIL, __Usual._NIL, __Usual._NIL, this);
+		if (oAktBrowser != null) NaplnOpravu();	// the edit form shows the copy (its OK writes the copy)
 		return this;
 	}
 }

@@ -12,6 +12,7 @@ public partial class W_OdpadyDratadex : VO.DataWindow
 	// the household list's chosen member and the fee row it belongs to, and the buttons that end an edit of a member
 	private VO.SingleLineEdit oDCidzoznam, oDCtmst;
 	private VO.PushButton oCCbtnOK, oCCbtnOpustit;
+	private __Usual P_PovDan;	// the fee the edit form loaded, journaled as the previous one by its save
 
 	[ClipperCallingConvention(new string[] { "oWindow", "iCtlID", "oServer", "uExtra" })]
 	public W_OdpadyDratadex(params __Usual[] x) : base(x)
@@ -77,9 +78,9 @@ public partial class W_OdpadyDratadex : VO.DataWindow
 		oCCbtnOK.Hide();
 		oCCbtnOpustit.Hide();
 		NaplnOdpady();
-		// An edit form opened from a list (uExtra) shows the list's record; only shows it: its save (UpdOdpady) writes the
-		// row from the fields and journals a fee that differs from the row's stored p_dan, which the fields must not overwrite.
-		if (x.Length > 3 && x[2].IsNil && __Usual.ToObject(x[3]) is VO.DataWindow oZoznam) { Use(oZoznam.Server); Use(__Usual._NIL); }
+		// An edit form opened from a list (uExtra) shows the list's record; only shows it: it stays that row when the list moves
+		// to another (a new row or a copy), and its save (UpdOdpady) writes that row, its tmst, journaling the fee it loaded.
+		if (x.Length > 3 && x[2].IsNil && __Usual.ToObject(x[3]) is VO.DataWindow oZoznam) Ukaz(oZoznam.Server);
 		PostInit(x);
 	}
 
@@ -108,7 +109,9 @@ public partial class W_OdpadyDratadex : VO.DataWindow
 
 	public virtual __Usual NaplnZoznam(__Usual cTmst) => Lormeza.Functions.NaplnZoznam(cTmst, oDCZoznamView);
 	/// <summary>The edit form shows the list's row moved to (Rôzne steps): its fields, read as the form opens, and the row's household list.</summary>
-	public virtual __Usual NaplnOpravu() { Use(Server); Use(__Usual._NIL); return NaplnZoznam(XSharp.RT.Functions.Send(Server, "FIELDGET", FieldSymbols._tmst)); }
+	public virtual __Usual NaplnOpravu() { Ukaz(Server); return NaplnZoznam(XSharp.RT.Functions.Send(Server, "FIELDGET", FieldSymbols._tmst)); }
+	/// <summary>The fields show the row oServer stands on, and keep it (the form is not its client); P_PovDan the fee it loaded.</summary>
+	private void Ukaz(__Usual oServer) { Use(oServer); Use(__Usual._NIL); P_PovDan = TaxAmount.Value; }
 
 	/// <summary>The edit form (opened with the list as uExtra, without a server of its own) works on the list's row: its commands read the list's server.</summary>
 	public override __Usual Server { get => base.Server.IsNil && oAktBrowser != null && oAktBrowser != this ? XSharp.RT.Functions.IVarGet(oAktBrowser, "Server") : base.Server; set => base.Server = value; }

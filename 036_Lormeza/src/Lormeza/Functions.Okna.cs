@@ -111,15 +111,14 @@ namespace Lormeza
 		/// <summary>Moves the fee row shown in the window from its payer (the row's rodcis) to the payer chosen in the register (G_RODCIS), with his name, prav, street and his next row number (a contract with its VS); an edit form closes with the move.</summary>
 		public static __Usual PoplZmenaVlastnika(DataWindow oOkno, __Usual nRodcis)
 		{
-			object oServer = __Usual.ToObject(oOkno.Server);
-			nRodcis = IVarGet(oServer, "rodcis");	// the row's payer (the form's RODCIS is NIL once the list is read again), none in a list left empty
+			nRodcis = oOkno.FIELDGET(new __Symbol("rodcis"));	// the payer of the row shown (the server's where the form is its client, whose RODCIS is NIL once the list is read again), none in a list left empty
 			__Usual nNovy = Val(AsString(G.G_RODCIS));
 			if (Empty(nNovy) || Empty(nRodcis) || nNovy == Val(AsString(nRodcis)))
 			{
 				UTILDZN.Functions.OZT("Zmena vlastníka", "Vyberte v evidencii nového poplatníka");
 				return false;
 			}
-			string cTmst = AllTrim(AsString(IVarGet(oServer, "tmst")));
+			string cTmst = AllTrim(AsString(oOkno.FIELDGET(new __Symbol("tmst"))));	// the row the window shows (an edit form that only shows it keeps it when its list moves)
 			if (!(bool)UTILDZN.Functions.OznamOtazka("Zmena vlastníka", "Previesť poplatok poplatníka " + AllTrim(AsString(nRodcis)) + " na poplatníka " + AllTrim(AsString(nNovy)) + "?"))
 			{
 				return false;
