@@ -426,4 +426,20 @@ public class Part014DokladyTests : IDisposable
 		Assert.Equal(1, (int)((SQLSelect)__Usual.ToObject(oNovy.Server)).RecCount);
 		Assert.Contains("Veta:1/1", oNovy.Caption);
 	}
+
+	/// <summary>Rôzne > Vymaž vetu in the form of the second of three documents, a text typed, Okno > OK: the second is gone and journalled, the
+	/// form showed the third and OK wrote the text into the third only (before, it wrote the deleted document's number and date over the third).</summary>
+	[Fact]
+	public void VymazVetu_InTheForm_ShowsTheNextDocument_OkWritesItOnly()
+	{
+		foreach (int n in new[] { 1, 2, 3 }) User.Sql(DOKLAD + "('01.03.2026  10:00:0" + n + ".414', 41601, " + n + ", 0, '31', '.F.', 'Doklad414', '2026', '0" + n + ".03.2026', 'D-" + n + "', 40, 40, 'Rozhodnutie', 'pes', 0)");
+		var oZoznam = Zoznam();
+		User.Menu(oZoznam, "Rôzne", "Dopredu");
+		var oForm = User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Menu(oForm, "Rôzne", "Vymaž vetu");
+		User.Type(oForm, "POPIS", "typed");
+		User.Menu(oForm, "Okno", "OK");
+		Assert.Equal("D-1|01.03.2026|pes D-3|03.03.2026|typed", U.SelectValueString("doklady", "string_agg(trim(cisdokl)||'|'||datum||'|'||trim(popis), ' ' order by tmst)", "rodcis=41601").ToString());
+		Assert.Equal("V01.03.2026  10:00:02.414", U.SelectValueString("zurnal", "string_agg(operacia||tmst, ' ')", "rodcis=41601 and tabulka='doklady'").ToString());
+	}
 }

@@ -8,12 +8,15 @@ using U = UTILDZN.Functions;
 
 // Part 014: the pairing commands (Užívateľ) of the arrears (Pomocné > Pom nedopl) and extra-assessment (Pom dovpredpis) lists of payer 61501,
 // clicked back after payer 61502 was chosen in the register (issue 53 item 1): they pair and recount 61501's rows, write his number, leave
-// 61502's rows as they were, and 61502 is the register's payer again after.
+// 61502's rows as they were, and 61502 is the register's payer again after. Also Rôzne > Vymaž vetu chosen in the edit form of these and the
+// NV arrears, fines and interest lists (issue 56 item 1).
 [Collection("Part014")]
 public class Part014NedoplTests : IDisposable
 {
-	private const string ARREAR = "insert into nedopl (tmst, rodcis, rodcis1, ks, prav, priezvisko, popis, druh, rok, a_rok, datpar, pozn, ulava, sumaexekucie, uhrady, preplatok, rodcis2, zvysok, nedopl, datstorno, dovod) values ('01.01.2026  10:15:1{0}.615', 6150{0}, 1, '31', '.F.', 'Platca615', 'Nedoplatok dane/poplatku', '6', '2025', '2026', '', '', 0, 0, 0, 0, 0, -20, -20, '', '')";
-	private const string ASSESSMENT = "insert into dovpredpis (tmst, rodcis, rodcis1, ks, prav, priezvisko, popis, rok, a_rok, uhrady, zvysok, preplatok, rodcis2, ulava, povdovpredpis, dovpredpis) values ('01.01.2026  10:15:2{0}.615', 6150{0}, 1, '31', '.F.', 'Platca615', 'Dovyrubený predpis', '2026', '2026', 0, 0, 0, '0', 0, -20, -20)";
+	private const string ARREAR = "insert into nedopl (tmst, rodcis, rodcis1, ks, prav, priezvisko, popis, druh, rok, a_rok, datvyrub, datpar, pozn, ulava, sumaexekucie, uhrady, preplatok, rodcis2, zvysok, nedopl, datstorno, dovod) values ('01.01.2026  10:15:1{0}.615', 6150{0}, 1, '31', '.F.', 'Platca615', 'Nedoplatok dane/poplatku', '6', '2025', '2026', '01.01.2026', '', '', 0, 0, 0, 0, 0, -20, -20, '', '')";
+	private const string ASSESSMENT = "insert into dovpredpis (tmst, rodcis, rodcis1, ks, prav, priezvisko, popis, rok, a_rok, datvyrub, uhrady, zvysok, preplatok, rodcis2, ulava, povdovpredpis, dovpredpis) values ('01.01.2026  10:15:2{0}.615', 6150{0}, 1, '31', '.F.', 'Platca615', 'Dovyrubený predpis', '2026', '2026', '01.01.2026', 0, 0, 0, '0', 0, -20, -20)";
+	private const string FINE = "insert into pokuty (tmst, rodcis, rodcis1, ks, prav, priezvisko, pokuta, povpokuta, ulava, zvysok, datpok, rok, a_rok) values ('01.01.2026  10:15:4{0}.615', 6150{0}, 1, '31', '.F.', 'Platca615', 20, 20, 0, 20, '01.01.2026', '2026', '2026')";
+	private const string INTEREST = "insert into urok (tmst, rodcis, rodcis1, ks, prav, priezvisko, urokcelkom, urokzvysok, datprep, rok, a_rok) values ('01.01.2026  10:16:0{0}.615', 6150{0}, 1, '31', '.F.', 'Platca615', 20, 20, '01.01.2026', '2026', '2026')";
 
 	public Part014NedoplTests()
 	{
@@ -26,9 +29,9 @@ public class Part014NedoplTests : IDisposable
 			User.Sql(string.Format(ARREAR, n));
 			User.Sql(string.Format(ASSESSMENT, n));
 			User.Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, ks, p_dan, uhrp_dan, zvysp_dan) values ('01.01.2026  10:15:3" + n + ".615', 6150" + n + ", 1, 'Platca615', '31', " + (20 + 10 * n) + ", 0, " + (20 + 10 * n) + ")");
-			User.Sql("insert into pokuty (tmst, rodcis, rodcis1, ks, prav, priezvisko, pokuta, zvysok, rok, a_rok) values ('01.01.2026  10:15:4" + n + ".615', 6150" + n + ", 1, '31', '.F.', 'Platca615', 20, 20, '2026', '2026')");
+			User.Sql(string.Format(FINE, n));
 			User.Sql("insert into penale (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, a_rok, rok, datprep, sumapen, ulava, uhrady, zvysok, povpenale) values ('01.01.2026  10:15:5" + n + ".615', 6150" + n + ", 1, 1, '31', '.F.', 'Platca615', '2026', '2026', '30.11.2026', 20, 0, 0, 20, 20)");
-			User.Sql("insert into urok (tmst, rodcis, rodcis1, ks, prav, priezvisko, urokcelkom, urokzvysok, rok, a_rok) values ('01.01.2026  10:15:6" + n + ".615', 6150" + n + ", 1, '31', '.F.', 'Platca615', 20, 20, '2026', '2026')");
+			User.Sql(string.Format(INTEREST, n));
 		}
 	}
 
@@ -41,7 +44,7 @@ public class Part014NedoplTests : IDisposable
 
 	private static void Vymaz()
 	{
-		foreach (string t in new[] { "evidpopl", "nedopl", "dovpredpis", "pes2026", "pokuty", "penale", "urok", "uhrady", "zurnal" })
+		foreach (string t in new[] { "evidpopl", "nedopl", "dovpredpis", "pes2026", "pokuty", "penale", "urok", "uhrady", "zurnal", "nv_nedopl" })
 		{
 			User.Sql("delete from " + t + " where rodcis between 61500 and 61599");
 		}
@@ -50,8 +53,14 @@ public class Part014NedoplTests : IDisposable
 	private static string Hodnota(string cTab, string cStlpce, string cPodm) => XSharp.RT.Functions.AsString(U.SelectValueString(cTab, cStlpce, cPodm));
 
 	/// <summary>Payer 61501's list (Pomocné > cMenu), clicked back after 61502 was chosen in the register.</summary>
-	private static Window ZoznamPrveho(string cMenu) => cMenu == "Pom nedopl" ? (Window)Part014RegisterLeftTests.Zoznam<NedoplOkno>(cMenu, "Platca6151", "Platca6152")
-		: Part014RegisterLeftTests.Zoznam<DovPredpis>(cMenu, "Platca6151", "Platca6152");
+	private static Window ZoznamPrveho(string cMenu) => cMenu switch
+	{
+		"Pom nedopl" => Part014RegisterLeftTests.Zoznam<NedoplOkno>(cMenu, "Platca6151", "Platca6152"),
+		"Pom nv nedopl" => Part014RegisterLeftTests.Zoznam<NedoplOkno_nv>(cMenu, "Platca6151", "Platca6152"),
+		"Pom pokuty" => Part014RegisterLeftTests.Zoznam<PokutaOkno>(cMenu, "Platca6151", "Platca6152"),
+		"Pom urok" => Part014RegisterLeftTests.Zoznam<UrokOkno>(cMenu, "Platca6151", "Platca6152"),
+		_ => Part014RegisterLeftTests.Zoznam<DovPredpis>(cMenu, "Platca6151", "Platca6152")
+	};
 
 	/// <summary>Chooses Užívateľ > cPolozka in the window, typing the values into the dialogs it opens in turn and choosing OK.</summary>
 	private static void Uzivatel(Window oOkno, string cPolozka, params string[] aHodnoty)
@@ -101,5 +110,27 @@ public class Part014NedoplTests : IDisposable
 		Uzivatel(oZoznam, cZrusenie);
 		Assert.Equal("0|", Hodnota("uhrady", "count(*)", "rodcis=61501") + "|" + Hodnota("nedopl", "trim(datpar)", "rodcis=61501"));
 		Assert.Equal(61502, (int)G.G_RODCIS);
+	}
+
+	/// <summary>Rôzne > Vymaž vetu in the form of 61501's second of three rows, a text typed, Okno > OK: the second is gone and journalled, the form
+	/// showed the third and OK wrote the text into it (before, OK updated the deleted row: the text lost, a journal row of the deleted row).</summary>
+	[Theory]
+	[InlineData("Pom nedopl", "nedopl", ARREAR, "POPIS")]
+	[InlineData("Pom nv nedopl", "nv_nedopl", ARREAR, "POPIS")]
+	[InlineData("Pom dovpredpis", "dovpredpis", ASSESSMENT, "POPIS")]
+	[InlineData("Pom pokuty", "pokuty", FINE, "POPIS")]
+	[InlineData("Pom urok", "urok", INTEREST, "CISKON")]
+	public void VymazVetu_InTheForm_ShowsTheNextRow_OkWritesItOnly(string cMenu, string cTab, string cRiadok, string cPole)
+	{
+		User.Sql("delete from " + cTab + " where rodcis=61501");
+		foreach (int n in new[] { 1, 2, 3 }) User.Sql(string.Format(cRiadok, 1).Replace("into nedopl", "into " + cTab).Replace(".615', 61501, 1,", ".61" + n + "', 61501, " + n + ","));
+		var oZoznam = ZoznamPrveho(cMenu);
+		User.Menu(oZoznam, "Rôzne", "Dopredu");
+		var oOprava = User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Menu(oOprava, "Rôzne", "Vymaž vetu");
+		User.Type(oOprava, cPole, "typed");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal("1|false 3|true", Hodnota(cTab, "string_agg(rodcis1||'|'||coalesce(trim(" + cPole + ")='typed', false), ' ' order by tmst)", "rodcis=61501"));
+		Assert.Equal("V2", Hodnota("zurnal", "string_agg(operacia||right(tmst, 1), ' ')", "rodcis=61501"));	// the deleted row's, no other
 	}
 }

@@ -172,8 +172,20 @@ try
                     };
                 };
 
-                RT.__InternalSend( pSelf, "Use", aSel );
+                // From an edit form that works on its list's server (its OK writes the row that server stands on), rows read on another
+                // row (the next after Vymaž vetu) are the list's, and the form shows that row, as its steps do.
+                object oZoznam = RT.IsAccess(pSelf, "oAktBrowser") ? USUAL.ToObject(RT.IVarGet(USUAL.ToObject(pSelf), "oAktBrowser")) : null;
+                object oServer = USUAL.ToObject(RT.IVarGet(USUAL.ToObject(pSelf), "Server"));
+                XSharp.__Symbol sKluc = new XSharp.__Symbol(cKluc == "tmst" ? "tmst" : "id");
+                bool lInyRiadok = oZoznam != null && oZoznam != USUAL.ToObject(pSelf) && oServer == USUAL.ToObject(RT.IVarGet(oZoznam, "Server"))
+                    && RT.AsString(RT.__InternalSend(aSel, "FIELDGET", sKluc)) != RT.AsString(RT.__InternalSend(oServer, "FIELDGET", sKluc));
+                RT.__InternalSend( lInyRiadok ? oZoznam : pSelf, "Use", aSel );
                 RT.__InternalSend( pSelf, "StavRiadok" );
+                if (lInyRiadok)
+                {
+                    RT.__InternalSend( oZoznam, "StavRiadok" );
+                    RT.__InternalSend( pSelf, "NaplnOkno" );
+                };
 
                 DialogUtils.Functions.MONITOR("######### koniec ReOpenPomSQL");
 
