@@ -71,7 +71,8 @@ namespace UTILDZN
 			return cTmst;
 		}
 
-		/// <summary>The column the user stands on: the browser's current column, else the last edit that had the focus.</summary>
+		/// <summary>The column the user stands on: the browser's current column, else the field focused last in that window (not one another
+		/// window focused since), else the last edit that had the focus.</summary>
 		public static __Usual ZistiMenoPola(params __Usual[] x)
 		{
 			object oWin = __Usual.ToObject(Arg(x, 0));
@@ -80,6 +81,7 @@ namespace UTILDZN
 				object oCol = __Usual.ToObject(IVarGet(w.Browser, "CurrentColumn"));
 				if (oCol != null) return Upper(AsString(IVarGet(oCol, "Name")));
 			}
+			if (oWin is Window o && o.__Fokus != null) return Upper(o.__Fokus.Name);
 			return Upper(AllTrim(G.pFokusMenoDBFPrem));
 		}
 

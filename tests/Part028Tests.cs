@@ -306,4 +306,56 @@ public class Part028Tests : IDisposable
 			User.CloseWindows();
 		}
 	}
+
+	/// <summary>cPrikaz of cPonuka chosen in the correction form of row 0, then the street typed into the form that shows the row it made (a new
+	/// form for Nová veta, the same for a copy) and OK: the payer's rows.</summary>
+	private static string ZFormulara(string cPonuka, string cPrikaz)
+	{
+		try
+		{
+			User.Menu(Oprava(Otvor()), cPonuka, cPrikaz);
+			var oFormular = User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<RozvojOkno>().Last();
+			User.Type(oFormular, "DRUH", "01 " + "Stavba na bývanie".PadRight(56));
+			User.Type(oFormular, "ulica", "Nová");
+			User.Menu(oFormular, "Okno", "OK");
+			return U.SelectValueString("rozvoj2026", "string_agg(rodcis1 || ':' || trim(ulica) || ':' || trim(coalesce(poznamka, '')), '|' order by rodcis1)", "rodcis=28001");
+		}
+		finally { User.CloseWindows(); }
+	}
+
+	/// <summary>Rôzne > Nová veta in the correction form (which has no server of its own) makes the list payer's next row as from the list (issue 56
+	/// item 3: "IVarGet(ks) of NIL" before); the form opened on it writes it.</summary>
+	[Fact]
+	public void NewRecord_FromTheCorrectionForm_IsThePayersNextRow_WrittenByItsForm() => Assert.Equal("0:Hlavná:|1:Nová:", ZFormulara("Rôzne", "Nová veta"));
+
+	/// <summary>Užívateľ > KopiaZaznamu in the correction form copies the row it shows (issue 56 item 1: "IVarGet(RODCIS) of NIL" before); the form
+	/// then shows the copy, and its OK writes the copy (its note kept), the original unchanged.</summary>
+	[Fact]
+	public void Copy_FromTheCorrectionForm_TheFormShowsTheCopy_OkWritesIt()
+	{
+		User.Sql("update rozvoj2026 set poznamka='pôvodná' where tmst='T028-1'");
+		Assert.Equal("0:Hlavná:pôvodná|1:Nová:pôvodná kópia zaznamu VS1=0", ZFormulara("Užívateľ", "KopiaZaznamu"));
+	}
+
+	/// <summary>Hľadanie > Hľadaj in the list's form view searches the field focused in that window, though another form focused another field
+	/// since (issue 56 item 5), and the value typed into the row's field does not stay in the row.</summary>
+	[Fact]
+	public void Hladaj_InTheFormView_SearchesTheFieldFocusedThere_TheRowKeepsItsValue()
+	{
+		User.Sql("insert into rozvoj2026 (tmst, rodcis, rodcis1, priezvisko, ks, prav, ulica, popis, a_ins) values ('T028-2', 28001, 1, 'Test028', '44', '.F.', 'Bočná', 'dom', '2026')");
+		try
+		{
+			var oZoznam = Otvor();
+			User.Menu(oZoznam, "Rôzne", "Obraz");
+			User.Type(oZoznam, "ULICA", "Hlavná");	// the user stands on the street
+			User.Type(Oprava(oZoznam), "POPIS", "dom");	// the correction form, left open, focused another field since
+			User.Control(oZoznam, "ULICA").__Control.Text = "Boč";	// typed into the list's street, which kept its focus
+			User.Menu(oZoznam, "Hľadanie", "Hľadaj");
+			var oServer = (SQLSelect)oZoznam.Server;
+			Assert.Equal("T028-2", XSharp.RT.Functions.AsString(oServer.FIELDGET(new __Symbol("TMST"))));
+			oServer.GoTop();
+			Assert.Equal("Hlavná", XSharp.RT.Functions.AsString(oServer.FIELDGET(new __Symbol("ULICA"))).Trim());
+		}
+		finally { User.CloseWindows(); }
+	}
 }

@@ -195,6 +195,7 @@ public partial class RozvojOkno : DataWindow
 			Send(Server, "Skip", -1);
 		}
 		StavRiadok();
+		if (oAktBrowser != null) NaplnRozvojOkno();	// the correction form shows the row moved to (its OK writes what it shows there)
 		if ((__Symbol)CurrentView == ColumnSymbols._browseview)
 		{
 			Send(Browser, "SetFocus");
@@ -207,6 +208,7 @@ public partial class RozvojOkno : DataWindow
 	{
 		Send(Server, "GoTop");
 		StavRiadok();
+		if (oAktBrowser != null) NaplnRozvojOkno();
 		return new __Usual(this);
 	}
 
@@ -215,6 +217,7 @@ public partial class RozvojOkno : DataWindow
 	{
 		Send(Server, "GoBottom");
 		StavRiadok();
+		if (oAktBrowser != null) NaplnRozvojOkno();
 		return new __Usual(this);
 	}
 
@@ -225,6 +228,7 @@ public partial class RozvojOkno : DataWindow
 		{
 			Send(Server, "Skip");
 			StavRiadok();
+			if (oAktBrowser != null) NaplnRozvojOkno();
 			if ((__Symbol)CurrentView == ColumnSymbols._browseview)
 			{
 				Send(Browser, "SetFocus");

@@ -206,6 +206,8 @@ public partial class RozvojOkno : DataWindow
         }
         RT.Send(Owner, "commit");
         global::UtilDzn.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, cTime, __Usual._NIL, __Usual._NIL, __Usual._NIL, new __Usual(this));
+        // the correction form shows the copy, the row its list now stands on, so that its OK writes the copy
+        if (oAktBrowser != null) NaplnRozvojOkno();
         return new __Usual(this);
     }
 

@@ -113,6 +113,9 @@ public partial class RozvojOkno
 		PostInit(x);
 	}
 
+	/// <summary>The correction form (opened with the list as uExtra, without a server of its own) works on the list's row: its commands read the list's server.</summary>
+	public override __Usual Server { get => base.Server.IsNil && oAktBrowser != null && oAktBrowser != this ? XSharp.RT.Functions.IVarGet(oAktBrowser, "Server") : base.Server; set => base.Server = value; }
+
 	public virtual void WarningMessage(__Usual cTitle, __Usual cText) => Global.Functions.oShellOkno.WarningMessage(cTitle, cText);
 
 	/// <summary>Rôzne > Oprava: the chosen record in the correction form (PostInit's uExtra is this browser).</summary>

@@ -137,7 +137,7 @@ namespace VO
 		protected Edit(WF.TextBoxBase oCtl, __Usual[] x) : base(oCtl, x)
 		{
 			oCtl.TextChanged += (s, e) => { if (!lChanging) { Modified = lTyped = true; __Notify(w => w.EditChange(new ControlEvent(this))); } };
-			oCtl.Enter += (s, e) => __Notify(w => w.EditFocusChange(new EditFocusChangeEvent(this, true)));
+			oCtl.Enter += (s, e) => __Notify(w => w.EditFocusChange(new EditFocusChangeEvent(w.__Fokus = this, true)));
 		}
 		internal WF.TextBoxBase Box => (WF.TextBoxBase)__Control;
 		internal override void __SetValue(__Usual v)
@@ -317,7 +317,7 @@ namespace VO
 		/// text typed into it (its value, and written to its field when it is left) as well as an item picked from its list.</summary>
 		public ComboBox(params __Usual[] x) : base(new WF.ComboBox { DropDownStyle = WF.ComboBoxStyle.DropDown }, x)
 		{
-			__Control.Enter += (s, e) => __Notify(w => w.EditFocusChange(new EditFocusChangeEvent(this, true)));
+			__Control.Enter += (s, e) => __Notify(w => w.EditFocusChange(new EditFocusChangeEvent(w.__Fokus = this, true)));
 			((WF.ComboBox)__Control).TextUpdate += (s, e) => lTyped = true;
 		}
 		internal override void __Leave() { base.__Leave(); __Notify(w => w.EditFocusChange(new EditFocusChangeEvent(this, false))); }

@@ -23,6 +23,8 @@ namespace VO
 		private bool lNamed, lLaidOut;
 		internal bool lClosing;
 		public __Usual uExtra;
+		/// <summary>The edit or combo box of this window that gained the focus last (the field the user stands on in a form view).</summary>
+		public Control __Fokus;
 		public HyperLabel HyperLabel;
 
 		public Window(params __Usual[] x)
