@@ -75,7 +75,8 @@ namespace UTILDZN
 		/// <summary>Closes the window and shows the browser it was opened from again, moved by nPocet rows.</summary>
 		public static __Usual F_Návrat(__Usual nPocet, __Usual oOkno)
 		{
-			object oBrowser = (__Usual.ToObject(oOkno) as DataWindow)?.oAktBrowser;
+			// the list, by name: 014's forms declare an oAktBrowser of their own
+			object oBrowser = IsAccess(oOkno, "oAktBrowser") ? __Usual.ToObject(IVarGet(oOkno, "oAktBrowser")) : null;
 			Send(oOkno, "EndWindow");
 			if (oBrowser != null)
 			{

@@ -112,6 +112,16 @@ public class Part014NedoplTests : IDisposable
 		Assert.Equal(61502, (int)G.G_RODCIS);
 	}
 
+	/// <summary>Rôzne > Vymaž vetu in the form of 61501's only arrear: the form closes and the list reads its rows again (none).</summary>
+	[Fact]
+	public void VymazVetu_InTheFormOfTheLastRow_TheListShowsNone()
+	{
+		var oZoznam = ZoznamPrveho("Pom nedopl");
+		var oOprava = User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Menu(oOprava, "Rôzne", "Vymaž vetu");
+		Assert.Equal(0, (int)XSharp.RT.Functions.IVarGet(XSharp.__Usual.ToObject(XSharp.RT.Functions.IVarGet(oZoznam, "Server")), "RecCount"));
+	}
+
 	/// <summary>Rôzne > Vymaž vetu in the form of 61501's second of three rows, a text typed, Okno > OK: the second is gone and journalled, the form
 	/// showed the third and OK wrote the text into it (before, OK updated the deleted row: the text lost, a journal row of the deleted row).</summary>
 	[Theory]
