@@ -433,20 +433,53 @@ public class Part015Tests : IDisposable
 		Assert.Equal(RODCIS2, (int)G.G_RODCIS);
 	}
 
+	/// <summary>The edit form of row nRiadok (from 0) of RODCIS's graves 1, 2, 3 (c_hrobu 11, 22, 33).</summary>
+	private static Window OpravaTrochHrobov(int nRiadok)
+	{
+		User.Sql("insert into hroby" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, c_hrobu) values ('T015G', " + RODCIS + ", 1, 'Hrobár', '99', '.F.', 11), ('T015H', " + RODCIS + ", 2, 'Hrobár', '99', '.F.', 22), ('T015I', "
+			+ RODCIS + ", 3, 'Hrobár', '99', '.F.', 33)");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "HROBY");
+		Klikni(oZoznam, nRiadok, "C_HROBU");
+		return User.Menu(oZoznam, "Rôzne", "Oprava");
+	}
+
+	/// <summary>RODCIS's graves as "rodcis1:c_hrobu:pozn|...".</summary>
+	private static string Hroby() => UTILDZN.Functions.SelectValueString("hroby" + G.G_ROK, "string_agg(rodcis1 || ':' || coalesce(c_hrobu, 0) || ':' || coalesce(pozn, ''), '|' order by rodcis1)", "rodcis=" + RODCIS);
+
 	/// <summary>The edit form opened on row 3, its Užívateľ 1 (the recount), then OK (issue 53 item 2): the form stays on row 3 and OK writes
 	/// it; row 1 keeps its values.</summary>
 	[Fact]
 	public void EditForm_Uzivatel1_ThenOK_WritesTheFormsRowOnly()
 	{
-		User.Sql("insert into hroby" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, c_hrobu) values ('T015G', " + RODCIS + ", 1, 'Hrobár', '99', '.F.', 11), ('T015H', " + RODCIS + ", 2, 'Hrobár', '99', '.F.', 22), ('T015I', "
-			+ RODCIS + ", 3, 'Hrobár', '99', '.F.', 33)");
-		var oZoznam = User.Menu(User.Shell, "Poplatky", "HROBY");
-		Klikni(oZoznam, 2, "C_HROBU");
-		var oOprava = User.Menu(oZoznam, "Rôzne", "Oprava");
+		var oOprava = OpravaTrochHrobov(2);
 		VO.DialogWindow.ShowHook = d => Send(d, d is DialogPrepocet ? "Vsetky" : "EndDialog");
 		User.Menu(oOprava, "Užívateľ", "1");
 		User.Type(oOprava, "POZN", "Tretí");
 		User.Menu(oOprava, "Okno", "OK");
-		Assert.Equal("1:11:|2:22:|3:33:Tretí", UTILDZN.Functions.SelectValueString("hroby" + G.G_ROK, "string_agg(rodcis1 || ':' || coalesce(c_hrobu, 0) || ':' || coalesce(pozn, ''), '|' order by rodcis1)", "rodcis=" + RODCIS));
+		Assert.Equal("1:11:|2:22:|3:33:Tretí", Hroby());
+	}
+
+	/// <summary>Rôzne > Vymaž vetu in the edit form opened on row 2 of 3 (issue 56 item 1): row 2 is deleted and journalled, the form shows
+	/// row 3, which the list moved to, and OK writes what was typed there into row 3 only.</summary>
+	[Fact]
+	public void EditForm_VymazVetu_ShowsTheNextRow_OKWritesItOnly()
+	{
+		var oOprava = OpravaTrochHrobov(1);
+		User.Menu(oOprava, "Rôzne", "Vymaž vetu");
+		User.Type(oOprava, "POZN", "Tretí");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal("1:11:|3:33:Tretí", Hroby());
+		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zurnal", "tmst='T015H' and operacia='V'"));
+	}
+
+	/// <summary>Rôzne > Vymaž vetu in the edit form of the list's only row: the form closes and the list, read again, has no row.</summary>
+	[Fact]
+	public void EditForm_VymazVetu_OfTheOnlyRow_ClosesTheForm_TheListIsEmpty()
+	{
+		var oZoznam = Zoznam();
+		var oOprava = User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Menu(oOprava, "Rôzne", "Vymaž vetu");
+		Assert.True(oOprava.__Form.IsDisposed);
+		Assert.Equal((0, 0), (Pocet("rodcis=" + RODCIS), (int)IVarGet(IVarGet(oZoznam, "Server"), "RecCount")));
 	}
 }

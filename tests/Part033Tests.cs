@@ -416,6 +416,48 @@ public class Part033MenuTests : IDisposable
 		Assert.Equal("|Druhý", UTILDZN.Functions.SelectValueString(cMenu + G.G_ROK, "string_agg(coalesce(pozn, ''), '|' order by tmst)", "rodcis=" + RODCIS));
 	}
 
+	/// <summary>Rôzne > Vymaž vetu in the edit form opened on row 2 of 3 (issue 56 item 1): row 2 is deleted and journalled, the form shows
+	/// row 3, which the list moved to, and OK writes what was typed there into row 3 only.</summary>
+	[Theory]
+	[InlineData("JPD24")]
+	[InlineData("JPD27")]
+	[InlineData("JPDFV")]
+	public void EditForm_VymazVetu_ShowsTheNextRow_OKWritesItOnly(string cMenu)
+	{
+		DveVety(cMenu);
+		User.Sql("insert into " + cMenu + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, pravoplatnost, specifikacia, davkahot) values ('T033C', " + RODCIS + ", 3, 'Odkázaný', '99', '.F.', '01." + G.G_ROK.Substring(2) + "', 'P', 30)");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", cMenu);
+		var oGrid = ((VO.DataBrowser)__Usual.ToObject(IVarGet(oZoznam, "Browser"))).Grid;
+		oGrid.CurrentCell = oGrid.Rows[1].Cells[0];
+		var oOprava = User.Menu(oZoznam, "Rôzne", "Oprava");
+		VO.TextBox.Answer = t => 6;
+		User.Menu(oOprava, "Rôzne", "Vymaž vetu");
+		Assert.Equal(30, (int)User.Control(oOprava, "davkaHot").Value);
+		User.Type(oOprava, "pozn", "Tretí");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal("T033A:10:|T033C:30:Tretí", UTILDZN.Functions.SelectValueString(cMenu + G.G_ROK, "string_agg(tmst || ':' || davkahot::int || ':' || coalesce(pozn, ''), '|' order by tmst)", "rodcis=" + RODCIS));
+		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zurnal", "tmst='T033B' and operacia='V'"));
+	}
+
+	/// <summary>Užívateľ > KopiaZaznamu in the edit form (issue 56 item 1): the form shows the copy (row 2) and OK writes what was typed into
+	/// the copy only; row 1 keeps its number and note.</summary>
+	[Theory]
+	[InlineData("HROBY")]
+	[InlineData("JPD24")]
+	[InlineData("JPD27")]
+	[InlineData("JPDFV")]
+	public void EditForm_KopiaZaznamu_ThenOK_WritesTheCopyOnly(string cMenu)
+	{
+		User.Sql("insert into " + cMenu + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, pozn) values ('T033A', " + RODCIS + ", 1, 'Odkázaný', '99', '.F.', 'Prvý')");
+		if (cMenu != "HROBY") User.Sql("update " + cMenu + G.G_ROK + " set pravoplatnost='01." + G.G_ROK.Substring(2) + "' where tmst='T033A'");	// a month the form's OK takes
+		var oOprava = User.Menu(User.Menu(User.Shell, "Poplatky", cMenu), "Rôzne", "Oprava");
+		VO.TextBox.Answer = t => 6;
+		User.Menu(oOprava, "Užívateľ", "KopiaZaznamu");
+		User.Type(oOprava, "pozn", "Kópia");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal("1:Prvý|2:Kópia", UTILDZN.Functions.SelectValueString(cMenu + G.G_ROK, "string_agg(rodcis1 || ':' || coalesce(pozn, ''), '|' order by rodcis1, tmst)", "rodcis=" + RODCIS));
+	}
+
 	/// <summary>The social-care form's combos have no list: the text typed into them is saved.</summary>
 	[Fact]
 	public void SOCIALNEP_TextTypedIntoItsCombos_Saved()

@@ -234,6 +234,7 @@ public partial class W_Hroby : VO.DataWindow
 			{
 				XSharp.RT.Functions.Send((object)Global.Functions.oHodinyOkno, "hide");
 				UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, cmsg, __Usual._NIL, __Usual._NIL, __Usual._NIL, (object)this); //ReDraw
+				if (oAktBrowser != this) NaplnHrob();	// the edit form shows the record moved to (its OK writes what it shows there)
 			}
 		}
 		return this;

@@ -264,6 +264,7 @@ public partial class W_Hroby : VO.DataWindow
         Send(Owner, "commit");
         // The window reopens positioned on the copied record by its new timestamp.
         SP4_ReOpenPoplatokOkno(__Usual._NIL, cTimeStamp1, __Usual._NIL, __Usual._NIL, __Usual._NIL, new __Usual(this));
+        if (oAktBrowser != this) NaplnHrob();	// the edit form shows the copy (its OK writes what it shows there)
         return new __Usual(this);
     }
 

@@ -706,7 +706,7 @@ public partial class JpdfDetailWindow : VO.DataWindow
 		else
 		{
 			this.Background = AsUsual(new VO.Brush(AsUsual(new VO.Color(190, 190, 190))));
-			oAktBrowser = XSharp.__Usual.ToObject(uExtra);
+			oAktBrowser = base.oAktBrowser = XSharp.__Usual.ToObject(uExtra);	// the list, also where F_Návrat looks for it: the form closed after its last row's deletion leaves the list reread
 			this.ViewAs(FormSymbols._formview);
 			this.Menu = AsUsual(new PaymentMenu());
 			this.Caption = "[Soc.dávky-oprava]";
@@ -1052,6 +1052,7 @@ public partial class JpdfDetailWindow : VO.DataWindow
 			{
 				XSharp.RT.Functions.Send(AsUsual(Global.Functions.oHodinyOkno), "hide");
 				UTILDZN.Functions.SP4_ReOpenPoplatokOkno(XSharp.__Usual._NIL, NewPathParu, XSharp.__Usual._NIL, XSharp.__Usual._NIL, XSharp.__Usual._NIL, AsUsual(this));
+				if (oAktBrowser != this) NaplnJPDFV();	// the edit form shows the record moved to (its OK writes what it shows there)
 				return AsUsual(this);
 			}
 		}
@@ -1709,6 +1710,7 @@ public partial class JpdfDetailWindow : VO.DataWindow
 		}
 		XSharp.RT.Functions.Send(this.Owner, "commit");
 		UTILDZN.Functions.SP4_ReOpenPoplatokOkno(XSharp.__Usual._NIL, novyTmst, XSharp.__Usual._NIL, XSharp.__Usual._NIL, XSharp.__Usual._NIL, AsUsual(this));
+		if (oAktBrowser != this) NaplnJPDFV();	// the edit form shows the copy (its OK writes what it shows there)
 		return AsUsual(this);
 	}
 }

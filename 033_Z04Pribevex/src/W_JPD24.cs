@@ -530,7 +530,7 @@ public partial class W_JPD24 : VO.DataWindow {
             oAktBrowser = this;	// the list is the browser its own form view's commands (Opustiť, the steps) work on
         }else {
             this.Background = U(new VO.Brush(U(new VO.Color(190, 190, 190))));
-            oAktBrowser = __Usual.ToObject(uExtra);
+            oAktBrowser = base.oAktBrowser = __Usual.ToObject(uExtra);	// the list, also where F_Návrat looks for it: the form closed after its last row's deletion leaves the list reread
             ViewAs((__Usual)FormSymbols._formview);
             this.Menu = U(new PaymentMenu());
             this.Caption = "[Soc.dávky-oprava]";
@@ -810,6 +810,7 @@ public partial class W_JPD24 : VO.DataWindow {
         }else {
             LateSend(U(Global.Functions.oHodinyOkno), "hide");
             UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, cP0, __Usual._NIL, __Usual._NIL, __Usual._NIL, U(this));
+            if (oAktBrowser != this) Naplnjpd24();	// the edit form shows the record moved to (its OK writes what it shows there)
             return U(this);
         }
     }
@@ -1226,6 +1227,7 @@ public partial class W_JPD24 : VO.DataWindow {
         }
         LateSend(this.Owner, "commit");
         UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, cP2, __Usual._NIL, __Usual._NIL, __Usual._NIL, U(this));
+        if (oAktBrowser != this) Naplnjpd24();	// the edit form shows the copy (its OK writes what it shows there)
         return U(this);
     }
 }

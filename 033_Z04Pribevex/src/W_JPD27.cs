@@ -517,7 +517,7 @@ public partial class W_JPD27 : VO.DataWindow
         else
         {
             Background = new VO.Brush(new VO.Color(190, 190, 190));
-            oAktBrowser = __Usual.ToObject(uExtra);
+            oAktBrowser = base.oAktBrowser = __Usual.ToObject(uExtra);	// the list, also where F_Návrat looks for it: the form closed after its last row's deletion leaves the list reread
             ViewAs(FormSymbols._formview);
             Menu = new PaymentMenu();
             Caption = "[Soc.dávky-oprava]";
@@ -882,6 +882,7 @@ public partial class W_JPD27 : VO.DataWindow
         {
             RT.__InternalSend(Global.Functions.oHodinyOkno, "hide");
             UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, cTmstp, __Usual._NIL, __Usual._NIL, __Usual._NIL, this);
+            if (oAktBrowser != this) Naplnjpd27();	// the edit form shows the record moved to (its OK writes what it shows there)
             return this;
         }
     }
@@ -1438,6 +1439,7 @@ public partial class W_JPD27 : VO.DataWindow
         }
         RT.__InternalSend(Owner, "commit");
         UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, cTstamp2, __Usual._NIL, __Usual._NIL, __Usual._NIL, this);
+        if (oAktBrowser != this) Naplnjpd27();	// the edit form shows the copy (its OK writes what it shows there)
         return this;
     }
 
