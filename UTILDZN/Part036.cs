@@ -75,10 +75,10 @@ namespace UTILDZN
 		/// <summary>Closes the window and shows the browser it was opened from again, moved by nPocet rows.</summary>
 		public static __Usual F_Návrat(__Usual nPocet, __Usual oOkno)
 		{
-			// the list, by name: 014's forms declare an oAktBrowser of their own
+			// the list, by name: 014's forms, the graves' and JPD forms declare an oAktBrowser of their own (their lists: themselves)
 			object oBrowser = IsAccess(oOkno, "oAktBrowser") ? __Usual.ToObject(IVarGet(oOkno, "oAktBrowser")) : null;
 			Send(oOkno, "EndWindow");
-			if (oBrowser != null)
+			if (oBrowser != null && oBrowser != __Usual.ToObject(oOkno))
 			{
 				SP4_ReOpenPoplatokOkno(__Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, oBrowser);
 				if (nPocet.IsNumeric && (int)nPocet != 0) Send(oBrowser, "Skip", nPocet);

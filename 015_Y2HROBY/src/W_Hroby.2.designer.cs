@@ -210,7 +210,7 @@ public partial class W_Hroby : DataWindow
         else
         {
             Background = new Brush(new Color(190, 190, 190));
-            oAktBrowser = base.oAktBrowser = __Usual.ToObject(uExtra);	// the list, also where F_Návrat looks for it: the form closed after its last row's deletion leaves the list reread
+            oAktBrowser = __Usual.ToObject(uExtra);
             ViewAs(FormControlNames._formview);
             Menu = new UHRMENU();
             Caption = "[Hroby-oprava]";

@@ -706,7 +706,7 @@ public partial class JpdfDetailWindow : VO.DataWindow
 		else
 		{
 			this.Background = AsUsual(new VO.Brush(AsUsual(new VO.Color(190, 190, 190))));
-			oAktBrowser = base.oAktBrowser = XSharp.__Usual.ToObject(uExtra);	// the list, also where F_Návrat looks for it: the form closed after its last row's deletion leaves the list reread
+			oAktBrowser = XSharp.__Usual.ToObject(uExtra);
 			this.ViewAs(FormSymbols._formview);
 			this.Menu = AsUsual(new PaymentMenu());
 			this.Caption = "[Soc.dávky-oprava]";

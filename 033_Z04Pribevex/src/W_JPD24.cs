@@ -530,7 +530,7 @@ public partial class W_JPD24 : VO.DataWindow {
             oAktBrowser = this;	// the list is the browser its own form view's commands (Opustiť, the steps) work on
         }else {
             this.Background = U(new VO.Brush(U(new VO.Color(190, 190, 190))));
-            oAktBrowser = base.oAktBrowser = __Usual.ToObject(uExtra);	// the list, also where F_Návrat looks for it: the form closed after its last row's deletion leaves the list reread
+            oAktBrowser = __Usual.ToObject(uExtra);
             ViewAs((__Usual)FormSymbols._formview);
             this.Menu = U(new PaymentMenu());
             this.Caption = "[Soc.dávky-oprava]";

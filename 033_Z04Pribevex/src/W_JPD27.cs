@@ -517,7 +517,7 @@ public partial class W_JPD27 : VO.DataWindow
         else
         {
             Background = new VO.Brush(new VO.Color(190, 190, 190));
-            oAktBrowser = base.oAktBrowser = __Usual.ToObject(uExtra);	// the list, also where F_Návrat looks for it: the form closed after its last row's deletion leaves the list reread
+            oAktBrowser = __Usual.ToObject(uExtra);
             ViewAs(FormSymbols._formview);
             Menu = new PaymentMenu();
             Caption = "[Soc.dávky-oprava]";
