@@ -1000,4 +1000,28 @@ public class Part014Tests : IDisposable
 		}
 		finally { User.Sql("delete from eskratka where rodcis=14002"); }
 	}
+
+	/// <summary>Rôzne > Vymaž vetu > Yes in the edit form of the penalty, Úrok1 and Penále1 lists (Oprava on row 2 of rows 1-3), a remark typed,
+	/// Okno > OK: row 2 is deleted and journalled, the form shows the row the list moved to (the penalties' first, else the next), refilled, and
+	/// OK writes the remark to that row only (issue 56 item 1: "IVarGet(tmst) of NIL" / "IVarGet(rodcis) of NIL", nothing deleted).</summary>
+	[Fact]
+	public void PenaleUrok1_VymazVetuFromTheEditForm_DeletesTheRow_OKWritesTheRowMovedTo()
+	{
+		foreach (var (cMenu, cTab, nDalsia) in new[] { ("Pom penale", "penale", 1), ("Pom urok1", "urok1", 3), ("Pom penale1", "penale1", 3) })
+		{
+			foreach (int n in new[] { 1, 2, 3 })
+				User.Sql("insert into " + cTab + " (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, a_rok, rok, datprep, sumapen, zvysok, povpenale, ulava, uhrady, pozn" + (cTab == "penale" ? "" : ", sumaspl") + ") values ('01.01.2026  10:00:0" + n + ".014', 14001, " + n + ", 0, '31', '.F.', 'Test014', '2026', '2026', '30.11.2026', " + 10 * n + ", " + 10 * n + ", " + 10 * n + ", 0, 0, ''" + (cTab == "penale" ? "" : ", 0") + ")");
+			var oZoznam = Otvor<DataWindow>(cMenu);
+			var oGrid = ((VO.DataBrowser)oZoznam.Browser).Grid;
+			oGrid.CurrentCell = oGrid.Rows[1].Cells[1];	// the user picks the second row
+			var oForm = User.Menu(oZoznam, "Rôzne", "Oprava");
+			User.Menu(oForm, "Rôzne", "Vymaž vetu");
+			Assert.Equal(cTab + " " + nDalsia, cTab + " " + (int)User.Control(oForm, "RODCIS1").Value);
+			User.Type(oForm, "POZN", "Zmena");
+			User.Menu(oForm, "Okno", "OK");
+			Assert.Equal(cTab + (nDalsia == 1 ? " 1Zmena|3" : " 1|3Zmena"), cTab + " " + Hodnota(cTab, "string_agg(rodcis1||trim(pozn), '|' order by tmst)"));
+			Assert.Equal(1, (int)U.SelectPocet("zurnal", "tmst='01.01.2026  10:00:02.014' and tabulka='" + cTab + "'"));
+			User.CloseWindows();
+		}
+	}
 }
