@@ -59,6 +59,7 @@ public class Part014NedoplTests : IDisposable
 		"Pom nv nedopl" => Part014RegisterLeftTests.Zoznam<NedoplOkno_nv>(cMenu, "Platca6151", "Platca6152"),
 		"Pom pokuty" => Part014RegisterLeftTests.Zoznam<PokutaOkno>(cMenu, "Platca6151", "Platca6152"),
 		"Pom urok" => Part014RegisterLeftTests.Zoznam<UrokOkno>(cMenu, "Platca6151", "Platca6152"),
+		"Pom penale" => Part014RegisterLeftTests.Zoznam<PenaleOkno>(cMenu, "Platca6151", "Platca6152"),
 		_ => Part014RegisterLeftTests.Zoznam<DovPredpis>(cMenu, "Platca6151", "Platca6152")
 	};
 
@@ -112,11 +113,14 @@ public class Part014NedoplTests : IDisposable
 		Assert.Equal(61502, (int)G.G_RODCIS);
 	}
 
-	/// <summary>Rôzne > Vymaž vetu in the form of 61501's only arrear: the form closes and the list reads its rows again (none).</summary>
-	[Fact]
-	public void VymazVetu_InTheFormOfTheLastRow_TheListShowsNone()
+	/// <summary>Rôzne > Vymaž vetu in the form of 61501's only row: the form closes and the list reads its rows again (none).</summary>
+	[Theory]
+	[InlineData("Pom nedopl")]
+	[InlineData("Pom pokuty")]
+	[InlineData("Pom penale")]
+	public void VymazVetu_InTheFormOfTheLastRow_TheListShowsNone(string cMenu)
 	{
-		var oZoznam = ZoznamPrveho("Pom nedopl");
+		var oZoznam = ZoznamPrveho(cMenu);
 		var oOprava = User.Menu(oZoznam, "Rôzne", "Oprava");
 		User.Menu(oOprava, "Rôzne", "Vymaž vetu");
 		Assert.Equal(0, (int)XSharp.RT.Functions.IVarGet(XSharp.__Usual.ToObject(XSharp.RT.Functions.IVarGet(oZoznam, "Server")), "RecCount"));

@@ -1195,7 +1195,7 @@ public partial class PokutaOkno : VO.DataWindow
         SQL_BYORDER = "";
         oAktualneOkno = null;
 
-        EndWindow(true);
+        DialogUtils.Functions.F_Návrat(__Usual._NIL, this);   // an edit form's list reads its rows again
         if (G_DANZNEHN)
         {
             SendTo(oEvidOknoBr, "NastavPrav");

@@ -149,7 +149,7 @@ public partial class Urok1Okno : DataWindow
 		else
 		{
 			Send(new __Usual(Global.Functions.oHodinyOkno), "hide");
-			EndWindow();
+			DialogUtils.Functions.F_Návrat(__Usual._NIL, this);	// an edit form's list reads its rows again
 		}
 		return __Usual._NIL;
 	}

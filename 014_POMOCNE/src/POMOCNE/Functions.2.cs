@@ -65,7 +65,7 @@ try
                 {
                     if (!RT.IsNil(EndWindow_Ak_Prazdny) && (bool)EndWindow_Ak_Prazdny)
                     {
-                        RT.__InternalSend( pSelf, "EndWindow", true );
+                        DialogUtils.Functions.F_Návrat( USUAL._NIL, pSelf );   // an edit form's list reads its rows again
                         return USUAL._NIL;
                     };
 
