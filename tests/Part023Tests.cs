@@ -591,11 +591,7 @@ public class Part023Tests : IDisposable
 		VO.DialogWindow.ShowHook = d => { ((Dialog1)d).SetValue((VS + 1).ToString()); User.Press(d, "PBOK"); };
 		foreach (var (cPolozka, cTabulka, cTmst, cPrvy) in new[] { ("W Autpred2013", "autpred", "01.02.2026  10:00:11.023", "pozn='prvy'"), ("PesOkno", "pes2026", "01.02.2026  10:00:12.023", "zvys=50") })
 		{
-			G.G_RODCIS = VS;
-			var oZoznam = (VO.DataWindow)User.Menu(User.Shell, "Poplatky", cPolozka);
-			var oGrid = ((VO.DataBrowser)oZoznam.Browser).Grid;
-			oGrid.CurrentCell = oGrid.Rows[1].Cells[0];	// the user picks the second record
-			var oOprava = User.Menu(oZoznam, "Rôzne", "Oprava");
+			var oOprava = OpravaDruhej(cPolozka, out var oZoznam);
 			User.Menu(oOprava, "Užívateľ", "7");
 			Assert.True(oOprava.__Form.IsDisposed, cPolozka);
 			Assert.Equal(1, Pocet(cTabulka, "tmst='" + cTmst + "' and rodcis=" + (VS + 1) + " and priezvisko='Test023b'"));
@@ -604,6 +600,51 @@ public class Part023Tests : IDisposable
 			Assert.Equal(1, Pocet(cTabulka, "rodcis=" + VS + " and rodcis1=1 and " + cPrvy));
 			oZoznam.EndWindow();
 		}
+	}
+
+	/// <summary>The edit form (Rôzne > Oprava) of the second record of VS's list cPolozka of the Poplatky menu, the list in oZoznam.</summary>
+	private static VO.Window OpravaDruhej(string cPolozka, out VO.DataWindow oZoznam)
+	{
+		G.G_RODCIS = VS;
+		oZoznam = (VO.DataWindow)User.Menu(User.Shell, "Poplatky", cPolozka);
+		var oGrid = ((VO.DataBrowser)oZoznam.Browser).Grid;
+		oGrid.CurrentCell = oGrid.Rows[1].Cells[0];	// the user picks the second record
+		return User.Menu(oZoznam, "Rôzne", "Oprava");
+	}
+
+	/// <summary>Vymaž vetu in the dogs' and the machines' edit form on the second of three records: it is deleted as from the list, the form
+	/// shows the record the list moved to (the third) and OK writes that record only, the list standing on it.</summary>
+	[Fact]
+	public void EditForms_VymazVetu_DeletesAsFromTheList_TheFormShowsAndWritesTheNextRecord()
+	{
+		VO.TextBox.Answer = t => 6;
+		foreach (var (cPolozka, cTabulka, cKs, cPole, cStlpec) in new[] { ("PesOkno", "pes2026", "31", "BrandEdit", "znamka1"), ("W Autpred2013", "autpred", "23", "pozn", "pozn") })
+		{
+			for (int i = 1; i <= 3; i++) User.Sql("insert into " + cTabulka + " (tmst, rodcis, rodcis1, priezvisko, ks, prav) values ('01.02.2026  10:00:2" + i + ".023', " + VS + ", " + i + ", 'Test023', '" + cKs + "', '.F.')");
+			var oOprava = OpravaDruhej(cPolozka, out var oZoznam);
+			User.Menu(oOprava, "Rôzne", "Vymaž vetu");
+			Assert.Equal(0, Pocet(cTabulka, "rodcis=" + VS + " and rodcis1=2"));
+			Assert.Equal(3.0, Hodnota(oOprava, "rodcis1"));
+			User.Type(oOprava, cPole, "tretí");
+			User.Menu(oOprava, "Okno", "OK");
+			Assert.Equal(1, Pocet(cTabulka, "rodcis=" + VS + " and " + cStlpec + "='tretí' and rodcis1=3"));
+			Assert.Equal(3, (int)IVarGet(__Usual.ToObject(oZoznam.Server), "rodcis1"));
+			oZoznam.EndWindow();
+		}
+	}
+
+	/// <summary>Užívateľ 1 (recount) from the dogs' edit form recounts the list's records as from the list (tax 16 of charges 32 less a 50 %
+	/// relief, stored 0); the form shows the recounted record.</summary>
+	[Fact]
+	public void PesOkno_Uzivatel1FromTheEditForm_RecountsTheListsRecords()
+	{
+		Dogs();
+		var oOprava = User.Menu(User.Menu(User.Shell, "Poplatky", "PesOkno"), "Rôzne", "Oprava");
+		VO.DialogWindow.ShowHook = d => Send(d, "Vsetky");
+		User.Menu(oOprava, "Užívateľ", "1");
+		Assert.Equal(1, Pocet("pes2026", "tmst='01.02.2026  10:00:00.023' and p_dan=16"));
+		Assert.Equal(16.0, Hodnota(oOprava, "TaxEdit"));
+		User.CloseWindows();
 	}
 
 	/// <summary>Runs f in the list cPolozka of payer VS clicked back after VS+1 was chosen in the register; the register's payer VS+1 is the

@@ -263,6 +263,27 @@ public class Part031Tests : IDisposable
 		Assert.Equal(2, Pocet("rodcis=" + RODCIS + " and rodcis1<3 and coalesce(pozn, '')=''"));
 	}
 
+	/// <summary>Vymaž vetu in the edit form of the second of three rows deletes it as from the list (journaled); the form shows the row the list
+	/// moved to and OK writes that row only.</summary>
+	[Fact]
+	public void VymazVetu_FromTheEditForm_TheFormWritesTheRowTheListMovedTo()
+	{
+		User.Sql("insert into ubytkap" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav) select 'T031' || n, " + RODCIS + ", n, 'Penzión', '99', '.F.' from generate_series(1, 3) n");
+		var oZoznam = (VO.DataWindow)User.Menu(User.Shell, "Poplatky", "UBYTKAP");
+		var oGrid = ((VO.DataBrowser)oZoznam.Browser).Grid;
+		oGrid.CurrentCell = oGrid.Rows[1].Cells[0];	// the user picks the second row
+		var oOprava = User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Menu(oOprava, "Rôzne", "Vymaž vetu");
+		Assert.Equal(0, Pocet("tmst='T0312'"));
+		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zurnal", "tmst='T0312' and operacia='V'"));
+		__Usual nRodcis1 = IVarGet(oZoznam.Server, "rodcis1");
+		Assert.Equal((int)nRodcis1, (int)oOprava.GetControl("rodcis1").Value);
+		User.Type(oOprava, "pozn", "ďalší");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal(1, Pocet("pozn='ďalší' and rodcis1=" + (int)nRodcis1));
+		Assert.Equal(2, Pocet("rodcis=" + RODCIS + " and rodcis1 in (1, 3)"));
+	}
+
 	/// <summary>Užívateľ > CelkPrepocet in the edit form of a row whose fee is stale: the form then shows the recounted fee, so OK keeps it.</summary>
 	[Fact]
 	public void EditFormsCelkPrepocet_ThenOK_KeepsTheRecountedFee()

@@ -216,7 +216,7 @@ public partial class PesOkno2013 : VO.DataWindow
         bool lrc;
         int nPesovSameTmst;
 
-        object oServer = __Usual.ToObject(Server);
+        object oServer = ServerZoznamu();
         __Usual nRecNo = RT.IVarGet(oServer, "RECNO");
         cTmst = (string)RT.IVarGet(oServer, "tmst");
         int nPosledny = (int)RT.IVarGet(oServer, "RecCount");
@@ -245,12 +245,12 @@ public partial class PesOkno2013 : VO.DataWindow
         }
         else
         {
-            RT.Send(Server, "skip");
+            RT.Send(oServer, "skip");
             if (!(bool)RT.IVarGet(oServer, "EOF"))
             {
                 cNextTmst = (string)RT.IVarGet(oServer, "tmst");
                 // Steps back so the server stays on the record being deleted.
-                RT.Send(Server, "skip", -1);
+                RT.Send(oServer, "skip", -1);
             }
         }
 
@@ -275,7 +275,7 @@ public partial class PesOkno2013 : VO.DataWindow
             return __Usual._NIL;
         }
 
-        Util.SP4_ReOpenPoplatokOkno(__Usual._NIL, cNextTmst, __Usual._NIL, __Usual._NIL, __Usual._NIL, this);
+        Znova(cNextTmst);
         RT.Send(Glob.oHodinyOkno, "hide");
 
         return this;

@@ -82,21 +82,19 @@ public partial class PesOkno2013
     [XSharp.Internal.ClipperCallingConvention(new string[] { })]
     public virtual __Usual Užívateľ__1(params __Usual[] args)
     {
-        string sqlString = (string)RT.IVarGet(__Usual.ToObject(Server), "SQLString");
+        string sqlString = (string)RT.IVarGet(ServerZoznamu(), "SQLString");
         if (Core.At("sub_", sqlString) != 0)
         {
             Sub_PesOkno subWindow = new Sub_PesOkno(Global.Functions.oShellOkno);
-            RT.Send(subWindow, "CelkPrepocet_SubPes", RT.IVarGet(__Usual.ToObject(Server), "SQLString"), false);
+            RT.Send(subWindow, "CelkPrepocet_SubPes", sqlString, false);
             RT.Send(subWindow, "endwindow", true);
-            UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, this);
         }
         else
         {
             PesOkno2013 window = new PesOkno2013(this.Owner, __Usual._NIL, __Usual._NIL, this);
-            RT.Send(window, "CelkPrepocet_Pes", RT.IVarGet(__Usual.ToObject(Server), "SQLString"));
-            UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, this);
+            RT.Send(window, "CelkPrepocet_Pes", sqlString);
         }
-        return this;
+        return Znova(__Usual._NIL);
     }
 
     [XSharp.Internal.ClipperCallingConvention(new string[] { })]
@@ -108,21 +106,19 @@ public partial class PesOkno2013
     [XSharp.Internal.ClipperCallingConvention(new string[] { })]
     public virtual __Usual Užívateľ__2(params __Usual[] args)
     {
-        string sqlString = (string)RT.IVarGet(__Usual.ToObject(Server), "SQLString");
+        string sqlString = (string)RT.IVarGet(ServerZoznamu(), "SQLString");
         if (Core.At("sub_", sqlString) != 0)
         {
             Sub_PesOkno subWindow = new Sub_PesOkno(Global.Functions.oShellOkno);
-            RT.Send(subWindow, "CelkPrepocet_SubPes", RT.IVarGet(__Usual.ToObject(Server), "SQLString"), true);
+            RT.Send(subWindow, "CelkPrepocet_SubPes", sqlString, true);
             RT.Send(subWindow, "endwindow", true);
-            UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, this);
         }
         else
         {
             PesOkno2013 window = new PesOkno2013(this.Owner, __Usual._NIL, __Usual._NIL, this);
-            RT.Send(window, "CelkPrepocet_Pes", RT.IVarGet(__Usual.ToObject(Server), "SQLString"), true);
-            UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, this);
+            RT.Send(window, "CelkPrepocet_Pes", sqlString, true);
         }
-        return this;
+        return Znova(__Usual._NIL);
     }
 
     [XSharp.Internal.ClipperCallingConvention(new string[] { })]

@@ -43,6 +43,16 @@ public partial class PesOkno2013 : DataWindow
 		return this;
 	}
 
+	/// <summary>The list's server: the edit form, made without one, works on its list's rows.</summary>
+	private object ServerZoznamu() => __Usual.ToObject(oAktBrowser == null ? Server : IVarGet(oAktBrowser, "server"));
+
+	/// <summary>The list read again on the row cTmst (its current row when empty); the edit form then shows that row, which OK writes.</summary>
+	private __Usual Znova(__Usual cTmst)
+	{
+		UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, cTmst, __Usual._NIL, __Usual._NIL, __Usual._NIL, oAktBrowser ?? this);
+		return oAktBrowser == null ? this : EnablePesOkno();
+	}
+
 	public virtual __Usual Rôzne_Riadok(params __Usual[] x)
 	{
 		ViewAs(ColumnSymbols._browseview);

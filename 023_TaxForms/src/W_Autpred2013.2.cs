@@ -254,6 +254,7 @@ public partial class W_Autpred2013 : DataWindow
         }
 
         UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, cNewTmst, __Usual._NIL, __Usual._NIL, __Usual._NIL, this);
+        if (base.oAktBrowser != null) NaplnAutPred();	// the edit form shows the row the list moved to, its machines and tmst (OK's)
         __InternalSend(Global.Functions.oHodinyOkno, "hide");
         return this;
     }

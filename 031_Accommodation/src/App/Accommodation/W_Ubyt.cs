@@ -215,9 +215,10 @@ public partial class W_Ubyt : DataWindow
 		{
 			return UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, cTmst, __Usual._NIL, __Usual._NIL, __Usual._NIL, this);
 		}
-		// the edit form: its list read again on the form's row (or the copy made) and the form shows that row, which OK writes
+		// the edit form: its list read again on the form's row (or the copy made, or the row the list moved to after a delete) and the
+		// form shows that row, which OK writes; no row left: the form closes
 		UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, Empty(cTmst) ? IVarGet(AktServer(Server), "tmst") : cTmst, __Usual._NIL, __Usual._NIL, __Usual._NIL, oAktBrowser);
-		return Naplnubyt();
+		return (bool)IVarGet(AktServer(Server), "EoF") ? EndWindow() : Naplnubyt();
 	}
 
 	/// <summary>A blank row of the current payer (the next rodcis1), journaled; the list shows it and its edit form opens.</summary>
@@ -244,10 +245,11 @@ public partial class W_Ubyt : DataWindow
 		{
 			return __Usual._NIL;
 		}
-		__Usual cTmst = IVarGet(Server, "tmst");
+		__Usual oServer = AktServer(Server);	// the edit form's: its list's current row
+		__Usual cTmst = IVarGet(oServer, "tmst");
 		G.oSpojenie1.BeginTransaction();
 		if (!new SQLStatement("delete from " + G.G_FORMAT[0] + " where tmst=?", G.oSpojenie1).Execute(cTmst)
-			|| !(bool)Send(Owner, "P_Zurnal", cTmst, G.CCODE, IVarGet(Server, "rodcis"), "V", "M", G.G_FORMAT[0], 0, __Usual._NIL, IVarGet(Server, "p_dan")))
+			|| !(bool)Send(Owner, "P_Zurnal", cTmst, G.CCODE, IVarGet(oServer, "rodcis"), "V", "M", G.G_FORMAT[0], 0, __Usual._NIL, IVarGet(oServer, "p_dan")))
 		{
 			return Send(Owner, "Rollback");
 		}
