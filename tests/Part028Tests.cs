@@ -328,6 +328,26 @@ public class Part028Tests : IDisposable
 	[Fact]
 	public void NewRecord_FromTheCorrectionForm_IsThePayersNextRow_WrittenByItsForm() => Assert.Equal("0:Hlavná:|1:Nová:", ZFormulara("Rôzne", "Nová veta"));
 
+	/// <summary>After Rôzne > Nová veta in the correction form of row 0 and OK in the form of the new row, OK in the first form (still showing
+	/// row 0) writes row 0, not the new row its list stands on since (before: row 0's street and kind written over the new row's).</summary>
+	[Fact]
+	public void NewRecord_FromTheCorrectionForm_ThenOkInTheFirstForm_WritesTheRowItShows()
+	{
+		try
+		{
+			var oPrvy = Oprava(Otvor());
+			User.Menu(oPrvy, "Rôzne", "Nová veta");
+			var oDruhy = User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<RozvojOkno>().Last();
+			User.Type(oDruhy, "DRUH", "02 " + "Stavba na podnikanie".PadRight(56));
+			User.Type(oDruhy, "ulica", "Nová");
+			User.Menu(oDruhy, "Okno", "OK");
+			User.Type(oPrvy, "ulica", "Prvá");
+			User.Menu(oPrvy, "Okno", "OK");
+			Assert.Equal("0:Prvá:01|1:Nová:02", U.SelectValueString("rozvoj2026", "string_agg(rodcis1 || ':' || trim(ulica) || ':' || left(druh1, 2), '|' order by rodcis1)", "rodcis=28001"));
+		}
+		finally { User.CloseWindows(); }
+	}
+
 	/// <summary>Užívateľ > KopiaZaznamu in the correction form copies the row it shows (issue 56 item 1: "IVarGet(RODCIS) of NIL" before); the form
 	/// then shows the copy, and its OK writes the copy (its note kept), the original unchanged.</summary>
 	[Fact]

@@ -14,6 +14,7 @@ public partial class RozvojOkno
 	protected bool BolaZmena;
 	protected __Float P_P_DAN;
 	protected string P_InsertTimestamp = "";
+	protected __Usual P_TmstFormy;	// the row the correction form shows (NaplnRozvojOkno): its OK writes it, wherever the list stands since
 
 	/// <summary>The development-levy window: the record of G_FORMAT[0] as a form, the table as a browser.</summary>
 	[ClipperCallingConvention(new string[] { "oWindow", "iCtlID", "oServer", "uExtra" })]

@@ -231,6 +231,7 @@ public partial class RozvojOkno : DataWindow
             uServer = IVarGet(oAktBrowser, "server");
         }
         object pserver = __Usual.ToObject(uServer);
+        P_TmstFormy = IVarGet(pserver, "tmst");
         if (__StringEquals(G_VERSION, "BelriNex"))
         {
             oDCporadie.Value = CoreFunctions.AllTrim((string) IVarGet(pserver, "poradie"));
