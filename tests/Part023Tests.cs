@@ -647,6 +647,25 @@ public class Part023Tests : IDisposable
 		User.CloseWindows();
 	}
 
+	/// <summary>Rôzne > Nová veta in the dogs' edit form of VS's list (records 1, 2), clicked back after VS+1 (record 5) was chosen in the register:
+	/// VS's next record 3 is made as from the list, the form shows it and OK writes it only (record 1 kept).</summary>
+	[Fact]
+	public void PesOkno_NovaVetaFromTheEditForm_MakesTheListPayersNextRecord_TheFormShowsAndWritesIt()
+	{
+		User.Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, ks, prav, znamka1) values ('01.02.2026  10:00:31.023', " + VS + ", 1, 'Test023', '31', '.F.', 'z1'), "
+			+ "('01.02.2026  10:00:32.023', " + VS + ", 2, 'Test023', '31', '.F.', 'z2'), ('01.02.2026  10:00:33.023', " + (VS + 1) + ", 5, 'Test023b', '31', '.F.', 'z5')");
+		VZoznameKtoryRegisterOpustil("Poplatky", "PesOkno", oZoznam =>
+		{
+			var oOprava = User.Menu(oZoznam, "Rôzne", "Oprava");
+			User.Menu(oOprava, "Rôzne", "Nová veta");
+			Assert.Equal(1, Pocet("pes2026", "rodcis=" + VS + " and rodcis1=3 and priezvisko='Test023'"));
+			Assert.Equal(3.0, Hodnota(oOprava, "rodcis1"));
+			User.Type(oOprava, "BrandEdit", "nový");
+			User.Menu(oOprava, "Okno", "OK");
+		});
+		Assert.Equal("1 z1, 2 z2, 3 nový", AsString(UTILDZN.Functions.SelectValueString("pes2026", "string_agg(rodcis1 || ' ' || znamka1, ', ' order by rodcis1)", "rodcis=" + VS)));
+	}
+
 	/// <summary>Runs f in the list cPolozka of payer VS clicked back after VS+1 was chosen in the register; the register's payer VS+1 is the
 	/// current one again after.</summary>
 	private static void VZoznameKtoryRegisterOpustil(string cMenu, string cPolozka, Action<VO.DataWindow> f)

@@ -149,7 +149,7 @@ public partial class PesOkno2013 : VO.DataWindow
         string cXname = "";
         int nPocetViet;
 
-        __Usual cWhere = RT.Send(Owner, "ZistiWhere", RT.IVarGet(__Usual.ToObject(Server), "SQLString"));
+        __Usual cWhere = RT.Send(Owner, "ZistiWhere", RT.IVarGet(ServerZoznamu(), "SQLString"));
         VO.SQLSelect oSelect = new VO.SQLSelect("select POcetViet=Max(rodcis1) from " + Glob.G_DBPES + "  where " + cWhere, Glob.oSpojenie1);
         oSelect.Execute();
 
@@ -163,7 +163,7 @@ public partial class PesOkno2013 : VO.DataWindow
         nPocetViet = (int)(oSelect.FIELDGET(ColumnSymbols._pocetviet) + 1);
         oSelect.Close();
         RT.Send(Glob.oHodinyOkno, "Info", "pes", "Nová veta");
-        RT.Send(Owner, "ZistiIdentUdaje", RT.IVarGet(__Usual.ToObject(Server), "ks"));
+        RT.Send(Owner, "ZistiIdentUdaje", RT.IVarGet(ServerZoznamu(), "ks"));
         cXname = (string)InsertPesRecord(nPocetViet);
         // An empty name means the insert did not succeed, so the transaction is rolled back and no
         // window opens.
@@ -175,8 +175,8 @@ public partial class PesOkno2013 : VO.DataWindow
         else
         {
             RT.Send(Owner, "Commit");
-            Util.SP4_ReOpenPoplatokOkno(__Usual._NIL, cXname, __Usual._NIL, __Usual._NIL, __Usual._NIL, this);
-            Rôzne_Oprava();
+            Znova(cXname);
+            if (oAktBrowser == null) Rôzne_Oprava();	// the list opens the new row's form; the edit form shows the new row itself, which OK writes
             RT.Send(Glob.oHodinyOkno, "hide");
             return this;
         }
