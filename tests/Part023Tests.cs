@@ -146,6 +146,25 @@ public class Part023Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
+	/// <summary>Vymaž vetu in the flats' edit form of one of two flats: deleted and journaled, the form shows the other flat, which its OK
+	/// writes; Vymaž vetu in the form of the last flat closes it.</summary>
+	[Fact]
+	public void BytOkno_VymazVetuInTheEditForm_ShowsTheOtherFlat_OkWritesIt_TheLastClosesTheForm()
+	{
+		VO.TextBox.Answer = t => 6;
+		var oZoznam = User.Menu(User.Shell, "Daň z nehnuteľností", "BytOkno");
+		var oByt = User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Menu(oByt, "Rôzne", "Vymaž vetu");
+		Assert.Equal(1, Pocet("zurnal", "rodcis=" + VS + " and operacia='V' and tabulka='BYT2026'"));
+		User.Type(oByt, "ulica", "Dlhá 9");
+		User.Menu(oByt, "Okno", "OK");
+		Assert.Equal("1|1", Pocet("byt2026", "rodcis=" + VS) + "|" + Pocet("byt2026", "rodcis=" + VS + " and ulica='Dlhá 9'"));
+		var oPosledny = User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Menu(oPosledny, "Rôzne", "Vymaž vetu");
+		Assert.True(oPosledny.__Form.IsDisposed);
+		oZoznam.EndWindow();
+	}
+
 	[Fact]
 	public void Opener_NoToNewRecord_LeavesNoWindowAndNoRow()
 	{

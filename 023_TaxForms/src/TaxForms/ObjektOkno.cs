@@ -62,7 +62,9 @@ public class ObjektOkno : DataWindow
 		G.oSpojenie1.BeginTransaction();
 		if (!(bool)Send(Server, "Delete") || !(bool)G.oShellOkno.P_Zurnal(cTmst, G.CCODE, nRodcis, "V", "M", cTabulka, 0, __Usual._NIL, nDan)) return G.oShellOkno.Rollback();
 		G.oShellOkno.Commit();
-		return Znova(__Usual._NIL);
+		// the list read again; an edit form (bound to the list's row) shows the row the list moved to, which its OK writes, and closes when none is left
+		UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, oAktBrowser ?? this);
+		return oAktBrowser != null && (int)IVarGet(Server, "RecCount") == 0 ? EndWindow() : this;
 	}
 
 	/// <summary>A field left after a change marks the record changed, so OK journals it.</summary>
