@@ -63,6 +63,31 @@ public class Part007Tests : IDisposable
 	}
 
 	[Fact]
+	public void EmailOkno_SendWithTheSenderSubjectAndAttachmentsLeftEmpty_WritesThePlainMessage()
+	{
+		Priecinok();
+		VO.DialogWindow.ShowHook = d =>
+		{
+			User.Type(d, "EmailTo", "obcan@obec.example");
+			User.Type(d, "EmailText", "Bez prilohy");
+			User.Press(d, "btnSend");
+		};
+		try
+		{
+			User.Menu(User.Shell, "Evidencia", "EmailOkno");
+		}
+		finally
+		{
+			VO.DialogWindow.ShowHook = null;
+		}
+		string cSprava = File.ReadAllText(Directory.GetFiles(Path.Combine(vs2012lib.Miesto.Priecinok, "posta")).Single());
+		Assert.Contains("To: obcan@obec.example\r\nSubject: \r\n", cSprava);
+		Assert.Contains("\r\n\r\nBez prilohy\r\n", cSprava);
+		Assert.DoesNotContain("multipart", cSprava);
+		Assert.Empty(aSpravy);
+	}
+
+	[Fact]
 	public void WS_Notifikacia_ByEmail_WritesTheMessageToTheMailFolder_WithoutAddressAsksAndSendsNothing()
 	{
 		string cDir = Priecinok();

@@ -77,13 +77,13 @@ namespace vs2012lib
 		public __Usual OdosliNotifikaciu(__Usual cKomu, __Usual cPredmet, __Usual cText, __Usual cOd = default, __Usual cPrilohy = default)
 		{
 			if (string.IsNullOrWhiteSpace(cKomu.ToString())) return new Vysledok(false, 1, "Chýba adresát");
-			var aPrilohy = (cPrilohy.IsNil ? "" : cPrilohy.ToString()).Split('\r', '\n').Select(c => c.Trim()).Where(c => c.Length > 0).ToList();
+			var aPrilohy = Text(cPrilohy).Split('\r', '\n').Select(c => c.Trim()).Where(c => c.Length > 0).ToList();
 			string cChyba = aPrilohy.FirstOrDefault(c => !File.Exists(c));
 			if (cChyba != null) return new Vysledok(false, 2, "Príloha " + cChyba + " neexistuje");
 			Directory.CreateDirectory(Miesto.Cesta("posta"));
 			string cSubor = Miesto.Cesta("posta", DateTime.Now.ToString("yyyyMMdd-HHmmss-fff") + "-" + Guid.NewGuid().ToString("N").Substring(0, 6) + ".eml");
-			string cHranica = "=_" + Guid.NewGuid().ToString("N"), cSprava = "From: " + (cOd.IsNil || cOd.ToString().Trim().Length == 0 ? cMeno : cOd.ToString().Trim())
-				+ "\r\nTo: " + cKomu.ToString().Trim() + "\r\nSubject: " + cPredmet.ToString().Trim() + "\r\nDate: " + DateTime.Now.ToString("R") + "\r\n";
+			string cHranica = "=_" + Guid.NewGuid().ToString("N"), cSprava = "From: " + (Text(cOd).Trim().Length == 0 ? cMeno : Text(cOd).Trim())
+				+ "\r\nTo: " + cKomu.ToString().Trim() + "\r\nSubject: " + Text(cPredmet).Trim() + "\r\nDate: " + DateTime.Now.ToString("R") + "\r\n";
 			if (aPrilohy.Count == 0) cSprava += "\r\n" + cText + "\r\n";
 			else cSprava += "MIME-Version: 1.0\r\nContent-Type: multipart/mixed; boundary=\"" + cHranica + "\"\r\n\r\n--" + cHranica + "\r\nContent-Type: text/plain; charset=utf-8\r\n\r\n" + cText + "\r\n"
 				+ string.Concat(aPrilohy.Select(c => "--" + cHranica + "\r\nContent-Type: application/octet-stream; name=\"" + Path.GetFileName(c) + "\"\r\nContent-Disposition: attachment; filename=\"" + Path.GetFileName(c)
@@ -91,6 +91,9 @@ namespace vs2012lib
 			File.WriteAllText(cSubor, cSprava);
 			return new Vysledok(cSubor);
 		}
+
+		/// <summary>A string argument as the library gets it: NIL or an unset string is empty.</summary>
+		private static string Text(__Usual u) => u.IsNil ? "" : u.ToString() ?? "";
 
 		/// <summary>The ids of the filings of form type cTyp waiting in podania/cTyp.</summary>
 		public __Usual ZistiSpravy(__Usual cTyp)
