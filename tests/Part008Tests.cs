@@ -677,6 +677,34 @@ public class Part008Tests
 		}
 	}
 
+	/// <summary>A payer typed into the register (Nová veta, Ulož), then Úhrady > PaymentsDialog left with Opustiť, which rereads the register
+	/// (NastavPrav): the register lists its payers with the new one and stays on him (it went empty: "column p1 does not exist").</summary>
+	[Fact]
+	public void Register_RereadByAnotherWindowAfterAPayerTypedIn_KeepsThePayersAndTheCurrentOne()
+	{
+		EvidOkno oOkno = DvajaPlatci();
+		User.Menu(oOkno, "Rôzne", "Nová veta");
+		var oBr = (EvidOknoBr)G.oEvidOknoBr;
+		int nRodcis = (int)oBr.RODCIS;
+		try
+		{
+			User.Type(oBr, "PRIEZVISKO", "Gama008");
+			User.Menu(oOkno, "Rôzne", "Ulož");
+			int nPocet = ((SQLSelect)XSharp.__Usual.ToObject(oOkno.Server)).RecCount;
+			User.Menu(User.Shell, "Úhrady", "PaymentsDialog");
+			User.Press(User.Shell.GetAllChildren().Select(u => XSharp.__Usual.ToObject(u)).OfType<PaymentsDialog>().Last(), "btnOpusti");
+			Assert.Equal(nPocet, ((SQLSelect)XSharp.__Usual.ToObject(oOkno.Server)).RecCount);
+			Assert.Equal(nRodcis, (int)oBr.RODCIS);
+		}
+		finally
+		{
+			User.CloseWindows();
+			Sql("delete from zurnal where rodcis=?", nRodcis);
+			Sql("delete from evidpopl where rodcis=?", nRodcis);
+			Zmaz();
+		}
+	}
+
 	/// <summary>Právnické osoby ticked, Rôzne > Nová veta: the form stands on the new payer, whom the switch leaves out, and Ulož writes what is
 	/// typed to him and keeps him shown; the legal person the register showed first keeps his name (issue 50 item 3).</summary>
 	[Fact]

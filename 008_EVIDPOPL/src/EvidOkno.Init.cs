@@ -321,7 +321,7 @@ public partial class EvidOkno
 	}
 
 	/// <summary>Rereads the register and puts it on payer nRodcis (on the first row when NIL or gone).</summary>
-	protected virtual void Obnov(__Usual nRodcis)
+	protected internal virtual void Obnov(__Usual nRodcis)
 	{
 		if (nNovy == 0) oEvidServer.Execute(); else oEvidServer.Execute(nNovy);
 		int nRec = 1;

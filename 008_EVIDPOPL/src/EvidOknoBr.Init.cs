@@ -119,6 +119,11 @@ public partial class EvidOknoBr
 	/// <summary>Rereads the register after other screens changed payers, staying on the current one.</summary>
 	public virtual __Usual NastavPrav(params __Usual[] x)
 	{
+		if (__Usual.ToObject(Owner) is EvidOkno o)
+		{
+			o.Obnov(o.Aktualny());	// the register's select, with the payer typed in it this session
+			return __Usual._NIL;
+		}
 		int nRec = (int)RT.IVarGet(Server, "RecNo");
 		RT.Send(Server, "Execute");
 		GoTo(nRec);
