@@ -1009,6 +1009,51 @@ public class Part036Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
+	/// <summary>Row 1's Dratadex edit form, Nová veta in it, the new row's form OK, then row 1's form OK (issue 59 item 1): the list stands on row 1, the row written.</summary>
+	[Fact]
+	public void DratadexEditForm_OkAfterNovaVetaFromIt_TheListStandsOnTheRowWritten()
+	{
+		var oOprava = Oprava("W OdpadyDratadex", out Window oZoznam, "POZN", "prvy");
+		User.Menu(User.Menu(oOprava, "Rôzne", "Nová veta"), "Okno", "OK");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal(1, (int)U.SelectPocet("odpady2026", "tmst='T036-1' and pozn='prvy'"));
+		Assert.Equal("T036-1", XSharp.Core.Functions.AllTrim((string)((DataWindow)oZoznam).FIELDGET(new __Symbol("tmst"))));
+		oZoznam.EndWindow();
+	}
+
+	/// <summary>Rôzne > Vymaž vetu on the only row of the Dratadex and Elberel sewage lists, from the edit form (issue 59 item 5): the form closes, the list is read again, empty.</summary>
+	[Theory]
+	[InlineData("W StocneDratadex")]
+	[InlineData("W StocneElberel")]
+	public void SewageEditForm_VymazVetuOfTheLastRow_TheListIsReadAgainEmpty(string cPolozka)
+	{
+		User.Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, ks) values ('T036-S1', 36001, 1, 'Test036', '38')");
+		var oOprava = Oprava(cPolozka, out Window oZoznam);
+		User.Menu(oOprava, "Rôzne", "Vymaž vetu");
+		Assert.Equal(0, (int)U.SelectPocet("stocne2026", "rodcis=36001"));
+		Assert.Equal(0, ((SQLSelect)((DataWindow)oZoznam).Server).RecCount);
+		oZoznam.EndWindow();
+	}
+
+	/// <summary>The register's Celkový pohľad ticked, the sewage and WeldeTec waste lists opened after (no object list opened since, issue 59 item 10): each lists every payer's rows.</summary>
+	[Fact]
+	public void SewageAndWasteLists_OpenOnTheRegistersCelkovyPohladAsItIsNow()
+	{
+		User.Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, ks) values ('T036-S1', 36001, 1, 'Test036', '38'), ('T036-S2', 36002, 1, 'Druhy036', '38')");
+		User.Sql("insert into odpady2026 (tmst, rodcis, rodcis1, priezvisko, ks) values ('T036-2', 36002, 1, 'Druhy036', '32')");
+		G.G_VERSION = "EvlaDor";
+		var oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");
+		User.Check(oRegister, "CheckBox2", true);
+		var oStocne = (DataWindow)Zoznam("W StocneEvlaDor");
+		Assert.Equal((int)U.SelectPocet("stocne2026", "1=1"), ((SQLSelect)oStocne.Server).RecCount);
+		var oOdpady = (DataWindow)Zoznam("WOdpadyWeldeTec");
+		Assert.Equal((int)U.SelectPocet("odpady2026", "1=1"), ((SQLSelect)oOdpady.Server).RecCount);
+		oOdpady.EndWindow();
+		oStocne.EndWindow();
+		User.Check(oRegister, "CheckBox2", false);
+		oRegister.EndWindow();
+	}
+
 	/// <summary>Rôzne > Nová veta of the EvlaDor sewage list under a Filter that shows row 1 of payer 36001's two rows (issue 50 item 3): the new row
 	/// is his row 3, the list shows it (its Filter dropped), the form opens on it and its OK writes into it; row 1 keeps its values.</summary>
 	[Fact]

@@ -13,7 +13,7 @@ public partial class W_OdpadyWeldeTec : VO.DataWindow
 			Global.Functions.G_FORMAT = new[] { "odpady" + (Global.Functions.G_ROK == "2011" ? "" : Global.Functions.G_ROK) };
 			Lormeza.Functions.cTriedaOkna = nameof(W_OdpadyWeldeTec);	// its bulk recalculation's rule window (F2_CaseFormat "init") is this window's
 			Global.Functions.UnicavoFilter = "";	// a list's Filter is that list's, as the shell's other fee openings (OtvorPoplatok) clear it
-			Use(UTILDZN.Functions.OpenPOplatokOknoSelect(Global.Functions.G_CelkovyPohlad));
+			Use(UTILDZN.Functions.OpenPOplatokOknoSelect(POMOCNE.Functions.CelkovyPohlad()));
 		}
 		ViewAs(FieldSymbols._browseview);
 		Menu = new Z_UPDATEMENU();

@@ -18,7 +18,7 @@ public partial class ShellOkno_external_class
 			return false;
 		}
 		Lormeza.Functions.cTriedaOkna = cTrieda;
-		__Usual oOkno = Lormeza.Functions.F_OpenPoplatokOkno(G_CelkovyPohlad, G_FORMAT[0], true, __Usual._NIL, true);
+		__Usual oOkno = Lormeza.Functions.F_OpenPoplatokOkno(POMOCNE.Functions.CelkovyPohlad(), G_FORMAT[0], true, __Usual._NIL, true);
 		// the list's caption names the fee, as the edit forms' "[Odpady-oprava]" do
 		if (__Usual.ToObject(oOkno) is VO.Window oZoznam) oZoznam.Caption = cFormat == "stocne" ? "[Stočné]" : "[" + UTILDZN.Functions.PrveVelke(cFormat) + "]";
 		return oOkno;

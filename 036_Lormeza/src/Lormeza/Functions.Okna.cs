@@ -202,15 +202,16 @@ namespace Lormeza
 			return true;
 		}
 
-		/// <summary>Okno > OK of the fee edit forms that have none, as W_OdpadyWeldator's: the window's save (F2_CaseFormat "update"), then the list again at the row.</summary>
+		/// <summary>Okno > OK of the fee edit forms that have none, as W_OdpadyWeldator's: the window's save (F2_CaseFormat "update"), then the list again at the row written
+		/// (the form's row: a Nová veta made from the form moved the list to the new row).</summary>
 		public static __Usual OK(DataWindow oOkno)
 		{
 			object oZoznam = oOkno.oAktBrowser ?? __Usual.ToObject(oOkno.uExtra);
-			__Usual oServer = IVarGet(oZoznam, "server"), nRecno = IVarGet(__Usual.ToObject(oServer), "RECNO");
+			__Usual oServer = IVarGet(oZoznam, "server"), cTmst = oOkno.FIELDGET(FieldSymbols._tmst);
 			F2_CaseFormat(G.G_FORMAT[0], "update", oOkno, oServer);
 			oOkno.BolaZmena = false;
 			oOkno.EndWindow();
-			return UTILDZN.Functions.SP4_ReOpenPoplatokOkno(nRecno, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, oZoznam);
+			return UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, cTmst, __Usual._NIL, __Usual._NIL, __Usual._NIL, oZoznam);
 		}
 
 		/// <summary>Rôzne_Nová_veta of the waste windows that have none, as W_OdpadyElberel's: an empty row of the list's payer with his next number, shown in the list (its Filter dropped) and opened in the edit form.</summary>
