@@ -482,4 +482,23 @@ public class Part015Tests : IDisposable
 		Assert.True(oOprava.__Form.IsDisposed);
 		Assert.Equal((0, 0), (Pocet("rodcis=" + RODCIS), (int)IVarGet(IVarGet(oZoznam, "Server"), "RecCount")));
 	}
+
+	/// <summary>Rôzne > Nová veta in the edit form opened on row 1 of 3 (issue 59 item 1): the second form opens on the new row 4 and its OK writes
+	/// it; the first form, still showing row 1, writes row 1 with its OK (row 4 keeps the second form's values), and the list stands on row 1.</summary>
+	[Fact]
+	public void EditForm_NovaVeta_ThenOKOfTheFirstForm_WritesItsRow_TheNewRowKeepsItsValues()
+	{
+		var oPrvy = OpravaTrochHrobov(0);
+		User.Menu(oPrvy, "Rôzne", "Nová veta");
+		var oDruhy = System.Linq.Enumerable.Single(System.Linq.Enumerable.OfType<W_Hroby>(System.Linq.Enumerable.Select(User.Shell.GetAllChildren(), u => __Usual.ToObject(u))), w => w != oPrvy && w.Caption.StartsWith("[Hroby-oprava]"));
+		User.Type(oDruhy, "c_hrobu", "44");
+		User.Type(oDruhy, "POZN", "Štvrtý");
+		User.Menu(oDruhy, "Okno", "OK");
+		Assert.Equal(11, (int)Val(AsString(User.Control(oPrvy, "c_hrobu").Value)));
+		User.Type(oPrvy, "POZN", "Prvý");
+		User.Menu(oPrvy, "Okno", "OK");
+		Assert.Equal("1:11:Prvý|2:22:|3:33:|4:44:Štvrtý", Hroby());
+		var oZoznam = System.Linq.Enumerable.Single(System.Linq.Enumerable.OfType<W_Hroby>(System.Linq.Enumerable.Select(User.Shell.GetAllChildren(), u => __Usual.ToObject(u))), w => !w.Caption.StartsWith("[Hroby-oprava]"));
+		Assert.Equal(1, (int)IVarGet(IVarGet(oZoznam, "Server"), "rodcis1"));
+	}
 }

@@ -758,4 +758,26 @@ public class Part023Tests : IDisposable
 			Assert.Equal("Priezvisko:Test023", Pole("oDCtxtPriezvisko"));
 		});
 	}
+
+	/// <summary>Rôzne > Nová veta in the machines' edit form opened on record 1 (one machine of 100) of 2 (issue 59 item 1): the form's fields follow
+	/// the list to the new record 3, and so do its machines and tmst; the second form's OK writes record 3, the first form's OK then writes what it
+	/// shows there (record 3 with the note typed, no machines), record 1 kept, and the list stands on record 3.</summary>
+	[Fact]
+	public void MachineList_NovaVetaInTheEditForm_ItsOKWritesTheNewRecordItShows_TheListStandsOnIt()
+	{
+		User.Sql("insert into autpred (tmst, rodcis, rodcis1, priezvisko, ks, prav, pocet, predpis, p_dan, pozn) values ('01.02.2026  10:00:41.023', " + VS + ", 1, 'Test023', '23', '.F.', 1, 100, 100, 'prvy'), "
+			+ "('01.02.2026  10:00:42.023', " + VS + ", 2, 'Test023', '23', '.F.', 0, 0, 0, 'druhy')");
+		User.Sql("insert into sub_autpred (tmst, rodcis, rodcis1, porcis, druh, sadzba, predpis) values ('01.02.2026  10:00:41.023', " + VS + ", 1, 1, 'nápoje', 100, 100)");
+		var oZoznam = (VO.DataWindow)User.Menu(User.Shell, "Poplatky", "W Autpred2013");
+		var oPrvy = User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Menu(oPrvy, "Rôzne", "Nová veta");
+		var oDruhy = System.Linq.Enumerable.Single(System.Linq.Enumerable.OfType<W_Autpred2013>(System.Linq.Enumerable.Select(User.Shell.GetAllChildren(), u => __Usual.ToObject(u))), w => w != oPrvy && w.Caption.EndsWith("-oprava]"));
+		User.Type(oDruhy, "ciskon", "K3");
+		User.Menu(oDruhy, "Okno", "OK");
+		User.Type(oPrvy, "pozn", "treti");
+		User.Menu(oPrvy, "Okno", "OK");
+		Assert.Equal("1:prvy::100|2:druhy::0|3:treti:K3:0", AsString(UTILDZN.Functions.SelectValueString("autpred", "string_agg(rodcis1 || ':' || coalesce(pozn, '') || ':' || coalesce(ciskon, '') || ':' || predpis::int, '|' order by rodcis1)", "rodcis=" + VS)));
+		Assert.Equal(3, (int)IVarGet(__Usual.ToObject(oZoznam.Server), "rodcis1"));
+		oZoznam.EndWindow();
+	}
 }

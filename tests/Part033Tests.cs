@@ -693,4 +693,27 @@ public class Part033MenuTests : IDisposable
 		Assert.Equal(0, (int)UTILDZN.Functions.SelectPocet("zmluvynajb" + G.G_ROK, "rodcis=" + RODCIS2));
 		Assert.Equal(RODCIS2, (int)G.G_RODCIS);
 	}
+
+	/// <summary>Rôzne > Nová veta in the edit form opened on row 1 of 2 (issue 59 item 1): the second form opens on the new row 3 and its OK writes
+	/// it; the first form, still showing row 1, writes row 1 with its OK (row 3 keeps the second form's values), and the list stands on row 1.</summary>
+	[Theory]
+	[InlineData("JPD24")]
+	[InlineData("JPD27")]
+	[InlineData("JPDFV")]
+	[InlineData("SOCIALNEP")]
+	public void EditForm_NovaVeta_ThenOKOfTheFirstForm_WritesItsRow_TheNewRowKeepsItsValues(string cMenu)
+	{
+		DveVety(cMenu);
+		var oZoznam = User.Menu(User.Shell, "Poplatky", cMenu);
+		var oPrvy = User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Menu(oPrvy, "Rôzne", "Nová veta");
+		var oDruhy = System.Linq.Enumerable.Single(System.Linq.Enumerable.OfType<VO.Window>(System.Linq.Enumerable.Select(User.Shell.GetAllChildren(), u => __Usual.ToObject(u))), w => w != oPrvy && w.Caption.StartsWith("[Soc.dávky-oprava]"));
+		User.Type(oDruhy, "pravoplatnost", "01." + G.G_ROK.Substring(2));
+		User.Type(oDruhy, "pozn", "Nový");
+		User.Menu(oDruhy, "Okno", "OK");
+		User.Type(oPrvy, "pozn", "Prvý");
+		User.Menu(oPrvy, "Okno", "OK");
+		Assert.Equal("1:Prvý|2:|3:Nový", UTILDZN.Functions.SelectValueString(cMenu + G.G_ROK, "string_agg(rodcis1 || ':' || coalesce(pozn, ''), '|' order by rodcis1)", "rodcis=" + RODCIS));
+		Assert.Equal(1, (int)IVarGet(IVarGet(oZoznam, "Server"), "rodcis1"));
+	}
 }

@@ -81,6 +81,7 @@ public partial class W_Hroby : DataWindow
         }
 
         object server = __Usual.ToObject(pserver);
+        P_TmstFormy = IVarGet(server, "tmst");
 
         oDCRODCIS.Value = IVarGet(server, "rodcis");
         oDCRODCIS1.Value = IVarGet(server, "rodcis1");
@@ -151,6 +152,7 @@ public partial class W_Hroby : DataWindow
     [ClipperCallingConvention(new string[] { })]
     public override __Usual OK(params __Usual[] o)
     {
+        SP4_ReOpenNaRiadokFormy(P_TmstFormy, oAktBrowser);	// a Nová veta made from this form moved the list to the new row
         __Usual nRecno = IVarGet(__Usual.ToObject(IVarGet(oAktBrowser, "server")), "RECNO");
 
         Send(oHodinyOkno, "Info", "OK", IVarGet(__Usual.ToObject(IVarGet(oAktBrowser, "server")), "Name"));

@@ -125,6 +125,7 @@ protected ComboBox oDCcintorin;
 protected FixedText oDCtxtRozloha; 
 
 protected object oAktBrowser;
+protected __Usual P_TmstFormy;	// the row the edit form shows (its fill): its OK writes it, wherever the list stands since
 protected bool BolaZmena;
 
 public virtual __Usual _Dopredu(params __Usual[] o) 

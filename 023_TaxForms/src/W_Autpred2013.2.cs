@@ -147,6 +147,7 @@ public partial class W_Autpred2013 : DataWindow
         __InternalSend(this.Owner, "Commit");
 
         UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, cTmst, __Usual._NIL, __Usual._NIL, __Usual._NIL, this);
+        if (base.oAktBrowser != null) NaplnAutPred();	// chosen in the edit form: its fields follow the list to the new record, its machines and tmst (OK's) too
         // The list is reopened on the new record first, so the edit window opens on that record.
         this.Rôzne_Oprava();
         __InternalSend(Global.Functions.oHodinyOkno, "hide");

@@ -26,10 +26,7 @@ public partial class RozvojOkno : VO.DataWindow
 		int nPoprP1, nPoprP2, nPoprP3, nPoprP4;
 
 		// a Nová veta made from this form moved the list to the new row: the list stands again on the row this form shows
-		if (!Rt.Empty(P_TmstFormy) && !(Rt.IVarGet(__Usual.ToObject(Rt.IVarGet(oAktBrowser, "server")), "tmst") == P_TmstFormy))
-		{
-			Dzn.SP4_ReOpenPoplatokOkno(__Usual._NIL, P_TmstFormy, __Usual._NIL, __Usual._NIL, __Usual._NIL, new __Usual(oAktBrowser));
-		}
+		Dzn.SP4_ReOpenNaRiadokFormy(P_TmstFormy, oAktBrowser);
 		// The browser position is captured before saving so the list can be reopened on the same
 		// record after the window closes.
 		nAktPaszk = (int)Rt.IVarGet(__Usual.ToObject(Rt.IVarGet(oAktBrowser, "server")), "RECNO");

@@ -75,6 +75,7 @@ public partial class JpdfDetailWindow : VO.DataWindow
 	protected VO.GroupBox oDCGroupBox3;
 	protected VO.FixedText oDCFixedText23;
 	protected object oAktBrowser;
+	protected XSharp.__Usual P_TmstFormy;	// the row the edit form shows (its fill): its OK writes it, wherever the list stands since
 	protected bool BolaZmena;
 
 	private const int MB_YESNO = 4;
@@ -603,6 +604,7 @@ public partial class JpdfDetailWindow : VO.DataWindow
 			pserver = XSharp.RT.Functions.IVarGet(oAktBrowser, "server");
 		}
 		object srv = XSharp.__Usual.ToObject(pserver);
+		P_TmstFormy = XSharp.RT.Functions.IVarGet(srv, "tmst");
 		oDCRODCIS.Value = XSharp.RT.Functions.IVarGet(srv, "rodcis");
 		oDCRODCIS1.Value = XSharp.RT.Functions.IVarGet(srv, "rodcis1");
 		oDCPRIEZVISKO.Value = XSharp.RT.Functions.IVarGet(srv, "priezvisko");
@@ -641,6 +643,7 @@ public partial class JpdfDetailWindow : VO.DataWindow
 	[XSharp.Internal.ClipperCallingConvention(new string[] { })]
 	override public XSharp.__Usual OK(params XSharp.__Usual[] x)
 	{
+		UTILDZN.Functions.SP4_ReOpenNaRiadokFormy(P_TmstFormy, oAktBrowser);	// a Nová veta made from this form moved the list to the new row
 		XSharp.__Usual polh_selrec = XSharp.RT.Functions.IVarGet(XSharp.__Usual.ToObject(XSharp.RT.Functions.IVarGet(oAktBrowser, "server")), "RECNO");
 		int mesiac = (int)XSharp.RT.Functions.Val(XSharp.RT.Functions.SubStr(oDCPravoplatnost.CurrentText, 1, 2));
 		int rok = (int)XSharp.RT.Functions.Val(XSharp.RT.Functions.SubStr(oDCPravoplatnost.CurrentText, 4, 2));

@@ -79,6 +79,7 @@ public partial class W_JPD24 : VO.DataWindow {
     protected VO.GroupBox oDCGroupBox3;
     protected VO.FixedText oDCFixedText23;
     protected object oAktBrowser;
+    protected __Usual P_TmstFormy;	// the row the edit form shows (its fill): its OK writes it, wherever the list stands since
     protected bool BolaZmena;
 
     private const int BoxYesNoQuestion = 36;
@@ -446,6 +447,7 @@ public partial class W_JPD24 : VO.DataWindow {
         if (Rt.IsNil(pServer)) {
             pServer = LateGet(oAktBrowser, "server");
         }
+        P_TmstFormy = LateGet(pServer, "tmst");
         oDCRODCIS.Value = LateGet(pServer, "rodcis");
         oDCRODCIS1.Value = LateGet(pServer, "rodcis1");
         oDCPRIEZVISKO.Value = LateGet(pServer, "priezvisko");
@@ -482,6 +484,7 @@ public partial class W_JPD24 : VO.DataWindow {
     }
     [XSharp.Internal.ClipperCallingConvention(new string[] { })]
     public override __Usual OK(params __Usual[] x) {
+        UTILDZN.Functions.SP4_ReOpenNaRiadokFormy(P_TmstFormy, oAktBrowser);	// a Nová veta made from this form moved the list to the new row
         __Usual nRecNo = LateGet(LateGet(oAktBrowser, "server"), "RECNO");
         int nMesiac = (int)Rt.Val(Rt.SubStr(oDCPravoplatnost.CurrentText, 1, 2));
         int nRok = (int)Rt.Val(Rt.SubStr(oDCPravoplatnost.CurrentText, 4, 2));

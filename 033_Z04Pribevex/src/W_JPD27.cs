@@ -84,6 +84,7 @@ public partial class W_JPD27 : VO.DataWindow
     protected VO.GroupBox oDCGroupBox3;
     protected VO.FixedText oDCFixedText23;
     protected object oAktBrowser;
+    protected __Usual P_TmstFormy;	// the row the edit form shows (its fill): its OK writes it, wherever the list stands since
     protected bool BolaZmena;
 
     public virtual __Usual Dat_jpd
@@ -418,6 +419,7 @@ public partial class W_JPD27 : VO.DataWindow
             pServer = RT.IVarGet(oAktBrowser, "server");
         }
         object server = __Usual.ToObject(pServer);
+        P_TmstFormy = RT.IVarGet(server, "tmst");
         oDCRODCIS.Value = RT.IVarGet(server, "rodcis");
         oDCRODCIS1.Value = RT.IVarGet(server, "rodcis1");
         oDCPRIEZVISKO.Value = RT.IVarGet(server, "priezvisko");
@@ -455,6 +457,7 @@ public partial class W_JPD27 : VO.DataWindow
 
     public override __Usual OK(params __Usual[] x)
     {
+        UTILDZN.Functions.SP4_ReOpenNaRiadokFormy(P_TmstFormy, oAktBrowser);	// a Nová veta made from this form moved the list to the new row
         object aktServer = __Usual.ToObject(RT.IVarGet(oAktBrowser, "server"));
         __Usual aj = RT.IVarGet(aktServer, "RECNO");
         int lPlat = (int)RT.Val(RT.SubStr(oDCPravoplatnost.CurrentText, 1, 2));

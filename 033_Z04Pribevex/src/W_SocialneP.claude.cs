@@ -94,6 +94,7 @@ public partial class W_SocialneP : VO.DataWindow
     protected VO.FixedText TaxBatchLabel5;
 
     protected object oAktBrowser;
+    protected __Usual P_TmstFormy;	// the row the edit form shows (its fill): its OK writes it, wherever the list stands since
 
     /// <summary>
     /// PreValidate sets this in the edit form. A successful save in UpdSocialne clears it, and so
@@ -501,6 +502,7 @@ public partial class W_SocialneP : VO.DataWindow
         {
             pserver = AktServer();
         }
+        P_TmstFormy = ReadVar(pserver, "tmst");
         oDCRODCIS.Value = ReadVar(pserver, "rodcis");
         oDCRODCIS1.Value = ReadVar(pserver, "rodcis1");
         SurnameEdit.Value = ReadVar(pserver, "priezvisko");
@@ -540,6 +542,7 @@ public partial class W_SocialneP : VO.DataWindow
     public override __Usual OK(params __Usual[] args)
     {
         //***********************
+        Util.SP4_ReOpenNaRiadokFormy(P_TmstFormy, oAktBrowser);	// a Nová veta made from this form moved the list to the new row
         __Usual nRecActual = ReadVar(AktServer(), "RECNO");
         __Usual cPravoplatnost = oDCPravoplatnost.CurrentText;
         // The text is read as a month in characters 1-2 and a two-digit year in characters 4-5, so
