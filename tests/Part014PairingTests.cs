@@ -155,6 +155,29 @@ public class Part014PairingTests : IDisposable
 		Assert.Equal("Iny614/0/prevod z VS:61401 na VS:61402", Hodnota("nedopl", "priezvisko||'/'||rodcis1||'/'||trim(pozn)", "tmst='01.01.2026  10:00:01.614' and rodcis=61402"));
 	}
 
+	/// <summary>Under a Filter (ROK='2025') of 61401's arrears, Nová veta: the new arrear (not of 2025) is shown beside the Filter's; the form's
+	/// Užívateľ 6 moves it to 61402: 61401's list, read again, then shows the Filter's arrear only.</summary>
+	[Fact]
+	public void Nedopl_NewArrearUnderAFilter_MovedByUzivatel6_LeavesTheList()
+	{
+		User.Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (61402, 'Iny614', 'Eva', '.F.', 'Hlavná 2', 'Obec')");
+		User.Sql("insert into eskratka (rodcis, ks) values (61401, '31'), (61402, '31')");
+		User.Sql(ARREAR + "40, 40, '', '')");
+		User.Menu(User.Shell, "Pomocné", "Pom nedopl");
+		var oZoznam = User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<NedoplOkno>().Last();
+		var oGrid = ((VO.DataBrowser)__Usual.ToObject(oZoznam.Browser)).Grid;
+		oGrid.CurrentCell = oGrid.Rows[0].Cells[oGrid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().First(c => c.HeaderText == "ROK").Index];
+		User.Menu(oZoznam, "Hľadanie", "Filter");
+		var oFilter = User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<NedoplOkno>().Last();
+		var oForm = User.Menu(oFilter, "Rôzne", "Nová veta");
+		Assert.Equal(2, (int)((SQLSelect)__Usual.ToObject(oFilter.Server)).RecCount);
+		Odpovedaj("61402");
+		User.Menu(oForm, "Užívateľ", "6");
+		Assert.Equal("1", Hodnota("nedopl", "count(*)::text", "rodcis=61402"));
+		Assert.Equal(1, (int)((SQLSelect)__Usual.ToObject(oFilter.Server)).RecCount);
+		G.UnicavoFilter = "";
+	}
+
 	/// <summary>An unpaid cancelled arrear goes among the irrecoverable (the two tables have the same columns) and comes back.</summary>
 	[Fact]
 	public void Nedopl_Uzivatel11_AmongIrrecoverableAndBack()

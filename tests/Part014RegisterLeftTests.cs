@@ -137,6 +137,17 @@ public class Part014RegisterLeftTests : IDisposable
 		Assert.Equal(61502, (int)G.G_RODCIS);
 	}
 
+	/// <summary>StornoDokladu in the form of 61501's document cancels it and journals 61501, not the register's payer (61502).</summary>
+	[Fact]
+	public void Doklady_StornoDokladu_JournalsTheDocumentsPayer()
+	{
+		User.Sql(DOCUMENT);
+		var oZoznam = Zoznam<DokladOkno>("Pom doklady");
+		User.Press(User.Menu(oZoznam, "Rôzne", "Oprava"), "btnStornoDokladu");
+		Assert.Equal("X", Hodnota("doklady", "druhpredpisu", "tmst='01.03.2026  10:00:00.615'"));
+		Assert.Equal("61501", Hodnota("zurnal", "string_agg(rodcis::text, ',')", "operacia='S' and tabulka='doklady' and tmst='01.03.2026  10:00:00.615'"));
+	}
+
 	/// <summary>Užívateľ 1 of 99999's documents list moves his document to the VS typed (61501) and gives the register's payer back.</summary>
 	[Fact]
 	public void Doklady_Uzivatel1_MovesTheUnknownPayersDocument_TheRegistersPayerStaysCurrent()

@@ -447,6 +447,36 @@ public class Part014Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
+	/// <summary>The interest and Splátky edit forms moved on by Rôzne > Dopredu (the caption then carries "Veta:n/m") still compute: the days
+	/// and interest of the amount, dates and rate typed; the instalments' sum of SPL2 typed.</summary>
+	[Fact]
+	public void UrokSplatky_EditFormMovedOn_StillComputes()
+	{
+		var oZoznam = Otvor<UrokOkno>("Pom urok");	// the payer's list opens with a new row
+		User.Menu(User.Menu(oZoznam, "Rôzne", "Nová veta"), "Okno", "OK");
+		((VO.DataBrowser)oZoznam.Browser).Grid.CurrentCell = ((VO.DataBrowser)oZoznam.Browser).Grid.Rows[0].Cells[1];	// the user picks the first row
+		var oForm = User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Menu(oForm, "Rôzne", "Dopredu");
+		Assert.Contains("Veta:", ((Window)oForm).Caption);
+		User.Type(oForm, "ODL1", "1000");
+		User.Type(oForm, "DATOD1", "01.03.2026");
+		User.Type(oForm, "DATODL1", "31.03.2026");
+		User.Type(oForm, "UPERC1", "0.05");
+		Assert.Equal("31|15.5", (int)User.Control(oForm, "DayCount1Edit").Value + "|" + (double)Pole(oForm, "UROK1"));
+		User.Sql("insert into splatky (tmst, rodcis, rodcis1, ks, prav, priezvisko, rok, a_rok, ulava, uhrady, pocet, suma, splzvysok, preplatok, "
+			+ string.Join(", ", Enumerable.Range(1, 12).Select(i => "spl" + i + ", splzvys" + i)) + ") select '01.01.2026  10:00:0' || n || '.014', 14001, n, '31', '.F.', 'Test014', '2025', '2026', 0, 0, '1', 0, 0, 0"
+			+ string.Concat(Enumerable.Repeat(", 0", 24)) + " from generate_series(1, 2) n");	// two plans (the window makes one a payer)
+		var oSplatky = Otvor<SplatkyOkno>("Pom splatky");
+		((VO.DataBrowser)oSplatky.Browser).Grid.CurrentCell = ((VO.DataBrowser)oSplatky.Browser).Grid.Rows[0].Cells[1];	// the user picks the first row
+		oForm = User.Menu(oSplatky, "Rôzne", "Oprava");
+		User.Menu(oForm, "Rôzne", "Dopredu");
+		Assert.Contains("Veta:", ((Window)oForm).Caption);
+		User.Type(oForm, "POCET", "2");
+		User.Type(oForm, "SPL1", "30");
+		User.Type(oForm, "SPL2", "12.5");
+		Assert.Equal(42.5, (double)Pole(oForm, "SUMA"));
+	}
+
 	/// <summary>A payer of its own (VS 41401, no other test uses 41400-41499), current while the job runs; removed after.</summary>
 	private void InyPoplatnik(Action aJob)
 	{

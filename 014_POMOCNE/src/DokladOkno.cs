@@ -135,7 +135,7 @@ public partial class DokladOkno : DataWindow
     {
         string cSql = "";
         bool lOk;
-        int nRodCis = Global.Functions.G_RODCIS;
+        __Usual nRodCis = Send(IVarGet(oAktBrowser, "server"), "FIELDGET", FormFieldSymbols._rodcis);   // the document's payer, whom the register may have left
 
         if (__Usual.__InexactEquals(oDCDruhPredpisu.Value, "X"))
         {

@@ -334,8 +334,9 @@ public partial class SplatkyOkno : DataWindow
                 }
             }
             // Edit mode marks the record as changed and recalculates instead of converting. The
-            // euro fields below are not refreshed on this path.
-            if (this.Caption == "[Splátky-oprava]")
+            // euro fields below are not refreshed on this path. X#'s = on strings: the caption begins so (StavRiadok adds
+            // "  Veta:n/m" after it).
+            if (__Usual.__InexactEquals(this.Caption, "[Splátky-oprava]"))
             {
                 BolaZmena = true;
                 PrepocetSplatok();

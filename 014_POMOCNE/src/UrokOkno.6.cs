@@ -258,8 +258,8 @@ public partial class UrokOkno : VO.DataWindow
 			}
 
 			// Only the correction window unlocks the row amounts and recalculates. Other captions
-			// just refresh the euro values.
-			if (Caption == "[Úrok-oprava]")
+			// just refresh the euro values. X#'s = on strings: the caption begins so (StavRiadok adds "  Veta:n/m" after it).
+			if (XSharp.__Usual.__InexactEquals(Caption, "[Úrok-oprava]"))
 			{
 				if ((bool)oDCkorekcia.Value)
 				{

@@ -39,13 +39,14 @@ try
 
                 cSQL = (string)RT.IVarGet(USUAL.ToObject(RT.IVarGet(USUAL.ToObject(pSelf), "server")), "SQLString");
                 // A new row (the key: a payment's id, another row's tmst) that the list's Filter does not take is taken by the list's
-                // query beside the Filter's rows, so the list shows it and its form opens on it.
+                // query beside the Filter's rows while it is the list payer's, so the list shows it and its form opens on it.
                 string cKluc = Core.At("uhrady", Core.Lower(cSQL)) > 0 && Core.At("euhrady", Core.Lower(cSQL)) == 0 ? (RT.Len(TimeStamp) == 24 ? "id" : "") : "tmst";
                 int nOrder = cSQL.LastIndexOf(" order by ", System.StringComparison.OrdinalIgnoreCase);
                 if (RT.IsNil(GoToRecno) && RT.Len(TimeStamp) != 0 && !USUAL.__InexactEquals(TimeStamp, "EOF") && cKluc != ""
                     && (int)DialogUtils.Functions.SelectPocet("(" + cSQL.Substring(0, nOrder < 0 ? cSQL.Length : nOrder) + ") t", cKluc + "='" + SqlText(TimeStamp) + "'") == 0)
                 {
-                    cSQL = cSQL.Insert(nOrder < 0 ? cSQL.Length : nOrder, " or " + cKluc + "='" + SqlText(TimeStamp) + "'");
+                    cSQL = cSQL.Insert(nOrder < 0 ? cSQL.Length : nOrder, " or " + cKluc + "='" + SqlText(TimeStamp) + "' and rodcis="
+                        + Core.AllTrim(RT.Str(Global.Functions.oShellOkno.PoplatnikOkna(USUAL.ToObject(pSelf) as VO.Window))));
                 }
 
                 aSel = new VO.SQLSelect(cSQL, Global.Functions.oSpojenie1);
