@@ -442,4 +442,19 @@ public class Part014DokladyTests : IDisposable
 		Assert.Equal("D-1|01.03.2026|pes D-3|03.03.2026|typed", U.SelectValueString("doklady", "string_agg(trim(cisdokl)||'|'||datum||'|'||trim(popis), ' ' order by tmst)", "rodcis=41601").ToString());
 		Assert.Equal("V01.03.2026  10:00:02.414", U.SelectValueString("zurnal", "string_agg(operacia||tmst, ' ')", "rodcis=41601 and tabulka='doklady'").ToString());
 	}
+
+	/// <summary>Rôzne > Nová veta in the form of the payer's document, the new document's number and sum typed and OK in the second form, then OK in
+	/// the first with nothing typed: the new document keeps its number and sum, the first its own (before, the first form, refilled with the
+	/// new document as it was made, blanked it).</summary>
+	[Fact]
+	public void NovaVeta_InTheForm_ThenOkInTheFirst_KeepsTheNewDocument()
+	{
+		var oPrvy = Oprava();
+		var oDruhy = User.Menu(oPrvy, "Rôzne", "Nová veta");
+		User.Type(oDruhy, "CISDOKL", "414/N");
+		User.Type(oDruhy, "SUMADOKL", "25");
+		User.Menu(oDruhy, "Okno", "OK");
+		User.Menu(oPrvy, "Okno", "OK");
+		Assert.Equal("D-414|40.00 414/N|25.00", U.SelectValueString("doklady", "string_agg(trim(cisdokl)||'|'||sumadokl, ' ' order by tmst)", "rodcis=41601").ToString());
+	}
 }

@@ -138,6 +138,7 @@ public class Part014NedoplTests : IDisposable
 	{
 		User.Sql("delete from " + cTab + " where rodcis=61501");
 		foreach (int n in new[] { 1, 2, 3 }) User.Sql(string.Format(cRiadok, 1).Replace("into nedopl", "into " + cTab).Replace(".615', 61501, 1,", ".61" + n + "', 61501, " + n + ","));
+		if (cTab == "urok") UrokAkoZFormy();
 		var oZoznam = ZoznamPrveho(cMenu);
 		User.Menu(oZoznam, "Rôzne", "Dopredu");
 		var oOprava = User.Menu(oZoznam, "Rôzne", "Oprava");
@@ -145,6 +146,36 @@ public class Part014NedoplTests : IDisposable
 		User.Type(oOprava, cPole, "typed");
 		User.Menu(oOprava, "Okno", "OK");
 		Assert.Equal("1|false 3|true", Hodnota(cTab, "string_agg(rodcis1||'|'||coalesce(trim(" + cPole + ")='typed', false), ' ' order by tmst)", "rodcis=61501"));
-		Assert.Equal("V2", Hodnota("zurnal", "string_agg(operacia||right(tmst, 1), ' ')", "rodcis=61501"));	// the deleted row's, no other
+		Assert.Equal("V2", Hodnota("zurnal", "string_agg(operacia||right(tmst, 1), ' ')", "rodcis=61501 and right(tmst, 1)='2'"));	// the deleted row's: its delete, no update (the interest form journals the update of the third, recomputed)
 	}
+
+	/// <summary>Rôzne > Nová veta in the form of 61501's row (a second form opens on the new row), a text typed and OK there, then a text typed and
+	/// OK in the first form: the new row keeps the second form's text, the first form's is written into the row it shows (before, the first form
+	/// was refilled with the new row and its OK wrote the new row's old values and its text over it; the first row was not written).</summary>
+	[Theory]
+	[InlineData("Pom nedopl", "nedopl", "POPIS")]
+	[InlineData("Pom nv nedopl", "nv_nedopl", "POPIS")]
+	[InlineData("Pom dovpredpis", "dovpredpis", "POPIS")]
+	[InlineData("Pom pokuty", "pokuty", "POPIS")]
+	[InlineData("Pom urok", "urok", "CISKON")]
+	public void NovaVeta_InTheForm_EachFormsOkWritesTheRowItShows(string cMenu, string cTab, string cPole)
+	{
+		if (cTab == "nv_nedopl") User.Sql(string.Format(ARREAR, 1).Replace("into nedopl", "into nv_nedopl"));
+		if (cTab == "urok") UrokAkoZFormy();
+		var oZoznam = ZoznamPrveho(cMenu);
+		var oPrvy = User.Menu(oZoznam, "Rôzne", "Oprava");
+		var oDruhy = User.Menu(oPrvy, "Rôzne", "Nová veta");
+		Assert.NotSame(oPrvy, oDruhy);
+		if (cTab.EndsWith("nedopl")) { User.Type(oDruhy, "NEDOPL", "50"); User.Type(oDruhy, "ROK", "2025"); }	// the arrear's sum and year, asked for
+		User.Type(oDruhy, cPole, "second");
+		User.Menu(oDruhy, "Okno", "OK");
+		User.Type(oPrvy, cPole, "first");
+		User.Menu(oPrvy, "Okno", "OK");
+		Assert.Equal("1:first 2:second", Hodnota(cTab, "string_agg(rodcis1||':'||coalesce(trim(" + cPole + "),'-'), ' ' order by tmst)", "rodcis=61501"));
+		Assert.Equal("first", XSharp.RT.Functions.AsString(XSharp.RT.Functions.IVarGet(XSharp.__Usual.ToObject(XSharp.RT.Functions.IVarGet(oZoznam, "Server")), cPole)).Trim());	// the list stands on the row written last
+	}
+
+	/// <summary>61501's interest rows with the kind and the amounts the form writes (the form computes with them).</summary>
+	private static void UrokAkoZFormy() => User.Sql("update urok set " + string.Join(", ", Enumerable.Range(1, 12).Select(i => "odl" + i + "=0, uperc" + i + "=0, urok" + i + "=0, pocdni" + i + "=0"))
+		+ ", povurok=0, urokuhrady=0, urokulava=0, indurok='O  - úrok za každý deň omeškania' where rodcis=61501");
 }

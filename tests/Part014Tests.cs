@@ -137,10 +137,11 @@ public class Part014Tests : IDisposable
 		User.Sql(PLATBA.Replace("10:00:02.014", "10:00:03.014") + "10, '21.03.2026', 'Platba 014b', '2026')");
 		const string NEDOPL = "popis, datvyrub, ulava, uhrady, zvysok|'Popis', '01.03.2026', 0, 0, 0";
 		var aZoznamy = new[] { ("Pom uhrady", "uhrady", "SUMA", ""), ("Pom dovpredpis", "dovpredpis", "DOVPREDPIS", NEDOPL), ("Pom nedopl", "nedopl", "NEDOPL", NEDOPL), ("Pom nv nedopl", "nv_nedopl", "NEDOPL", NEDOPL),
-			("Pom pokuty", "pokuty", "POKUTA", "popis, datpok, ulava, uhrady, zvysok|'Pokuta', '01.03.2026', 0, 0, 0"), ("Pom urok", "urok", "ODL1", "urokulava, urokuhrady, datprep|0, 0, '01.03.2026'"), ("Pom splatky", "splatky", "SPL1", "ulava, uhrady, pocet|0, 0, '1'") };
+			("Pom pokuty", "pokuty", "POKUTA", "popis, datpok, ulava, uhrady, zvysok|'Pokuta', '01.03.2026', 0, 0, 0"), ("Pom urok", "urok", "ODL1", "urokulava, urokuhrady, datprep, indurok|0, 0, '01.03.2026', 'O  - úrok za každý deň omeškania'"), ("Pom splatky", "splatky", "SPL1", "ulava, uhrady, pocet|0, 0, '1'") };
 		foreach (var (_, cTab, cPole, cIne) in aZoznamy)
 			foreach (int n in cTab == "uhrady" ? new int[0] : new[] { 1, 2 })
 				User.Sql("insert into " + cTab + " (tmst, rodcis, rodcis1, ks, prav, priezvisko, rok, a_rok, " + cIne.Split('|')[0] + ", " + cPole + ") values ('01.01.2026  10:00:0" + n + ".014', 14001, " + n + ", '31', '.F.', 'Test014', '2025', '2026', " + cIne.Split('|')[1] + ", " + (n == 1 ? 25 : 10) + ")");
+		User.Sql("update urok set " + string.Join(", ", Enumerable.Range(1, 12).Select(i => "urok" + i + "=0")) + " where rodcis=14001");	// as the form writes them
 		return aZoznamy.Select(z => (z.Item1, z.Item2, z.Item3)).ToArray();
 	}
 

@@ -10,6 +10,7 @@ public partial class DokladOkno : DataWindow
     [ClipperCallingConvention(new string[] { })]
     public override __Usual OK(params __Usual[] x)
     {
+        POMOCNE.Functions.ZoznamNaRiadokFormy(this);
         string cSql;
 
         RT.Send(new __Usual(oHodinyOkno), "Info", "OK", RT.IVarGet(__Usual.ToObject(RT.IVarGet(oAktBrowser, "server")), "Name"));

@@ -272,6 +272,7 @@ public partial class NedoplOkno : DataWindow
 
     public override __Usual OK(params __Usual[] args)
     {
+        POMOCNE.Functions.ZoznamNaRiadokFormy(this);
         // Taxpayer number is captured before saving, as the recalculations below must run for the
         // record as it was opened.
         __Usual lcrodcis = ServerField("rodcis");

@@ -863,6 +863,7 @@ public partial class NedoplOkno_nv : DataWindow
 	/// </summary>
 	public override __Usual OK(params __Usual[] x)
 	{
+		POMOCNE.Functions.ZoznamNaRiadokFormy(this);
 		__Usual rodcis = IVarGet(AktServer, "rodcis");
 		if (!(bool)KontrolaOK())
 		{

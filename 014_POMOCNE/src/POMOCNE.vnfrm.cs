@@ -8,6 +8,7 @@ public partial class PenaleOkno : DataWindow
     [ClipperCallingConvention(new string[] { })]
     public override __Usual OK(params __Usual[] x)
     {
+        POMOCNE.Functions.ZoznamNaRiadokFormy(this);
         Send(new __Usual((object)Global.Functions.oHodinyOkno), "Info", "OK", IVarGet(__Usual.ToObject(IVarGet(oAktBrowser, "server")), "Name"));
         // The checks run in order and stop at the first failure. Each failure hides the hourglass
         // window first, because the hourglass was shown before any check ran.

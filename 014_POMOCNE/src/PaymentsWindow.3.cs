@@ -10,6 +10,7 @@ public partial class PaymentsWindow : VO.DataWindow
 	[ClipperCallingConvention(new string[] { "pPohyb" })]
 	public override __Usual OK(params __Usual[] x)
 	{
+		POMOCNE.Functions.ZoznamNaRiadokFormy(this);
 		__Usual pPohyb = (x == null || x.Length < 1) ? __Usual._NIL : x[0];
 		string cEmpty = XSharp.Core.Functions.AllTrim((string)oDCrodcis.CurrentText);
 		object oServer = __Usual.ToObject(IVarGet(oAktBrowser, "server"));

@@ -429,6 +429,7 @@ public partial class PokutaOkno : VO.DataWindow
 
     public override __Usual OK(params __Usual[] x)
     {
+        POMOCNE.Functions.ZoznamNaRiadokFormy(this);
         VO.SQLSelect oDb;
         VO.TextBox oDlg;
         string cCmd;

@@ -11,6 +11,7 @@ public partial class SplatkyOkno : VO.DataWindow
     /// </summary>
     public override __Usual OK(params __Usual[] x)
     {
+        POMOCNE.Functions.ZoznamNaRiadokFormy(this);
         __Float nSuma, nSuma2 = default(__Float), nDoplatok2;
         __Usual nSuma1, nDoplatok;
 

@@ -135,6 +135,7 @@ public partial class UrokOkno : VO.DataWindow
     [XSharp.Internal.ClipperCallingConvention(new string[] { })]
     public override __Usual OK(params __Usual[] args)
     {
+        POMOCNE.Functions.ZoznamNaRiadokFormy(this);
         Send(Global.Functions.oHodinyOkno, "Info", "OK", IVarGet(__Usual.ToObject(IVarGet(oAktBrowser, "server")), "Name"));
         // A nonzero relief amount needs its relief or cancellation date. The save stops before any
         // write and leaves the window open.

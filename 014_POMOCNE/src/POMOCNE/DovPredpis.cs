@@ -244,6 +244,7 @@ using static POMOCNE.Functions;
 
         public override __Usual OK(params __Usual[] x)
         {
+            POMOCNE.Functions.ZoznamNaRiadokFormy(this);
             __Usual nRodcis = PoleServera("rodcis");
 
             Posli(Global.Functions.oHodinyOkno, "Info", "OK", PoleServera("Name"));

@@ -174,18 +174,36 @@ try
                 };
 
                 // From an edit form that works on its list's server (its OK writes the row that server stands on), rows read on another
-                // row (the next after Vymaž vetu) are the list's, and the form shows that row, as its steps do.
+                // row (the next after Vymaž vetu) are the list's, and the form shows that row, as its steps do. The new row of a Nová veta
+                // made in the form is shown by the form its Oprava opens: this form keeps its row, which its OK writes (ZoznamNaRiadokFormy).
                 object oZoznam = RT.IsAccess(pSelf, "oAktBrowser") ? USUAL.ToObject(RT.IVarGet(USUAL.ToObject(pSelf), "oAktBrowser")) : null;
                 object oServer = USUAL.ToObject(RT.IVarGet(USUAL.ToObject(pSelf), "Server"));
                 XSharp.__Symbol sKluc = new XSharp.__Symbol(cKluc == "tmst" ? "tmst" : "id");
                 bool lInyRiadok = oZoznam != null && oZoznam != USUAL.ToObject(pSelf) && oServer == USUAL.ToObject(RT.IVarGet(oZoznam, "Server"))
                     && RT.AsString(RT.__InternalSend(aSel, "FIELDGET", sKluc)) != RT.AsString(RT.__InternalSend(oServer, "FIELDGET", sKluc));
-                RT.__InternalSend( lInyRiadok ? oZoznam : pSelf, "Use", aSel );
-                RT.__InternalSend( pSelf, "StavRiadok" );
+                bool lNovaVeta = lInyRiadok && oNovaVeta != null && oNovaVeta.Item1 == USUAL.ToObject(pSelf) && oNovaVeta.Item2 == RT.AsString(TimeStamp);
+                oNovaVeta = null;
                 if (lInyRiadok)
                 {
+                    aRiadkyForiem.Remove(USUAL.ToObject(pSelf));
+                };
+                if (lNovaVeta)
+                {
+                    aRiadkyForiem.Add(USUAL.ToObject(pSelf), new[] { cKluc == "tmst" ? "tmst" : "id", RT.AsString(RT.__InternalSend(oServer, "FIELDGET", sKluc)), RT.AsString(TimeStamp) });
+                };
+                bool lDrziRiadok = aRiadkyForiem.TryGetValue(USUAL.ToObject(pSelf), out _);
+                RT.__InternalSend( lInyRiadok || lDrziRiadok ? oZoznam : pSelf, "Use", aSel );
+                if (!lDrziRiadok)
+                {
+                    RT.__InternalSend( pSelf, "StavRiadok" );
+                };
+                if (lInyRiadok || lDrziRiadok)
+                {
                     RT.__InternalSend( oZoznam, "StavRiadok" );
-                    RT.__InternalSend( pSelf, "NaplnOkno" );
+                    if (!lDrziRiadok)
+                    {
+                        RT.__InternalSend( pSelf, "NaplnOkno" );
+                    };
                 };
 
                 DialogUtils.Functions.MONITOR("######### koniec ReOpenPomSQL");
@@ -199,6 +217,25 @@ finally
     if (x != null && x.Length >= 2) x[1] = TimeStamp;
 }
 
+        }
+
+        /// <summary>The form and the key of the row its Nová veta made (VlozVetuPoplatnikaZoznamu), until the reopen on that row.</summary>
+        private static System.Tuple<object, string> oNovaVeta;
+        /// <summary>An edit form's row (the key column, its value) and its list's new row (the key), while a Nová veta made in the form put the list on the new one.</summary>
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<object, string[]> aRiadkyForiem = new System.Runtime.CompilerServices.ConditionalWeakTable<object, string[]>();
+
+        /// <summary>An edit form's OK writes the row it shows: after a Nová veta made in it, its list stands again on that row (while the list is
+        /// still on the new row: a form that moved shows where the list stands).</summary>
+        public static void ZoznamNaRiadokFormy(VO.Window oOkno)
+        {
+            if (!aRiadkyForiem.TryGetValue(oOkno, out string[] aRiadok)) return;
+            aRiadkyForiem.Remove(oOkno);
+            object oZoznam = USUAL.ToObject(RT.IVarGet(oOkno, "oAktBrowser"));
+            object oServer = USUAL.ToObject(RT.IVarGet(oZoznam, "Server"));
+            if (RT.AsString(RT.__InternalSend(oServer, "FIELDGET", new XSharp.__Symbol(aRiadok[0]))) == aRiadok[2])
+            {
+                SP4_ReOpenPomSQL(USUAL._NIL, aRiadok[1], USUAL._NIL, USUAL._NIL, new USUAL(oZoznam));
+            }
         }
 
         /// <summary>

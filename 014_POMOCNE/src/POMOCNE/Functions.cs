@@ -711,7 +711,9 @@ namespace POMOCNE
 		public static __Usual VlozVetuPoplatnikaZoznamu(VO.Window oZoznam, __Usual cKs, Func<__Usual> fVloz) => oShellOkno.ZaPoplatnikaOkna(oZoznam, () =>
 		{
 			oShellOkno.ZistiIdentUdaje(cKs);
-			return fVloz();
+			__Usual cKluc = fVloz();
+			oNovaVeta = Tuple.Create((object)oZoznam, XSharp.RT.Functions.AsString(cKluc));	// its reopen (SP4_ReOpenPomSQL) is a Nová veta's
+			return cKluc;
 		});
 
 		private static __Usual Arg(__Usual[] args, int index)

@@ -6,6 +6,7 @@
 	{
 		public override __Usual OK(params __Usual[] x)
 		{
+			POMOCNE.Functions.ZoznamNaRiadokFormy(this);
 			XSharp.RT.Functions.Send(Global.Functions.oHodinyOkno, "Info", "OK",
 				XSharp.RT.Functions.IVarGet(__Usual.ToObject(XSharp.RT.Functions.IVarGet(oAktBrowser, "server")), "Name"));
 			// Every rejection hides the clock window shown above and returns NIL, leaving this
