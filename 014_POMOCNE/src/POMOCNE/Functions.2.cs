@@ -39,13 +39,14 @@ try
 
                 cSQL = (string)RT.IVarGet(USUAL.ToObject(RT.IVarGet(USUAL.ToObject(pSelf), "server")), "SQLString");
                 // A new row (the key: a payment's id, another row's tmst) that the list's Filter does not take is taken by the list's
-                // query beside the Filter's rows, so the list shows it and its form opens on it.
+                // query beside the Filter's rows while it is the list payer's, so the list shows it and its form opens on it.
                 string cKluc = Core.At("uhrady", Core.Lower(cSQL)) > 0 && Core.At("euhrady", Core.Lower(cSQL)) == 0 ? (RT.Len(TimeStamp) == 24 ? "id" : "") : "tmst";
                 int nOrder = cSQL.LastIndexOf(" order by ", System.StringComparison.OrdinalIgnoreCase);
                 if (RT.IsNil(GoToRecno) && RT.Len(TimeStamp) != 0 && !USUAL.__InexactEquals(TimeStamp, "EOF") && cKluc != ""
                     && (int)DialogUtils.Functions.SelectPocet("(" + cSQL.Substring(0, nOrder < 0 ? cSQL.Length : nOrder) + ") t", cKluc + "='" + SqlText(TimeStamp) + "'") == 0)
                 {
-                    cSQL = cSQL.Insert(nOrder < 0 ? cSQL.Length : nOrder, " or " + cKluc + "='" + SqlText(TimeStamp) + "'");
+                    cSQL = cSQL.Insert(nOrder < 0 ? cSQL.Length : nOrder, " or " + cKluc + "='" + SqlText(TimeStamp) + "' and rodcis="
+                        + Core.AllTrim(RT.Str(Global.Functions.oShellOkno.PoplatnikOkna(USUAL.ToObject(pSelf) as VO.Window))));
                 }
 
                 aSel = new VO.SQLSelect(cSQL, Global.Functions.oSpojenie1);
@@ -173,18 +174,36 @@ try
                 };
 
                 // From an edit form that works on its list's server (its OK writes the row that server stands on), rows read on another
-                // row (the next after Vymaž vetu) are the list's, and the form shows that row, as its steps do.
+                // row (the next after Vymaž vetu) are the list's, and the form shows that row, as its steps do. The new row of a Nová veta
+                // made in the form is shown by the form its Oprava opens: this form keeps its row, which its OK writes (ZoznamNaRiadokFormy).
                 object oZoznam = RT.IsAccess(pSelf, "oAktBrowser") ? USUAL.ToObject(RT.IVarGet(USUAL.ToObject(pSelf), "oAktBrowser")) : null;
                 object oServer = USUAL.ToObject(RT.IVarGet(USUAL.ToObject(pSelf), "Server"));
                 XSharp.__Symbol sKluc = new XSharp.__Symbol(cKluc == "tmst" ? "tmst" : "id");
                 bool lInyRiadok = oZoznam != null && oZoznam != USUAL.ToObject(pSelf) && oServer == USUAL.ToObject(RT.IVarGet(oZoznam, "Server"))
                     && RT.AsString(RT.__InternalSend(aSel, "FIELDGET", sKluc)) != RT.AsString(RT.__InternalSend(oServer, "FIELDGET", sKluc));
-                RT.__InternalSend( lInyRiadok ? oZoznam : pSelf, "Use", aSel );
-                RT.__InternalSend( pSelf, "StavRiadok" );
+                bool lNovaVeta = lInyRiadok && oNovaVeta != null && oNovaVeta.Item1 == USUAL.ToObject(pSelf) && oNovaVeta.Item2 == RT.AsString(TimeStamp);
+                oNovaVeta = null;
                 if (lInyRiadok)
                 {
+                    aRiadkyForiem.Remove(USUAL.ToObject(pSelf));
+                };
+                if (lNovaVeta)
+                {
+                    aRiadkyForiem.Add(USUAL.ToObject(pSelf), new[] { cKluc == "tmst" ? "tmst" : "id", RT.AsString(RT.__InternalSend(oServer, "FIELDGET", sKluc)), RT.AsString(TimeStamp) });
+                };
+                bool lDrziRiadok = aRiadkyForiem.TryGetValue(USUAL.ToObject(pSelf), out _);
+                RT.__InternalSend( lInyRiadok || lDrziRiadok ? oZoznam : pSelf, "Use", aSel );
+                if (!lDrziRiadok)
+                {
+                    RT.__InternalSend( pSelf, "StavRiadok" );
+                };
+                if (lInyRiadok || lDrziRiadok)
+                {
                     RT.__InternalSend( oZoznam, "StavRiadok" );
-                    RT.__InternalSend( pSelf, "NaplnOkno" );
+                    if (!lDrziRiadok)
+                    {
+                        RT.__InternalSend( pSelf, "NaplnOkno" );
+                    };
                 };
 
                 DialogUtils.Functions.MONITOR("######### koniec ReOpenPomSQL");
@@ -198,6 +217,25 @@ finally
     if (x != null && x.Length >= 2) x[1] = TimeStamp;
 }
 
+        }
+
+        /// <summary>The form and the key of the row its Nová veta made (VlozVetuPoplatnikaZoznamu), until the reopen on that row.</summary>
+        private static System.Tuple<object, string> oNovaVeta;
+        /// <summary>An edit form's row (the key column, its value) and its list's new row (the key), while a Nová veta made in the form put the list on the new one.</summary>
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<object, string[]> aRiadkyForiem = new System.Runtime.CompilerServices.ConditionalWeakTable<object, string[]>();
+
+        /// <summary>An edit form's OK writes the row it shows: after a Nová veta made in it, its list stands again on that row (while the list is
+        /// still on the new row: a form that moved shows where the list stands).</summary>
+        public static void ZoznamNaRiadokFormy(VO.Window oOkno)
+        {
+            if (!aRiadkyForiem.TryGetValue(oOkno, out string[] aRiadok)) return;
+            aRiadkyForiem.Remove(oOkno);
+            object oZoznam = USUAL.ToObject(RT.IVarGet(oOkno, "oAktBrowser"));
+            object oServer = USUAL.ToObject(RT.IVarGet(oZoznam, "Server"));
+            if (RT.AsString(RT.__InternalSend(oServer, "FIELDGET", new XSharp.__Symbol(aRiadok[0]))) == aRiadok[2])
+            {
+                SP4_ReOpenPomSQL(USUAL._NIL, aRiadok[1], USUAL._NIL, USUAL._NIL, new USUAL(oZoznam));
+            }
         }
 
         /// <summary>
