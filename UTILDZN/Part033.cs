@@ -27,6 +27,7 @@ namespace UTILDZN
 			string cOrder = !Empty(G.SQL_BYORDER) ? G.SQL_BYORDER : G.PAR_INDEX == "priezv" ? "priezvisko,rodcis1" : "rodcis,rodcis1";
 			G.SQL_BYORDER = "";	// an Index orders the list it reopens (its select keeps the order when read again), not the lists opened later
 			var oSel = new SQLSelect("select * from " + cTable + (cWhere.Length > 0 ? " where " + cWhere : "") + " order by " + cOrder, G.oSpojenie1);
+			if (!Empty(G.UnicavoFilter)) aFiltre.Add(oSel, G.UnicavoFilter);	// the list the Filter was set in, opened again under it
 			oSel.Execute();
 			return (bool)ShowSelError_xide(false, false, oSel) ? new __Usual(oSel) : __Usual._NIL;
 		}
@@ -38,7 +39,7 @@ namespace UTILDZN
 		/// tmst, "" when none was made.</summary>
 		public static string NovaVetaZoznamu(DataWindow oZoznam, Func<int, __Usual> fVloz, int nPrvy = 1)
 		{
-			Window oList = oZoznam.oAktBrowser as Window ?? oZoznam;	// from an edit form: its list's payer (PoplatnikOkna follows its uExtra)
+			Window oList = ZoznamOkna(oZoznam);	// from an edit form: its list's payer (PoplatnikOkna follows its uExtra) and server
 			__Usual nPoplatnik = G.oShellOkno.PoplatnikOkna(oList);
 			string cRodcis = AllTrim(Str(Val(AsString(nPoplatnik))));
 			string cWhere = "(rodcis=" + cRodcis + " or rodcis=-" + cRodcis + ")";
@@ -48,7 +49,7 @@ namespace UTILDZN
 			__Usual nMax = oSel.FIELDGET(new __Symbol("pocetviet"));
 			int nRodcis1 = IsNil(nMax) ? nPrvy : (int)nMax + 1;
 			oSel.Close();
-			object oServer = __Usual.ToObject(oZoznam.Server);
+			object oServer = __Usual.ToObject(IVarGet(oList, "Server"));
 			string cTmst = AsString(G.oShellOkno.ZaPoplatnikaOkna(oList, () =>
 			{
 				G.oShellOkno.ZistiIdentUdaje(IVarGet(oServer, "ks"));
@@ -65,11 +66,15 @@ namespace UTILDZN
 			{
 				// the payer's rows (all payers' in the overall view) without the Filter's condition
 				G.UnicavoFilter = "";
+				aFiltre.Remove(oServer);
 				IVarPut(oServer, "SQLString", cSql.Replace(" where " + cWhereZoznamu, cWhereZoznamu.StartsWith(cWhere) ? " where " + cWhere : ""));
 			}
-			SP4_ReOpenPoplatokOkno(__Usual._NIL, cTmst, __Usual._NIL, __Usual._NIL, __Usual._NIL, oZoznam);
+			SP4_ReOpenPoplatokOkno(__Usual._NIL, cTmst, __Usual._NIL, __Usual._NIL, __Usual._NIL, oList);
 			return cTmst;
 		}
+
+		/// <summary>The list of a fee window: an edit form's (its oAktBrowser, else its uExtra), else the window itself.</summary>
+		private static Window ZoznamOkna(object oOkno) => oOkno is DataWindow o ? (o.oAktBrowser ?? __Usual.ToObject(o.uExtra)) as Window ?? o : oOkno as Window;
 
 		/// <summary>The column the user stands on: the browser's current column, else the field focused last in that window (not one another
 		/// window focused since), else the last edit that had the focus.</summary>
@@ -92,10 +97,19 @@ namespace UTILDZN
 		/// <summary>JePomocna(cCaption): "pomocná" for a helper window (its caption says so), else "".</summary>
 		public static __Usual JePomocna(params __Usual[] x) => Lower(AsString(Arg(x, 0))).Contains("pomocn") ? "pomocná" : "";
 
+		/// <summary>The Filter (UnicavoFilter) of each list's select that was read under one.</summary>
+		private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<object, string> aFiltre = new System.Runtime.CompilerServices.ConditionalWeakTable<object, string>();
+
+		/// <summary>The Filter of oWin's list (none when it was read without one), not one set in another list: its reopen (Index, Filter again)
+		/// reads its own rows.</summary>
+		private static void FilterZoznamu(__Usual oWin) =>
+			G.UnicavoFilter = __Usual.ToObject(IVarGet(ZoznamOkna(__Usual.ToObject(oWin)), "Server")) is object oSel && aFiltre.TryGetValue(oSel, out string cFilter) ? cFilter : "";
+
 		/// <summary>_Filter(cCaption, NIL, lSkip, oWin): rows with the current column's value (again: all rows); true when the window must reopen.</summary>
 		public static __Usual _Filter(params __Usual[] x)
 		{
 			if (Arg(x, 2).IsLogic && (bool)Arg(x, 2)) return false;
+			FilterZoznamu(Arg(x, 3));
 			if (!Empty(G.UnicavoFilter))
 			{
 				G.UnicavoFilter = "";
@@ -118,6 +132,7 @@ namespace UTILDZN
 				OZT(Arg(x, 0), "Nastav kurzor na položku, podľa ktorej chceš triediť!");
 				return false;
 			}
+			FilterZoznamu(Arg(x, 1));
 			G.SQL_BYORDER = Lower(cPole) + ",rodcis,rodcis1";
 			return true;
 		}

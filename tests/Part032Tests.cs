@@ -24,7 +24,7 @@ public class Part032Tests : IDisposable
 	{
 		VO.TextBox.Answer = null;
 		foreach (var u in User.Shell.GetAllChildren()) Send(u, "EndWindow");
-		foreach (string c in new[] { "verej", "jasle", "rybarsky", "zmluvynajb" }) User.Sql("delete from " + c + G.G_ROK + " where rodcis in (" + RODCIS + "," + (RODCIS + 1) + ")");
+		foreach (string c in new[] { "verej", "jasle", "rybarsky", "zmluvynajb", "ubytkap" }) User.Sql("delete from " + c + G.G_ROK + " where rodcis in (" + RODCIS + "," + (RODCIS + 1) + ")");
 		User.Sql("delete from evidpopl where rodcis=" + RODCIS + "; delete from zurnal where rodcis=" + RODCIS);
 	}
 
@@ -94,6 +94,26 @@ public class Part032Tests : IDisposable
 		User.Menu(oZoznam, "Rôzne", "Nová veta");
 		Assert.Contains(User.Shell.GetAllChildren().Select(u => AsString(IVarGet(u, "Caption"))), c => c.StartsWith("[Správne poplatky - oprava]"));
 		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("rybarsky" + G.G_ROK, "rodcis=" + RODCIS + " and combopopis=''"));
+	}
+
+	/// <summary>Rôzne > Nová veta in the edit form of the payer's row 1 (issue 59 item 2): his row 2 is made, the form shows it, and its OK
+	/// writes what was typed there into it; row 1 keeps its values.</summary>
+	[Theory]
+	[InlineData("W Rybarsky133", "rybarsky")]
+	[InlineData("ZmluvyBP1", "zmluvynajb")]
+	[InlineData("W Ubyt", "ubytkap")]
+	public void NovaVetaInTheEditForm_MakesThePayersNextRow_TheFormShowsItAndOkWritesIt(string cMenu, string cTable)
+	{
+		User.Menu(User.Shell, "Evidencia", "EvidOkno");	// the register, whose row gives a contract's VS
+		G.G_RODCIS = RODCIS;
+		User.Menu(User.Menu(User.Shell, "Poplatky", cMenu), "Rôzne", "Nová veta");
+		var oOprava = User.Shell.GetAllChildren().Select(u => (VO.Window)__Usual.ToObject(u)).Single(w => w.Caption.Contains("oprava]"));
+		User.Menu(oOprava, "Rôzne", "Nová veta");
+		User.Type(oOprava, "POZN", "Druhy032");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.True(aSpravy.Count == 0, string.Join("; ", aSpravy));
+		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet(cTable + G.G_ROK, "rodcis=" + RODCIS + " and pozn='Druhy032'"));	// row 1 keeps its values
+		Assert.Equal(2, (int)UTILDZN.Functions.SelectValueNumeric(cTable + G.G_ROK, "rodcis1", "rodcis=" + RODCIS + " and pozn='Druhy032'"));
 	}
 
 	/// <summary>The list of the menu item opened for the payer chosen in the register (Trhovník), clicked back after another was chosen there.</summary>

@@ -78,11 +78,11 @@ public partial class ZmluvyBP1
 		return oOprava;
 	}
 
-	/// <summary>A blank contract of the list's payer (his next rodcis1), journaled; its form opens.</summary>
+	/// <summary>A blank contract of the list's payer (his next rodcis1), journaled; its form opens (the edit form shows it, which its OK writes).</summary>
 	public virtual __Usual Rôzne_Nová_veta(params __Usual[] x)
 	{
 		XSharp.RT.Functions.Send(Owner, "ZistiIdentUdaje", Global.Functions.G_INDKS[0]);	// the contracts' code, also for a first contract
 		if (UTILDZN.Functions.NovaVetaZoznamu(this, n => Z04_Pribevex.Functions.InsZmluvy(n)).Length == 0) return __Usual._NIL;
-		return Rôzne_Oprava();
+		return oAktBrowser == this ? Rôzne_Oprava() : NaplnZmluvy1();
 	}
 }

@@ -240,10 +240,11 @@ namespace FishingForms
 		{
 			RT.Send(AsUsual(Glob.oHodinyOkno), "Info", Glob.G_FORMAT[0], "Nová veta");
 
-			// The list's payer's row (InsRybarsky133 numbers it), committed; the list reopens on it and its form opens.
+			// The list's payer's row (InsRybarsky133 numbers it), committed; the list reopens on it and its form opens (the edit form
+			// shows it itself, which its OK writes).
 			if (Util.NovaVetaZoznamu(this, n => Functions.InsRybarsky133()).Length > 0)
 			{
-				this.Rôzne_Oprava();
+				if (oAktBrowser == this) this.Rôzne_Oprava(); else { this.NaplnRybarsky(); this.StavRiadok(AsUsual(oAktBrowser)); }
 				RT.Send(AsUsual(Glob.oHodinyOkno), "hide");
 			}
 

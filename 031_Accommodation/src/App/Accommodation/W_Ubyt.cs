@@ -221,7 +221,7 @@ public partial class W_Ubyt : DataWindow
 		return (bool)IVarGet(AktServer(Server), "EoF") ? EndWindow() : Naplnubyt();
 	}
 
-	/// <summary>A blank row of the current payer (the next rodcis1), journaled; the list shows it and its edit form opens.</summary>
+	/// <summary>A blank row of the current payer (the next rodcis1), journaled; the list shows it and its edit form opens (the edit form shows it, which its OK writes).</summary>
 	public virtual __Usual Rôzne_Nová_veta(params __Usual[] x)
 	{
 		__Usual cTmst = G.oShellOkno.ZaPoplatnikaOkna(this, () =>	// the new row is the list's payer's, whom the register may have left since the list opened
@@ -235,7 +235,7 @@ public partial class W_Ubyt : DataWindow
 		}
 		Send(Owner, "Commit");
 		Znova(cTmst);
-		return Rôzne_Oprava();
+		return oAktBrowser == null ? Rôzne_Oprava() : __Usual._NIL;
 	}
 
 	/// <summary>Deletes the current row after a question, journaled; the list is read again.</summary>

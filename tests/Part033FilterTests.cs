@@ -1,0 +1,59 @@
+using System;
+using System.Linq;
+using VO;
+using XSharp;
+using Xunit;
+using G = Global.Functions;
+
+// The fee lists' Hľadanie > Filter (UTILDZN's _Filter): a Filter is the list's it was set in, not the other lists' reopen (Index).
+public class Part033FilterTests : IDisposable
+{
+	private const int RODCIS = 33901;
+	private readonly string cVerzia = G.G_VERSION;
+
+	public Part033FilterTests()
+	{
+		User.CloseWindows();
+		Dispose();
+		G.G_VERSION = cVerzia;
+		User.Sql("insert into odpady" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks) values ('T0339-1', " + RODCIS + ", 1, 'Filter033', '32'), ('T0339-2', " + RODCIS + ", 2, 'Filter033', '32')");
+		User.Sql("insert into stocne" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks) values ('T0339-S1', " + RODCIS + ", 1, 'Filter033', '38'), ('T0339-S2', " + RODCIS + ", 2, 'Filter033', '38')");
+		G.G_RODCIS = RODCIS; G.G_CelkovyPohlad = false;
+	}
+
+	public void Dispose()
+	{
+		User.CloseWindows();
+		User.Sql("delete from odpady" + G.G_ROK + " where rodcis=" + RODCIS + "; delete from stocne" + G.G_ROK + " where rodcis=" + RODCIS);
+		G.G_VERSION = cVerzia; G.UnicavoFilter = "";
+	}
+
+	/// <summary>The list's grid stands on the cell of the column cStlpec in row nRiadok (0: the first), where Hľadanie takes its column.</summary>
+	private static DataWindow NaStlpci(Window oZoznam, string cStlpec, int nRiadok)
+	{
+		var oGrid = ((DataBrowser)__Usual.ToObject(((DataWindow)oZoznam).Browser)).Grid;
+		oGrid.CurrentCell = oGrid.Rows[nRiadok].Cells[oGrid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().First(c => c.HeaderText == cStlpec).Index];
+		return (DataWindow)oZoznam;
+	}
+
+	/// <summary>Issue 59 item 9, the register never opened: a Dratadex waste list of the payer's two rows open, Hľadanie > Filter (RODCIS1 = 2)
+	/// in the sewage list, that list closed: the waste list's Hľadanie > Index reads both its rows; Filter again in the filtered list clears it.</summary>
+	[Fact]
+	public void FilterOfTheSewageList_NotInTheWasteListsIndex_FilterAgainClearsIt()
+	{
+		G.G_VERSION = "Dratadex";
+		var oOdpady = User.Menu(User.Shell, "Poplatky", "W OdpadyDratadex");
+		G.G_VERSION = "EvlaDor";
+		var oStocne = User.Menu(User.Shell, "Poplatky", "W StocneEvlaDor");
+		var oFilter = (DataWindow)User.Menu(NaStlpci(oStocne, "RODCIS1", 1), "Hľadanie", "Filter");
+		Assert.Equal(1, ((SQLSelect)oFilter.Server).RecCount);
+		oStocne.EndWindow();
+		G.G_VERSION = "Dratadex";
+		var oIndex = (DataWindow)User.Menu(NaStlpci(oOdpady, "RODCIS1", 0), "Hľadanie", "Index");
+		Assert.NotSame(oOdpady, oIndex);
+		Assert.Equal(2, ((SQLSelect)oIndex.Server).RecCount);
+		G.G_VERSION = "EvlaDor";
+		var oBezFiltra = (DataWindow)User.Menu(oFilter, "Hľadanie", "Filter");
+		Assert.Equal(2, ((SQLSelect)oBezFiltra.Server).RecCount);
+	}
+}
