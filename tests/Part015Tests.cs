@@ -443,6 +443,18 @@ public class Part015Tests : IDisposable
 		return User.Menu(oZoznam, "Rôzne", "Oprava");
 	}
 
+	/// <summary>The edit form of row 1 of 3, after Rôzne > Nová veta chosen in it: the second form, on the new row 4, saved (c_hrobu 44, "Štvrtý").</summary>
+	private static Window NovaVetaZFormulara()
+	{
+		var oPrvy = OpravaTrochHrobov(0);
+		User.Menu(oPrvy, "Rôzne", "Nová veta");
+		var oDruhy = System.Linq.Enumerable.Single(System.Linq.Enumerable.OfType<W_Hroby>(System.Linq.Enumerable.Select(User.Shell.GetAllChildren(), u => __Usual.ToObject(u))), w => w != oPrvy && w.Caption.StartsWith("[Hroby-oprava]"));
+		User.Type(oDruhy, "c_hrobu", "44");
+		User.Type(oDruhy, "POZN", "Štvrtý");
+		User.Menu(oDruhy, "Okno", "OK");
+		return oPrvy;
+	}
+
 	/// <summary>RODCIS's graves as "rodcis1:c_hrobu:pozn|...".</summary>
 	private static string Hroby() => UTILDZN.Functions.SelectValueString("hroby" + G.G_ROK, "string_agg(rodcis1 || ':' || coalesce(c_hrobu, 0) || ':' || coalesce(pozn, ''), '|' order by rodcis1)", "rodcis=" + RODCIS);
 
@@ -488,17 +500,23 @@ public class Part015Tests : IDisposable
 	[Fact]
 	public void EditForm_NovaVeta_ThenOKOfTheFirstForm_WritesItsRow_TheNewRowKeepsItsValues()
 	{
-		var oPrvy = OpravaTrochHrobov(0);
-		User.Menu(oPrvy, "Rôzne", "Nová veta");
-		var oDruhy = System.Linq.Enumerable.Single(System.Linq.Enumerable.OfType<W_Hroby>(System.Linq.Enumerable.Select(User.Shell.GetAllChildren(), u => __Usual.ToObject(u))), w => w != oPrvy && w.Caption.StartsWith("[Hroby-oprava]"));
-		User.Type(oDruhy, "c_hrobu", "44");
-		User.Type(oDruhy, "POZN", "Štvrtý");
-		User.Menu(oDruhy, "Okno", "OK");
+		var oPrvy = NovaVetaZFormulara();
 		Assert.Equal(11, (int)Val(AsString(User.Control(oPrvy, "c_hrobu").Value)));
 		User.Type(oPrvy, "POZN", "Prvý");
 		User.Menu(oPrvy, "Okno", "OK");
 		Assert.Equal("1:11:Prvý|2:22:|3:33:|4:44:Štvrtý", Hroby());
 		var oZoznam = System.Linq.Enumerable.Single(System.Linq.Enumerable.OfType<W_Hroby>(System.Linq.Enumerable.Select(User.Shell.GetAllChildren(), u => __Usual.ToObject(u))), w => !w.Caption.StartsWith("[Hroby-oprava]"));
 		Assert.Equal(1, (int)IVarGet(IVarGet(oZoznam, "Server"), "rodcis1"));
+	}
+
+	/// <summary>Rôzne > Nová veta in the edit form of row 1 of 3, the second form's OK, then Vymaž vetu in the first form (issue 59 item 1): the row
+	/// the first form shows is deleted, not the new row 4 the list stood on; the form then shows row 2, which the list moved to.</summary>
+	[Fact]
+	public void EditForm_NovaVeta_ThenVymazVetuInTheFirstForm_DeletesTheRowItShows()
+	{
+		var oPrvy = NovaVetaZFormulara();
+		User.Menu(oPrvy, "Rôzne", "Vymaž vetu");
+		Assert.Equal("2:22:|3:33:|4:44:Štvrtý", Hroby());
+		Assert.Equal(22, (int)Val(AsString(User.Control(oPrvy, "c_hrobu").Value)));
 	}
 }

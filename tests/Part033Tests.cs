@@ -425,6 +425,20 @@ public class Part033MenuTests : IDisposable
 		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet(cMenu + G.G_ROK, "rodcis=" + RODCIS + " and p_dan=" + nPDan + " and spolu=" + (nPDan - 30)));
 	}
 
+
+	/// <summary>The list cMenu of two rows and the edit form of row 1, after Rôzne > Nová veta chosen in it: the second form, on the new row 3, saved ("Nový").</summary>
+	private static VO.Window NovaVetaZFormulara(string cMenu, out VO.Window oZoznam)
+	{
+		DveVety(cMenu);
+		oZoznam = User.Menu(User.Shell, "Poplatky", cMenu);
+		var oPrvy = User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Menu(oPrvy, "Rôzne", "Nová veta");
+		var oDruhy = System.Linq.Enumerable.Single(System.Linq.Enumerable.OfType<VO.Window>(System.Linq.Enumerable.Select(User.Shell.GetAllChildren(), u => __Usual.ToObject(u))), w => w != oPrvy && w.Caption.StartsWith("[Soc.dávky-oprava]"));
+		User.Type(oDruhy, "pravoplatnost", "01." + G.G_ROK.Substring(2));
+		User.Type(oDruhy, "pozn", "Nový");
+		User.Menu(oDruhy, "Okno", "OK");
+		return oPrvy;
+	}
 	/// <summary>The payer's rows 1 (10) and 2 (20) of the fee cMenu.</summary>
 	private static void DveVety(string cMenu)
 	{
@@ -703,17 +717,24 @@ public class Part033MenuTests : IDisposable
 	[InlineData("SOCIALNEP")]
 	public void EditForm_NovaVeta_ThenOKOfTheFirstForm_WritesItsRow_TheNewRowKeepsItsValues(string cMenu)
 	{
-		DveVety(cMenu);
-		var oZoznam = User.Menu(User.Shell, "Poplatky", cMenu);
-		var oPrvy = User.Menu(oZoznam, "Rôzne", "Oprava");
-		User.Menu(oPrvy, "Rôzne", "Nová veta");
-		var oDruhy = System.Linq.Enumerable.Single(System.Linq.Enumerable.OfType<VO.Window>(System.Linq.Enumerable.Select(User.Shell.GetAllChildren(), u => __Usual.ToObject(u))), w => w != oPrvy && w.Caption.StartsWith("[Soc.dávky-oprava]"));
-		User.Type(oDruhy, "pravoplatnost", "01." + G.G_ROK.Substring(2));
-		User.Type(oDruhy, "pozn", "Nový");
-		User.Menu(oDruhy, "Okno", "OK");
+		var oPrvy = NovaVetaZFormulara(cMenu, out var oZoznam);
 		User.Type(oPrvy, "pozn", "Prvý");
 		User.Menu(oPrvy, "Okno", "OK");
 		Assert.Equal("1:Prvý|2:|3:Nový", UTILDZN.Functions.SelectValueString(cMenu + G.G_ROK, "string_agg(rodcis1 || ':' || coalesce(pozn, ''), '|' order by rodcis1)", "rodcis=" + RODCIS));
 		Assert.Equal(1, (int)IVarGet(IVarGet(oZoznam, "Server"), "rodcis1"));
+	}
+
+	/// <summary>Rôzne > Nová veta in the edit form of row 1, the second form's OK, then Vymaž vetu in the first form (issue 59 item 1): the row the
+	/// first form shows is deleted, not the new row 3 the list stood on.</summary>
+	[Theory]
+	[InlineData("JPD24")]
+	[InlineData("JPD27")]
+	[InlineData("JPDFV")]
+	public void EditForm_NovaVeta_ThenVymazVetuInTheFirstForm_DeletesTheRowItShows(string cMenu)
+	{
+		var oPrvy = NovaVetaZFormulara(cMenu, out var oZoznam);
+		VO.TextBox.Answer = t => 6;
+		User.Menu(oPrvy, "Rôzne", "Vymaž vetu");
+		Assert.Equal("2:|3:Nový", UTILDZN.Functions.SelectValueString(cMenu + G.G_ROK, "string_agg(rodcis1 || ':' || coalesce(pozn, ''), '|' order by rodcis1)", "rodcis=" + RODCIS));
 	}
 }

@@ -157,6 +157,7 @@ public partial class W_Hroby : VO.DataWindow
 
 	public virtual __Usual Rôzne_Vymaž_vetu(params __Usual[] o1)
 	{
+		UTILDZN.Functions.SP4_ReOpenNaRiadokFormy(P_TmstFormy, oAktBrowser);	// from the edit form: the row it shows, where a Nová veta made from it moved the list away
 		object oServer = __Usual.ToObject(Server);
 		VO.TextBox oBox;
 		string pstring = "";

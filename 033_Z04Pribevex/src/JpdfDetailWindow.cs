@@ -1006,6 +1006,7 @@ public partial class JpdfDetailWindow : VO.DataWindow
 	[XSharp.Internal.ClipperCallingConvention(new string[] { })]
 	virtual public XSharp.__Usual Rôzne_Vymaž_vetu(params XSharp.__Usual[] x)
 	{
+		UTILDZN.Functions.SP4_ReOpenNaRiadokFormy(P_TmstFormy, oAktBrowser);	// from the edit form: the row it shows, where a Nová veta made from it moved the list away
 		object srv = XSharp.__Usual.ToObject(Server);
 		XSharp.__Usual NewPathRec = XSharp.RT.Functions.IVarGet(srv, "RECNO");
 		string aa = "";

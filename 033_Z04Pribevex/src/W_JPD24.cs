@@ -775,6 +775,7 @@ public partial class W_JPD24 : VO.DataWindow {
     }
     [XSharp.Internal.ClipperCallingConvention(new string[] { })]
     public virtual __Usual Rôzne_Vymaž_vetu(params __Usual[] x) {
+        UTILDZN.Functions.SP4_ReOpenNaRiadokFormy(P_TmstFormy, oAktBrowser);	// from the edit form: the row it shows, where a Nová veta made from it moved the list away
         __Usual NRecno = LateGet(Server, "RECNO");
         string cP3 = "";
         __Usual rodcis = LateGet(Server, "rodcis");

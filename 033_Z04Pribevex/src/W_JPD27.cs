@@ -834,6 +834,7 @@ public partial class W_JPD27 : VO.DataWindow
 
     public virtual __Usual Rôzne_Vymaž_vetu(params __Usual[] x)
     {
+        UTILDZN.Functions.SP4_ReOpenNaRiadokFormy(P_TmstFormy, oAktBrowser);	// from the edit form: the row it shows, where a Nová veta made from it moved the list away
         object server = __Usual.ToObject(Server);
         __Usual nRECNO = RT.IVarGet(server, "RECNO");
         string cProm = "";
