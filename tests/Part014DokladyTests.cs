@@ -457,4 +457,20 @@ public class Part014DokladyTests : IDisposable
 		User.Menu(oPrvy, "Okno", "OK");
 		Assert.Equal("D-414|40.00 414/N|25.00", U.SelectValueString("doklady", "string_agg(trim(cisdokl)||'|'||sumadokl, ' ' order by tmst)", "rodcis=41601").ToString());
 	}
+
+	/// <summary>Rôzne > Nová veta in the form of the payer's document, the new document's number typed and OK in the second form, then Vymaž vetu
+	/// or StornoDokladu in the first: the document it shows is deleted or cancelled, the new one stays as saved (before, the new document, where
+	/// the list stood, was).</summary>
+	[Theory]
+	[InlineData("Vymaž vetu", "414/N|")]
+	[InlineData("btnStornoDokladu", "D-414|X 414/N|")]
+	public void NovaVeta_InTheForm_ThenVymazVetuOrStornoInTheFirst_ActsOnTheDocumentItShows(string cPrikaz, string cDoklady)
+	{
+		var oPrvy = Oprava();
+		var oDruhy = User.Menu(oPrvy, "Rôzne", "Nová veta");
+		User.Type(oDruhy, "CISDOKL", "414/N");
+		User.Menu(oDruhy, "Okno", "OK");
+		if (cPrikaz.StartsWith("btn")) User.Press(oPrvy, cPrikaz); else User.Menu(oPrvy, "Rôzne", cPrikaz);
+		Assert.Equal(cDoklady, U.SelectValueString("doklady", "string_agg(trim(cisdokl)||'|'||coalesce(trim(druhpredpisu),''), ' ' order by tmst)", "rodcis=41601").ToString());
+	}
 }

@@ -240,6 +240,7 @@ public partial class DokladOkno : DataWindow
     [XSharp.Internal.ClipperCallingConvention(new string[] { })]
     public virtual __Usual Rôzne_Vymaž_vetu(params __Usual[] args)
     {
+        POMOCNE.Functions.ZoznamNaRiadokFormy(this);	// a form whose Nová veta left the list on the new row deletes the row it shows
         string cSelect = "";
         string cVymazany = "";
         int nAppRecNo, nAppReccount;

@@ -133,6 +133,7 @@ public partial class DokladOkno : DataWindow
     [ClipperCallingConvention(new string[] { })]
     public virtual __Usual btnStornoDokladu(params __Usual[] x)
     {
+        POMOCNE.Functions.ZoznamNaRiadokFormy(this);   // a form whose Nová veta left the list on the new row cancels the document it shows
         string cSql = "";
         bool lOk;
         __Usual nRodCis = Send(IVarGet(oAktBrowser, "server"), "FIELDGET", FormFieldSymbols._rodcis);   // the document's payer, whom the register may have left

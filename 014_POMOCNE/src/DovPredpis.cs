@@ -13,6 +13,7 @@ public partial class DovPredpis : VO.DataWindow
     /// </summary>
     public virtual __Usual Rôzne_Vymaž_vetu(params __Usual[] args)
     {
+        POMOCNE.Functions.ZoznamNaRiadokFormy(this);	// a form whose Nová veta left the list on the new row deletes the row it shows
         object server = __Usual.ToObject(Server);
         __Usual rodcis = RT.IVarGet(server, "rodcis");
         __Usual amount = RT.IVarGet(server, "dovpredpis");

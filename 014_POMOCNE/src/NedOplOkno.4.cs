@@ -188,6 +188,7 @@ public partial class NedoplOkno : DataWindow
 
     public virtual __Usual Rôzne_Vymaž_vetu(params __Usual[] x)
     {
+        POMOCNE.Functions.ZoznamNaRiadokFormy(this);	// a form whose Nová veta left the list on the new row deletes the row it shows
         string cRetval = "";
         string cZmazTmst = "";
         string cSkutTmst = "";

@@ -1340,6 +1340,7 @@ public partial class NedoplOkno_nv : DataWindow
 	/// </summary>
 	public virtual __Usual Rôzne_Vymaž_vetu(params __Usual[] x)
 	{
+		POMOCNE.Functions.ZoznamNaRiadokFormy(this);	// a form whose Nová veta left the list on the new row deletes the row it shows
 		string cSql = "";
 		string cCas = "";
 		string cPos = "";

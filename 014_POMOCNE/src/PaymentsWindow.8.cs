@@ -6,6 +6,7 @@ public partial class PaymentsWindow : VO.DataWindow
 {
     public virtual XSharp.__Usual Rôzne_Vymaž_vetu(params XSharp.__Usual[] args)
     {
+        POMOCNE.Functions.ZoznamNaRiadokFormy(this);	// a form whose Nová veta left the list on the new row deletes the row it shows
         const int MB_YESNO = 4;
         const int MB_ICONQUESTION = 32;
         const int IDYES = 6;

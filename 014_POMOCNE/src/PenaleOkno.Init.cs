@@ -290,6 +290,7 @@ public partial class PenaleOkno
 	/// <summary>Deletes the current penalty after the user agrees (journalled).</summary>
 	public virtual __Usual Rôzne_Vymaž_vetu(params __Usual[] x)
 	{
+		POMOCNE.Functions.ZoznamNaRiadokFormy(this);	// a form whose Nová veta left the list on the new row deletes the row it shows
 		if (!(bool)DialogUtils.Functions.OznamOtazka("Vymazanie", "Skutočne chceš vymazať ?")) return __Usual._NIL;
 		__Usual cTmst = XSharp.RT.Functions.IVarGet(Server, "tmst");
 		if (!oShellOkno.StmtExec("delete from penale where tmst='" + XSharp.RT.Functions.AsString(cTmst).Replace("'", "''") + "'"))

@@ -973,6 +973,7 @@ public partial class PokutaOkno : VO.DataWindow
 
     public virtual __Usual Rôzne_Vymaž_vetu(params __Usual[] x)
     {
+        POMOCNE.Functions.ZoznamNaRiadokFormy(this);	// a form whose Nová veta left the list on the new row deletes the row it shows
         string cPopis = "", cTMST = "", cTMST1 = "";
         VO.TextBox oWindow;
         __Usual nrecno, nrodcis, nreccount;

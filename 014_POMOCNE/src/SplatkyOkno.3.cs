@@ -112,6 +112,7 @@ public partial class SplatkyOkno : VO.DataWindow
     [ClipperCallingConvention(new string[] { })]
     public virtual __Usual Rôzne_Vymaž_vetu(params __Usual[] args)
     {
+        POMOCNE.Functions.ZoznamNaRiadokFormy(this);	// a form whose Nová veta left the list on the new row deletes the row it shows
         string cBox = "", cDoklad = "", nasledujuci = "";
         __Usual Rodcis = ServerValue("rodcis");
         __Usual nRecno = ServerValue("RecCount");

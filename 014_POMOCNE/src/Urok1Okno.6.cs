@@ -72,6 +72,7 @@ public partial class Urok1Okno : DataWindow
 
 	public virtual __Usual Rôzne_Vymaž_vetu(params __Usual[] args)
 	{
+		POMOCNE.Functions.ZoznamNaRiadokFormy(this);	// a form whose Nová veta left the list on the new row deletes the row it shows
 		string Dotaz = "";
 		string pomtmst = "";
 		string overtmst = "";

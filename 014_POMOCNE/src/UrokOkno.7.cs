@@ -10,6 +10,7 @@ public partial class UrokOkno : VO.DataWindow
 {
     public virtual __Usual Rôzne_Vymaž_vetu(params __Usual[] x)
     {
+        POMOCNE.Functions.ZoznamNaRiadokFormy(this);	// a form whose Nová veta left the list on the new row deletes the row it shows
         string cSQL = "";
         string cKeyHod = "";
         string cKeyAsi = "";

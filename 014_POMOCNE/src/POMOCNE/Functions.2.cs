@@ -224,7 +224,7 @@ finally
         /// <summary>An edit form's row (the key column, its value) and its list's new row (the key), while a Nová veta made in the form put the list on the new one.</summary>
         private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<object, string[]> aRiadkyForiem = new System.Runtime.CompilerServices.ConditionalWeakTable<object, string[]>();
 
-        /// <summary>An edit form's OK writes the row it shows: after a Nová veta made in it, its list stands again on that row (while the list is
+        /// <summary>An edit form's OK (and Vymaž vetu, a document's storno) acts on the row it shows: after a Nová veta made in it, its list stands again on that row (while the list is
         /// still on the new row: a form that moved shows where the list stands).</summary>
         public static void ZoznamNaRiadokFormy(VO.Window oOkno)
         {
