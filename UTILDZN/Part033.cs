@@ -73,8 +73,11 @@ namespace UTILDZN
 			return cTmst;
 		}
 
-		/// <summary>The list of a fee window: an edit form's (its oAktBrowser, else its uExtra), else the window itself.</summary>
-		private static Window ZoznamOkna(object oOkno) => oOkno is DataWindow o ? (o.oAktBrowser ?? __Usual.ToObject(o.uExtra)) as Window ?? o : oOkno as Window;
+		/// <summary>The list of a fee window: its oAktBrowser, by name (014's forms, the graves', JPD and fishing forms declare one of their own; a
+		/// list's is itself), else the list an edit form was opened from (uExtra, as Opustiť reads it), else the window itself.</summary>
+		private static Window ZoznamOkna(object oOkno) =>
+			(IsAccess(new __Usual(oOkno), "oAktBrowser") ? __Usual.ToObject(IVarGet(new __Usual(oOkno), "oAktBrowser")) : null) as Window
+			?? (oOkno is Window w ? __Usual.ToObject(w.uExtra) as Window : null) ?? oOkno as Window;
 
 		/// <summary>The column the user stands on: the browser's current column, else the field focused last in that window (not one another
 		/// window focused since), else the last edit that had the focus.</summary>

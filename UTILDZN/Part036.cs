@@ -75,8 +75,7 @@ namespace UTILDZN
 		/// <summary>Closes the window and shows the browser it was opened from again, moved by nPocet rows.</summary>
 		public static __Usual F_Návrat(__Usual nPocet, __Usual oOkno)
 		{
-			// the list, by name: 014's forms, the graves' and JPD forms declare an oAktBrowser of their own (their lists: themselves); else the list an edit form was opened from (uExtra), as Opustiť reads it
-			object oBrowser = (IsAccess(oOkno, "oAktBrowser") ? __Usual.ToObject(IVarGet(oOkno, "oAktBrowser")) : null) ?? (__Usual.ToObject(oOkno) is Window w ? __Usual.ToObject(w.uExtra) as Window : null);
+			Window oBrowser = ZoznamOkna(__Usual.ToObject(oOkno));
 			Send(oOkno, "EndWindow");
 			if (oBrowser != null && oBrowser != __Usual.ToObject(oOkno))
 			{
