@@ -296,6 +296,32 @@ public class Part008Tests
 		}
 	}
 
+	/// <summary>Iba daň ticked with the dog list current and a register command run (Rôzne > Obraz), then a sewage list opened: the register's
+	/// Iba daň lists the sewage payers (before, the register kept the dog fee from its command on).</summary>
+	[Fact]
+	public void Register_IbaDan_AfterItsCommandThenSewageList_ListsTheSewagePayers()
+	{
+		EvidOkno oOkno = DvajaPlatci();
+		Sql("insert into pes" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, p_dan) values ('01.01.2026  08:00:00.028', 8011, 1, 'Beta008', 10)");
+		Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, ks) values ('T008T', 8010, 1, 'Alfa008', '38')");
+		try
+		{
+			User.Menu(User.Shell, "Poplatky", "PesOkno");
+			User.Check(oOkno, "CHK_IBA_DAN", true);
+			User.Menu(oOkno, "Rôzne", "Obraz");
+			User.Menu(User.Shell, "Poplatky", "W StocneEvlaDor");
+			User.Check(oOkno, "CHK_IBA_DAN", false);
+			User.Check(oOkno, "CHK_IBA_DAN", true);
+			Assert.Equal(new[] { 8010 }, Riadky(oOkno));
+		}
+		finally
+		{
+			User.CloseWindows();
+			Sql("delete from stocne2026 where rodcis between 8000 and 8999");
+			Zmaz();
+		}
+	}
+
 	/// <summary>The sewage list current: the register's Iba ÚPVS lists the payers whose sewage rows came by ÚPVS.</summary>
 	[Fact]
 	public void Register_IbaUpvs_SewageCurrent_ListsItsUpvsPayers()

@@ -369,7 +369,9 @@ public class Part028Tests : IDisposable
 			User.Menu(oZoznam, "Rôzne", "Obraz");
 			User.Type(oZoznam, "ULICA", "Hlavná");	// the user stands on the street
 			User.Type(Oprava(oZoznam), "POPIS", "dom");	// the correction form, left open, focused another field since
-			User.Control(oZoznam, "ULICA").__Control.Text = "Boč";	// typed into the list's street, which kept its focus
+			User.Front(oZoznam);
+			User.Control(oZoznam, "ULICA").__Control.Focus();	// the user clicks into the list's street
+			User.Control(oZoznam, "ULICA").__Control.Text = "Boč";	// and types there
 			User.Menu(oZoznam, "Hľadanie", "Hľadaj");
 			var oServer = (SQLSelect)oZoznam.Server;
 			Assert.Equal("T028-2", XSharp.RT.Functions.AsString(oServer.FIELDGET(new __Symbol("TMST"))));

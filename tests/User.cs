@@ -15,9 +15,14 @@ public static class User
 	static User() => AppDomain.CurrentDomain.ProcessExit += (s, e) => _exit(Environment.ExitCode);
 	[System.Runtime.InteropServices.DllImport("libc")] private static extern void _exit(int nStatus);
 
-	/// <summary>The program started as ./start.sh starts it (DANZNEH.ini beside it), once for the whole test run.</summary>
-	public static ShellOkno Shell => Global.Functions.oShellOkno
-		?? DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini"));
+	/// <summary>The program started as ./start.sh starts it (DANZNEH.ini beside it, the main window shown), once for the whole test run.</summary>
+	public static ShellOkno Shell => Global.Functions.oShellOkno ?? Spusti();
+	private static ShellOkno Spusti()
+	{
+		ShellOkno oShell = DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini"));
+		oShell.Show();
+		return oShell;
+	}
 
 	/// <summary>Closes the windows earlier tests left in the shell, as the program starts with none: a fee list in front would give its
 	/// fee back after each command.</summary>
@@ -36,6 +41,12 @@ public static class User
 		Shell.Commit();
 	}
 
+	/// <summary>Brings the window to the front, as the user's click into it does before he types there or chooses its menu.</summary>
+	public static void Front(Window w)
+	{
+		if (w.__Form.IsMdiChild && w.__Form.MdiParent.ActiveMdiChild != w.__Form) w.__Form.Activate();
+	}
+
 	private static void Raise(WF.Control c, string cOn) =>
 		(typeof(WF.Control).GetMethod(cOn, BindingFlags.Instance | BindingFlags.NonPublic) ?? c.GetType().GetMethod(cOn, BindingFlags.Instance | BindingFlags.NonPublic)).Invoke(c, new object[] { EventArgs.Empty });
 
@@ -45,6 +56,7 @@ public static class User
 	/// that the click opened (the first new window, not one inside another), else the window itself.</summary>
 	public static Window Menu(Window w, params string[] aPath)
 	{
+		Front(w);
 		WF.ToolStripMenuItem it = MenuItem(w, aPath);
 		Assert.True(it.Enabled, "the menu item " + aPath.Last() + " is disabled");
 		return Opening(w, () => it.PerformClick());
@@ -76,6 +88,7 @@ public static class User
 	/// <summary>Enters the field, types the text into it (an edit's text, a combo's text, a drop-down list's item) and leaves it.</summary>
 	public static void Type(Window w, string cField, string cText)
 	{
+		Front(w);
 		var c = Control(w, cField).__Control;
 		Raise(c, "OnEnter");
 		if (c is WF.ComboBox cb)
@@ -102,6 +115,7 @@ public static class User
 	/// <summary>Ticks or clears a check box as a click does (the click turns it over).</summary>
 	public static void Check(Window w, string cField, bool lOn)
 	{
+		Front(w);
 		var c = (WF.CheckBox)Control(w, cField).__Control;
 		if (c.Checked != lOn) Raise(c, "OnClick");
 	}
@@ -109,6 +123,7 @@ public static class User
 	/// <summary>Presses the button; returns the window that the press opened, else the window itself.</summary>
 	public static Window Press(Window w, string cButton)
 	{
+		Front(w);
 		var c = Control(w, cButton).__Control;
 		Assert.True(c.Enabled, "the button " + cButton + " is disabled");
 		return Opening(w, () => Raise(c, "OnClick"));

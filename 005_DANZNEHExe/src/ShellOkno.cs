@@ -106,20 +106,56 @@ public partial class ShellOkno : ShellWindow
 		foreach (Window o in aPoplatky.Keys.Where(o => o.__Form.IsDisposed).ToList()) { aPoplatky.Remove(o); aPoplatnici.Remove(o); }
 		if (aPoplatky.TryGetValue(oOkno, out Action fPoplatok)) fPoplatok();
 		else if (__Usual.ToObject(oOkno.uExtra) is Window oZoznam && aPoplatky.TryGetValue(oZoznam, out fPoplatok)) aPoplatky[oOkno] = fPoplatok;
-		else if (oOkno is DataWindow w && __Usual.ToObject(w.Server) is SQLSelect s && G_FORMAT[0] != ""
+		else if (oOkno is DataWindow w && !(oOkno is EvidOkno) && __Usual.ToObject(w.Server) is SQLSelect s && G_FORMAT[0] != ""	// the register's select names the fee's table under Iba daň, Iba ÚPVS
 			&& Regex.IsMatch(s.SQLString ?? "", @"\bfrom\s+" + Regex.Escape(G_FORMAT[0]) + @"\b", RegexOptions.IgnoreCase))
 		{
 			aPoplatky[oOkno] = Poplatok();	// a list over the fee's table, just opened
 			aPoplatnici[oOkno] = G_RODCIS;	// of the payer it was opened for, not given back on activation (Užívateľ 7 moves its row to the payer chosen since)
 		}
-		else if (oOkno is PaymentsWindow || oOkno is DokladOkno || oOkno is NedoplOkno || oOkno is NedoplOkno_nv || oOkno is DovPredpis || oOkno is SplatkyOkno
-			|| oOkno is PokutaOkno || oOkno is PenaleOkno || oOkno is UrokOkno || oOkno is Urok1Okno)
+		else if (Okno014(oOkno))
 		{
 			aPoplatky[oOkno] = Poplatok();	// a part 014 list, just opened
 			aPoplatnici[oOkno] = G_RODCIS;
 		}
+		if ((Okno014(oOkno) || oOkno is W_Hroby || oOkno is W_JPD24 || oOkno is W_JPD27 || oOkno is JpdfDetailWindow || oOkno is W_SocialneP || oOkno is RozvojOkno)
+			&& __Usual.ToObject(IVarGet(oOkno, "oAktBrowser")) is DataWindow oZoznamFormy && oZoznamFormy != oOkno)
+		{
+			NaRiadokFormy(oOkno, oZoznamFormy, x.Length > 1 && __Usual.ToObject(x[1]) == oOkno);
+		}
 		return __Usual._NIL;
 	}
+	private static bool Okno014(Window oOkno) => oOkno is PaymentsWindow || oOkno is DokladOkno || oOkno is NedoplOkno || oOkno is NedoplOkno_nv || oOkno is DovPredpis
+		|| oOkno is SplatkyOkno || oOkno is PokutaOkno || oOkno is PenaleOkno || oOkno is UrokOkno || oOkno is Urok1Okno;
+
+	/// <summary>An edit form that shows its own row over the list oZoznam (a part 014 form, a grave's, JPD's, social care's, Rozvoj's): with two
+	/// forms open over one list (a Nová veta made in one), the list stands on the row of the form in front, so each command of a form (OK,
+	/// Opustiť, the steps, Užívateľ ...) acts on the row it shows. A form's row is the one its list stood on when it opened and after each of its
+	/// own commands (lSvojPrikaz: a step, a copy moved it); by its key (a payment's id, another row's tmst).</summary>
+	private void NaRiadokFormy(Window oOkno, DataWindow oZoznam, bool lSvojPrikaz)
+	{
+		if (!(__Usual.ToObject(oZoznam.Server) is SQLSelect oSel) || oSel.RecCount == 0) return;
+		__Symbol sKluc = new __Symbol(oSel.FieldPos(new __Symbol("id")) > 0 ? "id" : "tmst");
+		string cKluc = AsString(oSel.FIELDGET(sKluc));
+		if (lSvojPrikaz || !aRiadkyForiem.TryGetValue(oOkno, out string cRiadok))
+		{
+			aRiadkyForiem.Remove(oOkno);
+			aRiadkyForiem.Add(oOkno, cKluc);
+			return;
+		}
+		if (cRiadok == cKluc || cRiadok == "") return;
+		int nRecNo = oSel.RecNo;
+		for (int i = 1; i <= oSel.RecCount; i++)
+		{
+			oSel.GoTo(i);
+			if (AsString(oSel.FIELDGET(sKluc)) == cRiadok)
+			{
+				Send(oZoznam, "GoTo", i);	// the list shows that row
+				return;
+			}
+		}
+		oSel.GoTo(nRecNo);	// the row is gone (deleted, moved to another payer): the list stays where it stood
+	}
+	private readonly System.Runtime.CompilerServices.ConditionalWeakTable<Window, string> aRiadkyForiem = new System.Runtime.CompilerServices.ConditionalWeakTable<Window, string>();
 	private readonly System.Collections.Generic.Dictionary<Window, Action> aPoplatky = new System.Collections.Generic.Dictionary<Window, Action>();
 	private readonly System.Collections.Generic.Dictionary<Window, __Usual> aPoplatnici = new System.Collections.Generic.Dictionary<Window, __Usual>();
 

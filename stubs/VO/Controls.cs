@@ -222,7 +222,7 @@ namespace VO
 		public PushButton(params __Usual[] x) : base(new WF.Button(), x) { }
 		internal override void __Click()
 		{
-			if (Win != null) ShellWindow.__Prikaz(() => { if (!Win.__CallNamed(Name)) base.__Click(); });
+			if (Win != null) ShellWindow.__Prikaz(() => { if (!Win.__CallNamed(Name)) base.__Click(); }, Win);
 		}
 	}
 

@@ -92,7 +92,7 @@ namespace VO
 		{
 			Window w = Win;
 			if (w == null) return;
-			ShellWindow.__Prikaz(() => { if (!w.__CallNamed(aNames[id])) w.__Otvor(w.MenuCommand(new MenuCommandEvent(w, this, id, aNames[id]))); });
+			ShellWindow.__Prikaz(() => { if (!w.__CallNamed(aNames[id])) w.__Otvor(w.MenuCommand(new MenuCommandEvent(w, this, id, aNames[id]))); }, w);
 		}
 
 		public virtual __Usual EnableItem(params __Usual[] x) { var i = Item(Window.Arg(x, 0)); if (i != null) i.Enabled = __Runs(Win, aNames[(int)Window.Arg(x, 0)]); return i != null; }

@@ -354,20 +354,22 @@ namespace VO
 
 		/// <summary>The stand-in's own notice (VO sends the window its Activate): the window x[0] is in front, as a window opens, as the user
 		/// brings it to the front and once a command is done; a window that comes to the front while a command runs (the one behind a
-		/// window the command closes, to open its successor) is told when the command is done, the one then in front.</summary>
+		/// window the command closes, to open its successor) is told when the command is done, the one then in front, with x[1] the
+		/// window whose command it was.</summary>
 		public virtual __Usual ChildActivate(params __Usual[] x) => __Usual._NIL;
 
-		/// <summary>Runs a command (a menu item's, a button's); one runs inside another through their dialogs.</summary>
-		internal static void __Prikaz(Action a)
+		/// <summary>Runs a command (a menu item's, a button's) of the window oOkno; one runs inside another through their dialogs.</summary>
+		internal static void __Prikaz(Action a, Window oOkno)
 		{
-			nPrikazy++;
+			if (nPrikazy++ == 0) oOknoPrikazu = oOkno;
 			try { a(); }
 			finally
 			{
-				if (--nPrikazy == 0 && oShell?.__Form.ActiveMdiChild?.Tag is Window oVpredu) oShell.ChildActivate(oVpredu);
+				if (--nPrikazy == 0 && oShell?.__Form.ActiveMdiChild?.Tag is Window oVpredu) oShell.ChildActivate(oVpredu, oOknoPrikazu);
 			}
 		}
 		private static int nPrikazy;
+		private static Window oOknoPrikazu;
 		private static ShellWindow oShell;
 
 		/// <summary>When the active window closes, the one the user worked in before it comes to the front (Mono would bring up
