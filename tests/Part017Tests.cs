@@ -413,20 +413,46 @@ public class Part017Tests : IDisposable
 		oOkno.EndWindow();
 	}
 
-	// Nový, then the kind typed in Druh beside the blank Nový left there: it is taken, and the payment is saved under it
-	[Fact]
-	public void Novy_KindTypedInDruh_TakenAndSaved()
+	// Úhrady > PaymentsDialog, KS 31, Nový and kind 6 typed in Druh (payer 17002 has an instalment plan for it)
+	private PaymentsDialog NovaDruhu6()
 	{
 		Sql("insert into splatky (a_rok, rok, ks, rodcis, pov_rodcis, splzvysok, splzvys1) values ('2026', '2026', '02', 17002, 2, 40, 20)");
 		var oOkno = Otvor<PaymentsDialog>("Úhrady", "PaymentsDialog");
 		User.Type(oOkno, "KS", "31");
 		User.Press(oOkno, "BTNNOVY");
 		User.Type(oOkno, "DRUHM", " 6");
+		return oOkno;
+	}
+
+	// Nový, then the kind typed in Druh beside the blank Nový left there: it is taken, and the payment is saved under it
+	[Fact]
+	public void Novy_KindTypedInDruh_TakenAndSaved()
+	{
+		var oOkno = NovaDruhu6();
 		Assert.Equal("6 Predpis", RT.AsString(oOkno.FIELDGET("DRUHUHR")));
 		User.Type(oOkno, "ICOM", "17002");
 		User.Type(oOkno, "SUMAM", "20");
 		User.Press(oOkno, "BTNZAPIS");
 		Assert.True(1 == Pocet("uhrady", "rodcis=17002 and suma=20 and druh='6' and varsym='631 217002'"), string.Join(" | ", aSpravy));
+		oOkno.EndWindow();
+	}
+
+	// "Pamätaj druh" ticked at a kind-6 payment saved, then Nový (issue 62 item 4): Druh holds 6 again and stays disabled, and the next
+	// payment is saved under it
+	[Fact]
+	public void PamatajDruh_Novy_FillsTheKindSavedLast_TheNextPaymentTakesIt()
+	{
+		var oOkno = NovaDruhu6();
+		User.Check(oOkno, "PAMATAJDRUH", true);
+		User.Type(oOkno, "ICOM", "17002");
+		User.Type(oOkno, "SUMAM", "20");
+		User.Press(oOkno, "BTNZAPIS");
+		User.Press(oOkno, "BTNNOVY");
+		Assert.Equal(("6", "6 Predpis", false), (RT.AsString(oOkno.FIELDGET("DRUHM")).Trim(), RT.AsString(oOkno.FIELDGET("DRUHUHR")), User.Control(oOkno, "DRUHM").__Control.Enabled));
+		User.Type(oOkno, "ICOM", "17002");
+		User.Type(oOkno, "SUMAM", "21");
+		User.Press(oOkno, "BTNZAPIS");
+		Assert.True(1 == Pocet("uhrady", "rodcis=17002 and suma=21 and druh='6' and popis='Predpis'"), string.Join(" | ", aSpravy));
 		oOkno.EndWindow();
 	}
 

@@ -708,6 +708,21 @@ public class Part033MenuTests : IDisposable
 		Assert.Equal(RODCIS2, (int)G.G_RODCIS);
 	}
 
+	/// <summary>The contract form's OK with the register not opened (the payer chosen without it, issue 62 item 3): the new contract is
+	/// written, its VS the payer's datum_podania in evidpopl.</summary>
+	[Fact]
+	public void ZmluvyBP1_OK_WithoutTheRegister_WritesTheContract_VSFromThePayersRow()
+	{
+		User.Sql("update evidpopl set datum_podania='P-62/3' where rodcis=" + RODCIS);
+		Assert.Null(G.oEvidOknoBr);	// no register open (the windows were closed)
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "ZmluvyBP1");
+		User.Menu(oZoznam, "Rôzne", "Nová veta");
+		var oOprava = (VO.Window)System.Linq.Enumerable.Single(System.Linq.Enumerable.Select(User.Shell.GetAllChildren(), u => __Usual.ToObject(u)), w => ((VO.Window)w).Caption.StartsWith("[Zmluvy-oprava]"));
+		User.Type(oOprava, "EVC", "C-3");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal("1:C-3:P-62/3", UTILDZN.Functions.SelectValueString("zmluvynajb" + G.G_ROK, "string_agg(rodcis1 || ':' || evc || ':' || vs, '|' order by rodcis1)", "rodcis=" + RODCIS));
+	}
+
 	/// <summary>Rôzne > Nová veta in the edit form opened on row 1 of 2 (issue 59 item 1): the second form opens on the new row 3 and its OK writes
 	/// it; the first form, still showing row 1, writes row 1 with its OK (row 3 keeps the second form's values), and the list stands on row 1.</summary>
 	[Theory]

@@ -169,7 +169,15 @@ public partial class PaymentsDialog : DataDialog
             CompanyIdEdit       .Enable();
             oDCPoplatnik        .Enable();
             AmountField         .Enable();
-            PaymentTypeCodeField.Enable();
+            // While "Pamätaj druh" is ticked the remembered kind stays, as the box's click leaves it.
+            if ((bool)oDCPamatajDruh.Value)
+            {
+                PaymentTypeCodeField.Disable();
+            }
+            else
+            {
+                PaymentTypeCodeField.Enable();
+            }
             ContractCodeEdit    .Enable();
             DescriptionField    .Enable();
             BirthNumberEdit     .Enable();

@@ -163,9 +163,12 @@ public partial class PaymentsDialog : DataDialog
                 PaymentDateEdit.Value = HromadneUhrady.Functions.LastDatUhr;
             }
         }
-        PaymentTypeComboBox.Value = HromadneUhrady.Functions.Pole_DRUHUhr[0];
-        DescriptionField.Value = AllTrim((string)HromadneUhrady.Functions.Pole_DRUHUhr[0]);
-        PaymentTypeCodeField.Value =  " ";
+        // While "Pamätaj druh" is ticked the kind saved last is filled in again, as if typed into
+        // Druh; otherwise the blank kind (NajdiDP of no kind yet gives the blank entry too).
+        String cDruh = (bool)oDCPamatajDruh.Value ? (string)HromadneUhrady.Functions.NajdiDP(HromadneUhrady.Functions.LastDruh) : (string)HromadneUhrady.Functions.Pole_DRUHUhr[0];
+        PaymentTypeComboBox.Value = cDruh;
+        DescriptionField.Value = AllTrim(SubStr(new Usual[] {cDruh, 2}));
+        PaymentTypeCodeField.Value = Left(cDruh, 1);
         ContractCodeEdit.Value =  0;
         LegalEntityCheckBox.Value = false;
         BirthNumberEdit.Value = "";

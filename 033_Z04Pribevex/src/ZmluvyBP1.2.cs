@@ -26,8 +26,8 @@ public partial class ZmluvyBP1 : VO.DataWindow {
             qry = qry + "',ks='" + SqlText(oDCKs);
             qry = qry + "',prav='" + ((bool)((VO.Control)oDCprav).Value ? ".T." : ".F.") + "'";
             // VS is filled from the datum_podania value of the global evidence browser, not from a
-            // control on this form.
-            qry = qry + ",VS='" + SqlText((string)XSharp.RT.Functions.IVarGet(Global.Functions.oEvidOknoBr, "datum_podania")) + "'";
+            // control on this form; with the register not open, from the row's payer in evidpopl.
+            qry = qry + ",VS='" + SqlText(Global.Functions.oEvidOknoBr == null ? DatumPodania(XSharp.RT.Functions.IVarGet(__Usual.ToObject(oServer), "rodcis")) : (string)XSharp.RT.Functions.IVarGet(Global.Functions.oEvidOknoBr, "datum_podania")) + "'";
             qry = qry + ",evc='" + SqlText(oDCEVC);
             qry = qry + "',pov_ucel='" + SqlText(oDCpov_ucel);
             qry = qry + "',predmet='" + SqlText(oDCpredmet);
@@ -188,6 +188,15 @@ public partial class ZmluvyBP1 : VO.DataWindow {
     private static string SqlText(string cText) {
         string cValue = XSharp.Core.Functions.AllTrim(cText);
         return cValue == null ? cValue : cValue.Replace("'", "''");
+    }
+
+    /// <summary>The datum_podania of payer nRodcis in evidpopl (empty when none).</summary>
+    private static string DatumPodania(__Usual nRodcis) {
+        var oSel = new VO.SQLSelect("select datum_podania from evidpopl where rodcis=?", Global.Functions.oSpojenie1);
+        oSel.Execute(nRodcis);
+        __Usual cDatum = oSel.EoF ? __Usual._NIL : oSel.FIELDGET(new __Symbol("datum_podania"));
+        oSel.Close();
+        return XSharp.RT.Functions.IsNil(cDatum) ? "" : (string)cDatum;
     }
 
     private static string SqlText(VO.TextControl oControl) {
