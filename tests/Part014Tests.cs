@@ -592,17 +592,7 @@ public class Part014Tests : IDisposable
 		User.Sql("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, splzvysok, spl1, datspl1, a_rok, rok, pocet) values ('01.01.2026  10:00:01.014', 14001, 1, 1, '31', '.F.', 'Test014', 300, 300, 300, '15.03.2026', '2026', '2026', '1')");
 		var oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");
 		User.Type(oRegister, "PriezvHladaj", "Test014");
-		var oZoznam = Otvor<Urok1Okno>("Pom penale1");
-		DialogWindow.ShowHook = d =>
-		{
-			cSprava += "[dialog " + d.GetType().Name + "] ";
-			if (!(d is DialogUrok1)) return;
-			User.Type(d, "DATUM", "30.11.2026");
-			User.Check(d, "chkd4", true);
-			User.Check(d, "IbaUhradene", false);
-			User.Press(d, "btnOK");
-		};
-		User.Menu(oZoznam, "Užívateľ", "HromadnyPrepocet");
+		var oZoznam = HromadnyPrepocetPenale1();
 		Assert.Contains("Chceš naozaj vytvoriť záznamy sankčného úroku", cSprava);
 		// the instalment of 300 due 15.03.2026 and unpaid on 30.11.2026 gets its interest of 260 days in penale1
 		Assert.DoesNotContain("Žiaden úrok", cSprava);
@@ -1054,5 +1044,82 @@ public class Part014Tests : IDisposable
 			Assert.Equal(1, (int)U.SelectPocet("zurnal", "tmst='01.01.2026  10:00:02.014' and tabulka='" + cTab + "'"));
 			User.CloseWindows();
 		}
+	}
+
+	/// <summary>Užívateľ > HromadnyPrepocet of Pom penale over a payer typed in the register (Rôzne > Nová veta, Ulož) gives him the penalty of his
+	/// overdue instalment; with the register closed, Pom penale's run with Iba zostava reports it and Pom penale1's makes its record, over the
+	/// payers of EvidStmt (issue 62 item 5: "42703: column "p1" does not exist", "IVarGet(server) of NIL", nothing computed).</summary>
+	[Fact]
+	public void Penale_HromadnyPrepocet_OverThePayerTypedInTheRegister_AndWithTheRegisterClosed()
+	{
+		G.G_DATUM_SANKCNY_UROK = "SPLATKY";
+		var oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");
+		User.Menu(oRegister, "Rôzne", "Nová veta");
+		int nRodcis = (int)((EvidOknoBr)G.oEvidOknoBr).RODCIS;
+		try
+		{
+			User.Type((EvidOknoBr)G.oEvidOknoBr, "PRIEZVISKO", "Penalovy9");
+			User.Menu(oRegister, "Rôzne", "Ulož");
+			User.Sql("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, spl1, datspl1, a_rok, rok, pocet) values ('01.01.2026  10:00:01.419', " + nRodcis + ", 0, 0, '31', '.F.', 'Penalovy9', 300, 300, '15.03.2026', '2026', '2026', '1')");
+			HromadnyPrepocetPenale(Otvor<PenaleOkno>("Pom penale"), false);
+			Suhrn();
+			Assert.Equal("38.47|HP", XSharp.RT.Functions.AsString(U.SelectValueString("penale", "pen1||'|'||hromadny", "rodcis=" + nRodcis + " and hromadny='HP'")));
+			oRegister.EndWindow();
+			User.Sql("delete from penale where rodcis=" + nRodcis);
+			HromadnyPrepocetPenale(Otvor<PenaleOkno>("Pom penale"), true);
+			Assert.Contains("VS:" + XSharp.RT.Functions.Str(nRodcis, 6) + "    Nový sankčný úrok:          38.47", Suhrn());
+			Assert.Equal(0, (int)U.SelectPocet("penale", "rodcis=" + nRodcis + " and sumapen<>0"));
+			HromadnyPrepocetPenale1();
+			Suhrn();
+			Assert.DoesNotContain("Exception", cSprava);
+			Assert.True((double)U.SelectValueNumeric("penale1", "sumapen", "rodcis=" + nRodcis + " and indurok='D4' and hromadny='HP'") > 0);
+		}
+		finally
+		{
+			G.G_DATUM_SANKCNY_UROK = "";
+			User.CloseWindows();
+			foreach (string t in new[] { "evidpopl", "splatky", "penale", "penale1", "penale_browser2026", "zurnal" }) User.Sql("delete from " + t + " where rodcis=" + nRodcis);
+		}
+	}
+
+	/// <summary>Užívateľ > HromadnyPrepocet of the penalty list to 30.11.2026 (lIbaZostava: Iba zostava ticked).</summary>
+	private void HromadnyPrepocetPenale(PenaleOkno oZoznam, bool lIbaZostava)
+	{
+		DialogWindow.ShowHook = d =>
+		{
+			if (!(d is DialogPenale)) return;
+			User.Type(d, "datum_od", "30.11.2026");
+			User.Check(d, "chkIbaZostava", lIbaZostava);
+			User.Press(d, "PBOK");
+		};
+		User.Menu(oZoznam, "Užívateľ", "HromadnyPrepocet");
+		Assert.DoesNotContain("Exception", cSprava);
+	}
+
+	/// <summary>Pomocné > Pom penale1, Užívateľ > HromadnyPrepocet of the kind D4 to 30.11.2026 (Iba uhradené cleared): the list.</summary>
+	private Urok1Okno HromadnyPrepocetPenale1()
+	{
+		var oZoznam = Otvor<Urok1Okno>("Pom penale1");
+		DialogWindow.ShowHook = d =>
+		{
+			cSprava += "[dialog " + d.GetType().Name + "] ";
+			if (!(d is DialogUrok1)) return;
+			User.Type(d, "DATUM", "30.11.2026");
+			User.Check(d, "chkd4", true);
+			User.Check(d, "IbaUhradene", false);
+			User.Press(d, "btnOK");
+		};
+		User.Menu(oZoznam, "Užívateľ", "HromadnyPrepocet");
+		return oZoznam;
+	}
+
+	/// <summary>The text of the run's summary (preppen.txt) shown, its window closed.</summary>
+	private static string Suhrn()
+	{
+		var oSumar = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Concat(User.Shell.__Form.MdiChildren).LastOrDefault(f => f.Text.EndsWith("preppen.txt"));
+		Assert.True(oSumar != null, "the summary preppen.txt is not shown");
+		string c = oSumar.Controls[0].Text;
+		oSumar.Close();
+		return c;
 	}
 }

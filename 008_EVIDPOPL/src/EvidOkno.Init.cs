@@ -87,7 +87,7 @@ public partial class EvidOkno
 		{
 			Glob.GOLEAutoObjectFenrevia = new OleAutoObject(new FenreviaProgress());
 		}
-		oEvidServer = new EvidpoplServer(SqlEvid(), Glob.oSpojenie1);
+		oEvidServer = new EvidpoplServer(SqlEvid(nNovy), Glob.oSpojenie1);
 		Glob.dbevidpopl = oEvidServer;
 		NastavFilter();
 		Use(oEvidServer);
@@ -106,9 +106,19 @@ public partial class EvidOkno
 		Glob.oEvidOknoBr = oSFEvidOknoBr;
 	}
 
-	/// <summary>The payers the switches let through, and the new payer nNovy (Nová veta) though he does not meet them, until the switches change.</summary>
-	private string SqlEvid() => "select * from evidpopl where rodcis in (" + Glob.EvidStmt + ")" + (nNovy == 0 ? "" : " or rodcis=?") + " order by priezvisko,meno,rodcis";
+	/// <summary>The payers the switches let through, and the new payer nNovy (Nová veta) though he does not meet them, until the switches change
+	/// (in parentheses: a condition added after them, as the penalty recount's Iba uhradené, holds for both).</summary>
+	private static string SqlEvid(int nNovy) => "select * from evidpopl where (rodcis in (" + Glob.EvidStmt + ")" + (nNovy == 0 ? "" : " or rodcis=?") + ") order by priezvisko,meno,rodcis";
 	private int nNovy;
+
+	/// <summary>The select of the payers the register lists (aParam: the new payer nNovy, its parameter), or, with the register closed, of
+	/// those of EvidStmt as it would list them; for the bulk recounts over the register's payers.</summary>
+	public static string SqlPoplatnikov(out __Usual[] aParam)
+	{
+		int nNovy = (Glob.oEvidOkno as EvidOkno)?.nNovy ?? 0;
+		aParam = nNovy == 0 ? new __Usual[0] : new __Usual[] { nNovy };
+		return SqlEvid(nNovy);
+	}
 
 	/// <summary>The switches make EvidFilter; EvidStmt (and FEvidPodm) select the payers it lets through.</summary>
 	public virtual __Usual NastavFilter(params __Usual[] x)
@@ -142,7 +152,7 @@ public partial class EvidOkno
 		if (oEvidServer != null)
 		{
 			nNovy = 0;
-			oEvidServer.SQLString = SqlEvid();
+			oEvidServer.SQLString = SqlEvid(nNovy);
 			oEvidServer.Execute();
 			oSFEvidOknoBr?.GoTop();
 		}
@@ -235,7 +245,7 @@ public partial class EvidOkno
 		Glob.oShellOkno.P_Zurnal(cTmst, Glob.CCODE, nRodcis, "N", "E", "evidpopl", 0);
 		Glob.oShellOkno.Commit();
 		nNovy = (int)nRodcis;
-		oEvidServer.SQLString = SqlEvid();
+		oEvidServer.SQLString = SqlEvid(nNovy);
 		Obnov(nRodcis);
 		oSFEvidOknoBr.ViewAs(new __Symbol("FORMVIEW"));
 		NastavFocus("PRIEZVISKO");

@@ -6,7 +6,8 @@ public partial class PenaleOkno : VO.DataWindow
 	public virtual __Usual HromadnyPrepocet(params __Usual[] x)
 	{
 		string cNadpis = "Sankčný úrok - hromadný prepočet";
-		string cVyraz = (string)XSharp.RT.Functions.IVarGet(__Usual.ToObject(XSharp.RT.Functions.IVarGet(Global.Functions.oEvidOknoBr, "server")), "SQLString");
+		// the payers the register lists (with the one typed there, aParam), without the register those of EvidStmt
+		string cVyraz = EvidOkno.SqlPoplatnikov(out __Usual[] aParam);
 		string cSucast = "";
 		string cPrikaz = "";
 		string cSancCis = "";
@@ -74,7 +75,7 @@ public partial class PenaleOkno : VO.DataWindow
 		}
 
 		VO.SQLSelect oKurzor = new VO.SQLSelect(cVyraz, new __Usual(Global.Functions.oSpojenie1));
-		oKurzor.Execute();
+		oKurzor.Execute(aParam);
 
 		if (!(bool)DialogUtils.Functions.ShowSelError_xide(false, false, new __Usual(oKurzor)))
 		{

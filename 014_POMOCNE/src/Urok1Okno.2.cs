@@ -315,10 +315,8 @@ public partial class Urok1Okno : DataWindow
 		try
 		{
 			string qSource = "";
-			string bufmonitor = "";
 
 			MONITOR("**********************HromadnyPrepocetCreate(...prokspl..)", prokspl);
-			bufmonitor = (string)IVarGet(__Usual.ToObject(IVarGet(oEvidOknoBr, "server")), "SQLString");
 
 			// Only NIL gets the default of the first G_INDKS code. An empty array is passed on
 			// unchanged.

@@ -23,7 +23,6 @@ public partial class Urok1Okno : VO.DataWindow
             DialogUtils.Functions.MONITOR("**********************HromadnyPrepocetIbaZostava(...prokspl..)", new XSharp.__Usual(prokspl));
             TestOznam tst = new TestOznam(Global.Functions.oShellOkno);
             tst.Show();
-            xksql = (string)XSharp.RT.Functions.IVarGet((object)XSharp.RT.Functions.IVarGet(Global.Functions.oEvidOknoBr, "server"), "SQLString");
             // With no set given, only the first entry of G_INDKS is used, wrapped as a one-element
             // array.
             if (pKS == null)
