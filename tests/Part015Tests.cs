@@ -443,17 +443,20 @@ public class Part015Tests : IDisposable
 		return User.Menu(oZoznam, "Rôzne", "Oprava");
 	}
 
-	/// <summary>The edit form of row 1 of 3, after Rôzne > Nová veta chosen in it: the second form, on the new row 4, saved (c_hrobu 44, "Štvrtý").</summary>
-	private static Window NovaVetaZFormulara()
+	/// <summary>The edit form of row nRiadok + 1 of 3, after Rôzne > Nová veta chosen in it: the second form, on the new row 4, saved (c_hrobu 44, "Štvrtý").</summary>
+	private static Window NovaVetaZFormulara(int nRiadok = 0)
 	{
-		var oPrvy = OpravaTrochHrobov(0);
+		var oPrvy = OpravaTrochHrobov(nRiadok);
 		User.Menu(oPrvy, "Rôzne", "Nová veta");
-		var oDruhy = System.Linq.Enumerable.Single(System.Linq.Enumerable.OfType<W_Hroby>(System.Linq.Enumerable.Select(User.Shell.GetAllChildren(), u => __Usual.ToObject(u))), w => w != oPrvy && w.Caption.StartsWith("[Hroby-oprava]"));
+		var oDruhy = DruhyFormular(oPrvy);
 		User.Type(oDruhy, "c_hrobu", "44");
 		User.Type(oDruhy, "POZN", "Štvrtý");
 		User.Menu(oDruhy, "Okno", "OK");
 		return oPrvy;
 	}
+
+	/// <summary>The grave edit form other than oPrvy (the one Rôzne > Nová veta opened).</summary>
+	private static Window DruhyFormular(Window oPrvy) => System.Linq.Enumerable.Single(System.Linq.Enumerable.OfType<W_Hroby>(System.Linq.Enumerable.Select(User.Shell.GetAllChildren(), u => __Usual.ToObject(u))), w => w != oPrvy && w.Caption.StartsWith("[Hroby-oprava]"));
 
 	/// <summary>RODCIS's graves as "rodcis1:c_hrobu:pozn|...".</summary>
 	private static string Hroby() => UTILDZN.Functions.SelectValueString("hroby" + G.G_ROK, "string_agg(rodcis1 || ':' || coalesce(c_hrobu, 0) || ':' || coalesce(pozn, ''), '|' order by rodcis1)", "rodcis=" + RODCIS);
@@ -518,5 +521,39 @@ public class Part015Tests : IDisposable
 		User.Menu(oPrvy, "Rôzne", "Vymaž vetu");
 		Assert.Equal("2:22:|3:33:|4:44:Štvrtý", Hroby());
 		Assert.Equal(22, (int)Val(AsString(User.Control(oPrvy, "c_hrobu").Value)));
+	}
+
+	// Issue 62 item 1: two edit forms over one list, each form's commands act on the row it shows, in any order.
+
+	/// <summary>Rôzne > Nová veta in the edit form of row 1 of 3, something typed in both forms, then OK in the first form before the second's: each
+	/// OK writes the row its form shows (row 1 "Prvý", the new row 4 "Štvrtý").</summary>
+	[Fact]
+	public void EditForm_NovaVeta_OKOfTheFirstFormBeforeTheSeconds_EachWritesItsRow()
+	{
+		var oPrvy = OpravaTrochHrobov(0);
+		User.Menu(oPrvy, "Rôzne", "Nová veta");
+		var oDruhy = DruhyFormular(oPrvy);
+		User.Type(oDruhy, "c_hrobu", "44");
+		User.Type(oDruhy, "POZN", "Štvrtý");
+		User.Type(oPrvy, "POZN", "Prvý");
+		User.Menu(oPrvy, "Okno", "OK");
+		User.Menu(oDruhy, "Okno", "OK");
+		Assert.Equal("1:11:Prvý|2:22:|3:33:|4:44:Štvrtý", Hroby());
+	}
+
+	/// <summary>Rôzne > Nová veta in the edit form of row 2 of 3 and the second form's OK (the list stands on the new row 4), then a command of the
+	/// first form: KopiaZaznamu copies row 2, Užívateľ 7 moves row 2 to RODCIS2, Späť and Dopredu step from row 2 (the graves RODCIS keeps, the
+	/// c_hrobu the first form shows).</summary>
+	[Theory]
+	[InlineData("Užívateľ", "KopiaZaznamu", "1:11:|2:22:|3:33:|4:44:Štvrtý|5:22: 22")]
+	[InlineData("Užívateľ", "7", "1:11:|3:33:|4:44:Štvrtý")]
+	[InlineData("Rôzne", "Späť", "1:11:|2:22:|3:33:|4:44:Štvrtý 11")]
+	[InlineData("Rôzne", "Dopredu", "1:11:|2:22:|3:33:|4:44:Štvrtý 33")]
+	public void EditForm_NovaVeta_ThenTheFirstFormsCommand_ActsOnItsRow(string cPonuka, string cPrikaz, string cOcakavane)
+	{
+		var oPrvy = NovaVetaZFormulara(1);
+		VO.DialogWindow.ShowHook = d => { Send(d, "SetText", RODCIS2); Send(d, "PBOK"); };
+		User.Menu(oPrvy, cPonuka, cPrikaz);
+		Assert.Equal(cOcakavane, Hroby() + (oPrvy.__Form.IsDisposed ? "" : " " + (int)Val(AsString(User.Control(oPrvy, "c_hrobu").Value))));
 	}
 }

@@ -331,7 +331,14 @@ public class Part028Tests : IDisposable
 	/// <summary>After Rôzne > Nová veta in the correction form of row 0 and OK in the form of the new row, OK in the first form (still showing
 	/// row 0) writes row 0, not the new row its list stands on since (before: row 0's street and kind written over the new row's).</summary>
 	[Fact]
-	public void NewRecord_FromTheCorrectionForm_ThenOkInTheFirstForm_WritesTheRowItShows()
+	public void NewRecord_FromTheCorrectionForm_ThenOkInTheFirstForm_WritesTheRowItShows() => Assert.Equal("0:Prvá:01:|1:Nová:02:", DvaFormulare("OK", "OK", false));
+
+	// Issue 62 item 1: two edit forms over one list, each form's commands act on the row it shows, in any order.
+
+	/// <summary>Rôzne > Nová veta in the correction form of row 0, the new row's kind and street typed in the second form, then cDruhy ("OK",
+	/// "Opustiť") chosen in the second form and cPrvy in the first ("OK" with the street "Prvá" typed, or Užívateľ "KopiaZaznamu"), the first
+	/// form's before the second's if lPrvyNajprv: the payer's rows as "rodcis1:ulica:druh:poznamka".</summary>
+	private static string DvaFormulare(string cPrvy, string cDruhy, bool lPrvyNajprv)
 	{
 		try
 		{
@@ -340,13 +347,31 @@ public class Part028Tests : IDisposable
 			var oDruhy = User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<RozvojOkno>().Last();
 			User.Type(oDruhy, "DRUH", "02 " + "Stavba na podnikanie".PadRight(56));
 			User.Type(oDruhy, "ulica", "Nová");
-			User.Menu(oDruhy, "Okno", "OK");
-			User.Type(oPrvy, "ulica", "Prvá");
-			User.Menu(oPrvy, "Okno", "OK");
-			Assert.Equal("0:Prvá:01|1:Nová:02", U.SelectValueString("rozvoj2026", "string_agg(rodcis1 || ':' || trim(ulica) || ':' || left(druh1, 2), '|' order by rodcis1)", "rodcis=28001"));
+			Action fPrvy = () =>
+			{
+				if (cPrvy != "OK") { User.Menu(oPrvy, "Užívateľ", cPrvy); return; }
+				User.Type(oPrvy, "ulica", "Prvá");
+				User.Menu(oPrvy, "Okno", "OK");
+			};
+			if (lPrvyNajprv) fPrvy();
+			User.Menu(oDruhy, "Okno", cDruhy);
+			if (!lPrvyNajprv) fPrvy();
+			return U.SelectValueString("rozvoj2026", "string_agg(rodcis1 || ':' || trim(coalesce(ulica, '')) || ':' || left(coalesce(druh1, ''), 2) || ':' || trim(coalesce(poznamka, '')), '|' order by rodcis1)", "rodcis=28001");
 		}
 		finally { User.CloseWindows(); }
 	}
+
+	/// <summary>The first form's OK before the second's: each writes the row its form shows.</summary>
+	[Fact]
+	public void NewRecord_FromTheCorrectionForm_OkInTheFirstFormBeforeTheSeconds_EachWritesItsRow() => Assert.Equal("0:Prvá:01:|1:Nová:02:", DvaFormulare("OK", "OK", true));
+
+	/// <summary>The first form's OK, then Opustiť of the second form over its new unsaved row: the row is dropped (before: it stayed with no kind).</summary>
+	[Fact]
+	public void NewRecord_FromTheCorrectionForm_OkInTheFirstForm_ThenOpustitOfTheSecond_DropsTheNewRow() => Assert.Equal("0:Prvá:01:", DvaFormulare("OK", "Opustiť", true));
+
+	/// <summary>After the second form's OK, KopiaZaznamu in the first form copies row 0 it shows, not the new row 1.</summary>
+	[Fact]
+	public void NewRecord_FromTheCorrectionForm_ThenKopiaInTheFirstForm_CopiesTheRowItShows() => Assert.Equal("0:Hlavná:01:|1:Nová:02:|2:Hlavná:01:", DvaFormulare("KopiaZaznamu", "OK", false));
 
 	/// <summary>Užívateľ > KopiaZaznamu in the correction form copies the row it shows (issue 56 item 1: "IVarGet(RODCIS) of NIL" before); the form
 	/// then shows the copy, and its OK writes the copy (its note kept), the original unchanged.</summary>

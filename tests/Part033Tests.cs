@@ -433,12 +433,14 @@ public class Part033MenuTests : IDisposable
 		oZoznam = User.Menu(User.Shell, "Poplatky", cMenu);
 		var oPrvy = User.Menu(oZoznam, "Rôzne", "Oprava");
 		User.Menu(oPrvy, "Rôzne", "Nová veta");
-		var oDruhy = System.Linq.Enumerable.Single(System.Linq.Enumerable.OfType<VO.Window>(System.Linq.Enumerable.Select(User.Shell.GetAllChildren(), u => __Usual.ToObject(u))), w => w != oPrvy && w.Caption.StartsWith("[Soc.dávky-oprava]"));
+		var oDruhy = DruhyFormular(oPrvy);
 		User.Type(oDruhy, "pravoplatnost", "01." + G.G_ROK.Substring(2));
 		User.Type(oDruhy, "pozn", "Nový");
 		User.Menu(oDruhy, "Okno", "OK");
 		return oPrvy;
 	}
+	/// <summary>The edit form other than oPrvy (the one Rôzne > Nová veta opened).</summary>
+	private static VO.Window DruhyFormular(VO.Window oPrvy) => System.Linq.Enumerable.Single(System.Linq.Enumerable.OfType<VO.Window>(System.Linq.Enumerable.Select(User.Shell.GetAllChildren(), u => __Usual.ToObject(u))), w => w != oPrvy && w.Caption.StartsWith("[Soc.dávky-oprava]"));
 	/// <summary>The payer's rows 1 (10) and 2 (20) of the fee cMenu.</summary>
 	private static void DveVety(string cMenu)
 	{
@@ -751,5 +753,60 @@ public class Part033MenuTests : IDisposable
 		VO.TextBox.Answer = t => 6;
 		User.Menu(oPrvy, "Rôzne", "Vymaž vetu");
 		Assert.Equal("2:|3:Nový", UTILDZN.Functions.SelectValueString(cMenu + G.G_ROK, "string_agg(rodcis1 || ':' || coalesce(pozn, ''), '|' order by rodcis1)", "rodcis=" + RODCIS));
+	}
+
+	// Issue 62 item 1: two edit forms over one list, each form's commands act on the row it shows, in any order.
+
+	/// <summary>The payer's rows of cMenu as "rodcis1:davkahot:pozn|...".</summary>
+	private static string Vety(string cMenu) => UTILDZN.Functions.SelectValueString(cMenu + G.G_ROK, "string_agg(rodcis1 || ':' || coalesce(davkahot, 0)::int || ':' || coalesce(pozn, ''), '|' order by rodcis1)", "rodcis=" + RODCIS);
+
+	/// <summary>Rôzne > Nová veta in the edit form of row 1 of 2, something typed in both forms, then OK in the first form before the second's: each
+	/// OK writes the row its form shows (row 1 "Prvý", the new row 3 "Nový").</summary>
+	[Theory]
+	[InlineData("JPD24")]
+	[InlineData("JPD27")]
+	[InlineData("JPDFV")]
+	[InlineData("SOCIALNEP")]
+	public void EditForm_NovaVeta_OKOfTheFirstFormBeforeTheSeconds_EachWritesItsRow(string cMenu)
+	{
+		DveVety(cMenu);
+		var oPrvy = User.Menu(User.Menu(User.Shell, "Poplatky", cMenu), "Rôzne", "Oprava");
+		User.Menu(oPrvy, "Rôzne", "Nová veta");
+		var oDruhy = DruhyFormular(oPrvy);
+		User.Type(oDruhy, "pravoplatnost", "01." + G.G_ROK.Substring(2));
+		User.Type(oDruhy, "pozn", "Nový");
+		User.Type(oPrvy, "pozn", "Prvý");
+		User.Menu(oPrvy, "Okno", "OK");
+		User.Menu(oDruhy, "Okno", "OK");
+		Assert.Equal("1:10:Prvý|2:20:|3:0:Nový", Vety(cMenu));
+	}
+
+	/// <summary>Rôzne > Nová veta in the edit form of row 1 of 2 and the second form's OK (the list stands on the new row 3), then a command of the
+	/// first form: KopiaZaznamu copies row 1, Užívateľ 7 moves row 1 to RODCIS2, Späť and Dopredu step from row 1 (RODCIS's rows, the davkaHot
+	/// the first form shows).</summary>
+	[Theory]
+	[InlineData("JPD24", "Užívateľ", "KopiaZaznamu", "1:10:|2:20:|3:0:Nový|4:10: 10")]
+	[InlineData("JPD27", "Užívateľ", "KopiaZaznamu", "1:10:|2:20:|3:0:Nový|4:10: 10")]
+	[InlineData("JPDFV", "Užívateľ", "KopiaZaznamu", "1:10:|2:20:|3:0:Nový|4:10: 10")]
+	[InlineData("JPD24", "Užívateľ", "7", "2:20:|3:0:Nový")]
+	[InlineData("JPD27", "Užívateľ", "7", "2:20:|3:0:Nový")]
+	[InlineData("JPDFV", "Užívateľ", "7", "2:20:|3:0:Nový")]
+	[InlineData("SOCIALNEP", "Užívateľ", "7", "2:20:|3:0:Nový")]
+	[InlineData("JPD24", "Rôzne", "Späť", "1:10:|2:20:|3:0:Nový 10")]
+	[InlineData("JPD27", "Rôzne", "Späť", "1:10:|2:20:|3:0:Nový 10")]
+	[InlineData("JPDFV", "Rôzne", "Späť", "1:10:|2:20:|3:0:Nový 10")]
+	[InlineData("JPD24", "Rôzne", "Dopredu", "1:10:|2:20:|3:0:Nový 20")]
+	[InlineData("JPD27", "Rôzne", "Dopredu", "1:10:|2:20:|3:0:Nový 20")]
+	[InlineData("JPDFV", "Rôzne", "Dopredu", "1:10:|2:20:|3:0:Nový 20")]
+	public void EditForm_NovaVeta_ThenTheFirstFormsCommand_ActsOnItsRow(string cMenu, string cPonuka, string cPrikaz, string cOcakavane)
+	{
+		User.Sql("insert into evidpopl (rodcis, priezvisko, prav) values (" + RODCIS2 + ", 'Nový033', '.F.')");
+		User.Sql("insert into eskratka (rodcis, ks) values (" + RODCIS2 + ", '" + G.KsPoplatku(cMenu) + "')");
+		var oPrvy = NovaVetaZFormulara(cMenu, out _);
+		VO.TextBox.Answer = t => 6;
+		VO.DialogWindow.ShowHook = d => { Send(d, "SetText", RODCIS2); Send(d, "PBOK"); };
+		try { User.Menu(oPrvy, cPonuka, cPrikaz); }
+		finally { VO.DialogWindow.ShowHook = null; }
+		Assert.Equal(cOcakavane, Vety(cMenu) + (oPrvy.__Form.IsDisposed ? "" : " " + (int)User.Control(oPrvy, "davkaHot").Value));
 	}
 }
