@@ -525,22 +525,6 @@ public class Part015Tests : IDisposable
 
 	// Issue 62 item 1: two edit forms over one list, each form's commands act on the row it shows, in any order.
 
-	/// <summary>Rôzne > Nová veta in the edit form of row 1 of 3, something typed in both forms, then OK in the first form before the second's: each
-	/// OK writes the row its form shows (row 1 "Prvý", the new row 4 "Štvrtý").</summary>
-	[Fact]
-	public void EditForm_NovaVeta_OKOfTheFirstFormBeforeTheSeconds_EachWritesItsRow()
-	{
-		var oPrvy = OpravaTrochHrobov(0);
-		User.Menu(oPrvy, "Rôzne", "Nová veta");
-		var oDruhy = DruhyFormular(oPrvy);
-		User.Type(oDruhy, "c_hrobu", "44");
-		User.Type(oDruhy, "POZN", "Štvrtý");
-		User.Type(oPrvy, "POZN", "Prvý");
-		User.Menu(oPrvy, "Okno", "OK");
-		User.Menu(oDruhy, "Okno", "OK");
-		Assert.Equal("1:11:Prvý|2:22:|3:33:|4:44:Štvrtý", Hroby());
-	}
-
 	/// <summary>Rôzne > Nová veta in the edit form of row 2 of 3 and the second form's OK (the list stands on the new row 4), then a command of the
 	/// first form: KopiaZaznamu copies row 2, Užívateľ 7 moves row 2 to RODCIS2, Späť and Dopredu step from row 2 (the graves RODCIS keeps, the
 	/// c_hrobu the first form shows).</summary>

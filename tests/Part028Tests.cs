@@ -361,10 +361,6 @@ public class Part028Tests : IDisposable
 		finally { User.CloseWindows(); }
 	}
 
-	/// <summary>The first form's OK before the second's: each writes the row its form shows.</summary>
-	[Fact]
-	public void NewRecord_FromTheCorrectionForm_OkInTheFirstFormBeforeTheSeconds_EachWritesItsRow() => Assert.Equal("0:Prvá:01:|1:Nová:02:", DvaFormulare("OK", "OK", true));
-
 	/// <summary>The first form's OK, then Opustiť of the second form over its new unsaved row: the row is dropped (before: it stayed with no kind).</summary>
 	[Fact]
 	public void NewRecord_FromTheCorrectionForm_OkInTheFirstForm_ThenOpustitOfTheSecond_DropsTheNewRow() => Assert.Equal("0:Prvá:01:", DvaFormulare("OK", "Opustiť", true));

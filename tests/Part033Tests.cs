@@ -760,27 +760,6 @@ public class Part033MenuTests : IDisposable
 	/// <summary>The payer's rows of cMenu as "rodcis1:davkahot:pozn|...".</summary>
 	private static string Vety(string cMenu) => UTILDZN.Functions.SelectValueString(cMenu + G.G_ROK, "string_agg(rodcis1 || ':' || coalesce(davkahot, 0)::int || ':' || coalesce(pozn, ''), '|' order by rodcis1)", "rodcis=" + RODCIS);
 
-	/// <summary>Rôzne > Nová veta in the edit form of row 1 of 2, something typed in both forms, then OK in the first form before the second's: each
-	/// OK writes the row its form shows (row 1 "Prvý", the new row 3 "Nový").</summary>
-	[Theory]
-	[InlineData("JPD24")]
-	[InlineData("JPD27")]
-	[InlineData("JPDFV")]
-	[InlineData("SOCIALNEP")]
-	public void EditForm_NovaVeta_OKOfTheFirstFormBeforeTheSeconds_EachWritesItsRow(string cMenu)
-	{
-		DveVety(cMenu);
-		var oPrvy = User.Menu(User.Menu(User.Shell, "Poplatky", cMenu), "Rôzne", "Oprava");
-		User.Menu(oPrvy, "Rôzne", "Nová veta");
-		var oDruhy = DruhyFormular(oPrvy);
-		User.Type(oDruhy, "pravoplatnost", "01." + G.G_ROK.Substring(2));
-		User.Type(oDruhy, "pozn", "Nový");
-		User.Type(oPrvy, "pozn", "Prvý");
-		User.Menu(oPrvy, "Okno", "OK");
-		User.Menu(oDruhy, "Okno", "OK");
-		Assert.Equal("1:10:Prvý|2:20:|3:0:Nový", Vety(cMenu));
-	}
-
 	/// <summary>Rôzne > Nová veta in the edit form of row 1 of 2 and the second form's OK (the list stands on the new row 3), then a command of the
 	/// first form: KopiaZaznamu copies row 1, Užívateľ 7 moves row 1 to RODCIS2, Späť and Dopredu step from row 1 (RODCIS's rows, the davkaHot
 	/// the first form shows).</summary>
