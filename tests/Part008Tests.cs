@@ -297,9 +297,12 @@ public class Part008Tests
 	}
 
 	/// <summary>Iba daň ticked with the dog list current and a register command run (Rôzne > Obraz), then a sewage list opened: the register's
-	/// Iba daň lists the sewage payers (before, the register kept the dog fee from its command on).</summary>
-	[Fact]
-	public void Register_IbaDan_AfterItsCommandThenSewageList_ListsTheSewagePayers()
+	/// Iba daň lists the sewage payers (before, the register kept the dog fee from its command on); also with the register open in a window of
+	/// its own (Evidencia > EvidOknoBr, its select names the dog table) clicked after the sewage list (before, taken for a dog list).</summary>
+	[Theory]
+	[InlineData(false)]
+	[InlineData(true)]
+	public void Register_IbaDan_AfterItsCommandThenSewageList_ListsTheSewagePayers(bool lOknoRegistra)
 	{
 		EvidOkno oOkno = DvajaPlatci();
 		Sql("insert into pes" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, p_dan) values ('01.01.2026  08:00:00.028', 8011, 1, 'Beta008', 10)");
@@ -309,7 +312,9 @@ public class Part008Tests
 			User.Menu(User.Shell, "Poplatky", "PesOkno");
 			User.Check(oOkno, "CHK_IBA_DAN", true);
 			User.Menu(oOkno, "Rôzne", "Obraz");
+			Window oBr = lOknoRegistra ? User.Menu(User.Shell, "Evidencia", "EvidOknoBr") : null;
 			User.Menu(User.Shell, "Poplatky", "W StocneEvlaDor");
+			if (oBr != null) User.Front(oBr);
 			User.Check(oOkno, "CHK_IBA_DAN", false);
 			User.Check(oOkno, "CHK_IBA_DAN", true);
 			Assert.Equal(new[] { 8010 }, Riadky(oOkno));

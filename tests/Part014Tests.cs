@@ -608,6 +608,18 @@ public class Part014Tests : IDisposable
 		oRegister.EndWindow();
 	}
 
+	/// <summary>The same run with Iba zostava: the interest is put in the report's table (urok1Talmelor, made by the run), no record in penale1
+	/// (before, the run wrote to and read urok1tlac, a table nothing makes: "42P01: relation "urok1tlac" does not exist").</summary>
+	[Fact]
+	public void Penale1_HromadnyPrepocet_IbaZostava_PutsTheInterestInTheReport()
+	{
+		User.Sql("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, splzvysok, spl1, datspl1, a_rok, rok, pocet) values ('01.01.2026  10:00:01.014', 14001, 1, 1, '31', '.F.', 'Test014', 300, 300, 300, '15.03.2026', '2026', '2026', '1')");
+		HromadnyPrepocetPenale1(true).EndWindow();
+		Assert.DoesNotContain("urok1tlac", cSprava);
+		Assert.True((double)U.SelectValueNumeric("urok1Talmelor", "sumapen", "rodcis=14001 and indurok='D4'") > 0, cSprava);
+		Assert.Equal(0, (int)U.SelectPocet("penale1", "rodcis=14001 and hromadny='HP'"));
+	}
+
 	[Fact]
 	public void SadzbaECB_ListsRates_EditAndDelete()
 	{
@@ -1096,8 +1108,9 @@ public class Part014Tests : IDisposable
 		Assert.DoesNotContain("Exception", cSprava);
 	}
 
-	/// <summary>Pomocné > Pom penale1, Užívateľ > HromadnyPrepocet of the kind D4 to 30.11.2026 (Iba uhradené cleared): the list.</summary>
-	private Urok1Okno HromadnyPrepocetPenale1()
+	/// <summary>Pomocné > Pom penale1, Užívateľ > HromadnyPrepocet of the kind D4 to 30.11.2026 (Iba uhradené cleared; lIbaZostava: Iba zostava
+	/// ticked): the list.</summary>
+	private Urok1Okno HromadnyPrepocetPenale1(bool lIbaZostava = false)
 	{
 		var oZoznam = Otvor<Urok1Okno>("Pom penale1");
 		DialogWindow.ShowHook = d =>
@@ -1107,6 +1120,7 @@ public class Part014Tests : IDisposable
 			User.Type(d, "DATUM", "30.11.2026");
 			User.Check(d, "chkd4", true);
 			User.Check(d, "IbaUhradene", false);
+			User.Check(d, "chkIbaZostava", lIbaZostava);
 			User.Press(d, "btnOK");
 		};
 		User.Menu(oZoznam, "Užívateľ", "HromadnyPrepocet");

@@ -106,7 +106,7 @@ public partial class ShellOkno : ShellWindow
 		foreach (Window o in aPoplatky.Keys.Where(o => o.__Form.IsDisposed).ToList()) { aPoplatky.Remove(o); aPoplatnici.Remove(o); }
 		if (aPoplatky.TryGetValue(oOkno, out Action fPoplatok)) fPoplatok();
 		else if (__Usual.ToObject(oOkno.uExtra) is Window oZoznam && aPoplatky.TryGetValue(oZoznam, out fPoplatok)) aPoplatky[oOkno] = fPoplatok;
-		else if (oOkno is DataWindow w && !(oOkno is EvidOkno) && __Usual.ToObject(w.Server) is SQLSelect s && G_FORMAT[0] != ""	// the register's select names the fee's table under Iba daň, Iba ÚPVS
+		else if (oOkno is DataWindow w && !(oOkno is EvidOkno || oOkno is EvidOknoBr) && __Usual.ToObject(w.Server) is SQLSelect s && G_FORMAT[0] != ""	// the register's select (also in a window of its own) names the fee's table under Iba daň, Iba ÚPVS
 			&& Regex.IsMatch(s.SQLString ?? "", @"\bfrom\s+" + Regex.Escape(G_FORMAT[0]) + @"\b", RegexOptions.IgnoreCase))
 		{
 			aPoplatky[oOkno] = Poplatok();	// a list over the fee's table, just opened

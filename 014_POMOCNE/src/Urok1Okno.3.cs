@@ -43,7 +43,7 @@ public partial class Urok1Okno : VO.DataWindow
         }
         else
         {
-            rodcis1 = (int)DialogUtils.Functions.SelectValueNumeric("urok1tlac",
+            rodcis1 = (int)DialogUtils.Functions.SelectValueNumeric("urok1Talmelor",
                 "Max(rodcis1) as maxrodcis1", StmtSelect);
         }
         if (rodcis1 < 11)
@@ -63,7 +63,7 @@ public partial class Urok1Okno : VO.DataWindow
         }
         else
         {
-            cStmt = "insert into urok1tlac  select ";
+            cStmt = "insert into urok1Talmelor  select ";
         }
         if (__Usual.__InexactNotEquals(ppocc, __Usual._NIL))
         {
@@ -332,7 +332,7 @@ public partial class Urok1Okno : VO.DataWindow
             }
             else
             {
-                cSelect = "select * from urok1tlac where indurok='" + SqlText(pindurok) + "'";
+                cSelect = "select * from urok1Talmelor where indurok='" + SqlText(pindurok) + "'";
             }
             // The read-back uses the same year and tax-code conditions as the Max(rodcis1) lookup.
             cSelect = cSelect + " and rodcis1=" + Core.AllTrim(RT.Str(rodcis1)) +

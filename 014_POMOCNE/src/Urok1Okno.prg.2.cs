@@ -86,7 +86,7 @@ public partial class Urok1Okno : VO.DataWindow
             XSharp.RT.Functions.Send(this.Owner, "commit");
             tst.EndWindow(true);
             // Returns false when no rows remain, after telling the user there is no interest.
-            if (XSharp.__Usual.__InexactEquals(DialogUtils.Functions.SelectPocet("urok1tlac", ""), 0))
+            if (XSharp.__Usual.__InexactEquals(DialogUtils.Functions.SelectPocet("urok1Talmelor", ""), 0))
             {
                 DialogUtils.Functions.OZT(new XSharp.__Usual(pindurok), "Žiaden úrok");
                 return false;

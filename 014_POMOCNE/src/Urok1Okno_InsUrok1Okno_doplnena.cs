@@ -33,11 +33,11 @@ public partial class Urok1Okno
 
             if (XSharp.RT.Functions.__StringEquals(P_UROK1_PENALE1, "penale1"))
             {
-                cSql = "select PocetViet=Max(rodcis1) from " + (!P_IbaZostava ? "penale1" : "urok1tlac") + " where " + Global.Functions.G_RokPodmienka + " and rodcis=" + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(Global.Functions.G_RODCIS));
+                cSql = "select PocetViet=Max(rodcis1) from " + (!P_IbaZostava ? "penale1" : "urok1Talmelor") + " where " + Global.Functions.G_RokPodmienka + " and rodcis=" + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(Global.Functions.G_RODCIS));
             }
             else
             {
-                cSql = "select PocetViet=Max(rodcis1) from " + (!P_IbaZostava ? "urok1" : "urok1tlac") + " where " + Global.Functions.G_RokPodmienka + " and rodcis=" + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(Global.Functions.G_RODCIS));
+                cSql = "select PocetViet=Max(rodcis1) from " + (!P_IbaZostava ? "urok1" : "urok1Talmelor") + " where " + Global.Functions.G_RokPodmienka + " and rodcis=" + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(Global.Functions.G_RODCIS));
             }
 
             // Only rodcis1 values below 11 count toward the maximum, so higher numbers do not
@@ -75,11 +75,11 @@ public partial class Urok1Okno
 
             if (XSharp.RT.Functions.__StringEquals(P_UROK1_PENALE1, "penale1"))
             {
-                cSql = "insert into " + (!P_IbaZostava ? "penale1" : "urok1tlac") + " Values (";
+                cSql = "insert into " + (!P_IbaZostava ? "penale1" : "urok1Talmelor") + " Values (";
             }
             else
             {
-                cSql = "insert into " + (!P_IbaZostava ? "urok1" : "urok1tlac") + " Values (";
+                cSql = "insert into " + (!P_IbaZostava ? "urok1" : "urok1Talmelor") + " Values (";
             }
             // The column order of this VALUES list must match the physical column order of the
             // target table, since no column names are given.
@@ -242,7 +242,7 @@ public partial class Urok1Okno
                 }
                 else
                 {
-                    DialogUtils.Functions.UpdateTable("urok1tlac", "tmst='" + cTmst + "'", cPom, true);
+                    DialogUtils.Functions.UpdateTable("urok1Talmelor", "tmst='" + cTmst + "'", cPom, true);
                 }
 
                 ((__Array)a_tmst[i - 1])[0] = cTmst;
