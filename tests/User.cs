@@ -44,7 +44,9 @@ public static class User
 	/// <summary>Brings the window to the front, as the user's click into it does before he types there or chooses its menu.</summary>
 	public static void Front(Window w)
 	{
-		if (w.__Form.IsMdiChild && w.__Form.MdiParent.ActiveMdiChild != w.__Form) w.__Form.Activate();
+		if (!w.__Form.IsMdiChild || w.__Form.MdiParent.ActiveMdiChild == w.__Form) return;
+		w.__Form.MdiParent.Activate();	// the main window, in front of a listing's window another test left open
+		w.__Form.Activate();
 	}
 
 	private static void Raise(WF.Control c, string cOn) =>
