@@ -458,6 +458,46 @@ public class Part014DokladyTests : IDisposable
 		Assert.Equal("D-414|40.00 414/N|25.00", U.SelectValueString("doklady", "string_agg(trim(cisdokl)||'|'||sumadokl, ' ' order by tmst)", "rodcis=41601").ToString());
 	}
 
+	/// <summary>Rôzne > Nová veta in the form of the payer's document, the new document's number typed and OK in the second form, then Užívateľ 2
+	/// (to the mail book) or the Predpis button in the first: the document it shows is sent or dated, the new one not (before, the new one was).</summary>
+	[Theory]
+	[InlineData("Užívateľ 2", "D-414|{0}| 414/N||")]
+	[InlineData("btnPredpis", "D-414||{0} 414/N||")]
+	public void NovaVeta_InTheForm_ThenPostaOrPredpisInTheFirst_ActsOnTheDocumentItShows(string cPrikaz, string cDoklady)
+	{
+		DialogWindow.ShowHook = d => { if (d is Dialog1) User.Press(d, "PBOK"); };	// the filing number offered
+		var oPrvy = Oprava();
+		var oDruhy = User.Menu(oPrvy, "Rôzne", "Nová veta");
+		User.Type(oDruhy, "CISDOKL", "414/N");
+		User.Menu(oDruhy, "Okno", "OK");
+		if (cPrikaz.StartsWith("btn")) User.Press(oPrvy, cPrikaz); else User.Menu(oPrvy, "Užívateľ", "2");
+		Assert.Equal(string.Format(cDoklady, XSharp.RT.Functions.DToC(XSharp.RT.Functions.Today())), U.SelectValueString("doklady", "string_agg(trim(cisdokl)||'|'||trim(coalesce(datposta,''))||'|'||trim(coalesce(datpredpis,'')), ' ' order by tmst)", "rodcis=41601").ToString());
+	}
+
+	/// <summary>Rôzne > Nová veta in the form of the payer's document, then the first form's OK (POPIS typed) before the second's (its number typed),
+	/// or Opustiť of the second before or after the first form's OK: each form's OK writes the document it shows, Opustiť drops the new one
+	/// (before, the second form's OK wrote over the first's document and ended in an error; the list reopened on its first row).</summary>
+	[Theory]
+	[InlineData("OK", "D-414|first 414/N|")]
+	[InlineData("Opustiť", "D-414|first")]
+	[InlineData("OK Opustiť", "D-414|first")]
+	public void NovaVeta_InTheForm_FirstFormsOkOrSecondsOpustit_EachActsOnItsDocument(string cPoradie, string cDoklady)
+	{
+		User.Sql(DOKLAD + "('01.02.2026  10:00:00.414', 41601, 2, 0, '31', '.F.', 'Doklad414', '2026', '01.02.2026', 'D-413', 30, 30, 'Rozhodnutie', 'pes', 41601)");	// the list's first document
+		User.Sql(DOKLAD + "('01.03.2026  10:00:00.414', 41601, 1, 0, '31', '.F.', 'Doklad414', '2026', '01.03.2026', 'D-414', 40, 40, 'Rozhodnutie', 'pes', 41601)");
+		var oZoznam = Zoznam();
+		var oGrid = ((VO.DataBrowser)__Usual.ToObject(oZoznam.Browser)).Grid;
+		oGrid.CurrentCell = oGrid.Rows[1].Cells[1];	// the user picks the second document
+		var oPrvy = User.Menu(oZoznam, "Rôzne", "Oprava");
+		Assert.Equal("D-414", ((string)User.Control(oPrvy, "CISDOKL").Value).Trim());
+		var oDruhy = User.Menu(oPrvy, "Rôzne", "Nová veta");
+		User.Type(oDruhy, "CISDOKL", "414/N");
+		if (cPoradie.StartsWith("OK")) { User.Type(oPrvy, "POPIS", "first"); User.Menu(oPrvy, "Okno", "OK"); }
+		User.Menu(oDruhy, "Okno", cPoradie.EndsWith("Opustiť") ? "Opustiť" : "OK");
+		if (cPoradie == "Opustiť") { User.Type(oPrvy, "POPIS", "first"); User.Menu(oPrvy, "Okno", "OK"); }
+		Assert.Equal("D-413|pes " + cDoklady, U.SelectValueString("doklady", "string_agg(trim(cisdokl)||'|'||coalesce(trim(popis),''), ' ' order by tmst)", "rodcis=41601").ToString());
+	}
+
 	/// <summary>Rôzne > Nová veta in the form of the payer's document, the new document's number typed and OK in the second form, then Vymaž vetu
 	/// or StornoDokladu in the first: the document it shows is deleted or cancelled, the new one stays as saved (before, the new document, where
 	/// the list stood, was).</summary>

@@ -180,6 +180,93 @@ public class Part014Tests : IDisposable
 		}
 	}
 
+	/// <summary>Rôzne > Oprava on the second of two rows (25 and 10; the interest, Úrok1, Penále1 rows by their number, which the form recomputes)
+	/// of the payments, extra assessments, arrears, fines, interest, penalty, Úrok1 and Penále1 lists, Rôzne > Nová veta in that form (a second form opens on the new row), then, each form clicked before it is used: the first form's OK before the
+	/// second's (cPoradie "OK"), Opustiť of the second before the first form's OK ("Opustiť") or after it ("OK Opustiť"). The first form's OK writes
+	/// the row it shows (before, the second's OK wrote over it, or Opustiť reopened the list on row 1 and the first form wrote that row's values),
+	/// the second's OK the new row, its Opustiť drops the new row (before, it was left, or the closed first form's caption was set: an error).</summary>
+	[Theory]
+	[InlineData("Pom uhrady", "uhrady", "SUMA", "POPIS", "OK")]
+	[InlineData("Pom dovpredpis", "dovpredpis", "DOVPREDPIS", "POPIS", "OK")]
+	[InlineData("Pom nedopl", "nedopl", "NEDOPL", "POPIS", "OK")]
+	[InlineData("Pom pokuty", "pokuty", "POKUTA", "POPIS", "OK")]
+	[InlineData("Pom urok", "urok", "RODCIS1", "CISKON", "OK")]
+	[InlineData("Pom uhrady", "uhrady", "SUMA", "POPIS", "Opustiť")]
+	[InlineData("Pom dovpredpis", "dovpredpis", "DOVPREDPIS", "POPIS", "Opustiť")]
+	[InlineData("Pom nedopl", "nedopl", "NEDOPL", "POPIS", "Opustiť")]
+	[InlineData("Pom nv nedopl", "nv_nedopl", "NEDOPL", "POPIS", "Opustiť")]
+	[InlineData("Pom pokuty", "pokuty", "POKUTA", "POPIS", "Opustiť")]
+	[InlineData("Pom urok", "urok", "RODCIS1", "CISKON", "Opustiť")]
+	[InlineData("Pom uhrady", "uhrady", "SUMA", "POPIS", "OK Opustiť")]
+	[InlineData("Pom dovpredpis", "dovpredpis", "DOVPREDPIS", "POPIS", "OK Opustiť")]
+	[InlineData("Pom nedopl", "nedopl", "NEDOPL", "POPIS", "OK Opustiť")]
+	[InlineData("Pom nv nedopl", "nv_nedopl", "NEDOPL", "POPIS", "OK Opustiť")]
+	[InlineData("Pom pokuty", "pokuty", "POKUTA", "POPIS", "OK Opustiť")]
+	[InlineData("Pom urok", "urok", "RODCIS1", "CISKON", "OK Opustiť")]
+	[InlineData("Pom penale", "penale", "SUMAPEN", "POZN", "OK")]
+	[InlineData("Pom penale1", "penale1", "RODCIS1", "POZN", "OK")]
+	[InlineData("Pom urok1", "urok1", "RODCIS1", "POZN", "OK")]
+	[InlineData("Pom penale", "penale", "SUMAPEN", "POZN", "Opustiť")]
+	[InlineData("Pom penale1", "penale1", "RODCIS1", "POZN", "Opustiť")]
+	[InlineData("Pom urok1", "urok1", "RODCIS1", "POZN", "Opustiť")]
+	[InlineData("Pom penale", "penale", "SUMAPEN", "POZN", "OK Opustiť")]
+	[InlineData("Pom penale1", "penale1", "RODCIS1", "POZN", "OK Opustiť")]
+	[InlineData("Pom urok1", "urok1", "RODCIS1", "POZN", "OK Opustiť")]
+	public void NovaVeta_InTheForm_FirstFormsOkOrSecondsOpustit_EachActsOnItsRow(string cMenu, string cTab, string cSuma, string cText, string cPoradie)
+	{
+		DveVetyVZoznamoch();
+		foreach (int n in cTab.StartsWith("pen") || cTab == "urok1" ? new[] { 1, 2 } : new int[0])
+			User.Sql("insert into " + cTab + " (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, a_rok, rok, datprep, sumapen, zvysok, povpenale, ulava, uhrady, pozn" + (cTab == "penale" ? "" : ", sumaspl") + ") values ('01.01.2026  10:00:0" + n + ".014', 14001, " + n + ", 0, '31', '.F.', 'Test014', '2026', '2026', '30.11.2026', " + (n == 1 ? 25 : 10) + ", 0, 0, 0, 0, 'Pozn'" + (cTab == "penale" ? "" : ", 0") + ")");
+		string cKluc = cTab == "uhrady" ? "id" : "tmst";
+		string Riadky() => XSharp.RT.Functions.AsString(U.SelectValueString(cTab, "string_agg(case when " + cKluc + " like '01.01.2026%' then " + cSuma + "::text || ':' else '' end || coalesce(nullif(trim(" + cText + "),''),'-'), ' ' order by " + cKluc + ")", "rodcis=14001"));
+		string cPred = Riadky();
+		var oZoznam = Otvor<DataWindow>(cMenu);
+		var oGrid = ((VO.DataBrowser)oZoznam.Browser).Grid;
+		oGrid.CurrentCell = oGrid.Rows[1].Cells[1];	// the user picks the second row
+		var oPrvy = User.Menu(oZoznam, "Rôzne", "Oprava");
+		var oDruhy = User.Menu(oPrvy, "Rôzne", "Nová veta");
+		Assert.NotSame(oPrvy, oDruhy);
+		if (cTab.EndsWith("nedopl")) { User.Type(oDruhy, "NEDOPL", "50"); User.Type(oDruhy, "ROK", "2025"); }	// the arrear's sum and year, asked for
+		if (cTab == "uhrady") User.Type(oDruhy, "SUMA", "7");
+		User.Type(oDruhy, cText, "second");
+		if (cPoradie.StartsWith("OK")) { User.Type(oPrvy, cText, "first"); User.Menu(oPrvy, "Okno", "OK"); }
+		User.Menu(oDruhy, "Okno", cPoradie.EndsWith("Opustiť") ? "Opustiť" : "OK");
+		if (cPoradie == "Opustiť") { User.Type(oPrvy, cText, "first"); User.Menu(oPrvy, "Okno", "OK"); }
+		string cPrvy = cPred.Substring(0, cPred.IndexOf(' ')), cDruhy = cPred.Substring(cPred.IndexOf(' ') + 1);
+		Assert.Equal(cPrvy + " " + cDruhy.Substring(0, cDruhy.IndexOf(':') + 1) + "first" + (cPoradie == "OK" ? " second" : ""), Riadky());
+		oZoznam.EndWindow();
+	}
+
+	/// <summary>Rôzne > Oprava on the second of two payments (25 and 10), Rôzne > Nová veta in that form, 7 typed and OK in the second form, then
+	/// Užívateľ 2 (the instalment), 4 (the fine), 5 (the penalty) or 7 (the interest) in the first form, the amount offered taken: the payment the
+	/// form shows (10) is paired (its kind, or 5 split off it with it as the source), the new payment of 7 stays as saved (before, it was paired).</summary>
+	[Theory]
+	[InlineData("2", "10.00|6")]
+	[InlineData("4", "5.00| 5.00|8")]
+	[InlineData("5", "5.00| 5.00|7")]
+	[InlineData("7", "5.00| 5.00|4")]
+	public void Uhrady_NovaVeta_InTheForm_ThenUzivatelInTheFirst_PairsThePaymentItShows(string cUzivatel, string cPlatba)
+	{
+		User.Sql(PLATBA + "25, '20.03.2026', 'Platba 014', '2026')");
+		User.Sql(PLATBA.Replace("10:00:02.014", "10:00:03.014") + "10, '21.03.2026', 'Platba 014b', '2026')");
+		User.Sql("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, splzvysok, spl1, datspl1, spl2, datspl2, a_rok, rok, pocet) values ('01.01.2026  10:00:01.014', 14001, 1, 1, '31', '.F.', 'Test014', 42.5, 42.5, 30, '15.03.2026', 12.5, '15.09.2026', '2026', '2026', '2')");
+		User.Sql("insert into pokuty (tmst, rodcis, rodcis1, ks, prav, priezvisko, pokuta, povpokuta, ulava, uhrady, zvysok, datpok, rok, a_rok) values ('01.01.2026  10:00:04.014', 14001, 1, '31', '.F.', 'Test014', 5, 5, 0, 0, 5, '01.01.2026', '2026', '2026')");
+		User.Sql("insert into penale (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, a_rok, rok, datprep, sumapen, ulava, uhrady, zvysok, povpenale) values ('01.01.2026  10:00:05.014', 14001, 1, 1, '31', '.F.', 'Test014', '2026', '2026', '30.11.2026', 5, 0, 0, 5, 5)");
+		User.Sql("insert into urok (tmst, rodcis, rodcis1, ks, urokcelkom, urokuhrady, urokzvysok, a_rok, rok) values ('01.01.2026  10:00:06.014', 14001, 1, '31', 5, 0, 5, '2026', '2026')");
+		var oZoznam = Otvor<PaymentsWindow>("Pom uhrady");
+		var oGrid = ((VO.DataBrowser)oZoznam.Browser).Grid;
+		oGrid.CurrentCell = oGrid.Rows[1].Cells[1];	// the user picks the second payment
+		var oPrvy = User.Menu(oZoznam, "Rôzne", "Oprava");
+		var oDruhy = User.Menu(oPrvy, "Rôzne", "Nová veta");
+		User.Type(oDruhy, "SUMA", "7");
+		User.Menu(oDruhy, "Okno", "OK");
+		DialogWindow.ShowHook = d => { if (d is Dialog1) User.Press(d, "PBOK"); };	// the amount offered
+		User.Menu(oPrvy, "Užívateľ", cUzivatel);
+		Assert.Equal("7.00||0", U.SelectValueString("uhrady", "max(suma)||'|'||max(druh)||'|'||(select count(*) from uhrady u where u.idpredp=uhrady.id)", "rodcis=14001 and id not like '01.01.2026%' and idpredp is distinct from '01.01.2026  10:00:03.014' group by id").ToString());
+		Assert.Equal(cPlatba, U.SelectValueString("uhrady", "string_agg(suma||'|'||trim(druh), ' ' order by id)", "rodcis=14001 and (id='01.01.2026  10:00:03.014' or idpredp='01.01.2026  10:00:03.014')").ToString());
+		foreach (var w in User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<PaymentsWindow>().ToList()) w.EndWindow();
+	}
+
 	[Fact]
 	public void Uhrady_EditForm_PairsPaymentWithInstalment()
 	{
@@ -1012,9 +1099,12 @@ public class Part014Tests : IDisposable
 
 	/// <summary>Užívateľ 6 (owner change) from the arrears edit form (on the 50.00 of two arrears, 50.00 and -10.00) moves the 50.00 to VS 14002
 	/// as from the list, closes the form without writing and the list shows the payer's -10.00 left (issue 50 item 2: the form stayed, and its OK
-	/// wrote the -10.00 row over the moved arrear).</summary>
-	[Fact]
-	public void Nedopl_Uzivatel6FromTheEditForm_MovesTheArrear_ClosesTheForm_ListShowsTheRest()
+	/// wrote the -10.00 row over the moved arrear). The same after Rôzne > Nová veta in that form and 17 saved in the second form (lNovaVeta):
+	/// the 50.00 it shows moves, the new 17.00 stays the payer's (issue 62 item 1: the new row was moved).</summary>
+	[Theory]
+	[InlineData(false, "14002 50.00|14001 -10.00")]
+	[InlineData(true, "14002 50.00|14001 -10.00|14001 17.00")]
+	public void Nedopl_Uzivatel6FromTheEditForm_MovesTheArrear_ClosesTheForm_ListShowsTheRest(bool lNovaVeta, string cNedoplatky)
 	{
 		User.Sql("insert into evidpopl (rodcis, priezvisko, meno, prav) values (14002, 'Test014b', 'Eva', '.F.')");
 		User.Sql("insert into eskratka (rodcis, ks) values (14002, '31')");
@@ -1023,11 +1113,18 @@ public class Part014Tests : IDisposable
 			foreach (var (n, nSuma) in new[] { (0, 50), (1, -10) })
 				User.Sql("insert into nedopl (tmst, rodcis, rodcis1, ks, prav, priezvisko, rok, a_rok, popis, datvyrub, ulava, uhrady, zvysok, nedopl) values ('01.01.2026  10:00:0" + n + ".014', 14001, " + n + ", '31', '.F.', 'Test014', '2025', '2026', 'Popis', '01.03.2026', 0, 0, " + nSuma + ", " + nSuma + ")");
 			var oForm = User.Menu(Otvor<NedoplOkno>("Pom nedopl"), "Rôzne", "Oprava");
+			if (lNovaVeta)
+			{
+				var oDruhy = User.Menu(oForm, "Rôzne", "Nová veta");
+				User.Type(oDruhy, "NEDOPL", "17");
+				User.Type(oDruhy, "ROK", "2025");
+				User.Menu(oDruhy, "Okno", "OK");
+			}
 			DialogWindow.ShowHook = d => { XSharp.RT.Functions.Send(d, "SetText", 14002); XSharp.RT.Functions.Send(d, "PBOK"); };
 			User.Menu(oForm, "Užívateľ", "6");
 			Assert.Null(Oprava<NedoplOkno>());
-			Assert.Equal(-10, (int)XSharp.RT.Functions.IVarGet(Okno<NedoplOkno>().Server, "NEDOPL"));
-			Assert.Equal("14002 50.00|14001 -10.00", XSharp.RT.Functions.AsString(U.SelectValueString("nedopl", "string_agg(rodcis||' '||nedopl, '|' order by tmst)", "rodcis in (14001, 14002)")));
+			if (!lNovaVeta) Assert.Equal(-10, (int)XSharp.RT.Functions.IVarGet(Okno<NedoplOkno>().Server, "NEDOPL"));
+			Assert.Equal(cNedoplatky, XSharp.RT.Functions.AsString(U.SelectValueString("nedopl", "string_agg(rodcis||' '||nedopl, '|' order by tmst)", "rodcis in (14001, 14002)")));
 		}
 		finally { User.Sql("delete from eskratka where rodcis=14002"); }
 	}

@@ -36,6 +36,12 @@ try
                 if (RT.IsNil(TimeStamp)) {
                    TimeStamp = "";
                 };
+                // The form of a Nová veta made in an edit form reopens the list through that form (its oAktBrowser); once that form was
+                // closed (its OK), through its list.
+                if (USUAL.ToObject(pSelf) is VO.Window oZatvorene && oZatvorene.__Form.IsDisposed && RT.IsAccess(pSelf, "oAktBrowser"))
+                {
+                    pSelf = RT.IVarGet(USUAL.ToObject(pSelf), "oAktBrowser");
+                };
 
                 cSQL = (string)RT.IVarGet(USUAL.ToObject(RT.IVarGet(USUAL.ToObject(pSelf), "server")), "SQLString");
                 // A new row (the key: a payment's id, another row's tmst) that the list's Filter does not take is taken by the list's
@@ -180,7 +186,8 @@ try
                 object oServer = USUAL.ToObject(RT.IVarGet(USUAL.ToObject(pSelf), "Server"));
                 XSharp.__Symbol sKluc = new XSharp.__Symbol(cKluc == "tmst" ? "tmst" : "id");
                 bool lInyRiadok = oZoznam != null && oZoznam != USUAL.ToObject(pSelf) && oServer == USUAL.ToObject(RT.IVarGet(oZoznam, "Server"))
-                    && RT.AsString(RT.__InternalSend(aSel, "FIELDGET", sKluc)) != RT.AsString(RT.__InternalSend(oServer, "FIELDGET", sKluc));
+                    && RT.AsString(RT.__InternalSend(aSel, "FIELDGET", sKluc)) != RT.AsString(RT.__InternalSend(oServer, "FIELDGET", sKluc))
+                    && !(aRiadkyForiem.TryGetValue(USUAL.ToObject(pSelf), out string[] aDrzany) && aDrzany[2] == RT.AsString(RT.__InternalSend(oServer, "FIELDGET", sKluc)));	// the new row's form left it (Opustiť): this form keeps its row
                 bool lNovaVeta = lInyRiadok && oNovaVeta != null && oNovaVeta.Item1 == USUAL.ToObject(pSelf) && oNovaVeta.Item2 == RT.AsString(TimeStamp);
                 oNovaVeta = null;
                 if (lInyRiadok)
