@@ -11,14 +11,14 @@ using RT = XSharp.RT.Functions;
 // Parts 017, 018, 011: bulk payments and their checks, the code-list window. Payers 17000-17999.
 public class Part017Tests : IDisposable
 {
-	private static readonly Lazy<ShellOkno> oShell = new Lazy<ShellOkno>(() =>
-		DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini")));
+	private static readonly Lazy<ShellOkno> oShell = new Lazy<ShellOkno>(() => User.Shell);	// the program started once for the run (a second start would leave the tests a hidden main window)
 
 	private readonly List<string> aSpravy = new List<string>();
 	private int nOdpoved = 6;
 
 	public Part017Tests()
 	{
+		Part014Tests.NastavPsa();	// the fee the settings start with, no window of another test open
 		TextBox.Answer = t => { aSpravy.Add(t.Caption + ": " + t.Message); return nOdpoved; };
 		DialogWindow.ShowHook = d => { };
 		Zmaz();

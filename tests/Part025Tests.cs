@@ -14,8 +14,7 @@ using G = Global.Functions;
 // Part 025: the monthly transfer of the assessments into the accounting database, opened from the shell's menu.
 public class Part025Tests : IDisposable
 {
-	private static readonly Lazy<ShellOkno> oShell = new Lazy<ShellOkno>(() =>
-		DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini")));
+	private static readonly Lazy<ShellOkno> oShell = new Lazy<ShellOkno>(() => User.Shell);	// the program started once for the run (a second start would leave the tests a hidden main window)
 	private readonly List<string> aOznamy = new List<string>();
 
 	public Part025Tests()

@@ -9,11 +9,12 @@ using G = Global.Functions;
 public class Part033FilterTests : IDisposable
 {
 	private const int RODCIS = 33901;
-	private readonly string cVerzia = G.G_VERSION;
+	private readonly string cVerzia;
 
 	public Part033FilterTests()
 	{
 		User.CloseWindows();
+		cVerzia = G.G_VERSION;	// read once the program has started (this class may run first)
 		Dispose();
 		G.G_VERSION = cVerzia;
 		User.Sql("insert into odpady" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks) values ('T0339-1', " + RODCIS + ", 1, 'Filter033', '32'), ('T0339-2', " + RODCIS + ", 2, 'Filter033', '32')");

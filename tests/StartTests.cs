@@ -8,8 +8,7 @@ using G = Global.Functions;
 // Part 005: the start (settings, connection, globals, main window with its menu) and the shell's SQL work.
 public class StartTests
 {
-	private static readonly Lazy<ShellOkno> oShell = new Lazy<ShellOkno>(() =>
-		DANZNEH.Exe.Start.Spusti(Path.Combine(Path.GetDirectoryName(typeof(DANZNEH.Exe.Start).Assembly.Location), "DANZNEH.ini")));
+	private static readonly Lazy<ShellOkno> oShell = new Lazy<ShellOkno>(() => User.Shell);	// the program started once for the run (a second start would leave the tests a hidden main window)
 
 	private static int Pocet(string cKod) => (int)UTILDZN.Functions.SelectPocet("paramsamo", "kod='" + cKod + "'");
 
