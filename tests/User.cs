@@ -6,6 +6,9 @@ using VO;
 using Xunit;
 using WF = System.Windows.Forms;
 
+[assembly: TestCollectionOrderer("InOrder", "tests")]
+[assembly: TestCaseOrderer("InOrder", "tests")]
+
 // Drives the program's windows as a user does, through the Windows Forms events the VO stand-in listens to:
 // a menu item is clicked by its captions, a field is typed into and left, a button is pressed.
 public static class User
@@ -149,4 +152,14 @@ public static class User
 		var oNew = Forms().Where(f => !aBefore.Contains(f) && f.Tag is Window).OrderBy(f => f.TopLevel || f.IsMdiChild ? 0 : 1).FirstOrDefault();
 		return oNew?.Tag as Window ?? w;
 	}
+}
+
+/// <summary>Runs the test classes, and the tests of a class, in the order of their names, the same in every run and on every machine
+/// (xunit's own order of the classes changes from run to run, and the classes share the one program started).</summary>
+public class InOrder : ITestCollectionOrderer, Xunit.Sdk.ITestCaseOrderer
+{
+	public System.Collections.Generic.IEnumerable<Xunit.Abstractions.ITestCollection> OrderTestCollections(System.Collections.Generic.IEnumerable<Xunit.Abstractions.ITestCollection> a) =>
+		a.OrderBy(c => c.DisplayName, StringComparer.Ordinal);
+	public System.Collections.Generic.IEnumerable<T> OrderTestCases<T>(System.Collections.Generic.IEnumerable<T> a) where T : Xunit.Abstractions.ITestCase =>
+		a.OrderBy(c => c.DisplayName, StringComparer.Ordinal);
 }
