@@ -3,6 +3,8 @@
 set -uo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
+# fewer collections: Mono's finalizer thread frees fonts in libgdiplus while the windows draw, which now and then aborts the run (double free)
+export MONO_GC_PARAMS=nursery-size=256m
 bash db/up.sh || { echo "0 passed, 1 failed"; exit 1; }
 dotnet build DANZNEH.sln -nologo -v:q -clp:NoSummary || { echo "0 passed, 1 failed"; exit 1; }
 log=$(mktemp)

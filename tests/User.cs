@@ -8,6 +8,7 @@ using WF = System.Windows.Forms;
 
 [assembly: TestCollectionOrderer("InOrder", "tests")]
 [assembly: TestCaseOrderer("InOrder", "tests")]
+[assembly: CollectBetweenTests]
 
 // Drives the program's windows as a user does, through the Windows Forms events the VO stand-in listens to:
 // a menu item is clicked by its captions, a field is typed into and left, a button is pressed.
@@ -162,4 +163,17 @@ public class InOrder : ITestCollectionOrderer, Xunit.Sdk.ITestCaseOrderer
 		a.OrderBy(c => c.DisplayName, StringComparer.Ordinal);
 	public System.Collections.Generic.IEnumerable<T> OrderTestCases<T>(System.Collections.Generic.IEnumerable<T> a) where T : Xunit.Abstractions.ITestCase =>
 		a.OrderBy(c => c.DisplayName, StringComparer.Ordinal);
+}
+
+/// <summary>Before each test the garbage of the tests before it is collected, and its fonts freed, while no window draws: Mono frees them in
+/// libgdiplus on its finalizer thread, which beside the windows' drawing now and then aborted the run (a double free). With the nursery test.sh
+/// sets, a test seldom starts a collection of its own.</summary>
+[System.AttributeUsage(System.AttributeTargets.Assembly)]
+public class CollectBetweenTests : Xunit.Sdk.BeforeAfterTestAttribute
+{
+	public override void Before(MethodInfo m)
+	{
+		GC.Collect();
+		GC.WaitForPendingFinalizers();
+	}
 }
