@@ -11,6 +11,8 @@ using U = UTILDZN.Functions;
 // Parts 008, 010, 005: the payer register (EvidOkno), the start-up windows, the register sync. Payers 8000..8999.
 public class Part008Tests
 {
+	public Part008Tests() => Part014Tests.NastavPsa();	// the fee the settings start with (a test's sewage list leaves its own), no window of another test open
+
 	private static void Sql(string cSql, params __Usual[] aPar)
 	{
 		User.Shell.ToString();

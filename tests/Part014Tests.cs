@@ -36,6 +36,7 @@ public class Part014Tests : IDisposable
 		User.CloseWindows();
 		G.SQL_BYORDER = G.UnicavoFilter = G.pFokusMenoDBFPrem = "";
 		G.EvidStmt = "select rodcis from evidpopl";	// the register's switches, left ticked by another test, as the start sets them
+		G.FEvidPodm = "rodcis in (" + G.EvidStmt + ")";
 		G.G_FORMAT_BEZ_ROK = new[] { "PES" }; G.G_FORMAT = new[] { "PES" + G.G_ROK }; G.G_INDKS = new[] { "31" };
 		G.G_KSPodmienka = G.G_KSPodmienkaHlavny = "ks='31'"; G.G_KSPodmienkaUhrady = "kspopl='31'"; G.G_DBUHRADY = "uhrady"; G.G_Okruh = "1=1";
 	}

@@ -459,6 +459,7 @@ public class Part036Tests : IDisposable
 	public void EvlaDorSewageForm_TabLeavingAFieldWithoutRates_ShowsTheError()
 	{
 		G.G_VERSION = "EvlaDor";
+		User.Shell.NaplnKoef("SME", __Usual._NIL, true);	// koef's sewage rates (none), not those an earlier test left loaded
 		User.Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko) values ('T036-S5', 36001, 1, 'Test036')");
 		User.Shell.Show();	// the form is shown inside it, so the key moves to its next field
 		var oOprava = Oprava("W StocneEvlaDor", out Window oZoznam);
