@@ -11,8 +11,6 @@ using RT = XSharp.RT.Functions;
 // Parts 017, 018, 011: bulk payments and their checks, the code-list window. Payers 17000-17999.
 public class Part017Tests : IDisposable
 {
-	private static readonly Lazy<ShellOkno> oShell = new Lazy<ShellOkno>(() => User.Shell);	// the program started once for the run (a second start would leave the tests a hidden main window)
-
 	private readonly List<string> aSpravy = new List<string>();
 	private int nOdpoved = 6;
 
@@ -48,22 +46,22 @@ public class Part017Tests : IDisposable
 	// the window the menu item opened (the payments window shows the clock window too)
 	private static T Otvor<T>(params string[] aMenu) where T : Window
 	{
-		User.Menu(oShell.Value, aMenu);
-		return System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Concat(oShell.Value.__Form.MdiChildren).Select(f => f.Tag).OfType<T>().Last();
+		User.Menu(User.Shell, aMenu);
+		return System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Concat(User.Shell.__Form.MdiChildren).Select(f => f.Tag).OfType<T>().Last();
 	}
 
 	private static int Pocet(string cTab, string cWhere) => (int)UTILDZN.Functions.SelectPocet(cTab, cWhere);
 
 	private static void Sql(string c)
 	{
-		oShell.Value.StmtExec(c);
-		oShell.Value.Commit();
+		User.Shell.StmtExec(c);
+		User.Shell.Commit();
 	}
 
 	// Úhrady > PaymentsDialog, then Nový with a payment of the dog tax (KS 31, its kspopl 31) filled in.
 	private PaymentsDialog NovaUhrada(int nVs, decimal nSuma, string cDruh)
 	{
-		var oOkno = (PaymentsDialog)__Usual.ToObject(RT.Send(oShell.Value, "PaymentsDialog"));
+		var oOkno = (PaymentsDialog)__Usual.ToObject(RT.Send(User.Shell, "PaymentsDialog"));
 		RT.Send(oOkno, "btnNovy");
 		oOkno.FIELDPUT("KS", "31");
 		oOkno.FIELDPUT("ICOM", nVs);
@@ -137,7 +135,7 @@ public class Part017Tests : IDisposable
 	public void CiselnikVZN_EditSave_UpdatesRow_Delete_RemovesIt()
 	{
 		Sql("insert into cisvzn (tmst, ks, kod, cislo, text, datplatod, datplatdo) values ('017-1', '<02>', 'K17', '1/2026', 'VZN o dani', '01.01.2026', '31.12.2026')");
-		var oOkno = (W_CiselnikOkno)__Usual.ToObject(RT.Send(oShell.Value, "Číselník_VZN"));
+		var oOkno = (W_CiselnikOkno)__Usual.ToObject(RT.Send(User.Shell, "Číselník_VZN"));
 		var oSrv = (DataServer)__Usual.ToObject(RT.IVarGet(RT.IVarGet(oOkno, "VznBrowserWindow"), "Server"));
 		oSrv.GoTop();
 		while (!oSrv.EoF && RT.AsString(oSrv.FieldGet("TMST")).Trim() != "017-1")
@@ -150,7 +148,7 @@ public class Part017Tests : IDisposable
 		oOkno.FIELDPUT("CHKPES", true);
 		RT.Send(oOkno, "btnSave");
 		Assert.Equal(1, Pocet("cisvzn", "tmst='017-1' and text='VZN o miestnych daniach' and rozdel='<31>'"));
-		oOkno = (W_CiselnikOkno)__Usual.ToObject(RT.Send(oShell.Value, "Číselník_VZN"));
+		oOkno = (W_CiselnikOkno)__Usual.ToObject(RT.Send(User.Shell, "Číselník_VZN"));
 		oSrv = (DataServer)__Usual.ToObject(RT.IVarGet(RT.IVarGet(oOkno, "VznBrowserWindow"), "Server"));
 		oSrv.GoTop();
 		while (!oSrv.EoF && RT.AsString(oSrv.FieldGet("TMST")).Trim() != "017-1")
@@ -245,7 +243,7 @@ public class Part017Tests : IDisposable
 		Assert.True(1 == Pocet("uhrady", "rodcis=99999 and suma=17.17 and podnik='Neznámy poplatník'"), string.Join(" | ", aSpravy));
 		Global.Functions.oEvidOknoBr = null;
 		User.Press(oOkno, "BTNOPUSTI");
-		Assert.DoesNotContain(oOkno, oShell.Value.__Form.MdiChildren.Select(f => f.Tag));
+		Assert.DoesNotContain(oOkno, User.Shell.__Form.MdiChildren.Select(f => f.Tag));
 	}
 
 	// Úhrady > InfoBrowserUhr: the prescriptions of the payer chosen in the register, each column once
@@ -462,10 +460,10 @@ public class Part017Tests : IDisposable
 	public void Zapis_AfterAnotherFeeListInFront_SavesUnderTheKSChosen()
 	{
 		User.CloseWindows();
-		oShell.Value.Show();	// the windows open inside it, the one clicked comes to the front
+		User.Shell.Show();	// the windows open inside it, the one clicked comes to the front
 		var oOkno = Otvor<PaymentsDialog>("Úhrady", "PaymentsDialog");
 		User.Type(oOkno, "KS", "31");
-		var oZoznam = User.Menu(oShell.Value, "Poplatky", "W StocneEvlaDor");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "W StocneEvlaDor");
 		oOkno.__Form.Activate();
 		User.Press(oOkno, "BTNNOVY");
 		User.Type(oOkno, "ICOM", "17002");

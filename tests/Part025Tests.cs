@@ -14,12 +14,11 @@ using G = Global.Functions;
 // Part 025: the monthly transfer of the assessments into the accounting database, opened from the shell's menu.
 public class Part025Tests : IDisposable
 {
-	private static readonly Lazy<ShellOkno> oShell = new Lazy<ShellOkno>(() => User.Shell);	// the program started once for the run (a second start would leave the tests a hidden main window)
 	private readonly List<string> aOznamy = new List<string>();
 
 	public Part025Tests()
 	{
-		oShell.Value.Show();
+		User.Shell.Show();
 		TextBox.Answer = t => { aOznamy.Add(t.Caption + ": " + t.Message); return 6; };
 		Sql("delete from doklady where rodcis between 25000 and 25999");
 		Sql("insert into doklady (rodcis, a_rok, datdokl, druh, kspopl, suma, byty, stavby, pozemky) values (25001, '" + G.G_ROK + "', '" + G.G_ROK + "-03-10', '6', '02', 120.5, 20, 40, 60.5)");
@@ -40,13 +39,13 @@ public class Part025Tests : IDisposable
 
 	private static void Sql(string cSql)
 	{
-		Assert.True(oShell.Value.StmtExec(cSql));
-		oShell.Value.Commit();
+		Assert.True(User.Shell.StmtExec(cSql));
+		User.Shell.Commit();
 	}
 
 	private static W_MesPredpisSub2019 OtvorOkno()
 	{
-		var oOkno = (W_MesPredpisHlavny2019)__Usual.ToObject(oShell.Value.NoMethod(new __Symbol("W_MesPredpisHlavny2019")));
+		var oOkno = (W_MesPredpisHlavny2019)__Usual.ToObject(User.Shell.NoMethod(new __Symbol("W_MesPredpisHlavny2019")));
 		return (W_MesPredpisSub2019)typeof(W_MesPredpisHlavny2019).GetField("oSFW_MesPredpisSub2019", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(oOkno);
 	}
 
@@ -97,7 +96,7 @@ public class Part025Tests : IDisposable
 	[Fact]
 	public void ReportPreview_OfMissingFile_IsFalse()
 	{
-		Assert.False((bool)oShell.Value.PrezeranieZostavy(Path.Combine(Path.GetTempPath(), "nie_je_025.rpt")));
+		Assert.False((bool)User.Shell.PrezeranieZostavy(Path.Combine(Path.GetTempPath(), "nie_je_025.rpt")));
 		Assert.Contains(aOznamy, c => c.StartsWith("Chyba: Neexistuje zostava"));
 	}
 
@@ -120,8 +119,8 @@ public class Part025Tests : IDisposable
 	// the transfer window of its menu item (Účtovníctvo) and its month sub-window
 	private static TSub Okno<THlavny, TSub>(string cPolozka) where THlavny : Window
 	{
-		User.Menu(oShell.Value, "Účtovníctvo", cPolozka);
-		THlavny oOkno = oShell.Value.__Form.MdiChildren.Select(f => f.Tag).OfType<THlavny>().Last();
+		User.Menu(User.Shell, "Účtovníctvo", cPolozka);
+		THlavny oOkno = User.Shell.__Form.MdiChildren.Select(f => f.Tag).OfType<THlavny>().Last();
 		return (TSub)typeof(THlavny).GetFields(BindingFlags.Instance | BindingFlags.NonPublic).First(f => f.FieldType == typeof(TSub)).GetValue(oOkno);
 	}
 
@@ -419,9 +418,9 @@ public class Part025Tests : IDisposable
 		};
 		try
 		{
-			var oZoznam = User.Menu(oShell.Value, "Poplatky", "W StocneBeltabex");
+			var oZoznam = User.Menu(User.Shell, "Poplatky", "W StocneBeltabex");
 			User.Menu(oZoznam, "Rôzne", "Oprava");
-			var oOprava = oShell.Value.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_StocneBeltabex>().Last(w => w != oZoznam);
+			var oOprava = User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_StocneBeltabex>().Last(w => w != oZoznam);
 			User.Press(oOprava, "ZAPISFAKTURY1");
 			Assert.True(25003 == (int)UTILDZN.Functions.SelectValueNumeric("evidpopl", "idca", "rodcis=25003"), string.Join(" | ", aOznamy));
 			oOprava.EndWindow();
