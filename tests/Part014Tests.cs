@@ -217,8 +217,7 @@ public class Part014Tests : IDisposable
 	public void NovaVeta_InTheForm_FirstFormsOkOrSecondsOpustit_EachActsOnItsRow(string cMenu, string cTab, string cSuma, string cText, string cPoradie)
 	{
 		DveVetyVZoznamoch();
-		foreach (int n in cTab.StartsWith("pen") || cTab == "urok1" ? new[] { 1, 2 } : new int[0])
-			User.Sql("insert into " + cTab + " (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, a_rok, rok, datprep, sumapen, zvysok, povpenale, ulava, uhrady, pozn" + (cTab == "penale" ? "" : ", sumaspl") + ") values ('01.01.2026  10:00:0" + n + ".014', 14001, " + n + ", 0, '31', '.F.', 'Test014', '2026', '2026', '30.11.2026', " + (n == 1 ? 25 : 10) + ", 0, 0, 0, 0, 'Pozn'" + (cTab == "penale" ? "" : ", 0") + ")");
+		if (cTab.StartsWith("pen") || cTab == "urok1") DvePenale(cTab);
 		string cKluc = cTab == "uhrady" ? "id" : "tmst";
 		string Riadky() => XSharp.RT.Functions.AsString(U.SelectValueString(cTab, "string_agg(case when " + cKluc + " like '01.01.2026%' then " + cSuma + "::text || ':' else '' end || coalesce(nullif(trim(" + cText + "),''),'-'), ' ' order by " + cKluc + ")", "rodcis=14001"));
 		string cPred = Riadky();
@@ -239,9 +238,36 @@ public class Part014Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
+	/// <summary>Two rows, 25 and 10, in the penalty, Úrok1 or Penále1 table cTab.</summary>
+	private static void DvePenale(string cTab)
+	{
+		foreach (int n in new[] { 1, 2 })
+			User.Sql("insert into " + cTab + " (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, a_rok, rok, datprep, sumapen, zvysok, povpenale, ulava, uhrady, pozn" + (cTab == "penale" ? "" : ", sumaspl") + ") values ('01.01.2026  10:00:0" + n + ".014', 14001, " + n + ", 0, '31', '.F.', 'Test014', '2026', '2026', '30.11.2026', " + (n == 1 ? 25 : 10) + ", 0, 0, 0, 0, 'Pozn'" + (cTab == "penale" ? "" : ", 0") + ")");
+	}
+
+	/// <summary>Rôzne > Oprava on the second of two Úrok1 (Penále1) rows (25 and 10), Rôzne > Nová veta in that form, OK in the second form, then
+	/// OK in the first: the first form shows its row's sum again and its OK keeps it (before, the second's OK recounted the first form's sums
+	/// from no instalments, 0.00, and its OK wrote 0 over its row).</summary>
+	[Theory]
+	[InlineData("Pom urok1", "urok1")]
+	[InlineData("Pom penale1", "penale1")]
+	public void Urok1_NovaVeta_InTheForm_SecondsOkThenFirsts_KeepsTheFirstRowsSum(string cMenu, string cTab)
+	{
+		DvePenale(cTab);
+		var oZoznam = Otvor<DataWindow>(cMenu);
+		var oGrid = ((VO.DataBrowser)oZoznam.Browser).Grid;
+		oGrid.CurrentCell = oGrid.Rows[1].Cells[1];	// the user picks the second row
+		var oPrvy = User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Menu(User.Menu(oPrvy, "Rôzne", "Nová veta"), "Okno", "OK");
+		User.Menu(oPrvy, "Okno", "OK");
+		Assert.Equal("25.00 10.00 0.00", XSharp.RT.Functions.AsString(U.SelectValueString(cTab, "string_agg(sumapen::text, ' ' order by tmst)", "rodcis=14001")));
+		oZoznam.EndWindow();
+	}
+
 	/// <summary>Rôzne > Oprava on the second of two payments (25 and 10), Rôzne > Nová veta in that form, 7 typed and OK in the second form, then
 	/// Užívateľ 2 (the instalment), 4 (the fine), 5 (the penalty) or 7 (the interest) in the first form, the amount offered taken: the payment the
-	/// form shows (10) is paired (its kind, or 5 split off it with it as the source), the new payment of 7 stays as saved (before, it was paired).</summary>
+	/// form shows (10) is paired (its kind, or 5 split off it with it as the source), the new payment of 7 stays as saved (before, it was paired).
+	/// The form then shows the payment as paired, and its OK keeps it so (before, it wrote back the 10 and the kind it showed).</summary>
 	[Theory]
 	[InlineData("2", "10.00|6")]
 	[InlineData("4", "5.00| 5.00|8")]
@@ -265,7 +291,10 @@ public class Part014Tests : IDisposable
 		DialogWindow.ShowHook = d => { if (d is Dialog1) User.Press(d, "PBOK"); };	// the amount offered
 		User.Menu(oPrvy, "Užívateľ", cUzivatel);
 		Assert.Equal("7.00||0", U.SelectValueString("uhrady", "max(suma)||'|'||max(druh)||'|'||(select count(*) from uhrady u where u.idpredp=uhrady.id)", "rodcis=14001 and id not like '01.01.2026%' and idpredp is distinct from '01.01.2026  10:00:03.014' group by id").ToString());
-		Assert.Equal(cPlatba, U.SelectValueString("uhrady", "string_agg(suma||'|'||trim(druh), ' ' order by id)", "rodcis=14001 and (id='01.01.2026  10:00:03.014' or idpredp='01.01.2026  10:00:03.014')").ToString());
+		string Platba() => U.SelectValueString("uhrady", "string_agg(suma||'|'||trim(druh), ' ' order by id)", "rodcis=14001 and (id='01.01.2026  10:00:03.014' or idpredp='01.01.2026  10:00:03.014')").ToString();
+		Assert.Equal(cPlatba, Platba());
+		User.Menu(oPrvy, "Okno", "OK");
+		Assert.Equal(cPlatba, Platba());
 		foreach (var w in User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<PaymentsWindow>().ToList()) w.EndWindow();
 	}
 

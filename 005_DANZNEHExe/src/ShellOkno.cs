@@ -120,7 +120,7 @@ public partial class ShellOkno : ShellWindow
 		if ((Okno014(oOkno) || oOkno is W_Hroby || oOkno is W_JPD24 || oOkno is W_JPD27 || oOkno is JpdfDetailWindow || oOkno is W_SocialneP || oOkno is RozvojOkno)
 			&& __Usual.ToObject(IVarGet(oOkno, "oAktBrowser")) is DataWindow oZoznamFormy && oZoznamFormy != oOkno)
 		{
-			NaRiadokFormy(oOkno, oZoznamFormy, x.Length > 1 && __Usual.ToObject(x[1]) == oOkno);
+			NaRiadokFormy(oOkno, oZoznamFormy, x.Length > 1 ? __Usual.ToObject(x[1]) : null);
 		}
 		return __Usual._NIL;
 	}
@@ -130,9 +130,11 @@ public partial class ShellOkno : ShellWindow
 	/// <summary>An edit form that shows its own row over the list oZoznam (a part 014 form, a grave's, JPD's, social care's, Rozvoj's): with two
 	/// forms open over one list (a Nová veta made in one), the list stands on the row of the form in front, so each command of a form (OK,
 	/// Opustiť, the steps, Užívateľ ...) acts on the row it shows. A form's row is the one its list stood on when it opened and after each of its
-	/// own commands (lSvojPrikaz: a step, a copy moved it); by its key (a payment's id, another row's tmst).</summary>
-	private void NaRiadokFormy(Window oOkno, DataWindow oZoznam, bool lSvojPrikaz)
+	/// own commands (oPrikaz, the window whose command ends: a step, a copy moved it); by its key (a payment's id, another row's tmst). After the
+	/// OK or Opustiť of the part 014 form opened by its Nová veta (which reopens the list through it, may recount it), a form shows its row as stored.</summary>
+	private void NaRiadokFormy(Window oOkno, DataWindow oZoznam, object oPrikaz)
 	{
+		bool lSvojPrikaz = oPrikaz == oOkno;
 		if (!(__Usual.ToObject(oZoznam.Server) is SQLSelect oSel) || oSel.RecCount == 0) return;
 		__Symbol sKluc = new __Symbol(oSel.FieldPos(new __Symbol("id")) > 0 ? "id" : "tmst");
 		string cKluc = AsString(oSel.FIELDGET(sKluc));
@@ -150,6 +152,7 @@ public partial class ShellOkno : ShellWindow
 			if (AsString(oSel.FIELDGET(sKluc)) == cRiadok)
 			{
 				Send(oZoznam, "GoTo", i);	// the list shows that row
+				if (oPrikaz is Window w && Okno014(w) && __Usual.ToObject(IVarGet(w, "oAktBrowser")) == oOkno) Send(oOkno, "NaplnOkno");	// the form of its Nová veta reopened the list through it
 				return;
 			}
 		}

@@ -198,7 +198,7 @@ try
                 {
                     aRiadkyForiem.Add(USUAL.ToObject(pSelf), new[] { cKluc == "tmst" ? "tmst" : "id", RT.AsString(RT.__InternalSend(oServer, "FIELDGET", sKluc)), RT.AsString(TimeStamp) });
                 };
-                bool lDrziRiadok = aRiadkyForiem.TryGetValue(USUAL.ToObject(pSelf), out _);
+                bool lDrziRiadok = aRiadkyForiem.TryGetValue(USUAL.ToObject(pSelf), out string[] aRiadok);
                 RT.__InternalSend( lInyRiadok || lDrziRiadok ? oZoznam : pSelf, "Use", aSel );
                 if (!lDrziRiadok)
                 {
@@ -207,7 +207,7 @@ try
                 if (lInyRiadok || lDrziRiadok)
                 {
                     RT.__InternalSend( oZoznam, "StavRiadok" );
-                    if (!lDrziRiadok)
+                    if (!lDrziRiadok || RT.AsString(RT.__InternalSend(aSel, "FIELDGET", sKluc)) == aRiadok[1])	// its own row read again (its command): it shows it
                     {
                         RT.__InternalSend( pSelf, "NaplnOkno" );
                     };
