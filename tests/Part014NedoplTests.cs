@@ -127,52 +127,35 @@ public class Part014NedoplTests : IDisposable
 	}
 
 	/// <summary>Rôzne > Vymaž vetu in the form of 61501's second of three rows, a text typed, Okno > OK: the second is gone and journalled, the form
-	/// showed the third and OK wrote the text into it (before, OK updated the deleted row: the text lost, a journal row of the deleted row).</summary>
+	/// showed the third and OK wrote the text into it (before, OK updated the deleted row: the text lost, a journal row of the deleted row).
+	/// With lNovaVeta, Rôzne > Nová veta in the form first (a second form opens on the new row) and Opustiť of the second after the Vymaž vetu
+	/// (before, that Opustiť refilled the first form with the first row, and its OK wrote that row's values into the third).</summary>
 	[Theory]
-	[InlineData("Pom nedopl", "nedopl", ARREAR, "POPIS")]
-	[InlineData("Pom nv nedopl", "nv_nedopl", ARREAR, "POPIS")]
-	[InlineData("Pom dovpredpis", "dovpredpis", ASSESSMENT, "POPIS")]
-	[InlineData("Pom pokuty", "pokuty", FINE, "POPIS")]
-	[InlineData("Pom urok", "urok", INTEREST, "CISKON")]
-	public void VymazVetu_InTheForm_ShowsTheNextRow_OkWritesItOnly(string cMenu, string cTab, string cRiadok, string cPole)
-	{
-		var oOprava = OpravaDruheho(cMenu, cTab, cRiadok);
-		User.Menu(oOprava, "Rôzne", "Vymaž vetu");
-		User.Type(oOprava, cPole, "typed");
-		User.Menu(oOprava, "Okno", "OK");
-		Assert.Equal("1|false 3|true", Hodnota(cTab, "string_agg(rodcis1||'|'||coalesce(trim(" + cPole + ")='typed', false), ' ' order by tmst)", "rodcis=61501"));
-		Assert.Equal("V2", Hodnota("zurnal", "string_agg(operacia||right(tmst, 1), ' ')", "rodcis=61501 and right(tmst, 1)='2'"));	// the deleted row's: its delete, no update (the interest form journals the update of the third, recomputed)
-	}
-
-	/// <summary>The form of 61501's second of three rows of cTab (Rôzne > Oprava on it in his list).</summary>
-	private static Window OpravaDruheho(string cMenu, string cTab, string cRiadok)
+	[InlineData("Pom nedopl", "nedopl", ARREAR, "POPIS", false)]
+	[InlineData("Pom nv nedopl", "nv_nedopl", ARREAR, "POPIS", false)]
+	[InlineData("Pom dovpredpis", "dovpredpis", ASSESSMENT, "POPIS", false)]
+	[InlineData("Pom pokuty", "pokuty", FINE, "POPIS", false)]
+	[InlineData("Pom urok", "urok", INTEREST, "CISKON", false)]
+	[InlineData("Pom nedopl", "nedopl", ARREAR, "POPIS", true)]
+	[InlineData("Pom nv nedopl", "nv_nedopl", ARREAR, "POPIS", true)]
+	[InlineData("Pom dovpredpis", "dovpredpis", ASSESSMENT, "POPIS", true)]
+	[InlineData("Pom pokuty", "pokuty", FINE, "POPIS", true)]
+	[InlineData("Pom urok", "urok", INTEREST, "CISKON", true)]
+	public void VymazVetu_InTheForm_ShowsTheNextRow_OkWritesItOnly(string cMenu, string cTab, string cRiadok, string cPole, bool lNovaVeta)
 	{
 		User.Sql("delete from " + cTab + " where rodcis=61501");
 		foreach (int n in new[] { 1, 2, 3 }) User.Sql(string.Format(cRiadok, 1).Replace("into nedopl", "into " + cTab).Replace(".615', 61501, 1,", ".61" + n + "', 61501, " + n + ","));
 		if (cTab == "urok") UrokAkoZFormy();
 		var oZoznam = ZoznamPrveho(cMenu);
 		User.Menu(oZoznam, "Rôzne", "Dopredu");
-		return User.Menu(oZoznam, "Rôzne", "Oprava");
-	}
-
-	/// <summary>Rôzne > Oprava on 61501's second of three rows, Rôzne > Nová veta in that form (a second form opens on the new row), Rôzne > Vymaž
-	/// vetu in the first form (it shows the third row), Opustiť of the second, a text typed and OK in the first: the third row keeps its values and
-	/// gets the text (before, the second's Opustiť refilled the first form with the first row, and its OK wrote that row's values into the third).</summary>
-	[Theory]
-	[InlineData("Pom nedopl", "nedopl", ARREAR, "POPIS")]
-	[InlineData("Pom nv nedopl", "nv_nedopl", ARREAR, "POPIS")]
-	[InlineData("Pom dovpredpis", "dovpredpis", ASSESSMENT, "POPIS")]
-	[InlineData("Pom pokuty", "pokuty", FINE, "POPIS")]
-	[InlineData("Pom urok", "urok", INTEREST, "CISKON")]
-	public void NovaVeta_InTheForm_ThenVymazVetuThere_SecondsOpustit_FirstsOkWritesTheRowItShows(string cMenu, string cTab, string cRiadok, string cPole)
-	{
-		var oPrvy = OpravaDruheho(cMenu, cTab, cRiadok);
-		var oDruhy = User.Menu(oPrvy, "Rôzne", "Nová veta");
-		User.Menu(oPrvy, "Rôzne", "Vymaž vetu");
-		User.Menu(oDruhy, "Okno", "Opustiť");
-		User.Type(oPrvy, cPole, "typed");
-		User.Menu(oPrvy, "Okno", "OK");
+		var oOprava = User.Menu(oZoznam, "Rôzne", "Oprava");
+		var oDruhy = lNovaVeta ? User.Menu(oOprava, "Rôzne", "Nová veta") : null;
+		User.Menu(oOprava, "Rôzne", "Vymaž vetu");
+		if (lNovaVeta) User.Menu(oDruhy, "Okno", "Opustiť");
+		User.Type(oOprava, cPole, "typed");
+		User.Menu(oOprava, "Okno", "OK");
 		Assert.Equal("1|false 3|true", Hodnota(cTab, "string_agg(rodcis1||'|'||coalesce(trim(" + cPole + ")='typed', false), ' ' order by tmst)", "rodcis=61501"));
+		Assert.Equal("V2", Hodnota("zurnal", "string_agg(operacia||right(tmst, 1), ' ')", "rodcis=61501 and right(tmst, 1)='2'"));	// the deleted row's: its delete, no update (the interest form journals the update of the third, recomputed)
 	}
 
 	/// <summary>Rôzne > Nová veta in the form of 61501's row (a second form opens on the new row), a text typed and OK there, then a text typed and
