@@ -602,6 +602,25 @@ public class Part008Tests
 		}
 	}
 
+	/// <summary>The register in a window of its own: the payer clicked there is the current one, Poplatky > HROBY opens for him (before, for the
+	/// payer the closed register left).</summary>
+	[Fact]
+	public void EvidOknoBr_FromTheShell_ClickedPayerIsCurrent()
+	{
+		DvajaPlatci().EndWindow();
+		var oGrid = ((DataBrowser)__Usual.ToObject(((DataWindow)User.Menu(User.Shell, "Evidencia", "EvidOknoBr")).Browser)).Grid;
+		try
+		{
+			oGrid.CurrentCell = oGrid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(r => ((string)r.Cells[0].Value).Trim() == "8011").Cells[1];
+			Assert.Equal(8011, (int)User.Shell.PoplatnikOkna(User.Menu(User.Shell, "Poplatky", "HROBY")));
+		}
+		finally
+		{
+			User.CloseWindows();
+			Zmaz();
+		}
+	}
+
 	[Fact]
 	public void PopulationChanges_OfNonPayersMarkedDone_DateRepairedFromTmst_DeathDateShown()
 	{

@@ -213,13 +213,6 @@ public partial class EvidOkno
 		return Glob.G_RODCIS;
 	}
 
-	/// <summary>Moving to a payer in the register (a click, the keys) makes him the current payer.</summary>
-	public override __Usual Notify(int kNotification, __Usual uDescription = default)
-	{
-		if (kNotification == VO.Functions.NOTIFYRECORDCHANGE) Aktualny();
-		return base.Notify(kNotification, uDescription);
-	}
-
 	public virtual __Usual Rôzne_Obraz(params __Usual[] x) => oSFEvidOknoBr.Rôzne_Obraz();
 
 	[ClipperCallingConvention(new string[] { "cPole" })]

@@ -99,6 +99,13 @@ public partial class EvidOknoBr
 	/// <summary>The current payer's number (oSFEvidOknoBr:RODCIS).</summary>
 	public virtual __Usual RODCIS => FIELDGET(new __Symbol("RODCIS"));
 
+	/// <summary>Moving to a payer (a click, the keys) makes him the current payer, in the register and in a window of its own.</summary>
+	public override __Usual Notify(int kNotification, __Usual uDescription = default)
+	{
+		if (kNotification == VO.Functions.NOTIFYRECORDCHANGE) Glob.G_RODCIS = RODCIS;
+		return base.Notify(kNotification, uDescription);
+	}
+
 	/// <summary>The save button: the owning register saves (EvidOkno:Rôzne_Ulož), a window of its own commits its server and
 	/// journals the change ("U") as the register's save does.</summary>
 	public virtual __Usual btnUloz(params __Usual[] x)
