@@ -24,7 +24,7 @@ public class Part032Tests : IDisposable
 	{
 		VO.TextBox.Answer = null;
 		foreach (var u in User.Shell.GetAllChildren()) Send(u, "EndWindow");
-		foreach (string c in new[] { "verej", "jasle", "rybarsky", "zmluvynajb", "ubytkap" }) User.Sql("delete from " + c + G.G_ROK + " where rodcis in (" + RODCIS + "," + (RODCIS + 1) + ")");
+		foreach (string c in new[] { "verej", "jasle", "rybarsky", "zmluvynajb", "ubytkap", "pes" }) User.Sql("delete from " + c + G.G_ROK + " where rodcis in (" + RODCIS + "," + (RODCIS + 1) + ")");
 		User.Sql("delete from evidpopl where rodcis=" + RODCIS + "; delete from zurnal where rodcis=" + RODCIS);
 	}
 
@@ -114,6 +114,26 @@ public class Part032Tests : IDisposable
 		Assert.True(aSpravy.Count == 0, string.Join("; ", aSpravy));
 		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet(cTable + G.G_ROK, "rodcis=" + RODCIS + " and pozn='Druhy032'"));	// row 1 keeps its values
 		Assert.Equal(2, (int)UTILDZN.Functions.SelectValueNumeric(cTable + G.G_ROK, "rodcis1", "rodcis=" + RODCIS + " and pozn='Druhy032'"));
+	}
+
+	/// <summary>Rôzne > Oprava on the payer's row 1 of 3, row 3 clicked in the list while the form is open, then the form's OK (issue 65 item 1):
+	/// what was typed goes into row 1, the form's; row 3 keeps its values.</summary>
+	[Theory]
+	[InlineData("PesOkno", "pes", "BrandEdit", "znamka1")]
+	[InlineData("W Ubyt", "ubytkap", "POZN", "pozn")]
+	[InlineData("W Rybarsky133", "rybarsky", "POZN", "pozn")]
+	[InlineData("ZmluvyBP1", "zmluvynajb", "POZN", "pozn")]
+	public void EditForm_AnotherRowClickedInTheList_OkWritesTheFormsRow(string cMenu, string cTable, string cPole, string cStlpec)
+	{
+		for (int i = 1; i <= 3; i++) User.Sql("insert into " + cTable + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, prav) values ('01.02.2026  10:00:0" + i + ".032', " + RODCIS + ", " + i + ", 'Trhovník', '.F.')");
+		var oZoznam = (VO.DataWindow)User.Menu(User.Shell, "Poplatky", cMenu);
+		var oOprava = User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Type(oOprava, cPole, "Prvy032");
+		User.Front(oZoznam);
+		var oGrid = ((VO.DataBrowser)oZoznam.Browser).Grid;
+		oGrid.CurrentCell = oGrid.Rows[2].Cells[0];	// the user clicks row 3
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal("1:Prvy032|2:|3:", UTILDZN.Functions.SelectValueString(cTable + G.G_ROK, "string_agg(rodcis1 || ':' || coalesce(" + cStlpec + ", ''), '|' order by rodcis1)", "rodcis=" + RODCIS));
 	}
 
 	/// <summary>The list of the menu item opened for the payer chosen in the register (Trhovník), clicked back after another was chosen there.</summary>

@@ -117,7 +117,8 @@ public partial class ShellOkno : ShellWindow
 			aPoplatky[oOkno] = Poplatok();	// a part 014 list, just opened
 			aPoplatnici[oOkno] = G_RODCIS;
 		}
-		if ((Okno014(oOkno) || oOkno is W_Hroby || oOkno is W_JPD24 || oOkno is W_JPD27 || oOkno is JpdfDetailWindow || oOkno is W_SocialneP || oOkno is RozvojOkno)
+		if ((Okno014(oOkno) || oOkno is W_Hroby || oOkno is W_JPD24 || oOkno is W_JPD27 || oOkno is JpdfDetailWindow || oOkno is W_SocialneP || oOkno is RozvojOkno
+			|| oOkno is PesOkno2013 || oOkno is W_Ubyt || oOkno is FishingForms.W_Rybarsky133 || oOkno is ZmluvyBP1)
 			&& __Usual.ToObject(IVarGet(oOkno, "oAktBrowser")) is DataWindow oZoznamFormy && oZoznamFormy != oOkno)
 		{
 			NaRiadokFormy(oOkno, oZoznamFormy, x.Length > 1 && __Usual.ToObject(x[1]) == oOkno);
@@ -127,8 +128,9 @@ public partial class ShellOkno : ShellWindow
 	private static bool Okno014(Window oOkno) => oOkno is PaymentsWindow || oOkno is DokladOkno || oOkno is NedoplOkno || oOkno is NedoplOkno_nv || oOkno is DovPredpis
 		|| oOkno is SplatkyOkno || oOkno is PokutaOkno || oOkno is PenaleOkno || oOkno is UrokOkno || oOkno is Urok1Okno;
 
-	/// <summary>An edit form that shows its own row over the list oZoznam (a part 014 form, a grave's, JPD's, social care's, Rozvoj's): with two
-	/// forms open over one list (a Nová veta made in one), the list stands on the row of the form in front, so each command of a form (OK,
+	/// <summary>An edit form that shows its own row over the list oZoznam (a part 014 form, a grave's, JPD's, social care's, Rozvoj's, a dog's,
+	/// accommodation's, fishing's, a rental contract's): with two forms open over one list (a Nová veta made in one) or another row clicked
+	/// in the list, the list stands on the row of the form in front, so each command of a form (OK,
 	/// Opustiť, the steps, Užívateľ ...) acts on the row it shows. A form's row is the one its list stood on when it opened and after each of its
 	/// own commands (lSvojPrikaz: a step, a copy moved it); by its key (a payment's id, another row's tmst).</summary>
 	private void NaRiadokFormy(Window oOkno, DataWindow oZoznam, bool lSvojPrikaz)
