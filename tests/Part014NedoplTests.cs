@@ -155,7 +155,7 @@ public class Part014NedoplTests : IDisposable
 		User.Type(oOprava, cPole, "typed");
 		User.Menu(oOprava, "Okno", "OK");
 		Assert.Equal("1|false 3|true", Hodnota(cTab, "string_agg(rodcis1||'|'||coalesce(trim(" + cPole + ")='typed', false), ' ' order by tmst)", "rodcis=61501"));
-		Assert.Equal("V2", Hodnota("zurnal", "string_agg(operacia||right(tmst, 1), ' ')", "rodcis=61501 and right(tmst, 1)='2'"));	// the deleted row's: its delete, no update (the interest form journals the update of the third, recomputed)
+		Assert.Equal("V2", Hodnota("zurnal", "string_agg(operacia||right(tmst, 1), ' ')", "rodcis=61501 and tmst like '01.01.2026%' and right(tmst, 1)='2'"));	// the deleted row's: its delete, no update (the interest form journals the update of the third, recomputed)
 	}
 
 	/// <summary>Rôzne > Nová veta in the form of 61501's row (a second form opens on the new row), a text typed and OK there, then a text typed and
