@@ -521,6 +521,21 @@ public class Part014Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
+	/// <summary>Pom splatky > Rôzne > Nová veta for a payer with no plan of this year (his plan listed is of 2025): the new plan takes the due dates
+	/// of the settings' fee (DatSpl1..4, empty in DANZNEH.ini) and its form opens (issue 65 item 3: "Index was out of range", the _INS row left in
+	/// an open transaction).</summary>
+	[Fact]
+	public void Splatky_NovaVeta_PayerWithoutAPlanOfThisYear_PlanTakesTheSettingsDueDates()
+	{
+		User.Sql("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, spl1, datspl1, a_rok, rok, pocet) values ('01.01.2026  10:00:01.014', 14001, 1, 1, '31', '.F.', 'Test014', 30, 30, '15.03.2025', '2026', '2025', '1')");
+		var oZoznam = Otvor<SplatkyOkno>("Pom splatky");
+		User.Menu(oZoznam, "Rôzne", "Nová veta");
+		Assert.DoesNotContain("Exception", cSprava);
+		Assert.Equal("|||", XSharp.RT.Functions.AsString(U.SelectValueString("splatky", "datspl1||'|'||datspl2||'|'||datspl3||'|'||datspl4", "rodcis=14001 and rodcis1=2")));
+		Oprava<SplatkyOkno>().EndWindow();
+		oZoznam.EndWindow();
+	}
+
 	[Fact]
 	public void Urok_NewRecord_DaysAndInterestCalculated_Saved()
 	{
@@ -848,7 +863,7 @@ public class Part014Tests : IDisposable
 		finally
 		{
 			G.G_DATUM_SANKCNY_UROK = "";
-			foreach (string t in new[] { "evidpopl", "splatky", "pes2026", "penale", "zurnal" }) User.Sql("delete from " + t + " where rodcis between 41500 and 41599");
+			foreach (string t in new[] { "evidpopl", "splatky", "pes2026", "penale", "uhrady", "zurnal" }) User.Sql("delete from " + t + " where rodcis between 41500 and 41599");
 		}
 	}
 
@@ -868,6 +883,18 @@ public class Part014Tests : IDisposable
 		// the payer's fee symbol and name stay on the row, so the list still shows it
 		Assert.Equal("38.47|260|7.50|76|45.97|31|Penalovy", Penale("pen1||'|'||dni1||'|'||pen2||'|'||dni2||'|'||sumapen||'|'||trim(ks)||'|'||trim(priezvisko)", 41501));
 	}, "insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, spl1, datspl1, spl2, datspl2, a_rok, rok, pocet) values ('01.01.2026  10:00:01.415', 41501, 1, 1, '31', '.F.', 'Penalovy', 500, 300, '15.03.2026', 200, '15.09.2026', '2026', '2026', '2')");
+
+	/// <summary>The payments of the plan count (issue 65 item 5: the penalty computed as if nothing was paid): plan 0, 300 due 15.03., 100 paid 15.05.;
+	/// the penalty to 30.11.2026 runs on 300 up to the payment and on the 200 left after it.</summary>
+	[Fact]
+	public void Penale_EditForm_PenaltyOfInstalmentsCountsThePayments() => NovePenale(41508, "SPLATKY", oForm =>
+	{
+		User.Check(oForm, "AUTPREPOCET", true);
+		User.Type(oForm, "DATPREP", "30.11.2026");
+		// 300 * 18 % * 61 days / 36500 = 9.0247 and 200 * 18 % * 199 / 36500 = 19.6274
+		Assert.Equal(28.65, (double)User.Control(oForm, "SUMAPEN").Value);
+	}, "insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, spl1, datspl1, a_rok, rok, pocet) values ('01.01.2026  10:00:01.415', 41508, 0, 0, '31', '.F.', 'Penalovy', 300, 300, '15.03.2026', '2026', '2026', '1')",
+		"insert into uhrady (id, rodcis, rodcis1, ks, kspopl, druh, okruh, dd, stav, idbadc, suma, datuhr, popis, a_rok) values ('01.01.2026  10:00:02.415', 41508, 1, '31', '31', ' ', 'DA', 'DaP', 'E    ', '', 100, '15.05.2026', 'Platba', '2026')");
 
 	/// <summary>The penalty of the fee (DatumSankcnyUrok holds the fee's due date): the fee row of the plan number typed gives one
 	/// row computed to the recalculation date typed.</summary>
@@ -937,12 +964,15 @@ public class Part014Tests : IDisposable
 	}
 
 	/// <summary>The penalty list's bulk run (Užívateľ > HromadnyPrepocet) over the register's payers: the payer with an overdue plan
-	/// and no penalty gets one, computed to the date of the dialog (VS 41502).</summary>
-	[Fact]
-	public void Penale_HromadnyPrepocet_PenaltyOfOverdueInstalmentSaved()
+	/// and no penalty gets one, computed to the date of the dialog (VS 41502); also when the plan is numbered 1, as Splátky numbers it
+	/// (issue 65 item 4: only plans numbered 0 were found).</summary>
+	[Theory]
+	[InlineData(0)]
+	[InlineData(1)]
+	public void Penale_HromadnyPrepocet_PenaltyOfOverdueInstalmentSaved(int nPlan)
 	{
 		User.Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (41502, 'Penalovy2', 'Ján', '.F.', 'Hlavná 1', 'Obec')");
-		User.Sql("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, spl1, datspl1, a_rok, rok, pocet) values ('01.01.2026  10:00:01.415', 41502, 0, 0, '31', '.F.', 'Penalovy2', 300, 300, '15.03.2026', '2026', '2026', '1')");
+		User.Sql("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, spl1, datspl1, a_rok, rok, pocet) values ('01.01.2026  10:00:01.415', 41502, " + nPlan + ", " + nPlan + ", '31', '.F.', 'Penalovy2', 300, 300, '15.03.2026', '2026', '2026', '1')");
 		G.G_DATUM_SANKCNY_UROK = "SPLATKY";
 		try
 		{

@@ -80,6 +80,8 @@ namespace DANZNEH.Exe
 			G.G_FORMAT_BEZ_ROK = new[] { Prg("Format") };
 			G.G_FORMAT = new[] { Prg("Format") + G.G_ROK };
 			G.G_INDKS = new[] { Prg("KS") };
+			G.G_DATSPL1 = new __Array(new __Usual[] { Prg("DatSpl1") }); G.G_DATSPL2 = new __Array(new __Usual[] { Prg("DatSpl2") });	// the due dates of that fee, one per entry of G_INDKS
+			G.G_DATSPL3 = new __Array(new __Usual[] { Prg("DatSpl3") }); G.G_DATSPL4 = new __Array(new __Usual[] { Prg("DatSpl4") });
 			G.G_PRISTUP = new __Array(new __Usual[] { Prg("Format") });   // the fees the user reaches (one subquery each in 014's payer searches)
 			G.G_ROZDEL = int.Parse(Prg("Rozdel", "2"));   // the part of the property tax posted: 2 DzN, 31 dog, 23/24 machines
 			G.G_KSPodmienka = "ks='" + Prg("KS") + "'";

@@ -19,15 +19,16 @@ namespace POMOCNE
 		/// <summary>The register's "overall view" (its CheckBox2): the windows work on all payers of the register's filter; off when the register is not open.</summary>
 		public static bool CelkovyPohlad() => oEvidOkno != null && (bool)IVarGet(oEvidOkno, "CheckBox2");
 
-		/// <summary>The instalments of a payer's plan (rodcis, its row nPovRodcis) of this year: G_SUMASPL gets their amounts, the list oList (with lShow) a row each; gives their 12 due dates, null on an error.</summary>
+		/// <summary>The instalments of a payer's plan (rodcis, its row nPovRodcis where he may have more) of this year: G_SUMASPL gets their amounts, the list oList (with lShow) a row each; gives their 12 due dates, null on an error.</summary>
 		public static string[] NaplnSplatky(VO.ListView oList, __Usual nRodcis, __Usual nPovRodcis, bool lShow)
 		{
 			var aRimske = new[] { "I.", "II.", "III.", "IV.", "V.", "VI.", "VII.", "VIII.", "IX.", "X.", "XI.", "XII." };
 			var aDatumy = new string[12];
 			G_SUMASPL = new __Array();
 			if (lShow) oList.DeleteAll();
-			var oSel = new SQLSelect("select * from splatky where rodcis=? and rodcis1=? and " + G_KSPodmienka + " and a_rok=?", oSpojenie1);
-			oSel.Execute(Val(AsString(nRodcis)), Val(AsString(nPovRodcis)), G_ROK);
+			// the plan's number counts only where a payer may have more plans, as for its payments (PenaleOkno.NaplnUhrView)
+			var oSel = new SQLSelect("select * from splatky where rodcis=? and " + G_KSPodmienka + " and a_rok=?" + (G_ZMLUVY_VIAC_SPLATOK ? " and rodcis1=?" : ""), oSpojenie1);
+			oSel.Execute(Val(AsString(nRodcis)), G_ROK, Val(AsString(nPovRodcis)));
 			if (!(bool)UTILDZN.Functions.ShowSelError_xide(false, false, oSel)) return null;
 			for (int i = 0; i < 12; i++)
 			{
@@ -142,12 +143,14 @@ namespace POMOCNE
 		/// <summary>Removes the row of the mail register with the key cTmst.</summary>
 		public static __Usual ZrusInsert(params __Usual[] x) => oShellOkno.StmtExec("delete from " + G_POSTA_DATABAZA + ".dbo.R_ZAZNAM where tmst='" + AsString(x[0]).Replace("'", "''") + "'");
 
-		/// <summary>Joins the payments of the same day (@aDatum, @aSuma): one entry per date with the summed amount.</summary>
+		/// <summary>The payments the window read (G_DATUMUHR, G_SUMAUHR: NaplnUhrView) added to those handed (@aDatum, @aSuma), their dates as dates,
+		/// and those of the same day joined: one entry per date with the summed amount.</summary>
 		[ClipperCallingConvention(new string[] { "aDatum", "aSuma" })]
 		public static __Usual SpojUhrady(params __Usual[] x)
 		{
 			if (!x[0].IsArray || !x[1].IsArray || ((__Array)x[0]).Length != ((__Array)x[1]).Length) return false;
 			__Array aDatum = x[0], aSuma = x[1], aD = new __Array(), aS = new __Array();
+			for (int i = 0; i < G_DATUMUHR.Length; i++) { aDatum.Add(CToD(AsString(G_DATUMUHR[i]))); aSuma.Add(G_SUMAUHR[i]); }
 			for (int i = 0; i < aDatum.Length; i++)
 			{
 				int n = (int)AScan(aD, aDatum[i]);
