@@ -369,6 +369,25 @@ public class Part023Tests : IDisposable
 		User.CloseWindows();
 	}
 
+	/// <summary>Poplatky > PesOkno, Oprava, a relief typed, Okno > Opustiť: the form asks; No keeps it, Yes closes it and the row stays as stored.</summary>
+	[Fact]
+	public void PesOkno_OpravaTyped_Opustiť_AsksBeforeLeavingUnsaved()
+	{
+		User.Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, ks, prav, predpis, p_dan) values ('01.02.2026  10:00:02.023', " + VS + ", 1, 'Test023', '31', '.F.', 20, 20)");
+		var oOprava = User.Menu(User.Menu(User.Shell, "Poplatky", "PesOkno"), "Rôzne", "Oprava");
+		User.Type(oOprava, "IncreaseEdit", "50");
+		string cOtazka = null;
+		VO.TextBox.Answer = t => { cOtazka = t.Message; return 7; };
+		User.Menu(oOprava, "Okno", "Opustiť");
+		Assert.Equal("Chceš skutočne návrat bez zápisu ?", cOtazka);
+		Assert.False(oOprava.__Form.IsDisposed);
+		VO.TextBox.Answer = t => 6;
+		User.Menu(oOprava, "Okno", "Opustiť");
+		Assert.True(oOprava.__Form.IsDisposed);
+		Assert.Equal(1, Pocet("pes2026", "tmst='01.02.2026  10:00:02.023' and p_dan=20 and zvysp_dan=20"));
+		User.CloseWindows();
+	}
+
 	[Fact]
 	public void PesOkno_PayerWithoutRecord_OffersNewOneAndInsertsIt()
 	{

@@ -82,7 +82,6 @@ public partial class PesOkno2013 : DataWindow
 	protected PushButton oCCbtnSubZanik;
 
 	protected object oAktBrowser = null;
-	protected bool BolaZmena;
 	public string P_MainTMST = "";
 	public string P_Navrat = "";
 	public int P_Rodcis1 = 0;
