@@ -1106,6 +1106,32 @@ public class Part014Tests : IDisposable
 		Assert.Equal(14001, (int)G.G_RODCIS);
 	}
 
+	/// <summary>Pom penale of 14001 (4.91, "Rucne"), Užívateľ > HromadnyPrepocet over the register's payers (the last, 14002, gets a new penalty),
+	/// then Rôzne > Oprava on the list's row and Okno > OK: the row keeps 14001's figures (issue 68 item 4: it got the run's last payer's).</summary>
+	[Fact]
+	public void Penale_HromadnyPrepocet_ThenOpravaOk_KeepsTheListRowAsStored()
+	{
+		User.Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (14002, 'Test014b', 'Eva', '.F.', 'Hlavná 2', 'Obec')");
+		User.Sql("insert into penale (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, a_rok, rok, datprep, sumapen, zvysok, povpenale, ulava, uhrady, pozn) values ('01.01.2026  10:00:01.014', 14001, 1, 0, '31', '.F.', 'Test014', '2026', '2026', '30.06.2026', 4.91, 4.91, 4.91, 0, 0, 'Rucne')");
+		User.Sql("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, spl1, datspl1, a_rok, rok, pocet) values ('01.01.2026  10:00:01.415', 14002, 0, 0, '31', '.F.', 'Test014b', 300, 300, '15.03.2026', '2026', '2026', '1')");
+		G.G_DATUM_SANKCNY_UROK = "SPLATKY";
+		var oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");
+		try
+		{
+			User.Type(oRegister, "PriezvHladaj", "Test014");
+			var oZoznam = Otvor<PenaleOkno>("Pom penale");
+			HromadnyPrepocetPenale(oZoznam, false);
+			Suhrn();
+			User.Menu(User.Menu(oZoznam, "Rôzne", "Oprava"), "Okno", "OK");
+			Assert.Equal("14001|Test014|4.91|Rucne", XSharp.RT.Functions.AsString(U.SelectValueString("penale", "rodcis||'|'||trim(priezvisko)||'|'||sumapen||'|'||trim(pozn)", "tmst='01.01.2026  10:00:01.014'")));
+		}
+		finally
+		{
+			G.G_DATUM_SANKCNY_UROK = "";
+			oRegister.EndWindow();
+		}
+	}
+
 	/// <summary>Evidencia > EvidOkno, the payer found by his surname, Pomocné > Pom penale, Užívateľ > HromadnyPrepocet to 30.11.2026; the windows closed.</summary>
 	private static void HromadnyPrepocetPenale(string cPriezvisko)
 	{

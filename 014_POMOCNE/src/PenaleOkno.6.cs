@@ -188,6 +188,8 @@ public partial class PenaleOkno : VO.DataWindow
 		Global.Functions.G_RODCIS = nRodcisRegistra; Global.Functions.G_PRAV = cPravRegistra; Global.Functions.G_PRIEZV = cPriezvRegistra;
 
 		XSharp.RT.Functions.Send(this.Owner, "commit");
+		// the run filled this window's fields with each payer: the list shows, and its forms edit, its rows as stored (with those the run made)
+		POMOCNE.Functions.SP4_ReOpenPomSQL(__Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, this);
 
 		((VO.AppWindow)oOkno).EndWindow(true);
 
