@@ -329,6 +329,25 @@ public class Part008Tests
 		}
 	}
 
+	/// <summary>Alfa008 current, Iba daň ticked (the list then holds Beta008 only): the row the register shows, Beta008, is the current payer
+	/// (before, Alfa008 stayed current, whom the register no longer lists).</summary>
+	[Fact]
+	public void Register_IbaDan_TheFirstRowListedIsTheCurrentPayer()
+	{
+		EvidOkno oOkno = DvajaPlatci();
+		Sql("insert into pes" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, p_dan) values ('01.01.2026  08:00:00.068', 8011, 1, 'Beta008', 10)");
+		try
+		{
+			User.Check(oOkno, "CHK_IBA_DAN", true);
+			Assert.Equal(8011, (int)G.G_RODCIS);
+		}
+		finally
+		{
+			User.CloseWindows();
+			Zmaz();
+		}
+	}
+
 	/// <summary>The sewage list current: the register's Iba ÚPVS lists the payers whose sewage rows came by ÚPVS.</summary>
 	[Fact]
 	public void Register_IbaUpvs_SewageCurrent_ListsItsUpvsPayers()

@@ -155,6 +155,7 @@ public partial class EvidOkno
 			oEvidServer.SQLString = SqlEvid(nNovy);
 			oEvidServer.Execute();
 			oSFEvidOknoBr?.GoTop();
+			Aktualny();
 		}
 		return true;
 	}
