@@ -622,6 +622,26 @@ public class Part008Tests
 	}
 
 	[Fact]
+	public void EvidOknoBr_FromTheShell_FirstFeeList_KeepsTheClickedPayer()
+	{
+		Zmaz();
+		Sql("insert into evidpopl (rodcis, priezvisko, prav) values (8021, 'Lukac008', '.F.'), (8022, 'Omega008', '.F.'), (8023, 'Benkova008', '.F.')");
+		foreach (var c in User.Shell.__Form.Controls.Cast<System.Windows.Forms.Control>().Prepend(User.Shell.__Form)) c.BindingContext = null;	// as at a fresh start: the first window with a list box (the fee list) makes the shell's
+		var oGrid = ((DataBrowser)__Usual.ToObject(((DataWindow)User.Menu(User.Shell, "Evidencia", "EvidOknoBr")).Browser)).Grid;
+		try
+		{
+			oGrid.CurrentCell = oGrid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(r => ((string)r.Cells[0].Value).Trim() == "8022").Cells[1];
+			User.Menu(User.Shell, "Poplatky", "HROBY");
+			Assert.Equal(8022, (int)G.G_RODCIS);
+		}
+		finally
+		{
+			User.CloseWindows();
+			Zmaz();
+		}
+	}
+
+	[Fact]
 	public void PopulationChanges_OfNonPayersMarkedDone_DateRepairedFromTmst_DeathDateShown()
 	{
 		Sql("delete from evidobyv.evobyvzmeny where rc like '008%'");

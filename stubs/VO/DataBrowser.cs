@@ -72,8 +72,9 @@ namespace VO
 		protected string __CellText(int nRow, int nCol) => aRows[nRow][nCol].IsNil ? "" : (XSharp.RT.Functions.AsString(aRows[nRow][nCol]) ?? "").TrimEnd();
 
 		public DataBrowser(params __Usual[] x) : this(x, 0) { }
-		protected DataBrowser(__Usual[] x, int _) : base(new WF.DataGridView { ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, SelectionMode = WF.DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, RowHeadersWidth = 20, VirtualMode = true }, x)
+		protected DataBrowser(__Usual[] x, int _) : base(new WF.DataGridView { ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, SelectionMode = WF.DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, RowHeadersWidth = 20, VirtualMode = true, BindingContext = new WF.BindingContext() }, x)
 		{
+			// its own binding context: Mono's grid goes to its first row whenever its binding context changes (the shell's, made as the first window with a list box opens)
 			Grid.CellValueNeeded += (s, e) => { if (e.RowIndex < aRows.Count && e.ColumnIndex < aRows[e.RowIndex].Length) e.Value = __CellText(e.RowIndex, e.ColumnIndex); };
 			Grid.CellFormatting += (s, e) =>
 			{
