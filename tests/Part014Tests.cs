@@ -1106,13 +1106,17 @@ public class Part014Tests : IDisposable
 		Assert.Equal(14001, (int)G.G_RODCIS);
 	}
 
-	/// <summary>Pom penale of 14001 (4.91, "Rucne"), Užívateľ > HromadnyPrepocet over the register's payers (the last, 14002, gets a new penalty),
-	/// then Rôzne > Oprava on the list's row and Okno > OK: the row keeps 14001's figures (issue 68 item 4: it got the run's last payer's).</summary>
-	[Fact]
-	public void Penale_HromadnyPrepocet_ThenOpravaOk_KeepsTheListRowAsStored()
+	/// <summary>Pom penale of 14001 (4.91, "Rucne"; lZFormy: a second row, 1.00 "Druha", Oprava on it), Užívateľ > HromadnyPrepocet over the
+	/// register's payers (the last, 14002, gets a new penalty) from the list, or from that row's form, then Okno > OK of the row's form: the row
+	/// keeps its figures (issue 68 item 4: it got the run's last payer's, or the first row's).</summary>
+	[Theory]
+	[InlineData(false)]
+	[InlineData(true)]
+	public void Penale_HromadnyPrepocet_ThenOpravaOk_KeepsTheListRowAsStored(bool lZFormy)
 	{
 		User.Sql("insert into evidpopl (rodcis, priezvisko, meno, prav, ulica, obec) values (14002, 'Test014b', 'Eva', '.F.', 'Hlavná 2', 'Obec')");
 		User.Sql("insert into penale (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, a_rok, rok, datprep, sumapen, zvysok, povpenale, ulava, uhrady, pozn) values ('01.01.2026  10:00:01.014', 14001, 1, 0, '31', '.F.', 'Test014', '2026', '2026', '30.06.2026', 4.91, 4.91, 4.91, 0, 0, 'Rucne')");
+		if (lZFormy) User.Sql("insert into penale (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, a_rok, rok, datprep, sumapen, zvysok, povpenale, ulava, uhrady, pozn) values ('01.01.2026  10:00:01.015', 14001, 2, 0, '31', '.F.', 'Test014', '2026', '2026', '30.06.2026', 1, 1, 1, 0, 0, 'Druha')");
 		User.Sql("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, spl1, datspl1, a_rok, rok, pocet) values ('01.01.2026  10:00:01.415', 14002, 0, 0, '31', '.F.', 'Test014b', 300, 300, '15.03.2026', '2026', '2026', '1')");
 		G.G_DATUM_SANKCNY_UROK = "SPLATKY";
 		var oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");
@@ -1120,10 +1124,18 @@ public class Part014Tests : IDisposable
 		{
 			User.Type(oRegister, "PriezvHladaj", "Test014");
 			var oZoznam = Otvor<PenaleOkno>("Pom penale");
-			HromadnyPrepocetPenale(oZoznam, false);
+			Window oForm = null;
+			if (lZFormy)
+			{
+				var oGrid = ((VO.DataBrowser)oZoznam.Browser).Grid;
+				oGrid.CurrentCell = oGrid.Rows[1].Cells[1];
+				oForm = User.Menu(oZoznam, "Rôzne", "Oprava");
+			}
+			HromadnyPrepocetPenale(oForm ?? oZoznam, false);
 			Suhrn();
-			User.Menu(User.Menu(oZoznam, "Rôzne", "Oprava"), "Okno", "OK");
+			User.Menu(oForm ?? User.Menu(oZoznam, "Rôzne", "Oprava"), "Okno", "OK");
 			Assert.Equal("14001|Test014|4.91|Rucne", XSharp.RT.Functions.AsString(U.SelectValueString("penale", "rodcis||'|'||trim(priezvisko)||'|'||sumapen||'|'||trim(pozn)", "tmst='01.01.2026  10:00:01.014'")));
+			if (lZFormy) Assert.Equal("14001|1.00|Druha", XSharp.RT.Functions.AsString(U.SelectValueString("penale", "rodcis||'|'||sumapen||'|'||trim(pozn)", "tmst='01.01.2026  10:00:01.015'")));
 		}
 		finally
 		{
@@ -1279,7 +1291,7 @@ public class Part014Tests : IDisposable
 	}
 
 	/// <summary>Užívateľ > HromadnyPrepocet of the penalty list to 30.11.2026 (lIbaZostava: Iba zostava ticked).</summary>
-	private void HromadnyPrepocetPenale(PenaleOkno oZoznam, bool lIbaZostava)
+	private void HromadnyPrepocetPenale(Window oZoznam, bool lIbaZostava)
 	{
 		DialogWindow.ShowHook = d =>
 		{

@@ -19,6 +19,7 @@ public partial class PenaleOkno : VO.DataWindow
 		int nSankca = 0;
 		int nPocNovyZaznam = 0;
 		bool rest_var;
+		__Usual cTmst = XSharp.RT.Functions.IVarGet(Server, "tmst");
 
 		TestOznam oOkno = new TestOznam(new __Usual(Global.Functions.oShellOkno));
 		((VO.Window)oOkno).Show();
@@ -188,8 +189,10 @@ public partial class PenaleOkno : VO.DataWindow
 		Global.Functions.G_RODCIS = nRodcisRegistra; Global.Functions.G_PRAV = cPravRegistra; Global.Functions.G_PRIEZV = cPriezvRegistra;
 
 		XSharp.RT.Functions.Send(this.Owner, "commit");
-		// the run filled this window's fields with each payer: the list shows, and its forms edit, its rows as stored (with those the run made)
-		POMOCNE.Functions.SP4_ReOpenPomSQL(__Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, this);
+		// the run filled this window's fields with each payer: the list shows, and its forms edit, its rows as stored (with those the run made),
+		// on the row it stood on; a form the run was chosen in shows that row again
+		POMOCNE.Functions.SP4_ReOpenPomSQL(__Usual._NIL, cTmst, __Usual._NIL, __Usual._NIL, new __Usual(oAktBrowser ?? this));
+		if (oAktBrowser != null) NaplnOkno();
 
 		((VO.AppWindow)oOkno).EndWindow(true);
 
