@@ -1051,7 +1051,7 @@ public class Part014Tests : IDisposable
 	[Fact]
 	public void Doklady_EditForm_LabelBesideEachField()
 	{
-		var oZoznam = (DokladOkno)User.Menu(User.Shell, "Pomocné", "Pom doklady");
+		var oZoznam = Otvor<DokladOkno>("Pom doklady");
 		var oForm = (DokladOkno)User.Menu(oZoznam, "Rôzne", "Oprava");
 		var oKS = User.Control(oForm, "KS").__Control;
 		var aTexty = oForm.__Canvas.Controls.OfType<System.Windows.Forms.Label>().ToList();
