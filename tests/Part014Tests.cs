@@ -1136,6 +1136,7 @@ public class Part014Tests : IDisposable
 			User.Menu(oForm ?? User.Menu(oZoznam, "Rôzne", "Oprava"), "Okno", "OK");
 			Assert.Equal("14001|Test014|4.91|Rucne", XSharp.RT.Functions.AsString(U.SelectValueString("penale", "rodcis||'|'||trim(priezvisko)||'|'||sumapen||'|'||trim(pozn)", "tmst='01.01.2026  10:00:01.014'")));
 			if (lZFormy) Assert.Equal("14001|1.00|Druha", XSharp.RT.Functions.AsString(U.SelectValueString("penale", "rodcis||'|'||sumapen||'|'||trim(pozn)", "tmst='01.01.2026  10:00:01.015'")));
+			Assert.Equal(1, (int)U.SelectValueNumeric("penale", "rodcis1", "rodcis=14002"));	// the new row is 14002's first, not numbered as the row the list stood on
 		}
 		finally
 		{

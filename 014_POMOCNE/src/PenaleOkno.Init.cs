@@ -252,7 +252,9 @@ public partial class PenaleOkno
 		bool lOk = XSharp.RT.Functions.IsNil(oStmt.Status);
 		oStmt.FreeStmt(1);
 		if (!lOk) return "";
-		oShellOkno.P_Zurnal(cTmst, CCODE, G_RODCIS, "N", x.Length > 1 && x[1].IsLogic && (bool)x[1] ? "H" : "M", "penale", 0);
+		bool lHromadne = x.Length > 1 && x[1].IsLogic && (bool)x[1];
+		oShellOkno.P_Zurnal(cTmst, CCODE, G_RODCIS, "N", lHromadne ? "H" : "M", "penale", 0);
+		if (lHromadne) oDCrodcis1.Value = (int)nRodcis1 + 1;	// the run writes the window's fields into the row (UpdateOkno), its number among them
 		P_InsertTimestamp = cTmst;
 		return cTmst;
 	}
