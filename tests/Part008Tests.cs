@@ -622,36 +622,18 @@ public class Part008Tests
 	}
 
 	/// <summary>The register in a window of its own: the payer clicked there is the current one, Poplatky > HROBY opens for him (before, for the
-	/// payer the closed register left).</summary>
+	/// payer the closed register left), and he stays current (the first window with a list box moved the grid to its first row).</summary>
 	[Fact]
 	public void EvidOknoBr_FromTheShell_ClickedPayerIsCurrent()
 	{
 		DvajaPlatci().EndWindow();
+		foreach (var c in User.Shell.__Form.Controls.Cast<System.Windows.Forms.Control>().Prepend(User.Shell.__Form)) c.BindingContext = null;	// as at a fresh start: the first window with a list box (the fee list) makes the shell's
 		var oGrid = ((DataBrowser)__Usual.ToObject(((DataWindow)User.Menu(User.Shell, "Evidencia", "EvidOknoBr")).Browser)).Grid;
 		try
 		{
 			oGrid.CurrentCell = oGrid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(r => ((string)r.Cells[0].Value).Trim() == "8011").Cells[1];
 			Assert.Equal(8011, (int)User.Shell.PoplatnikOkna(User.Menu(User.Shell, "Poplatky", "HROBY")));
-		}
-		finally
-		{
-			User.CloseWindows();
-			Zmaz();
-		}
-	}
-
-	[Fact]
-	public void EvidOknoBr_FromTheShell_FirstFeeList_KeepsTheClickedPayer()
-	{
-		Zmaz();
-		Sql("insert into evidpopl (rodcis, priezvisko, prav) values (8021, 'Lukac008', '.F.'), (8022, 'Omega008', '.F.'), (8023, 'Benkova008', '.F.')");
-		foreach (var c in User.Shell.__Form.Controls.Cast<System.Windows.Forms.Control>().Prepend(User.Shell.__Form)) c.BindingContext = null;	// as at a fresh start: the first window with a list box (the fee list) makes the shell's
-		var oGrid = ((DataBrowser)__Usual.ToObject(((DataWindow)User.Menu(User.Shell, "Evidencia", "EvidOknoBr")).Browser)).Grid;
-		try
-		{
-			oGrid.CurrentCell = oGrid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(r => ((string)r.Cells[0].Value).Trim() == "8022").Cells[1];
-			User.Menu(User.Shell, "Poplatky", "HROBY");
-			Assert.Equal(8022, (int)G.G_RODCIS);
+			Assert.Equal(8011, (int)G.G_RODCIS);
 		}
 		finally
 		{
