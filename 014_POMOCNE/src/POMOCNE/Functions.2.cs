@@ -441,9 +441,11 @@ try
                                                     {
                                                         if (cTyp == "[Úrok1]")
                                                         {
+                                                            // the penale1 list is an Úrok1 window too, opened for its table
+                                                            string cTabulka = (USUAL.ToObject(p_pointer) as Urok1Okno)?.P_UROK1_PENALE1 == "penale1" ? "penale1" : "urok1";
                                                             RT.__InternalSend( p_pointer, "EndWindow", true );
                                                             p_pointer = USUAL._NIL;
-                                                              OpenPomSQL(RODCIS,"urok1",true);
+                                                              OpenPomSQL(RODCIS,cTabulka,true);
                                                         };
                                                     };
                                                 };

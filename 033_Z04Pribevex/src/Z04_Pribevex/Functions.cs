@@ -104,9 +104,15 @@ namespace Z04_Pribevex
 		}
 
 		/// <summary>Hľadanie > Index and Filter of a fee list (or of its edit form), oZoznam the list: fOtvor (F_OpenPoplatokOkno) opens it again over the
-		/// rows of the payer it was opened for, whom the register may have left since; the register's payer the current one again after.</summary>
-		public static __Usual OtvorZnovu(object oZoznam, __Usual lBrowse, Func<__Usual[], __Usual> fOtvor) =>
-			G.oShellOkno.ZaPoplatnikaOkna((Window)oZoznam, () => fOtvor(new __Usual[] { __Usual._NIL, __Usual._NIL, true, __Usual._NIL, lBrowse }));
+		/// rows of the payer it was opened for, whom the register may have left since; the register's payer the current one again after. When the new
+		/// list closes (Návrat, Opustiť), oZoznam, still open under it, reads its rows again: it shows them as stored, and its forms edit them.</summary>
+		public static __Usual OtvorZnovu(object oZoznam, __Usual lBrowse, Func<__Usual[], __Usual> fOtvor)
+		{
+			__Usual oOkno = G.oShellOkno.ZaPoplatnikaOkna((Window)oZoznam, () => fOtvor(new __Usual[] { __Usual._NIL, __Usual._NIL, true, __Usual._NIL, lBrowse }));
+			if (__Usual.ToObject(oOkno) is Window oNove && oNove != oZoznam)
+				oNove.__Form.Disposed += (s, e) => { if (!((Window)oZoznam).__Form.IsDisposed) UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, oZoznam); };
+			return oOkno;
+		}
 
 		public static __Usual JPD24() => OtvorFormat("JPD24", F_OpenPoplatokOkno);
 		public static __Usual JPD27() => OtvorFormat("JPD27", F_OpenPoplatokOkno);
