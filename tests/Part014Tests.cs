@@ -264,6 +264,25 @@ public class Part014Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
+	/// <summary>Pom penale1 (two payers' rows, 25 and 10 each), the list's SUMAPEN clicked on the row of 25, Hľadanie > Filter: the list opened
+	/// in its place is penale1's, with the payer's row of 25 only (issue 71 item 2: it read urok1, "urok1 : ...", and no list remained).</summary>
+	[Fact]
+	public void Penale1_HladanieFilter_ReopensThePenale1List()
+	{
+		DvePenale("penale1");
+		User.Sql("update penale1 set rodcis=14002, tmst=replace(tmst, '.014', '.015') where rodcis=14001");	// the other payer's rows
+		DvePenale("penale1");
+		var oZoznam = Otvor<Urok1Okno>("Pom penale1");
+		var oGrid = ((VO.DataBrowser)oZoznam.Browser).Grid;
+		oGrid.CurrentCell = oGrid.Rows[0].Cells[oGrid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().First(c => c.HeaderText == "SUMAPEN").Index];
+		User.Menu(oZoznam, "Hľadanie", "Filter");
+		var oServer = (SQLSelect)Okno<Urok1Okno>().Server;
+		Assert.Contains("from penale1", oServer.SQLString);
+		oServer.GoTop();
+		Assert.Equal("1 14001 25", oServer.RecCount + " " + (int)Pole(oServer, "RODCIS") + " " + (int)Pole(oServer, "SUMAPEN"));
+		Okno<Urok1Okno>().EndWindow();
+	}
+
 	/// <summary>Rôzne > Oprava on the second of two payments (25 and 10), Rôzne > Nová veta in that form, 7 typed and OK in the second form, then
 	/// Užívateľ 2 (the instalment), 4 (the fine), 5 (the penalty) or 7 (the interest) in the first form, the amount offered taken: the payment the
 	/// form shows (10) is paired (its kind, or 5 split off it with it as the source), the new payment of 7 stays as saved (before, it was paired).
