@@ -290,6 +290,31 @@ public class Part015Tests : IDisposable
 		finally { G.UnicavoFilter = ""; G.G_RODCIS = RODCIS; }
 	}
 
+	/// <summary>Hľadanie > Filter on the payer's grave 2 (column RODCIS1), its Oprava saves c_hrobu 22, the filtered list left by Návrat or
+	/// Okno > Opustiť (issue 71 item 1): the list under it shows row 2 as stored in its Oprava form, whose OK keeps 22.</summary>
+	[Theory]
+	[InlineData("Hľadanie", "Návrat")]
+	[InlineData("Okno", "Opustiť")]
+	public void Filter_RowSavedThenLeft_TheListUnderItEditsTheStoredRow(string cPonuka, string cPrikaz)
+	{
+		User.Sql("insert into hroby" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, c_hrobu) values ('T015G', " + RODCIS + ", 1, 'Hrobár', '99', '.F.', 11), ('T015H', " + RODCIS + ", 2, 'Hrobár', '99', '.F.', 12)");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "HROBY");
+		Klikni(oZoznam, 1, "RODCIS1");
+		try
+		{
+			var oFilter = User.Menu(oZoznam, "Hľadanie", "Filter");
+			var oOprava = User.Menu(oFilter, "Rôzne", "Oprava");
+			User.Type(oOprava, "c_hrobu", "22");
+			User.Menu(oOprava, "Okno", "OK");
+			User.Menu(oFilter, cPonuka, cPrikaz);
+		}
+		finally { G.UnicavoFilter = ""; }
+		var oStary = User.Menu(oZoznam, "Rôzne", "Oprava");
+		Assert.Equal(22, (int)Val(AsString(User.Control(oStary, "c_hrobu").Value)));
+		User.Menu(oStary, "Okno", "OK");
+		Assert.Equal("1:11:|2:22:", Hroby());
+	}
+
 	/// <summary>Rôzne > Dopredu and Späť in the list's form view (Rôzne > Obraz): the fields show the row moved to.</summary>
 	[Fact]
 	public void Obraz_DopreduSpat_TheFieldsShowTheRowMovedTo()
