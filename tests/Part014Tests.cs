@@ -273,8 +273,7 @@ public class Part014Tests : IDisposable
 		User.Sql("update penale1 set rodcis=14002, tmst=replace(tmst, '.014', '.015') where rodcis=14001");	// the other payer's rows
 		DvePenale("penale1");
 		var oZoznam = Otvor<Urok1Okno>("Pom penale1");
-		var oGrid = ((VO.DataBrowser)oZoznam.Browser).Grid;
-		oGrid.CurrentCell = oGrid.Rows[0].Cells[oGrid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().First(c => c.HeaderText == "SUMAPEN").Index];
+		Part015Tests.Klikni(oZoznam, 0, "SUMAPEN");
 		User.Menu(oZoznam, "Hľadanie", "Filter");
 		var oServer = (SQLSelect)Okno<Urok1Okno>().Server;
 		Assert.Contains("from penale1", oServer.SQLString);
