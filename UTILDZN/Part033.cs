@@ -103,12 +103,12 @@ namespace UTILDZN
 		/// <summary>The Filter (UnicavoFilter) of each list's select that was read under one.</summary>
 		private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<object, string> aFiltre = new System.Runtime.CompilerServices.ConditionalWeakTable<object, string>();
 
-		/// <summary>The Filter of oWin's list (none when it was read without one), not one set in another list: its reopen (Index, Filter again)
-		/// reads its own rows.</summary>
-		private static void FilterZoznamu(__Usual oWin) =>
+		/// <summary>The Filter of oWin's list (none when it was read without one), not one set in another list: its reopen (Index, Filter again,
+		/// Vyplň) reads its own rows.</summary>
+		public static void FilterZoznamu(__Usual oWin) =>
 			G.UnicavoFilter = __Usual.ToObject(IVarGet(ZoznamOkna(__Usual.ToObject(oWin)), "Server")) is object oSel && aFiltre.TryGetValue(oSel, out string cFilter) ? cFilter : "";
 
-		/// <summary>_Filter(cCaption, NIL, lSkip, oWin): rows with the current column's value (again: all rows); true when the window must reopen.</summary>
+		/// <summary>_Filter(cCaption, NIL, lSkip, oWin): rows with the current column's value (an empty one: rows where it is empty; again: all rows); true when the window must reopen.</summary>
 		public static __Usual _Filter(params __Usual[] x)
 		{
 			if (Arg(x, 2).IsLogic && (bool)Arg(x, 2)) return false;
@@ -122,7 +122,7 @@ namespace UTILDZN
 			object oServer = __Usual.ToObject(IVarGet(Arg(x, 3), "Server"));
 			if (cPole.Length == 0 || oServer == null) return false;
 			__Usual u = Send(oServer, "FIELDGET", new __Symbol(cPole));
-			G.UnicavoFilter = cPole + (u.IsNumeric ? "=" + AllTrim(Str(u)) : "='" + AllTrim(AsString(u)).Replace("'", "''") + "'");
+			G.UnicavoFilter = cPole + (IsNil(u) ? " is null" : u.IsNumeric ? "=" + AllTrim(Str(u)) : "='" + AllTrim(AsString(u)).Replace("'", "''") + "'");
 			return true;
 		}
 

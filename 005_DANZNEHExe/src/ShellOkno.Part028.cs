@@ -12,6 +12,7 @@ public partial class ShellOkno
 		G_FORMAT_BEZ_ROK = new[] { "ROZVOJ" };
 		G_FORMAT = new[] { "ROZVOJ" + G_ROK };
 		FORMATNAME = G_FORMAT[0];
+		UnicavoFilter = "";	// a list's Filter is that list's, as the shell's other fee openings clear it
 		NastavKS("29");	// the fee shown: its code in the queries (InfoDoklady lists its documents)
 		ZistiIdentUdaje("29");	// the levy's KS (025's transfer takes ks 29 under ROZVOJ) for a new row when the list is empty
 		return X3_Rozvoj.Functions.F1_OpenPoplatokOkno_rozvoj(false, G_FORMAT[0], true, __Usual._NIL, true);

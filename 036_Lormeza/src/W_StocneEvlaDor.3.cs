@@ -181,7 +181,7 @@ public partial class W_StocneEvlaDor : VO.DataWindow
 
 		lBrowse = ((__Symbol)CurrentView == FieldSymbols._browseview);
 
-		if (!lBrowse && (XSharp.RT.Functions.AScanExact(new __Array(new __Usual[] { "RODCISHLADAJ", "PRIEZVHLADAJ", "RCHLADAJ", "ZOZNAM" }), XSharp.Core.Functions.Upper(Global.Functions.pFokusMenoDBFPrem)) <= 0u ||
+		if (!lBrowse && (XSharp.RT.Functions.AScanExact(new __Array(new __Usual[] { "RODCISHLADAJ", "PRIEZVHLADAJ", "RCHLADAJ", "ZOZNAM" }), XSharp.Core.Functions.Upper(Global.Functions.pFokusMenoDBFPrem)) > 0u ||
 			XSharp.RT.Functions.__StringEquals(XSharp.Core.Functions.Upper((string)XSharp.RT.Functions.SubStr(Global.Functions.pFokusMenoDBFPrem, 1, 7)), "SINGLE_")))
 		{
 			Utilities.Functions.OZT("Nenastavená vyhľadávacia položka",
@@ -205,7 +205,7 @@ public partial class W_StocneEvlaDor : VO.DataWindow
 		lBrowse = ((__Symbol)CurrentView == FieldSymbols._browseview);
 
 		lError = false;
-		if (!lBrowse && (XSharp.RT.Functions.AScanExact(new __Array(new __Usual[] { "RODCISHLADAJ", "PRIEZVHLADAJ", "RCHLADAJ", "ZOZNAM" }), XSharp.Core.Functions.Upper(Global.Functions.pFokusMenoDBFPrem)) <= 0u ||
+		if (!lBrowse && (XSharp.RT.Functions.AScanExact(new __Array(new __Usual[] { "RODCISHLADAJ", "PRIEZVHLADAJ", "RCHLADAJ", "ZOZNAM" }), XSharp.Core.Functions.Upper(Global.Functions.pFokusMenoDBFPrem)) > 0u ||
 			XSharp.RT.Functions.__StringEquals(XSharp.Core.Functions.Upper((string)XSharp.RT.Functions.SubStr(Global.Functions.pFokusMenoDBFPrem, 1, 7)), "SINGLE_")))
 		{
 			Utilities.Functions.OZT("Nenastavená filtrovacia položka",

@@ -111,6 +111,7 @@ public partial class W_OdpadyWeldator : VO.DataWindow
     [XSharp.Internal.ClipperCallingConvention(new string[] { })]
     public virtual XSharp.__Usual Opustiť(params XSharp.__Usual[] x)
     {
+        if (this.oAktBrowser == null) return this.EndWindow();   // the list itself (no list behind it) closes, as the other lists' Opustiť
         var ind = XSharp.RT.Functions.IVarGet(XSharp.__Usual.ToObject(XSharp.RT.Functions.IVarGet(this.oAktBrowser, "server")), "RECNO");
 
         // With unsaved changes the user must confirm. Yes rolls back through the owner and closes.

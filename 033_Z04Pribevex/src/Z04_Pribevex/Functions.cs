@@ -108,6 +108,7 @@ namespace Z04_Pribevex
 		/// list closes (Návrat, Opustiť), oZoznam, still open under it, reads its rows again: it shows them as stored, and its forms edit them.</summary>
 		public static __Usual OtvorZnovu(object oZoznam, __Usual lBrowse, Func<__Usual[], __Usual> fOtvor)
 		{
+			if (((Window)oZoznam).__Form.IsDisposed) UTILDZN.Functions.FilterZoznamu(new __Usual(oZoznam));	// a list its own command closed (Vyplň) is read again under its own Filter, not one a list closed since left
 			__Usual oOkno = G.oShellOkno.ZaPoplatnikaOkna((Window)oZoznam, () => fOtvor(new __Usual[] { __Usual._NIL, __Usual._NIL, true, __Usual._NIL, lBrowse }));
 			if (__Usual.ToObject(oOkno) is Window oNove && oNove != oZoznam)
 				oNove.__Form.Disposed += (s, e) => { if (!((Window)oZoznam).__Form.IsDisposed) UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, oZoznam); };
