@@ -140,6 +140,18 @@ public class Part038Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
+	/// <summary>Okno > Opustiť on the Weldator list (no list behind it) closes the list with no error (issue 74 item 4).</summary>
+	[Fact]
+	public void WeldatorList_Opustit_ClosesTheList()
+	{
+		G.G_VERSION = "Pelnevel";
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "W OdpadyWeldator");
+		User.Menu(oZoznam, "Okno", "Opustiť");
+		Assert.True(oZoznam.__Form.IsDisposed);
+		Assert.DoesNotContain(User.Shell.GetAllChildren(), u => __Usual.ToObject(u) == oZoznam);
+		Assert.Equal("", cSprava);
+	}
+
 	/// <summary>The Prinomex form's buttons: Aktualizuj puts in the household the residents of the row's street from the population register,
 	/// Nuluj clears the member fields.</summary>
 	[Fact]
