@@ -425,6 +425,32 @@ public class Part033MenuTests : IDisposable
 		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet(cMenu + G.G_ROK, "rodcis=" + RODCIS + " and p_dan=" + nPDan + " and spolu=" + (nPDan - 30)));
 	}
 
+	/// <summary>Hľadanie > Filter on the empty DAT_JPD of a row Nová veta made (issue 74 item 2): the list shows the rows without the date,
+	/// not the dated one, and no error box.</summary>
+	[Fact]
+	public void JPD24_FilterOnAnEmptyDate_ListsTheRowsWithoutIt()
+	{
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "JPD24");
+		foreach (string cDatum in new[] { "15.01." + G.G_ROK, "" })
+		{
+			User.Menu(oZoznam, "Rôzne", "Nová veta");
+			var oOprava = (VO.Window)System.Linq.Enumerable.Single(System.Linq.Enumerable.Select(User.Shell.GetAllChildren(), u => __Usual.ToObject(u)), w => ((VO.Window)w).Caption.StartsWith("[Soc.dávky-oprava]"));
+			User.Type(oOprava, "pravoplatnost", "01." + G.G_ROK.Substring(2));
+			if (cDatum != "") User.Type(oOprava, "dat_jpd", cDatum);
+			User.Menu(oOprava, "Okno", "OK");
+		}
+		Assert.Equal("1:" + G.G_ROK + "-01-15|2:", UTILDZN.Functions.SelectValueString("jpd24" + G.G_ROK, "string_agg(rodcis1 || ':' || coalesce(dat_jpd::text, ''), '|' order by rodcis1)", "rodcis=" + RODCIS));
+		string cSpravy = "";
+		VO.TextBox.Answer = t => { cSpravy += t.Caption + ": " + t.Message; return 1; };
+		Part015Tests.Klikni(oZoznam, 1, "DAT_JPD");
+		try
+		{
+			var oFilter = User.Menu(oZoznam, "Hľadanie", "Filter");
+			Assert.Equal((1, 2), ((int)IVarGet(IVarGet(oFilter, "Server"), "RecCount"), (int)Send(IVarGet(oFilter, "Server"), "FIELDGET", new __Symbol("RODCIS1"))));
+		}
+		finally { G.UnicavoFilter = ""; }
+		Assert.Equal("", cSpravy);
+	}
 
 	/// <summary>The list cMenu of two rows and the edit form of row 1, after Rôzne > Nová veta chosen in it: the second form, on the new row 3, saved ("Nový").</summary>
 	private static VO.Window NovaVetaZFormulara(string cMenu, out VO.Window oZoznam)
