@@ -1077,6 +1077,36 @@ public class Part036Tests : IDisposable
 		oRegister.EndWindow();
 	}
 
+	/// <summary>Hľadanie > Filter of the EvlaDor sewage form of row 1 of payer 36001's two rows made by Nová veta (issue 74 item 3), the cursor in VYRCISLO:
+	/// no refusal, the list it opens shows the row of that meter number only.</summary>
+	[Fact]
+	public void EvlaDorSewageForm_FilterOnVyrCislo_ListsTheRowOfThatMeter()
+	{
+		G.G_VERSION = "EvlaDor";
+		User.Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Pásmo 4', 0, 0, 0, 2, 1), ('2026', 'SME', '036b', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036c', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036d', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036e', 'Paušál', 0, 0, 0, 1.5, 10), ('2026', 'SME', '036f', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036g', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036h', '', 0, 0, 0, 0, 0)");
+		User.Shell.NaplnKoef("SME", __Usual._NIL, true);
+		var oZoznam = (DataWindow)Zoznam("W StocneEvlaDor");
+		foreach (string c in new[] { "V036-1", "V036-2" })
+		{
+			User.Menu(oZoznam, "Rôzne", "Nová veta");
+			var oNova = User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_StocneEvlaDor>().Last();
+			User.Type(oNova, "VYRCISLO", c);
+			User.Menu(oNova, "Okno", "OK");
+		}
+		Assert.Equal(2, (int)U.SelectPocet("stocne2026", "rodcis=36001 and vyrcislo like 'V036-_'"));
+		var oGrid = ((VO.DataBrowser)__Usual.ToObject(oZoznam.Browser)).Grid;
+		oGrid.CurrentCell = oGrid.Rows[0].Cells[0];	// row 1 clicked
+		var oOprava = (DataWindow)User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Type(oOprava, "VYRCISLO", "V036-1");	// the cursor put into the field it shows, and taken out
+		var oFilter = (DataWindow)User.Menu(oOprava, "Hľadanie", "Filter");
+		Assert.DoesNotContain("Nenastavená", cSprava);
+		Assert.Equal(1, ((SQLSelect)oFilter.Server).RecCount);
+		Assert.Equal("V036-1", ((string)oFilter.FIELDGET(new __Symbol("vyrcislo"))).Trim());
+		oFilter.EndWindow();
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+	}
+
 	/// <summary>ContractWindow's Užívateľ 7 (issue 50 item 10): the contract moved to payer 36003 as his row 0 takes the VS of the rule
 	/// (6 + KS + rodcis1 + rodcis), no longer the old payer's.</summary>
 	[Fact]
