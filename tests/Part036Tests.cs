@@ -313,8 +313,7 @@ public class Part036Tests : IDisposable
 	public void EvlaDorSewageMenu_FlatChargeOfPersonsAndMeteredWaterAndSewage()
 	{
 		G.G_VERSION = "EvlaDor";
-		User.Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Pásmo 4', 0, 0, 0, 2, 1), ('2026', 'SME', '036b', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036c', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036d', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036e', 'Paušál', 0, 0, 0, 1.5, 10), ('2026', 'SME', '036f', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036g', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036h', '', 0, 0, 0, 0, 0)");
-		User.Shell.NaplnKoef("SME", __Usual._NIL, true);
+		SadzbyEvlaDor();
 		User.Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, pod, pdo, pocstav, konstav3, chkvodne3, chkstocne3, ks) values ('T036-S4', 36001, 1, 'Test036', '01.01.2026', '31.12.2026', 100, 130, '.T.', '.T.', '38')");
 		var oOprava = Oprava("W StocneEvlaDor", out Window oZoznam, "OSOB", "2");
 		// 2 persons x 10 m3 x 1.50 for the whole year, 30 m3 metered: water 2.00, sewage 1.00
@@ -327,6 +326,13 @@ public class Part036Tests : IDisposable
 	}
 	// Issue 15: the jobs of the waste, sewage and contract windows as the menu reaches them.
 	private static Window Zoznam(string cPolozka) => User.Menu(User.Shell, "Poplatky", cPolozka);
+
+	/// <summary>The EvlaDor sewage rates (SME 036a-036h: zone 4 and the flat charge) the EvlaDor sewage tests share, loaded as the program loads them.</summary>
+	private static void SadzbyEvlaDor()
+	{
+		User.Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Pásmo 4', 0, 0, 0, 2, 1), ('2026', 'SME', '036b', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036c', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036d', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036e', 'Paušál', 0, 0, 0, 1.5, 10), ('2026', 'SME', '036f', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036g', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036h', '', 0, 0, 0, 0, 0)");
+		User.Shell.NaplnKoef("SME", __Usual._NIL, true);	// the rates just typed, not those an earlier test left loaded
+	}
 
 	[Fact]
 	public void NewRow_FromTheListMenu_InsertsThePayersNextRowWithTheFeesKs_OpensItsEditForm()
@@ -430,8 +436,7 @@ public class Part036Tests : IDisposable
 	[Fact]
 	public void EvlaDorSewageBulkRecalculation_FromTheMenu_SavesTheFee()
 	{
-		User.Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Pásmo 4', 0, 0, 0, 2, 1), ('2026', 'SME', '036b', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036c', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036d', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036e', 'Paušál', 0, 0, 0, 1.5, 10), ('2026', 'SME', '036f', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036g', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036h', '', 0, 0, 0, 0, 0)");
-		User.Shell.NaplnKoef("SME", __Usual._NIL, true);	// the rates just typed, not those an earlier test left loaded
+		SadzbyEvlaDor();
 		User.Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, osob, pod, pdo, pocstav, konstav3, chkvodne3, chkstocne3, ks) values ('T036-S4', 36001, 1, 'Test036', 2, '01.01.2026', '31.12.2026', 100, 130, '.T.', '.T.', '38')");
 		var oZoznam = Zoznam("W StocneEvlaDor");
 		User.Menu(oZoznam, "Užívateľ", "1");
@@ -1060,8 +1065,7 @@ public class Part036Tests : IDisposable
 	[Fact]
 	public void EvlaDorSewageNewRow_UnderAFilter_IsThePayersNextRow_ShownAndWrittenByTheForm()
 	{
-		User.Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Pásmo 4', 0, 0, 0, 2, 1), ('2026', 'SME', '036b', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036c', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036d', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036e', 'Paušál', 0, 0, 0, 1.5, 10), ('2026', 'SME', '036f', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036g', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036h', '', 0, 0, 0, 0, 0)");
-		User.Shell.NaplnKoef("SME", __Usual._NIL, true);
+		SadzbyEvlaDor();
 		var oFilter = FilterStocneho("konstav", out Window oRegister);
 		User.Menu(oFilter, "Rôzne", "Nová veta");
 		var oOprava = User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_StocneEvlaDor>().Last();
@@ -1083,8 +1087,7 @@ public class Part036Tests : IDisposable
 	public void EvlaDorSewageForm_FilterOnVyrCislo_ListsTheRowOfThatMeter()
 	{
 		G.G_VERSION = "EvlaDor";
-		User.Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Pásmo 4', 0, 0, 0, 2, 1), ('2026', 'SME', '036b', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036c', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036d', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036e', 'Paušál', 0, 0, 0, 1.5, 10), ('2026', 'SME', '036f', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036g', '', 0, 0, 0, 0, 0), ('2026', 'SME', '036h', '', 0, 0, 0, 0, 0)");
-		User.Shell.NaplnKoef("SME", __Usual._NIL, true);
+		SadzbyEvlaDor();
 		var oZoznam = (DataWindow)Zoznam("W StocneEvlaDor");
 		foreach (string c in new[] { "V036-1", "V036-2" })
 		{
