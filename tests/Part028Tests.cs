@@ -277,6 +277,23 @@ public class Part028Tests : IDisposable
 		}
 	}
 
+	/// <summary>Hľadanie > Filter on row 3's RODCIS1, Návrat and the list left (Okno > Opustiť): the menu item opens the list again over the payer's
+	/// 3 rows (issue 74 item 1: before, over the closed list's Filter's 1 row).</summary>
+	[Fact]
+	public void FilterNavratOpustit_TheMenuItemListsAllThePayersRowsAgain()
+	{
+		User.Sql("insert into rozvoj2026 (tmst, rodcis, rodcis1, priezvisko, ks, prav, a_ins) values ('T028-2', 28001, 1, 'Test028', '44', '.F.', '2026'), ('T028-3', 28001, 2, 'Test028', '44', '.F.', '2026')");
+		try
+		{
+			var oZoznam = Otvor();
+			Part015Tests.Klikni(oZoznam, 2, "RODCIS1");
+			User.Menu(User.Menu(oZoznam, "Hľadanie", "Filter"), "Hľadanie", "Návrat");
+			User.Menu(oZoznam, "Okno", "Opustiť");
+			Assert.Equal(3, ((SQLSelect)Otvor().Server).RecCount);
+		}
+		finally { User.CloseWindows(); }
+	}
+
 	/// <summary>Rôzne > Nová veta in the list under a Filter that shows payer 28001's row 0 of two (issue 50 item 3): the new row is his row 2, the list
 	/// (its Filter dropped) shows it, the form opens on it and its OK writes into it; row 0 keeps its values.</summary>
 	[Fact]

@@ -57,4 +57,23 @@ public class Part033FilterTests : IDisposable
 		var oBezFiltra = (DataWindow)User.Menu(oFilter, "Hľadanie", "Filter");
 		Assert.Equal(2, ((SQLSelect)oBezFiltra.Server).RecCount);
 	}
+
+	/// <summary>Issue 74 item 1: Hľadanie > Filter (RODCIS1 = 2) in the sewage list, Návrat, then Rôzne > Vyplň of the street in the list under it:
+	/// the list read again shows both its rows, not the closed Filter list's one.</summary>
+	[Fact]
+	public void FilterThenNavrat_VyplnInTheListUnder_ReadsItAgainWithoutThatFilter()
+	{
+		G.G_VERSION = "EvlaDor";
+		var oStocne = User.Menu(User.Shell, "Poplatky", "W StocneEvlaDor");
+		User.Menu(User.Menu(NaStlpci(oStocne, "RODCIS1", 1), "Hľadanie", "Filter"), "Hľadanie", "Návrat");
+		DialogWindow.ShowHook = d => { XSharp.RT.Functions.IVarPut(d, "Vyraz", "Lipova 5"); XSharp.RT.Functions.Send(d, "OK"); };
+		TextBox.Answer = t => 6;
+		try
+		{
+			User.Menu(NaStlpci(oStocne, "ULICA", 0), "Rôzne", "Vyplň");
+			var oZnovu = User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<W_StocneEvlaDor>().Single();	// the list Vyplň closed, read again
+			Assert.Equal(2, ((SQLSelect)oZnovu.Server).RecCount);
+		}
+		finally { DialogWindow.ShowHook = null; TextBox.Answer = null; }
+	}
 }
