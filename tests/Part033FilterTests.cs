@@ -32,8 +32,7 @@ public class Part033FilterTests : IDisposable
 	/// <summary>The list's grid stands on the cell of the column cStlpec in row nRiadok (0: the first), where Hľadanie takes its column.</summary>
 	private static DataWindow NaStlpci(Window oZoznam, string cStlpec, int nRiadok)
 	{
-		var oGrid = ((DataBrowser)__Usual.ToObject(((DataWindow)oZoznam).Browser)).Grid;
-		oGrid.CurrentCell = oGrid.Rows[nRiadok].Cells[oGrid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().First(c => c.HeaderText == cStlpec).Index];
+		Part015Tests.Klikni(oZoznam, nRiadok, cStlpec);
 		return (DataWindow)oZoznam;
 	}
 

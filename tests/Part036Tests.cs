@@ -610,8 +610,7 @@ public class Part036Tests : IDisposable
 		oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");	// the Filter's list reads the register's switch of all payers
 		G.G_RODCIS = RODCIS;
 		var oZoznam = (DataWindow)Zoznam("W StocneEvlaDor");
-		var oGrid = ((VO.DataBrowser)__Usual.ToObject(oZoznam.Browser)).Grid;
-		oGrid.CurrentCell = oGrid.Rows[0].Cells[oGrid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().First(c => c.HeaderText == cStav.ToUpper()).Index];
+		Part015Tests.Klikni(oZoznam, 0, cStav.ToUpper());
 		return (DataWindow)User.Menu(oZoznam, "Hľadanie", "Filter");
 	}
 
@@ -957,8 +956,7 @@ public class Part036Tests : IDisposable
 			oRegister.__Form.Activate();
 			User.Type(oRegister, "PRIEZVHLADAJ", "Druhy036");
 			oZoznam.__Form.Activate();
-			var oGrid = ((VO.DataBrowser)__Usual.ToObject(oZoznam.Browser)).Grid;
-			oGrid.CurrentCell = oGrid.Rows[0].Cells[oGrid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().First(c => c.HeaderText == "RODCIS1").Index];
+			Part015Tests.Klikni(oZoznam, 0, "RODCIS1");
 			var oIndex = (DataWindow)User.Menu(oZoznam, "Hľadanie", "Index");
 			Assert.NotSame(oZoznam, oIndex);
 			Assert.Equal("T036-1", ((string)((SQLSelect)oIndex.Server).FIELDGET(new __Symbol("tmst"))).Trim());
@@ -1097,8 +1095,7 @@ public class Part036Tests : IDisposable
 			User.Menu(oNova, "Okno", "OK");
 		}
 		Assert.Equal(2, (int)U.SelectPocet("stocne2026", "rodcis=36001 and vyrcislo like 'V036-_'"));
-		var oGrid = ((VO.DataBrowser)__Usual.ToObject(oZoznam.Browser)).Grid;
-		oGrid.CurrentCell = oGrid.Rows[0].Cells[0];	// row 1 clicked
+		Part015Tests.Klikni(oZoznam, 0, "RODCIS1");	// row 1 clicked
 		var oOprava = (DataWindow)User.Menu(oZoznam, "Rôzne", "Oprava");
 		User.Type(oOprava, "VYRCISLO", "V036-1");	// the cursor put into the field it shows, and taken out
 		var oFilter = (DataWindow)User.Menu(oOprava, "Hľadanie", "Filter");
