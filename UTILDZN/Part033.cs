@@ -122,7 +122,10 @@ namespace UTILDZN
 			object oServer = __Usual.ToObject(IVarGet(Arg(x, 3), "Server"));
 			if (cPole.Length == 0 || oServer == null) return false;
 			__Usual u = Send(oServer, "FIELDGET", new __Symbol(cPole));
-			G.UnicavoFilter = cPole + (IsNil(u) ? " is null" : u.IsNumeric ? "=" + AllTrim(Str(u)) : "='" + AllTrim(AsString(u)).Replace("'", "''") + "'");
+			if (AsString(Send(oServer, "FIELDINFO", 2, new __Symbol(cPole))) == "C")	// text: blanks aside, an empty cell matches NULL, '' and blanks alike
+				G.UnicavoFilter = "isnull(ltrim(rtrim(" + cPole + ")),'')='" + (IsNil(u) ? "" : AllTrim(AsString(u)).Replace("'", "''")) + "'";
+			else
+				G.UnicavoFilter = cPole + (IsNil(u) ? " is null" : u.IsNumeric ? "=" + AllTrim(Str(u)) : "='" + AllTrim(AsString(u)).Replace("'", "''") + "'");
 			return true;
 		}
 

@@ -396,7 +396,7 @@ public class Part014Tests : IDisposable
 			var oZoznam = User.Menu(User.Shell, "Poplatky", "HROBY");
 			var oGrid = ((VO.DataBrowser)__Usual.ToObject(Pole(oZoznam, "Browser"))).Grid;
 			oGrid.CurrentCell = oGrid.Rows[0].Cells[oGrid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().Single(c => c.HeaderText == "PRIEZVISKO").Index];
-			Assert.Contains("PRIEZVISKO='Test014'", User.Menu(oZoznam, "Hľadanie", "Filter").Caption);
+			Assert.Contains("Filter:isnull(ltrim(rtrim(PRIEZVISKO)),'')='Test014'", User.Menu(oZoznam, "Hľadanie", "Filter").Caption);
 			User.Menu(User.Shell, "Pomocné", "Pom uhrady");
 			Assert.DoesNotContain("Nulový počet viet filtra", cSprava);
 			Assert.Equal(1, ((SQLSelect)User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<PaymentsWindow>().Last().Server).RecCount);

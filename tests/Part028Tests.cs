@@ -294,6 +294,29 @@ public class Part028Tests : IDisposable
 		finally { User.CloseWindows(); }
 	}
 
+	/// <summary>Hľadanie > Filter on a text cell (issue 77): SUPIS stored right-aligned matches row 0's "12", an empty DRUH2 the rows where it
+	/// is NULL, ' ' or ''.</summary>
+	[Fact]
+	public void Filter_OnATextCell_MatchesBlanksAside_AnEmptyOneNullBlanksAndEmpty()
+	{
+		User.Sql("insert into rozvoj2026 (tmst, rodcis, rodcis1, priezvisko, ks, prav, supis, druh2, a_ins) values ('T028-2', 28001, 1, 'Test028', '44', '.F.', '       12', ' ', '2026'), ('T028-3', 28001, 2, 'Test028', '44', '.F.', '', '', '2026')");
+		try
+		{
+			var oZoznam = Otvor();
+			Part015Tests.Klikni(oZoznam, 1, "SUPIS");
+			var oFilter = (DataWindow)User.Menu(oZoznam, "Hľadanie", "Filter");
+			Assert.Equal(2, ((SQLSelect)oFilter.Server).RecCount);
+			User.Menu(oFilter, "Hľadanie", "Návrat");
+			Part015Tests.Klikni(oZoznam, 2, "DRUH2");
+			Assert.Equal(3, ((SQLSelect)((DataWindow)User.Menu(oZoznam, "Hľadanie", "Filter")).Server).RecCount);
+		}
+		finally
+		{
+			G.UnicavoFilter = "";
+			User.CloseWindows();
+		}
+	}
+
 	/// <summary>Rôzne > Nová veta in the list under a Filter that shows payer 28001's row 0 of two (issue 50 item 3): the new row is his row 2, the list
 	/// (its Filter dropped) shows it, the form opens on it and its OK writes into it; row 0 keeps its values.</summary>
 	[Fact]
