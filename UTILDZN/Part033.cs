@@ -121,12 +121,18 @@ namespace UTILDZN
 			string cPole = AsString(ZistiMenoPola(Arg(x, 3)));
 			object oServer = __Usual.ToObject(IVarGet(Arg(x, 3), "Server"));
 			if (cPole.Length == 0 || oServer == null) return false;
-			__Usual u = Send(oServer, "FIELDGET", new __Symbol(cPole));
-			if (AsString(Send(oServer, "FIELDINFO", 2, new __Symbol(cPole))) == "C")	// text: blanks aside, an empty cell matches NULL, '' and blanks alike
-				G.UnicavoFilter = "isnull(ltrim(rtrim(" + cPole + ")),'')='" + (IsNil(u) ? "" : AllTrim(AsString(u)).Replace("'", "''")) + "'";
-			else
-				G.UnicavoFilter = cPole + (IsNil(u) ? " is null" : u.IsNumeric ? "=" + AllTrim(Str(u)) : "='" + AllTrim(AsString(u)).Replace("'", "''") + "'");
+			G.UnicavoFilter = FilterPodmienka(oServer, cPole);
 			return true;
+		}
+
+		/// <summary>The condition of a Filter on the column cPole of oServer's current row: a text (C) column blanks aside, an empty cell
+		/// matching NULL, '' and blanks alike; else "is null" for an empty cell, the number or the quoted value.</summary>
+		public static string FilterPodmienka(object oServer, string cPole)
+		{
+			__Usual u = Send(oServer, "FIELDGET", new __Symbol(cPole));
+			if (AsString(Send(oServer, "FIELDINFO", 2, new __Symbol(cPole))) == "C")
+				return "isnull(ltrim(rtrim(" + cPole + ")),'')='" + (IsNil(u) ? "" : AllTrim(AsString(u)).Replace("'", "''")) + "'";
+			return cPole + (IsNil(u) ? " is null" : u.IsNumeric ? "=" + AllTrim(Str(u)) : "='" + AllTrim(AsString(u)).Replace("'", "''") + "'");
 		}
 
 		/// <summary>F_Index(cCaption, oWin): the rows ordered by the column the user stands on; true when the window must reopen.</summary>

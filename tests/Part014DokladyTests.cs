@@ -245,7 +245,7 @@ public class Part014DokladyTests : IDisposable
 		User.Type(oZoznam, "CISDOKL", "E-414");
 		User.Menu(oZoznam, "Hľadanie", "Filter");
 		var oFilter = User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<DokladOkno>().Last();
-		Assert.Contains("Filter:CISDOKL='E-414'", oFilter.Caption);
+		Assert.Contains("Filter:isnull(ltrim(rtrim(CISDOKL)),'')='E-414'", oFilter.Caption);
 		Assert.Equal(1, (int)((SQLSelect)__Usual.ToObject(oFilter.Server)).RecCount);
 		G.UnicavoFilter = "";
 	}
@@ -307,7 +307,7 @@ public class Part014DokladyTests : IDisposable
 		oGrid.CurrentCell = oRiadok.Cells[oGrid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().First(c => c.HeaderText == "DATUM").Index];
 		User.Menu(oZoznam, "Hľadanie", "Filter");
 		var oFilter = User.Shell.GetAllChildren().Select(u => __Usual.ToObject(u)).OfType<DokladOkno>().Last();
-		Assert.Contains("Filter:DATUM='02.03.2026'", oFilter.Caption);
+		Assert.Contains("Filter:isnull(ltrim(rtrim(DATUM)),'')='02.03.2026'", oFilter.Caption);
 		Assert.Equal(1, (int)((SQLSelect)__Usual.ToObject(oFilter.Server)).RecCount);
 		Assert.Equal(2, (int)((SQLSelect)__Usual.ToObject(Zoznam().Server)).RecCount);
 	}

@@ -282,6 +282,31 @@ public class Part014Tests : IDisposable
 		Okno<Urok1Okno>().EndWindow();
 	}
 
+	/// <summary>Pom doklady, the row its "chceš nový?" made and two documents made by Nová veta (number and sum typed, OK), no dates typed:
+	/// Hľadanie > Filter on the empty DATPRAV cell (blanks, NULL in the first row) and on the NULL DATPOSTA cell lists the three rows (issue 80:
+	/// "DATPRAV=''" and "DATPOSTA='NIL'" listed none).</summary>
+	[Fact]
+	public void Doklady_HladanieFilter_OnAnEmptyOrNullCell_ListsTheRows()
+	{
+		var oZoznam = Otvor<DokladOkno>("Pom doklady");
+		foreach (string c in new[] { "014/A", "014/B" })
+		{
+			var oForm = (DokladOkno)User.Menu(oZoznam, "Rôzne", "Nová veta");
+			User.Type(oForm, "CISDOKL", c);
+			User.Type(oForm, "SUMADOKL", "40");
+			User.Menu(oForm, "Okno", "OK");
+		}
+		foreach (string cStlpec in new[] { "DATPRAV", "DATPOSTA" })
+		{
+			Part015Tests.Klikni(oZoznam, 0, cStlpec);
+			User.Menu(oZoznam, "Hľadanie", "Filter");
+			Assert.Equal(3, (int)((SQLSelect)Okno<DokladOkno>().Server).RecCount);
+			Okno<DokladOkno>().EndWindow();
+			oZoznam = Otvor<DokladOkno>("Pom doklady");
+		}
+		oZoznam.EndWindow();
+	}
+
 	/// <summary>Rôzne > Oprava on the second of two payments (25 and 10), Rôzne > Nová veta in that form, 7 typed and OK in the second form, then
 	/// Užívateľ 2 (the instalment), 4 (the fine), 5 (the penalty) or 7 (the interest) in the first form, the amount offered taken: the payment the
 	/// form shows (10) is paired (its kind, or 5 split off it with it as the source), the new payment of 7 stays as saved (before, it was paired).

@@ -114,8 +114,7 @@ namespace POMOCNE
 				if (!(x.Length > 2 && x[2].IsLogic && (bool)x[2])) UTILDZN.Functions.OZT("Filter", "Najprv sa postav na pole, podľa ktorého sa má filtrovať.");
 				return false;
 			}
-			__Usual uHodnota = Send(IVarGet(oOkno, "Server"), "FIELDGET", new __Symbol(cStlpec));
-			UnicavoFilter = cStlpec + "=" + (uHodnota.IsNumeric ? AllTrim(Str(uHodnota)) : "'" + AllTrim(AsString(uHodnota)).Replace("'", "''") + "'");
+			UnicavoFilter = UTILDZN.Functions.FilterPodmienka(__Usual.ToObject(IVarGet(oOkno, "Server")), cStlpec);
 			ReopenZoznam(oOkno);
 			UnicavoFilter = "";
 			return true;
