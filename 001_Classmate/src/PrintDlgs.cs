@@ -352,10 +352,12 @@ namespace Classmate
 			void* pIDL;
 			xIMalloc oMalloc;
 			IntPtr pfnDlgProc;
+			Delegate oDlgProc;
 
 			// The delegate object is only held by this local; the hook pointer is valid only while
 			// that delegate stays alive through SHBrowseForFolder.
-			pfnDlgProc = Marshal.GetFunctionPointerForDelegate((Delegate)new _CommonBrowseFolderDlgProcDelegate(GuiFunctions._CommonBrowseFolderDlgProc));
+			oDlgProc = new _CommonBrowseFolderDlgProcDelegate(GuiFunctions._CommonBrowseFolderDlgProc);
+			pfnDlgProc = Marshal.GetFunctionPointerForDelegate(oDlgProc);
 
 			sBI->lpfn = (void*)pfnDlgProc;
 			// The hook receives sSelf as its custom data and finds this object through the handle
@@ -384,6 +386,7 @@ namespace Classmate
 			}
 
 			gch.Free();
+			GC.KeepAlive(oDlgProc);
 			// Destroy frees sBI and sSelf, so this dialog object cannot be shown a second time.
 			this.Destroy();
 
