@@ -152,8 +152,10 @@ namespace Classmate
 #pragma warning restore 618
 			// EnumThreadWndProc is called for every top-level window of this thread before the
 			// quit message is posted.
-			pEnumFunc = Marshal.GetFunctionPointerForDelegate(new EnumThreadWndProcDelegate(Classmate_Gui.Functions.EnumThreadWndProc));
+			EnumThreadWndProcDelegate oEnumProc = new EnumThreadWndProcDelegate(Classmate_Gui.Functions.EnumThreadWndProc);
+			pEnumFunc = Marshal.GetFunctionPointerForDelegate(oEnumProc);
 			Win32.EnumThreadWindows((uint)nThreadID, (void*)pEnumFunc, 0);
+			GC.KeepAlive(oEnumProc);
 
 			Win32.PostQuitMessage(nResult);
 		}
