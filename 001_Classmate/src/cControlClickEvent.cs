@@ -98,6 +98,10 @@ namespace Classmate
                 // area.
                 var nX = LoWord(nPos);
                 var nY = HiWord(nPos);
+                if (hWnd == null)
+                {
+                    return null;
+                }
                 return hWnd.Screen2Client(new cPoint(nX, nY));
             }
         }
