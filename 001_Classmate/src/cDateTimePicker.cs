@@ -46,12 +46,11 @@ namespace Classmate
 				// date is replaced; if the control holds no value, nothing is set.
 				if (this.GetDateTime(&sTime))
 				{
-					// NullDate is sent as year, month and day zero rather than as GDT_NONE.
+					// NullDate is sent as GDT_NONE, which clears the control's value.
 					if (d == XSharp.__Date.NullDate())
 					{
-						sTime.wYear = (ushort)0;
-						sTime.wMonth = (ushort)0;
-						sTime.wDay = (ushort)0;
+						this.SetDateTime(null);
+						return;
 					}
 					else
 					{
