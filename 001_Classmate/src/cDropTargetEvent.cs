@@ -78,8 +78,8 @@ namespace Classmate
                 return false;
             }
             pObj = GlobalLock(oMedium.u.hGlobal);
-            // Exactly nSize bytes are copied, so pBuffer must hold at least nSize bytes.
-            MemCopy((IntPtr)pBuffer, (IntPtr)pObj, nSize);
+            // At most nSize bytes are copied, so pBuffer must hold at least nSize bytes.
+            MemCopy((IntPtr)pBuffer, (IntPtr)pObj, Math.Min(nSize, (uint)GlobalSize(oMedium.u.hGlobal)));
             GlobalUnlock(oMedium.u.hGlobal);
             // This frees the medium handed over by GetData, so only the copy in pBuffer survives.
             ReleaseStgMedium(&oMedium);

@@ -145,6 +145,7 @@ namespace VOWin32APILibrary
 		[DllImport(KERNEL)] public static extern void* GlobalFree(void* hMem);
 		[DllImport(KERNEL)] public static extern void* GlobalLock(void* hMem);
 		[DllImport(KERNEL)] public static extern bool GlobalUnlock(void* hMem);
+		[DllImport(KERNEL)] public static extern uint GlobalSize(void* hMem);
 
 		// ---- menus -------------------------------------------------------------------------------
 		[DllImport(USER)] public static extern bool SetMenu(void* hWnd, void* hMenu);
