@@ -487,7 +487,7 @@ namespace Classmate
 			if (aSelection.Selected > 0)
 			{
 				this.Copy();
-				if (!(_ScrollBuffer(aSelection.Start,-aSelection.Selected, ((IntPtr)0).ToPointer())))
+				if (!(_ScrollBuffer(aSelection.Start + aSelection.Selected,-aSelection.Selected, ((IntPtr)0).ToPointer())))
 				{
 					_Beep();
 				}
