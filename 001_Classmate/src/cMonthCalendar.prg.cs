@@ -117,10 +117,10 @@ namespace Classmate
 		return base.Destroy();
 	}
 	/// <summary>
-	/// 0x1007 and 0x1006 are MCM_GETCOLOR and MCM_SETCOLOR. SetColor returns the previous colour.
+	/// 0x100b and 0x100a are MCM_GETCOLOR and MCM_SETCOLOR. SetColor returns the previous colour.
 	/// </summary>
 	public virtual cColor GetColor(int nArea) {
-		var nColor = (uint)(this.SendMessage(0x1007,nArea,0));
+		var nColor = (uint)(this.SendMessage(0x100b,nArea,0));
 		return new cColor(nColor);
 	}
 	/// <summary>
@@ -139,7 +139,7 @@ namespace Classmate
 		}
 	}
 	public virtual cColor SetColor(int nArea,cColor oColor) {
-		return new cColor(SendMessage(0x1006,nArea,(int)oColor.ColorRef));
+		return new cColor(SendMessage(0x100a,nArea,(int)oColor.ColorRef));
 	}
 	}
 }
