@@ -11,7 +11,7 @@ namespace Classmate
         {
             get
             {
-                cPoint result = new cPoint((__Usual)(uint)XSharp.Core.Functions.LoWord((uint)lParam), (__Usual)(uint)XSharp.Core.Functions.HiWord((uint)lParam));
+                cPoint result = new cPoint((__Usual)(int)(short)XSharp.Core.Functions.LoWord((uint)lParam), (__Usual)(int)(short)XSharp.Core.Functions.HiWord((uint)lParam));
                 return result;
             }
         }
