@@ -35,8 +35,9 @@ namespace Classmate
 		{
 			VO._winPAINTSTRUCT pa;
 			BeginPaint((void*)hWnd, &pa);
-			// Draws inside a 2-pixel margin on every side of sRect; oImage must not be null here.
-			oImage.Draw(pa.hdc, 2, 2, sRect.right - 4, sRect.bottom - 4, 0, 0, Stretch, RetainAspect);
+			// Draws inside a 2-pixel margin on every side of sRect; nothing is drawn while oImage is null.
+			if (oImage != null)
+				oImage.Draw(pa.hdc, 2, 2, sRect.right - 4, sRect.bottom - 4, 0, 0, Stretch, RetainAspect);
 			EndPaint((void*)hWnd, &pa);
 			return 0;
 		}
