@@ -182,15 +182,21 @@ namespace Classmate
 			if (rentrant || this.oPrinter.Busy)
 			{
 				// Only the latest request is kept. It is run after the current fetch or on a later
-				// timer tick.
-				this.nPendingFetch = nStartAt;
+				// timer tick. A pending print end (-1) is kept in place.
+				if (this.nPendingFetch != -1)
+				{
+					this.nPendingFetch = nStartAt;
+				}
 			}
 			else
 			{
 				// Set before any window work, so that calls arriving during the fetch are deferred
 				// rather than nested.
 				rentrant           = true;
-				this.nPendingFetch = 0;
+				if (this.nPendingFetch != -1)
+				{
+					this.nPendingFetch = 0;
+				}
 
 				// disable pages while GDI is unavailable
 				for (i = 1; i <= ALen(this.aPages); i++)
