@@ -89,7 +89,7 @@ namespace Classmate {
                     nActive = (uint) this.SendMessage(BM_GETSTATE, 0, 0);
                     this.SendMessage(BM_SETSTATE, 0, 0);
                     this.MouseTrap = false;
-                    if (nActive > 0) {
+                    if ((nActive & 0x0004) != 0) {      // BST_PUSHED
                         uint nCommand = 0;
                         nCommand += (uint) this.nID;
                         this.oParent.SendMessage(WM_COMMAND, (int) nCommand, (int) this.hWnd);
