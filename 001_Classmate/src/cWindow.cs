@@ -541,9 +541,9 @@ namespace Classmate
 			}
 			else
 			{
-				// The status text arrives as a BSTR pointer; a null pointer is treated as an empty
-				// string.
-				cText = Marshal.PtrToStringBSTR((IntPtr)pszStatusText);
+				// The status text arrives as a null-terminated wide string pointer; a null pointer
+				// is treated as an empty string.
+				cText = Marshal.PtrToStringUni((IntPtr)pszStatusText);
 			}
 
 			oStatusBar.TemporaryText = cText;
