@@ -66,7 +66,10 @@ namespace Classmate
                 *t = pUnk;
                 t++;
                 i++;
-                s = (cmLinkedListItem*)Classmate_Ole.Functions.cmLLNextItem(sList);
+                if (i < nCount)
+                {
+                    s = (cmLinkedListItem*)Classmate_Ole.Functions.cmLLNextItem(sList);
+                }
             }
             if (pReturned != null)
             {
