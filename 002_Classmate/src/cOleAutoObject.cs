@@ -609,7 +609,7 @@ namespace Classmate
                 return;
             }
 
-            BindingFlags flags = BindingFlags.IgnoreCase | BindingFlags.FlattenHierarchy | BindingFlags.SetField | BindingFlags.SetProperty;
+            BindingFlags flags = BindingFlags.IgnoreCase | BindingFlags.Instance | BindingFlags.Public | BindingFlags.FlattenHierarchy | BindingFlags.SetField | BindingFlags.SetProperty;
             object[] args;
             if (lUseArray)
             {
