@@ -88,7 +88,7 @@ namespace Classmate
 
 			if (oControlEventDisp != null)
 			{
-				// Connecting the event sink overwrites nCookie, so only the last connection's
+				// Connecting the event sink keeps an existing nCookie, so the first connection's
 				// cookie is kept.
 				AddEventHandler(oControlEventDisp);
 			}
@@ -119,8 +119,10 @@ namespace Classmate
 
 			pControlEventDisp = (void*)Marshal.GetIUnknownForObject(oEvent);
 
-			Classmate_Ole.Functions.InterfaceConnect(pIOleObject, &cidEvent, pControlEventDisp, &nCookie);
-			oComObject.nCookie = nCookie;
+			if (Classmate_Ole.Functions.InterfaceConnect(pIOleObject, &cidEvent, pControlEventDisp, &nCookie) && oComObject.nCookie == 0u)
+			{
+				oComObject.nCookie = nCookie;
+			}
 		}
 	}
 }
