@@ -332,18 +332,19 @@ namespace Classmate
 			if (pIOleInPlaceObject != null)
 			{
 				Marshal.Release( (IntPtr) pIOleInPlaceObject);
+				pIOleInPlaceObject = null;
 			}
             return 0;
         }
 
         public virtual unsafe int OnIOleInPlaceSite_OnPosRectChange(_winRECT* sPosRect)
         {
-			// Only in-place active objects are given new rectangles; others keep their stored
-			// sRect.
+			// The stored sRect always takes the new rectangle; only in-place active objects are
+			// also given it through SetObjectRects.
+			VOWin32APILibrary.Functions.CopyRect( sRect, sPosRect);
 			if (pIOleInPlaceObject == null)
 				return 0;
 			
-			VOWin32APILibrary.Functions.CopyRect( sRect, sPosRect);
 			// The clip rectangle is built on heap memory that is freed as soon as SetObjectRects
 			// returns.
 			void* ptr = (void*) MemAlloc((uint) sizeof(_winRECT));
