@@ -608,10 +608,10 @@ namespace Classmate
             {
                 return E_NOTIMPL;
             }
-            // The IUnknown obtained here is released straight after the call and is not passed to
-            // Advise.
-            pIUnknown = Marshal.GetIUnknownForObject(this);
-            nRC = oIDataAdviseHolder.Advise(null, sFormatEtc, nFlags, oIAdvSink, pnConnection);
+            // The IDataObject pointer obtained here is passed to Advise and released straight
+            // after the call.
+            pIUnknown = Marshal.GetComInterfaceForObject(this, typeof(xIDataObject));
+            nRC = oIDataAdviseHolder.Advise((void*)pIUnknown, sFormatEtc, nFlags, oIAdvSink, pnConnection);
             Marshal.Release(pIUnknown);
         
             return nRC;
@@ -705,7 +705,6 @@ namespace Classmate
                         // one it received.
                         Marshal.AddRef((IntPtr)pSTGLL->u.pStm);
                     }
-                    Marshal.AddRef(Marshal.GetIUnknownForObject(this));
                     return S_OK;
                 }
             }
@@ -944,7 +943,7 @@ namespace Classmate
             set
             {
                 void* pIUnknown;
-                pIUnknown = (void*)Marshal.GetIUnknownForObject(value);
+                pIUnknown = (void*)Marshal.GetComInterfaceForObject(value, typeof(xIOleClientSite));
                 sIO->oIOleClientSite = pIUnknown;
             }
         }
@@ -953,7 +952,7 @@ namespace Classmate
             set
             {
                 void* pIUnknown;
-                pIUnknown = (void*)Marshal.GetIUnknownForObject(value);
+                pIUnknown = (void*)Marshal.GetComInterfaceForObject(value, typeof(xIStorage));
                 sIO->oIStorage = pIUnknown;
             }
         }
