@@ -300,6 +300,7 @@ namespace Classmate
             uint nTotalLen;
             uint nLen;
             void* pBuff;
+            short rc;
             // Bound columns were filled by the fetch itself.
             if (lBound) // data was read already
             {
@@ -308,7 +309,7 @@ namespace Classmate
             *(int*)pUsed = 0;
             // Each truncated call fills the whole nPrecision-byte buffer; the call that returns
             // any other code leaves the final piece's length in nLen.
-            while (SQLGetData(oStatement.HStatement, nPosition, SQL_C_BINARY, pValue, nPrecision, (int*)&nLen) == SQL_SUCCESS_WITH_INFO)
+            while ((rc = SQLGetData(oStatement.HStatement, nPosition, SQL_C_BINARY, pValue, nPrecision, (int*)&nLen)) == SQL_SUCCESS_WITH_INFO)
             {
                 if (hFile == null)
                 {
@@ -328,6 +329,15 @@ namespace Classmate
                     _DeleteFile(cFile);
                     ThrowError("SQL", 0, 0, 0, "Temp File", "Can't write to the temp file!");
                 }
+            }
+            if (!SQLSuccess(rc))
+            {
+                if (hFile != null)
+                {
+                    FClose((IntPtr)hFile);
+                    _DeleteFile(cFile);
+                }
+                return false;
             }
             // A temp file exists only if the value spanned more than one chunk; otherwise pValue
             // already holds the whole value and nLen is its length.
