@@ -335,6 +335,10 @@ namespace EmailDLL
                     if (!(bool)XRT.IVarGet(Global.Functions.oInfoPanel, "InfoPanel_OK"))
                     {
                         UTILDZN.Functions.OZT("Koniec", "Bez AktualizujRozhodnutia");
+                        if (XRT.Len(aRozhodnutie) > 100)
+                        {
+                            oProgressOkno.EndDialog();
+                        }
                         return true;
                     }
                 }
@@ -353,6 +357,10 @@ namespace EmailDLL
                     {
                         if (!UTILDZN.Functions.OznamOtazka("som na THINKPAD " + Global.Functions.SQL_DATABAZA + " pred AktualizujRozhodnutia", "Chceš pokračovať ?"))
                         {
+                            if (XRT.Len(aRozhodnutie) > 100)
+                            {
+                                oProgressOkno.EndDialog();
+                            }
                             return false;
                         }
                     }
@@ -413,7 +421,7 @@ namespace EmailDLL
                 }
             }
             // Closing here matches the guarded creation above; early returns close the window
-            // themselves where they do.
+            // themselves.
             if (XRT.Len(aRozhodnutie) > 100)
             {
                 oProgressOkno.EndDialog();

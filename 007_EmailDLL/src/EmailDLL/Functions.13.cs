@@ -279,6 +279,10 @@ namespace EmailDLL
                             if (!(bool)RT.IVarGet(Global.Functions.oInfoPanel, "InfoPanel_OK"))
                             {
                                 UTILDZN.Functions.OZT("Koniec", "Bez AktualizujNehnutelnosti");
+                                if (showProgress)
+                                {
+                                    progress.EndDialog();
+                                }
                                 return true;
                             }
                         }
@@ -289,6 +293,10 @@ namespace EmailDLL
                         {
                             if (!(bool)UTILDZN.Functions.OznamOtazka("som na THINKPAD " + Global.Functions.SQL_DATABAZA + " pred AktualizujSubjekty", "Chceš pokračovať ?"))
                             {
+                                if (showProgress)
+                                {
+                                    progress.EndDialog();
+                                }
                                 return false;
                             }
                         }
@@ -316,6 +324,7 @@ namespace EmailDLL
                             || Core.At("Chyba", (string)RT.IVarGet(result, "Result_string")) != 0)
                         {
                             UTILDZN.Functions.OZT("VS:" + Core.AllTrim(RT.Str(RT.IVarGet(subject, "idSubjektERP"))) + " POCC:" + Core.AllTrim(RT.Str(index)), RT.IVarGet(result, "Result_string"));
+                            RT.Send(subjectList, "clear");
                             continue;
                         }
 

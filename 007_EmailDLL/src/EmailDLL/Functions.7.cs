@@ -429,6 +429,10 @@ namespace EmailDLL
                         if ( !Funcs.IVarGet( Global.Functions.oInfoPanel, "InfoPanel_OK") )
                         {
                             UTILDZN.Functions.OZT( "Koniec", "Bez AktualizujOdpadoveNadoby" );
+                            if ( Funcs.Len( aNadoba ) > 100)
+                            {
+                                oInfoPanel.EndDialog();
+                            }
                             return true;
                         }
                     }
@@ -465,6 +469,10 @@ namespace EmailDLL
                             // their sent marks.
                             if ( !UTILDZN.Functions.OznamOtazka( "som na THINKPAD " + Global.Functions.SQL_DATABAZA + " pred AktualizujOdpadoveNadoby", "Chceš pokračovať ?" ) )
                              {
+                                if ( Funcs.Len( aNadoba ) > 100)
+                                {
+                                    oInfoPanel.EndDialog();
+                                }
                                 return false;
                             }
                         }
@@ -518,8 +526,8 @@ namespace EmailDLL
                         Telverel_Nadoby_MIM( new __Usual(oNadoba), new __Usual(oEoPovModel), pinit, aNadoba[nIndex - 1][0], cDruh_odpadov_Id, idOdpadovaNadoba, cNazovZaznamu, aNadoba, nIndex, Funcs.IVarGet( answerOdpNad, "ErrorCode"), aNehnutelnostKUID );
                     }
                 }
-                // Closes the panel only on normal completion. The early returns at the test-cancel
-                // and confirmation steps leave it open.
+                // Closes the panel on normal completion. The early returns at the test-cancel
+                // and confirmation steps close it themselves.
                 if ( Funcs.Len( aNadoba ) > 100)
                 {
                     oInfoPanel.EndDialog();

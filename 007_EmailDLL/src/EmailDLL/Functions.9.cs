@@ -336,7 +336,7 @@ namespace EmailDLL
                     }
                     XSharp.RT.Functions.__InternalSend(new XSharp.__Usual(oZoznamNehnutelnosti), "Add", new XSharp.__Usual(oSUBOR));
                     // Declining the review panel ends the whole run with true. Properties already
-                    // handled stay exported, and the progress dialog is not closed here.
+                    // handled stay exported, and the progress dialog is closed.
                     if ((bool)ptest)
                     {
                         Global.Functions.oInfoPanel = new InfoPanel(new XSharp.__Usual(Global.Functions.oShellOkno));
@@ -345,6 +345,10 @@ namespace EmailDLL
                         if (!(bool)XSharp.RT.Functions.IVarGet(Global.Functions.oInfoPanel, "InfoPanel_OK"))
                         {
                             UTILDZN.Functions.OZT("Koniec", "Bez AktualizujNehnutelnosti");
+                            if (XSharp.RT.Functions.Len(aidNehnutelnost) > 100)
+                            {
+                                oDlgSave.EndDialog();
+                            }
                             return true;
                         }
                     }
@@ -392,10 +396,14 @@ namespace EmailDLL
                         {
                             if (Global.Functions.G_ASUS)
                             {
-                                // Declining this prompt returns false immediately, leaving the
-                                // progress dialog open and any unsent properties unmarked.
+                                // Declining this prompt closes the progress dialog and returns
+                                // false, leaving any unsent properties unmarked.
                                 if (!(bool)UTILDZN.Functions.OznamOtazka("som na THINKPAD " + Global.Functions.SQL_DATABAZA + " pred AktualizujNehnutelnosti", "Chceš pokračovať ?"))
                                 {
+                                    if (XSharp.RT.Functions.Len(aidNehnutelnost) > 100)
+                                    {
+                                        oDlgSave.EndDialog();
+                                    }
                                     return false;
                                 }
                             }
