@@ -209,6 +209,7 @@ namespace EmailDLL
             __Array arrayStruct;
             OleAutoObject oOtl;
             __Usual oWorkbooks, oWorkbook;
+            bool lHlaseneTyp = false;
 
             oSpojenie1 = new SQLSelect(pselect, Global.Functions.oSpojenie1);
             oSpojenie1.Execute();
@@ -243,7 +244,7 @@ namespace EmailDLL
                 for (poc = 1; poc <= pocRec; poc++)
                 {
                     // Only the types C, N, D and L produce a value. Any other type shows a message
-                    // and writes nothing for that column.
+                    // once and writes an empty value for that column.
                     if (StructTyp[(int)poc - 1] == "C")
                     {
                         cText = cText + Core.AllTrim((string)oSpojenie1.FIELDGET(poc)) + ";";
@@ -264,7 +265,12 @@ namespace EmailDLL
                     }
                     else
                     {
-                        Util.OZT("Chyba", "Neznámy typ StructTyp[pocc]=" + StructTyp[(int)poc - 1]);
+                        if (!lHlaseneTyp)
+                        {
+                            Util.OZT("Chyba", "Neznámy typ StructTyp[pocc]=" + StructTyp[(int)poc - 1]);
+                            lHlaseneTyp = true;
+                        }
+                        cText = cText + ";";
                     }
                 }
                 cText = cText + "\r\n";
