@@ -266,7 +266,7 @@ namespace EmailDLL
 				login = "municipalityuser";
 				password = "<password>";
 			}
-			credentials = XSharp.__Usual.ToObject(XSharp.RT.Functions.__InternalSend(Global.Functions.GOLEAutoObjectFenrevia, "CreateObject", new XSharp.__Usual[]{"vs2012lib.vsclass"}));
+			credentials = XSharp.__Usual.ToObject(XSharp.RT.Functions.__InternalSend(Global.Functions.GOLEAutoObjectFenrevia, "CreateObject", new XSharp.__Usual[]{"vs2012lib.vsclass+Credentials"}));
 			XSharp.RT.Functions.IVarPut(credentials, "url", url);
 			XSharp.RT.Functions.IVarPut(credentials, "login", login);
 			XSharp.RT.Functions.IVarPut(credentials, "password", password);
@@ -297,11 +297,11 @@ namespace EmailDLL
 			XSharp.__Usual _ptelefon = (num >= 9) ? q[8] : XSharp.__Usual._NIL;
 			object dog;
 			string streetId = "";
-			string street = "";
+			string street = XSharp.RT.Functions.Empty(_padresa) ? "" : XSharp.RT.Functions.AsString(_padresa);
 			dog = XSharp.__Usual.ToObject(XSharp.RT.Functions.__InternalSend(Global.Functions.GOLEAutoObjectFenrevia, "CreateObject", new XSharp.__Usual[]{"vs2012lib.vsclass+Pes"}));
 			if (XSharp.RT.Functions.__StringEquals(Global.Functions.G_VERSION, "ElmeTia"))
 			{
-				streetId = (string)UTILDZN.Functions.SelectValueString(new XSharp.__Usual[]{"ulice_id", "id", "ulica='" + street + "'"});
+				streetId = (string)UTILDZN.Functions.SelectValueString(new XSharp.__Usual[]{"ulice_id", "id", "ulica='" + street.Replace("'", "''") + "'"});
 			}
 			else
 			{
