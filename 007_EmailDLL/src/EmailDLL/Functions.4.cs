@@ -162,8 +162,8 @@ namespace EmailDLL
             else
             {
                 UTILDZN.Functions.OZT("Chyba ", "Chyba IRSP:finit - oIRSP := OLEAutoObject{vs2012lib.Fenrevia.TUCS.TUCS");
-                // These checks make sure a NIL in column 1 is returned as "XXX", not as NIL.
-                if (__Usual.__InexactEquals(aURIpriezvisko[0, 1], __Usual._NIL))
+                // These checks make sure an empty or NIL URI is returned with the status "XXX".
+                if (XRT.Empty(aURIpriezvisko[0, 1]))
                 {
                     aURIpriezvisko[0, 1] = "";
                     aURIpriezvisko[1, 1] = "XXX";
@@ -241,7 +241,7 @@ namespace EmailDLL
                 else
                 {
                     if (Global.Functions.GDatumVS2012lib < XRT.CToD("14.09.2022"))
-                        oStav = __Usual.ToObject(XRT.__InternalSend(new __Usual(oIRSP), "VratZoznamEDesk", "FO", seDeskID, spersonalID, sgivenName, sfamilyName, scorporateBodyID, ssURI));
+                        oStav = __Usual.ToObject(XRT.__InternalSend(new __Usual(oIRSP), "VratZoznamEDesk", "FO", seDeskID, "", spersonalID, sgivenName, sfamilyName, scorporateBodyID, ssURI));
                     else
                         oStav = __Usual.ToObject(XRT.__InternalSend(new __Usual(oIRSP), "VratZoznamEDesk", "FO", seDeskID, "", spersonalID, "", sgivenName, sfamilyName, scorporateBodyID, ssURI));
                 }
@@ -298,7 +298,7 @@ namespace EmailDLL
             else
             {
                 UTILDZN.Functions.OZT("Chyba ", "Chyba IRSP:finit - oIRSP := OLEAutoObject{vs2012lib.Fenrevia.TUCS.TUCS");
-                if (__Usual.__InexactEquals(aURIpriezvisko[0, 1], __Usual._NIL))
+                if (XRT.Empty(aURIpriezvisko[0, 1]))
                 {
                     aURIpriezvisko[0, 1] = "";
                     aURIpriezvisko[1, 1] = "XXX";
