@@ -91,10 +91,10 @@ namespace EmailDLL
                 oNadoby = __Usual.ToObject(IVarGet(oNehn, "result"));
                 lPocetNadob = (int)Send(oNadoby, "count");
                 UTILDZN.Functions.debugwrite(__Usual._NIL, "PREVOD_ROKU", "oNadoba := oTELVEREL:DajOdpadoveNadoby(iduser,-1,0," + AllTrim(Str(pidSubjektERP)) + ")", "Počet oNadoba:count():" + AllTrim(Str(lPocetNadob)), "Všetky Odpadové nádoby pre " + AllTrim(Str(pidSubjektERP)));
-                // With no containers, one placeholder row of ten "(xxx)" cells is returned, with
-                // the taxpayer id in the sixth cell. This matches the ten-column layout of the
+                // In listing mode with no containers, one placeholder row of ten "(xxx)" cells is
+                // returned, with the taxpayer id in the sixth cell. This matches the ten-column layout of the
                 // listing branch, so a display still gets one row to show.
-                if (lPocetNadob == 0)
+                if (lPocetNadob == 0 && !(pDruh == "zrusenie" || pDruh == "nacitaj"))
                 {
                     AAdd(aNadoba, new __Array(new __Usual[] { "(xxx)", "(xxx)", "(xxx)", "(xxx)", "(xxx)", "(" + AllTrim(Str(pidSubjektERP)) + ")", "(xxx)", "(xxx)", "(xxx)", "(xxx)" }));
                     return aNadoba;
