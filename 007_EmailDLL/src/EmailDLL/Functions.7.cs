@@ -395,9 +395,11 @@ namespace EmailDLL
                             }
                             else if ( Funcs.__StringEquals( Global.Functions.G_ROK, Global.Functions.G_ROK_PREDCH ) )
                              {
-                                UTILDZN.Functions.OZT_INI( Global.Functions.G_ROK + "sa rovná G_ROK_PREDCH:" + Global.Functions.G_ROK_PREDCH + " IDnadoba:" + CoreFuncs.AllTrim( Funcs.Str( idOdpadovaNadoba ) ) + "  IdNehnutelnost:" + CoreFuncs.AllTrim( Funcs.Str( nIndexNehnutelnostiERP ) ), "  Číslo bytu:" + Funcs.IVarGet( oByt, "cisloBytu") + "\r\n" + "\r\n" + "Zmena 2023 na 2024 v TELVEREL");
-                                Funcs.IVarPut( oByt, "DatumZaciatkuPLatnosti", Funcs.StrTran( DatumZaciatkuPLatnosti[iv - 1], "2024", "2025" ) );
-                                Funcs.IVarPut( oByt, "DatumKoncaPlatnosti", Funcs.StrTran( DatumKoncaPLatnosti[iv - 1], "2024", "2025" ) );
+                                string cRokNovy = CoreFuncs.AllTrim( Global.Functions.G_ROK );
+                                string cRokStary = CoreFuncs.AllTrim( Funcs.Str( Funcs.Val( cRokNovy ) - 1 ) );
+                                UTILDZN.Functions.OZT_INI( Global.Functions.G_ROK + "sa rovná G_ROK_PREDCH:" + Global.Functions.G_ROK_PREDCH + " IDnadoba:" + CoreFuncs.AllTrim( Funcs.Str( idOdpadovaNadoba ) ) + "  IdNehnutelnost:" + CoreFuncs.AllTrim( Funcs.Str( nIndexNehnutelnostiERP ) ), "  Číslo bytu:" + Funcs.IVarGet( oByt, "cisloBytu") + "\r\n" + "\r\n" + "Zmena " + cRokStary + " na " + cRokNovy + " v TELVEREL");
+                                Funcs.IVarPut( oByt, "DatumZaciatkuPLatnosti", Funcs.StrTran( DatumZaciatkuPLatnosti[iv - 1], cRokStary, cRokNovy ) );
+                                Funcs.IVarPut( oByt, "DatumKoncaPlatnosti", Funcs.StrTran( DatumKoncaPLatnosti[iv - 1], cRokStary, cRokNovy ) );
                             }
                             else
                             {

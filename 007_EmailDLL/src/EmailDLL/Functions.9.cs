@@ -194,14 +194,16 @@ namespace EmailDLL
                         else
                         {
                             // When the current and previous year settings are equal, the year
-                            // inside both dates is rewritten from one fixed year to the next. The
-                            // substitution is written to the log so it can be traced.
+                            // inside both dates is rewritten from the year before G_ROK to G_ROK.
+                            // The substitution is written to the log so it can be traced.
                             if (XSharp.RT.Functions.__StringEquals(Global.Functions.G_ROK, Global.Functions.G_ROK_PREDCH))
                             {
+                                string cRokNovy = XSharp.Core.Functions.AllTrim(Global.Functions.G_ROK);
+                                string cRokStary = XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(XSharp.RT.Functions.Val(cRokNovy) - 1));
                                 UTILDZN.Functions.OZT_INI(Global.Functions.G_ROK + "sa rovná G_ROK_PREDCH:" + Global.Functions.G_ROK_PREDCH + " IdNehnutelnost:" + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(nIdNehnutelnost)),
-                                    "   Číslo bytu:" + XSharp.RT.Functions.IVarGet(oBYT, "CisloBytu") + "\r\n" + "\r\n" + "Zmena 2023 na 2024 v TELVEREL");
-                                XSharp.RT.Functions.IVarPut(oBYT, "DatumZaciatkuPLatnosti", XSharp.RT.Functions.StrTran(oATB.FIELDGET((XSharp.__Usual)SymbolNames._datumzaciatkuplatnosti), "2024", "2025"));
-                                XSharp.RT.Functions.IVarPut(oBYT, "DatumKoncaPlatnosti", XSharp.RT.Functions.StrTran(oATB.FIELDGET((XSharp.__Usual)SymbolNames._datumkoncaplatnosti), "2024", "2025"));
+                                    "   Číslo bytu:" + XSharp.RT.Functions.IVarGet(oBYT, "CisloBytu") + "\r\n" + "\r\n" + "Zmena " + cRokStary + " na " + cRokNovy + " v TELVEREL");
+                                XSharp.RT.Functions.IVarPut(oBYT, "DatumZaciatkuPLatnosti", XSharp.RT.Functions.StrTran(oATB.FIELDGET((XSharp.__Usual)SymbolNames._datumzaciatkuplatnosti), cRokStary, cRokNovy));
+                                XSharp.RT.Functions.IVarPut(oBYT, "DatumKoncaPlatnosti", XSharp.RT.Functions.StrTran(oATB.FIELDGET((XSharp.__Usual)SymbolNames._datumkoncaplatnosti), cRokStary, cRokNovy));
                             }
                             else
                             {
