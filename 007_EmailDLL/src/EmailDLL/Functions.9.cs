@@ -92,6 +92,8 @@ namespace EmailDLL
                     aTMStODPady = new XSharp.__Array(new XSharp.__Usual[0]);
                     aRodCis = new XSharp.__Array(new XSharp.__Usual[0]);
                     errMess = "";
+                    nIdSubjektERP = 0;
+                    cTMStODPady = "";
                     // In test mode errMess collects a readable dump of the property and its
                     // payers. The user reviews it in the InfoPanel before anything is sent.
                     if ((bool)ptest)
