@@ -142,9 +142,14 @@ namespace EmailDLL
 						returnValue[1, 1] = "XXX";
 					}
 				}
-				// This runs even when fInit was false and mpointer is still null, so the lookups
-				// below act on a null object in that case. An eDeskID containing "ico:" is read as
-				// a corporate body; any other value is read as a physical person.
+				// When fInit was false, mpointer is still null, the lookups below are skipped and
+				// the status is "XXX". An eDeskID containing "ico:" is read as a corporate body;
+				// any other value is read as a physical person.
+				if (mpointer == null)
+				{
+					returnValue[1, 1] = "XXX";
+					return returnValue;
+				}
 				if (At("ico:", (string)eDeskID) != 0)
 				{
 					corporateBodyID = IVarGet(__Usual.ToObject(IVarGet(mpointer, "CorporateBody")), "CorporateBodyFullName");
