@@ -101,6 +101,11 @@ namespace EmailDLL
 					ident_kod = (int)Telverel_Vlastnost(oBytTelverel, "idNehnutelnost");
 					cNeh_byt = (string)Telverel_Vlastnost(oBytTelverel, "CisloBytu", "");
 					__Usual oNehOdpoved = Send(oSubjekt, "DajNehnutelnost", cStrana, ident_kod);
+					if (__Usual.__InexactNotEquals(Telverel_Vlastnost(oNehOdpoved, "ErrorCode"), 0))
+					{
+						UTILDZN.Functions.OZT("Error oTELVEREL:DajNehnutelnost idNehnutelnost:" + XCore.AllTrim(Str(ident_kod)), Telverel_Vlastnost(oNehOdpoved, "ErrorMessage"));
+						continue;
+					}
 					__Usual oNehTelverel = Telverel_Vlastnost(oNehOdpoved, "result");
 					id_ulica = (int)Telverel_Vlastnost(oNehTelverel, "idNehnutelnost", 0);
 					npocetx = (int)Send(oNehTelverel, "Pocet_SubjektNehnutelnost");
@@ -146,7 +151,7 @@ namespace EmailDLL
 						cPlatnostod = (string)Telverel_Vlastnost(oBytTelverel, "DatumZaciatkuPlatnosti", "");
 						cPlatnostdo = (string)Telverel_Vlastnost(oBytTelverel, "DatumKoncaPlatnosti", "");
 						cNeh_byt = (string)Telverel_Vlastnost(oBytTelverel, "CisloBytu", "");
-						if (!(AScan(dpole, ident_kod) > 0 && AScan(fpole, cNeh_byt) != 0))
+						if (!Telverel_ObsahujePar(dpole, fpole, ident_kod, cNeh_byt))
 						{
 							AAdd(dpole, ident_kod);
 							AAdd(fpole, cNeh_byt);
@@ -363,6 +368,10 @@ namespace EmailDLL
 						}
 					}
 				}
+				if (__Usual.__InexactEquals(pDruh, "zrusenie"))
+				{
+					return epole;
+				}
 				if (npocetx > 0 && Empty(gpole)) // v TELVEREL nema platne nehnutelnosti
 				{
 					AAdd(gpole, new __Array(new __Usual[] {
@@ -394,6 +403,18 @@ namespace EmailDLL
 			}
 			UTILDZN.Functions.OZT("Telverel_DajSubjekt", "Neznámy parameter " + pSubjekt);
 			return __Usual._NIL;
+		}
+
+		private static bool Telverel_ObsahujePar(__Array dpole, __Array fpole, int ident_kod, string cNeh_byt)
+		{
+			for (int nj = 0; nj < Len(dpole); nj++)
+			{
+				if (__Usual.__InexactEquals(dpole[nj], ident_kod) && __Usual.__InexactEquals(fpole[nj], cNeh_byt) && Len(fpole[nj]) == Len(cNeh_byt))
+				{
+					return true;
+				}
+			}
+			return false;
 		}
 
 		private static __Usual Telverel_Vlastnost(__Usual oObjekt, string cVlastnost)
