@@ -98,7 +98,7 @@ namespace EVIDPOPL
 				cPrikaz += " AND [RC] NOT IN (SELECT [RC] FROM [EVIDPOPL])";
 			}
 
-			vs2012lib.Konzola.WriteLine("EVIDPOPL.EO_KontrolaNeexistujucich()", "ibaOznam: " + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(ibaOznam)) + ", kontrolaEvidpopl: " + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(kontrolaEvidpopl)) + ", " + cPrikaz);
+			vs2012lib.Konzola.WriteLine("EVIDPOPL.EO_KontrolaNeexistujucich()", "ibaOznam: " + ibaOznam.ToString() + ", kontrolaEvidpopl: " + kontrolaEvidpopl.ToString() + ", " + cPrikaz);
 
 			oSel = new VO.SQLSelect(cPrikaz, new XSharp.__Usual((object)Global.Functions.oSpojenie1));
 			oSel.Execute();
