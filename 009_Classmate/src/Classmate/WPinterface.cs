@@ -33,12 +33,12 @@ namespace Classmate
 
 	#region xIAdviseSink2 - iface
 	/// <summary>
-	/// This declaration uses the same Guid as xIDataAdviseHolder below, so one IID is tied to two
-	/// different method layouts.
+	/// This declaration uses its own Guid, distinct from xIDataAdviseHolder below, so each IID is
+	/// tied to one method layout.
 	/// </summary>
 	[ComImport]
 	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-	[Guid("00000110-0000-0000-C000-000000000046")]
+	[Guid("00000125-0000-0000-C000-000000000046")]
 	public interface xIAdviseSink2
 	{
 		[MethodImpl(MethodImplOptions.PreserveSig)]
