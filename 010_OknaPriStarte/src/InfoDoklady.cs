@@ -161,6 +161,7 @@ partial class InfoDoklady : VO.DialogWindow
 			}
 			else if (Global.Functions.G_VERSION == "Staré Mesto")
 			{
+				cAzdoklad = "";
 				if (Val(Global.Functions.G_ROK) >= 2013 && Global.Functions.G_DANZNEHN)
 				{
 					cKs = "02";
