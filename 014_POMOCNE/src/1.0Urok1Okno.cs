@@ -76,6 +76,11 @@ public partial class Urok1Okno : DataWindow
                 lcSQLdo_ROK = new __Array(new __Usual[] { lcRok });
             }
 
+            if (pOdkial.IsNil)
+            {
+                pOdkial = true;
+            }
+
             // Creates the list item only when the caller asks for the list to be shown. Otherwise
             // oLVI stays default.
             if (pOdkial)
@@ -100,9 +105,8 @@ public partial class Urok1Okno : DataWindow
                 lcRok = (string)lcSQLdo_ROK[(int)i - 1];
                 if (pOdkial.IsNil)
                 {
-                    // A NIL pOdkial is turned into true only here, after the list items have been
-                    // cleared and oLVI created. So a call with NIL does not clear PaymentListView
-                    // and passes the default oLVI on, while the loading calls still receive true.
+                    // A NIL pOdkial has already been turned into true before the list was cleared
+                    // and oLVI created, so this branch is not reached.
                     pOdkial = true;
                 }
 
@@ -612,8 +616,8 @@ public partial class Urok1Okno : DataWindow
         {
             if (nPocetParam >= 1)
             {
-                // Hands the possibly changed pOdkial back to the caller. If it arrived as NIL, the
-                // year loop has turned it into true, and the caller sees true after the call. This
+                // Hands the possibly changed pOdkial back to the caller. If it arrived as NIL, it
+                // has been turned into true before the loop, and the caller sees true after the call. This
                 // runs even when an exception leaves the method.
                 x[0] = pOdkial;
             }
