@@ -97,7 +97,13 @@ public partial class CisSadzbaECB : DataDialog
                 }
                 oSqlSel.Close();
 
-                Globals.G_CISKOEF = (string)InsCisKoef();
+                cRetVal = (string)InsCisKoef();
+                // InsCisKoef has shown the failed statement; the dialog stays open, as after a failed update.
+                if (cRetVal == "")
+                {
+                    return __Usual._NIL;
+                }
+                Globals.G_CISKOEF = cRetVal;
                 // pripisat do ListView
                 RT.Send(Globals.oMainWindow, "NaplnListView", -1);
             }
