@@ -111,7 +111,7 @@ public partial class DialogUrok1 : VO.DialogWindow
 		if (G_DATUMOD.IsEmpty)
 		{
 			DialogUtils.Functions.OZT("Nesprávny dátum OD", this.oDCdatum_od.TextValue);
-			G_DATUMOD = XSharp.RT.Functions.CToD("01.01.2099");
+			G_DATUMDO = XSharp.RT.Functions.CToD("01.01.2099");
 			return __Usual._NIL;
 		}
 
