@@ -101,7 +101,9 @@ public partial class DokladOkno : DataWindow
 
 				// Ten spaces count as an empty date, since the select tests the first two
 				// characters for blanks.
-				cCommand = "update doklady set datposta='          ' where tmst='" + QuoteSqlText(row[1]) + "'";
+				cCommand = "update doklady set datposta='          ' where tmst='" + QuoteSqlText(row[1]) + "'" +
+					" and not exists (select 1 from " + G.G_POSTA_DATABAZA + ".dbo.R_IMPORT where ZDROJ_ID_ZAZNAM='" +
+					QuoteSqlText(row[1]) + "')";
 
 				if (!(bool)RT.Send(Owner, "StmtExec", cCommand))
 				{
