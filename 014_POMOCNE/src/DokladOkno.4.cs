@@ -93,7 +93,7 @@ public partial class DokladOkno : VO.DataWindow
 				break;
 			}
 		}
-		if (G_RODCIS == 0)
+		if (G_RODCIS == 0 || XSharp.__Usual.__InexactEquals(G_RODCIS, RT.Val(G_NEZNAMY_8)))
 		{
 			return XSharp.__Usual._NIL;
 		}
