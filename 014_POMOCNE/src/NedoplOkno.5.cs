@@ -148,7 +148,7 @@ public partial class NedoplOkno : DataWindow
         }
         // Only payments of this taxpayer, kind DaP, linked through IDparuj to this record and
         // described as an overpayment pairing with interest are deleted.
-        cUpd = "delete from " + G_DBUHRADY + " where rodcis=" + AllTrim(Str(G_RODCIS, 6));
+        cUpd = "delete from " + G_DBUHRADY + " where rodcis=" + AllTrim(Str(G_RODCIS, 20, 0));
         cUpd = (string)(cUpd + (" and " + G_KSPodmienkaUhrady + " and dd='DaP' and IDparuj='" + cidparuj + "'"));
         cUpd += " and popis like 'Párovanie preplatku s úrokom%'";
         if (!(bool)Send(oShell, "StmtExec", cUpd))

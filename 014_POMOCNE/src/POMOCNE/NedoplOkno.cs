@@ -182,7 +182,7 @@ using VO;
         private static string BuildPairingInsert(string timestamp, __Float amount, string kind, string interestRef, string ks, string priezvisko, string pravo, string tmst)
         {
             string today = XSharp.RT.Functions.DToC(XSharp.RT.Functions.Today());
-            string rodcis = XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(Global.Functions.G_RODCIS, 6));
+            string rodcis = XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(Global.Functions.G_RODCIS, 20, 0));
             string sql = "insert into " + Global.Functions.G_DBUHRADY + " Values ('" + timestamp + "','";
             sql = sql + today + "','" + today + "',' ','";
             sql = sql + rodcis + "','";
