@@ -283,7 +283,11 @@ public partial class NedoplOkno : DataWindow
         }
 
         Send(AsUsual(oHodinyOkno), "Info", "OK", ServerField("Name"));
-        UpdateOkno();
+        if (!(bool)UpdateOkno())
+        {
+            Send(AsUsual(oHodinyOkno), "Hide");
+            return __Usual._NIL;
+        }
 
         Send(Owner, "Commit");
         // Triggers are off while arrears and instalments are recalculated, and are switched back

@@ -81,12 +81,12 @@ public partial class NedoplOkno : DataWindow
         // The row is addressed by tmst of the record currently shown in the browser.
         cUpdate = (string)(cUpdate + " where tmst='" + IVarGet(__Usual.ToObject(IVarGet(oAktBrowser, "server")), "tmst") + "'");
         lOk = (bool)Send(Owner, "StmtExec", cUpdate);
-        // On a failed statement the transaction is rolled back and the method returns without
+        // On a failed statement the transaction is rolled back and the method returns false without
         // touching BolaZmena, so the pending-change flag stays set.
         if (!lOk)
         {
             Send(Owner, "Rollback");
-            return __Usual._NIL;
+            return false;
         }
         if (BolaZmena)
         {
@@ -99,7 +99,7 @@ public partial class NedoplOkno : DataWindow
             }
             BolaZmena = false;
         }
-        return __Usual._NIL;
+        return true;
     }
 
     private static string CiselnyText(string cText)

@@ -118,7 +118,11 @@ public partial class NedoplOkno : DataWindow
 			{
 				return __Usual._NIL;
 			}
-			UpdateOkno();
+			if (!(bool)UpdateOkno())
+			{
+				Send(Global.Functions.oHodinyOkno, "Hide");
+				return __Usual._NIL;
+			}
 			Send(this.Menu, "DisableItem", 14181);
 			Send(this.Owner, "commit");
 		}
@@ -154,7 +158,11 @@ public partial class NedoplOkno : DataWindow
 			{
 				return __Usual._NIL;
 			}
-			UpdateOkno();
+			if (!(bool)UpdateOkno())
+			{
+				Send(Global.Functions.oHodinyOkno, "Hide");
+				return __Usual._NIL;
+			}
 			Send(this.Menu, "DisableItem", 14182);
 			Send(this.Owner, "commit");
 		}

@@ -311,7 +311,11 @@ public partial class NedoplOkno_nv : DataWindow
 			}
 			else
 			{
-				UpdateOkno();
+				if (!(bool)UpdateOkno())
+				{
+					Send(oHodinyOkno, "Hide");
+					return __Usual._NIL;
+				}
 				Send(this.Menu, "DisableItem", 14181);
 				Send(this.Owner, "commit");
 			}
@@ -348,7 +352,11 @@ public partial class NedoplOkno_nv : DataWindow
 			}
 			else
 			{
-				UpdateOkno();
+				if (!(bool)UpdateOkno())
+				{
+					Send(oHodinyOkno, "Hide");
+					return __Usual._NIL;
+				}
 				Send(this.Menu, "DisableItem", 14182);
 				Send(this.Owner, "commit");
 			}
@@ -514,7 +522,7 @@ public partial class NedoplOkno_nv : DataWindow
 		cSql += ",0,0,' ',' ',0,0";
 		cSql += ",'',''";
 		// From 2013, with property tax, the typ column gets a default chosen by G_ROZDEL. For any
-		// other G_ROZDEL no value is appended in this branch.
+		// other G_ROZDEL an empty value is appended in this branch.
 		if (Val(G_ROK) >= 2013 && G_DANZNEHN)
 		{
 			if (G_ROZDEL == 2)
@@ -538,6 +546,10 @@ public partial class NedoplOkno_nv : DataWindow
 						if (G_ROZDEL == 24)
 						{
 							cSql += ",'Automaty nevýherné'";
+						}
+						else
+						{
+							cSql += ",''";
 						}
 					}
 				}
@@ -870,7 +882,11 @@ public partial class NedoplOkno_nv : DataWindow
 			return __Usual._NIL;
 		}
 		Send(oHodinyOkno, "Info", "OK", IVarGet(AktServer, "Name"));
-		this.UpdateOkno();
+		if (!(bool)this.UpdateOkno())
+		{
+			Send(oHodinyOkno, "Hide");
+			return __Usual._NIL;
+		}
 		Send(this.Owner, "Commit");
 		SetTrigger(false);
 		Send(this.Owner, "AktualizujNedoplatok", rodcis);
@@ -1491,7 +1507,7 @@ public partial class NedoplOkno_nv : DataWindow
 		if (!(bool)Send(this.Owner, "StmtExec", cSql))
 		{
 			Send(this.Owner, "Rollback");
-			return __Usual._NIL;
+			return false;
 		}
 		else
 		{
@@ -1504,7 +1520,7 @@ public partial class NedoplOkno_nv : DataWindow
 			}
 			BolaZmena = false;
 		}
-		return __Usual._NIL;
+		return true;
 	}
 
 
