@@ -150,8 +150,8 @@ public partial class PaymentsWindow : VO.DataWindow
                     break;
                 }
                 // Values are compared with inexact equality, and the row number is 1-based, so row
-                // 1 is checked against auData[0, 0].
-                if (XSharp.__Usual.__InexactEquals(pocc, Global.Functions.auData[row - 1, 0]))
+                // 1 is checked against auDataPokutyView[0, 0].
+                if (XSharp.__Usual.__InexactEquals(pocc, auDataPokutyView[row - 1, 0]))
                 {
                     break;
                 }
