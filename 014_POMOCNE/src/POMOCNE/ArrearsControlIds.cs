@@ -9,7 +9,7 @@ namespace POMOCNE
 	/// </summary>
 	internal static class ArrearsControlIds
 		{
-		public const Int32 NEDOPLOKNO_FIXEDTEXT12 = 136;
+		public const Int32 NEDOPLOKNO_FIXEDTEXT12 = 162;
 		public const Int32 NEDOPLOKNO_NV_AUN = 152;
 		public const Int32 NEDOPLOKNO_NV_AUP = 154;
 		public const Int32 NEDOPLOKNO_NV_BTNSTORNO = 136;
