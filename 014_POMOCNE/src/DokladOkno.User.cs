@@ -229,7 +229,8 @@ public partial class DokladOkno : DataWindow
         {
             // G_PRAV ".T." marks a legal person ("P"), anything else a natural person ("F").
             buff = (string)Pomocne.DaP_POSTA(Rt.__StringEquals(G.G_PRAV, ".T.") ? "P" : "F", G.G_RODCIS, G.G_PRIEZV, G.G_ULICA, G.G_PSC + " " + G.G_MESTO, Rt.DToC(Rt.Today()), druhDokladu);
-            return true;
+            // An empty number means the letter was not stored (DaP_POSTA).
+            return buff != "";
         }
         // zistenie c.spisu
         string sSelect2 = "SELECT ID_SPIS";

@@ -96,19 +96,24 @@ namespace POMOCNE
 			POSTA2 = (string)DaP_ID();
 			// When no number can be reserved the letter is not written and the caller receives an
 			// empty string instead of a number.
-			if (IsNil(DaP_ACIS("PTO")))
+			__Usual uCis = DaP_ACIS("PTO");
+			if (IsNil(uCis))
 			{
 				return "";
 			}
-			// DaP_ACIS is called a second time here, so the number written and returned is the one
-			// from this call, not from the check above.
-			CIS_C = (string)DaP_ACIS("PTO");
+			// The number reserved by the single DaP_ACIS call above is the one written and
+			// returned.
+			CIS_C = (string)uCis;
 			// The sender fields are fixed for this office; the fee comes from SUMAp, so "29.00"
 			// becomes the numeric 29.00 passed as ZAS_SUMA.
-			DaP_ZAPPOSTA(POSTA1, "D", "O", "Z", " ", MENOp, " ", " ", ODO_DATUMp, CIS_C, DRUHp,
+			if (!IsNil(DaP_ZAPPOSTA(POSTA1, "D", "O", "Z", " ", MENOp, " ", " ", ODO_DATUMp, CIS_C, DRUHp,
 				" ", "  /  /  ", "V", " ", " ",
 				" ", " ",
-				TYPp, 0, Val(SUMAp));
+				TYPp, 0, Val(SUMAp))))
+			{
+				DaP_ACISUVOLNI("PTO", CIS_C);
+				return "";
+			}
 			// The recipient row reuses POSTA1 as its id, which is the key DaP_Vymaz uses to delete
 			// both rows together.
 			DaP_ZAPPOSTA_PRI(POSTA1, POSTA2,
@@ -164,6 +169,7 @@ namespace POMOCNE
 			if (!IsNil(qcmd.Status))
 			{
 				ShowError(qcmd.ErrInfo);
+				Send(qcmd.Connection, "Rollback");
 				new ErrorBox(__Usual._NIL, cStmt).Show();
 				return false;
 			}
@@ -250,12 +256,14 @@ namespace POMOCNE
 			cStmt = cStmt + (string)StrTran(AllTrim(Str(ZAS_SUMA)), ",", ".") + ")";
 			qcmd = new SQLStatement(cStmt, spojenie);
 			qcmd.Execute();
-			// A failed insert is shown with its statement, but the function still returns NIL, so
-			// callers cannot detect it.
+			// A failed insert is shown with its statement and the function returns false instead
+			// of NIL.
 			if (!IsNil(qcmd.Status))
 			{
 				ShowError(qcmd.ErrInfo);
 				new ErrorBox(__Usual._NIL, cStmt).Show();
+				qcmd.FreeStmt(1);
+				return false;
 			}
 			qcmd.FreeStmt(1);
 			return __Usual._NIL;
