@@ -192,6 +192,7 @@ using static POMOCNE.Functions;
             oDCulava.Value = PoleServera("ulava");
             oDCuhrady.Value = PoleServera("uhrady");
             oDCzvysok.Value = PoleServera("zvysok");
+            oDCpreplatok.Value = PoleServera("preplatok");
             if (Xr.Len(Xs.AllTrim((string)PoleServera("popis"))) != 0)
             {
                 oDCpopis.Value = Xs.AllTrim((string)PoleServera("popis"));
