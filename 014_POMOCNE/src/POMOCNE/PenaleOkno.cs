@@ -134,9 +134,12 @@ using static Global.Functions;
                             sadzba4 = sadzbaECB * 2;
                         }
                     }
-                    // This line always runs after the branch above, so any warning set inside the
-                    // branch is always replaced by this text.
-                    oDCtxtUpozornenie.Value = "Upozornenie: Pri výpočte bol použitý dvojnásobok sadzby ECB";
+                    // This line runs after the branch above only for due dates before 2009, so the
+                    // warning set for later due dates is kept.
+                    if ((__Date)datspl < CToD("01.01.2009"))
+                    {
+                        oDCtxtUpozornenie.Value = "Upozornenie: Pri výpočte bol použitý dvojnásobok sadzby ECB";
+                    }
                 }
                 else
                 {
