@@ -38,6 +38,7 @@ public partial class PaymentsWindow : VO.DataWindow {
         int contractNo, tableIndex;
         XSharp.__Float taxAmount, totalAmount;
         XSharp.__Array tables = new XSharp.__Array(tablePrefixes);
+        bool anyRows = false, anyEmpty = false;
         XSharp.__Usual result;
         for (tableIndex = 1; tableIndex <= 2; tableIndex++) {
             // The table name is the prefix plus the year in G_ROK, e.g. ZMLUVYNAJB followed by the
@@ -60,11 +61,10 @@ public partial class PaymentsWindow : VO.DataWindow {
                     isEmpty = false;
                 }
                 if (isEmpty) {
-                    oDCsplview.Hide();
-                    BtnTax.Hide();
-                    result = this;
-                    return result;
+                    anyEmpty = true;
+                    continue;
                 }
+                anyRows = true;
                 while (!(bool)select.EoF) {
                     taxAmount = (XSharp.__Float)select.FIELDGET((XSharp.__Usual)FormFieldSymbols._p_dan);
                     totalAmount = (XSharp.__Float)select.FIELDGET((XSharp.__Usual)FormFieldSymbols._spolu);
@@ -77,6 +77,12 @@ public partial class PaymentsWindow : VO.DataWindow {
                 }
                 select.Close();
             }
+        }
+        if (anyEmpty && !anyRows) {
+            oDCsplview.Hide();
+            BtnTax.Hide();
+            result = this;
+            return result;
         }
         oDCsplview.Show();
         // The tax button is offered only while CheckBox2 on the register window is not checked.
@@ -225,6 +231,7 @@ public partial class PaymentsWindow : VO.DataWindow {
                     sumLand = (XSharp.__Float)select.FIELDGET((XSharp.__Usual)FormFieldSymbols._sumapozemky);
                     taxKind = (int)select.FIELDGET((XSharp.__Usual)FormFieldSymbols._pov_rodcis);
                     constantSymbol = XSharp.Core.Functions.AllTrim((string)select.FIELDGET((XSharp.__Usual)FormFieldSymbols._ks));
+                    label = "";
                     // A label is assigned only for constant symbol "02". pov_rodcis 1 to 4 pick a
                     // tax kind, and anything above 4 is an additional declaration.
                     if (XSharp.RT.Functions.__StringEquals(constantSymbol, "02") && taxKind == 1) {
@@ -300,8 +307,8 @@ public partial class PaymentsWindow : VO.DataWindow {
             POMOCNE.Functions.SP4_ReOpenPomSQL(reopenArgs);
             PridajListBoxy();
             // Runs after the reopen with the inserted key, so the edit window opens on the freshly
-            // reopened selection. That selection passes the "DaP" check once SetFormUhrady has
-            // stamped it.
+            // reopened selection. That row passes the "DaP" check through the dd='DaP' that
+            // InsUhradyOkno wrote; SetFormUhrady only fills this window's labels.
             Rôzne_Oprava();
             PaymentsWindow window = this;
             XSharp.__Usual[] formArgs = { (XSharp.__Usual)"DaP", (XSharp.__Usual)" ", InputDruh.Value };
