@@ -209,8 +209,8 @@ public partial class PaymentsWindow : DataWindow
                 }
             }
 
-            // Reached with 0 only when the dialog was cancelled.
-            bool pcRodCis2 = G_RODCIS == 0;
+            // Reached with 0 or the unknown symbol only when the dialog was cancelled.
+            bool pcRodCis2 = G_RODCIS == 0 || G_RODCIS == Val(G_NEZNAMY_9);
             if (pcRodCis2)
             {
                 return default;
