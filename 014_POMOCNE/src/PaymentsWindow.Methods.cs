@@ -209,7 +209,7 @@ public partial class PaymentsWindow : VO.DataWindow
 				{
 					break;
 				}
-				else if (__Usual.__InexactEquals(pPocc, Global.Functions.auData[nRow - 1][0]))
+				else if (__Usual.__InexactEquals(pPocc, auDataSplView[nRow - 1][0]))
 				{
 					break;
 				}
