@@ -246,7 +246,7 @@ public partial class PaymentsWindow : DataWindow
 				}
 				// Row numbers start at 1 and the array starts at 0, hence the -1. Only the first
 				// element of the row is compared.
-				if (__Usual.__InexactEquals(_partab, ((IIndexer)Global.Functions.auData[_polozka3 - 1])[0]))
+				if (__Usual.__InexactEquals(_partab, ((IIndexer)auDataNedoplView[_polozka3 - 1])[0]))
 				{
 					break;
 				}

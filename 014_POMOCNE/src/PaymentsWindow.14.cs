@@ -83,7 +83,7 @@ public partial class PaymentsWindow : DataWindow
                 }
                 // SelectionFirstRow is 1-based, so row nRow is read from index nRow - 1, and its
                 // first field is compared with the requested entry number.
-                if (__Usual.__InexactEquals(pPocc, Global.Functions.auData[nRow - 1, 0]))
+                if (__Usual.__InexactEquals(pPocc, auDataPenaleView[nRow - 1, 0]))
                 {
                     break;
                 }

@@ -141,9 +141,9 @@ public partial class PaymentsWindow : DataWindow
 			while (true)
 			{
 				// A selected row of 0 ends the search, so the loop also stops when no row is
-				// selected. The row number is one-based, hence the minus one when indexing auData.
+				// selected. The row number is one-based, hence the minus one when indexing auDataUhrView.
 				selectedRow = (int)BrowsePayments.SelectionFirstRow();
-				if (selectedRow == 0 || __Usual.__InexactEquals(position, ((__Array)Global.Functions.auData[selectedRow - 1])[0]))
+				if (selectedRow == 0 || __Usual.__InexactEquals(position, ((__Array)auDataUhrView[selectedRow - 1])[0]))
 				{
 					break;
 				}

@@ -187,9 +187,9 @@ public partial class PaymentsWindow : VO.DataWindow
                 {
                     break;
                 }
-                // pp is 1-based while auData is 0-based, hence pp - 1; only the first element of
+                // pp is 1-based while auDataUrokView is 0-based, hence pp - 1; only the first element of
                 // each row is compared with pcBuild, using inexact equality.
-                if (__Usual.__InexactEquals(pcBuild, ((IIndexer)Global.Functions.auData[pp - 1])[0]))
+                if (__Usual.__InexactEquals(pcBuild, ((IIndexer)auDataUrokView[pp - 1])[0]))
                 {
                     break;
                 }

@@ -265,7 +265,7 @@ public partial class PaymentsWindow : VO.DataWindow
                 {
                     break;
                 }
-                if (__Usual.__InexactEquals(uHladany, ((IIndexer)Global.Functions.auData[osgPocZF - 1])[0]))
+                if (__Usual.__InexactEquals(uHladany, ((IIndexer)auDataDovpredpisView[osgPocZF - 1])[0]))
                 {
                     break;
                 }

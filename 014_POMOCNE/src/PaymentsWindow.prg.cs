@@ -200,11 +200,11 @@ public partial class PaymentsWindow : VO.DataWindow
 		if (!XSharp.RT.Functions.IsNil(pPocc))
 		{
 			oDCsplview.GoTop();
-			// Walks rows from the top until the first column of auData at the selected row matches
+			// Walks rows from the top until the first column of auDataSplView at the selected row matches
 			// pPocc (inexact compare); nRow is 1-based, hence nRow - 1. The loop also stops when
 			// SelectionFirstRow returns 0, so a missing record ends the search instead of looping
 			// forever.
-			while ((nRow = (int)oDCsplview.SelectionFirstRow()) != 0 && !__Usual.__InexactEquals(pPocc, Global.Functions.auData[nRow - 1, 0]))
+			while ((nRow = (int)oDCsplview.SelectionFirstRow()) != 0 && !__Usual.__InexactEquals(pPocc, auDataSplView[nRow - 1, 0]))
 			{
 				oDCsplview.Skip();
 			}
