@@ -105,8 +105,8 @@ public partial class PaymentsWindow : VO.DataWindow
         cInsTxt += Core.AllTrim(Rt.Str(G_RODCIS, 6)) + ",' '";
         if (Rt.Val(G_ROK) >= (__Usual)2013 && G_DANZNEHN)
         {
-            // Only 2, 31, 23 and 24 map to the codes 1 to 4. Any other G_ROZDEL adds no value
-            // here, which leaves the positional list one item short.
+            // Only 2, 31, 23 and 24 map to the codes 1 to 4. Any other G_ROZDEL adds 0, as in
+            // the branch before 2013.
             if (G_ROZDEL == 2)
             {
                 cInsTxt += ",1";
@@ -122,6 +122,10 @@ public partial class PaymentsWindow : VO.DataWindow
             else if (G_ROZDEL == 24)
             {
                 cInsTxt += ",4";
+            }
+            else
+            {
+                cInsTxt += ",0";
             }
         }
         else
