@@ -279,6 +279,7 @@ public partial class PenaleOkno : VO.DataWindow
 		Send(IVarGet(oAktBrowser, "server"), "skip");
 		if ((bool)IVarGet(__Usual.ToObject(IVarGet(oAktBrowser, "server")), "EOF"))
 		{
+			Send(IVarGet(oAktBrowser, "server"), "skip", -1);
 			return __Usual._NIL;
 		}
 		Global.Functions.G_RODCIS = (int)IVarGet(__Usual.ToObject(IVarGet(oAktBrowser, "server")), "rodcis");
