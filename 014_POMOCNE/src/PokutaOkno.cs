@@ -99,7 +99,11 @@ public partial class PokutaOkno : VO.DataWindow
                     }
                 }
             }
-            UpdateOkno();
+            if (!(bool)UpdateOkno())
+            {
+                SendTo(oHodinyOkno, "Hide");
+                return __Usual._NIL;
+            }
             RT.Send(Menu, "DisableItem", 14181);
             RT.Send(Owner, "commit");
         }
@@ -170,7 +174,11 @@ public partial class PokutaOkno : VO.DataWindow
                     }
                 }
             }
-            UpdateOkno();
+            if (!(bool)UpdateOkno())
+            {
+                SendTo(oHodinyOkno, "Hide");
+                return __Usual._NIL;
+            }
             RT.Send(Menu, "DisableItem", 14182);
             RT.Send(Owner, "commit");
         }
@@ -557,7 +565,11 @@ public partial class PokutaOkno : VO.DataWindow
                 return __Usual._NIL;
             }
         }
-        UpdateOkno();
+        if (!(bool)UpdateOkno())
+        {
+            SendTo(oHodinyOkno, "Hide");
+            return __Usual._NIL;
+        }
         RT.Send(Owner, "Commit");
         // Triggers are turned off only around the penalty refresh and turned back on right after
         // it.
@@ -1112,7 +1124,7 @@ public partial class PokutaOkno : VO.DataWindow
         if (!lz)
         {
             RT.Send(Owner, "Rollback");
-            return __Usual._NIL;
+            return false;
         }
         // From 2013 on, in this mode the part id comes from G_ROZDEL, except on rows already
         // holding one of the listed ids. Otherwise the value typed in the window is written.
@@ -1132,7 +1144,7 @@ public partial class PokutaOkno : VO.DataWindow
         if (!lz)
         {
             RT.Send(Owner, "Rollback");
-            return __Usual._NIL;
+            return false;
         }
 
         // A journal entry is written only when the record was edited and the penalty amount itself
@@ -1147,7 +1159,7 @@ public partial class PokutaOkno : VO.DataWindow
             // Clearing the flag keeps a second save of the same edits from journaling them again.
             BolaZmena = false;
         }
-        return __Usual._NIL;
+        return true;
     }
 
     public virtual __Usual Rôzne_Dopredu(params __Usual[] x)
