@@ -60,11 +60,10 @@ public partial class SplatkyOkno : VO.DataWindow
         }
 
         // In single-record mode the new record takes its four due dates from the settings row that
-        // matches this ks.
-        if (!Global.Functions.G_ZMLUVY_VIAC_SPLATOK)
+        // matches this ks; a ks missing from G_INDKS (AScan gives 0) has none, so the dates stay empty.
+        if (!Global.Functions.G_ZMLUVY_VIAC_SPLATOK && nOB > 0)
         {
-            // AScan returns a 1-based position, so subtract one for the G_DATSPL arrays; a ks
-            // missing from G_INDKS gives 0 and an index of -1.
+            // AScan returns a 1-based position, so subtract one for the G_DATSPL arrays.
             int nIndex = (int)nOB - 1;
             cDo = (string)((__Usual)"update splatky set datspl1='" + Global.Functions.G_DATSPL1[nIndex]);
             cDo = (string)((__Usual)cDo + ((__Usual)"',datspl2='" + Global.Functions.G_DATSPL2[nIndex]));
