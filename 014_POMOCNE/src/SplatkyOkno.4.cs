@@ -12,7 +12,8 @@ public partial class SplatkyOkno : VO.DataWindow
         bool lOk;
         // Compared before the update runs, so the audit entry sees the stored total and the new
         // one; after the update the server value would already match the field.
-        bool lUpdate = !(AktServerField("suma") == oDCSUMA.Value);
+        __Usual uStaraSuma = AktServerField("suma");
+        bool lUpdate = !(uStaraSuma == oDCSUMA.Value);
 
         cText = "update splatky set rodcis=" + SqlNumber(XSharp.Core.Functions.AllTrim((string)oDCRODCIS.CurrentText));
         cText += ",priezvisko='" + SqlText(XSharp.Core.Functions.AllTrim((string)Surname.CurrentText));
@@ -96,7 +97,7 @@ public partial class SplatkyOkno : VO.DataWindow
                     XSharp.RT.Functions.__InternalSend(this.Owner, "P_Zurnal", new __Usual[] {
                         AktServerField("tmst"), (__Usual)Global.Functions.CCODE, oDCRODCIS.Value,
                         (__Usual)"U", (__Usual)"M", (__Usual)"splatky", oDCSUMA.Value,
-                        __Usual._NIL, AktServerField("suma") });
+                        __Usual._NIL, uStaraSuma });
                 }
                 BolaZmena = false;
             }
