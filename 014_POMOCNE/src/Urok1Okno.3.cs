@@ -39,7 +39,7 @@ public partial class Urok1Okno : VO.DataWindow
         int rodcis1 = 0;
         if ((bool)pPenale)
         {
-            rodcis1 = (int)DialogUtils.Functions.SelectValueNumeric("penale1", "Max(rodcis1) as maxrodcis1", StmtSelect);
+            rodcis1 = (int)DialogUtils.Functions.SelectValueNumeric((__Usual.__InexactEquals(pindurok, "O") ? "urok1" : "penale1"), "Max(rodcis1) as maxrodcis1", StmtSelect);
         }
         else
         {
