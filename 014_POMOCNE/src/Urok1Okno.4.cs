@@ -59,7 +59,7 @@ public partial class Urok1Okno : DataWindow
 		}
 		else
 		{
-			lcTer = (string)(lcTer + " and rtrim(ks)='" + EscapeSqlText(pKS) + "'");
+			lcTer = (string)(lcTer + " and rtrim(ks)='" + EscapeSqlText(SymbolEdit.Value) + "'");
 		}
 
 		lcTer = lcTer + " and a_rok='" + G_ROK + "'";
