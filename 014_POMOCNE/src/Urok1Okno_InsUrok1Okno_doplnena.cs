@@ -158,7 +158,7 @@ public partial class Urok1Okno
         VO.SQLSelect oSelect;
         __Usual a_penale;
         __Float nPenie;
-        ProgressOkno oProgress;
+        ProgressOkno oProgress = null;
         try
         {
             oProgress = new ProgressOkno(Global.Functions.oShellOkno);
@@ -284,12 +284,13 @@ public partial class Urok1Okno
             // the loop's payer was each row's in turn: the register's payer is the current one again
             Global.Functions.G_RODCIS = nRodcisRegistra; Global.Functions.G_PRAV = cPravRegistra; Global.Functions.G_PRIEZV = cPriezvRegistra;
 
-            oProgress.EndDialog();
-
             return this;
         }
         finally
         {
+            // The progress window is closed on every exit path.
+            oProgress?.EndDialog();
+
             // sumpenale is passed by position, so the accumulated total is written back to the
             // caller's sixth argument even when the loop exits early through an exception.
             if (nArgs >= 6)
