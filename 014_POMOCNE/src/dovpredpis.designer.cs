@@ -288,7 +288,7 @@ public partial class DovPredpis : DataWindow
                     DialogUtils.Functions.OZT("Chyba", "Nezadaný rok");
                     return __Usual._NIL;
                 }
-                if (XSharp.RT.Functions.Val((string)oDCROK.Value) < 1990 || XSharp.RT.Functions.Val((string)oDCROK.Value) > 2010)
+                if (XSharp.RT.Functions.Val((string)oDCROK.Value) < 1990 || XSharp.RT.Functions.Val((string)oDCROK.Value) > XSharp.RT.Functions.Val(Global.Functions.G_ROK))
                 {
                     XSharp.RT.Functions.CSend(Global.Functions.oHodinyOkno, "Hide");
                     DialogUtils.Functions.OZT("Chyba", "Chybne zadaný rok");
@@ -346,7 +346,7 @@ public partial class DovPredpis : DataWindow
                     DialogUtils.Functions.OZT("Chyba", "Nezadaný rok");
                     return __Usual._NIL;
                 }
-                if (XSharp.RT.Functions.Val((string)oDCROK.Value) < 1990 || XSharp.RT.Functions.Val((string)oDCROK.Value) > 2010)
+                if (XSharp.RT.Functions.Val((string)oDCROK.Value) < 1990 || XSharp.RT.Functions.Val((string)oDCROK.Value) > XSharp.RT.Functions.Val(Global.Functions.G_ROK))
                 {
                     XSharp.RT.Functions.CSend(Global.Functions.oHodinyOkno, "Hide");
                     DialogUtils.Functions.OZT("Chyba", "Chybne zadaný rok");
