@@ -6,7 +6,7 @@ using static XSharp.RT.Functions;
 
 public partial class Urok1Okno : DataWindow
 {
-    private static readonly string[] SplatkaLabels = { "I.", "II.", "III.", "IV.", "V.", "VI.", "VII.", "VIII.", "IX.", "X.", "XI." };
+    private static readonly string[] SplatkaLabels = { "I.", "II.", "III.", "IV.", "V.", "VI.", "VII.", "VIII.", "IX.", "X.", "XI.", "XII." };
 
     [ClipperCallingConvention(new string[] { })]
     public virtual __Usual _Späť(params __Usual[] x)
@@ -211,8 +211,8 @@ public partial class Urok1Okno : DataWindow
             }
 
             int poradie = 0;
-            // Only eleven instalments are visited because the bound comes from SplatkaLabels, not
-            // from the twelve-slot arrays. The first one is always processed. Later ones stop at
+            // All twelve instalments can be visited, one per entry in SplatkaLabels. The first one
+            // is always processed. Later ones stop at
             // the first instalment with a zero amount or a due date after the recalculation date.
             for (int n = 0; n < SplatkaLabels.Length; n++)
             {
