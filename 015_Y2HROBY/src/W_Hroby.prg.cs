@@ -80,7 +80,7 @@ public partial class W_Hroby : DataWindow
         }
         else if (SubStr(PodmVypln, 1, 1) == "(")
         {
-            cBlok = SubStr(PodmVypln, 2, checked(At(")", PodmVypln) - 2u));
+            cBlok = At(")", PodmVypln) > 0 ? SubStr(PodmVypln, 2, checked(At(")", PodmVypln) - 2u)) : SubStr(PodmVypln, 2);
         }
         else
         {

@@ -1319,7 +1319,7 @@ public partial class JpdfDetailWindow : VO.DataWindow
 		{
 			if (XSharp.RT.Functions.SubStr(Global.Functions.PodmVypln, 1, 1) == "(")
 			{
-				vyraz = XSharp.RT.Functions.SubStr(Global.Functions.PodmVypln, 2, checked(XSharp.Core.Functions.At(")", Global.Functions.PodmVypln) - 2u));
+				vyraz = XSharp.Core.Functions.At(")", Global.Functions.PodmVypln) > 0 ? XSharp.RT.Functions.SubStr(Global.Functions.PodmVypln, 2, checked(XSharp.Core.Functions.At(")", Global.Functions.PodmVypln) - 2u)) : XSharp.RT.Functions.SubStr(Global.Functions.PodmVypln, 2);
 			}
 			else
 			{

@@ -920,7 +920,7 @@ public partial class W_JPD24 : VO.DataWindow {
             cp5 = (string)Rt.Evaluate(Rt.SubStr(Global.Functions.PodmVypln, 2));
         }else {
             if (Rt.SubStr(Global.Functions.PodmVypln, 1, 1) == "(") {
-                cp5 = Rt.SubStr(Global.Functions.PodmVypln, 2, checked(Core.At(")", Global.Functions.PodmVypln) - 2u));
+                cp5 = Core.At(")", Global.Functions.PodmVypln) > 0 ? Rt.SubStr(Global.Functions.PodmVypln, 2, checked(Core.At(")", Global.Functions.PodmVypln) - 2u)) : Rt.SubStr(Global.Functions.PodmVypln, 2);
             }else {
                 cp5 = Global.Functions.PodmVypln;
             }

@@ -1034,7 +1034,7 @@ public partial class W_JPD27 : VO.DataWindow
         }
         else if (RT.SubStr(Global.Functions.PodmVypln, 1, 1) == "(")
         {
-            cIzrVypln = RT.SubStr(Global.Functions.PodmVypln, 2, checked(Core.At(")", Global.Functions.PodmVypln) - 2u));
+            cIzrVypln = Core.At(")", Global.Functions.PodmVypln) > 0 ? RT.SubStr(Global.Functions.PodmVypln, 2, checked(Core.At(")", Global.Functions.PodmVypln) - 2u)) : RT.SubStr(Global.Functions.PodmVypln, 2);
         }
         else
         {
