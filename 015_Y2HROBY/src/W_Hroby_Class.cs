@@ -105,13 +105,13 @@ public partial class W_Hroby : VO.DataWindow
             {
                 // The Ixtevik VEREJDK copy reads the timestamp and name from the previous year's
                 // table. If there is no row there, it warns and stops before any change.
-                cTimeStamp = (string)SelectValueString("VEREJDK" + cRokPred, "tmst", "rodcis=" + AllTrim(Str(nRodCis)));
+                cTimeStamp = (string)SelectValueString("VEREJDK" + cRokPred, "tmst", "abs(rodcis)=" + AllTrim(Str(nRodCis)));
                 if (Empty(cTimeStamp))
                 {
                     OZT("Upozornenie", "Daňovník " + AllTrim(Str(nRodCis)) + " nemá záznam v roku " + cRokPred);
                     return new __Usual(this);
                 }
-                cMenoHladaj = (string)SelectValueString("VEREJDK" + cRokPred, "priezvisko", "rodcis=" + AllTrim(Str(nRodCis)));
+                cMenoHladaj = (string)SelectValueString("VEREJDK" + cRokPred, "priezvisko", "abs(rodcis)=" + AllTrim(Str(nRodCis)));
 
                 cZaznamText = cMenoHladaj + ",VS=" + AllTrim(Str(nRodCis));
 
@@ -122,7 +122,7 @@ public partial class W_Hroby : VO.DataWindow
 
                 // Placeholder rows (rodcis1=0 with all amounts zero) are removed before the copy.
                 // This delete is committed on its own, so a later Rollback does not restore them.
-                cSQL = (string)("delete from " + G_FORMAT[0] + " where rodcis=" + AllTrim(Str(nRodCis)) + " and rodcis1=0 and  p_dan=0 and spolu=0 and vymera=0");
+                cSQL = (string)("delete from " + G_FORMAT[0] + " where abs(rodcis)=" + AllTrim(Str(nRodCis)) + " and rodcis1=0 and  p_dan=0 and spolu=0 and vymera=0");
 
                 if (!(bool)Send(Owner, "StmtExec", cSQL))
                 {

@@ -148,7 +148,7 @@ public partial class W_StocneDravelin : VO.DataWindow
             }
             // Removes this payer's empty placeholder rows before the copy. They are committed at
             // once, so a later rollback of the copy does not bring them back.
-            sqlPrikaz = (string)("delete from " + Global.Functions.G_FORMAT[0] + " where rodcis=" + Core.AllTrim(RT.Str(rodcis)) + " and rodcis1=0 and  p_dan=0 and spolu=0 and vymera=0");
+            sqlPrikaz = (string)("delete from " + Global.Functions.G_FORMAT[0] + " where abs(rodcis)=" + Core.AllTrim(RT.Str(rodcis)) + " and rodcis1=0 and  p_dan=0 and spolu=0 and vymera=0");
             if (!(bool)RT.__InternalSend(Owner, "StmtExec", sqlPrikaz))
             {
                 RT.__InternalSend(Owner, "Rollback");
