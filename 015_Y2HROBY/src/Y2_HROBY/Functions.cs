@@ -187,6 +187,10 @@ namespace Y2_HROBY
 			if ((bool)OpenOkno)
 			{
 				oObject = __Usual.ToObject(F1_CaseFormat_hroby(pformat, "init", oSel));
+				if (oObject == null)
+				{
+					return __Usual._NIL;
+				}
 
 				RT.Send(oObject, "USE", oSel);
 				RT.IVarPut(oObject, "Size", G.G_POPL_SIZE);
