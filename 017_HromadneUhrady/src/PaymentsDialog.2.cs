@@ -165,6 +165,7 @@ public partial class PaymentsDialog : DataDialog
 
         if (XSharp.RT.Functions.__StringEquals(novy_edit, "N"))
         {
+            __Usual uSumaPred = AmountField.Value;
             if (XSharp.Core.Functions.At("ValbeMex", KontrUhrady.Functions.G_Zakaznik) > 0
                 && XSharp.RT.Functions.Val(Global.Functions.G_ROK) >= 2014
                 && (XSharp.RT.Functions.__StringEquals(XSharp.Core.Functions.AllTrim(XSharp.Core.Functions.Lower((string)ConstantSymbol)), "zmlbyt")
@@ -192,17 +193,14 @@ public partial class PaymentsDialog : DataDialog
                         UtilityFunctions.Functions.OZT("Upozornenie", "Neexistujúce ks pre ValbeMex-Zmluvy");
                         cErrMsg = "";
                     }
-                    // The companion insert is committed before the main insert. A later failure of
-                    // InsUhrady rolls back only its own work and leaves the companion payment
-                    // saved.
+                    // The companion insert is committed together with the main insert, so a later
+                    // failure of InsUhrady rolls both back.
                     if (XSharp.RT.Functions.Len(cErrMsg) == 0)
                     {
                         // zlyhanie
                         XSharp.RT.Functions.__InternalSend(new __Usual((object)Global.Functions.oShellOkno), "Rollback");
                         return __Usual._NIL;
                     }
-                    // vsetko ok
-                    XSharp.RT.Functions.__InternalSend(new __Usual((object)Global.Functions.oShellOkno), "Commit");
                     // The main record is then saved with only the nNer amount, so the two records
                     // together make up the entered sum.
                     AmountField.Value = nNer;
@@ -214,6 +212,7 @@ public partial class PaymentsDialog : DataDialog
             if (XSharp.RT.Functions.Len(cErrMsg) == 0)
             {
                 // zlyhanie
+                AmountField.Value = uSumaPred;
                 XSharp.RT.Functions.__InternalSend(new __Usual((object)Global.Functions.oShellOkno), "Rollback");
                 return __Usual._NIL;
             }
