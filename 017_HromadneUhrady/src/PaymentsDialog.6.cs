@@ -165,6 +165,11 @@ public partial class PaymentsDialog : VO.DataDialog
 			cKS = (string)aKS[j];
 			cFilter = "select p_umd from " + Global.Functions.SQL_UCTZDROJ + ".dbo.cispopl where ltrim(rtrim(ks))='" + SqlText(cKS) + "' and  rok='" + SqlText(cRok) + "'";
 
+			if (oSelUmd != null)
+			{
+				oSelUmd.Close();
+			}
+
 			oSelUmd = (VO.SQLSelect)__Usual.ToObject(UtilityFunctions.Functions.SQLSel(cFilter));
 
 			if (oSelUmd == null)
