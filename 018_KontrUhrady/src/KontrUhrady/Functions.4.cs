@@ -75,6 +75,7 @@ namespace KontrUhrady
                 // amounts.
                 if ((bool)p_zmena)
                 {
+                    ((VO.DataServer)oServerPoplSpl1).Close();
                     return 999;
                 }
                 // Amounts are compared as 15-wide, 2-decimal strings, so 12.5 and 12.50 both
@@ -89,6 +90,7 @@ namespace KontrUhrady
                     ((VO.DataServer)oServerPoplSpl1).Close();
                     return RT.Val((string)p_vs1);
                 }
+                ((VO.DataServer)oServerPoplSpl1).Close();
                 lcOtazka = "Poplatník " + (string)p_vs;
                 lcOtazka += " nemá v splátkovom kalendári " + lcText + " záznam so zadanou sumou " +
                     Core.AllTrim(RT.Str(p_suma, 15, 2));
