@@ -105,6 +105,7 @@ namespace KontrUhrady
                     // offers as a way to store a payment that matches no instalment.
                     if (RT.Empty(p_druh))   // prazdny druh, nebude testovat sk
                     {
+                        d4.Close();
                         return RT.Val((string)p_vs1);
                     }
                     // When p_zmena is true the amount check is skipped and 999 is returned instead
@@ -187,6 +188,7 @@ namespace KontrUhrady
                     }
                     else     //uhrada je v poriadku
                     {
+                        d4.Close();
                         pPopisNedoplatku = SpecUpravaPopisu("6", lformat, "", "", "", p_zmena);
                     }
                     return RT.Val((string)p_vs1);
