@@ -197,14 +197,14 @@ namespace KontrUhrady
 		{
 			List<__Usual> queryArgs = new List<__Usual>();
 			string cSQLString = (string)((__Usual)"select * from " + ldruh + (__Usual)" where ");
-			// The a_rok filter is added only for DbYear "2011" and later. Below that, the SQL
-			// would start with " and", so the year filter must stay ahead of the other conditions.
+			// The a_rok filter is added only for DbYear "2011" and later. It carries its own
+			// trailing " and", so the year filter must stay ahead of the other conditions.
 			if (string.CompareOrdinal(DbYear, "2011") >= 0)
 			{
-				cSQLString = cSQLString + "a_rok=?";
+				cSQLString = cSQLString + "a_rok=? and ";
 				queryArgs.Add(DbYear);
 			}
-			cSQLString = cSQLString + " and rodcis=? and ks=?";
+			cSQLString = cSQLString + "rodcis=? and ks=?";
 			queryArgs.Add(p_vs);
 			queryArgs.Add(lkspopl);
 			if (byOrderNumber)
