@@ -32,6 +32,7 @@ namespace KontrUhrady
             var rok = count >= 3 ? args[2] : __Usual._NIL;
             var psql_popl = count >= 4 ? args[3] : __Usual._NIL;
             var psql_uct = count >= 5 ? args[4] : __Usual._NIL;
+            __Usual oSpoj = IsNil(pspojenie) ? (__Usual)spojenie1 : pspojenie;
 
             var nRod = 0;var nPop=0;var nRodcis=0;
 
@@ -46,7 +47,7 @@ namespace KontrUhrady
             // reach two databases through one connection.
             cSql = (string)((__Usual)"select hodnota from " + psql_uct + (__Usual)".dbo.paramsam where kod='GDPR'");
 
-            var oRd5 = new SQLSelect(SQLO(cSql), spojenie1);
+            var oRd5 = new SQLSelect(SQLO(cSql), oSpoj);
             __Usual u;
             oRd5.Execute();
             if (oRd5.Status != null)
@@ -65,7 +66,7 @@ namespace KontrUhrady
                 oRd5.Close();
 
                 cSql = (string)((__Usual)"select dap_rodcis from " + psql_uct + (__Usual)".dbo.adresar where id_adr=" + AllTrim(Str(pID)));
-                var oRd = new SQLSelect(SQLO(cSql), spojenie1);
+                var oRd = new SQLSelect(SQLO(cSql), oSpoj);
                 oRd.Execute();
                 if (oRd.Status != null)
                 {
@@ -83,7 +84,7 @@ namespace KontrUhrady
 
 
                     cSql = (string)((__Usual)"select rodcis from " + psql_popl + (__Usual)".dbo.evidpopl where idca=" + AllTrim(Str(pID)));
-                    var oPop = new SQLSelect(SQLO(cSql), spojenie1);
+                    var oPop = new SQLSelect(SQLO(cSql), oSpoj);
                     oPop.Execute();
                     if (oPop.Status != null)
                     {
@@ -119,7 +120,7 @@ namespace KontrUhrady
                             cSql = (string)((__Usual)"select druh,rodcis,titul_pred,meno,priezvisko,ulica_bc,cislo_or,psc,mesto from "+ psql_uct + 
                             (__Usual)".dbo.adresar  where id_adr="+AllTrim(Str(pID)));
                         }
-                        var oRdc4 = new SQLSelect(SQLO(cSql), spojenie1);
+                        var oRdc4 = new SQLSelect(SQLO(cSql), oSpoj);
                      
                         oRdc4.Execute();
                         if (oRdc4.Status != null)
@@ -163,7 +164,7 @@ namespace KontrUhrady
                                 // Single quotes are doubled because each value is embedded as a
                                 // SQL string literal.
                                 cSql = (string)((__Usual)"select rodcis from " + psql_popl + (__Usual)".dbo.evidpopl where replace(rtrim(ltrim(RC)),'/','')='" + cRodcis.Replace("'", "''") + "'");
-                                var oRdr18 = new SQLSelect(SQLO(cSql), spojenie1);
+                                var oRdr18 = new SQLSelect(SQLO(cSql), oSpoj);
                                 oRdr18.Execute();
                                 if (oRdr18.Status != null)
                                 {
@@ -200,7 +201,7 @@ namespace KontrUhrady
                                         cSql += " and rtrim(ltrim(meno))='" + cMeno.Replace("'", "''") + "'";
                                         cSql += " and rtrim(ltrim(ulica))='" + cUlicabc.Replace("'", "''") + "'";
                                         cSql += " and RTrim(LTrim(Str(psc)))='" + cPsc.Replace("'", "''") + "'";
-                                        var oRdr11 = new SQLSelect(SQLO(cSql), spojenie1);
+                                        var oRdr11 = new SQLSelect(SQLO(cSql), oSpoj);
 
                                         oRdr11.Execute();
                                         if (oRdr11.Status != null)
