@@ -441,6 +441,7 @@ namespace ReportPro3
 				IntPtr iunknownForObject = Marshal.GetIUnknownForObject(this);
 				IntPtr ppvObject;
 				num = Marshal.QueryInterface(iunknownForObject, ref guid, out ppvObject);
+				Marshal.Release(iunknownForObject);
 				if (Classmate_Gui.Functions.OLESuccess(num))
 				{
 					// E_FAIL stands until the control site's property frame is tried. No control
@@ -1209,7 +1210,9 @@ namespace ReportPro3
 			Functions.QOut((__Usual)"IRpRuntimeCF:CreateInstance");
 			Guid guid = Classmate_Ole.Functions.cGuidToGuid((cGUID*)RIID);
 			IntPtr ppvObject;
-			int num = Marshal.QueryInterface(Marshal.GetIUnknownForObject(this), ref guid, out ppvObject);
+			IntPtr iunknownForObject = Marshal.GetIUnknownForObject(this);
+			int num = Marshal.QueryInterface(iunknownForObject, ref guid, out ppvObject);
+			Marshal.Release(iunknownForObject);
 			*pObject = (void*)ppvObject;
 			return num;
 		}
