@@ -57,27 +57,23 @@ namespace ReportPro3
 		{}
 		public override unsafe int NextItem(uint nCount, void* pResult, uint* pReturned)
 		{
-			// The result of each enumerator helper is dropped, and every call returns 0 (S_OK).
-			_NextItem(nCount, pResult, pReturned);
-			return 0;
+			// Each call returns the result of its enumerator helper.
+			return _NextItem(nCount, pResult, pReturned);
 		}
 
 		public override int Skip(uint nSkip)
 		{
-			_Skip(nSkip);
-			return 0;
+			return _Skip(nSkip);
 		}
 
 		public override int Reset()
 		{
-			_Reset();
-			return 0;
+			return _Reset();
 		}
 
 		public override unsafe int Clone(void** pEnum)
 		{
-			_Clone(pEnum);
-			return 0;
+			return _Clone(pEnum);
 		}
 	}
 }
