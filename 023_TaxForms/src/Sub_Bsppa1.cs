@@ -108,7 +108,7 @@ public class Sub_Bsppa1 : DataWindow
 		if (!(bool)Send(oShellOkno, "StmtExec", cSelect, false))
 		{
 			cSelect = "create table ##bsppa1_" + CCODE + "(id int identity,typ char(20),rodcis INT, priezvisko char(100),splatka int,druh char(100)";
-			cSelect += ",sadzba char(12)";
+			cSelect += ",sadzba char(21)";
 			cSelect += ",predpis numeric(15,2)";
 			cSelect += ")";
 			if (!(bool)Send(oShellOkno, "StmtExec", cSelect))
@@ -130,11 +130,11 @@ public class Sub_Bsppa1 : DataWindow
 		{
 			// Reset per installment so each subtotal row carries only that installment's charges.
 			nPredpisSuma = 0;
-			cWhereR = "rodcis=" + AllTrim(Str(G_RODCIS)) + " and dop_vym='.T.' and id_mcasti=" + AllTrim(Str(iPov));
-			cWhereS = "rodcis=" + AllTrim(Str(G_RODCIS)) + " and chkdodvymer='.T.' and splatka=" + AllTrim(Str(iPov));
+			cWhereR = "rodcis=" + AllTrim(Str(G_RODCIS)) + " and dop_vym='.T.' and id_mcasti=" + AllTrim(Str(iPov)) + " and id_mcasti in (select pov_rodcis from splatky where " + cWhereSplatky + ")";
+			cWhereS = "rodcis=" + AllTrim(Str(G_RODCIS)) + " and chkdodvymer='.T.' and splatka=" + AllTrim(Str(iPov)) + " and splatka in (select pov_rodcis from splatky where " + cWhereSplatky + ")";
 			for (int i = 1; i <= 6; i++)
 			{
-				nPredpisInit = (__Float)SelectValueNumeric(cTabNames[i - 1], i <= 3 ? "sum(p_dan) as predpis" : "predpis", i <= 3 ? cWhereR : cWhereS);
+				nPredpisInit = (__Float)SelectValueNumeric(cTabNames[i - 1], i <= 3 ? "sum(p_dan) as predpis" : "sum(predpis) as predpis", i <= 3 ? cWhereR : cWhereS);
 				// A table with a zero sum for this installment gets no detail insert.
 				if (nPredpisInit != 0)
 				{
@@ -177,7 +177,7 @@ public class Sub_Bsppa1 : DataWindow
 		// These rows get no subtotal row, but they still count toward nPredpisCelkom.
 		for (int i = 1; i <= 6; i++)
 		{
-			nPredpisInit = (__Float)SelectValueNumeric(cTabNames[i - 1], i <= 3 ? "sum(p_dan) as predpis" : "predpis", i <= 3 ? cWhereR : cWhereS);
+			nPredpisInit = (__Float)SelectValueNumeric(cTabNames[i - 1], i <= 3 ? "sum(p_dan) as predpis" : "sum(predpis) as predpis", i <= 3 ? cWhereR : cWhereS);
 			if (nPredpisInit != 0)
 			{
 				nPredpisSuma += nPredpisInit;
