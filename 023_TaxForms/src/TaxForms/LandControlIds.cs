@@ -145,9 +145,9 @@ namespace TaxForms
         internal const Int32 POZEMKYOKNO_TXTEP_DAN1 = 201;
         internal const Int32 POZEMKYOKNO_FIXEDTEXT38 = 205;
         /// <summary>
-        /// SPOLUVLASTNÍCTVO has the value 204, which ID_MCASTI also uses further down.
+        /// SPOLUVLASTNÍCTVO has the value 202, the same as SPOLUVLASTN_205_CTVO further down.
         /// </summary>
-        internal const Int32 POZEMKYOKNO_SPOLUVLASTNÍCTVO = 204;
+        internal const Int32 POZEMKYOKNO_SPOLUVLASTNÍCTVO = 202;
         internal const Int32 POZEMKYOKNO_GROUPBOX12 = 198;
         internal const Int32 POZEMKYOKNO_POZN = 199;
         /// <summary>
@@ -187,7 +187,7 @@ namespace TaxForms
         internal const Int32 POZEMKYOKNO_POPIS_WS = 213;
         internal const Int32 POZEMKYOKNO_THEFIXEDTEXT41 = 203;
         /// <summary>
-        /// This has the value 204, shared with SPOLUVLASTNÍCTVO above.
+        /// This has the value 204.
         /// </summary>
         internal const Int32 POZEMKYOKNO_ID_MCASTI = 204;
         internal const Int32 POZEMKYOKNO_SC_KS = 209;
