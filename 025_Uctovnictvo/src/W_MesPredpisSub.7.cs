@@ -27,6 +27,7 @@ public partial class W_MesPredpisSub : DataWindow
 				{
 					// Only the first match decides: pokuta gives 8, then penále or úrok gives 7,
 					// and anything else gives 6.
+					ckspopl = "";
 					if (XSharp.Core.Functions.At("pokuta", XSharp.Core.Functions.Lower((string)KsArray[i - 1])) != 0)
 					{
 						cks          = "8";
@@ -38,8 +39,7 @@ public partial class W_MesPredpisSub : DataWindow
 					else
 					{
 						cks          = "6";
-						// When none of these words match, ckspopl keeps its value from the
-						// previous entry, and it stays empty only if no earlier entry set it.
+						// When none of these words match, ckspopl stays empty for this entry.
 						if (Global.Functions.G_DANZNEHN && XSharp.Core.Functions.At("byt", XSharp.Core.Functions.Lower((string)KsArray[i - 1])) != 0)
 						{
 							ckspopl	= "BYTY";
