@@ -123,11 +123,19 @@ public partial class W_MesPredpisSub : DataWindow
                 UCT_POKUTA12 = 0;
                 UCT_PENALE12 = 0;
 
-                // Of the quarter fields, only the regular-charge sums are reset here.
+                // The quarter charge, fine and penalty sums are reset here as well.
                 UCT_SUMA_KV1 = 0;
                 UCT_SUMA_KV2 = 0;
                 UCT_SUMA_KV3 = 0;
                 UCT_SUMA_KV4 = 0;
+                UCT_POKUTA_KV1 = 0;
+                UCT_POKUTA_KV2 = 0;
+                UCT_POKUTA_KV3 = 0;
+                UCT_POKUTA_KV4 = 0;
+                UCT_PENALE_KV1 = 0;
+                UCT_PENALE_KV2 = 0;
+                UCT_PENALE_KV3 = 0;
+                UCT_PENALE_KV4 = 0;
                 // The transfer table's booked sums are counted anew too: UpdateWord below adds
                 // each posting to them.
                 XRT.Send(Global.Functions.oShellOkno, (bool)XRT.Send(Global.Functions.oShellOkno, "StmtExec", "update dbo.PrenosDoUctovnictva set sumauct=0") ? "commit" : "Rollback");
