@@ -8,8 +8,8 @@ public partial class W_MesPredpisSub : DataWindow
     /// <summary>
     /// Refills the twelve monthly list views from the year's trans_dc table for the selected
     /// payment symbols. It recomputes the per-month charge, fine and penalty totals and the quarter
-    /// totals. The grand total is written to the owner's SumaUct only when the query succeeds and
-    /// returns rows. Always returns NIL.
+    /// totals. The grand total is written to the owner's SumaUct whenever the query succeeds.
+    /// Always returns NIL.
     /// </summary>
     public virtual __Usual NaplnListViewUct(params __Usual[] k)
     {
@@ -64,17 +64,9 @@ public partial class W_MesPredpisSub : DataWindow
         // stay empty and SumaUct keeps its previous value.
         if (UTILDZN.Functions.ShowSelError_xide(false, false, new __Usual(oServer)))
         {
-            // With no rows the method returns here. The totals are not reset and SumaUct is not
-            // written.
-            if (oServer.EoF)
+            // With no rows too, the totals are reset and SumaUct gets 0.
             {
-                oServer.Close();
-                return __Usual._NIL;
-            }
-            if (!oServer.EoF)
-            {
-                // The totals are reset only once at least one row exists, right before the
-                // accumulation loop.
+                // The totals are reset right before the accumulation loop.
                 UCT_SUMA1 = 0;
                 UCT_POKUTA1 = 0;
                 UCT_PENALE1 = 0;

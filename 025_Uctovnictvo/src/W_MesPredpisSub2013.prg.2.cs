@@ -68,11 +68,6 @@ public partial class W_MesPredpisSub2013 : DataWindow
         {
             return __Usual._NIL;
         }
-        else if (oQryTrans_DC.EoF)
-        {
-            oQryTrans_DC.Close();
-            return __Usual._NIL;
-        }
         else
         {
             // Every per-month total is reset before the loop, because the loop only adds to them.

@@ -17,8 +17,8 @@ public partial class W_MesPredpisSub2019 : DataWindow
 	/// Fills the twelve monthly lists from the year's charge entries, adds up the monthly subtotals
 	/// by kind, passes each listed entry to UpdateWord and writes the grand total into the owner's
 	/// SumaUct. The lists are always cleared first. The subtotals and SumaUct change only when the
-	/// query succeeds and returns at least one row. On an error or an empty result, the previous
-	/// subtotals stay as they were and SumaUct is not written.
+	/// query succeeds. On an error the previous subtotals stay as they were and SumaUct is not
+	/// written.
 	/// </summary>
 	public virtual __Usual NaplnListViewUct(params __Usual[] k)
 	{
@@ -74,17 +74,9 @@ public partial class W_MesPredpisSub2019 : DataWindow
 			return __Usual._NIL;
 		}
 
-		// An empty result also leaves the subtotals and SumaUct unchanged from any earlier call.
-		if (oSelect.EoF)
+		// An empty result, too, resets the subtotals and writes 0 into SumaUct.
 		{
-			oSelect.Close();
-			return __Usual._NIL;
-		}
-		else
-		{
-			if (!(oSelect.EoF))
-			{
-				// The totals are reset only once rows are known to exist, and before the loop.
+				// The totals are reset before the loop, with rows or none.
 				// Each call therefore recomputes them from scratch instead of adding to the last
 				// run. Each name holds a month number and a kind suffix (02, 23, 24 or 31), one
 				// per prescribed branch below.
@@ -920,7 +912,6 @@ public partial class W_MesPredpisSub2019 : DataWindow
 					// the loop always ends at EoF.
 					oSelect.Skip();
 				}
-			}
 			// The cursor is closed before the total goes to the owner, on the only path that
 			// reaches here.
 			oSelect.Close();
