@@ -95,66 +95,65 @@ public partial class W_MesPredpisSubPoplatok2015 : VO.DataWindow
         this.PridajColumn(oDCListViewUct2, ControlSymbols._datum,           8, "Dátum");
         this.PridajColumn(oDCListViewUct2, ControlSymbols._stav,            4, "Stav");
 
-        // From this month on, the third column takes its value from ControlSymbols._avc while
-        // keeping the caption "EVC". The first two months use ControlSymbols._evc under that same
-        // caption.
+        // From this month on, the third column also takes its value from ControlSymbols._evc under
+        // the caption "EVC", the same as in the first two months.
         this.PridajColumn(oDCListViewUct3, ControlSymbols.Amount,          10, "Suma", true);
         this.PridajColumn(oDCListViewUct3, ControlSymbols._popis,          18, "Popis");
-        this.PridajColumn(oDCListViewUct3, ControlSymbols._avc,             6, "EVC");
+        this.PridajColumn(oDCListViewUct3, ControlSymbols._evc,             6, "EVC");
         this.PridajColumn(oDCListViewUct3, ControlSymbols._datum,           8, "Dátum");
         this.PridajColumn(oDCListViewUct3, ControlSymbols._stav,            4, "Stav");
 
         this.PridajColumn(oDCListViewUct4, ControlSymbols.Amount,          10, "Suma", true);
         this.PridajColumn(oDCListViewUct4, ControlSymbols._popis,          18, "Popis");
-        this.PridajColumn(oDCListViewUct4, ControlSymbols._avc,             6, "EVC");
+        this.PridajColumn(oDCListViewUct4, ControlSymbols._evc,             6, "EVC");
         this.PridajColumn(oDCListViewUct4, ControlSymbols._datum,           8, "Dátum");
         this.PridajColumn(oDCListViewUct4, ControlSymbols._stav,            4, "Stav");
 
         this.PridajColumn(oDCListViewUct5, ControlSymbols.Amount,          10, "Suma", true);
         this.PridajColumn(oDCListViewUct5, ControlSymbols._popis,          18, "Popis");
-        this.PridajColumn(oDCListViewUct5, ControlSymbols._avc,             6, "EVC");
+        this.PridajColumn(oDCListViewUct5, ControlSymbols._evc,             6, "EVC");
         this.PridajColumn(oDCListViewUct5, ControlSymbols._datum,           8, "Dátum");
         this.PridajColumn(oDCListViewUct5, ControlSymbols._stav,            4, "Stav");
 
         this.PridajColumn(oDCListViewUct6, ControlSymbols.Amount,          10, "Suma", true);
         this.PridajColumn(oDCListViewUct6, ControlSymbols._popis,          18, "Popis");
-        this.PridajColumn(oDCListViewUct6, ControlSymbols._avc,             6, "EVC");
+        this.PridajColumn(oDCListViewUct6, ControlSymbols._evc,             6, "EVC");
         this.PridajColumn(oDCListViewUct6, ControlSymbols._datum,           8, "Dátum");
         this.PridajColumn(oDCListViewUct6, ControlSymbols._stav,            4, "Stav");
 
         this.PridajColumn(oDCListViewUct7, ControlSymbols.Amount,          10, "Suma", true);
         this.PridajColumn(oDCListViewUct7, ControlSymbols._popis,          18, "Popis");
-        this.PridajColumn(oDCListViewUct7, ControlSymbols._avc,             6, "EVC");
+        this.PridajColumn(oDCListViewUct7, ControlSymbols._evc,             6, "EVC");
         this.PridajColumn(oDCListViewUct7, ControlSymbols._datum,           8, "Dátum");
         this.PridajColumn(oDCListViewUct7, ControlSymbols._stav,            4, "Stav");
 
         this.PridajColumn(oDCListViewUct8, ControlSymbols.Amount,          10, "Suma", true);
         this.PridajColumn(oDCListViewUct8, ControlSymbols._popis,          18, "Popis");
-        this.PridajColumn(oDCListViewUct8, ControlSymbols._avc,             6, "EVC");
+        this.PridajColumn(oDCListViewUct8, ControlSymbols._evc,             6, "EVC");
         this.PridajColumn(oDCListViewUct8, ControlSymbols._datum,           8, "Dátum");
         this.PridajColumn(oDCListViewUct8, ControlSymbols._stav,            4, "Stav");
 
         this.PridajColumn(oDCListViewUct9, ControlSymbols.Amount,          10, "Suma", true);
         this.PridajColumn(oDCListViewUct9, ControlSymbols._popis,          18, "Popis");
-        this.PridajColumn(oDCListViewUct9, ControlSymbols._avc,             6, "EVC");
+        this.PridajColumn(oDCListViewUct9, ControlSymbols._evc,             6, "EVC");
         this.PridajColumn(oDCListViewUct9, ControlSymbols._datum,           8, "Dátum");
         this.PridajColumn(oDCListViewUct9, ControlSymbols._stav,            4, "Stav");
 
         this.PridajColumn(oDCListViewUct10, ControlSymbols.Amount,         10, "Suma", true);
         this.PridajColumn(oDCListViewUct10, ControlSymbols._popis,         18, "Popis");
-        this.PridajColumn(oDCListViewUct10, ControlSymbols._avc,            6, "EVC");
+        this.PridajColumn(oDCListViewUct10, ControlSymbols._evc,            6, "EVC");
         this.PridajColumn(oDCListViewUct10, ControlSymbols._datum,          8, "Dátum");
         this.PridajColumn(oDCListViewUct10, ControlSymbols._stav,           4, "Stav");
 
         this.PridajColumn(oDCListViewUct11, ControlSymbols.Amount,         10, "Suma", true);
         this.PridajColumn(oDCListViewUct11, ControlSymbols._popis,         18, "Popis");
-        this.PridajColumn(oDCListViewUct11, ControlSymbols._avc,            6, "EVC");
+        this.PridajColumn(oDCListViewUct11, ControlSymbols._evc,            6, "EVC");
         this.PridajColumn(oDCListViewUct11, ControlSymbols._datum,          8, "Dátum");
         this.PridajColumn(oDCListViewUct11, ControlSymbols._stav,           4, "Stav");
 
         this.PridajColumn(oDCListViewUct12, ControlSymbols.Amount,         10, "Suma", true);
         this.PridajColumn(oDCListViewUct12, ControlSymbols._popis,         18, "Popis");
-        this.PridajColumn(oDCListViewUct12, ControlSymbols._avc,            6, "EVC");
+        this.PridajColumn(oDCListViewUct12, ControlSymbols._evc,            6, "EVC");
         this.PridajColumn(oDCListViewUct12, ControlSymbols._datum,          8, "Dátum");
         this.PridajColumn(oDCListViewUct12, ControlSymbols._stav,           4, "Stav");
         // Returns an empty usual value. The result carries no information and callers need not
