@@ -21,7 +21,7 @@ public class StatementResult
 			return true;
 		}
 
-		// A failed commit only shows a message; the method still returns true, so callers cannot
+		// A failed commit shows a message, and the method returns false so callers can
 		// detect the failure from the result.
 		bool oRet = (bool)Send(Statement.Connection, "Commit");
 
@@ -52,7 +52,7 @@ public class StatementResult
 				Global.Functions.G_MONITOR1 = false;
 			}
 		}
-		return true;
+		return oRet;
 	}
 
 	[ClipperCallingConvention(new string[] { })]
