@@ -41,6 +41,7 @@ partial class RozvojOkno
         // With G_CISULIC set, oDCulica is not unlocked here.
         if (G.G_CISULIC)
         {
+            oDCulicac.Enable();
         }
         else
         {
