@@ -111,15 +111,15 @@ public partial class RozvojOkno : VO.DataWindow
             {
                 if (__Usual.__InexactEquals(RT.IVarGet(oVypln, "E_PocetMiest"), 2))
                 {
-                    cTemp = cTemp + "convert(int,((" + cMenoItemu + "/30.126)*100)+1)/100.00";
+                    cTemp = cTemp + "ceiling((" + cMenoItemu + "/30.126)*100)/100.00";
                 }
                 else if (__Usual.__InexactEquals(RT.IVarGet(oVypln, "E_PocetMiest"), 3))
                 {
-                    cTemp = cTemp + "convert(int,((" + cMenoItemu + "/30.126)*1000)+1)/1000.00";
+                    cTemp = cTemp + "ceiling((" + cMenoItemu + "/30.126)*1000)/1000.00";
                 }
                 else if (__Usual.__InexactEquals(RT.IVarGet(oVypln, "E_PocetMiest"), 4))
                 {
-                    cTemp = cTemp + "convert(int,((" + cMenoItemu + "/30.126)*10000)+1)/10000.00";
+                    cTemp = cTemp + "ceiling((" + cMenoItemu + "/30.126)*10000)/10000.00";
                 }
             }
         }

@@ -1369,15 +1369,15 @@ public partial class JpdfDetailWindow : VO.DataWindow
 			{
 				if (XSharp.__Usual.__InexactEquals(pocetMiest, 2))
 				{
-					aa += "convert(int,((" + ff + "/30.126)*100)+1)/100.00";
+					aa += "ceiling((" + ff + "/30.126)*100)/100.00";
 				}
 				else if (XSharp.__Usual.__InexactEquals(pocetMiest, 3))
 				{
-					aa += "convert(int,((" + ff + "/30.126)*1000)+1)/1000.00";
+					aa += "ceiling((" + ff + "/30.126)*1000)/1000.00";
 				}
 				else if (XSharp.__Usual.__InexactEquals(pocetMiest, 4))
 				{
-					aa += "convert(int,((" + ff + "/30.126)*10000)+1)/10000.00";
+					aa += "ceiling((" + ff + "/30.126)*10000)/10000.00";
 				}
 			}
 		}

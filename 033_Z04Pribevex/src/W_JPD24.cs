@@ -956,13 +956,13 @@ public partial class W_JPD24 : VO.DataWindow {
                 }else {
                     if (__Usual.__InexactEquals(LateGet(cp2, "E_Zaokruhlenie"), "H")) {
                         if (LateGet(cp2, "E_PocetMiest") == 2) {
-                            cp1 = cp1 + "convert(int,((" + Pole + "/30.126)*100)+1)/100.00";
+                            cp1 = cp1 + "ceiling((" + Pole + "/30.126)*100)/100.00";
                         }else {
                             if (LateGet(cp2, "E_PocetMiest") == 3) {
-                                cp1 = cp1 + "convert(int,((" + Pole + "/30.126)*1000)+1)/1000.00";
+                                cp1 = cp1 + "ceiling((" + Pole + "/30.126)*1000)/1000.00";
                             }else {
                                 if (LateGet(cp2, "E_PocetMiest") == 4) {
-                                    cp1 = cp1 + "convert(int,((" + Pole + "/30.126)*10000)+1)/10000.00";
+                                    cp1 = cp1 + "ceiling((" + Pole + "/30.126)*10000)/10000.00";
                                 }
                             }
                         }

@@ -119,15 +119,15 @@ public partial class W_Hroby : VO.DataWindow
             {
                 if (__Usual.__InexactEquals(RT.IVarGet(oWarWin, "E_PocetMiest"), 2))
                 {
-                    cVyrazSQL = cVyrazSQL + "convert(int,((" + nPol + "/30.126)*100)+1)/100.00";
+                    cVyrazSQL = cVyrazSQL + "ceiling((" + nPol + "/30.126)*100)/100.00";
                 }
                 else if (__Usual.__InexactEquals(RT.IVarGet(oWarWin, "E_PocetMiest"), 3))
                 {
-                    cVyrazSQL = cVyrazSQL + "convert(int,((" + nPol + "/30.126)*1000)+1)/1000.00";
+                    cVyrazSQL = cVyrazSQL + "ceiling((" + nPol + "/30.126)*1000)/1000.00";
                 }
                 else if (__Usual.__InexactEquals(RT.IVarGet(oWarWin, "E_PocetMiest"), 4))
                 {
-                    cVyrazSQL = cVyrazSQL + "convert(int,((" + nPol + "/30.126)*10000)+1)/10000.00";
+                    cVyrazSQL = cVyrazSQL + "ceiling((" + nPol + "/30.126)*10000)/10000.00";
                 }
             }
         }
