@@ -79,7 +79,7 @@ public partial class RozvojOkno : DataWindow
         description = surname + ",VS=" + Core.AllTrim(RT.Str((__Usual) rodcis)) + ",VS1=" + Core.AllTrim(RT.Str((__Usual) rodcis1Value));
         if (RT.__StringEquals(global::Global.Functions.G_VERSION, "Ixtevik") && __Usual.__InexactEquals(global::Global.Functions.G_FORMAT_BEZ_ROK[0], "VEREJDK"))
         {
-            tmst = (string) UtilDzn.Functions.SelectValueString((__Usual) ("VEREJDK" + previousYear), (__Usual) "tmst", (__Usual) ("rodcis=" + Core.AllTrim(RT.Str((__Usual) rodcis))));
+            tmst = (string) UtilDzn.Functions.SelectValueString((__Usual) ("VEREJDK" + previousYear), (__Usual) "tmst", (__Usual) ("abs(rodcis)=" + Core.AllTrim(RT.Str((__Usual) rodcis))));
             if (RT.Empty(tmst))
             {
                 global::UtilDzn.Functions.OZT(new __Usual[]
@@ -89,7 +89,7 @@ public partial class RozvojOkno : DataWindow
                 });
                 return new __Usual(this);
             }
-            surname = (string) UtilDzn.Functions.SelectValueString((__Usual) ("VEREJDK" + previousYear), (__Usual) "priezvisko", (__Usual) ("rodcis=" + Core.AllTrim(RT.Str((__Usual) rodcis))));
+            surname = (string) UtilDzn.Functions.SelectValueString((__Usual) ("VEREJDK" + previousYear), (__Usual) "priezvisko", (__Usual) ("abs(rodcis)=" + Core.AllTrim(RT.Str((__Usual) rodcis))));
             description = surname + ",VS=" + Core.AllTrim(RT.Str((__Usual) rodcis));
             if (!global::UtilDzn.Functions.OznamOtazka("Kópia záznamu", "Chceš naozaj kópiu záznamu z roku " + previousYear + " - " + description))
             {

@@ -1614,13 +1614,13 @@ public partial class JpdfDetailWindow : VO.DataWindow
 		rodzn = priezv + ",VS=" + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(rod_c)) + ",VS1=" + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(rod_cp));
 		if (XSharp.RT.Functions.__StringEquals(Global.Functions.G_VERSION, "Ixtevik") && XSharp.__Usual.__InexactEquals(Global.Functions.G_FORMAT_BEZ_ROK[0], "VEREJDK"))
 		{
-			_tmst = (string)UTILDZN.Functions.SelectValueString("VEREJDK" + _g_rok, "tmst", "rodcis=" + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(rod_c)));
+			_tmst = (string)UTILDZN.Functions.SelectValueString("VEREJDK" + _g_rok, "tmst", "abs(rodcis)=" + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(rod_c)));
 			if (XSharp.RT.Functions.Empty(_tmst))
 			{
 				UTILDZN.Functions.OZT("Upozornenie", "Daňovník " + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(rod_c)) + " nemá záznam v roku " + _g_rok);
 				return AsUsual(this);
 			}
-			priezv = (string)UTILDZN.Functions.SelectValueString("VEREJDK" + _g_rok, "priezvisko", "rodcis=" + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(rod_c)));
+			priezv = (string)UTILDZN.Functions.SelectValueString("VEREJDK" + _g_rok, "priezvisko", "abs(rodcis)=" + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(rod_c)));
 			rodzn = priezv + ",VS=" + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(rod_c));
 			if (!(bool)UTILDZN.Functions.OznamOtazka("Kópia záznamu", "Chceš naozaj kópiu záznamu z roku " + _g_rok + " - " + rodzn))
 			{

@@ -1155,12 +1155,12 @@ public partial class W_JPD24 : VO.DataWindow {
         priezvisko = Core.AllTrim((string)LateGet(Server, "priezvisko"));
         cPops = priezvisko + ",VS=" + Core.AllTrim(Rt.Str(rodcis)) + ",VS1=" + Core.AllTrim(Rt.Str(rodcis1));
         if (Rt.__StringEquals(Global.Functions.G_VERSION, "Ixtevik") && __Usual.__InexactEquals(Global.Functions.G_FORMAT_BEZ_ROK[0], "VEREJDK")) {
-            tmst = (string)UTILDZN.Functions.SelectValueString("VEREJDK" + cP5, "tmst", "rodcis=" + Core.AllTrim(Rt.Str(rodcis)));
+            tmst = (string)UTILDZN.Functions.SelectValueString("VEREJDK" + cP5, "tmst", "abs(rodcis)=" + Core.AllTrim(Rt.Str(rodcis)));
             if (Rt.Empty(tmst)) {
                 UTILDZN.Functions.OZT("Upozornenie", "Daňovník " + Core.AllTrim(Rt.Str(rodcis)) + " nemá záznam v roku " + cP5);
                 return U(this);
             }
-            priezvisko = (string)UTILDZN.Functions.SelectValueString("VEREJDK" + cP5, "priezvisko", "rodcis=" + Core.AllTrim(Rt.Str(rodcis)));
+            priezvisko = (string)UTILDZN.Functions.SelectValueString("VEREJDK" + cP5, "priezvisko", "abs(rodcis)=" + Core.AllTrim(Rt.Str(rodcis)));
             cPops = priezvisko + ",VS=" + Core.AllTrim(Rt.Str(rodcis));
             if (!(bool)UTILDZN.Functions.OznamOtazka("Kópia záznamu", "Chceš naozaj kópiu záznamu z roku " + cP5 + " - " + cPops)) {
                 return __Usual._NIL;

@@ -133,14 +133,14 @@ public partial class W_StocneDravelin : VO.DataWindow
         if (RT.__StringEquals(Global.Functions.G_VERSION, "Vrakuňa") && __Usual.__InexactEquals(Global.Functions.G_FORMAT_BEZ_ROK[0], "VEREJDK"))
         {
             // tabulka dokladu
-            tmst = (string)Utilities.Functions.SelectValueString("VEREJDK" + NovyRokText, "tmst", "rodcis=" + Core.AllTrim(RT.Str(rodcis)));
+            tmst = (string)Utilities.Functions.SelectValueString("VEREJDK" + NovyRokText, "tmst", "abs(rodcis)=" + Core.AllTrim(RT.Str(rodcis)));
             // An empty tmst means the payer has no row in the source year's table.
             if (RT.Empty(tmst))
             {
                 Utilities.Functions.OZT("Upozornenie", "Daňovník " + Core.AllTrim(RT.Str(rodcis)) + " nemá záznam v roku " + NovyRokText);
                 return new __Usual(this);
             }
-            priezvisko = (string)Utilities.Functions.SelectValueString("VEREJDK" + NovyRokText, "priezvisko", "rodcis=" + Core.AllTrim(RT.Str(rodcis)));
+            priezvisko = (string)Utilities.Functions.SelectValueString("VEREJDK" + NovyRokText, "priezvisko", "abs(rodcis)=" + Core.AllTrim(RT.Str(rodcis)));
             popis = priezvisko + ",VS=" + Core.AllTrim(RT.Str(rodcis));
             if (!(bool)Utilities.Functions.OznamOtazka("Kópia záznamu", "Chceš naozaj kópiu záznamu z roku " + NovyRokText + " - " + popis))
             {
