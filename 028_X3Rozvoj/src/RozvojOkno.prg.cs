@@ -156,8 +156,9 @@ public partial class RozvojOkno : VO.DataWindow
 	{
 		SQLSelect nSelect;
 
-		// Only G_CISNAZKU is reset. G_NAZKU keeps its earlier entries, so repeated calls append to
-		// it. On a select error both arrays stay unfilled.
+		// G_NAZKU and G_CISNAZKU are both reset, so repeated calls refill them in step.
+		// On a select error both arrays stay unfilled.
+		G.G_NAZKU = new __Array();
 		G.G_CISNAZKU = new __Array();
 
 		nSelect = new SQLSelect("select * from nazku", new __Usual((object)G.oSpojenie1));
