@@ -107,8 +107,8 @@ namespace Y4_VEREJNE
 			else
 			{
 				// Neither field changed since the last run, so the index is found again from the
-				// description alone. Unlike the two branches above, this value is not trimmed.
-				POZ = XSharp.RT.Functions.AScan(Global.Functions.G_A_POPIS, oDCpopis.Value);
+				// description alone. As in the two branches above, this value is trimmed.
+				POZ = XSharp.RT.Functions.AScan(Global.Functions.G_A_POPIS, XSharp.Core.Functions.AllTrim((string)oDCpopis.Value));
 			}
 
 			// POZ is 1-based and 0 means not found. The caller gets 0 and P_DRUH/P_POPIS keep
