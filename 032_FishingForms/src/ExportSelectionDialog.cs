@@ -40,7 +40,8 @@ public partial class ExportSelectionDialog : DialogWindow {
         this.oDCComboBox1.FillUsing(uExtra, ControlSymbols._popis, ControlSymbols._popis);
         // The data source passed in is closed here, right after filling, so the caller gets it
         // back closed.
-        Send(uExtra, "close");
+        if (!IsNil(uExtra))
+            Send(uExtra, "close");
 		return __Usual._NIL;
 	}
 }
