@@ -67,8 +67,8 @@ partial class W_JasleDS : VO.DataWindow
 		dDatDo1 = XSharp.RT.Functions.CToD("31.01." + Global.Functions.G_ROK);
 
 		dDatOd2 = XSharp.RT.Functions.CToD("01.02." + Global.Functions.G_ROK);
-		// February always ends on the 28th, whatever the year.
-		dDatDo2 = XSharp.RT.Functions.CToD("28.02." + Global.Functions.G_ROK);
+		// February ends on the day before 1 March, so leap years end on the 29th.
+		dDatDo2 = XSharp.RT.Functions.CToD("01.03." + Global.Functions.G_ROK) - 1;
 
 		dDatOd3 = XSharp.RT.Functions.CToD("01.03." + Global.Functions.G_ROK);
 		dDatDo3 = XSharp.RT.Functions.CToD("31.03." + Global.Functions.G_ROK);
