@@ -48,9 +48,10 @@ public partial class ContractCorrectionWindow : DataWindow
         // Must be computed before the update runs, while the server still holds the stored p_dan.
         // Any difference from the form's Tax marks a tax change, which later decides whether a
         // journal entry is written.
-        bool Zmenazdanenia = (RuntimeState.GetValue(server, "p_dan") == ((Control)this.Tax).Value ? 0 : 1) != 0;
+        bool Zmenazdanenia = (__InexactEquals(RuntimeState.GetValue(server, "p_dan"), ((Control)this.Tax).Value) ? 0 : 1) != 0;
         cStm = "update " + G_FORMAT[0] + " set rodcis=" + SqlNumber(((TextControl)this.oDCRODCIS).CurrentText.AllTrim());
-        cStm = cStm + ",rodcis1=" + SqlNumber(((TextControl)this.oDCRODCIS1).CurrentText.AllTrim());
+        string cRodcis1 = SqlNumber(((TextControl)this.oDCRODCIS1).CurrentText.AllTrim());
+        cStm = cStm + (cRodcis1 == "" ? "" : ",rodcis1=" + cRodcis1);
         // Each text value opens a quote that the next fragment closes with "',". Reordering or
         // removing a fragment breaks the quote pairing. Only datstorno and the parcel fields close
         // their own quotes.
