@@ -270,7 +270,12 @@ public partial class ContractCorrectionWindow : DataWindow
             UTILDZN.Functions.OZT("Chyba pri hľadaní max.rodcis1", where);
             return __Usual._NIL;
         }
-        nove_cislo = (int)(VyrCislo.FIELDGET(FormSymbols._pocetviet) + 1);
+        __Usual nMax = VyrCislo.FIELDGET(FormSymbols._pocetviet);
+        if (Empty(nMax))
+        {
+            nMax = 0;
+        }
+        nove_cislo = (int)(nMax + 1);
         VyrCislo.Close();
         Send(Global.Functions.oHodinyOkno, "Info", Global.Functions.G_FORMAT[0], "Nová veta");
         Send(Owner, "ZistiIdentUdaje", IVarGet((object)Server, "ks"));
