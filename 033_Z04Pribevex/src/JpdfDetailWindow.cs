@@ -665,7 +665,11 @@ public partial class JpdfDetailWindow : VO.DataWindow
 		else
 		{
 			XSharp.RT.Functions.Send(AsUsual(Global.Functions.oHodinyOkno), "Info", "OK", XSharp.RT.Functions.IVarGet(XSharp.__Usual.ToObject(XSharp.RT.Functions.IVarGet(oAktBrowser, "server")), "Name"));
-			UpdJPDFV();
+			if (!(bool)UpdJPDFV())
+			{
+				XSharp.RT.Functions.Send(AsUsual(Global.Functions.oHodinyOkno), "hide");
+				return XSharp.__Usual._NIL;
+			}
 			XSharp.RT.Functions.Send(AsUsual(Global.Functions.oHodinyOkno), "hide");
 			BolaZmena = false;
 			base.EndWindow();

@@ -498,7 +498,10 @@ public partial class W_JPD24 : VO.DataWindow {
                     UTILDZN.Functions.OZT("Chyba", "Pre špecifikáciu N-Nepriznaná nemôže byť zadaná suma dávky");
                 }else {
                     LateSend(U(Global.Functions.oHodinyOkno), "Info", "OK", LateGet(LateGet(oAktBrowser, "server"), "Name"));
-                    Updjpd24();
+                    if (!(bool)Updjpd24()) {
+                        LateSend(U(Global.Functions.oHodinyOkno), "hide");
+                        return __Usual._NIL;
+                    }
                     LateSend(U(Global.Functions.oHodinyOkno), "hide");
                     BolaZmena = false;
                     EndWindow();

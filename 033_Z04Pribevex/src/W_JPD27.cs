@@ -478,7 +478,11 @@ public partial class W_JPD27 : VO.DataWindow
             return __Usual._NIL;
         }
         RT.__InternalSend(Global.Functions.oHodinyOkno, "Info", "OK", RT.IVarGet(aktServer, "Name"));
-        Updjpd27();
+        if (!(bool)Updjpd27())
+        {
+            RT.__InternalSend(Global.Functions.oHodinyOkno, "hide");
+            return __Usual._NIL;
+        }
         RT.__InternalSend(Global.Functions.oHodinyOkno, "hide");
         BolaZmena = false;
         EndWindow();

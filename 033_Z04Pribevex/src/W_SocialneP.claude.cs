@@ -562,7 +562,11 @@ public partial class W_SocialneP : VO.DataWindow
         else
         {
             CallMethod(AsUsual(G.oHodinyOkno), "Info", "OK", ReadVar(AktServer(), "Name"));
-            UpdSocialne();
+            if (!(bool)UpdSocialne())
+            {
+                CallMethod(AsUsual(G.oHodinyOkno), "hide");
+                return __Usual._NIL;
+            }
             CallMethod(AsUsual(G.oHodinyOkno), "hide");
             BolaZmena = false;
             EndWindow();

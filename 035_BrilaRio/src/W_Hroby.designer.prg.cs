@@ -151,7 +151,11 @@ public partial class W_Hroby : VO.DataWindow
 			}
 		}
 
-		UpdHrob();
+		if (!(bool)UpdHrob())
+		{
+			RT.Send(new __Usual((object)Global.Functions.oHodinyOkno), "hide");
+			return __Usual._NIL;
+		}
 		RT.Send(new __Usual((object)Global.Functions.oHodinyOkno), "hide");
 
 		// Cleared before EndWindow so closing does not ask about unsaved changes.

@@ -71,7 +71,11 @@ namespace FishingForms
 			Usual Rekord = RT.IVarGet(Usual.ToObject(RT.IVarGet(oAktBrowser, "server")), "RECNO");
 
 			RT.Send(AsUsual(Glob.oHodinyOkno), "Info", "OK", RT.IVarGet(Usual.ToObject(RT.IVarGet(oAktBrowser, "server")), "Name"));
-			UpdRybarsky();
+			if (!(bool)UpdRybarsky())
+			{
+				RT.Send(AsUsual(Glob.oHodinyOkno), "hide");
+				return Usual._NIL;
+			}
 			RT.Send(AsUsual(Glob.oHodinyOkno), "hide");
 
 			BolaZmena = false;
