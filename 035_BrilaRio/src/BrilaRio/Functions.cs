@@ -51,7 +51,7 @@ namespace BrilaRio
             // The month is taken from positions 4–5 and the year from positions 7–10 of the DToC
             // text. This depends on the date format putting them there.
             cPrik = (string)ACIS_OBSAD("FO ", SubStr(DToC((__Date)_pDatVyst), 4, 2), SubStr(DToC((__Date)_pDatVyst), 7, 4));
-            cPrik = AllTrim(cPrik) + "/09";
+            cPrik = Empty(cPrik) ? "" : AllTrim(cPrik) + "/09";
             cPrik = (string)rightJustify(cPrik, 10);
             if (Empty(cPrik))
             {
