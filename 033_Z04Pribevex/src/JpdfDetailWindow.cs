@@ -1630,7 +1630,7 @@ public partial class JpdfDetailWindow : VO.DataWindow
 			{
 				return XSharp.__Usual._NIL;
 			}
-			del = "delete from " + (string)Global.Functions.G_FORMAT[0] + " where rodcis=" + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(rod_c)) + " and rodcis1=0 and  p_dan=0 and spolu=0 and vymera=0";
+			del = "delete from " + (string)Global.Functions.G_FORMAT[0] + " where abs(rodcis)=" + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(rod_c)) + " and rodcis1=0 and  p_dan=0 and spolu=0 and vymera=0";
 			if (!(bool)XSharp.RT.Functions.Send(this.Owner, "StmtExec", del))
 			{
 				XSharp.RT.Functions.Send(this.Owner, "Rollback");

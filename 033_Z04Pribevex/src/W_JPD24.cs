@@ -1168,7 +1168,7 @@ public partial class W_JPD24 : VO.DataWindow {
             if (!(bool)UTILDZN.Functions.OznamOtazka("Kópia záznamu", "Chceš naozaj kópiu záznamu z roku " + cP5 + " - " + cPops)) {
                 return __Usual._NIL;
             }
-            cP0 = (string)((__Usual)"delete from " + Global.Functions.G_FORMAT[0] + (__Usual)" where rodcis=" + Core.AllTrim(Rt.Str(rodcis)) + (__Usual)" and rodcis1=0 and  p_dan=0 and spolu=0 and vymera=0");
+            cP0 = (string)((__Usual)"delete from " + Global.Functions.G_FORMAT[0] + (__Usual)" where abs(rodcis)=" + Core.AllTrim(Rt.Str(rodcis)) + (__Usual)" and rodcis1=0 and  p_dan=0 and spolu=0 and vymera=0");
             if (!(bool)LateSend(this.Owner, "StmtExec", cP0)) {
                 LateSend(this.Owner, "Rollback");
                 return __Usual._NIL;

@@ -1341,19 +1341,19 @@ public partial class W_JPD27 : VO.DataWindow
         cText = cMeno + ",VS=" + Core.AllTrim(RT.Str(vs)) + ",VS1=" + Core.AllTrim(RT.Str(vs1));
         if (RT.__StringEquals(Global.Functions.G_VERSION, "Ixtevik") && __Usual.__InexactEquals(Global.Functions.G_FORMAT_BEZ_ROK[0], "VEREJDK"))
         {
-            cTstamp1 = (string)UTILDZN.Functions.SelectValueString("VEREJDK" + rokdan, "tmst", "rodcis=" + Core.AllTrim(RT.Str(vs)));
+            cTstamp1 = (string)UTILDZN.Functions.SelectValueString("VEREJDK" + rokdan, "tmst", "abs(rodcis)=" + Core.AllTrim(RT.Str(vs)));
             if (RT.Empty(cTstamp1))
             {
                 UTILDZN.Functions.OZT("Upozornenie", "Daňovník " + Core.AllTrim(RT.Str(vs)) + " nemá záznam v roku " + rokdan);
                 return this;
             }
-            cMeno = (string)UTILDZN.Functions.SelectValueString("VEREJDK" + rokdan, "priezvisko", "rodcis=" + Core.AllTrim(RT.Str(vs)));
+            cMeno = (string)UTILDZN.Functions.SelectValueString("VEREJDK" + rokdan, "priezvisko", "abs(rodcis)=" + Core.AllTrim(RT.Str(vs)));
             cText = cMeno + ",VS=" + Core.AllTrim(RT.Str(vs));
             if (!(bool)UTILDZN.Functions.OznamOtazka("Kópia záznamu", "Chceš naozaj kópiu záznamu z roku " + rokdan + " - " + cText))
             {
                 return __Usual._NIL;
             }
-            cPom = (string)("delete from " + Global.Functions.G_FORMAT[0] + " where rodcis=" + Core.AllTrim(RT.Str(vs)) + " and rodcis1=0 and  p_dan=0 and spolu=0 and vymera=0");
+            cPom = (string)("delete from " + Global.Functions.G_FORMAT[0] + " where abs(rodcis)=" + Core.AllTrim(RT.Str(vs)) + " and rodcis1=0 and  p_dan=0 and spolu=0 and vymera=0");
             if (!(bool)RT.__InternalSend(Owner, "StmtExec", cPom))
             {
                 RT.__InternalSend(Owner, "Rollback");

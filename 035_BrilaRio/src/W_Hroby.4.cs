@@ -85,13 +85,13 @@ public partial class W_Hroby : VO.DataWindow
 			// earlier year, VEREJDK plus poslrok; all other cases copy within the current table.
 			if (XSharp.RT.Functions.__StringEquals(Global.Functions.G_VERSION, "Ixtevik") && XSharp.__Usual.__InexactEquals(Global.Functions.G_FORMAT_BEZ_ROK[0], "VEREJDK")) 
 			{
-				tmst=(string)UTILDZN.Functions.SelectValueString("VEREJDK"+poslrok,"tmst","rodcis="+XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(nRodCis)));
+				tmst=(string)UTILDZN.Functions.SelectValueString("VEREJDK"+poslrok,"tmst","abs(rodcis)="+XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(nRodCis)));
 				if (XSharp.RT.Functions.Empty(tmst))
 				{
 					UTILDZN.Functions.OZT("Upozornenie", "Daňovník "+ XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(nRodCis))+" nemá záznam v roku "+poslrok);
 					return new XSharp.__Usual((object)this);
 				}
-				priezvisko=(string)UTILDZN.Functions.SelectValueString("VEREJDK"+poslrok,"priezvisko","rodcis="+XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(nRodCis)));
+				priezvisko=(string)UTILDZN.Functions.SelectValueString("VEREJDK"+poslrok,"priezvisko","abs(rodcis)="+XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(nRodCis)));
 				cKodPrev=priezvisko+",VS="+XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(nRodCis));
 				if (!((bool)UTILDZN.Functions.OznamOtazka("Kópia záznamu", "Chceš naozaj kópiu záznamu z roku "+poslrok+" - "+cKodPrev)))
 				{
@@ -99,7 +99,7 @@ public partial class W_Hroby : VO.DataWindow
 				}
 				// Zero-amount rows with rodcis1=0 for this taxpayer are removed and committed
 				// before the copy starts, so a later failure does not bring them back.
-				cSql=(string)("delete from "+Global.Functions.G_FORMAT[0]+" where rodcis="+XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(nRodCis))+
+				cSql=(string)("delete from "+Global.Functions.G_FORMAT[0]+" where abs(rodcis)="+XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(nRodCis))+
 						" and rodcis1=0 and  p_dan=0 and spolu=0 and vymera=0");
 				if ((Emp=!((bool)XSharp.RT.Functions.__InternalSend(Owner, "StmtExec",cSql)))==true)
 				{
