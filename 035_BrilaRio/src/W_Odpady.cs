@@ -169,7 +169,6 @@ public partial class W_Odpady : VO.DataWindow
                 CoreFunctions.SetDateCountry(DateCountryGerman);
                 if (!RtFunctions.Empty(c_zapisana))
                 {
-                    oDCcfaktury.Value = c_zapisana;
                     // The record is found by its tmst value, not by a key. Every value spliced
                     // into the SQL goes through SqlText so that embedded quotes are doubled.
                     c_mail = (string)((XSharp.__Usual)"UPDATE " + GlobalFunctions.G_FORMAT[0] + " SET cfaktury='" + SqlText(c_zapisana) + "'");
@@ -195,6 +194,7 @@ public partial class W_Odpady : VO.DataWindow
                         return XSharp.__Usual._NIL;
                     }
                     RtFunctions.Send(new XSharp.__Usual(GlobalFunctions.oShellOkno), "Commit");
+                    oDCcfaktury.Value = c_zapisana;
 
                     UtilFunctions.OZT(c_zapisana + "/" + c_faktura, "Faktúra bola zapísaná do knihy faktúr");
                 }
