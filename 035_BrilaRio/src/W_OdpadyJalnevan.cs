@@ -84,9 +84,9 @@ public partial class W_OdpadyJalnevan : VO.DataWindow
 			cSQLRetVal += "',pozn='" + SqlText(Core.AllTrim((string)oDCPOZN.Value)) + "'";
 			cSQLRetVal += ",korekcia='" + (oDCkorekcia.Value == true ? ".T." : ".F.") + "'";
 			cSQLRetVal += ",cfaktury='" + SqlText(Core.AllTrim((string)oDCcfaktury.Value)) + "'";
-			cSQLRetVal += ",pocet1=" + Core.AllTrim(RT.Str(oDCpocet1.Value));
-			cSQLRetVal += ",pocet2=" + Core.AllTrim(RT.Str(oDCPocet2.Value));
-			cSQLRetVal += ",koef=" + Core.AllTrim(RT.Str(oDCkoef.Value));
+			cSQLRetVal += ",pocet1=" + RT.StrTran(Core.AllTrim(RT.Str(oDCpocet1.Value)), ",", ".");
+			cSQLRetVal += ",pocet2=" + RT.StrTran(Core.AllTrim(RT.Str(oDCPocet2.Value)), ",", ".");
+			cSQLRetVal += ",koef=" + RT.StrTran(Core.AllTrim(RT.Str(oDCkoef.Value)), ",", ".");
 			// The area column is written only when the processing year is 2019 or later.
 			if (RT.Val(Global.Functions.G_ROK) >= 2019)
 			{
