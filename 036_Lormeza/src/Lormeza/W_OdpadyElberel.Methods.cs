@@ -248,9 +248,9 @@ namespace Lormeza
 				}
 				else
 				{
-					// This overwrites the total set by the surcharge step, so when both a
-					// surcharge and a discount apply, the surcharge is dropped from poplatok.
-					poplatok = p_dan - dane;
+					// The total keeps any surcharge from the step above, so when both a
+					// surcharge and a discount apply, both are reflected in poplatok.
+					poplatok = p_dan + prirazka - dane;
 				}
 			}
 
