@@ -454,13 +454,13 @@ public partial class W_OdpadyDratadex : DataWindow
                 {
                     poplatok2 = 0;
                 }
-                // Here the else branch also clears plat2 for any weight above 100 kg. So in
-                // category "b" a surcharge worked out above 175 kg ends up as 0.
+                // Here the else branch clears plat2 only for weights from 100 to 175 kg, so a
+                // surcharge worked out above 175 kg is kept.
                 if (pocet <= 100)
                 {
                     poplatok2 = 4 * pocetNadob;
                 }
-                else
+                else if (pocet <= 175)
                 {
                     poplatok2 = 0;
                     plat2 = 0;
