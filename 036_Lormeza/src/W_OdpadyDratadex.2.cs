@@ -63,6 +63,8 @@ public partial class W_OdpadyDratadex : DataWindow
 
         if (XRt.__StringEquals(mPrestrzMnozstvo, "z1"))
         {
+            // TaxAmount has the relief deducted, so it is added back before the relief step below.
+            p_dan += ds;
             poplatok = p_dan;
         }
         else if (XRt.__StringEquals(XCore.Left(mPrestrzMnozstvo, 1), "a"))
@@ -381,6 +383,8 @@ public partial class W_OdpadyDratadex : DataWindow
 
         if (XRt.__StringEquals(mPrestrzMnozstvo, "z1"))
         {
+            // TaxAmount has the relief deducted, so it is added back before the relief step below.
+            p_dan += ds;
             poplatok = p_dan;
         }
         else if (XRt.__StringEquals(XCore.Left(mPrestrzMnozstvo, 1), "a"))

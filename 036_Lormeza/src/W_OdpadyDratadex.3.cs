@@ -109,9 +109,10 @@ using VO;
 				quantity = (int)Global.Functions.G_A_PARAM1[(int)poz - 1];
 			}
 			// Kind z1 keeps the tax already on the form as both fee and tax, with no discount or
-			// surcharge.
+			// surcharge. That tax has the relief deducted, so the relief is added back first.
 			if ( XSharp.RT.Functions.__StringEquals(kind, "z1") )
 			{
+				tax = tax + relief;
 				fee = tax;
 			}
 			else
@@ -386,6 +387,7 @@ using VO;
 			}
 			if ( XSharp.RT.Functions.__StringEquals(kind, "z1") )
 			{
+				tax = tax + relief;
 				fee = tax;
 			}
 			else

@@ -173,10 +173,11 @@ public partial class W_OdpadyDratadex : VO.DataWindow
             nPocet = (int)G.G_A_PARAM1[(int)poz - 1];
         }
 
-        // Category z1 keeps the amount already in TaxAmount unchanged. Relief and payments are
-        // still applied to it below.
+        // Category z1 takes the amount already in TaxAmount, which has the relief deducted, so the
+        // relief is added back first. Relief and payments are still applied to it below.
         if (RT.__StringEquals(cpr, "z1"))
         {
+            odpocitat += dgnu;
             platok = odpocitat;
         }
         else if (RT.__StringEquals(Core.Left(cpr, 1), "a"))
