@@ -194,7 +194,7 @@ public partial class W_OdpadyDravelin : DataWindow
             }
             else
             {
-                d1 = NavrPop - ULAVA;
+                d1 = d1 - ULAVA;
             }
         }
         // Rounded before subtracting the paid amount, so the remainder is a difference of rounded
@@ -306,7 +306,7 @@ public partial class W_OdpadyDravelin : DataWindow
             }
             else
             {
-                d1 = NavrPop - ULAVA;
+                d1 = d1 - ULAVA;
             }
         }
         d1 = (__Float)Util.EuroOdsekni(d1);
@@ -413,7 +413,7 @@ public partial class W_OdpadyDravelin : DataWindow
             }
             else
             {
-                d1 = NavrPop - ULAVA;
+                d1 = d1 - ULAVA;
             }
         }
         d1 = (__Float)Util.EuroOdsekni(d1);
