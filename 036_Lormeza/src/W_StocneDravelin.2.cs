@@ -14,6 +14,7 @@ public partial class W_StocneDravelin : VO.DataWindow
         __Float nPocetDniMesiac = default(__Float);
 
         st1 = (__Float)Global.Functions.G_A_PARAM1[0];
+        st9 = (__Float)Global.Functions.G_A_PARAM1[1];
         st2 = (__Float)Global.Functions.G_A_PARAM1[2];
         st3 = (__Float)Global.Functions.G_A_PARAM1[3];
         st4 = (__Float)Global.Functions.G_A_PARAM2[0];
@@ -96,6 +97,10 @@ public partial class W_StocneDravelin : VO.DataWindow
                 oDCvodsto1.Value = 0;
                 oDCvodsto2.Value = 0;
                 oDCvodsto3.Value = 0;
+                oDCstocne.Value = 0;
+                oDCstocne1.Value = 0;
+                oDCstocne2.Value = 0;
+                oDCstocne3.Value = 0;
             }
             else
             {
