@@ -230,6 +230,10 @@ public partial class W_StocneDravelin : DataWindow
                 oDCvodsto1.Value = 0;
                 oDCvodsto2.Value = 0;
                 oDCvodsto3.Value = 0;
+                oDCstocne.Value = 0;
+                oDCstocne1.Value = 0;
+                oDCstocne2.Value = 0;
+                oDCstocne3.Value = 0;
             }
             else
             {
