@@ -66,6 +66,10 @@ using Functions = XSharp.RT.Functions;
                     this.oDCvodsto1.Value = 0;
                     this.oDCvodsto2.Value = 0;
                     this.oDCvodsto3.Value = 0;
+                    this.oDCstocne.Value = 0;
+                    this.oDCstocne1.Value = 0;
+                    this.oDCstocne2.Value = 0;
+                    this.oDCstocne3.Value = 0;
                 }
                 else {
                     // Clears a cesspool amount left over from an earlier calculation once the
