@@ -60,7 +60,7 @@ public partial class W_StocneEvlaDor : VO.DataWindow
 			}
 			else if ((string)XSharp.RT.Functions.SubStr(Global.Functions.PodmVypln, 1, 1) == "(")
 			{
-				cPodm = (string)XSharp.RT.Functions.SubStr(Global.Functions.PodmVypln, 2, checked(XSharp.Core.Functions.At(")", Global.Functions.PodmVypln) - 2u));
+				cPodm = XSharp.Core.Functions.At(")", Global.Functions.PodmVypln) > 0 ? (string)XSharp.RT.Functions.SubStr(Global.Functions.PodmVypln, 2, checked(XSharp.Core.Functions.At(")", Global.Functions.PodmVypln) - 2u)) : (string)XSharp.RT.Functions.SubStr(Global.Functions.PodmVypln, 2);
 			}
 			else
 			{
