@@ -99,7 +99,7 @@ public partial class W_Odpady : VO.DataWindow
                 }
                 for (int i = 1; i <= XSharp.RT.Functions.ALen(aPriezv); i++)
                 {
-                    cSqlstmt = " insert into odpady_zoznam" + Global.Functions.G_ROK + " values('" + Quote(cTmst) + "','" + Quote(cTmst_s) + "','" + Quote((string)aPriezv[i - 1]) + "','" + Quote((string)aMeno[i - 1]) + "'";
+                    cSqlstmt = " insert into odpady_zoznam" + Global.Functions.G_ROK + " values('" + Quote((string)UTILDZN.Functions.ZistiTimeStamp()) + "','" + Quote(cTmst_s) + "','" + Quote((string)aPriezv[i - 1]) + "','" + Quote((string)aMeno[i - 1]) + "'";
                     cSqlstmt += ",'" + Quote((string)aKon[i - 1]) + "','" + Quote((string)aRodcis[i - 1]) + "'";
                     cSqlstmt += ",'" + Quote((string)aUlica[i - 1]) + " " + Quote((string)aCisloOr[i - 1]) + "'";
                     cSqlstmt += ")";
@@ -126,7 +126,7 @@ public partial class W_Odpady : VO.DataWindow
         bool pIbaNev = (XSharp.__Symbol)CurrentView == FormSymbols.BrowseView;
         if (!XSharp.RT.Functions.Empty(oDCpriezv1.Value))
         {
-            Global.Functions.UnicavoFilter = "tmst IN (select vla_tmst from odpady_zoznam where priezv like '%" + Quote((string)oDCpriezv1.Value) + "%')";
+            Global.Functions.UnicavoFilter = "tmst IN (select vla_tmst from odpady_zoznam" + (Global.Functions.G_ROK == "2011" ? "" : Global.Functions.G_ROK) + " where priezv like '%" + Quote((string)oDCpriezv1.Value) + "%')";
         }
         EndWindow();
         Z18_ZALMEZO.Functions.F_OpenPoplatokOkno(XSharp.__Usual._NIL, XSharp.__Usual._NIL, true, XSharp.__Usual._NIL, pIbaNev);
