@@ -184,7 +184,7 @@ public partial class W_OdpadyPrinomex : DataWindow
         {
             // Keeps households with at least one listed resident whose surname contains the typed
             // text anywhere.
-            Global.Functions.UnicavoFilter = "tmst IN (select vla_tmst from odpady_zoznam where priezv like '%"+SqlText((string) oDCpriezv1.Value)+"%')";
+            Global.Functions.UnicavoFilter = "tmst IN (select vla_tmst from odpady_zoznam"+Global.Functions.G_ROK+" where priezv like '%"+SqlText((string) oDCpriezv1.Value)+"%')";
         }
         // The window closes and the owner opens a new fee window that applies the filter.
         EndWindow();
