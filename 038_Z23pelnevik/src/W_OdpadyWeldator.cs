@@ -224,11 +224,11 @@ public partial class W_OdpadyWeldator : VO.DataWindow
         {
             if (XSharp.RT.Functions.Val(Global.Functions.G_ROK) >= 2024)
             {
-                nDan = (XSharp.__Float)this.PrepocetDaneWeldator2024();
+                nDan = (XSharp.__Float)this.PrepocetDaneWeldator2024(BezZapisu);
             }
             else
             {
-                nDan = (XSharp.__Float)this.PrepocetDaneWeldator();
+                nDan = (XSharp.__Float)this.PrepocetDaneWeldator(BezZapisu);
             }
         }
         else
