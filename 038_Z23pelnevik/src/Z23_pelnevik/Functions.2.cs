@@ -93,10 +93,10 @@ namespace Z23_pelnevik
                         {
                             sqlPER.Close();
                             // The "nothing new" exit fires only when the very last query (final
-                            // year, od equal to it, fourth invoice column) is empty; an empty
-                            // result earlier just moves on, and a non-empty last query falls
-                            // through to the summary instead.
-                            if (nMCPDC == cMCPDC && od == nMCPDC && j == 4)
+                            // year, od equal to it, fourth invoice column) is empty and nothing
+                            // was transferred earlier; an empty result earlier just moves on,
+                            // and otherwise the run falls through to the summary instead.
+                            if (nMCPDC == cMCPDC && od == nMCPDC && j == 4 && Empty(cRovnake))
                             {
                                 // The message is shown only when called without an argument,
                                 // letting a caller run the transfer silently.
