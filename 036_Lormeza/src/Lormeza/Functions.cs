@@ -45,7 +45,7 @@ namespace Lormeza
             cSql  +=  ",ulica='" +SqlText(Utilities.Functions.PrveVelke(ControlValue(_EditUlica)))+"'" ;
             cSql  +=  ",rc='" +SqlText(ControlValue(_Edit_rc))+"'" ;
             cSql  +=  ",poznamka='" +SqlText(ControlValue(_EditPoznamka))+"'" ;
-            cSql  +=  " where idzoznam="+Core.AllTrim(RT.Str(ControlValue(_idzoznam)));
+            cSql  +=  " where idzoznam="+Core.AllTrim(RT.AsString(ControlValue(_idzoznam)));
             
             lSuccess = RT.Send(Global.Functions.oShellOkno, "StmtExec", cSql);
             if (! lSuccess)

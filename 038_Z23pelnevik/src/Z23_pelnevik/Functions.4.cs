@@ -58,9 +58,9 @@ namespace Z23_pelnevik
             cDotaz = cDotaz + ",ulica='" + SqlText(UTILDZN.Functions.PrveVelke(ControlGet(oDCulica1, "value"))) + "'";
             cDotaz = cDotaz + ",rc='" + SqlText(ControlGet(oDCrc, "value")) + "'";
             cDotaz = cDotaz + ",poznamka='" + SqlText(ControlGet(oDCpoznamka, "value")) + "'";
-            // Str pads the number on the left, and AllTrim strips that padding so the key reads
-            // like idzoznam=42.
-            cDotaz = cDotaz + " where idzoznam=" + XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(ControlGet(oDCidzoznam, "value")));
+            // The id value is taken as text and reduced to its digits so the key reads like
+            // idzoznam=42.
+            cDotaz = cDotaz + " where idzoznam=" + SqlDigits(XSharp.RT.Functions.AsString(ControlGet(oDCidzoznam, "value")));
             lOK = (bool)XSharp.RT.Functions.Send(Global.Functions.oShellOkno, "StmtExec", cDotaz) && ZapisPobyt(oDCdatumod1, oDCdatumdo1, "idzoznam=?", XSharp.RT.Functions.Val(XSharp.RT.Functions.AsString(ControlGet(oDCidzoznam, "value"))));
             // On failure the buttons and fields are left as they are, so the user stays in edit
             // mode and can retry or leave.
