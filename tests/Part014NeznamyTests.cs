@@ -86,6 +86,19 @@ public class Part014NeznamyTests : IDisposable
 		Assert.Equal("99999|99999", U.SelectValueString("uhrady", "rodcis", "id='01.01.2026  10:00:02.417'") + "|" + U.SelectValueString("doklady", "rodcis", "tmst='01.03.2026  10:00:00.417'"));
 	}
 
+	/// <summary>The VS dialog of the unknown payer's payment (Užívateľ 1) left by OK on the VS it shows (99999) cancels: the payment keeps
+	/// its name and nothing is journaled.</summary>
+	[Fact]
+	public void Uhrady_Uzivatel1_OkOnTheUnknownVS_LeavesThePaymentAsItIs()
+	{
+		User.Sql("insert into uhrady (id, rodcis, rodcis1, ks, kspopl, druh, okruh, dd, stav, idbadc, suma, datuhr, popis, a_rok, podnik) values ('01.01.2026  10:00:02.417', 99999, 0, '31', '31', ' ', 'DA', 'DaP', 'E    ', '', 25, '20.03.2026', 'Neznamy417', '2026', 'Firma417')");
+		var oZoznam = Zoznam<PaymentsWindow>(99999, "Pom uhrady");
+		DialogWindow.ShowHook = d => { if (d is Dialog) User.Press(d, "PBOK"); };
+		User.Menu(oZoznam, "Užívateľ", "1");
+		Assert.Equal("99999|Firma417", U.SelectValueString("uhrady", "rodcis||'|'||trim(podnik)", "id='01.01.2026  10:00:02.417'").ToString());
+		Assert.Equal(0, (int)U.SelectPocet("zurnal", "tmst='01.01.2026  10:00:02.417'"));
+	}
+
 	[Fact]
 	public void Doklady_Uzivatel1_AssignsTheUnknownPayersDocumentToThePayerByTheVS()
 	{
