@@ -737,6 +737,22 @@ public class Part014Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
+	/// <summary>The extra assessment's form with this year typed as its year, moved on by Hľadanie > Dopredu: the row is written with that
+	/// year and the form shows the next row.</summary>
+	[Fact]
+	public void DovPredpis_ThisYearTyped_HladanieDopredu_Saved()
+	{
+		DveVetyVZoznamoch();
+		var oZoznam = Otvor<DovPredpis>("Pom dovpredpis");
+		var oForm = User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Type(oForm, "ROK", G.G_ROK);
+		User.Menu(oForm, "Hľadanie", "Dopredu");
+		Assert.DoesNotContain("Chybne zadaný rok", cSprava);
+		Assert.Equal(10, (int)User.Control(oForm, "DOVPREDPIS").Value);
+		Assert.Equal(G.G_ROK, XSharp.RT.Functions.AsString(U.SelectValueString("dovpredpis", "trim(rok)", "rodcis=14001 and rodcis1=1")));
+		oZoznam.EndWindow();
+	}
+
 	[Fact]
 	public void Pokuty_EditForm_FineOfDaysLate_Saved()
 	{
