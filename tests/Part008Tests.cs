@@ -446,6 +446,30 @@ public class Part008Tests
 		}
 	}
 
+	/// <summary>Staré Mesto's property-tax documents list (Rozdel empty: 2 DzN): a document of a prescription kind the version's
+	/// split doesn't describe shows no text, not the text of the document listed before it.</summary>
+	[Fact]
+	public void InfoDokladyInit_StareMestoPropertyTax_ADocumentDoesNotShowTheTextOfThePreviousOne()
+	{
+		EvidOkno oOkno = DvajaPlatci();
+		Sql("insert into doklady (tmst, rok, ks, rodcis, rodcis1, priezvisko, sumadokl, sumazost, druhdokl, druhpredpisu, popis) values ('t8010a', ?, '02', 8010, 1, 'Alfa008', 10, 10, 'Výmer', '', 'Výmer Alfa'), ('t8010b', ?, '02', 8010, 2, 'Alfa008', 20, 20, 'Výmer', '1', 'Výmer Alfa 2')",
+			G.G_ROK, G.G_ROK);
+		var aPred = (G.G_VERSION, G.G_DANZNEHN, G.G_ROZDEL);
+		(G.G_VERSION, G.G_DANZNEHN, G.G_ROZDEL) = ("Staré Mesto", true, 2);
+		G.G_InfoDoklady = true;
+		try
+		{
+			if (G.oInfoDoklady != null) XSharp.RT.Functions.Send(G.oInfoDoklady, "EndWindow");
+			User.Menu(User.Shell, "Evidencia", "InfoDokladyInit");
+			Assert.Equal(new[] { "Výmer Alfa", "" }, G.auData.Select(r => (string)((__Array)r)[12]).ToArray());
+		}
+		finally
+		{
+			(G.G_VERSION, G.G_DANZNEHN, G.G_ROZDEL) = aPred;
+			ZavriInfoDoklady(oOkno);
+		}
+	}
+
 	[Fact]
 	public void InfoUpomienky_ShowsEveryOverdueInstalment_ButtonsBelowTheGrid()
 	{
