@@ -214,6 +214,31 @@ public class Part025Tests : IDisposable
 		Assert.Equal(1, Pocet("trans_dc", "popisdc like '(Predpis 31% za III.kvartál%' and suma=24 and datum='30/09/" + G.G_ROK + "'"));
 	});
 
+	// the base window counts a posted quarter's penalty once however often its lists are refilled: after III. štvrťrok posted the
+	// September penalty and Máj was posted, the quarter's penalty pressed again is blocked
+	[Fact]
+	public void OknoZakladne_PostedQuarterPenalty_AfterAnotherPosting_IsBlocked()
+	{
+		try
+		{
+			VOknePsov("(25004, '" + G.G_ROK + "', '" + G.G_ROK + "-05-10', '6', '31', 24, 24), (25005, '" + G.G_ROK + "', '" + G.G_ROK + "-09-11', '7', '31', 3.5, 0)", oSub =>
+			{
+				foreach (var (nMes, cTlacidlo) in new[] { (9, "BTNKVARTAL3"), (5, "BTNMAJ"), (9, "BTNKVARTAL3") })
+				{
+					((ListView)oSub.GetControl("LISTVIEWDAN" + nMes)).SelectItem(1);
+					User.Press(oSub, cTlacidlo);
+				}
+				Assert.True(aOznamy.Exists(c => c.Contains("sa rovná zaúčtovanej sume 3.50, zaúčtovanie je blokované")), string.Join(" | ", aOznamy));
+				Assert.Equal(new[] { 1, 0 }, new[] { "suma=3.5", "suma<>3.5" }.Select(c => Pocet("trans_dc", "popisdc like '(Predpis penále% za III.kvartál%' and " + c)));
+			});
+		}
+		finally
+		{
+			Sql("delete from uctzdroj.trans_hl" + G.G_ROK + " where id in (select idhldc from uctzdroj.trans_dc" + G.G_ROK + " where popisdc like '(Predpis penále% za III.kvartál%')");
+			Sql("delete from uctzdroj.trans_dc" + G.G_ROK + " where popisdc like '(Predpis penále% za III.kvartál%'");
+		}
+	}
+
 	// the base window's quarter counts its months already posted: after Január (30) was posted, 1. štvrťrok posts only February's 20
 	[Fact]
 	public void OknoZakladne_QuarterOfPostedMonth_PostsTheRest() => VOknePsov("(25004, '" + G.G_ROK + "', '" + G.G_ROK + "-01-10', '6', '31', 30, 30), (25005, '"
