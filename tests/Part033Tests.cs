@@ -425,6 +425,26 @@ public class Part033MenuTests : IDisposable
 		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet(cMenu + G.G_ROK, "rodcis=" + RODCIS + " and p_dan=" + nPDan + " and spolu=" + (nPDan - 30)));
 	}
 
+	/// <summary>OK of a benefit form whose row the database refuses (a decision text longer than its column) keeps the form open with
+	/// what was typed; shortened, the next OK saves it.</summary>
+	[Theory]
+	[InlineData("JPD24")]
+	[InlineData("JPD27")]
+	[InlineData("JPDFV")]
+	[InlineData("SOCIALNEP")]
+	public void NovaVeta_OKTheDatabaseRefuses_KeepsTheFormOpen(string cMenu)
+	{
+		User.Menu(User.Menu(User.Shell, "Poplatky", cMenu), "Rôzne", "Nová veta");
+		var oOprava = (VO.Window)System.Linq.Enumerable.Single(System.Linq.Enumerable.Select(User.Shell.GetAllChildren(), u => __Usual.ToObject(u)), w => ((VO.Window)w).Caption.StartsWith("[Soc.dávky-oprava]"));
+		User.Type(oOprava, "pravoplatnost", "01." + G.G_ROK.Substring(2));
+		User.Type(oOprava, "rozhodnutie", "Rozhodnutie č. 1234/" + G.G_ROK + "-SOC o dávke v hmotnej núdzi a o príspevku na bývanie");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Contains((object)oOprava, System.Linq.Enumerable.Select(User.Shell.GetAllChildren(), u => __Usual.ToObject(u)));
+		User.Type(oOprava, "rozhodnutie", "1234/" + G.G_ROK + "-SOC");
+		User.Menu(oOprava, "Okno", "OK");
+		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet(cMenu + G.G_ROK, "rodcis=" + RODCIS + " and rozhodnutie='1234/" + G.G_ROK + "-SOC'"));
+	}
+
 	/// <summary>Hľadanie > Filter on the empty DAT_JPD of a row Nová veta made (issue 74 item 2): the list shows the rows without the date,
 	/// not the dated one, and no error box.</summary>
 	[Fact]
