@@ -458,6 +458,19 @@ public class Part015Tests : IDisposable
 		Assert.Equal(RODCIS2, (int)G.G_RODCIS);
 	}
 
+	/// <summary>Rôzne > Vyplň with an expression in parentheses whose closing one the user left out: the column is filled with the rest.</summary>
+	[Fact]
+	public void Vypln_ParenthesisNotClosed_FillsTheColumnWithTheExpression()
+	{
+		User.Sql("insert into hroby" + G.G_ROK + " (tmst, rodcis, rodcis1, priezvisko, ks, prav, c_hrobu) values ('T015G', " + RODCIS + ", 1, 'Hrobár', '99', '.F.', 90), ('T015H', "
+			+ RODCIS + ", 2, 'Hrobár', '99', '.F.', 12)");
+		var oZoznam = User.Menu(User.Shell, "Poplatky", "HROBY");
+		Klikni(oZoznam, 1, "C_HROBU");
+		VO.DialogWindow.ShowHook = d => { IVarPut(d, "Vyraz", "(c_hrobu+1"); Send(d, "OK"); };
+		User.Menu(oZoznam, "Rôzne", "Vyplň");
+		Assert.Equal(2, Pocet("rodcis=" + RODCIS + " and c_hrobu in (91, 13)"));
+	}
+
 	/// <summary>The edit form of row nRiadok (from 0) of RODCIS's graves 1, 2, 3 (c_hrobu 11, 22, 33).</summary>
 	private static Window OpravaTrochHrobov(int nRiadok)
 	{
