@@ -180,6 +180,19 @@ public class Part036Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
+	[Fact]
+	public void ElberelMenu_EditFormChargesSurchargeAndRelief_BothOfTheBaseFee()
+	{
+		G.G_VERSION = "Elberel";
+		User.Sql("update odpady2026 set poc_nadob=1 where tmst='T036-1'");
+		var oOprava = Oprava("W OdpadyElberel", out Window oZoznam, "PERC30", "20", "PERC", "10");
+		// 36.50 for one bin the whole year, plus 20 % (7.30), less 10 % (3.65)
+		Assert.Equal(40.15, Hodnota(oOprava, "P_DAN"), 2);
+		Assert.Equal(3.65, Hodnota(oOprava, "ULAVA"), 2);
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+	}
+
 	/// <summary>Under the Dravelin version its sewage rates (water 2.00, sewage 3.00, the tiers) and the payer's sewage row T036-S2 with the values given.</summary>
 	private static void StocneDravelin(string cStlpce, string cHodnoty)
 	{
@@ -305,6 +318,21 @@ public class Part036Tests : IDisposable
 		// 5 m3 hauled x 12.00; the meter readings count for nothing
 		Assert.Equal(60.0, Hodnota(oOprava, "P_DAN"), 2);
 		Assert.Equal(40.0, Hodnota(oOprava, "ZVYSP_DAN"), 2);
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+	}
+
+	/// <summary>A row whose sewage was charged by the meter before (stocne3 30.00 stored) switched to the septic tank: the tank replaces that charge too.</summary>
+	[Fact]
+	public void ElberelSewageMenu_SepticTankReplacesTheMeteredChargeOfAnEarlierRecount()
+	{
+		G.G_VERSION = "Elberel";
+		User.Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SME', '036a', 'Žumpa', 12, 0, 0, 1, 1)");
+		User.Shell.NaplnKoef("SME", __Usual._NIL, true);
+		User.Sql("insert into stocne2026 (tmst, rodcis, rodcis1, priezvisko, pocstav, konstav3, stocne3, vodsto3, p_dan, ks) values ('T036-S3', 36001, 1, 'Test036', 100, 130, 30, 30, 30, '38')");
+		var oOprava = Oprava("W StocneElberel", out Window oZoznam, "MNOZSTVO_ZUMPA", "5");
+		// 5 m3 hauled x 12.00, the 30.00 metered before counts for nothing
+		Assert.Equal(60.0, Hodnota(oOprava, "P_DAN"), 2);
 		oOprava.EndWindow();
 		oZoznam.EndWindow();
 	}
