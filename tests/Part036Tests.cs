@@ -78,6 +78,20 @@ public class Part036Tests : IDisposable
 		oOkno.EndWindow();
 	}
 
+	/// <summary>A z1 row keeps the fee typed in, less its relief, however often it is recalculated.</summary>
+	[Fact]
+	public void BulkRecalculation_OfAZ1RowWithRelief_KeepsItsFee()
+	{
+		User.Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SMK', 'z1', 'dohoda 036', 0, 0, 0, 0, 0)");
+		User.Shell.NaplnKoef("SMK", __Usual._NIL, true);
+		User.Sql("update odpady2026 set typ_odpad='dohoda 036', p_dan=90, ulava=10 where tmst='T036-1'");
+		var oOkno = Zoznam("W OdpadyDratadex");
+		User.Menu(oOkno, "Užívateľ", "1");
+		User.Menu(oOkno, "Užívateľ", "1");
+		Assert.Equal(90.0, (double)Pole("p_dan"));
+		oOkno.EndWindow();
+	}
+
 	[Fact]
 	public void CheckOnly_ReportsDifferenceWithoutSaving()
 	{
