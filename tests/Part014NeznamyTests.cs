@@ -107,4 +107,15 @@ public class Part014NeznamyTests : IDisposable
 		Assert.Contains("[dialog Dialog]", cSprava);
 		Assert.Equal("41701|Neznamy417", U.SelectValueString("doklady", "rodcis||'|'||trim(priezvisko)", "tmst='01.03.2026  10:00:00.417'").ToString());
 	}
+
+	/// <summary>Užívateľ 1 of the unknown payer's document, the VS dialog (it shows 99999) confirmed by OK as it is: the document stays with
+	/// 99999 and keeps its name and legal form (before, they were blanked).</summary>
+	[Fact]
+	public void Doklady_Uzivatel1_TheUnknownVSConfirmed_LeavesTheDocumentAsItWas()
+	{
+		User.Sql("insert into doklady (tmst, rodcis, rodcis1, rodcis2, ks, prav, priezvisko, a_rok, datum, cisdokl, sumadokl, sumazost, druhdokl, popis) values ('01.03.2026  10:00:00.417', 99999, 1, 0, '31', '.F.', 'Neznamy417', '2026', '01.03.2026', 'Neznamy417', 40, 40, 'Rozhodnutie', 'pes')");
+		DialogWindow.ShowHook = d => { if (d is Dialog) User.Press(d, "PBOK"); };
+		User.Menu(Zoznam<DokladOkno>(99999, "Pom doklady"), "Užívateľ", "1");
+		Assert.Equal("99999|Neznamy417|.F.", U.SelectValueString("doklady", "rodcis||'|'||trim(priezvisko)||'|'||trim(prav)", "tmst='01.03.2026  10:00:00.417'").ToString());
+	}
 }
