@@ -741,7 +741,7 @@ public class Part008Tests
 	}
 
 	/// <summary>A payer's dog document and sewage document, both of row number 1: in the dog fee's documents list (InfoDokladyInit), a double
-	/// click on the dog document shows that one, and the delivery date typed there goes to it (issue 47 item 8).</summary>
+	/// click on the dog document shows that one, and the delivery date typed there goes to it.</summary>
 	[Fact]
 	public void InfoDokladyInit_DoubleClickOnTheFeesDocument_ShowsAndWritesThatOneNotAnotherFeesOfTheSameNumber()
 	{
@@ -803,7 +803,7 @@ public class Part008Tests
 	}
 
 	/// <summary>Právnické osoby ticked, Rôzne > Nová veta: the form stands on the new payer, whom the switch leaves out, and Ulož writes what is
-	/// typed to him and keeps him shown; the legal person the register showed first keeps his name (issue 50 item 3).</summary>
+	/// typed to him and keeps him shown; the legal person the register showed first keeps his name.</summary>
 	[Fact]
 	public void Register_NovaVetaUnderASwitchTheNewPayerDoesNotMeet_FormAndUlozOnTheNewPayer()
 	{
@@ -832,7 +832,7 @@ public class Part008Tests
 	}
 
 	/// <summary>The graves list's Hľadanie > Filter (RODCIS1 of its row), then the register's Poplatník > Pom uhrady: the payer's payment is
-	/// listed, the list's Filter is not carried into the payments' select (issue 50 item 8).</summary>
+	/// listed, the list's Filter is not carried into the payments' select.</summary>
 	[Fact]
 	public void PomUhrady_FromTheRegisterAfterAFeeListsFilter_ListsThePayersPayments()
 	{

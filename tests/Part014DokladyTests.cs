@@ -398,7 +398,7 @@ public class Part014DokladyTests : IDisposable
 	}
 
 	/// <summary>RozdelBSP splits the sum typed in the form (90 over the stored 40) by the tax of flats, buildings and land (10, 30, 40), and OK
-	/// saves the 90 with its split (issue 50 item 9: it split the stored 40).</summary>
+	/// saves the 90 with its split (it split the stored 40 before).</summary>
 	[Fact]
 	public void RozdelBSP_SplitsTheSumTypedInTheForm()
 	{

@@ -7,9 +7,9 @@ using G = Global.Functions;
 using U = UTILDZN.Functions;
 
 // Part 014: the pairing commands (Užívateľ) of the arrears (Pomocné > Pom nedopl) and extra-assessment (Pom dovpredpis) lists of payer 61501,
-// clicked back after payer 61502 was chosen in the register (issue 53 item 1): they pair and recount 61501's rows, write his number, leave
+// clicked back after payer 61502 was chosen in the register: they pair and recount 61501's rows, write his number, leave
 // 61502's rows as they were, and 61502 is the register's payer again after. Also Rôzne > Vymaž vetu chosen in the edit form of these and the
-// NV arrears, fines and interest lists (issue 56 item 1).
+// NV arrears, fines and interest lists.
 [Collection("Part014")]
 public class Part014NedoplTests : IDisposable
 {

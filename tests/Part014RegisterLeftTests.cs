@@ -6,7 +6,7 @@ using Xunit;
 using G = Global.Functions;
 using U = UTILDZN.Functions;
 
-// Part 014: a list's Užívateľ commands in the list of a payer the register has left (issue 53): payer 61501's list opened, 61502 chosen
+// Part 014: a list's Užívateľ commands in the list of a payer the register has left: payer 61501's list opened, 61502 chosen
 // in the register (Evidencia > EvidOkno), 61501's list clicked back, then the command. It acts on 61501's rows and writes his number;
 // 61502's rows stay; the register's payer (61502) is the current one after. Rows: payers 61500-61599, and 99999's rows marked 'Neznamy615'.
 [Collection("Part014")]

@@ -265,7 +265,7 @@ public class Part014Tests : IDisposable
 	}
 
 	/// <summary>Pom penale1 (two payers' rows, 25 and 10 each), the list's SUMAPEN clicked on the row of 25, Hľadanie > Filter: the list opened
-	/// in its place is penale1's, with the payer's row of 25 only (issue 71 item 2: it read urok1, "urok1 : ...", and no list remained).</summary>
+	/// in its place is penale1's, with the payer's row of 25 only (before, it read urok1, "urok1 : ...", and no list remained).</summary>
 	[Fact]
 	public void Penale1_HladanieFilter_ReopensThePenale1List()
 	{
@@ -283,7 +283,7 @@ public class Part014Tests : IDisposable
 	}
 
 	/// <summary>Pom doklady, the row its "chceš nový?" made and two documents made by Nová veta (number and sum typed, OK), no dates typed:
-	/// Hľadanie > Filter on the empty DATPRAV cell (blanks, NULL in the first row) and on the NULL DATPOSTA cell lists the three rows (issue 80:
+	/// Hľadanie > Filter on the empty DATPRAV cell (blanks, NULL in the first row) and on the NULL DATPOSTA cell lists the three rows (before,
 	/// "DATPRAV=''" and "DATPOSTA='NIL'" listed none).</summary>
 	[Fact]
 	public void Doklady_HladanieFilter_OnAnEmptyOrNullCell_ListsTheRows()
@@ -594,7 +594,7 @@ public class Part014Tests : IDisposable
 	}
 
 	/// <summary>Pom splatky > Rôzne > Nová veta for a payer with no plan of this year (his plan listed is of 2025): the new plan takes the due dates
-	/// of the settings' fee (DatSpl1..4, empty in DANZNEH.ini) and its form opens (issue 65 item 3: "Index was out of range", the _INS row left in
+	/// of the settings' fee (DatSpl1..4, empty in DANZNEH.ini) and its form opens (before: "Index was out of range", the _INS row left in
 	/// an open transaction).</summary>
 	[Fact]
 	public void Splatky_NovaVeta_PayerWithoutAPlanOfThisYear_PlanTakesTheSettingsDueDates()
@@ -972,7 +972,7 @@ public class Part014Tests : IDisposable
 		Assert.Equal("38.47|260|7.50|76|45.97|31|Penalovy", Penale("pen1||'|'||dni1||'|'||pen2||'|'||dni2||'|'||sumapen||'|'||trim(ks)||'|'||trim(priezvisko)", 41501));
 	}, "insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, spl1, datspl1, spl2, datspl2, a_rok, rok, pocet) values ('01.01.2026  10:00:01.415', 41501, 1, 1, '31', '.F.', 'Penalovy', 500, 300, '15.03.2026', 200, '15.09.2026', '2026', '2026', '2')");
 
-	/// <summary>The payments of the plan count (issue 65 item 5: the penalty computed as if nothing was paid): plan 0, 300 due 15.03., 100 paid 15.05.;
+	/// <summary>The payments of the plan count (before: the penalty computed as if nothing was paid): plan 0, 300 due 15.03., 100 paid 15.05.;
 	/// the penalty to 30.11.2026 runs on 300 up to the payment and on the 200 left after it.</summary>
 	[Fact]
 	public void Penale_EditForm_PenaltyOfInstalmentsCountsThePayments() => NovePenale(41508, "SPLATKY", oForm =>
@@ -1053,7 +1053,7 @@ public class Part014Tests : IDisposable
 
 	/// <summary>The penalty list's bulk run (Užívateľ > HromadnyPrepocet) over the register's payers: the payer with an overdue plan
 	/// and no penalty gets one, computed to the date of the dialog (VS 41502); also when the plan is numbered 1, as Splátky numbers it
-	/// (issue 65 item 4: only plans numbered 0 were found).</summary>
+	/// (before, only plans numbered 0 were found).</summary>
 	[Theory]
 	[InlineData(0)]
 	[InlineData(1)]
@@ -1167,7 +1167,7 @@ public class Part014Tests : IDisposable
 
 	/// <summary>Pom penale of 14001 (4.91, "Rucne"; lZFormy: a second row, 1.00 "Druha", Oprava on it), Užívateľ > HromadnyPrepocet over the
 	/// register's payers (the last, 14002, gets a new penalty) from the list, or from that row's form, then Okno > OK of the row's form: the row
-	/// keeps its figures (issue 68 item 4: it got the run's last payer's, or the first row's).</summary>
+	/// keeps its figures (before, it got the run's last payer's, or the first row's).</summary>
 	[Theory]
 	[InlineData(false)]
 	[InlineData(true)]
@@ -1240,7 +1240,7 @@ public class Part014Tests : IDisposable
 	}
 
 	/// <summary>Pom nv nedopl (two rows, 25 and 10), the list's NEDOPL clicked: Hľadanie > Index orders the rows by it (10 first), Filter on
-	/// the row of 10 lists that row only (issue 50 item 7: both left the list as it was).</summary>
+	/// the row of 10 lists that row only (before, both left the list as it was).</summary>
 	[Fact]
 	public void NvNedopl_HladanieIndexAndFilter_ReopenTheListOrderedAndFiltered()
 	{
@@ -1259,9 +1259,9 @@ public class Part014Tests : IDisposable
 	}
 
 	/// <summary>Užívateľ 6 (owner change) from the arrears edit form (on the 50.00 of two arrears, 50.00 and -10.00) moves the 50.00 to VS 14002
-	/// as from the list, closes the form without writing and the list shows the payer's -10.00 left (issue 50 item 2: the form stayed, and its OK
+	/// as from the list, closes the form without writing and the list shows the payer's -10.00 left (before, the form stayed, and its OK
 	/// wrote the -10.00 row over the moved arrear). The same after Rôzne > Nová veta in that form and 17 saved in the second form (lNovaVeta):
-	/// the 50.00 it shows moves, the new 17.00 stays the payer's (issue 62 item 1: the new row was moved).</summary>
+	/// the 50.00 it shows moves, the new 17.00 stays the payer's (before, the new row was moved).</summary>
 	[Theory]
 	[InlineData(false, "14002 50.00|14001 -10.00")]
 	[InlineData(true, "14002 50.00|14001 -10.00|14001 17.00")]
@@ -1292,7 +1292,7 @@ public class Part014Tests : IDisposable
 
 	/// <summary>Rôzne > Vymaž vetu > Yes in the edit form of the penalty, Úrok1 and Penále1 lists (Oprava on row 2 of rows 1-3), a remark typed,
 	/// Okno > OK: row 2 is deleted and journalled, the form shows the row the list moved to (the penalties' first, else the next), refilled, and
-	/// OK writes the remark to that row only (issue 56 item 1: "IVarGet(tmst) of NIL" / "IVarGet(rodcis) of NIL", nothing deleted).</summary>
+	/// OK writes the remark to that row only (before: "IVarGet(tmst) of NIL" / "IVarGet(rodcis) of NIL", nothing deleted).</summary>
 	[Fact]
 	public void PenaleUrok1_VymazVetuFromTheEditForm_DeletesTheRow_OKWritesTheRowMovedTo()
 	{
@@ -1316,7 +1316,7 @@ public class Part014Tests : IDisposable
 
 	/// <summary>Užívateľ > HromadnyPrepocet of Pom penale over a payer typed in the register (Rôzne > Nová veta, Ulož) gives him the penalty of his
 	/// overdue instalment; with the register closed, Pom penale's run with Iba zostava reports it and Pom penale1's makes its record, over the
-	/// payers of EvidStmt (issue 62 item 5: "42703: column "p1" does not exist", "IVarGet(server) of NIL", nothing computed).</summary>
+	/// payers of EvidStmt (before: "42703: column "p1" does not exist", "IVarGet(server) of NIL", nothing computed).</summary>
 	[Fact]
 	public void Penale_HromadnyPrepocet_OverThePayerTypedInTheRegister_AndWithTheRegisterClosed()
 	{

@@ -291,7 +291,7 @@ public class Part015Tests : IDisposable
 	}
 
 	/// <summary>Hľadanie > Filter on the payer's grave 2 (column RODCIS1), its Oprava saves c_hrobu 22, the filtered list left by Návrat or
-	/// Okno > Opustiť (issue 71 item 1): the list under it shows row 2 as stored in its Oprava form, whose OK keeps 22.</summary>
+	/// Okno > Opustiť: the list under it shows row 2 as stored in its Oprava form, whose OK keeps 22.</summary>
 	[Theory]
 	[InlineData("Hľadanie", "Návrat")]
 	[InlineData("Okno", "Opustiť")]
@@ -368,7 +368,7 @@ public class Part015Tests : IDisposable
 		Assert.Equal(1, Pocet("rodcis=" + RODCIS + " and uhrp_dan=0 and zvysp_dan=35 and spolu=35"));
 	}
 
-	/// <summary>Rôzne > Nová veta in payer RODCIS's grave list, clicked back after RODCIS2 was chosen in the register (issue 50 item 1): the new
+	/// <summary>Rôzne > Nová veta in payer RODCIS's grave list, clicked back after RODCIS2 was chosen in the register: the new
 	/// row is RODCIS's next (2), the form opened on it and its OK write into it; row 1 stays, RODCIS2 gets nothing and is the register's payer again.</summary>
 	[Fact]
 	public void NovaVeta_InTheListOfAPayerTheRegisterLeft_IsThatPayersNextRow_TheFormWritesIt()
@@ -383,7 +383,7 @@ public class Part015Tests : IDisposable
 		Assert.Equal(RODCIS2, (int)G.G_RODCIS);
 	}
 
-	/// <summary>Užívateľ 7 run from the grave edit form (issue 50 item 2) moves its row as from the list, journaled; the form closes without
+	/// <summary>Užívateľ 7 run from the grave edit form moves its row as from the list, journaled; the form closes without
 	/// writing and the list shows the payer's other row, which keeps its values.</summary>
 	[Fact]
 	public void Uzivatel7_FromTheEditForm_MovesItsRow_TheFormClosesWithoutWriting()
@@ -400,7 +400,7 @@ public class Part015Tests : IDisposable
 		Assert.Equal((1, 77), ((int)IVarGet(IVarGet(oZoznam, "Server"), "RecCount"), (int)Send(IVarGet(oZoznam, "Server"), "FIELDGET", new __Symbol("C_HROBU"))));
 	}
 
-	/// <summary>Hľadanie > Index and Filter in payer RODCIS's grave list, clicked back after RODCIS2 was chosen in the register (issue 50 item 1):
+	/// <summary>Hľadanie > Index and Filter in payer RODCIS's grave list, clicked back after RODCIS2 was chosen in the register:
 	/// the list reopens over RODCIS's rows, sorted or filtered, and RODCIS2 is the register's payer again.</summary>
 	[Fact]
 	public void Index_Filter_InTheListOfAPayerTheRegisterLeft_KeepTheListsPayer()
@@ -419,7 +419,7 @@ public class Part015Tests : IDisposable
 		Assert.Equal(RODCIS2, (int)G.G_RODCIS);
 	}
 
-	/// <summary>Rôzne > Nová veta in the list under a Filter that shows the payer's grave 1 of two (issue 50 item 3): the new grave is his row 3,
+	/// <summary>Rôzne > Nová veta in the list under a Filter that shows the payer's grave 1 of two: the new grave is his row 3,
 	/// the list (its Filter dropped) shows it, the form opens on it and its OK writes into it; grave 1 keeps its values, no empty row stays.</summary>
 	[Fact]
 	public void NovaVeta_UnderAFilter_IsThePayersNextGrave_ShownAndWrittenByTheForm()
@@ -443,7 +443,7 @@ public class Part015Tests : IDisposable
 		finally { G.UnicavoFilter = ""; }
 	}
 
-	/// <summary>Rôzne > Vyplň in payer RODCIS's grave list, clicked back after RODCIS2 was chosen in the register (issue 53 item 1): RODCIS's rows
+	/// <summary>Rôzne > Vyplň in payer RODCIS's grave list, clicked back after RODCIS2 was chosen in the register: RODCIS's rows
 	/// filled, RODCIS2's not; the list reopens over RODCIS's rows and RODCIS2 is the register's payer again.</summary>
 	[Fact]
 	public void Vypln_InTheListOfAPayerTheRegisterLeft_FillsAndReopensThatPayersRows()
@@ -499,7 +499,7 @@ public class Part015Tests : IDisposable
 	/// <summary>RODCIS's graves as "rodcis1:c_hrobu:pozn|...".</summary>
 	private static string Hroby() => UTILDZN.Functions.SelectValueString("hroby" + G.G_ROK, "string_agg(rodcis1 || ':' || coalesce(c_hrobu, 0) || ':' || coalesce(pozn, ''), '|' order by rodcis1)", "rodcis=" + RODCIS);
 
-	/// <summary>The edit form opened on row 3, its Užívateľ 1 (the recount), then OK (issue 53 item 2): the form stays on row 3 and OK writes
+	/// <summary>The edit form opened on row 3, its Užívateľ 1 (the recount), then OK: the form stays on row 3 and OK writes
 	/// it; row 1 keeps its values.</summary>
 	[Fact]
 	public void EditForm_Uzivatel1_ThenOK_WritesTheFormsRowOnly()
@@ -512,7 +512,7 @@ public class Part015Tests : IDisposable
 		Assert.Equal("1:11:|2:22:|3:33:Tretí", Hroby());
 	}
 
-	/// <summary>Rôzne > Vymaž vetu in the edit form opened on row 2 of 3 (issue 56 item 1): row 2 is deleted and journalled, the form shows
+	/// <summary>Rôzne > Vymaž vetu in the edit form opened on row 2 of 3: row 2 is deleted and journalled, the form shows
 	/// row 3, which the list moved to, and OK writes what was typed there into row 3 only.</summary>
 	[Fact]
 	public void EditForm_VymazVetu_ShowsTheNextRow_OKWritesItOnly()
@@ -536,7 +536,7 @@ public class Part015Tests : IDisposable
 		Assert.Equal((0, 0), (Pocet("rodcis=" + RODCIS), (int)IVarGet(IVarGet(oZoznam, "Server"), "RecCount")));
 	}
 
-	/// <summary>Rôzne > Nová veta in the edit form opened on row 1 of 3 (issue 59 item 1): the second form opens on the new row 4 and its OK writes
+	/// <summary>Rôzne > Nová veta in the edit form opened on row 1 of 3: the second form opens on the new row 4 and its OK writes
 	/// it; the first form, still showing row 1, writes row 1 with its OK (row 4 keeps the second form's values), and the list stands on row 1.</summary>
 	[Fact]
 	public void EditForm_NovaVeta_ThenOKOfTheFirstForm_WritesItsRow_TheNewRowKeepsItsValues()
@@ -550,7 +550,7 @@ public class Part015Tests : IDisposable
 		Assert.Equal(1, (int)IVarGet(IVarGet(oZoznam, "Server"), "rodcis1"));
 	}
 
-	/// <summary>Rôzne > Nová veta in the edit form of row 1 of 3, the second form's OK, then Vymaž vetu in the first form (issue 59 item 1): the row
+	/// <summary>Rôzne > Nová veta in the edit form of row 1 of 3, the second form's OK, then Vymaž vetu in the first form: the row
 	/// the first form shows is deleted, not the new row 4 the list stood on; the form then shows row 2, which the list moved to.</summary>
 	[Fact]
 	public void EditForm_NovaVeta_ThenVymazVetuInTheFirstForm_DeletesTheRowItShows()
@@ -561,7 +561,7 @@ public class Part015Tests : IDisposable
 		Assert.Equal(22, (int)Val(AsString(User.Control(oPrvy, "c_hrobu").Value)));
 	}
 
-	// Issue 62 item 1: two edit forms over one list, each form's commands act on the row it shows, in any order.
+	// Two edit forms over one list, each form's commands act on the row it shows, in any order.
 
 	/// <summary>Rôzne > Nová veta in the edit form of row 2 of 3 and the second form's OK (the list stands on the new row 4), then a command of the
 	/// first form: KopiaZaznamu copies row 2, Užívateľ 7 moves row 2 to RODCIS2, Späť and Dopredu step from row 2 (the graves RODCIS keeps, the

@@ -268,7 +268,7 @@ public class Part017Tests : IDisposable
 		}
 	}
 
-	// Úhrady > InfoBrowserUhr for a payer with a plan, then for one without: "Zadaný VS nemá predpis", none of the first payer's rows (issue 50 item 6)
+	// Úhrady > InfoBrowserUhr for a payer with a plan, then for one without: "Zadaný VS nemá predpis", none of the first payer's rows
 	[Fact]
 	public void InfoBrowserUhr_PayerWithoutAPlanAfterOneWithAPlan_ShowsNoneOfItsRows()
 	{
@@ -435,7 +435,7 @@ public class Part017Tests : IDisposable
 		oOkno.EndWindow();
 	}
 
-	// "Pamätaj druh" ticked at a kind-6 payment saved, then Nový (issue 62 item 4): Druh holds 6 again and stays disabled, and the next
+	// "Pamätaj druh" ticked at a kind-6 payment saved, then Nový: Druh holds 6 again and stays disabled, and the next
 	// payment is saved under it
 	[Fact]
 	public void PamatajDruh_Novy_FillsTheKindSavedLast_TheNextPaymentTakesIt()

@@ -531,7 +531,7 @@ public class Part023Tests : IDisposable
 		Assert.True(oDovody.__Form.IsDisposed);
 	}
 
-	/// <summary>The dog's edit form: tax 15 (30 less a 50 % relief) less 10 paid; OK stores the remaining tax 5 and the total with it (issue 50 item 5).</summary>
+	/// <summary>The dog's edit form: tax 15 (30 less a 50 % relief) less 10 paid; OK stores the remaining tax 5 and the total with it.</summary>
 	[Fact]
 	public void PesOkno_OpravaReliefTyped_OK_StoresTheTotalWithTheRemainingTax()
 	{
@@ -778,7 +778,7 @@ public class Part023Tests : IDisposable
 		});
 	}
 
-	/// <summary>Rôzne > Nová veta in the machines' edit form opened on record 1 (one machine of 100) of 2 (issue 59 item 1): the form's fields follow
+	/// <summary>Rôzne > Nová veta in the machines' edit form opened on record 1 (one machine of 100) of 2: the form's fields follow
 	/// the list to the new record 3, and so do its machines and tmst; the second form's OK writes record 3, the first form's OK then writes what it
 	/// shows there (record 3 with the note typed, no machines), record 1 kept, and the list stands on record 3.</summary>
 	[Fact]

@@ -278,7 +278,7 @@ public class Part028Tests : IDisposable
 	}
 
 	/// <summary>Hľadanie > Filter on row 3's RODCIS1, Návrat and the list left (Okno > Opustiť): the menu item opens the list again over the payer's
-	/// 3 rows (issue 74 item 1: before, over the closed list's Filter's 1 row).</summary>
+	/// 3 rows (before, over the closed list's Filter's 1 row).</summary>
 	[Fact]
 	public void FilterNavratOpustit_TheMenuItemListsAllThePayersRowsAgain()
 	{
@@ -294,7 +294,7 @@ public class Part028Tests : IDisposable
 		finally { User.CloseWindows(); }
 	}
 
-	/// <summary>Hľadanie > Filter on a text cell (issue 77): SUPIS stored right-aligned matches row 0's "12", an empty DRUH2 the rows where it
+	/// <summary>Hľadanie > Filter on a text cell: SUPIS stored right-aligned matches row 0's "12", an empty DRUH2 the rows where it
 	/// is NULL, ' ' or ''.</summary>
 	[Fact]
 	public void Filter_OnATextCell_MatchesBlanksAside_AnEmptyOneNullBlanksAndEmpty()
@@ -317,7 +317,7 @@ public class Part028Tests : IDisposable
 		}
 	}
 
-	/// <summary>Rôzne > Nová veta in the list under a Filter that shows payer 28001's row 0 of two (issue 50 item 3): the new row is his row 2, the list
+	/// <summary>Rôzne > Nová veta in the list under a Filter that shows payer 28001's row 0 of two: the new row is his row 2, the list
 	/// (its Filter dropped) shows it, the form opens on it and its OK writes into it; row 0 keeps its values.</summary>
 	[Fact]
 	public void NewRecord_UnderAFilter_IsThePayersNextRow_ShownAndWrittenByTheForm()
@@ -363,8 +363,8 @@ public class Part028Tests : IDisposable
 		finally { User.CloseWindows(); }
 	}
 
-	/// <summary>Rôzne > Nová veta in the correction form (which has no server of its own) makes the list payer's next row as from the list (issue 56
-	/// item 3: "IVarGet(ks) of NIL" before); the form opened on it writes it.</summary>
+	/// <summary>Rôzne > Nová veta in the correction form (which has no server of its own) makes the list payer's next row as from the list
+	/// ("IVarGet(ks) of NIL" before); the form opened on it writes it.</summary>
 	[Fact]
 	public void NewRecord_FromTheCorrectionForm_IsThePayersNextRow_WrittenByItsForm() => Assert.Equal("0:Hlavná:|1:Nová:", ZFormulara("Rôzne", "Nová veta"));
 
@@ -373,7 +373,7 @@ public class Part028Tests : IDisposable
 	[Fact]
 	public void NewRecord_FromTheCorrectionForm_ThenOkInTheFirstForm_WritesTheRowItShows() => Assert.Equal("0:Prvá:01:|1:Nová:02:", DvaFormulare("OK", "OK", false));
 
-	// Issue 62 item 1: two edit forms over one list, each form's commands act on the row it shows, in any order.
+	// Two edit forms over one list, each form's commands act on the row it shows, in any order.
 
 	/// <summary>Rôzne > Nová veta in the correction form of row 0, the new row's kind and street typed in the second form, then cDruhy ("OK",
 	/// "Opustiť") chosen in the second form and cPrvy in the first ("OK" with the street "Prvá" typed, or Užívateľ "KopiaZaznamu"), the first
@@ -409,7 +409,7 @@ public class Part028Tests : IDisposable
 	[Fact]
 	public void NewRecord_FromTheCorrectionForm_ThenKopiaInTheFirstForm_CopiesTheRowItShows() => Assert.Equal("0:Hlavná:01:|1:Nová:02:|2:Hlavná:01:", DvaFormulare("KopiaZaznamu", "OK", false));
 
-	/// <summary>Užívateľ > KopiaZaznamu in the correction form copies the row it shows (issue 56 item 1: "IVarGet(RODCIS) of NIL" before); the form
+	/// <summary>Užívateľ > KopiaZaznamu in the correction form copies the row it shows ("IVarGet(RODCIS) of NIL" before); the form
 	/// then shows the copy, and its OK writes the copy (its note kept), the original unchanged.</summary>
 	[Fact]
 	public void Copy_FromTheCorrectionForm_TheFormShowsTheCopy_OkWritesIt()
@@ -419,7 +419,7 @@ public class Part028Tests : IDisposable
 	}
 
 	/// <summary>Hľadanie > Hľadaj in the list's form view searches the field focused in that window, though another form focused another field
-	/// since (issue 56 item 5), and the value typed into the row's field does not stay in the row.</summary>
+	/// since, and the value typed into the row's field does not stay in the row.</summary>
 	[Fact]
 	public void Hladaj_InTheFormView_SearchesTheFieldFocusedThere_TheRowKeepsItsValue()
 	{

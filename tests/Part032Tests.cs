@@ -96,7 +96,7 @@ public class Part032Tests : IDisposable
 		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("rybarsky" + G.G_ROK, "rodcis=" + RODCIS + " and combopopis=''"));
 	}
 
-	/// <summary>Rôzne > Nová veta in the edit form of the payer's row 1 (issue 59 item 2): his row 2 is made, the form shows it, and its OK
+	/// <summary>Rôzne > Nová veta in the edit form of the payer's row 1: his row 2 is made, the form shows it, and its OK
 	/// writes what was typed there into it; row 1 keeps its values.</summary>
 	[Theory]
 	[InlineData("W Rybarsky133", "rybarsky")]
@@ -116,7 +116,7 @@ public class Part032Tests : IDisposable
 		Assert.Equal(2, (int)UTILDZN.Functions.SelectValueNumeric(cTable + G.G_ROK, "rodcis1", "rodcis=" + RODCIS + " and pozn='Druhy032'"));
 	}
 
-	/// <summary>Rôzne > Oprava on the payer's row 1 of 3, row 3 clicked in the list while the form is open, then the form's OK (issue 65 item 1):
+	/// <summary>Rôzne > Oprava on the payer's row 1 of 3, row 3 clicked in the list while the form is open, then the form's OK:
 	/// what was typed goes into row 1, the form's; row 3 keeps its values.</summary>
 	[Theory]
 	[InlineData("PesOkno", "pes", "BrandEdit", "znamka1")]

@@ -36,7 +36,7 @@ public class Part033FilterTests : IDisposable
 		return (DataWindow)oZoznam;
 	}
 
-	/// <summary>Issue 59 item 9, the register never opened: a Dratadex waste list of the payer's two rows open, Hľadanie > Filter (RODCIS1 = 2)
+	/// <summary>The register never opened: a Dratadex waste list of the payer's two rows open, Hľadanie > Filter (RODCIS1 = 2)
 	/// in the sewage list, that list closed: the waste list's Hľadanie > Index reads both its rows; Filter again in the filtered list clears it.</summary>
 	[Fact]
 	public void FilterOfTheSewageList_NotInTheWasteListsIndex_FilterAgainClearsIt()
@@ -57,7 +57,7 @@ public class Part033FilterTests : IDisposable
 		Assert.Equal(2, ((SQLSelect)oBezFiltra.Server).RecCount);
 	}
 
-	/// <summary>Issue 74 item 1: Hľadanie > Filter (RODCIS1 = 2) in the sewage list, Návrat, then Rôzne > Vyplň of the street in the list under it:
+	/// <summary>Hľadanie > Filter (RODCIS1 = 2) in the sewage list, Návrat, then Rôzne > Vyplň of the street in the list under it:
 	/// the list read again shows both its rows, not the closed Filter list's one.</summary>
 	[Fact]
 	public void FilterThenNavrat_VyplnInTheListUnder_ReadsItAgainWithoutThatFilter()

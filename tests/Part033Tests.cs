@@ -445,7 +445,7 @@ public class Part033MenuTests : IDisposable
 		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet(cMenu + G.G_ROK, "rodcis=" + RODCIS + " and rozhodnutie='1234/" + G.G_ROK + "-SOC'"));
 	}
 
-	/// <summary>Hľadanie > Filter on the empty DAT_JPD of a row Nová veta made (issue 74 item 2): the list shows the rows without the date,
+	/// <summary>Hľadanie > Filter on the empty DAT_JPD of a row Nová veta made: the list shows the rows without the date,
 	/// not the dated one, and no error box.</summary>
 	[Fact]
 	public void JPD24_FilterOnAnEmptyDate_ListsTheRowsWithoutIt()
@@ -516,7 +516,7 @@ public class Part033MenuTests : IDisposable
 		Assert.Equal("|Druhý", UTILDZN.Functions.SelectValueString(cMenu + G.G_ROK, "string_agg(coalesce(pozn, ''), '|' order by tmst)", "rodcis=" + RODCIS));
 	}
 
-	/// <summary>Rôzne > Vymaž vetu in the edit form opened on row 2 of 3 (issue 56 item 1): row 2 is deleted and journalled, the form shows
+	/// <summary>Rôzne > Vymaž vetu in the edit form opened on row 2 of 3: row 2 is deleted and journalled, the form shows
 	/// row 3, which the list moved to, and OK writes what was typed there into row 3 only.</summary>
 	[Theory]
 	[InlineData("JPD24")]
@@ -539,7 +539,7 @@ public class Part033MenuTests : IDisposable
 		Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("zurnal", "tmst='T033B' and operacia='V'"));
 	}
 
-	/// <summary>Užívateľ > KopiaZaznamu in the edit form (issue 56 item 1): the form shows the copy (row 2) and OK writes what was typed into
+	/// <summary>Užívateľ > KopiaZaznamu in the edit form: the form shows the copy (row 2) and OK writes what was typed into
 	/// the copy only; row 1 keeps its number and note.</summary>
 	[Theory]
 	[InlineData("HROBY")]
@@ -615,7 +615,7 @@ public class Part033MenuTests : IDisposable
 		}
 	}
 
-	/// <summary>Rôzne > Nová veta in payer RODCIS's list, clicked back after RODCIS2 was chosen in the register (issue 50 item 1): the new row is
+	/// <summary>Rôzne > Nová veta in payer RODCIS's list, clicked back after RODCIS2 was chosen in the register: the new row is
 	/// RODCIS's next (2), the form opened on it and its OK write into it; row 1 stays, RODCIS2 gets nothing and is the register's payer again.</summary>
 	[Theory]
 	[InlineData("JPD24")]
@@ -640,7 +640,7 @@ public class Part033MenuTests : IDisposable
 		Assert.Equal(RODCIS2, (int)G.G_RODCIS);
 	}
 
-	/// <summary>Užívateľ 7 run from the edit form (issue 50 item 2) moves its row as from the list, journaled; the form closes without writing
+	/// <summary>Užívateľ 7 run from the edit form moves its row as from the list, journaled; the form closes without writing
 	/// and the list shows the payer's other row, which keeps its values.</summary>
 	[Theory]
 	[InlineData("JPD24")]
@@ -666,7 +666,7 @@ public class Part033MenuTests : IDisposable
 		Assert.Equal(1, (int)IVarGet(IVarGet(oZoznam, "Server"), "RecCount"));
 	}
 
-	/// <summary>Hľadanie > Index and Filter in payer RODCIS's list, clicked back after RODCIS2 was chosen in the register (issue 50 item 1): the list
+	/// <summary>Hľadanie > Index and Filter in payer RODCIS's list, clicked back after RODCIS2 was chosen in the register: the list
 	/// reopens over RODCIS's rows, sorted or filtered, and RODCIS2 is the register's payer again.</summary>
 	[Theory]
 	[InlineData("JPD24")]
@@ -691,7 +691,7 @@ public class Part033MenuTests : IDisposable
 		Assert.Equal(RODCIS2, (int)G.G_RODCIS);
 	}
 
-	/// <summary>Rôzne > Nová veta in the list under a Filter that shows the payer's row 1 of two (issue 50 item 3): the new row is his row 3, the list
+	/// <summary>Rôzne > Nová veta in the list under a Filter that shows the payer's row 1 of two: the new row is his row 3, the list
 	/// (its Filter dropped) shows it, the form opens on it and its OK writes into it; row 1 keeps its values, no empty row stays.</summary>
 	[Theory]
 	[InlineData("JPD24")]
@@ -738,8 +738,8 @@ public class Part033MenuTests : IDisposable
 		Assert.Equal(RODCIS2, (int)G.G_RODCIS);
 	}
 
-	/// <summary>Rôzne > Nová veta in payer RODCIS's contract list (ZmluvyBP1), clicked back after RODCIS2 was chosen in the register (issue 50
-	/// item 1): the new contract is RODCIS's 2 with the contracts' code, the form opens on it and its OK writes there; contract 1 keeps its EVC.</summary>
+	/// <summary>Rôzne > Nová veta in payer RODCIS's contract list (ZmluvyBP1), clicked back after RODCIS2 was chosen in the register:
+	/// the new contract is RODCIS's 2 with the contracts' code, the form opens on it and its OK writes there; contract 1 keeps its EVC.</summary>
 	[Fact]
 	public void ZmluvyBP1_NovaVeta_InTheListOfAPayerTheRegisterLeft_IsThatPayersNextContract_TheFormWritesIt()
 	{
@@ -756,7 +756,7 @@ public class Part033MenuTests : IDisposable
 		Assert.Equal(RODCIS2, (int)G.G_RODCIS);
 	}
 
-	/// <summary>The contract form's OK with the register not opened (the payer chosen without it, issue 62 item 3): the new contract is
+	/// <summary>The contract form's OK with the register not opened (the payer chosen without it): the new contract is
 	/// written, its VS the payer's datum_podania in evidpopl.</summary>
 	[Fact]
 	public void ZmluvyBP1_OK_WithoutTheRegister_WritesTheContract_VSFromThePayersRow()
@@ -771,7 +771,7 @@ public class Part033MenuTests : IDisposable
 		Assert.Equal("1:C-3:P-62/3", UTILDZN.Functions.SelectValueString("zmluvynajb" + G.G_ROK, "string_agg(rodcis1 || ':' || evc || ':' || vs, '|' order by rodcis1)", "rodcis=" + RODCIS));
 	}
 
-	/// <summary>Rôzne > Nová veta in the edit form opened on row 1 of 2 (issue 59 item 1): the second form opens on the new row 3 and its OK writes
+	/// <summary>Rôzne > Nová veta in the edit form opened on row 1 of 2: the second form opens on the new row 3 and its OK writes
 	/// it; the first form, still showing row 1, writes row 1 with its OK (row 3 keeps the second form's values), and the list stands on row 1.</summary>
 	[Theory]
 	[InlineData("JPD24")]
@@ -787,7 +787,7 @@ public class Part033MenuTests : IDisposable
 		Assert.Equal(1, (int)IVarGet(IVarGet(oZoznam, "Server"), "rodcis1"));
 	}
 
-	/// <summary>Rôzne > Nová veta in the edit form of row 1, the second form's OK, then Vymaž vetu in the first form (issue 59 item 1): the row the
+	/// <summary>Rôzne > Nová veta in the edit form of row 1, the second form's OK, then Vymaž vetu in the first form: the row the
 	/// first form shows is deleted, not the new row 3 the list stood on.</summary>
 	[Theory]
 	[InlineData("JPD24")]
@@ -801,7 +801,7 @@ public class Part033MenuTests : IDisposable
 		Assert.Equal("2:|3:Nový", UTILDZN.Functions.SelectValueString(cMenu + G.G_ROK, "string_agg(rodcis1 || ':' || coalesce(pozn, ''), '|' order by rodcis1)", "rodcis=" + RODCIS));
 	}
 
-	// Issue 62 item 1: two edit forms over one list, each form's commands act on the row it shows, in any order.
+	// Two edit forms over one list, each form's commands act on the row it shows, in any order.
 
 	/// <summary>The payer's rows of cMenu as "rodcis1:davkahot:pozn|...".</summary>
 	private static string Vety(string cMenu) => UTILDZN.Functions.SelectValueString(cMenu + G.G_ROK, "string_agg(rodcis1 || ':' || coalesce(davkahot, 0)::int || ':' || coalesce(pozn, ''), '|' order by rodcis1)", "rodcis=" + RODCIS);

@@ -366,7 +366,7 @@ public class Part036Tests : IDisposable
 		Assert.Equal(1, (int)U.SelectPocet("zurnal", "tmst='T036-S4' and operacia='U' and hodnota=120"));
 		oZoznam.EndWindow();
 	}
-	// Issue 15: the jobs of the waste, sewage and contract windows as the menu reaches them.
+	// The jobs of the waste, sewage and contract windows as the menu reaches them.
 	private static Window Zoznam(string cPolozka) => User.Menu(User.Shell, "Poplatky", cPolozka);
 
 	/// <summary>The EvlaDor sewage rates (SME 036a-036h: zone 4 and the flat charge) the EvlaDor sewage tests share, loaded as the program loads them.</summary>
@@ -983,7 +983,7 @@ public class Part036Tests : IDisposable
 	}
 
 	/// <summary>Hľadanie > Index of payer 36001's Dratadex list, clicked back after payer 36002 was chosen in the register: the list reopened over
-	/// 36001's rows (issue 50 item 1), not 36002's; the register's payer the current one again after.</summary>
+	/// 36001's rows, not 36002's; the register's payer the current one again after.</summary>
 	[Fact]
 	public void DratadexIndex_InTheListOfAPayerTheRegisterLeft_ReopensOverThatPayersRows()
 	{
@@ -1014,7 +1014,7 @@ public class Part036Tests : IDisposable
 		}
 	}
 
-	/// <summary>Užívateľ 7 from the Dratadex edit form of payer 36001's row 1 (issue 50 item 2): the row moves to 36002, the form closes without
+	/// <summary>Užívateľ 7 from the Dratadex edit form of payer 36001's row 1: the row moves to 36002, the form closes without
 	/// writing and the list shows 36001's row left (row 2, 3 bins/120.00), which keeps its values.</summary>
 	[Fact]
 	public void DratadexEditForm_Uzivatel7_ClosesTheForm_TheOtherRowKeepsItsValues()
@@ -1031,7 +1031,7 @@ public class Part036Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
-	/// <summary>Each Dratadex edit form writes and moves the row it shows (issue 56 item 4): row 1's form, Nová veta in it, the new row 2's form OK, then
+	/// <summary>Each Dratadex edit form writes and moves the row it shows: row 1's form, Nová veta in it, the new row 2's form OK, then
 	/// row 1's form OK writes row 1, not row 2; a copy made from row 2's form is shown by it and its OK writes the copy only; Užívateľ 7 from row 3's
 	/// form after a Nová veta in it moves row 3, not the new row 4.</summary>
 	[Fact]
@@ -1055,7 +1055,7 @@ public class Part036Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
-	/// <summary>Row 1's Dratadex edit form, Nová veta in it, the new row's form OK, then row 1's form OK (issue 59 item 1): the list stands on row 1, the row written.</summary>
+	/// <summary>Row 1's Dratadex edit form, Nová veta in it, the new row's form OK, then row 1's form OK: the list stands on row 1, the row written.</summary>
 	[Fact]
 	public void DratadexEditForm_OkAfterNovaVetaFromIt_TheListStandsOnTheRowWritten()
 	{
@@ -1067,7 +1067,7 @@ public class Part036Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
-	/// <summary>Rôzne > Vymaž vetu on the only row of the Dratadex and Elberel sewage lists, from the edit form (issue 59 item 5): the form closes, the list is read again, empty.</summary>
+	/// <summary>Rôzne > Vymaž vetu on the only row of the Dratadex and Elberel sewage lists, from the edit form: the form closes, the list is read again, empty.</summary>
 	[Theory]
 	[InlineData("W StocneDratadex")]
 	[InlineData("W StocneElberel")]
@@ -1081,7 +1081,7 @@ public class Part036Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
-	/// <summary>The register's Celkový pohľad ticked, the sewage and WeldeTec waste lists opened after (no object list opened since, issue 59 item 10): each lists every payer's rows.</summary>
+	/// <summary>The register's Celkový pohľad ticked, the sewage and WeldeTec waste lists opened after (no object list opened since): each lists every payer's rows.</summary>
 	[Fact]
 	public void SewageAndWasteLists_OpenOnTheRegistersCelkovyPohladAsItIsNow()
 	{
@@ -1100,7 +1100,7 @@ public class Part036Tests : IDisposable
 		oRegister.EndWindow();
 	}
 
-	/// <summary>Rôzne > Nová veta of the EvlaDor sewage list under a Filter that shows row 1 of payer 36001's two rows (issue 50 item 3): the new row
+	/// <summary>Rôzne > Nová veta of the EvlaDor sewage list under a Filter that shows row 1 of payer 36001's two rows: the new row
 	/// is his row 3, the list shows it (its Filter dropped), the form opens on it and its OK writes into it; row 1 keeps its values.</summary>
 	[Fact]
 	public void EvlaDorSewageNewRow_UnderAFilter_IsThePayersNextRow_ShownAndWrittenByTheForm()
@@ -1121,7 +1121,7 @@ public class Part036Tests : IDisposable
 		oRegister.EndWindow();
 	}
 
-	/// <summary>Hľadanie > Filter of the EvlaDor sewage form of row 1 of payer 36001's two rows made by Nová veta (issue 74 item 3), the cursor in VYRCISLO:
+	/// <summary>Hľadanie > Filter of the EvlaDor sewage form of row 1 of payer 36001's two rows made by Nová veta, the cursor in VYRCISLO:
 	/// no refusal, the list it opens shows the row of that meter number only.</summary>
 	[Fact]
 	public void EvlaDorSewageForm_FilterOnVyrCislo_ListsTheRowOfThatMeter()
@@ -1149,7 +1149,7 @@ public class Part036Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
-	/// <summary>ContractWindow's Užívateľ 7 (issue 50 item 10): the contract moved to payer 36003 as his row 0 takes the VS of the rule
+	/// <summary>ContractWindow's Užívateľ 7: the contract moved to payer 36003 as his row 0 takes the VS of the rule
 	/// (6 + KS + rodcis1 + rodcis), no longer the old payer's.</summary>
 	[Fact]
 	public void ContractWindow_Uzivatel7_TheMovedContractsVsFollowsTheRule()

@@ -79,7 +79,7 @@ public class Part038Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
-	/// <summary>A member added with only his surname typed is stored and listed with an empty first name (issue 47 item 7).</summary>
+	/// <summary>A member added with only his surname typed is stored and listed with an empty first name.</summary>
 	[Fact]
 	public void PrinomexHousehold_MemberAddedWithOnlyHisSurname_StoredWithEmptyFirstName()
 	{
@@ -140,7 +140,7 @@ public class Part038Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
-	/// <summary>Okno > Opustiť on the Weldator list (no list behind it) closes the list with no error (issue 74 item 4).</summary>
+	/// <summary>Okno > Opustiť on the Weldator list (no list behind it) closes the list with no error.</summary>
 	[Fact]
 	public void WeldatorList_Opustit_ClosesTheList()
 	{

@@ -8,7 +8,7 @@ using G = Global.Functions;
 using U = UTILDZN.Functions;
 using WF = System.Windows.Forms;
 
-// The windows' event path as a user meets it (issue 10): leaving a changed field recalculates, a menu command
+// The windows' event path as a user meets it: leaving a changed field recalculates, a menu command
 // takes the field still being typed, an empty value shows empty. Payers 10000..10099.
 public class VoWindowTests : IDisposable
 {
