@@ -46,7 +46,7 @@ insert into cispristup (a_rok, ksymbol, skratka, format, popis, pristup) select 
 -- payers registered for a fee in a year (e_skratka<rok>), read by the payment checks
 create table if not exists e_skratka2026 (rodcis numeric(10), rodcis1 numeric(10), ks varchar(10));
 create table if not exists cisvzn (tmst varchar(30), ks varchar(10), rozdel varchar(40), kod varchar(20), cislo varchar(20), text varchar(100), datplatod varchar(10), datplatdo varchar(10));
--- the bank account of a fee (KS, ROZDEL) for a period, as the pay-by-square code reads it (007 Functions.2.cs)
+-- the bank account of a fee (KS, ROZDEL) for a period, as the pay-by-square code reads it (007 Functions.QRCode.cs)
 create table if not exists cisbanucet (tmst varchar(30));
 alter table cisbanucet drop column if exists ucet, drop column if exists banka, drop column if exists popis, add column if not exists ks varchar(10), add column if not exists rozdel varchar(40), add column if not exists kod varchar(20),
 	add column if not exists datplatod varchar(10), add column if not exists datplatdo varchar(10), add column if not exists iban varchar(34),
