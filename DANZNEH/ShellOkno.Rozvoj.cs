@@ -18,7 +18,7 @@ public partial class ShellOkno
 		return X3_Rozvoj.Functions.F1_OpenPoplatokOkno_rozvoj(false, G_FORMAT[0], true, __Usual._NIL, true);
 	}
 
-	// NaplnUpvs and ShowUpvs as on branch p007 (ShellOkno.Part007.cs), copied unchanged: keep one copy when they meet.
+	// NaplnUpvs and ShowUpvs as on branch p007 (ShellOkno.EGovernment.cs), copied unchanged: keep one copy when they meet.
 	/// <summary>UpdUpvs(uNotifikacia, oTyp, oPopis): the SET part of the save for the record's e-filing kind and text.</summary>
 	public virtual __Usual UpdUpvs(params __Usual[] x)
 	{
