@@ -1,6 +1,6 @@
 // Stand-in for VO's App: the application object with its message loop (Exec until Quit) and Run
 // (start a program; like WinExec the result is above 31 when it started; Windows' Write shows its text file as the
-// Windows shell's open does, stubs/VOWin32/Part014.cs).
+// Windows shell's open does, stubs/VOWin32/ShellExecute.cs).
 using System;
 using System.Diagnostics;
 using XSharp;
