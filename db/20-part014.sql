@@ -150,11 +150,11 @@ insert into cisnedopl (tmst, ks, druh, popis) select t, '', d, p from (values ('
 insert into cispokuta (tmst, ks, druh, popis) select '01.01.2000  00:00:00.000', '', '', 'Pokuta' where not exists (select 1 from cispokuta);
 insert into cisdovpredpis (tmst, ks, druh, popis) select '01.01.2000  00:00:00.000', '', '', 'Dovyrubený predpis' where not exists (select 1 from cisdovpredpis);
 insert into cispenale (tmst, ks, druh, popis) select '01.01.2000  00:00:00.000', '', '', 'Sankčný úrok' where not exists (select 1 from cispenale);
--- the mail register (DbPosta, a database of its own: schema posta), its records as the documents window reads them (DokladOkno.5.cs)
+-- the mail register (DbPosta, a database of its own: schema posta), its records as the documents window reads them (DokladOkno.KontrolaAdresata.cs)
 create schema if not exists posta;
 create table if not exists posta.r_zaznam (evc_zaznam_rok numeric(10), rok_dennik numeric(4), pridelene_popis varchar(254), nazov varchar(100),
 	ulica_bc varchar(100), psc varchar(10), mesto varchar(100));
--- the same records under the installation's own name of the mail database, which the documents window's registry check names (DokladOkno.prg.2.cs)
+-- the same records under the installation's own name of the mail database, which the documents window's registry check names (DokladOkno.Posta.Upvs.cs)
 create schema if not exists posta_zalmezo;
 create or replace view posta_zalmezo.r_zaznam as select * from posta.r_zaznam;
 -- the DMS register of the accounting database: how each document is kept (typ_uloz S: by the DMS server, else the file cesta_fs\subor_fs),

@@ -1091,7 +1091,7 @@ public class Part014Tests : IDisposable
 		Assert.Equal("6/1", U.SelectValueString("uhrady", "trim(druh)||'/'||rodcis1", "id='01.01.2026  10:00:03.014'"));
 	}
 
-	/// <summary>The menu item a window's code disables by its id (DokladOkno.2.Designer.cs: Užívateľ 2-5, Hľadanie's record steps) is
+	/// <summary>The menu item a window's code disables by its id (DokladOkno.OpenClose.Designer.cs: Užívateľ 2-5, Hľadanie's record steps) is
 	/// that item; its popup and the other items stay enabled.</summary>
 	[Fact]
 	public void Doklady_MenuFromShell_CodeDisablesItsItemsNotPopups()
