@@ -107,7 +107,7 @@ public class SqlTests : IDisposable
 	[Fact]
 	public void ConvertDateStyles()
 	{
-		// 014 PenaleOkno.6.cs (style 103, uhrady's dates are text dd/mm/yyyy) and 005 Functions_aktualizujevidpopl.cs (char(10), style 104)
+		// 014 PenaleOkno.HromadnyPrepocet.cs (style 103, uhrady's dates are text dd/mm/yyyy) and 005 Functions_aktualizujevidpopl.cs (char(10), style 104)
 		Payment("SQLTEST4", 7, 1, "PES", "6", new DateTime(2098, 12, 31));
 		Payment("SQLTEST5", 7, 1, "PES", "6", new DateTime(2099, 3, 15));
 		string cVyraz = "select id,datuhr,convert(char(10),convert(datetime,datuhr,103),104) as datum_prihlasenia from uhrady where rodcis=7";
