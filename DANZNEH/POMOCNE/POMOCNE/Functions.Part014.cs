@@ -162,7 +162,7 @@ namespace POMOCNE
 		}
 
 		/// <summary>For a plan of an earlier year nRok (rok, cKs, lUhradene, rodcis, dDo): the payers who paid (lUhradene) or did not pay the fee cKs
-		/// after that year, up to dDo; added to the instalments' condition of the bulk interest run (Urok1Okno.3.cs).</summary>
+		/// after that year, up to dDo; added to the instalments' condition of the bulk interest run (Urok1Okno.InsertHromadnePenale.cs).</summary>
 		public static __Usual HladajUhradenyNedoplatok(params __Usual[] x)
 		{
 			string cUhrady = "select rodcis from " + G_DBUHRADY + " where kspopl='" + AllTrim(AsString(x[1])).Replace("'", "''") + "' and " + G_Okruh + " and " + G_StmtUhrDan
