@@ -24,7 +24,7 @@ namespace Classmate
         /// <summary>The ~cIEnumXXXX function.</summary>
         unsafe ~cIEnumXXXX()
         {
-            // C# runs a derived finalizer before this one, so cIEnumUnknownXXXX has already
+            // C# runs a derived finalizer before this one, so cIEnumUnknown has already
             // released the items when the list is destroyed.
             Classmate_Ole.Functions.cmLLDestroy(sList);
             oOwner = null;
