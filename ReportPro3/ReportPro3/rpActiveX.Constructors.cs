@@ -5,7 +5,7 @@ using XSharp.Internal;
 using Classmate;
 using ReportPro3_ActiveX;
 
-// The constructors of x.cs's windows (their window-editor pieces): each takes the arguments its
+// The constructors of rpActiveXControl.cs's windows (their window-editor pieces): each takes the arguments its
 // callers pass and creates the controls its code uses, with the ids of RPAXActiveX.cs. Classmate's
 // cWindow constructor runs PreInit and then PostInit, so the tabs create their controls in PreInit.
 namespace ReportPro3
