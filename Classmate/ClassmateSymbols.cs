@@ -4,7 +4,7 @@ using XSharp;
 /// Runtime symbols are created once as static readonly fields, so each name lookup reuses the same
 /// instance instead of building a new symbol.
 /// </summary>
-internal static class d
+internal static class ClassmateSymbols
 {
 	#region  Generated names
 	/// <summary>
