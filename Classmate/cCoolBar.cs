@@ -274,7 +274,7 @@ namespace Classmate
 			oBand._SetRebarBandInfo(&rbBand);
 
 			lRetCode = this.SendMessage(RB_SETBANDINFO, nBand, (int)(&rbBand)) != 0;
-			Classmate_Gui.e.FreeRebarBandInfo(&rbBand);
+			Classmate_Gui.RebarBands.FreeRebarBandInfo(&rbBand);
 
 			return lRetCode;
 		}

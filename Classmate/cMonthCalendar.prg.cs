@@ -65,14 +65,14 @@ namespace Classmate
 					return this.dSelected;
 				}
 				SendMessage((uint)MCM.GETCURSEL,0,(int)(&pSystemTimeStruct));
-				return Classmate_Gui.h.SystemDate2Date(&pSystemTimeStruct);
+				return Classmate_Gui.SystemTimeDates.SystemDate2Date(&pSystemTimeStruct);
 			}
 		}
 		set {
 			unsafe {
 				var dValue = value;
 				VO._WINSYSTEMTIME pSystemTimeStruct;
-				Classmate_Gui.h.Date2SystemDate(dValue,&pSystemTimeStruct);
+				Classmate_Gui.SystemTimeDates.Date2SystemDate(dValue,&pSystemTimeStruct);
 				SendMessage((uint)MCM.SETCURSEL,0,(int)(&pSystemTimeStruct));
 			}
 			return;
@@ -83,14 +83,14 @@ namespace Classmate
 			unsafe {
 				VO._WINSYSTEMTIME pSystemTimeStruct;
 				SendMessage((uint)MCM.GETTODAY,0,(int)(&pSystemTimeStruct));
-				return Classmate_Gui.h.SystemDate2Date(&pSystemTimeStruct);
+				return Classmate_Gui.SystemTimeDates.SystemDate2Date(&pSystemTimeStruct);
 			}
 		}
 		set {
 			unsafe {
 				var dValue = value;
 				VO._WINSYSTEMTIME pSystemTimeStruct;
-				Classmate_Gui.h.Date2SystemDate(dValue,&pSystemTimeStruct);
+				Classmate_Gui.SystemTimeDates.Date2SystemDate(dValue,&pSystemTimeStruct);
 				SendMessage((uint)MCM.SETTODAY,0,(int)(&pSystemTimeStruct));
 			}
 			return;
@@ -134,7 +134,7 @@ namespace Classmate
 			pHTI.pt.x = oPoint.X;
 			pHTI.pt.y = oPoint.Y;
 			var nHit = this.SendMessage(0x100e,0,(int)(&pHTI));
-			dHitDate = Classmate_Gui.h.SystemDate2Date(&pHTI.st);
+			dHitDate = Classmate_Gui.SystemTimeDates.SystemDate2Date(&pHTI.st);
 			return (uint)nHit;
 		}
 	}

@@ -4,7 +4,7 @@ using XSharp;
 namespace Classmate_Gui
 {
 	/// <summary>Conversions between dates and Win32 SYSTEMTIME.</summary>
-	public static unsafe class h
+	public static unsafe class SystemTimeDates
 	{
 		public static __Date SystemDate2Date(_WINSYSTEMTIME* sTime)
 		{
@@ -25,7 +25,7 @@ namespace Classmate_Gui
 	}
 
 	/// <summary>Releases what a band description allocated.</summary>
-	public static unsafe class e
+	public static unsafe class RebarBands
 	{
 		public static void FreeRebarBandInfo(_winREBARBANDINFO* sInfo)
 		{
