@@ -271,7 +271,6 @@ namespace EmailDLL
                     // Always 1, because each row is a single container.
                     Funcs.IVarPut( oNadoba, "poradoveCisloOdpadovejNadoby", 1 );
                     Funcs.IVarPut( oNadoba, "stavOdpadovejNadoby", aNadoba[nIndex - 1][10] );
-                     //#2862+
                     if ( ptest )
                      {
                         sStr = sStr + ("Nadoba:SystemVytvoril=" + CoreFuncs.AllTrim( Funcs.Str( Funcs.IVarGet( oNadoba, "systemVytvoril" ) ) ) + ";\r\n");
@@ -342,7 +341,6 @@ namespace EmailDLL
                         sStr = sStr + ("Nadoba:DatumKoncaPLatnosti=" + Funcs.IVarGet( oNadoba, "DatumKOncaPLatnosti") + ";" + "\r\n");
                         sStr = sStr + ("---------------------------------------------\r\n");
                     }
-                    // #2862-
                     var _o_UTILDZN_SelectPole = UTILDZN.Functions.SelectPole( "temp_telverel_nadoby1_new", "distinct idNehnutelnost", 
                     "idOdpadovaNadoba=" + CoreFuncs.AllTrim( Funcs.Str( idOdpadovaNadoba ) ) );
                     var aNehnutelnosti = (XSharp.__Array)_o_UTILDZN_SelectPole;
@@ -382,14 +380,14 @@ namespace EmailDLL
                         " and idOdpadovaNadoba=" + CoreFuncs.AllTrim( Funcs.Str( idOdpadovaNadoba ) ) );
                         var DatumKoncaPLatnosti = (XSharp.__Array)_o_UTILDZN_SelectPole_7;
                         for(int iv = 1; iv <= Funcs.Len( aNehnutelnostUID ); iv ++)
-                        {    // #2862+
+                        {
                             var oByt = __Usual.ToObject( Funcs.__InternalSend( o_Telverel_Prihlasenie, "Vytvor_subjektByt" ) );
                             Funcs.IVarPut( oByt, "idSubjektERP", aNehnutelnostUID[iv - 1] );
                             Funcs.IVarPut( oByt, "cisloBytu", CoreFuncs.AllTrim( aCisloBytu[iv - 1] ) );
                             // A flat is valid only when its stored flag equals "T".
                             Funcs.IVarPut( oByt, "platnost", __Usual.__InexactEquals( aplatnost[iv - 1], "T" ) );
                             if ( !Funcs.IVarGet( oByt, "platnost") )
-                             {        // #2862/100- aby neboli NIL
+                             {        // aby neboli NIL
                                 Funcs.IVarPut( oByt, "DatumZaciatkuPLatnosti", "" );
                                 Funcs.IVarPut( oByt, "DatumKOncaPLatnosti", CoreFuncs.AllTrim( DatumKoncaPLatnosti[iv - 1] ) );
                             }
