@@ -341,9 +341,8 @@ namespace EmailDLL
                         sStr = sStr + ("Nadoba:DatumKoncaPLatnosti=" + Funcs.IVarGet( oNadoba, "DatumKOncaPLatnosti") + ";" + "\r\n");
                         sStr = sStr + ("---------------------------------------------\r\n");
                     }
-                    var _o_UTILDZN_SelectPole = UTILDZN.Functions.SelectPole( "temp_telverel_nadoby1_new", "distinct idNehnutelnost", 
+                    var aNehnutelnosti = (XSharp.__Array)UTILDZN.Functions.SelectPole( "temp_telverel_nadoby1_new", "distinct idNehnutelnost", 
                     "idOdpadovaNadoba=" + CoreFuncs.AllTrim( Funcs.Str( idOdpadovaNadoba ) ) );
-                    var aNehnutelnosti = (XSharp.__Array)_o_UTILDZN_SelectPole;
                     for ( var ixn = 1; ixn <= Funcs.Len( aNehnutelnosti ); ixn += 1 )
                      {
                         oEoPovModel = __Usual.ToObject( Funcs.__InternalSend( o_Telverel_Prihlasenie, "Vytvor_NehnutelnostSubjekt" ) );
@@ -355,30 +354,24 @@ namespace EmailDLL
                         // These six queries share one filter, and the flat loop pairs their
                         // results by position. They therefore must return rows in the same order
                         // and count. The loop runs over the idSubjektERP result.
-                        var _o_UTILDZN_SelectPole_2 = UTILDZN.Functions.SelectPole( "temp_telverel_nadoby1_new", "tmstOdpady", 
+                        aNehnutelnostKUID = (XSharp.__Array)UTILDZN.Functions.SelectPole( "temp_telverel_nadoby1_new", "tmstOdpady", 
                         "idNehnutelnost=" + CoreFuncs.AllTrim( Funcs.Str( Funcs.IVarGet( oEoPovModel, "idNehnutelnost" ) ) ) + 
                         " and idOdpadovaNadoba=" + CoreFuncs.AllTrim( Funcs.Str( idOdpadovaNadoba ) ) );
-                        aNehnutelnostKUID = (XSharp.__Array)_o_UTILDZN_SelectPole_2;
-                        var _o_UTILDZN_SelectPole_3 = UTILDZN.Functions.SelectPole( "temp_telverel_nadoby1_new", "idSubjektERP", 
+                        aNehnutelnostUID = (XSharp.__Array)UTILDZN.Functions.SelectPole( "temp_telverel_nadoby1_new", "idSubjektERP", 
                         "idNehnutelnost=" + CoreFuncs.AllTrim( Funcs.Str( Funcs.IVarGet( oEoPovModel, "idNehnutelnost" ) ) ) + 
                         " and idOdpadovaNadoba=" + CoreFuncs.AllTrim( Funcs.Str( idOdpadovaNadoba ) ) );
-                        aNehnutelnostUID = (XSharp.__Array)_o_UTILDZN_SelectPole_3;
-                        var _o_UTILDZN_SelectPole_4 = UTILDZN.Functions.SelectPole( "temp_telverel_nadoby1_new", "CisloBytu", 
+                        var aCisloBytu = (XSharp.__Array)UTILDZN.Functions.SelectPole( "temp_telverel_nadoby1_new", "CisloBytu", 
                         "idNehnutelnost=" + CoreFuncs.AllTrim( Funcs.Str( Funcs.IVarGet( oEoPovModel, "idNehnutelnost" ) ) ) + 
                         " and idOdpadovaNadoba=" + CoreFuncs.AllTrim( Funcs.Str( idOdpadovaNadoba ) ) );
-                        var aCisloBytu = (XSharp.__Array)_o_UTILDZN_SelectPole_4;
-                        var _o_UTILDZN_SelectPole_5 = UTILDZN.Functions.SelectPole( "temp_telverel_nadoby1_new", "platnost", 
+                        var aplatnost = (XSharp.__Array)UTILDZN.Functions.SelectPole( "temp_telverel_nadoby1_new", "platnost", 
                         "idNehnutelnost=" + CoreFuncs.AllTrim( Funcs.Str( Funcs.IVarGet( oEoPovModel, "idNehnutelnost" ) ) ) + 
                         " and idOdpadovaNadoba=" + CoreFuncs.AllTrim( Funcs.Str( idOdpadovaNadoba ) ) );
-                        var aplatnost = (XSharp.__Array)_o_UTILDZN_SelectPole_5;
-                        var _o_UTILDZN_SelectPole_6 = UTILDZN.Functions.SelectPole( "temp_telverel_nadoby1_new", "DatumZaciatkuPLatnosti", 
+                        var DatumZaciatkuPLatnosti = (XSharp.__Array)UTILDZN.Functions.SelectPole( "temp_telverel_nadoby1_new", "DatumZaciatkuPLatnosti", 
                         "idNehnutelnost=" + CoreFuncs.AllTrim( Funcs.Str( Funcs.IVarGet( oEoPovModel, "idNehnutelnost" ) ) ) + 
                         " and idOdpadovaNadoba=" + CoreFuncs.AllTrim( Funcs.Str( idOdpadovaNadoba ) ) );
-                        var DatumZaciatkuPLatnosti = (XSharp.__Array)_o_UTILDZN_SelectPole_6;
-                        var _o_UTILDZN_SelectPole_7 = UTILDZN.Functions.SelectPole( "temp_telverel_nadoby1_new", "DatumKoncaPLatnosti", 
+                        var DatumKoncaPLatnosti = (XSharp.__Array)UTILDZN.Functions.SelectPole( "temp_telverel_nadoby1_new", "DatumKoncaPLatnosti", 
                         "idNehnutelnost=" + CoreFuncs.AllTrim( Funcs.Str( Funcs.IVarGet( oEoPovModel, "idNehnutelnost" ) ) ) + 
                         " and idOdpadovaNadoba=" + CoreFuncs.AllTrim( Funcs.Str( idOdpadovaNadoba ) ) );
-                        var DatumKoncaPLatnosti = (XSharp.__Array)_o_UTILDZN_SelectPole_7;
                         for(int iv = 1; iv <= Funcs.Len( aNehnutelnostUID ); iv ++)
                         {
                             var oByt = __Usual.ToObject( Funcs.__InternalSend( o_Telverel_Prihlasenie, "Vytvor_subjektByt" ) );
@@ -509,7 +502,7 @@ namespace EmailDLL
                     }
                     // Marks every temp row of this container as sent with today's date and time.
                     // It is reached only after a successful call or in blocked mode.
-                    var _o_UTILDZN_UpdateTable = UTILDZN.Functions.UpdateTable( "temp_telverel_nadoby1_new", "stav_E='E',datum_E='" + Funcs.DToC( Funcs.Today() ) + "',cas_E='" + CoreFuncs.Time() + 
+                    UTILDZN.Functions.UpdateTable( "temp_telverel_nadoby1_new", "stav_E='E',datum_E='" + Funcs.DToC( Funcs.Today() ) + "',cas_E='" + CoreFuncs.Time() + 
                     "'", "idOdpadovaNadoba=" + CoreFuncs.AllTrim( Funcs.Str( Funcs.IVarGet( oNadoba, "idOdpadovaNadoba" ) ) ), true );
                     if ( Global.Functions.G_THINK || Global.Functions.G_TelverelBlokujAktualizaciuCezWeb )
                      {
