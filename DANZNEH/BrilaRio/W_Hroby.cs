@@ -25,9 +25,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._a_rok, value1);
+			FIELDPUT(ControlSymbols._a_rok, value);
 		}
 	}
 
@@ -39,9 +37,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._c_hrobu, value1);
+			FIELDPUT(ControlSymbols._c_hrobu, value);
 		}
 	}
 
@@ -53,9 +49,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._cintorin, value1);
+			FIELDPUT(ControlSymbols._cintorin, value);
 		}
 	}
 
@@ -67,9 +61,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._datnar1, value1);
+			FIELDPUT(ControlSymbols._datnar1, value);
 		}
 	}
 
@@ -81,9 +73,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._datsplat, value1);
+			FIELDPUT(ControlSymbols._datsplat, value);
 		}
 	}
 
@@ -95,9 +85,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._datuloz1, value1);
+			FIELDPUT(ControlSymbols._datuloz1, value);
 		}
 	}
 
@@ -109,9 +97,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._datumdo, value1);
+			FIELDPUT(ControlSymbols._datumdo, value);
 		}
 	}
 
@@ -123,9 +109,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._datumod, value1);
+			FIELDPUT(ControlSymbols._datumod, value);
 		}
 	}
 
@@ -137,9 +121,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._datuzatvor, value1);
+			FIELDPUT(ControlSymbols._datuzatvor, value);
 		}
 	}
 
@@ -151,9 +133,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._datvypoved, value1);
+			FIELDPUT(ControlSymbols._datvypoved, value);
 		}
 	}
 
@@ -165,9 +145,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._datvyst, value1);
+			FIELDPUT(ControlSymbols._datvyst, value);
 		}
 	}
 
@@ -179,9 +157,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._datzosn1, value1);
+			FIELDPUT(ControlSymbols._datzosn1, value);
 		}
 	}
 
@@ -193,9 +169,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._ep_dan, value1);
+			FIELDPUT(ControlSymbols._ep_dan, value);
 		}
 	}
 
@@ -207,9 +181,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._espolu, value1);
+			FIELDPUT(ControlSymbols._espolu, value);
 		}
 	}
 
@@ -221,9 +193,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._euhrp_dan, value1);
+			FIELDPUT(ControlSymbols._euhrp_dan, value);
 		}
 	}
 
@@ -235,9 +205,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._choroba, value1);
+			FIELDPUT(ControlSymbols._choroba, value);
 		}
 	}
 
@@ -249,9 +217,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._jedcena, value1);
+			FIELDPUT(ControlSymbols._jedcena, value);
 		}
 	}
 
@@ -263,9 +229,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._ks, value1);
+			FIELDPUT(ControlSymbols._ks, value);
 		}
 	}
 
@@ -277,9 +241,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._meno1, value1);
+			FIELDPUT(ControlSymbols._meno1, value);
 		}
 	}
 
@@ -291,9 +253,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._miestonar, value1);
+			FIELDPUT(ControlSymbols._miestonar, value);
 		}
 	}
 
@@ -305,9 +265,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._miestozosn, value1);
+			FIELDPUT(ControlSymbols._miestozosn, value);
 		}
 	}
 
@@ -319,9 +277,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._p_dan, value1);
+			FIELDPUT(ControlSymbols._p_dan, value);
 		}
 	}
 
@@ -333,9 +289,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._pokuty, value1);
+			FIELDPUT(ControlSymbols._pokuty, value);
 		}
 	}
 
@@ -347,9 +301,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._pozn, value1);
+			FIELDPUT(ControlSymbols._pozn, value);
 		}
 	}
 
@@ -361,9 +313,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._prav, value1);
+			FIELDPUT(ControlSymbols._prav, value);
 		}
 	}
 
@@ -375,9 +325,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._priezv1, value1);
+			FIELDPUT(ControlSymbols._priezv1, value);
 		}
 	}
 
@@ -389,9 +337,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._priezvisko, value1);
+			FIELDPUT(ControlSymbols._priezvisko, value);
 		}
 	}
 
@@ -403,9 +349,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._rad, value1);
+			FIELDPUT(ControlSymbols._rad, value);
 		}
 	}
 
@@ -417,9 +361,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._rc, value1);
+			FIELDPUT(ControlSymbols._rc, value);
 		}
 	}
 
@@ -431,9 +373,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._rodcis, value1);
+			FIELDPUT(ControlSymbols._rodcis, value);
 		}
 	}
 
@@ -445,9 +385,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._rodcis1, value1);
+			FIELDPUT(ControlSymbols._rodcis1, value);
 		}
 	}
 
@@ -459,9 +397,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._rodena1, value1);
+			FIELDPUT(ControlSymbols._rodena1, value);
 		}
 	}
 
@@ -473,9 +409,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._rokov, value1);
+			FIELDPUT(ControlSymbols._rokov, value);
 		}
 	}
 
@@ -487,9 +421,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._rozloha, value1);
+			FIELDPUT(ControlSymbols._rozloha, value);
 		}
 	}
 
@@ -501,9 +433,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._spec_hrobu, value1);
+			FIELDPUT(ControlSymbols._spec_hrobu, value);
 		}
 	}
 
@@ -515,9 +445,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._spolu, value1);
+			FIELDPUT(ControlSymbols._spolu, value);
 		}
 	}
 
@@ -529,9 +457,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._strana1, value1);
+			FIELDPUT(ControlSymbols._strana1, value);
 		}
 	}
 
@@ -547,9 +473,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._tmst, value1);
+			FIELDPUT(ControlSymbols._tmst, value);
 		}
 	}
 
@@ -561,9 +485,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._tmstuprav, value1);
+			FIELDPUT(ControlSymbols._tmstuprav, value);
 		}
 	}
 
@@ -575,9 +497,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._uhrp_dan, value1);
+			FIELDPUT(ControlSymbols._uhrp_dan, value);
 		}
 	}
 
@@ -589,9 +509,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._uhrpok, value1);
+			FIELDPUT(ControlSymbols._uhrpok, value);
 		}
 	}
 
@@ -603,9 +521,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._zvysp_dan, value1);
+			FIELDPUT(ControlSymbols._zvysp_dan, value);
 		}
 	}
 
@@ -617,9 +533,7 @@ public partial class W_Hroby : DataWindow
 		}
 		set
 		{
-			__Usual value1 = value;
-
-			FIELDPUT(ControlSymbols._zvyspok, value1);
+			FIELDPUT(ControlSymbols._zvyspok, value);
 		}
 	}
 

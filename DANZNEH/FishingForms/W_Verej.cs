@@ -20,10 +20,9 @@ public partial class W_Verej : VO.DataWindow
 		// kind compiles and only meets the field when FIELDPUT runs.
 		set
 		{
-			__Usual x = value;
 			// FIELDPUT receives a single array holding the symbol first and the value second.
 			// Swapping them would pass the value where the symbol is expected.
-			FIELDPUT(new __Usual[] { ControlSymbols._chkstvrtok9, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._chkstvrtok9, value });
 		}
 	}
 
@@ -39,8 +38,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._chkutorok, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._chkutorok, value });
 		}
 	}
 
@@ -52,8 +50,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._chkutorok1, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._chkutorok1, value });
 		}
 	}
 
@@ -69,8 +66,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._chkutorok10, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._chkutorok10, value });
 		}
 	}
 
@@ -82,8 +78,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._chkutorok11, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._chkutorok11, value });
 		}
 	}
 
@@ -95,8 +90,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._chkutorok12, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._chkutorok12, value });
 		}
 	}
 
@@ -108,8 +102,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._chkutorok2, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._chkutorok2, value });
 		}
 	}
 
@@ -121,8 +114,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._chkutorok3, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._chkutorok3, value });
 		}
 	}
 
@@ -134,8 +126,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._chkutorok4, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._chkutorok4, value });
 		}
 	}
 
@@ -147,8 +138,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._chkutorok5, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._chkutorok5, value });
 		}
 	}
 
@@ -160,8 +150,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._chkutorok6, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._chkutorok6, value });
 		}
 	}
 
@@ -173,8 +162,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._chkutorok7, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._chkutorok7, value });
 		}
 	}
 
@@ -186,8 +174,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._chkutorok8, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._chkutorok8, value });
 		}
 	}
 
@@ -199,8 +186,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._chkutorok9, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._chkutorok9, value });
 		}
 	}
 
@@ -215,8 +201,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._id_upvs, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._id_upvs, value });
 		}
 	}
 
@@ -231,8 +216,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._korekcia, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._korekcia, value });
 		}
 	}
 
@@ -247,8 +231,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._ks, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._ks, value });
 		}
 	}
 
@@ -265,8 +248,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._ma_dat, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._ma_dat, value });
 		}
 	}
 
@@ -278,8 +260,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._ma_dat1, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._ma_dat1, value });
 		}
 	}
 
@@ -291,8 +272,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._ma_dat10, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._ma_dat10, value });
 		}
 	}
 
@@ -304,8 +284,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._ma_dat11, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._ma_dat11, value });
 		}
 	}
 
@@ -317,8 +296,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._ma_dat12, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._ma_dat12, value });
 		}
 	}
 
@@ -330,8 +308,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._ma_dat2, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._ma_dat2, value });
 		}
 	}
 
@@ -343,8 +320,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._ma_dat3, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._ma_dat3, value });
 		}
 	}
 
@@ -356,8 +332,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._ma_dat4, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._ma_dat4, value });
 		}
 	}
 
@@ -369,8 +344,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._ma_dat5, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._ma_dat5, value });
 		}
 	}
 
@@ -382,8 +356,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._ma_dat6, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._ma_dat6, value });
 		}
 	}
 
@@ -395,8 +368,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._ma_dat7, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._ma_dat7, value });
 		}
 	}
 
@@ -408,8 +380,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._ma_dat8, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._ma_dat8, value });
 		}
 	}
 
@@ -421,8 +392,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._ma_dat9, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._ma_dat9, value });
 		}
 	}
 
@@ -438,8 +408,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._p_dan, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._p_dan, value });
 		}
 	}
 
@@ -455,8 +424,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._perc, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._perc, value });
 		}
 	}
 
@@ -473,8 +441,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._perc0, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._perc0, value });
 		}
 	}
 
@@ -486,8 +453,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._perc1, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._perc1, value });
 		}
 	}
 
@@ -499,8 +465,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._perc10, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._perc10, value });
 		}
 	}
 
@@ -512,8 +477,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._perc2, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._perc2, value });
 		}
 	}
 
@@ -525,8 +489,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._perc3, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._perc3, value });
 		}
 	}
 
@@ -538,8 +501,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._perc4, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._perc4, value });
 		}
 	}
 
@@ -551,8 +513,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._perc5, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._perc5, value });
 		}
 	}
 
@@ -564,8 +525,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._perc6, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._perc6, value });
 		}
 	}
 
@@ -577,8 +537,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._perc7, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._perc7, value });
 		}
 	}
 
@@ -590,8 +549,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._perc8, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._perc8, value });
 		}
 	}
 
@@ -603,8 +561,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._perc9, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._perc9, value });
 		}
 	}
 
@@ -616,8 +573,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._pocetpriloh, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._pocetpriloh, value });
 		}
 	}
 
@@ -629,8 +585,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._pokuty, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._pokuty, value });
 		}
 	}
 
@@ -642,8 +597,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._popis, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._popis, value });
 		}
 	}
 
@@ -655,8 +609,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._popis_ws, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._popis_ws, value });
 		}
 	}
 
@@ -668,8 +621,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._povolvymera, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._povolvymera, value });
 		}
 	}
 
@@ -684,8 +636,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._pozn, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._pozn, value });
 		}
 	}
 
@@ -700,8 +651,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._prav, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._prav, value });
 		}
 	}
 
@@ -713,8 +663,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._priezvisko, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._priezvisko, value });
 		}
 	}
 
@@ -730,8 +679,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._r_z, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._r_z, value });
 		}
 	}
 
@@ -747,8 +695,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._rodcis, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._rodcis, value });
 		}
 	}
 
@@ -760,8 +707,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._rodcis_dodv, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._rodcis_dodv, value });
 		}
 	}
 
@@ -773,8 +719,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._rodcis1, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._rodcis1, value });
 		}
 	}
 
@@ -790,8 +735,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._sadzba, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._sadzba, value });
 		}
 	}
 
@@ -803,8 +747,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._sadzba1, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._sadzba1, value });
 		}
 	}
 
@@ -816,8 +759,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._sadzba10, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._sadzba10, value });
 		}
 	}
 
@@ -829,8 +771,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._sadzba11, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._sadzba11, value });
 		}
 	}
 
@@ -842,8 +783,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._sadzba12, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._sadzba12, value });
 		}
 	}
 
@@ -855,8 +795,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._sadzba2, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._sadzba2, value });
 		}
 	}
 
@@ -868,8 +807,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._sadzba3, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._sadzba3, value });
 		}
 	}
 
@@ -881,8 +819,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._sadzba4, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._sadzba4, value });
 		}
 	}
 
@@ -894,8 +831,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._sadzba5, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._sadzba5, value });
 		}
 	}
 
@@ -907,8 +843,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._sadzba6, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._sadzba6, value });
 		}
 	}
 
@@ -920,8 +855,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._sadzba7, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._sadzba7, value });
 		}
 	}
 
@@ -933,8 +867,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._sadzba8, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._sadzba8, value });
 		}
 	}
 
@@ -946,8 +879,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._sadzba9, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._sadzba9, value });
 		}
 	}
 
@@ -959,8 +891,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._splatnost, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._splatnost, value });
 		}
 	}
 
@@ -972,8 +903,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._spolu, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._spolu, value });
 		}
 	}
 
@@ -988,8 +918,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._spz, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._spz, value });
 		}
 	}
 
@@ -1004,8 +933,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._typ_ws, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._typ_ws, value });
 		}
 	}
 
@@ -1030,8 +958,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._uhrp_dan, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._uhrp_dan, value });
 		}
 	}
 
@@ -1043,8 +970,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._uhrpok, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._uhrpok, value });
 		}
 	}
 
@@ -1056,8 +982,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._ulava, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._ulava, value });
 		}
 	}
 
@@ -1069,8 +994,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._umiestnenie, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._umiestnenie, value });
 		}
 	}
 
@@ -1086,8 +1010,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._vymera, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._vymera, value });
 		}
 	}
 
@@ -1099,8 +1022,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._vymera1, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._vymera1, value });
 		}
 	}
 
@@ -1112,8 +1034,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._vymera10, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._vymera10, value });
 		}
 	}
 
@@ -1125,8 +1046,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._vymera11, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._vymera11, value });
 		}
 	}
 
@@ -1138,8 +1058,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._vymera12, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._vymera12, value });
 		}
 	}
 
@@ -1151,8 +1070,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._vymera2, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._vymera2, value });
 		}
 	}
 
@@ -1164,8 +1082,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._vymera3, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._vymera3, value });
 		}
 	}
 
@@ -1177,8 +1094,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._vymera4, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._vymera4, value });
 		}
 	}
 
@@ -1190,8 +1106,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._vymera5, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._vymera5, value });
 		}
 	}
 
@@ -1203,8 +1118,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._vymera6, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._vymera6, value });
 		}
 	}
 
@@ -1216,8 +1130,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._vymera7, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._vymera7, value });
 		}
 	}
 
@@ -1229,8 +1142,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._vymera8, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._vymera8, value });
 		}
 	}
 
@@ -1242,8 +1154,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._vymera9, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._vymera9, value });
 		}
 	}
 
@@ -1255,8 +1166,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._vyuzitie, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._vyuzitie, value });
 		}
 	}
 
@@ -1268,8 +1178,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._ziadost, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._ziadost, value });
 		}
 	}
 
@@ -1284,8 +1193,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._ztp, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._ztp, value });
 		}
 	}
 
@@ -1301,8 +1209,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._zvysp_dan, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._zvysp_dan, value });
 		}
 	}
 
@@ -1314,8 +1221,7 @@ public partial class W_Verej : VO.DataWindow
 		}
 		set
 		{
-			__Usual x = value;
-			FIELDPUT(new __Usual[] { ControlSymbols._zvyspok, x });
+			FIELDPUT(new __Usual[] { ControlSymbols._zvyspok, value });
 		}
 	}
 	#endregion

@@ -258,8 +258,7 @@ public partial class DokladOkno : DataWindow {
 			return FIELDGET(new __Usual[] { FormFieldSymbols._adresat });
 		}
 		set {
-			__Usual temp = value;
-			FIELDPUT(new __Usual[] { FormFieldSymbols._adresat, temp });
+			FIELDPUT(new __Usual[] { FormFieldSymbols._adresat, value });
 		}
 	}
 
@@ -268,8 +267,7 @@ public partial class DokladOkno : DataWindow {
 			return FIELDGET(new __Usual[] { FormFieldSymbols._autnevyh });
 		}
 		set {
-			__Usual temp = value;
-			FIELDPUT(new __Usual[] { FormFieldSymbols._autnevyh, temp });
+			FIELDPUT(new __Usual[] { FormFieldSymbols._autnevyh, value });
 		}
 	}
 
@@ -278,8 +276,7 @@ public partial class DokladOkno : DataWindow {
 			return FIELDGET(new __Usual[] { FormFieldSymbols._autpred });
 		}
 		set {
-			__Usual temp = value;
-			FIELDPUT(new __Usual[] { FormFieldSymbols._autpred, temp });
+			FIELDPUT(new __Usual[] { FormFieldSymbols._autpred, value });
 		}
 	}
 
@@ -288,8 +285,7 @@ public partial class DokladOkno : DataWindow {
 			return FIELDGET(new __Usual[] { FormFieldSymbols._byty });
 		}
 		set {
-			__Usual temp = value;
-			FIELDPUT(new __Usual[] { FormFieldSymbols._byty, temp });
+			FIELDPUT(new __Usual[] { FormFieldSymbols._byty, value });
 		}
 	}
 
@@ -298,8 +294,7 @@ public partial class DokladOkno : DataWindow {
 			return FIELDGET(new __Usual[] { FormFieldSymbols._cisdokl });
 		}
 		set {
-			__Usual temp = value;
-			FIELDPUT(new __Usual[] { FormFieldSymbols._cisdokl, temp });
+			FIELDPUT(new __Usual[] { FormFieldSymbols._cisdokl, value });
 		}
 	}
 
@@ -308,8 +303,7 @@ public partial class DokladOkno : DataWindow {
 			return FIELDGET(new __Usual[] { FormFieldSymbols._cisposta });
 		}
 		set {
-			__Usual temp = value;
-			FIELDPUT(new __Usual[] { FormFieldSymbols._cisposta, temp });
+			FIELDPUT(new __Usual[] { FormFieldSymbols._cisposta, value });
 		}
 	}
 
@@ -318,8 +312,7 @@ public partial class DokladOkno : DataWindow {
 			return FIELDGET(new __Usual[] { FormFieldSymbols._cpodania });
 		}
 		set {
-			__Usual temp = value;
-			FIELDPUT(new __Usual[] { FormFieldSymbols._cpodania, temp });
+			FIELDPUT(new __Usual[] { FormFieldSymbols._cpodania, value });
 		}
 	}
 
@@ -328,8 +321,7 @@ public partial class DokladOkno : DataWindow {
 			return FIELDGET(new __Usual[] { FormFieldSymbols._datdor });
 		}
 		set {
-			__Usual temp = value;
-			FIELDPUT(new __Usual[] { FormFieldSymbols._datdor, temp });
+			FIELDPUT(new __Usual[] { FormFieldSymbols._datdor, value });
 		}
 	}
 
@@ -338,8 +330,7 @@ public partial class DokladOkno : DataWindow {
 			return FIELDGET(new __Usual[] { FormFieldSymbols._datposta });
 		}
 		set {
-			__Usual temp = value;
-			FIELDPUT(new __Usual[] { FormFieldSymbols._datposta, temp });
+			FIELDPUT(new __Usual[] { FormFieldSymbols._datposta, value });
 		}
 	}
 
@@ -348,8 +339,7 @@ public partial class DokladOkno : DataWindow {
 			return FIELDGET(new __Usual[] { FormFieldSymbols._datprav });
 		}
 		set {
-			__Usual temp = value;
-			FIELDPUT(new __Usual[] { FormFieldSymbols._datprav, temp });
+			FIELDPUT(new __Usual[] { FormFieldSymbols._datprav, value });
 		}
 	}
 
@@ -358,8 +348,7 @@ public partial class DokladOkno : DataWindow {
 			return FIELDGET(new __Usual[] { FormFieldSymbols._datprav1 });
 		}
 		set {
-			__Usual temp = value;
-			FIELDPUT(new __Usual[] { FormFieldSymbols._datprav1, temp });
+			FIELDPUT(new __Usual[] { FormFieldSymbols._datprav1, value });
 		}
 	}
 
@@ -368,8 +357,7 @@ public partial class DokladOkno : DataWindow {
 			return FIELDGET(new __Usual[] { FormFieldSymbols._datpredpis });
 		}
 		set {
-			__Usual temp = value;
-			FIELDPUT(new __Usual[] { FormFieldSymbols._datpredpis, temp });
+			FIELDPUT(new __Usual[] { FormFieldSymbols._datpredpis, value });
 		}
 	}
 
@@ -378,8 +366,7 @@ public partial class DokladOkno : DataWindow {
 			return FIELDGET(new __Usual[] { FormFieldSymbols._datstorno });
 		}
 		set {
-			__Usual temp = value;
-			FIELDPUT(new __Usual[] { FormFieldSymbols._datstorno, temp });
+			FIELDPUT(new __Usual[] { FormFieldSymbols._datstorno, value });
 		}
 	}
 
@@ -388,8 +375,7 @@ public partial class DokladOkno : DataWindow {
 			return FIELDGET(new __Usual[] { FormFieldSymbols._datum });
 		}
 		set {
-			__Usual temp = value;
-			FIELDPUT(new __Usual[] { FormFieldSymbols._datum, temp });
+			FIELDPUT(new __Usual[] { FormFieldSymbols._datum, value });
 		}
 	}
 
@@ -398,8 +384,7 @@ public partial class DokladOkno : DataWindow {
 			return FIELDGET(new __Usual[] { FormFieldSymbols._druhdokl });
 		}
 		set {
-			__Usual temp = value;
-			FIELDPUT(new __Usual[] { FormFieldSymbols._druhdokl, temp });
+			FIELDPUT(new __Usual[] { FormFieldSymbols._druhdokl, value });
 		}
 	}
 
@@ -408,8 +393,7 @@ public partial class DokladOkno : DataWindow {
 			return FIELDGET(new __Usual[] { FormFieldSymbols._druhpredpisu });
 		}
 		set {
-			__Usual temp = value;
-			FIELDPUT(new __Usual[] { FormFieldSymbols._druhpredpisu, temp });
+			FIELDPUT(new __Usual[] { FormFieldSymbols._druhpredpisu, value });
 		}
 	}
 
@@ -418,8 +402,7 @@ public partial class DokladOkno : DataWindow {
 			return FIELDGET(new __Usual[] { FormFieldSymbols._idplatobnymodul });
 		}
 		set {
-			__Usual temp = value;
-			FIELDPUT(new __Usual[] { FormFieldSymbols._idplatobnymodul, temp });
+			FIELDPUT(new __Usual[] { FormFieldSymbols._idplatobnymodul, value });
 		}
 	}
 
@@ -428,8 +411,7 @@ public partial class DokladOkno : DataWindow {
 			return FIELDGET(new __Usual[] { FormFieldSymbols._kodobalka });
 		}
 		set {
-			__Usual temp = value;
-			FIELDPUT(new __Usual[] { FormFieldSymbols._kodobalka, temp });
+			FIELDPUT(new __Usual[] { FormFieldSymbols._kodobalka, value });
 		}
 	}
 
@@ -438,8 +420,7 @@ public partial class DokladOkno : DataWindow {
 			return FIELDGET(new __Usual[] { FormFieldSymbols._ks });
 		}
 		set {
-			__Usual temp = value;
-			FIELDPUT(new __Usual[] { FormFieldSymbols._ks, temp });
+			FIELDPUT(new __Usual[] { FormFieldSymbols._ks, value });
 		}
 	}
 
@@ -448,8 +429,7 @@ public partial class DokladOkno : DataWindow {
 			return FIELDGET(new __Usual[] { FormFieldSymbols._obalka });
 		}
 		set {
-			__Usual temp = value;
-			FIELDPUT(new __Usual[] { FormFieldSymbols._obalka, temp });
+			FIELDPUT(new __Usual[] { FormFieldSymbols._obalka, value });
 		}
 	}
 
@@ -458,8 +438,7 @@ public partial class DokladOkno : DataWindow {
 			return FIELDGET(new __Usual[] { FormFieldSymbols._pes });
 		}
 		set {
-			__Usual temp = value;
-			FIELDPUT(new __Usual[] { FormFieldSymbols._pes, temp });
+			FIELDPUT(new __Usual[] { FormFieldSymbols._pes, value });
 		}
 	}
 
@@ -468,8 +447,7 @@ public partial class DokladOkno : DataWindow {
 			return FIELDGET(new __Usual[] { FormFieldSymbols._pidginis });
 		}
 		set {
-			__Usual temp = value;
-			FIELDPUT(new __Usual[] { FormFieldSymbols._pidginis, temp });
+			FIELDPUT(new __Usual[] { FormFieldSymbols._pidginis, value });
 		}
 	}
 
@@ -478,8 +456,7 @@ public partial class DokladOkno : DataWindow {
 			return FIELDGET(new __Usual[] { FormFieldSymbols._popis });
 		}
 		set {
-			__Usual temp = value;
-			FIELDPUT(new __Usual[] { FormFieldSymbols._popis, temp });
+			FIELDPUT(new __Usual[] { FormFieldSymbols._popis, value });
 		}
 	}
 
@@ -488,8 +465,7 @@ public partial class DokladOkno : DataWindow {
 			return FIELDGET(new __Usual[] { FormFieldSymbols._pov_rodcis });
 		}
 		set {
-			__Usual temp = value;
-			FIELDPUT(new __Usual[] { FormFieldSymbols._pov_rodcis, temp });
+			FIELDPUT(new __Usual[] { FormFieldSymbols._pov_rodcis, value });
 		}
 	}
 
@@ -498,8 +474,7 @@ public partial class DokladOkno : DataWindow {
 			return FIELDGET(new __Usual[] { FormFieldSymbols._pozemky });
 		}
 		set {
-			__Usual temp = value;
-			FIELDPUT(new __Usual[] { FormFieldSymbols._pozemky, temp });
+			FIELDPUT(new __Usual[] { FormFieldSymbols._pozemky, value });
 		}
 	}
 
@@ -508,8 +483,7 @@ public partial class DokladOkno : DataWindow {
 			return FIELDGET(new __Usual[] { FormFieldSymbols.ClientRight });
 		}
 		set {
-			__Usual temp = value;
-			FIELDPUT(new __Usual[] { FormFieldSymbols.ClientRight, temp });
+			FIELDPUT(new __Usual[] { FormFieldSymbols.ClientRight, value });
 		}
 	}
 
@@ -518,8 +492,7 @@ public partial class DokladOkno : DataWindow {
 			return FIELDGET(new __Usual[] { FormFieldSymbols._priezvisko });
 		}
 		set {
-			__Usual temp = value;
-			FIELDPUT(new __Usual[] { FormFieldSymbols._priezvisko, temp });
+			FIELDPUT(new __Usual[] { FormFieldSymbols._priezvisko, value });
 		}
 	}
 
@@ -528,8 +501,7 @@ public partial class DokladOkno : DataWindow {
 			return FIELDGET(new __Usual[] { FormFieldSymbols._prijata });
 		}
 		set {
-			__Usual temp = value;
-			FIELDPUT(new __Usual[] { FormFieldSymbols._prijata, temp });
+			FIELDPUT(new __Usual[] { FormFieldSymbols._prijata, value });
 		}
 	}
 
@@ -538,8 +510,7 @@ public partial class DokladOkno : DataWindow {
 			return FIELDGET(new __Usual[] { FormFieldSymbols._rodcis });
 		}
 		set {
-			__Usual temp = value;
-			FIELDPUT(new __Usual[] { FormFieldSymbols._rodcis, temp });
+			FIELDPUT(new __Usual[] { FormFieldSymbols._rodcis, value });
 		}
 	}
 
@@ -548,8 +519,7 @@ public partial class DokladOkno : DataWindow {
 			return FIELDGET(new __Usual[] { FormFieldSymbols._rodcis1 });
 		}
 		set {
-			__Usual temp = value;
-			FIELDPUT(new __Usual[] { FormFieldSymbols._rodcis1, temp });
+			FIELDPUT(new __Usual[] { FormFieldSymbols._rodcis1, value });
 		}
 	}
 
@@ -558,8 +528,7 @@ public partial class DokladOkno : DataWindow {
 			return FIELDGET(new __Usual[] { FormFieldSymbols._rodcis2 });
 		}
 		set {
-			__Usual temp = value;
-			FIELDPUT(new __Usual[] { FormFieldSymbols._rodcis2, temp });
+			FIELDPUT(new __Usual[] { FormFieldSymbols._rodcis2, value });
 		}
 	}
 
@@ -568,8 +537,7 @@ public partial class DokladOkno : DataWindow {
 			return FIELDGET(new __Usual[] { FormFieldSymbols._stavby });
 		}
 		set {
-			__Usual temp = value;
-			FIELDPUT(new __Usual[] { FormFieldSymbols._stavby, temp });
+			FIELDPUT(new __Usual[] { FormFieldSymbols._stavby, value });
 		}
 	}
 
@@ -578,8 +546,7 @@ public partial class DokladOkno : DataWindow {
 			return FIELDGET(new __Usual[] { FormFieldSymbols._stavregzaznamu });
 		}
 		set {
-			__Usual temp = value;
-			FIELDPUT(new __Usual[] { FormFieldSymbols._stavregzaznamu, temp });
+			FIELDPUT(new __Usual[] { FormFieldSymbols._stavregzaznamu, value });
 		}
 	}
 
@@ -588,8 +555,7 @@ public partial class DokladOkno : DataWindow {
 			return FIELDGET(new __Usual[] { FormFieldSymbols._sumadokl });
 		}
 		set {
-			__Usual temp = value;
-			FIELDPUT(new __Usual[] { FormFieldSymbols._sumadokl, temp });
+			FIELDPUT(new __Usual[] { FormFieldSymbols._sumadokl, value });
 		}
 	}
 
@@ -598,8 +564,7 @@ public partial class DokladOkno : DataWindow {
 			return FIELDGET(new __Usual[] { FormFieldSymbols._sumauhr });
 		}
 		set {
-			__Usual temp = value;
-			FIELDPUT(new __Usual[] { FormFieldSymbols._sumauhr, temp });
+			FIELDPUT(new __Usual[] { FormFieldSymbols._sumauhr, value });
 		}
 	}
 
@@ -608,8 +573,7 @@ public partial class DokladOkno : DataWindow {
 			return FIELDGET(new __Usual[] { FormFieldSymbols._sumazost });
 		}
 		set {
-			__Usual temp = value;
-			FIELDPUT(new __Usual[] { FormFieldSymbols._sumazost, temp });
+			FIELDPUT(new __Usual[] { FormFieldSymbols._sumazost, value });
 		}
 	}
 
@@ -618,8 +582,7 @@ public partial class DokladOkno : DataWindow {
 			return FIELDGET(new __Usual[] { FormFieldSymbols._tlactyp });
 		}
 		set {
-			__Usual temp = value;
-			FIELDPUT(new __Usual[] { FormFieldSymbols._tlactyp, temp });
+			FIELDPUT(new __Usual[] { FormFieldSymbols._tlactyp, value });
 		}
 	}
 
@@ -628,8 +591,7 @@ public partial class DokladOkno : DataWindow {
 			return FIELDGET(new __Usual[] { FormFieldSymbols._typginis });
 		}
 		set {
-			__Usual temp = value;
-			FIELDPUT(new __Usual[] { FormFieldSymbols._typginis, temp });
+			FIELDPUT(new __Usual[] { FormFieldSymbols._typginis, value });
 		}
 	}
 	[ClipperCallingConvention(new string[] { })]

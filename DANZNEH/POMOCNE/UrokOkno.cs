@@ -16,7 +16,7 @@ public partial class UrokOkno : VO.DataWindow
 		set {
 			// The value goes into a fresh two-item array of symbol then value, the argument order
 			// FIELDPUT takes. Swapping them would pass the value as the field name.
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._ciskon, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._ciskon, value }); }
 	}
 	/// <summary>
 	/// The numbered datod, DATODL, Deferral, DayCount and UPERC properties come in sets of one per
@@ -28,84 +28,84 @@ public partial class UrokOkno : VO.DataWindow
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._datod1 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datod1, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datod1, value }); }
 	}
 	public virtual XSharp.__Usual datod10
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._datod10 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datod10, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datod10, value }); }
 	}
 	public virtual XSharp.__Usual datod11
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._datod11 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datod11, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datod11, value }); }
 	}
 	public virtual XSharp.__Usual datod12
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._datod12 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datod12, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datod12, value }); }
 	}
 	public virtual XSharp.__Usual datod2
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._datod2 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datod2, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datod2, value }); }
 	}
 	public virtual XSharp.__Usual datod3
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._datod3 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datod3, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datod3, value }); }
 	}
 	public virtual XSharp.__Usual datod4
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._datod4 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datod4, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datod4, value }); }
 	}
 	public virtual XSharp.__Usual datod5
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._datod5 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datod5, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datod5, value }); }
 	}
 	public virtual XSharp.__Usual datod6
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._datod6 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datod6, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datod6, value }); }
 	}
 	public virtual XSharp.__Usual datod7
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._datod7 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datod7, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datod7, value }); }
 	}
 	public virtual XSharp.__Usual datod8
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._datod8 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datod8, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datod8, value }); }
 	}
 	public virtual XSharp.__Usual datod9
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._datod9 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datod9, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datod9, value }); }
 	}
 	/// <summary>
 	/// These properties have upper-case names but bind lower-case symbols such as _datodl1.
@@ -117,98 +117,98 @@ public partial class UrokOkno : VO.DataWindow
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._datodl1 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datodl1, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datodl1, value }); }
 	}
 	public virtual XSharp.__Usual DATODL10
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._datodl10 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datodl10, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datodl10, value }); }
 	}
 	public virtual XSharp.__Usual DATODL11
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._datodl11 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datodl11, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datodl11, value }); }
 	}
 	public virtual XSharp.__Usual DATODL12
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._datodl12 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datodl12, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datodl12, value }); }
 	}
 	public virtual XSharp.__Usual DATODL2
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._datodl2 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datodl2, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datodl2, value }); }
 	}
 	public virtual XSharp.__Usual DATODL3
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._datodl3 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datodl3, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datodl3, value }); }
 	}
 	public virtual XSharp.__Usual DATODL4
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._datodl4 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datodl4, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datodl4, value }); }
 	}
 	public virtual XSharp.__Usual DATODL5
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._datodl5 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datodl5, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datodl5, value }); }
 	}
 	public virtual XSharp.__Usual DATODL6
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._datodl6 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datodl6, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datodl6, value }); }
 	}
 	public virtual XSharp.__Usual DATODL7
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._datodl7 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datodl7, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datodl7, value }); }
 	}
 	public virtual XSharp.__Usual DATODL8
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._datodl8 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datodl8, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datodl8, value }); }
 	}
 	public virtual XSharp.__Usual DATODL9
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._datodl9 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datodl9, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datodl9, value }); }
 	}
 	public virtual XSharp.__Usual datprep
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._datprep }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datprep, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._datprep, value }); }
 	}
 	public virtual XSharp.__Usual eurokcelkom
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._eurokcelkom }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._eurokcelkom, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._eurokcelkom, value }); }
 	}
 	/// <summary>
 	/// The property name differs from its symbol here: EuroInterestPaid reads and writes
@@ -219,7 +219,7 @@ public partial class UrokOkno : VO.DataWindow
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._eurokuhrady }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._eurokuhrady, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._eurokuhrady, value }); }
 	}
 	/// <summary>
 	/// EuroInterestRemainder is bound to _eurokzvysok, not to a symbol spelled like the property.
@@ -229,21 +229,21 @@ public partial class UrokOkno : VO.DataWindow
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._eurokzvysok }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._eurokzvysok, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._eurokzvysok, value }); }
 	}
 	public virtual XSharp.__Usual chkblok
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._chkblok }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._chkblok, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._chkblok, value }); }
 	}
 	public virtual XSharp.__Usual indurok
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._indurok }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._indurok, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._indurok, value }); }
 	}
 	/// <summary>
 	/// Correction is bound to _korekcia. The oDCkorekcia check box shares that name, not the
@@ -254,7 +254,7 @@ public partial class UrokOkno : VO.DataWindow
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._korekcia }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._korekcia, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._korekcia, value }); }
 	}
 	/// <summary>
 	/// ConstantSymbol is bound to _ks, so renaming the property leaves the stored field as _ks.
@@ -264,7 +264,7 @@ public partial class UrokOkno : VO.DataWindow
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._ks }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._ks, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._ks, value }); }
 	}
 	/// <summary>
 	/// Deferral1 to Deferral12 bind _odl1 to _odl12. Their edit controls are the oDCODL fields, not
@@ -275,84 +275,84 @@ public partial class UrokOkno : VO.DataWindow
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._odl1 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._odl1, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._odl1, value }); }
 	}
 	public virtual XSharp.__Usual Deferral10
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._odl10 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._odl10, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._odl10, value }); }
 	}
 	public virtual XSharp.__Usual Deferral11
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._odl11 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._odl11, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._odl11, value }); }
 	}
 	public virtual XSharp.__Usual Deferral12
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._odl12 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._odl12, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._odl12, value }); }
 	}
 	public virtual XSharp.__Usual Deferral2
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._odl2 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._odl2, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._odl2, value }); }
 	}
 	public virtual XSharp.__Usual Deferral3
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._odl3 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._odl3, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._odl3, value }); }
 	}
 	public virtual XSharp.__Usual Deferral4
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._odl4 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._odl4, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._odl4, value }); }
 	}
 	public virtual XSharp.__Usual Deferral5
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._odl5 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._odl5, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._odl5, value }); }
 	}
 	public virtual XSharp.__Usual Deferral6
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._odl6 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._odl6, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._odl6, value }); }
 	}
 	public virtual XSharp.__Usual Deferral7
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._odl7 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._odl7, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._odl7, value }); }
 	}
 	public virtual XSharp.__Usual Deferral8
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._odl8 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._odl8, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._odl8, value }); }
 	}
 	public virtual XSharp.__Usual Deferral9
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._odl9 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._odl9, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._odl9, value }); }
 	}
 	/// <summary>
 	/// DayCount1 to DayCount12 bind _pocdni1 to _pocdni12, while their edit controls are named
@@ -363,98 +363,98 @@ public partial class UrokOkno : VO.DataWindow
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._pocdni1 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._pocdni1, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._pocdni1, value }); }
 	}
 	public virtual XSharp.__Usual DayCount10
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._pocdni10 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._pocdni10, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._pocdni10, value }); }
 	}
 	public virtual XSharp.__Usual DayCount11
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._pocdni11 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._pocdni11, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._pocdni11, value }); }
 	}
 	public virtual XSharp.__Usual DayCount12
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._pocdni12 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._pocdni12, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._pocdni12, value }); }
 	}
 	public virtual XSharp.__Usual DayCount2
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._pocdni2 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._pocdni2, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._pocdni2, value }); }
 	}
 	public virtual XSharp.__Usual DayCount3
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._pocdni3 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._pocdni3, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._pocdni3, value }); }
 	}
 	public virtual XSharp.__Usual DayCount4
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._pocdni4 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._pocdni4, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._pocdni4, value }); }
 	}
 	public virtual XSharp.__Usual DayCount5
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._pocdni5 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._pocdni5, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._pocdni5, value }); }
 	}
 	public virtual XSharp.__Usual DayCount6
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._pocdni6 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._pocdni6, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._pocdni6, value }); }
 	}
 	public virtual XSharp.__Usual DayCount7
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._pocdni7 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._pocdni7, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._pocdni7, value }); }
 	}
 	public virtual XSharp.__Usual DayCount8
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._pocdni8 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._pocdni8, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._pocdni8, value }); }
 	}
 	public virtual XSharp.__Usual DayCount9
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._pocdni9 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._pocdni9, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._pocdni9, value }); }
 	}
 	public virtual XSharp.__Usual pov_rodcis
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._pov_rodcis }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._pov_rodcis, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._pov_rodcis, value }); }
 	}
 	public virtual XSharp.__Usual povurok
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._povurok }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._povurok, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._povurok, value }); }
 	}
 	/// <summary>
 	/// Unlike the others, PRAV binds FormFieldSymbols.ClientRight, a symbol without the leading
@@ -465,28 +465,28 @@ public partial class UrokOkno : VO.DataWindow
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols.ClientRight }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols.ClientRight, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols.ClientRight, value }); }
 	}
 	public virtual XSharp.__Usual PRIEZVISKO
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._priezvisko }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._priezvisko, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._priezvisko, value }); }
 	}
 	public virtual XSharp.__Usual RODCIS
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._rodcis }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._rodcis, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._rodcis, value }); }
 	}
 	public virtual XSharp.__Usual rodcis1
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._rodcis1 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._rodcis1, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._rodcis1, value }); }
 	}
 	/// <summary>
 	/// UPERC properties are declared for slots 1 to 11 only. The edit controls run from oDCUPERC1
@@ -497,21 +497,21 @@ public partial class UrokOkno : VO.DataWindow
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._uperc1 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._uperc1, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._uperc1, value }); }
 	}
 	public virtual XSharp.__Usual UPERC10
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._uperc10 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._uperc10, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._uperc10, value }); }
 	}
 	public virtual XSharp.__Usual UPERC11
 	{
 		get {
 			return FIELDGET(new XSharp.__Usual[] { FormFieldSymbols._uperc11 }); }
 		set {
-			var val = value; FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._uperc11, val }); }
+			FIELDPUT(new XSharp.__Usual[] { FormFieldSymbols._uperc11, value }); }
 	}
 
 	/// <summary>

@@ -28,24 +28,21 @@ public partial class W_MesPredpisHlavnyPoplatok2015 : DataDialog {
     public virtual __Usual SumaDan {
         get { return FIELDGET(ControlSymbols._sumadan); }
         set {
-            __Usual vValue = value;
-            FIELDPUT(ControlSymbols._sumadan, vValue);
+            FIELDPUT(ControlSymbols._sumadan, value);
         }
     }
 
     public virtual __Usual SumaRozdiel {
         get { return FIELDGET(ControlSymbols._sumarozdiel); }
         set {
-            __Usual vValue = value;
-            FIELDPUT(ControlSymbols._sumarozdiel, vValue);
+            FIELDPUT(ControlSymbols._sumarozdiel, value);
         }
     }
 
     public virtual __Usual SumaUct {
         get { return FIELDGET(ControlSymbols._sumauct); }
         set {
-            __Usual vValue = value;
-            FIELDPUT(ControlSymbols._sumauct, vValue);
+            FIELDPUT(ControlSymbols._sumauct, value);
         }
     }
 

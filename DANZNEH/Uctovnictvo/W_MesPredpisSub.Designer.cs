@@ -228,8 +228,7 @@ public partial class W_MesPredpisSub : VO.DataWindow
 		}
 		set
 		{
-			XSharp.__Usual _temp_value = value;
-			this.FIELDPUT(ControlSymbols._apr_rozdiel, _temp_value);
+			this.FIELDPUT(ControlSymbols._apr_rozdiel, value);
 		}
 	}
 	public virtual XSharp.__Usual aug_rozdiel
@@ -240,8 +239,7 @@ public partial class W_MesPredpisSub : VO.DataWindow
 		}
 		set
 		{
-			XSharp.__Usual _temp_value = value;
-			this.FIELDPUT(ControlSymbols._aug_rozdiel, _temp_value);
+			this.FIELDPUT(ControlSymbols._aug_rozdiel, value);
 		}
 	}
 	public virtual XSharp.__Usual dec_rozdiel
@@ -252,8 +250,7 @@ public partial class W_MesPredpisSub : VO.DataWindow
 		}
 		set
 		{
-			XSharp.__Usual _temp_value = value;
-			this.FIELDPUT(ControlSymbols._dec_rozdiel, _temp_value);
+			this.FIELDPUT(ControlSymbols._dec_rozdiel, value);
 		}
 	}
 	public virtual XSharp.__Usual feb_rozdiel
@@ -264,8 +261,7 @@ public partial class W_MesPredpisSub : VO.DataWindow
 		}
 		set
 		{
-			XSharp.__Usual _temp_value = value;
-			this.FIELDPUT(ControlSymbols._feb_rozdiel, _temp_value);
+			this.FIELDPUT(ControlSymbols._feb_rozdiel, value);
 		}
 	}
 	public virtual XSharp.__Usual jan_rozdiel
@@ -276,8 +272,7 @@ public partial class W_MesPredpisSub : VO.DataWindow
 		}
 		set
 		{
-			XSharp.__Usual _temp_value = value;
-			this.FIELDPUT(ControlSymbols._jan_rozdiel, _temp_value);
+			this.FIELDPUT(ControlSymbols._jan_rozdiel, value);
 		}
 	}
 	public virtual XSharp.__Usual jul_rozdiel
@@ -288,8 +283,7 @@ public partial class W_MesPredpisSub : VO.DataWindow
 		}
 		set
 		{
-			XSharp.__Usual _temp_value = value;
-			this.FIELDPUT(ControlSymbols._jul_rozdiel, _temp_value);
+			this.FIELDPUT(ControlSymbols._jul_rozdiel, value);
 		}
 	}
 	public virtual XSharp.__Usual jun_rozdiel
@@ -300,8 +294,7 @@ public partial class W_MesPredpisSub : VO.DataWindow
 		}
 		set
 		{
-			XSharp.__Usual _temp_value = value;
-			this.FIELDPUT(ControlSymbols._jun_rozdiel, _temp_value);
+			this.FIELDPUT(ControlSymbols._jun_rozdiel, value);
 		}
 	}
 	public virtual XSharp.__Usual maj_rozdiel
@@ -312,8 +305,7 @@ public partial class W_MesPredpisSub : VO.DataWindow
 		}
 		set
 		{
-			XSharp.__Usual _temp_value = value;
-			this.FIELDPUT(ControlSymbols._maj_rozdiel, _temp_value);
+			this.FIELDPUT(ControlSymbols._maj_rozdiel, value);
 		}
 	}
 	public virtual XSharp.__Usual mar_rozdiel
@@ -324,8 +316,7 @@ public partial class W_MesPredpisSub : VO.DataWindow
 		}
 		set
 		{
-			XSharp.__Usual _temp_value = value;
-			this.FIELDPUT(ControlSymbols._mar_rozdiel, _temp_value);
+			this.FIELDPUT(ControlSymbols._mar_rozdiel, value);
 		}
 	}
 	public virtual XSharp.__Usual nov_rozdiel
@@ -336,8 +327,7 @@ public partial class W_MesPredpisSub : VO.DataWindow
 		}
 		set
 		{
-			XSharp.__Usual _temp_value = value;
-			this.FIELDPUT(ControlSymbols._nov_rozdiel, _temp_value);
+			this.FIELDPUT(ControlSymbols._nov_rozdiel, value);
 		}
 	}
 	public virtual XSharp.__Usual okt_rozdiel
@@ -348,8 +338,7 @@ public partial class W_MesPredpisSub : VO.DataWindow
 		}
 		set
 		{
-			XSharp.__Usual _temp_value = value;
-			this.FIELDPUT(ControlSymbols._okt_rozdiel, _temp_value);
+			this.FIELDPUT(ControlSymbols._okt_rozdiel, value);
 		}
 	}
 	public virtual XSharp.__Usual sep_rozdiel
@@ -360,8 +349,7 @@ public partial class W_MesPredpisSub : VO.DataWindow
 		}
 		set
 		{
-			XSharp.__Usual _temp_value = value;
-			this.FIELDPUT(ControlSymbols._sep_rozdiel, _temp_value);
+			this.FIELDPUT(ControlSymbols._sep_rozdiel, value);
 		}
 	}
 

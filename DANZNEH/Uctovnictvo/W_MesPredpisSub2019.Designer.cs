@@ -176,96 +176,84 @@ public partial class W_MesPredpisSub2019 : DataWindow {
     public virtual __Usual apr_rozdiel {
         get => FIELDGET(ControlSymbols._apr_rozdiel);
         set {
-            __Usual val = value;
-            FIELDPUT(ControlSymbols._apr_rozdiel, val);
+            FIELDPUT(ControlSymbols._apr_rozdiel, value);
         }
 
     }
     public virtual __Usual aug_rozdiel {
         get => FIELDGET(ControlSymbols._aug_rozdiel);
         set {
-            __Usual val = value;
-            FIELDPUT(ControlSymbols._aug_rozdiel, val);
+            FIELDPUT(ControlSymbols._aug_rozdiel, value);
         }
 
     }
     public virtual __Usual dec_rozdiel {
         get => FIELDGET(ControlSymbols._dec_rozdiel);
         set {
-            __Usual val = value;
-            FIELDPUT(ControlSymbols._dec_rozdiel, val);
+            FIELDPUT(ControlSymbols._dec_rozdiel, value);
         }
 
     }
     public virtual __Usual feb_rozdiel {
         get => FIELDGET(ControlSymbols._feb_rozdiel);
         set {
-            __Usual val = value;
-            FIELDPUT(ControlSymbols._feb_rozdiel, val);
+            FIELDPUT(ControlSymbols._feb_rozdiel, value);
         }
 
     }
     public virtual __Usual jan_rozdiel {
         get => FIELDGET(ControlSymbols._jan_rozdiel);
         set {
-            __Usual val = value;
-            FIELDPUT(ControlSymbols._jan_rozdiel, val);
+            FIELDPUT(ControlSymbols._jan_rozdiel, value);
         }
 
     }
     public virtual __Usual jul_rozdiel {
         get => FIELDGET(ControlSymbols._jul_rozdiel);
         set {
-            __Usual val = value;
-            FIELDPUT(ControlSymbols._jul_rozdiel, val);
+            FIELDPUT(ControlSymbols._jul_rozdiel, value);
         }
 
     }
     public virtual __Usual jun_rozdiel {
         get => FIELDGET(ControlSymbols._jun_rozdiel);
         set {
-            __Usual val = value;
-            FIELDPUT(ControlSymbols._jun_rozdiel, val);
+            FIELDPUT(ControlSymbols._jun_rozdiel, value);
         }
 
     }
     public virtual __Usual maj_rozdiel {
         get => FIELDGET(ControlSymbols._maj_rozdiel);
         set {
-            __Usual val = value;
-            FIELDPUT(ControlSymbols._maj_rozdiel, val);
+            FIELDPUT(ControlSymbols._maj_rozdiel, value);
         }
 
     }
     public virtual __Usual mar_rozdiel {
         get => FIELDGET(ControlSymbols._mar_rozdiel);
         set {
-            __Usual val = value;
-            FIELDPUT(ControlSymbols._mar_rozdiel, val);
+            FIELDPUT(ControlSymbols._mar_rozdiel, value);
         }
 
     }
     public virtual __Usual nov_rozdiel {
         get => FIELDGET(ControlSymbols._nov_rozdiel);
         set {
-            __Usual val = value;
-            FIELDPUT(ControlSymbols._nov_rozdiel, val);
+            FIELDPUT(ControlSymbols._nov_rozdiel, value);
         }
 
     }
     public virtual __Usual okt_rozdiel {
         get => FIELDGET(ControlSymbols._okt_rozdiel);
         set {
-            __Usual val = value;
-            FIELDPUT(ControlSymbols._okt_rozdiel, val);
+            FIELDPUT(ControlSymbols._okt_rozdiel, value);
         }
 
     }
     public virtual __Usual sep_rozdiel {
         get => FIELDGET(ControlSymbols._sep_rozdiel);
         set {
-            __Usual val = value;
-            FIELDPUT(ControlSymbols._sep_rozdiel, val);
+            FIELDPUT(ControlSymbols._sep_rozdiel, value);
         }
 
     }
