@@ -2,16 +2,16 @@
 using XSharp;
 // (VOSQLClasses, VOSQL, VO.GUI, LanguageAccess, VOWin32APILibrary, VO.VOControls, VO.VoOverrides) and of the
 // accounting program (UctovnictvoCS, UCTOVNÍCTVO.WindowPOKLADNICA); they hold nothing it uses.
-namespace VOSQLClasses { internal static class Part025 { } }
-namespace VOSQL { internal static class Part025 { } }
-namespace VO.GUI { internal static class Part025 { } }
-namespace LanguageAccess { internal static class Part025 { } }
+namespace VOSQLClasses { internal static class __Namespace { } }
+namespace VOSQL { internal static class __Namespace { } }
+namespace VO.GUI { internal static class __Namespace { } }
+namespace LanguageAccess { internal static class __Namespace { } }
 namespace VO
 {
 	public static partial class VOControls { }
 	public static partial class VoOverrides { }
 }
-namespace UctovnictvoCS { internal static class Part025 { } }
+namespace UctovnictvoCS { internal static class __Namespace { } }
 namespace UCTOVNÍCTVO { public static partial class WindowPOKLADNICA { } }
 
 namespace VO
