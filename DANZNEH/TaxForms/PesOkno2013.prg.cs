@@ -140,7 +140,7 @@ public partial class PesOkno2013 : DataWindow
 		__Float pSadzba, pUlava, pPredpis, pPredpis1;
 
 		// Single quotes are doubled so that the timestamp stays inside the SQL string literal.
-		tmstValue = ((args != null && args.Length >= 1 && !__Usual.__InexactEquals(args[0], __Usual._NIL)) ? (string)args[0] : (string)TimestampEdit.Value).Replace("'", "''");
+		tmstValue = (args != null && args.Length >= 1 && !args[0].IsNil ? (string)args[0] : (string)TimestampEdit.Value).Replace("'", "''");
 		// The table name is built from the year held in G_ROK, so each year reads its own sub_PES
 		// table.
 		ss = string.Concat("select * from sub_PES", Global.Functions.G_ROK, " where tmst='", tmstValue, "' order by porcis,id");
