@@ -151,7 +151,7 @@ namespace TaxForms
             UpdateOkno();
             RT.Send(Global.Functions.oShellOkno, "Commit");
             EndWindow(true);
-            UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, id, __Usual._NIL, __Usual._NIL, __Usual._NIL, this);
+            UTILDZN.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, id, __Usual._NIL, __Usual._NIL, __Usual._NIL, oAktBrowser);
             // The parent browser was hidden by Rôzne_Oprava and is shown again here.
             RT.Send(oAktBrowser, "show");
             return __Usual._NIL;
