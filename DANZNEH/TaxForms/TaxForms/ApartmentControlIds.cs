@@ -5,8 +5,8 @@ namespace TaxForms
     /// <summary>
     /// Control identifiers for the apartment and non-residential premises window. Each value is the
     /// numeric id a control carries in that window, so the numbers matter, not the declaration
-    /// order. Most run from 100 to 248, but several are out of sequence and some are shared, so
-    /// check the actual values before adding a control.
+    /// order. Most run from 100 to 250, but several are out of sequence, so check the actual
+    /// values before adding a control.
     /// </summary>
     internal static class ApartmentControlIds
     {
@@ -162,17 +162,13 @@ namespace TaxForms
         internal const Int32 BYTOKNO_TXTEP_DAN1 = 213;
         internal const Int32 BYTOKNO_THEFIXEDTEXT28 = 214;
         internal const Int32 BYTOKNO_GROUPBOX15 = 215;
-        /// <summary>
-        /// CHKBEZPODIEL and EP_DAN both have the value 216.
-        /// </summary>
         internal const Int32 BYTOKNO_CHKBEZPODIEL = 216;
         /// <summary>
-        /// TXTEP_DAN and GROUPBOX16 both have the value 217. Because of this pair and the 216 pair,
-        /// the window cannot tell the two controls of each pair apart by id.
+        /// EP_DAN and GROUPBOX16 take 249 and 250, the first ids free after TXTID_ULICA 248.
         /// </summary>
         internal const Int32 BYTOKNO_TXTEP_DAN = 217;
-        internal const Int32 BYTOKNO_EP_DAN = 216;
-        internal const Int32 BYTOKNO_GROUPBOX16 = 217;
+        internal const Int32 BYTOKNO_EP_DAN = 249;
+        internal const Int32 BYTOKNO_GROUPBOX16 = 250;
         internal const Int32 BYTOKNO_GROUPBOX17 = 218;
         internal const Int32 BYTOKNO_THEFIXEDTEXT32 = 219;
         /// <summary>
@@ -210,7 +206,7 @@ namespace TaxForms
         internal const Int32 BYTOKNO_BTNZOBRAZPRILOHY = 245;
         internal const Int32 BYTOKNO_TXTTYP_WS = 246;
         /// <summary>
-        /// The highest id in this window is 248. A new control can take 249 without clashing.
+        /// The highest id in this window is 250 (GROUPBOX16). A new control can take 251 without clashing.
         /// </summary>
         internal const Int32 BYTOKNO_ID_ULICA = 247;
         internal const Int32 BYTOKNO_TXTID_ULICA = 248;
