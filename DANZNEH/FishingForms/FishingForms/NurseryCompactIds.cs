@@ -8,10 +8,9 @@ namespace FishingForms
         internal const int W_JASLE_CELKOM = 111;
         internal const int W_JASLE_CELKOM1 = 114;
         /// <summary>
-        /// DATUMDO and ESPOLU both hold 139. Screen code cannot tell which of the two controls a
-        /// lookup by 139 returns.
+        /// DATUMDO takes 143, the id after the euro block ESPOLU 139 to TXTEUR 142.
         /// </summary>
-        internal const int W_JASLE_DATUMDO = 139;
+        internal const int W_JASLE_DATUMDO = 143;
         internal const int W_JASLE_EP_DAN = 141;
         internal const int W_JASLE_ESPOLU = 139;
         internal const int W_JASLE_EUHRP_DAN = 140;
