@@ -259,7 +259,7 @@ namespace Lormeza
         internal const int W_STOCNE_STOCNE3 = 126;
         internal const int W_STOCNE_SUPCIS = 105;
         internal const int W_STOCNE_THEGROUPBOX2 = 143;
-        internal const int W_STOCNE_TXTEUR = 161;
+        internal const int W_STOCNE_TXTEUR = 189;
         internal const int W_STOCNE_UHRP_DAN = 140;
         internal const int W_STOCNE_UHRPOK = 157;
         internal const int W_STOCNE_VODNE = 137;
