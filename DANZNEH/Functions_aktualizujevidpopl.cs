@@ -202,7 +202,7 @@ namespace DANZNEH.Exe
                         // format is one of the two above, and the first 5 characters of the old
                         // and new street agree. Otherwise the registration date is used, which
                         // should match the condition in the query.
-                        if (!RT.Empty(datumZmenyTp) && datumZmenyTp != "  .  .    " &&
+                        if (!RT.Empty(datumZmenyTp) && datumZmenyTp != ".  ." &&
                             (XSharp.__Usual.__InexactEquals(G_FORMAT_BEZ_ROK[0], "ZMLUVYNAJB") || XSharp.__Usual.__InexactEquals(G_FORMAT_BEZ_ROK[0], "ZMLUVYGO")) &&
                             Core.Left(Core.AllTrim((string)PoleSql(oSQL, "ULICA")), 5u) == Core.Left(Core.AllTrim((string)PoleSql(oSQL, "O_ULICA")), 5u))
                         {

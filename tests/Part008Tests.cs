@@ -135,6 +135,26 @@ public class Part008Tests
 	}
 
 	[Fact]
+	public void Sync_ContractFormat_BlankChangeDate_WritesTheRegistrationDate()
+	{
+		Zmaz();
+		G.G_FORMAT_BEZ_ROK = new[] { "ZMLUVYNAJB" };
+		Sql("insert into evidpopl (rodcis, rc, priezvisko, meno, titul, prav, ulica, psc, nazov, idgovis) values (8007, '008007/0001', 'Stará', 'Eva', '', '.F.', 'Lipová 12/3', '81101', 'Drarolia', 'Trvalý pobyt 01.02.2020')");
+		Sql("insert into evidobyv.evidobyv (rodcis, pobyt, priezvisko, meno, titul_pred, trv_ulica, trv_cislo_sup, trv_cislo_or, trv_psc, trv_mesto, dat_prihlasenia, dat_zmeny_tp)"
+			+ " values ('008007/0001', 'T', 'Nová', 'Eva', '', 'Lipová', 12, 3, '81101', 'Drarolia', '2020-02-01', '  .  .    ')");
+		try
+		{
+			User.Menu(User.Shell, "Evidencia", "AktualizujEvidpoplZEvidObyv");
+			Assert.Equal("Nová", Hodnota("evidpopl", "priezvisko", "rodcis=8007"));
+			Assert.Equal("Trvalý pobyt 01.02.2020", Hodnota("evidpopl", "idgovis", "rodcis=8007"));
+		}
+		finally
+		{
+			Zmaz();
+		}
+	}
+
+	[Fact]
 	public void Sync_PayerTypedIntoTheRegister_GetsHisDeathRecorded()
 	{
 		Zmaz();
