@@ -402,8 +402,8 @@ public unsafe partial class cPreviewPage : cCustomControl
 		}
 		// Deltas smaller than one notch truncate to 0 and do not scroll.
 		nDelta = nDelta / 120;
-		this.ScrollVertical(-nDelta);
 		oVScrollBar.Position = oVScrollBar.Position - nDelta;
+		this.ScrollVertical(-nDelta);
 		return base.OnMouseWheel(oEvent);
 	}
 	/// <summary>
@@ -450,8 +450,9 @@ public unsafe partial class cPreviewPage : cCustomControl
 		if (oEvent.IsVerticalScroll)
 		{
 			n = oEvent.ToPosition - oVScrollBar.Position;
-			this.ScrollVertical(n);
+			// The base runs before ScrollVertical so its end checks see the new scroll position.
 			base.OnScrollBarChange(oEvent);
+			this.ScrollVertical(n);
 		}
 		else
 		{
