@@ -134,9 +134,10 @@ namespace Classmate {
 			{
      return;
 			}
+			// Menu is the menu's own gch, shared by all its owner-drawn items and freed by the
+			// finalizer, so it is only cleared here.
 			if ((*sItemExtra).Menu != null)
 			{
-				System.Runtime.InteropServices.GCHandle.FromIntPtr((IntPtr)(*sItemExtra).Menu).Free();
 				(*sItemExtra).Menu = null;
 			}
 			if ((*sItemExtra).pszCaption != null)
