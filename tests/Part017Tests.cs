@@ -292,6 +292,34 @@ public class Part017Tests : IDisposable
 		}
 	}
 
+	// Úhrady > InfoBrowserUhr in a year before 2011, whose tables are not told apart by a_rok: the payer's plan and its interest are listed
+	[Fact]
+	public void InfoBrowserUhr_YearBefore2011_ListsPlanAndInterest()
+	{
+		Sql("create table if not exists e_skratka (rodcis numeric(10), rodcis1 numeric(10), ks varchar(10))");
+		Sql("insert into e_skratka (rodcis, rodcis1, ks) values (17002, 2, '02')");
+		Sql("insert into splatky (a_rok, rok, ks, rodcis, pov_rodcis, suma, splzvysok, splzvys1) values ('2010', '2010', '02', 17002, 2, 40, 40, 20)");
+		Sql("insert into urok1 (a_rok, ks, rodcis, pov_rodcis, sumapen, zvysok) values ('2010', '02', 17002, 2, 5, 5)");
+		string cRok = Global.Functions.G_ROK;
+		Global.Functions.G_ROK = "2010";
+		Global.Functions.G_RODCIS = 17002;
+		try
+		{
+			var oOkno = Otvor<InfoBrowserUhr>("Úhrady", "InfoBrowserUhr");
+			var oBrowser = (bTools.bBrowser.bBrowser)__Usual.ToObject(RT.IVarGet(oOkno, "oDCbBrowser1"));
+			Assert.Empty(aSpravy);
+			Assert.Equal(2, ((DataServer)__Usual.ToObject(oBrowser.Server)).RecCount);
+			oOkno.EndWindow();
+		}
+		finally
+		{
+			Global.Functions.G_ROK = cRok;
+			Global.Functions.G_RODCIS = __Usual._NIL;
+			Sql("delete from e_skratka where rodcis=17002");
+			Sql("delete from urok1 where rodcis=17002");
+		}
+	}
+
 	// Číselníky > Číselník VZN: Pridať, the fields, the Rozdelenie the KS <02> opens, Zapísať
 	[Fact]
 	public void CiselnikVZN_Pridat_InsertsRow()

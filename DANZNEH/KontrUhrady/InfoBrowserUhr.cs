@@ -300,7 +300,7 @@ public partial class InfoBrowserUhr : VO.DialogWindow
 			{
 				ls_ks = XCore.AllTrim((string)SQLSkratka.FIELDGET(ColumnSymbols._ks));
 
-				ls_sql = "select FORMAT from " + (string)DBPOPL + ".dbo.CISPRISTUP where " + (pRok >= "2011" ? "a_rok='" + SqlText((string)pRok) + "'" : "") + " and KSYMBOL='" + SqlText(ls_ks) + "'";
+				ls_sql = "select FORMAT from " + (string)DBPOPL + ".dbo.CISPRISTUP where " + (pRok >= "2011" ? "a_rok='" + SqlText((string)pRok) + "' and " : "") + "KSYMBOL='" + SqlText(ls_ks) + "'";
 				SQLPredpis = new VO.SQLSelect(ls_sql, P_Spojenie);
 				SQLPredpis.Execute();
 				if (!XRt.Empty(SQLPredpis.Status))
@@ -453,27 +453,27 @@ public partial class InfoBrowserUhr : VO.DialogWindow
 				{
 					if (__Usual.__InexactEquals(stl[j - 1], "urok"))
 					{
-						ls_sql = "select sumapen as predpis,zvysok,pov_rodcis as rodcis1 from " + (string)DBPOPL + ".dbo.urok1 where " + (pRok >= "2011" ? "a_rok='" + SqlText((string)pRok) + "'" : "") + " and rodcis=" + SqlNumber(RODCIS) + " and ks='" + SqlText((string)taUHR[i - 1]) + "'";
+						ls_sql = "select sumapen as predpis,zvysok,pov_rodcis as rodcis1 from " + (string)DBPOPL + ".dbo.urok1 where " + (pRok >= "2011" ? "a_rok='" + SqlText((string)pRok) + "' and " : "") + "rodcis=" + SqlNumber(RODCIS) + " and ks='" + SqlText((string)taUHR[i - 1]) + "'";
 						ls_kon = "4 Úrok";
 					}
 					else if (__Usual.__InexactEquals(stl[j - 1], "penale"))
 					{
-						ls_sql = "select sumapen as predpis,zvysok,pov_rodcis as rodcis1 from " + (string)DBPOPL + ".dbo.penale1 where " + (pRok >= "2011" ? "a_rok='" + SqlText((string)pRok) + "'" : "") + " and rodcis=" + SqlNumber(RODCIS) + " and ks='" + SqlText((string)taUHR[i - 1]) + "'";
+						ls_sql = "select sumapen as predpis,zvysok,pov_rodcis as rodcis1 from " + (string)DBPOPL + ".dbo.penale1 where " + (pRok >= "2011" ? "a_rok='" + SqlText((string)pRok) + "' and " : "") + "rodcis=" + SqlNumber(RODCIS) + " and ks='" + SqlText((string)taUHR[i - 1]) + "'";
 						ls_kon = "7 Penále";
 					}
 					else if (__Usual.__InexactEquals(stl[j - 1], "nedopl"))
 					{
-						ls_sql = "select nedopl as predpis,zvysok,rodcis1,rok from " + (string)DBPOPL + ".dbo.nedopl where " + (pRok >= "2011" ? "a_rok='" + SqlText((string)pRok) + "'" : "") + " and rodcis=" + SqlNumber(RODCIS) + " and ks='" + SqlText((string)taUHR[i - 1]) + "'";
+						ls_sql = "select nedopl as predpis,zvysok,rodcis1,rok from " + (string)DBPOPL + ".dbo.nedopl where " + (pRok >= "2011" ? "a_rok='" + SqlText((string)pRok) + "' and " : "") + "rodcis=" + SqlNumber(RODCIS) + " and ks='" + SqlText((string)taUHR[i - 1]) + "'";
 						ls_kon = "9 Nedoplatok";
 					}
 					else if (__Usual.__InexactEquals(stl[j - 1], "dovpredpis"))
 					{
-						ls_sql = "select dovpredpis as predpis,zvysok,rodcis1 from " + (string)DBPOPL + ".dbo." + (string)stl[j - 1] + " where " + (pRok >= "2011" ? "a_rok='" + SqlText((string)pRok) + "'" : "") + " and rodcis=" + SqlNumber(RODCIS) + " and ks='" + SqlText((string)taUHR[i - 1]) + "'";
+						ls_sql = "select dovpredpis as predpis,zvysok,rodcis1 from " + (string)DBPOPL + ".dbo." + (string)stl[j - 1] + " where " + (pRok >= "2011" ? "a_rok='" + SqlText((string)pRok) + "' and " : "") + "rodcis=" + SqlNumber(RODCIS) + " and ks='" + SqlText((string)taUHR[i - 1]) + "'";
 						ls_kon = "3 Dovyrubený predpis";
 					}
 					else if (__Usual.__InexactEquals(stl[j - 1], "pokuty"))
 					{
-						ls_sql = "select pokuta as predpis,zvysok,rodcis1 from " + (string)DBPOPL + ".dbo." + (string)stl[j - 1] + " where " + (pRok >= "2011" ? "a_rok='" + SqlText((string)pRok) + "'" : "") + " and rodcis=" + SqlNumber(RODCIS) + " and ks='" + SqlText((string)taUHR[i - 1]) + "'";
+						ls_sql = "select pokuta as predpis,zvysok,rodcis1 from " + (string)DBPOPL + ".dbo." + (string)stl[j - 1] + " where " + (pRok >= "2011" ? "a_rok='" + SqlText((string)pRok) + "' and " : "") + "rodcis=" + SqlNumber(RODCIS) + " and ks='" + SqlText((string)taUHR[i - 1]) + "'";
 						ls_kon = "8 Pokuta";
 					}
 					else //na tuto tabulku jsem nemyslel
@@ -639,19 +639,19 @@ public partial class InfoBrowserUhr : VO.DialogWindow
 			{
 				if (__Usual.__InexactEquals(stl[j - 1], "urok"))
 				{
-					ls_sql = "select sumapen as predpis,zvysok,pov_rodcis as rodcis1 from " + (string)DBPOPL + ".dbo.urok1 where " + (pRok >= "2011" ? "a_rok='" + SqlText((string)pRok) + "'" : "") + " and rodcis=" + SqlNumber(RODCIS) + " and ks='" + SqlText((string)pKS) + "'";
+					ls_sql = "select sumapen as predpis,zvysok,pov_rodcis as rodcis1 from " + (string)DBPOPL + ".dbo.urok1 where " + (pRok >= "2011" ? "a_rok='" + SqlText((string)pRok) + "' and " : "") + "rodcis=" + SqlNumber(RODCIS) + " and ks='" + SqlText((string)pKS) + "'";
 					ls_sql += " and zvysok<>0";
 					ls_kon = "4 Úrok";
 				}
 				else if (__Usual.__InexactEquals(stl[j - 1], "penale"))
 				{
-					ls_sql = "select sumapen as predpis,zvysok,pov_rodcis as rodcis1 from " + (string)DBPOPL + ".dbo.penale1 where " + (pRok >= "2011" ? "a_rok='" + SqlText((string)pRok) + "'" : "") + " and rodcis=" + SqlNumber(RODCIS) + " and ks='" + SqlText((string)pKS) + "'";
+					ls_sql = "select sumapen as predpis,zvysok,pov_rodcis as rodcis1 from " + (string)DBPOPL + ".dbo.penale1 where " + (pRok >= "2011" ? "a_rok='" + SqlText((string)pRok) + "' and " : "") + "rodcis=" + SqlNumber(RODCIS) + " and ks='" + SqlText((string)pKS) + "'";
 					ls_sql += " and zvysok<>0";
 					ls_kon = "7 Penále";
 				}
 				else if (__Usual.__InexactEquals(stl[j - 1], "nedopl"))
 				{
-					ls_sql = "select nedopl as predpis,zvysok,rodcis1,rok,typ from " + (string)DBPOPL + ".dbo.nedopl where " + (pRok >= "2011" ? "a_rok='" + SqlText((string)pRok) + "'" : "") + " and rodcis=" + SqlNumber(RODCIS) + " and ks='" + SqlText((string)pKS) + "'";
+					ls_sql = "select nedopl as predpis,zvysok,rodcis1,rok,typ from " + (string)DBPOPL + ".dbo.nedopl where " + (pRok >= "2011" ? "a_rok='" + SqlText((string)pRok) + "' and " : "") + "rodcis=" + SqlNumber(RODCIS) + " and ks='" + SqlText((string)pKS) + "'";
 					ls_sql += " and zvysok<>0";
 					if (XRt.__StringEquals(P_KONSYM, "Náj.Krač"))
 					{
@@ -669,13 +669,13 @@ public partial class InfoBrowserUhr : VO.DialogWindow
 				}
 				else if (__Usual.__InexactEquals(stl[j - 1], "dovpredpis"))
 				{
-					ls_sql = "select dovpredpis as predpis,zvysok,rodcis1 from " + (string)DBPOPL + ".dbo." + (string)stl[j - 1] + " where " + (pRok >= "2011" ? "a_rok='" + SqlText((string)pRok) + "'" : "") + " and rodcis=" + SqlNumber(RODCIS) + " and ks='" + SqlText((string)pKS) + "'";
+					ls_sql = "select dovpredpis as predpis,zvysok,rodcis1 from " + (string)DBPOPL + ".dbo." + (string)stl[j - 1] + " where " + (pRok >= "2011" ? "a_rok='" + SqlText((string)pRok) + "' and " : "") + "rodcis=" + SqlNumber(RODCIS) + " and ks='" + SqlText((string)pKS) + "'";
 					ls_sql += " and zvysok<>0";
 					ls_kon = "3 Dovyrubený predpis";
 				}
 				else if (__Usual.__InexactEquals(stl[j - 1], "pokuty"))
 				{
-					ls_sql = "select pokuta as predpis,zvysok,rodcis1 from " + (string)DBPOPL + ".dbo." + (string)stl[j - 1] + " where " + (pRok >= "2011" ? "a_rok='" + SqlText((string)pRok) + "'" : "") + " and rodcis=" + SqlNumber(RODCIS) + " and ks='" + SqlText((string)pKS) + "'";
+					ls_sql = "select pokuta as predpis,zvysok,rodcis1 from " + (string)DBPOPL + ".dbo." + (string)stl[j - 1] + " where " + (pRok >= "2011" ? "a_rok='" + SqlText((string)pRok) + "' and " : "") + "rodcis=" + SqlNumber(RODCIS) + " and ks='" + SqlText((string)pKS) + "'";
 					ls_sql += " and zvysok<>0";
 					ls_kon = "8 Pokuta";
 				}
