@@ -79,13 +79,13 @@ public partial class W_Hroby : DataWindow
             }
         }
 
-        // The euro amounts are computed from the values still shown in the fields, before the new
-        // values are written back below.
+        // The euro amounts are computed from the new fee and total, which are written back to the
+        // fields below.
         if (G.GEuro)
         {
-            oDCeP_DAN.Value = Util.ZaokrDualSk((__Float)oDCP_DAN.Value * G.GEuroKurz);
+            oDCeP_DAN.Value = Util.ZaokrDualSk((__Float)LDAN_N * G.GEuroKurz);
             oDCeuhrp_dan.Value = Util.ZaokrDualSk((__Float)oDCuhrp_dan.Value * G.GEuroKurz);
-            oDCespolu.Value = Util.ZaokrDualSk((__Float)oDCspolu.Value * G.GEuroKurz);
+            oDCespolu.Value = Util.ZaokrDualSk((__Float)LDAN_SPOLU * G.GEuroKurz);
         }
 
         // Fields are written back only when no argument is passed; passing any argument just
