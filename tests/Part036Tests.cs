@@ -126,6 +126,25 @@ public class Part036Tests : IDisposable
 		oOkno.EndWindow();
 	}
 
+	/// <summary>A bin (kind c) of a size outside the surcharge table (80 l), emptied 120 times: the bulk recalculation
+	/// charges it without surcharge, in the Dratadex and in the Talrivik rule, as the 2023 and 2024 rules do.</summary>
+	[Fact]
+	public void BinOfASizeOutsideTheTable_BulkRecalculation_ChargesNoSurcharge()
+	{
+		User.Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SMK', 'c1', 'nadoba 036', 36.5, 0, 0, 80, 1)");
+		User.Shell.NaplnKoef("SMK", __Usual._NIL, true);
+		User.Sql("update odpady2026 set typ_odpad='nadoba 036', poc_nadob=1 where tmst='T036-1'");
+		foreach (var (cVerzia, nDan) in new[] { ("Dratadex", 36.5), ("Talrivik", 2920.0) })
+		{
+			G.G_VERSION = cVerzia;
+			var oOkno = Zoznam("W OdpadyDratadex");
+			User.Menu(oOkno, "Užívateľ", "1");
+			Assert.Equal(nDan, (double)Pole("p_dan"), 2);
+			Assert.Equal(0.0, (double)Pole("poplatok2"), 2);
+			oOkno.EndWindow();
+		}
+	}
+
 	[Fact]
 	public void VersionWithoutWindow_OpensNone()
 	{

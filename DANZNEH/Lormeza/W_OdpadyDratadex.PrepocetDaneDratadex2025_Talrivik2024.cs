@@ -228,11 +228,10 @@ using VO;
 							{
 								fee = baseRate / (__Float)daysInYear * (__Float)days * (__Float)binCount;
 							}
-							// AScan returns 0 when quantity is not 120, 240 or 1100. The index is
-							// read only when both the emptyings and binCount are above zero, so in
-							// that case quantity must be one of these sizes.
+							// AScan returns 0 when quantity is not 120, 240 or 1100. Such a size
+							// gets no surcharge, as in the 2023 and 2024 rules.
 							sizeIndex = (int)XSharp.RT.Functions.AScan(sizes, (__Usual)quantity);
-							if ( emptyingCount > (__Float)0.00 )
+							if ( emptyingCount > (__Float)0.00 && sizeIndex > 0 )
 							{
 								/* rozsah - maxim pocet vypustenia */
 								if ( binCount > 0 )
@@ -498,7 +497,7 @@ using VO;
 							// prorated by days.
 							fee = baseRate * (__Float)quantity * (__Float)seats * (__Float)binCount;
 							sizeIndex = (int)XSharp.RT.Functions.AScan(sizes, (__Usual)quantity);
-							if ( emptyingCount > (__Float)0.00 )
+							if ( emptyingCount > (__Float)0.00 && sizeIndex > 0 )
 							{
 								if ( binCount > 0 )
 								{
