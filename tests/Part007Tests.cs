@@ -328,6 +328,27 @@ public class Part007Tests : IDisposable
 		}
 	}
 
+	// the form type given (as is under IRSP2, else through TransformTypWS) names the stored e-form that is loaded
+	[Fact]
+	public void WS_R2Test_RB_TEAM_LoadsTheEformOfTheGivenType()
+	{
+		var aPred = (G.G_TalmelorVzor, G.G_IRSP2);
+		G.G_TalmelorVzor = Priecinok();
+		File.WriteAllText(Path.Combine(G.G_TalmelorVzor, "eform.xml"), "<eform>bez typu</eform>");
+		File.WriteAllText(Path.Combine(G.G_TalmelorVzor, "eform3301.xml"), "<eform>3301</eform>");
+		try
+		{
+			G.G_IRSP2 = true;
+			Assert.Equal("<eform>3301</eform>", (string)EmailDLL.Functions.WS_R2Test_RB_TEAM("3301"));
+			G.G_IRSP2 = false;
+			Assert.Equal("<eform>3301</eform>", (string)EmailDLL.Functions.WS_R2Test_RB_TEAM(" 3301 "));
+		}
+		finally
+		{
+			(G.G_TalmelorVzor, G.G_IRSP2) = aPred;
+		}
+	}
+
 	[Fact]
 	public void Telverel_Zurnal_MIM_WritesTheJournalRow()
 	{

@@ -123,7 +123,7 @@ namespace EmailDLL
                 stlac = (string)UTILDZN.Functions.TransformTypWS(pTyp, 2);
             }
 
-            sResult = (string)Nacitaj_eForm(ssuffix);
+            sResult = (string)Nacitaj_eForm(stlac);
 
             return sResult;
         }
