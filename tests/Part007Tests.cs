@@ -349,6 +349,26 @@ public class Part007Tests : IDisposable
 		}
 	}
 
+	// a property sent again whose postcode ("040 01") does not fit the MIM table: the insert fails, the stored row is kept
+	[Fact]
+	public void Telverel_Nehnutelnosti_MIM_InsertFails_TheDeletedRowComesBack()
+	{
+		User.Sql("create table telverel_nehnutelnosti_mim (id int, stav varchar(1), idnehnutelnost numeric, ulica varchar(40), sc varchar(10), oc varchar(10), psc varchar(5), obec varchar(40), castobce varchar(40), typ varchar(10), zdroj varchar(1), datum varchar(10), cas varchar(8), platnost varchar(1), datumzaciatkuplatnosti varchar(10), datumkoncaplatnosti varchar(10))");
+		try
+		{
+			User.Sql("insert into telverel_nehnutelnosti_mim (id, idnehnutelnost, ulica, psc, datumzaciatkuplatnosti) values (0, 7060, 'Lipová', '04001', '01.01.2026')");
+			var oNehnutelnost = new vs2012lib.Objekt(("idNehnutelnost", 7060), ("adresaNehnutelnostiUlica", "Lipová"), ("adresaNehnutelnostiSC", "12"), ("adresaNehnutelnostiOC", "3"),
+				("adresaNehnutelnostiPsc", "040 01"), ("adresaNehnutelnostiObec", "Vzorová"), ("adresaNehnutelnostiCastObce", ""), ("typNehnutelnosti", 1), ("platnost", true),
+				("DatumZaciatkuPLatnosti", ""), ("DatumKOncaPLatnosti", ""));
+			Assert.False((bool)EmailDLL.Functions.Telverel_Nehnutelnosti_MIM(oNehnutelnost, XSharp.__Usual._NIL, false, 0, "1", 0, new XSharp.__Array(), new XSharp.__Array()));
+			Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("telverel_nehnutelnosti_mim", "idnehnutelnost=7060 and psc='04001'"));
+		}
+		finally
+		{
+			User.Sql("drop table telverel_nehnutelnosti_mim");
+		}
+	}
+
 	[Fact]
 	public void Telverel_Zurnal_MIM_WritesTheJournalRow()
 	{

@@ -81,8 +81,8 @@ namespace EmailDLL
             DatumKoncaPL = (string)Hodnota("DatumKOncaPLatnosti");
             DatumZaciatkuPL = (string)Hodnota("DatumZaciatkuPLatnosti");
             tcSQL = "delete from Telverel_Nehnutelnosti_MIM where idnehnutelnost=" + Cislo(Hodnota("idNehnutelnost"));
-            // Every statement is committed on its own, so a later failure rolls back only that
-            // step; rows already deleted or inserted stay changed and the method returns false.
+            // A delete is committed only with the insert that refills its table, so a failed insert
+            // rolls the delete back too; steps committed before stay changed and the method returns false.
             if (!StmtExec(tcSQL))
             {
                 XSharp.RT.Functions.Send(oShellOkno, "Rollback");
@@ -90,8 +90,6 @@ namespace EmailDLL
             }
             else
             {
-                XSharp.RT.Functions.Send(oShellOkno, "Commit");
-
                 tcSQL = "insert into TELVEREL_NEHNUTELNOSTI_MIM Values(";
                 // The leading 0 fills the extra first column of the MIM table; TELVEREL_NEHNUTELNOSTI
                 // takes cNehnutelnost without it.
@@ -143,7 +141,6 @@ namespace EmailDLL
                     }
                     else
                     {
-                        XSharp.RT.Functions.Send(oShellOkno, "Commit");
                         // The plain register keeps only valid properties; an invalid one stays
                         // deleted there and lives on only in the MIM table.
                         if ((bool)Hodnota("platnost"))
@@ -169,7 +166,6 @@ namespace EmailDLL
                         }
                         else
                         {
-                            XSharp.RT.Functions.Send(oShellOkno, "Commit");
                             // pridanie bytu
                             nPocet = (int)XSharp.RT.Functions.Send(Nehnutelnost, "Pocet_SubjektNehnutelnost");
                             // Zero dwellings skips the loop, leaving Telverel_Nehnutelnosti1_MIM
@@ -221,7 +217,6 @@ namespace EmailDLL
                             }
                             else
                             {
-                                XSharp.RT.Functions.Send(oShellOkno, "Commit");
                                 // Dwelling rows are copied from the yearly waste table named by
                                 // G_ROK, not from the object; bag collection is always '.F.' and
                                 // validity always 'T'. The select list must match the column order
