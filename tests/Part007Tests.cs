@@ -361,11 +361,34 @@ public class Part007Tests : IDisposable
 				("adresaNehnutelnostiPsc", "040 01"), ("adresaNehnutelnostiObec", "Vzorová"), ("adresaNehnutelnostiCastObce", ""), ("typNehnutelnosti", 1), ("platnost", true),
 				("DatumZaciatkuPLatnosti", ""), ("DatumKOncaPLatnosti", ""));
 			Assert.False((bool)EmailDLL.Functions.Telverel_Nehnutelnosti_MIM(oNehnutelnost, XSharp.__Usual._NIL, false, 0, "1", 0, new XSharp.__Array(), new XSharp.__Array()));
+			Assert.Contains(aSpravy, c => c.StartsWith("Chyba SQL: insert into TELVEREL_NEHNUTELNOSTI_MIM"));
 			Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("telverel_nehnutelnosti_mim", "idnehnutelnost=7060 and psc='04001'"));
 		}
 		finally
 		{
 			User.Sql("drop table telverel_nehnutelnosti_mim");
+		}
+	}
+
+	// a container sent again whose stand name does not fit the MIM table: the re-insert fails, the stored row is kept
+	[Fact]
+	public void Telverel_Nadoby_MIM_InsertFails_TheDeletedRowComesBack()
+	{
+		User.Sql("create table telverel_nadoby_mim (id int, stav varchar(1), init numeric, rodcis varchar(20), idodpadovanadoba numeric, kodcipu varchar(20), tmst varchar(30), objem numeric, typnadoby varchar(10), typodpadu varchar(10), pocetvyvozov varchar(10), sadzba numeric(12,5), poradie numeric, stavnadoby numeric, rodcis1 numeric, nazovstojiska varchar(20), zdroj varchar(1), datum varchar(10), cas varchar(8), platnost varchar(1), datumzaciatkuplatnosti varchar(10), datumkoncaplatnosti varchar(10))");
+		try
+		{
+			User.Sql("insert into telverel_nadoby_mim (id, idodpadovanadoba, nazovstojiska) values (0, 7061, 'Dvor')");
+			var oNadoba = new vs2012lib.Objekt(("idOdpadovaNadoba", 7061), ("kodCipu", "C7061"), ("ObjemOdpadovejNadoby", 110), ("typOdpadovejNadoby", 1), ("typOdpadu", 1),
+				("pocetVyvozovZaRok", 26), ("sadzbaZaVyvozNadoby", 2.5), ("poradoveCisloOdpadovejNadoby", 1), ("stavOdpadovejNadoby", 1), ("nazovStojiska", "Stojisko pri bytovom dome 12"),
+				("platnost", true), ("DatumZaciatkuPLatnosti", "01.01.2026"), ("DatumKOncaPLatnosti", ""));
+			var aRiadok = new XSharp.__Array(Enumerable.Range(0, 15).Select(i => i == 11 ? (XSharp.__Usual)1 : i == 14 ? (XSharp.__Usual)"T" : (XSharp.__Usual)"").ToArray());
+			Assert.False((bool)EmailDLL.Functions.Telverel_Nadoby_MIM(oNadoba, XSharp.__Usual._NIL, 0, "7050", "", 7061, "T7061", new XSharp.__Array(new XSharp.__Usual[] { aRiadok }), 1, 0, new XSharp.__Array()));
+			Assert.Contains(aSpravy, c => c.StartsWith("Chyba SQL: insert into Telverel_Nadoby_MIM"));
+			Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("telverel_nadoby_mim", "idodpadovanadoba=7061 and nazovstojiska='Dvor'"));
+		}
+		finally
+		{
+			User.Sql("drop table telverel_nadoby_mim");
 		}
 	}
 

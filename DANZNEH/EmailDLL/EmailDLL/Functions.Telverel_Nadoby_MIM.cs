@@ -32,14 +32,13 @@ namespace EmailDLL
             lc = "delete from Telverel_Nadoby_MIM where  ";
             lc += "idOdpadovaNadoba=" + Core.AllTrim(RT.Str(lidNadoba));
 
-            // Each statement is committed on its own, so a later failure rolls back only the
-            // statement that failed, not the earlier deletes and inserts.
+            // A delete is committed only with the inserts that refill its table, so a failed insert
+            // rolls the delete back too; only the steps committed before stay changed.
             if (!(bool)RT.Send(Global.Functions.oShellOkno, "StmtExec", lc))
             {
                 RT.Send(Global.Functions.oShellOkno, "Rollback");
                 return false;
             }
-            RT.Send(Global.Functions.oShellOkno, "Commit");
 
             platnost = (bool)RT.IVarGet(nadobaObjekt, "platnost") ? "T" : "F";
             DatZac = (string)RT.IVarGet(nadobaObjekt, "DatumZaciatkuPLatnosti");
@@ -108,7 +107,6 @@ namespace EmailDLL
                 RT.Send(Global.Functions.oShellOkno, "Rollback");
                 return false;
             }
-            RT.Send(Global.Functions.oShellOkno, "Commit");
 
             // Vymazanie naplnenia na uloznejDB
             lc = "delete from Telverel_nadoby1_MIM where  ";
@@ -122,7 +120,6 @@ namespace EmailDLL
                 RT.Send(Global.Functions.oShellOkno, "Rollback");
                 return false;
             }
-            RT.Send(Global.Functions.oShellOkno, "Commit");
 
             pocet = (int)RT.Send(Nadoba, "Pocet_NehnutelnostSubjekt");
             // Each property, and each resident within it, gets one row; with zero properties or
@@ -199,7 +196,6 @@ namespace EmailDLL
                 RT.Send(Global.Functions.oShellOkno, "Rollback");
                 return false;
             }
-            RT.Send(Global.Functions.oShellOkno, "Commit");
 
             // Telverel_nadoby1 is rebuilt from the year table in two passes, first for rows whose
             // lozkokap matches the container and then for rows whose uhrpok matches it; all rows
@@ -214,7 +210,6 @@ namespace EmailDLL
                 RT.Send(Global.Functions.oShellOkno, "Rollback");
                 return false;
             }
-            RT.Send(Global.Functions.oShellOkno, "Commit");
             lc = "insert into telverel_nadoby1  select UHRPOK,id_ulica,rodcis,rodcis1,tmst,CBytu,'T'";
             lc += ",OD1,DO1,'E','" + RT.DToC(RT.Today()) + "','" + Core.Time() + "'";
             lc += " from ODPADY" + Global.Functions.G_ROK + " where  id_ulica>0 and uhrpok=" + Core.AllTrim(RT.Str(lidNadoba));
@@ -234,12 +229,12 @@ namespace EmailDLL
                 RT.Send(Global.Functions.oShellOkno, "Rollback");
                 return false;
             }
-            RT.Send(Global.Functions.oShellOkno, "Commit");
 
             // The master row is deleted above in every case, but re-created only when element 14
             // is not "F".
             if (__Usual.__InexactEquals(nadobaRiadok[14], "F"))
             {
+                RT.Send(Global.Functions.oShellOkno, "Commit");
                 return true;
             }
             lc = "insert into TELVEREL_NADOBY Values(";
