@@ -256,13 +256,13 @@ namespace EmailDLL
 			if (Global.Functions.G_THINK)
 			{
 				UTILDZN.Functions.OZT(new XSharp.__Usual[]{"THINK", "ZverejneniePes"});
-				url = "http://publishing.example/publishingservice.asmx";
+				url = "https://publishing.example/publishingservice.asmx";
 				login = "vendoruser";
 				password = "<password>";
 			}
 			else
 			{
-				url = "http://publishing.example/publishingservice.asmx";
+				url = "https://publishing.example/publishingservice.asmx";
 				login = "municipalityuser";
 				password = "<password>";
 			}
