@@ -349,47 +349,47 @@ public class Part007Tests : IDisposable
 		}
 	}
 
+	/// <summary>The MIM table cTabulka (columns cStlpce) holding one row (cRiadok) while fZapis sends that row again, which fails at the
+	/// insert (shown as "Chyba SQL: insert into ..."); the number of rows cPodm left after.</summary>
+	private int RiadkyPoChybe(string cTabulka, string cStlpce, string cRiadok, Func<XSharp.__Usual> fZapis, string cPodm)
+	{
+		User.Sql("create table " + cTabulka + " (" + cStlpce + ")");
+		try
+		{
+			User.Sql("insert into " + cTabulka + " " + cRiadok);
+			Assert.False((bool)fZapis());
+			Assert.Contains(aSpravy, c => c.StartsWith("Chyba SQL: insert into " + cTabulka, StringComparison.OrdinalIgnoreCase));
+			return (int)UTILDZN.Functions.SelectPocet(cTabulka, cPodm);
+		}
+		finally
+		{
+			User.Sql("drop table " + cTabulka);
+		}
+	}
+
 	// a property sent again whose postcode ("040 01") does not fit the MIM table: the insert fails, the stored row is kept
 	[Fact]
 	public void Telverel_Nehnutelnosti_MIM_InsertFails_TheDeletedRowComesBack()
 	{
-		User.Sql("create table telverel_nehnutelnosti_mim (id int, stav varchar(1), idnehnutelnost numeric, ulica varchar(40), sc varchar(10), oc varchar(10), psc varchar(5), obec varchar(40), castobce varchar(40), typ varchar(10), zdroj varchar(1), datum varchar(10), cas varchar(8), platnost varchar(1), datumzaciatkuplatnosti varchar(10), datumkoncaplatnosti varchar(10))");
-		try
-		{
-			User.Sql("insert into telverel_nehnutelnosti_mim (id, idnehnutelnost, ulica, psc, datumzaciatkuplatnosti) values (0, 7060, 'Lipová', '04001', '01.01.2026')");
-			var oNehnutelnost = new vs2012lib.Objekt(("idNehnutelnost", 7060), ("adresaNehnutelnostiUlica", "Lipová"), ("adresaNehnutelnostiSC", "12"), ("adresaNehnutelnostiOC", "3"),
-				("adresaNehnutelnostiPsc", "040 01"), ("adresaNehnutelnostiObec", "Vzorová"), ("adresaNehnutelnostiCastObce", ""), ("typNehnutelnosti", 1), ("platnost", true),
-				("DatumZaciatkuPLatnosti", ""), ("DatumKOncaPLatnosti", ""));
-			Assert.False((bool)EmailDLL.Functions.Telverel_Nehnutelnosti_MIM(oNehnutelnost, XSharp.__Usual._NIL, false, 0, "1", 0, new XSharp.__Array(), new XSharp.__Array()));
-			Assert.Contains(aSpravy, c => c.StartsWith("Chyba SQL: insert into TELVEREL_NEHNUTELNOSTI_MIM"));
-			Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("telverel_nehnutelnosti_mim", "idnehnutelnost=7060 and psc='04001'"));
-		}
-		finally
-		{
-			User.Sql("drop table telverel_nehnutelnosti_mim");
-		}
+		var oNehnutelnost = new vs2012lib.Objekt(("idNehnutelnost", 7060), ("adresaNehnutelnostiUlica", "Lipová"), ("adresaNehnutelnostiSC", "12"), ("adresaNehnutelnostiOC", "3"),
+			("adresaNehnutelnostiPsc", "040 01"), ("adresaNehnutelnostiObec", "Vzorová"), ("adresaNehnutelnostiCastObce", ""), ("typNehnutelnosti", 1), ("platnost", true),
+			("DatumZaciatkuPLatnosti", ""), ("DatumKOncaPLatnosti", ""));
+		Assert.Equal(1, RiadkyPoChybe("telverel_nehnutelnosti_mim", "id int, stav varchar(1), idnehnutelnost numeric, ulica varchar(40), sc varchar(10), oc varchar(10), psc varchar(5), obec varchar(40), castobce varchar(40), typ varchar(10), zdroj varchar(1), datum varchar(10), cas varchar(8), platnost varchar(1), datumzaciatkuplatnosti varchar(10), datumkoncaplatnosti varchar(10)",
+			"(id, idnehnutelnost, ulica, psc, datumzaciatkuplatnosti) values (0, 7060, 'Lipová', '04001', '01.01.2026')",
+			() => EmailDLL.Functions.Telverel_Nehnutelnosti_MIM(oNehnutelnost, XSharp.__Usual._NIL, false, 0, "1", 0, new XSharp.__Array(), new XSharp.__Array()), "idnehnutelnost=7060 and psc='04001'"));
 	}
 
 	// a container sent again whose stand name does not fit the MIM table: the re-insert fails, the stored row is kept
 	[Fact]
 	public void Telverel_Nadoby_MIM_InsertFails_TheDeletedRowComesBack()
 	{
-		User.Sql("create table telverel_nadoby_mim (id int, stav varchar(1), init numeric, rodcis varchar(20), idodpadovanadoba numeric, kodcipu varchar(20), tmst varchar(30), objem numeric, typnadoby varchar(10), typodpadu varchar(10), pocetvyvozov varchar(10), sadzba numeric(12,5), poradie numeric, stavnadoby numeric, rodcis1 numeric, nazovstojiska varchar(20), zdroj varchar(1), datum varchar(10), cas varchar(8), platnost varchar(1), datumzaciatkuplatnosti varchar(10), datumkoncaplatnosti varchar(10))");
-		try
-		{
-			User.Sql("insert into telverel_nadoby_mim (id, idodpadovanadoba, nazovstojiska) values (0, 7061, 'Dvor')");
-			var oNadoba = new vs2012lib.Objekt(("idOdpadovaNadoba", 7061), ("kodCipu", "C7061"), ("ObjemOdpadovejNadoby", 110), ("typOdpadovejNadoby", 1), ("typOdpadu", 1),
-				("pocetVyvozovZaRok", 26), ("sadzbaZaVyvozNadoby", 2.5), ("poradoveCisloOdpadovejNadoby", 1), ("stavOdpadovejNadoby", 1), ("nazovStojiska", "Stojisko pri bytovom dome 12"),
-				("platnost", true), ("DatumZaciatkuPLatnosti", "01.01.2026"), ("DatumKOncaPLatnosti", ""));
-			var aRiadok = new XSharp.__Array(Enumerable.Range(0, 15).Select(i => i == 11 ? (XSharp.__Usual)1 : i == 14 ? (XSharp.__Usual)"T" : (XSharp.__Usual)"").ToArray());
-			Assert.False((bool)EmailDLL.Functions.Telverel_Nadoby_MIM(oNadoba, XSharp.__Usual._NIL, 0, "7050", "", 7061, "T7061", new XSharp.__Array(new XSharp.__Usual[] { aRiadok }), 1, 0, new XSharp.__Array()));
-			Assert.Contains(aSpravy, c => c.StartsWith("Chyba SQL: insert into Telverel_Nadoby_MIM"));
-			Assert.Equal(1, (int)UTILDZN.Functions.SelectPocet("telverel_nadoby_mim", "idodpadovanadoba=7061 and nazovstojiska='Dvor'"));
-		}
-		finally
-		{
-			User.Sql("drop table telverel_nadoby_mim");
-		}
+		var oNadoba = new vs2012lib.Objekt(("idOdpadovaNadoba", 7061), ("kodCipu", "C7061"), ("ObjemOdpadovejNadoby", 110), ("typOdpadovejNadoby", 1), ("typOdpadu", 1),
+			("pocetVyvozovZaRok", 26), ("sadzbaZaVyvozNadoby", 2.5), ("poradoveCisloOdpadovejNadoby", 1), ("stavOdpadovejNadoby", 1), ("nazovStojiska", "Stojisko pri bytovom dome 12"),
+			("platnost", true), ("DatumZaciatkuPLatnosti", "01.01.2026"), ("DatumKOncaPLatnosti", ""));
+		var aRiadok = new XSharp.__Array(Enumerable.Range(0, 15).Select(i => i == 11 ? (XSharp.__Usual)1 : i == 14 ? (XSharp.__Usual)"T" : (XSharp.__Usual)"").ToArray());
+		Assert.Equal(1, RiadkyPoChybe("telverel_nadoby_mim", "id int, stav varchar(1), init numeric, rodcis varchar(20), idodpadovanadoba numeric, kodcipu varchar(20), tmst varchar(30), objem numeric, typnadoby varchar(10), typodpadu varchar(10), pocetvyvozov varchar(10), sadzba numeric(12,5), poradie numeric, stavnadoby numeric, rodcis1 numeric, nazovstojiska varchar(20), zdroj varchar(1), datum varchar(10), cas varchar(8), platnost varchar(1), datumzaciatkuplatnosti varchar(10), datumkoncaplatnosti varchar(10)",
+			"(id, idodpadovanadoba, nazovstojiska) values (0, 7061, 'Dvor')",
+			() => EmailDLL.Functions.Telverel_Nadoby_MIM(oNadoba, XSharp.__Usual._NIL, 0, "7050", "", 7061, "T7061", new XSharp.__Array(new XSharp.__Usual[] { aRiadok }), 1, 0, new XSharp.__Array()), "idodpadovanadoba=7061 and nazovstojiska='Dvor'"));
 	}
 
 	[Fact]
