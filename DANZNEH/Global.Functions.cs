@@ -78,6 +78,8 @@ namespace Global
 		public static bool GUhradyCezIdent;
 		public static string G_DBNAME = "";
 		public static string GHttp_IXTATRO = "";
+		public static string G_ZVERPES_MENO = "";
+		public static string G_ZVERPES_HESLO = "";
 		public static string G_TALMELOR_MIESTO = "";
 		public static string GCryptZdroj = "";
 		public static object G_oSub_Autpred;

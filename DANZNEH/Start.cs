@@ -119,6 +119,7 @@ namespace DANZNEH.Exe
 			G.GHttp_IXTATRO = Prg("Fenrevia");
 			G.G_IR_Work = G.GHttp_IXTATRO.Length > 0;
 			G.GEmail = Prg("Email");
+			G.G_ZVERPES_MENO = Prg("ZverejneniePesMeno"); G.G_ZVERPES_HESLO = Prg("ZverejneniePesHeslo");   // the dog-register publishing account (ZverejneniePesCifer)
 			G.GOLEAutoObjectFenrevia = new XSharp.OleAutoObject(new vs2012lib.vsclass());
 
 			oApp = new VO.App();

@@ -263,8 +263,8 @@ namespace EmailDLL
 			else
 			{
 				url = "https://publishing.example/publishingservice.asmx";
-				login = "municipalityuser";
-				password = "<password>";
+				login = Global.Functions.G_ZVERPES_MENO;
+				password = Global.Functions.G_ZVERPES_HESLO;
 			}
 			credentials = XSharp.__Usual.ToObject(XSharp.RT.Functions.__InternalSend(Global.Functions.GOLEAutoObjectFenrevia, "CreateObject", new XSharp.__Usual[]{"vs2012lib.vsclass+Credentials"}));
 			XSharp.RT.Functions.IVarPut(credentials, "url", url);
