@@ -167,9 +167,9 @@ public partial class DokladOkno : DataWindow
 
         // zaslanie aktualneho dokladu do pošty
         G.G_RODCIS = (int)Rt.Send(Server, "FIELDGET", FormFieldSymbols._rodcis);
-        // Opened from Pomocné there is no register (G.dbevidpopl): the payer's row is read by his VS into a server of the register's kind.
-        SQLSelect oEvid = (SQLSelect)G.dbevidpopl ?? new EvidpoplServer("select * from evidpopl where rodcis=?", G.oSpojenie1);
-        if (G.dbevidpopl == null) oEvid.Execute(G.G_RODCIS);
+        // The document's payer's row is read by his VS into a server of the register's kind (the register's own server, when open, may stand on another payer).
+        SQLSelect oEvid = new EvidpoplServer("select * from evidpopl where rodcis=?", G.oSpojenie1);
+        oEvid.Execute(G.G_RODCIS);
         G.G_RC = Core.AllTrim((string)Rt.Send(new __Usual(oEvid), "FIELDGET", FormFieldSymbols._rc));
         G.G_PRAV = (string)Rt.Send(Server, "FIELDGET", FormFieldSymbols.ClientRight);
         cpodania = Core.AllTrim((string)Rt.Send(Server, "FIELDGET", FormFieldSymbols._cpodania));
