@@ -1350,6 +1350,31 @@ public class Part014Tests : IDisposable
 		}
 	}
 
+	/// <summary>Užívateľ > HromadnyPrepocet of Pom penale (Iba zostava) for a payer whose penalty exists (10.00, then 50.00) and whose overdue
+	/// instalment now gives 38.47: the report's sign compares them as they are (before, it read "10.00 > 38.47" and "50.00 < 38.47").</summary>
+	[Fact]
+	public void Penale_HromadnyPrepocet_ExistingPenalty_ReportComparesTheAmountsRightWay()
+	{
+		User.Sql("insert into splatky (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, suma, spl1, datspl1, a_rok, rok, pocet) values ('01.01.2026  10:00:01.415', 14001, 0, 0, '31', '.F.', 'Test014', 300, 300, '15.03.2026', '2026', '2026', '1')");
+		User.Sql("insert into penale (tmst, rodcis, rodcis1, pov_rodcis, ks, prav, priezvisko, a_rok, rok, datprep, sumapen, zvysok, povpenale, ulava, uhrady, pozn) values ('01.01.2026  10:00:01.014', 14001, 1, 0, '31', '.F.', 'Test014', '2026', '2026', '30.06.2026', 10, 10, 10, 0, 0, 'Rucne')");
+		G.G_DATUM_SANKCNY_UROK = "SPLATKY";
+		var oRegister = User.Menu(User.Shell, "Evidencia", "EvidOkno");
+		try
+		{
+			User.Type(oRegister, "PriezvHladaj", "Test014");
+			HromadnyPrepocetPenale(Otvor<PenaleOkno>("Pom penale"), true);
+			Assert.Contains("Pôv.sankčný úrok:          10.00 < Nový sankčný úrok:          38.47", Suhrn());
+			User.Sql("update penale set sumapen=50 where rodcis=14001");
+			HromadnyPrepocetPenale(Otvor<PenaleOkno>("Pom penale"), true);
+			Assert.Contains("Pôv.sankčný úrok:          50.00 > Nový sankčný úrok:          38.47", Suhrn());
+		}
+		finally
+		{
+			G.G_DATUM_SANKCNY_UROK = "";
+			oRegister.EndWindow();
+		}
+	}
+
 	/// <summary>Užívateľ > HromadnyPrepocet of the penalty list to 30.11.2026 (lIbaZostava: Iba zostava ticked).</summary>
 	private void HromadnyPrepocetPenale(Window oZoznam, bool lIbaZostava)
 	{

@@ -147,13 +147,13 @@ public partial class PenaleOkno : VO.DataWindow
 				if (aSucet[0] > 0 && nNovySank > aSucet[0])
 				{
 					P_BUF += "VS:" + XSharp.RT.Functions.Str(Global.Functions.G_RODCIS, 6) + "     Pôv.sankčný úrok:" + XSharp.RT.Functions.Str(aSucet[0], 15, 2);
-					P_BUF += " > Nový sankčný úrok:" + XSharp.RT.Functions.Str(nNovySank, 15, 2);
+					P_BUF += " < Nový sankčný úrok:" + XSharp.RT.Functions.Str(nNovySank, 15, 2);
 					P_BUF += "   !!! Dovyrubenie sankčného úroku je nutné vykonať manuálne" + "\r\n";
 				}
 				else if (aSucet[0] > 0 && nNovySank < aSucet[0])
 				{
 					P_BUF += "VS:" + XSharp.RT.Functions.Str(Global.Functions.G_RODCIS, 6) + "     Pôv.sankčný úrok:" + XSharp.RT.Functions.Str(aSucet[0], 15, 2);
-					P_BUF += " < Nový sankčný úrok:" + XSharp.RT.Functions.Str(nNovySank, 15, 2);
+					P_BUF += " > Nový sankčný úrok:" + XSharp.RT.Functions.Str(nNovySank, 15, 2);
 					P_BUF += "   !!! Dovyrubenie sankčného úroku je nutné vykonať manuálne" + "\r\n";
 				}
 				else if (aSucet[0] > 0 && __Usual.__InexactEquals(nNovySank, aSucet[0]))
