@@ -1375,6 +1375,28 @@ public class Part014Tests : IDisposable
 		}
 	}
 
+	/// <summary>Užívateľ 1 of the Pom urok1 (Pom penale1) list, year 2025 typed: the row and its detail row move to 2025, the detail row into
+	/// that table's year (before, Úrok1's move copied and deleted in penale_browser only, its urok_browser row stayed in 2026).</summary>
+	[Theory]
+	[InlineData("Pom urok1", "urok1", "urok_browser")]
+	public void Urok1_Uzivatel1_MovesTheRowAndItsDetailToTheYearTyped(string cMenu, string cTab, string cDetail)
+	{
+		DvePenale(cTab);
+		User.Sql("select * into " + cDetail + "2025 from " + cDetail + "2026 where 1=0");
+		User.Sql("insert into " + cDetail + "2026 (vla_tmst, rodcis, priezvisko, ks, indurok, urok, rok) values ('01.01.2026  10:00:01.014', 14001, 'Test014', '31', 'D4', 25, '2026')");
+		try
+		{
+			DialogWindow.ShowHook = d => { if (d is Dialog1) { User.Type(d, "HODNOTA", "2025"); User.Press(d, "PBOK"); } };
+			User.Menu(Otvor<Urok1Okno>(cMenu), "Užívateľ", "1");
+			Assert.Equal("2025", XSharp.RT.Functions.AsString(U.SelectValueString(cTab, "trim(a_rok)", "tmst='01.01.2026  10:00:01.014'")));
+			Assert.Equal("0|1", XSharp.RT.Functions.AsString(U.SelectValueString(cDetail + "2026", "count(*)||'|'||(select count(*) from " + cDetail + "2025 where rodcis=14001)", "rodcis=14001")));
+		}
+		finally
+		{
+			User.Sql("drop table if exists " + cDetail + "2025");
+		}
+	}
+
 	/// <summary>Užívateľ > HromadnyPrepocet of the penalty list to 30.11.2026 (lIbaZostava: Iba zostava ticked).</summary>
 	private void HromadnyPrepocetPenale(Window oZoznam, bool lIbaZostava)
 	{

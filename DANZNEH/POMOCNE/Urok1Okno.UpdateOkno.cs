@@ -341,6 +341,8 @@ public partial class Urok1Okno : DataWindow
         {
             table = "penale1";
         }
+        // The detail rows are in the table's own browser table of each year (urok_browser, penale_browser).
+        string browser = table == "urok1" ? "urok_browser" : "penale_browser";
 
         // The record gets the next free rodcis1 in the target year: 0 when none exist, otherwise
         // max+1, e.g. max 2 gives 3.
@@ -367,7 +369,7 @@ public partial class Urok1Okno : DataWindow
         }
 
         // Copy before delete, so a failed copy leaves the rows in the current year.
-        sql = (string)("insert into penale_browser" + year + " select vla_tmst,rodcis,priezvisko,ks,indurok,i_splatka,zo_sumy,datspl,uhrspl" + (",datuhr,dni,dsadzba,vsadzba,UROK,rok from penale_browser" + Global.Functions.G_ROK + " where vla_tmst='" + recordTmst + "'"));
+        sql = (string)("insert into " + browser + year + " select vla_tmst,rodcis,priezvisko,ks,indurok,i_splatka,zo_sumy,datspl,uhrspl" + (",datuhr,dni,dsadzba,vsadzba,UROK,rok from " + browser + Global.Functions.G_ROK + " where vla_tmst='" + recordTmst + "'"));
         if ((bool)Send(this.Owner, "StmtExec", sql))
         {
         }
@@ -377,7 +379,7 @@ public partial class Urok1Okno : DataWindow
             return __Usual._NIL;
         }
 
-        sql = (string)("delete from penale_browser" + Global.Functions.G_ROK + " where vla_tmst='" + recordTmst + "'");
+        sql = (string)("delete from " + browser + Global.Functions.G_ROK + " where vla_tmst='" + recordTmst + "'");
         if ((bool)Send(this.Owner, "StmtExec", sql))
         {
         }
