@@ -1376,9 +1376,11 @@ public class Part014Tests : IDisposable
 	}
 
 	/// <summary>Užívateľ 1 of the Pom urok1 (Pom penale1) list, year 2025 typed: the row and its detail row move to 2025, the detail row into
-	/// that table's year (before, Úrok1's move copied and deleted in penale_browser only, its urok_browser row stayed in 2026).</summary>
+	/// that table's year (before, Úrok1's move copied and deleted in penale_browser only, its urok_browser row stayed in 2026; Penále1's list,
+	/// captioned "[Úrok1]" as Úrok1's, moved the urok1 table, and its row stayed in 2026).</summary>
 	[Theory]
 	[InlineData("Pom urok1", "urok1", "urok_browser")]
+	[InlineData("Pom penale1", "penale1", "penale_browser")]
 	public void Urok1_Uzivatel1_MovesTheRowAndItsDetailToTheYearTyped(string cMenu, string cTab, string cDetail)
 	{
 		DvePenale(cTab);

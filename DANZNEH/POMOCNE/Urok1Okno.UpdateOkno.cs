@@ -333,7 +333,7 @@ public partial class Urok1Okno : DataWindow
             return __Usual._NIL;
         }
 
-        if (At("Úrok1", (string)this.Caption) != 0)
+        if (!__StringEquals(P_UROK1_PENALE1, "penale1"))
         {
             table = "urok1";
         }
