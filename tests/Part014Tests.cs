@@ -768,6 +768,31 @@ public class Part014Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
+	/// <summary>The fine's edit form with the half-amount box (chk05) ticked after the amount 1000 is typed, then fields edited: the amount is
+	/// halved once, 500, the fine 20, also when the saved fine is edited again (before, each edit halved it again, the fine going 20, 10, 5).</summary>
+	[Fact]
+	public void Pokuty_EditForm_HalfAmount_HalvedOnceWhateverIsEditedAfter()
+	{
+		var oZoznam = Otvor<PokutaOkno>("Pom pokuty");
+		var oForm = (PokutaOkno)User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Type(oForm, "DATOD", "01.03.2026");
+		User.Type(oForm, "DATDO", "20.03.2026");
+		User.Type(oForm, "ZOSUMY", "1000");
+		User.Check(oForm, "chk05", true);
+		User.Type(oForm, "POPIS", "Pokuta polovičná");
+		Assert.Equal(20, (double)User.Control(oForm, "POKUTA").Value);
+		User.Type(oForm, "POZN", "Pozn");
+		User.Type(oForm, "POPIS", "Pokuta");
+		Assert.Equal(20, (double)User.Control(oForm, "POKUTA").Value);
+		User.Menu(oForm, "Okno", "OK");
+		Assert.Equal("20.00|500.00|.T.", Hodnota("pokuty", "pokuta||'|'||zosumy||'|'||chk05"));
+		// the saved fine opened again: its amount, halved already, stays
+		oForm = (PokutaOkno)User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Type(oForm, "POPIS", "Pokuta polovičná");
+		Assert.Equal(20, (double)User.Control(oForm, "POKUTA").Value);
+		oZoznam.EndWindow();
+	}
+
 	[Fact]
 	public void Urok1_Opustit_RemovesTheNewRecord()
 	{

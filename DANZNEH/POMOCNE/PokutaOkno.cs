@@ -13,6 +13,9 @@ public partial class PokutaOkno : VO.DataWindow
     private const int BoxReplyYes = 6;
     private const int DbsType = 2;
 
+    /// <summary>The amount the half-amount box (chk05) halved to last (0 when none), so that amount is not halved again.</summary>
+    private __Usual nZosumyPolovica = 0;
+
     private static __Usual SendTo(object target, string method, params __Usual[] args)
     {
         return RT.Send(new __Usual(target), method, args);
@@ -419,6 +422,7 @@ public partial class PokutaOkno : VO.DataWindow
         oDCPercenta.Value = RT.IVarGet(BrowserServer(), "percenta");
         oDCchkDiskont.Value = __Usual.__InexactEquals(RT.IVarGet(BrowserServer(), "chkDiskont"), ".T.");
         oDCchk05.Value = __Usual.__InexactEquals(RT.IVarGet(BrowserServer(), "chk05"), ".T.");
+        nZosumyPolovica = (bool)oDCchk05.Value ? oDCzosumy.Value : (__Usual)0;	// a record saved with the box ticked holds the amount halved
         oDCdisksadzba.Value = RT.IVarGet(BrowserServer(), "disksadzba");
         oDCDATOD.Value = RT.IVarGet(BrowserServer(), "datod");
         oDCDATDO.Value = RT.IVarGet(BrowserServer(), "datdo");
@@ -906,11 +910,12 @@ public partial class PokutaOkno : VO.DataWindow
                 oDCPercenta.ReadOnly = false;
                 oDCdisksadzba.Value = 0;
             }
-            // This halves whatever amount is currently in the field, each time this runs with the
-            // box checked.
-            if ((bool)oDCchk05.Value)
+            // With the box checked an amount is halved once: the amount it halved to is remembered
+            // and not halved again on the next validation.
+            if ((bool)oDCchk05.Value && oDCzosumy.Value != nZosumyPolovica)
             {
                 oDCzosumy.Value = oDCzosumy.Value / (__Usual)2;
+                nZosumyPolovica = oDCzosumy.Value;
             }
             // Any validation in edit mode marks the record as changed, so moving away or pressing
             // OK writes it back.
