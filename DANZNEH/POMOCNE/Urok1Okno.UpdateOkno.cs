@@ -333,16 +333,18 @@ public partial class Urok1Okno : DataWindow
             return __Usual._NIL;
         }
 
+        // The detail rows are in the table's own browser table of each year.
+        string browser;
         if (!__StringEquals(P_UROK1_PENALE1, "penale1"))
         {
             table = "urok1";
+            browser = "urok_browser";
         }
         else
         {
             table = "penale1";
+            browser = "penale_browser";
         }
-        // The detail rows are in the table's own browser table of each year (urok_browser, penale_browser).
-        string browser = table == "urok1" ? "urok_browser" : "penale_browser";
 
         // The record gets the next free rodcis1 in the target year: 0 when none exist, otherwise
         // max+1, e.g. max 2 gives 3.
