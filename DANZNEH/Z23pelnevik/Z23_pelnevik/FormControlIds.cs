@@ -11,9 +11,9 @@ namespace Z23_pelnevik {
     internal static class FormControlIds {
         /// <summary>
         /// Several DRATADEX values above 154 have no WELDATOR counterpart of the same name and
-        /// number. Check both blocks before adding or renumbering an id in the 155 to 189 range.
+        /// number. Check both blocks before adding or renumbering an id in the 155 to 190 range.
         /// </summary>
-        internal const int W_STOCNEDRATADEX_BTNVYTVORSPLATKU = 155;
+        internal const int W_STOCNEDRATADEX_BTNVYTVORSPLATKU = 190;
         internal const int W_STOCNEDRATADEX_BTNVYTVORSPLATKUWELDATOR = 156;
         internal const int W_STOCNEDRATADEX_DATMONTAZE = 109;
         /// <summary>
