@@ -90,7 +90,7 @@ namespace Classmate
             return cnt;
         }
 
-        public virtual int DragLeave(void* pReserved)
+        public virtual int DragLeave()
         {
             int cnt;
             cnt = this.oTarget.OnIDropTarget_DragLeave();

@@ -286,7 +286,7 @@ namespace Classmate
 		[MethodImpl(MethodImplOptions.PreserveSig)]
 		unsafe int DragOver(uint grfKeyState, int X, int Y, uint *pdwEffect);
 		[MethodImpl(MethodImplOptions.PreserveSig)]
-		unsafe int DragLeave(void *pReserved);
+		unsafe int DragLeave();
 		[MethodImpl(MethodImplOptions.PreserveSig)]
 		unsafe int Drop(void *pDataObject, uint grfKeyState, int X, int Y, uint *pdwEffect);
 	}
