@@ -228,6 +228,7 @@ namespace KontrUhrady
 					OZT1(p_vs, cpopis);
 					return -1;
 				}
+				SqlSelect1.Close();
 				cSQLvypis = "select * from " + DBPOPL1 + ".dbo.e_skratka" + (string.CompareOrdinal(DbYear, "2011") <= 0 ? "" : DbYear) + " where rodcis='" + EscapeSqlLiteral((string)p_vs) + "' and ks='" + EscapeSqlLiteral(cKSpopl) + "'";
 				SqlSelect1 = new SQLSelect(SQLO(cSQLvypis), spojenie1);
 				SqlSelect1.Execute();
