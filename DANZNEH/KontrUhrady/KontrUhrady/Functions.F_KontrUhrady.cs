@@ -240,10 +240,10 @@ namespace KontrUhrady
 				}
 				if ((bool)SqlSelect1.BoF && (bool)SqlSelect1.EoF)
 				{
-					SqlSelect1.Close();
 					cpopis = (string)(" Poplatník " + p_vs + " nemá záznam v evidencii poplatníkov pre poplatok " + cPar + "\r\n");
 					OZT1(p_vs, cpopis);
 				}
+				SqlSelect1.Close();
 				if (RT.Empty(p_druh))
 				{
 					if (!p_zmena)
