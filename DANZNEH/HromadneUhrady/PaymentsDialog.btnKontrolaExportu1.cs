@@ -201,8 +201,8 @@ public partial class PaymentsDialog
                         AAdd(placements, AllTrim((string)placementSelect.FIELDGET(ControlSymbols.PUmd)));
                     }
                 }
+                placementSelect.Close();
             }
-            placementSelect.Close();
 
             for (int placementIndex = 0; placementIndex < (int)ALen(placements); placementIndex++)
             {
