@@ -37,6 +37,7 @@ public class Part017Tests : IDisposable
 		Sql("delete from cisbanucet where tmst like '017-%'");
 		Sql("delete from zurnal where rodcis=99999 and tmst in (select id from uhrady where rodcis=99999 and suma=17.17)");
 		Sql("delete from uhrady where rodcis=99999 and suma=17.17");
+		Sql("delete from uctzdroj.cispopl where ks='K1738'");
 		foreach (string c in new[] { "trans_dc2026 where popisdc", "trans_ro2026 where popis", "trans_hl2026 where popis" })
 		{
 			Sql("delete from uctzdroj." + c + " like 'Uhrady za 17/11/2026%'");
@@ -178,6 +179,38 @@ public class Part017Tests : IDisposable
 		Assert.Equal(1, Pocet("uctzdroj.trans_hl2026", "popis='Uhrady za 17/11/2026' and suma=25"));
 		Assert.Equal(2, Pocet("uhrady", "rodcis=17001 and stav like 'E%' and trim(evc)='E17'"));
 		oOkno.EndWindow();
+	}
+
+	// PaymentsDialog's second export check (btnKontrolaExportu1, no button of its own): the code's event is the one of the year checked,
+	// though the code list holds the code for an earlier year with another event
+	[Fact]
+	public void KontrolaExportu1_CodeListedForSeveralYears_ComparesWithTheEventOfTheYear()
+	{
+		Sql("insert into uctzdroj.cispopl (rok, ks, kspopl, nazov, p_umd) values ('2025', 'K1738', '31', 'Test 017', '31799')");
+		Sql("insert into uctzdroj.cispopl (rok, ks, kspopl, nazov, p_umd) values ('2026', 'K1738', '31', 'Test 017', '31717')");
+		Sql("insert into uhrady (id, datuhr, datprev, suma, rodcis, rodcis1, kspopl, ks, okruh, dd, druh, stav) values ('"
+			+ (string)UTILDZN.Functions.ZistiTimeStamp() + "', '16/11/2026', '17/11/2026', 25, 17003, 1, '31', 'K1738', 'DA', 'B01', ' ', 'E')");
+		Sql("insert into uctzdroj.trans_hl2026 (id, okruh, datum, suma, popis) values ('H1738', 'DA', '17/11/2026', 25, 'Uhrady za 17/11/2026 K1738')");
+		Sql("insert into uctzdroj.trans_dc2026 (idhldc, datum, udal, suma, popisdc) values ('H1738', '17/11/2026', '31717', 25, 'Uhrady za 17/11/2026, KS K1738')");
+		string cDir = Directory.GetCurrentDirectory(), cTemp = Path.Combine(Path.GetTempPath(), "p017-" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(Path.Combine(cTemp, "c:", "talmelor"));	// c:\talmelor\kontrexp.txt, where the check writes its report
+		Directory.SetCurrentDirectory(cTemp);
+		try
+		{
+			var oOkno = Otvor<PaymentsDialog>("Úhrady", "PaymentsDialog");
+			User.Type(oOkno, "DEN", "17");
+			User.Type(oOkno, "MESIAC", "11");
+			RT.Send(oOkno, "btnKontrolaExportu1");
+			string cReport = File.ReadAllText(Path.Combine(cTemp, "c:", "talmelor", "kontrexp.txt"));
+			Assert.True(System.Text.RegularExpressions.Regex.IsMatch(cReport, @"K1738 +25\.00 +25\.00 31717 +0\.00"), cReport);
+			System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Concat(User.Shell.__Form.MdiChildren).Last(f => f.Text.EndsWith("kontrexp.txt")).Close();
+			oOkno.EndWindow();
+		}
+		finally
+		{
+			Directory.SetCurrentDirectory(cDir);
+			Directory.Delete(cTemp, true);
+		}
 	}
 
 	private static string Platba(int nRodcis, decimal nSuma, string cStav)

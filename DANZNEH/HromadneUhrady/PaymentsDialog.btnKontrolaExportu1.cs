@@ -36,10 +36,10 @@ public partial class PaymentsDialog
         {
             command = "SELECT ks,sum(suma) as sumuhr from " + Global.Functions.G_DBUHRADY + " where Left(dd,2)<>'PO' and kspopl<>'00' ";
         }
-        // This lists codes absent from cispopl. The later queries take only codes present there,
+        // This lists codes absent from the year's cispopl. The later queries take only codes present there,
         // so every paid code lands in exactly one of the two parts. Both sides are trimmed because
         // ks may carry padding.
-        command += " and RTrim(LTrim(ks)) not IN (select RTrim(LTrim(ks)) from " + Global.Functions.SQL_UCTZDROJ + ".dbo.cispopl)";
+        command += " and RTrim(LTrim(ks)) not IN (select RTrim(LTrim(ks)) from " + Global.Functions.SQL_UCTZDROJ + ".dbo.cispopl where rok='" + SqlText(year) + "')";
         if (day != "xx")
         {
             command += " and datprev='" + SqlText(checkDate) + "'";
@@ -73,7 +73,7 @@ public partial class PaymentsDialog
         {
             command = "SELECT distinct datprev as datprev from " + Global.Functions.G_DBUHRADY + " where Left(dd,2)<>'PO' and kspopl<>'00' ";
         }
-        command += " and RTrim(LTrim(ks)) IN (select RTrim(LTrim(ks)) from " + Global.Functions.SQL_UCTZDROJ + ".dbo.cispopl)";
+        command += " and RTrim(LTrim(ks)) IN (select RTrim(LTrim(ks)) from " + Global.Functions.SQL_UCTZDROJ + ".dbo.cispopl where rok='" + SqlText(year) + "')";
         if (day != "xx")
         {
             // With a day chosen, the comparison table covers every payment date of that month up
@@ -135,7 +135,7 @@ public partial class PaymentsDialog
             {
                 command = "SELECT ks,sum(suma) as sumuhr from " + Global.Functions.G_DBUHRADY + " where Left(dd,2)<>'PO' and kspopl<>'00' ";
             }
-            command += " and RTrim(LTrim(ks)) IN (select RTrim(LTrim(ks)) from " + Global.Functions.SQL_UCTZDROJ + ".dbo.cispopl)";
+            command += " and RTrim(LTrim(ks)) IN (select RTrim(LTrim(ks)) from " + Global.Functions.SQL_UCTZDROJ + ".dbo.cispopl where rok='" + SqlText(year) + "')";
             command += " and datprev='" + SqlText(date) + "'";
             command += " group by ks";
 
@@ -164,7 +164,7 @@ public partial class PaymentsDialog
             for (int codeIndex = 0; codeIndex < (int)ALen(codes); codeIndex++)
             {
                 string code = (string)codes[codeIndex];
-                command = "select p_umd from " + Global.Functions.SQL_UCTZDROJ + ".dbo.cispopl where ltrim(rtrim(ks))='" + SqlText(code) + "'";
+                command = "select p_umd from " + Global.Functions.SQL_UCTZDROJ + ".dbo.cispopl where ltrim(rtrim(ks))='" + SqlText(code) + "' and rok='" + SqlText(year) + "'";
                 placementSelect = OpenSelect(command);
                 if (placementSelect == null)
                 {
