@@ -87,10 +87,10 @@ namespace DANZNEH.Exe
                         sql += " and a.ulica not like '%Mliečany%'";
                         sql += " and a.ulica not like '%Čotfa%'";
                         sql += " and a.ulica not like '%Jahodná%'";
-                        // Pass 1 covers ordinary streets that have both a descriptive and an
+                        // Pass 1 covers ordinary streets that have a descriptive or an
                         // orientation number; pass 4 covers the same streets when both numbers are
                         // zero.
-                        sql += " and b.trv_cislo_sup>0 and b.trv_cislo_or>0";
+                        sql += " and (b.trv_cislo_sup>0 or b.trv_cislo_or>0)";
                         break;
                     case 2:
                         sql += " and (a.ulica like '%Mliečany%'";

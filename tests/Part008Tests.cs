@@ -110,15 +110,15 @@ public class Part008Tests
 	}
 
 	[Fact]
-	public void Sync_ChangesDifferingSurname_LeavesMatchingPayer()
+	public void Sync_ChangesDifferingSurname_AlsoOnAStreetWithOnlyTheDescriptiveNumber_LeavesMatchingPayer()
 	{
 		Zmaz();
-		foreach (var a in new[] { new[] { "8002", "008002/0001", "Stará", "Nová" }, new[] { "8003", "008003/0001", "Rovná", "Rovná" } })
+		foreach (var a in new[] { new[] { "8002", "008002/0001", "Stará", "Nová", "3" }, new[] { "8003", "008003/0001", "Rovná", "Rovná", "3" }, new[] { "8008", "008008/0001", "Stará", "Nová", "0" } })
 		{
-			Sql("insert into evidpopl (rodcis, rc, priezvisko, meno, titul, prav, ulica, psc, nazov, idgovis) values (?, ?, ?, 'Eva', '', '.F.', 'Lipová 12/3', '81101', 'Drarolia', 'Trvalý pobyt 01.02.2020')",
-				XSharp.RT.Functions.Val(a[0]), a[1], a[2]);
+			Sql("insert into evidpopl (rodcis, rc, priezvisko, meno, titul, prav, ulica, psc, nazov, idgovis) values (?, ?, ?, 'Eva', '', '.F.', ?, '81101', 'Drarolia', 'Trvalý pobyt 01.02.2020')",
+				XSharp.RT.Functions.Val(a[0]), a[1], a[2], "Lipová 12/" + a[4]);
 			Sql("insert into evidobyv.evidobyv (rodcis, pobyt, priezvisko, meno, titul_pred, trv_ulica, trv_cislo_sup, trv_cislo_or, trv_psc, trv_mesto, dat_prihlasenia)"
-				+ " values (?, 'T', ?, 'Eva', '', 'Lipová', 12, 3, '81101', 'Drarolia', '2020-02-01')", a[1], a[3]);
+				+ " values (?, 'T', ?, 'Eva', '', 'Lipová', 12, ?, '81101', 'Drarolia', '2020-02-01')", a[1], a[3], XSharp.RT.Functions.Val(a[4]));
 		}
 		try
 		{
@@ -127,6 +127,10 @@ public class Part008Tests
 			Assert.Equal("Stará", Hodnota("ezurnal", "priezvisko", "rodcis=8002"));
 			Assert.Equal("Rovná", Hodnota("evidpopl", "priezvisko", "rodcis=8003"));
 			Assert.Equal(0, (int)U.SelectPocet("ezurnal", "rodcis=8003"));
+			Assert.Equal("Nová", Hodnota("evidpopl", "priezvisko", "rodcis=8008"));
+			// the street is written as it is compared, so a second run finds nothing to change
+			User.Menu(User.Shell, "Evidencia", "AktualizujEvidpoplZEvidObyv");
+			Assert.Equal(1, (int)U.SelectPocet("ezurnal", "rodcis=8008"));
 		}
 		finally
 		{
