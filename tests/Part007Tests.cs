@@ -328,6 +328,33 @@ public class Part007Tests : IDisposable
 		}
 	}
 
+	// the export to Excel through CSV (no menu item calls it), without a select, under the Telderen and this installation's version:
+	// the whole table is exported to the templates' folder, under its own name
+	[Fact]
+	public void ExportDoExcelThroughCsv_WithoutASelect_ExportsTheTableToTheTemplatesFolder()
+	{
+		string cDir = Priecinok();
+		User.Sql("delete from evidpopl where rodcis=7055");
+		User.Sql("insert into evidpopl (rodcis, priezvisko, prav) values (7055, 'Export007', '.F.')");
+		var aPred = (G.G_TalmelorVzor, G.GExcelCezCsv, G.G_VERSION, G.GServerName);
+		G.G_TalmelorVzor = cDir; G.GExcelCezCsv = true; G.GServerName = "localhost";	// the server named, as PostgreSQL has no @@servername
+		try
+		{
+			foreach (string cVerzia in new[] { "Telderen", aPred.G_VERSION })
+			{
+				G.G_VERSION = cVerzia;
+				File.Delete(Path.Combine(cDir, "evidpopl.csv"));
+				EmailDLL.Functions.SxxxQLExportDoExcel("evidpopl");
+				Assert.Contains(";Export007;", File.ReadAllText(Path.Combine(cDir, "evidpopl.csv")));
+			}
+		}
+		finally
+		{
+			User.Sql("delete from evidpopl where rodcis=7055");
+			(G.G_TalmelorVzor, G.GExcelCezCsv, G.G_VERSION, G.GServerName) = aPred;
+		}
+	}
+
 	// the form type given (as is under IRSP2, else through TransformTypWS) names the stored e-form that is loaded
 	[Fact]
 	public void WS_R2Test_RB_TEAM_LoadsTheEformOfTheGivenType()

@@ -108,6 +108,11 @@ namespace EmailDLL
 									_pTalmelorSablona = (string)(Global.Functions.G_TalmelorVzor + "\\" + _pPoplatok);
 									_pVrati = (string)_pselect;
 								}
+								else
+								{
+									_pTalmelorSablona = (string)(Global.Functions.G_TalmelorVzor + "\\" + _pPoplatok);
+									_pVrati = (string)("select * from " + _pPoplatok);
+								}
 							}
 						else
 						{
@@ -132,6 +137,11 @@ namespace EmailDLL
 							{
 								_pTalmelorSablona = (string)(Global.Functions.G_TalmelorVzor + "\\" + _pPoplatok);
 								_pVrati = (string)_pselect;
+							}
+							else
+							{
+								_pTalmelorSablona = (string)(Global.Functions.G_TalmelorVzor + "\\" + _pPoplatok);
+								_pVrati = (string)("select * from " + _pPoplatok);
 							}
 						}
 						}
