@@ -110,7 +110,7 @@ public partial class UrokOkno
 		oDCFixedText10 = new VO.FixedText(this, POMOCNE.InterestWindowControls.UROKOKNO_FIXEDTEXT10, __Usual._NIL, __Usual._NIL, "FixedText10");
 		oDCFixedText12 = new VO.FixedText(this, POMOCNE.InterestWindowControls.UROKOKNO_FIXEDTEXT12, __Usual._NIL, __Usual._NIL, "FixedText12");
 		oDCchkblok = new VO.CheckBox(this, POMOCNE.InterestWindowControls.UROKOKNO_CHKBLOK, __Usual._NIL, __Usual._NIL, "chkblok");
-		CoefficientButton = new VO.PushButton(this, 0, __Usual._NIL, __Usual._NIL, "CoefficientButton");
+		CoefficientButton = new VO.PushButton(this, 0, __Usual._NIL, __Usual._NIL, "CoefficientButton") { HyperLabel = new HyperLabel(new __Symbol("btnKoef")) };
 		oDCeurokcelkom = new VO.SingleLineEdit(this, POMOCNE.InterestWindowControls.UROKOKNO_EUROKCELKOM);
 		oDCeurokuhrady = new VO.SingleLineEdit(this, POMOCNE.InterestWindowControls.UROKOKNO_EUROKUHRADY);
 		EuroInterestRemainderEdit = new VO.SingleLineEdit(this, 0);
