@@ -121,9 +121,11 @@ create table if not exists urok_browser2026 (vla_tmst varchar(30), rodcis numeri
 create table if not exists penale_browser2026 (like urok_browser2026);
 alter table urok_browser2026 add column if not exists idbrowser serial;
 alter table penale_browser2026 add column if not exists idbrowser serial;
--- the rate table (its discount rate URO/di is kept with these columns too)
-create table if not exists koef (rok char(4), skratka varchar(5), druh varchar(10), popis varchar(60), pzakl numeric(12,4),
-	ppodn numeric(12,4), pobyv numeric(12,4), param1 numeric(12,4), param2 numeric(12,4));
+-- the rate table (its discount rate URO/di is kept with these columns too), its columns in the order of the
+-- program's insert without names (ZistiDiskontSadzbu: the stamp, skratka, druh, popis, seven numbers, a text and the year)
+create table if not exists koef (tmst varchar(30), skratka varchar(5), druh varchar(10), popis varchar(60), pzakl numeric(12,4),
+	ppodn numeric(12,4), pobyv numeric(12,4), pperc numeric(12,4), param1 numeric(12,4), param2 numeric(12,4), param3 numeric(12,4),
+	pozn varchar(60), rok char(4));
 alter table koef add column if not exists tmst varchar(30);
 alter table koef add column if not exists pperc numeric(12,4);
 

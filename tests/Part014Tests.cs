@@ -624,6 +624,23 @@ public class Part014Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
+	/// <summary>The interest edit form's discount-rate button: with no rate of the year yet, the rate typed into the dialog is saved as the year's row.</summary>
+	[Fact]
+	public void Urok_EditForm_DiscountRateButton_SavesTheRateTyped()
+	{
+		User.Sql("delete from koef where skratka='URO'");
+		try
+		{
+			var oZoznam = Otvor<UrokOkno>("Pom urok");
+			var oForm = (UrokOkno)User.Menu(oZoznam, "Rôzne", "Oprava");
+			DialogWindow.ShowHook = d => { if (d is DIALOG4) { d.GetControl(101).__Control.Text = "4.25"; User.Press(d, "PBOK"); } };
+			User.Press(oForm, "btnKoef");
+			Assert.Equal(4.25, (double)U.SelectValueString("koef", "pzakl", "skratka='URO' and druh='di' and rok='" + G.G_ROK + "'"));
+			oZoznam.EndWindow();
+		}
+		finally { User.Sql("delete from koef where skratka='URO'"); }
+	}
+
 	/// <summary>The interest and Splátky edit forms moved on by Rôzne > Dopredu (the caption then carries "Veta:n/m") still compute: the days
 	/// and interest of the amount, dates and rate typed; the instalments' sum of SPL2 typed.</summary>
 	[Fact]
