@@ -535,6 +535,17 @@ public class Part014Tests : IDisposable
 		Assert.Equal("0|25.00|Platba 423|20.03.2026", Riadky("BrowsePayments"));
 	}, PLAN423, PLATBA423);
 
+	/// <summary>The payment form's instalment grid built as the DS view (ZadefinujbBrowserDSSplView): the columns of the tax's parts are headed
+	/// by their parts (before, they repeated the headers of the number, tax, remainder and description columns).</summary>
+	[Fact]
+	public void Uhrady_EditForm_DSView_HeadsThePartsColumns() => Poplatnik423(() =>
+	{
+		var oForm = (PaymentsWindow)User.Menu(Otvor<PaymentsWindow>("Pom uhrady"), "Rôzne", "Oprava");
+		oForm.ZadefinujbBrowserDSSplView();
+		var oGrid = ((bTools.bBrowser.bBrowser)__Usual.ToObject(Pole(oForm, "oDCsplview"))).Grid;
+		Assert.Equal("Č.|Daň/splátka|Zvyšok|Popis|Byty|Stavby|Pozemky|Pes", string.Join("|", oGrid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText)));
+	}, PLAN423, PLATBA423);
+
 	[Fact]
 	public void Doklady_NewDocument_DatesAndRestComputed_Saved()
 	{

@@ -111,9 +111,9 @@ public partial class PaymentsWindow : VO.DataWindow
 		oDCsplview.AddColumn(oCol);
 		oDCsplview.OpenColumn(new __Usual(oCol), 4);
 
-		// bytyCIS
+		// Byty
 		oCol = new bDataColumn(new __Usual(oDCsplview), new __Usual(oBrw), FormFieldSymbols._byty, FormFieldSymbols._field);
-		oCol.Caption = "Č.";
+		oCol.Caption = "Byty";
 		oCol.ValType = "M";
 		oCol.Width = 20;
 		oCol.Background = oBackground;
@@ -127,9 +127,9 @@ public partial class PaymentsWindow : VO.DataWindow
 		oDCsplview.AddColumn(oCol);
 		oDCsplview.OpenColumn(new __Usual(oCol), 5);
 
-		// Dan/Splatka 
+		// Stavby
 		oCol = new bDataColumn(new __Usual(oDCsplview), new __Usual(oBrw), FormFieldSymbols._stavby, FormFieldSymbols._field);
-		oCol.Caption = "Daň/splátka";
+		oCol.Caption = "Stavby";
 		oCol.ValType = "N";
 		oCol.Width = 70;
 		oCol.FieldSpec = new Euro();
@@ -145,9 +145,9 @@ public partial class PaymentsWindow : VO.DataWindow
 		oDCsplview.AddColumn(oCol);
 		oDCsplview.OpenColumn(new __Usual(oCol), 6);
 
-		// Zvysok 
+		// Pozemky
 		oCol = new bDataColumn(new __Usual(oDCsplview), new __Usual(oBrw), FormFieldSymbols._pozemky, FormFieldSymbols._field);
-		oCol.Caption = "Zvyšok";
+		oCol.Caption = "Pozemky";
 		oCol.ValType = "N";
 		oCol.Width = 70;
 		oCol.FieldSpec = new Euro();
@@ -163,11 +163,11 @@ public partial class PaymentsWindow : VO.DataWindow
 		oDCsplview.AddColumn(oCol);
 		oDCsplview.OpenColumn(new __Usual(oCol), 7);
 
-		// Popis 
+		// Pes
 		oCol = new bDataColumn(new __Usual(oDCsplview), new __Usual(oBrw),
 			new __Usual(new CodeBlock(new Mapper<__Usual, __Usual>(server => XSharp.RT.Functions.IVarGet(server, "pes")), "{|server|server:pes}")),
 			FormFieldSymbols._expression);
-		oCol.Caption = "Popis";
+		oCol.Caption = "Pes";
 		oCol.ValType = "M";
 		oCol.Width = 240;
 		oCol.Background = oBackground;
