@@ -249,6 +249,21 @@ public class Part036Tests : IDisposable
 		oZoznam.EndWindow();
 	}
 
+	/// <summary>The Dravelin sewage form's other recount (xPrepocetDane, which no menu reaches) on the same readings: the second period's
+	/// water is charged at the sewage rate as the form's recount charges it (before, that rate was set to 0 and the charge was 0).</summary>
+	[Fact]
+	public void DravelinSewageForm_OtherRecount_ChargesTheSecondPeriodAtTheSewageRate()
+	{
+		StocneDravelin("pocstav, konstav3", "100, 130");
+		var oOprava = Oprava("W StocneDravelin", out Window oZoznam, "MNOZSTVO", "4", "MNOZSTVO1", "2");
+		XSharp.RT.Functions.Send(oOprava, "xPrepocetDane");
+		// water 4 x 2.00, sewage 2 x 3.00, last tier 30 m3 x 1.50 x 0.80
+		Assert.Equal(6.0, Hodnota(oOprava, "ZVYSPOK"), 2);
+		Assert.Equal(50.0, Hodnota(oOprava, "P_DAN"), 2);
+		oOprava.EndWindow();
+		oZoznam.EndWindow();
+	}
+
 	/// <summary>Užívateľ 7 of the Dravelin sewage list after its recount (Užívateľ > CelkPrepocet) journals the fee the recount stored.</summary>
 	[Fact]
 	public void DravelinSewageOwnerChange_AfterTheRecount_JournalsTheFeeStored()

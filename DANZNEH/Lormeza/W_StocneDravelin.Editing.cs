@@ -11,7 +11,6 @@ public partial class W_StocneDravelin : VO.DataWindow
         __Float st1, st2, st3, st4, st5, st6, st7, st8;
         __Float st9 = default(__Float);
         int nPocetDniOcd1, nPocetDniOcd2, nPocetDniSpolu1;
-        __Float nPocetDniMesiac = default(__Float);
 
         st1 = (__Float)Global.Functions.G_A_PARAM1[0];
         st9 = (__Float)Global.Functions.G_A_PARAM1[1];
@@ -24,7 +23,7 @@ public partial class W_StocneDravelin : VO.DataWindow
         st8 = (__Float)Global.Functions.G_A_ZAKL[0];
 
         oDCvodne.Value = st1;
-        oDCuhrpok.Value = nPocetDniMesiac;
+        oDCuhrpok.Value = st9;
         oDCvodne.ReadOnly = false;
         oDCvodne2.ReadOnly = false;
         // počet dní v roku sa pevne nastavuje na 365
