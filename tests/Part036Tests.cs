@@ -24,7 +24,7 @@ public class Part036Tests : IDisposable
 		G.G_VERSION = "Dratadex"; G.G_ROK = "2026"; G.G_RODCIS = RODCIS; G.G_CelkovyPohlad = false; G.PAR_INDEX = "";
 		TextBox.Answer = t => { cSprava += t.Caption + ": " + t.Message + "\n"; return 6; };
 		DialogWindow.ShowHook = d => (d as DialogPrepocet)?.Zmenene();
-		User.Sql("delete from koef where rok='2026' and skratka='SMK' and popis like '%036'");
+		User.Sql("delete from koef where rok='2026' and skratka='SMK' and (popis like '%036' or popis='Z1')");
 		User.Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SMK', 'a1', '120 l 036', 36.5, 0, 0, 120, 0), ('2026', 'SMK', 'b1', 'vrece 036', 20, 0, 0, 0, 0)");
 		User.Sql("delete from odpady2026 where rodcis between 36000 and 36999");
 		User.Sql("insert into odpady2026 (tmst, rodcis, rodcis1, priezvisko, typ_odpad, od1, do1, pocetnadob, pocet25, ks) values ('T036-1', 36001, 1, 'Test036', '120 l 036', '01.01.2026', '31.12.2026', 2, 120, '32')");
@@ -37,7 +37,7 @@ public class Part036Tests : IDisposable
 	{
 		User.Sql("delete from odpady2026 where rodcis between 36000 and 36999");
 		User.Sql("delete from zurnal where rodcis between 36000 and 36999");
-		User.Sql("delete from koef where rok='2026' and skratka='SMK' and popis like '%036'");
+		User.Sql("delete from koef where rok='2026' and skratka='SMK' and (popis like '%036' or popis='Z1')");
 		User.Sql("delete from stocne2026 where rodcis between 36000 and 36999");
 		User.Sql("delete from pes2026 where rodcis between 36000 and 36999");
 		User.Sql("delete from odpady_zoznam2026 where vla_tmst='T036-2'");
@@ -224,6 +224,33 @@ public class Part036Tests : IDisposable
 		Assert.Equal(3.65, Hodnota(oOprava, "ULAVA"), 2);
 		oOprava.EndWindow();
 		oZoznam.EndWindow();
+	}
+
+	/// <summary>A z1 row (its fee typed, 90.00) of the Dravelin and the Elberel waste form with a surcharge of 20 %, and after the save a
+	/// relief of 10 %: each is of the fee typed, however many fields are left after it (before, each recount took them of the total the
+	/// last one gave).</summary>
+	[Fact]
+	public void DravelinElberelMenu_EditFormOfAZ1Row_SurchargeAndReliefOfTheFeeTyped_OnEveryRecount()
+	{
+		User.Sql("insert into koef (rok, skratka, druh, popis, pzakl, ppodn, pobyv, param1, param2) values ('2026', 'SMK', 'z1', 'Z1', 0, 0, 0, 0, 0)");
+		User.Shell.NaplnKoef("SMK", __Usual._NIL, true);
+		foreach (string cVerzia in new[] { "Dravelin", "Elberel" })
+		{
+			G.G_VERSION = cVerzia;
+			User.Sql("update odpady2026 set typ_odpad='Z1', p_dan=90, poplatok=0, perc30=0, prirazka=0, perc=0, ulava=0 where tmst='T036-1'");
+			var oOprava = Oprava("W Odpady" + cVerzia, out Window oZoznam, "PERC30", "20", "POC_NADOB", "1", "POC_NADOB", "2");
+			Assert.Equal(108.0, Hodnota(oOprava, "P_DAN"), 2);
+			User.Menu(oOprava, "Okno", "OK");
+			Assert.Equal(108.0, (double)Pole("p_dan"));
+			oOprava = (DataWindow)User.Menu(oZoznam, "Rôzne", "Oprava");
+			User.Type(oOprava, "PERC", "10");
+			User.Type(oOprava, "POC_NADOB", "1");
+			// 90.00 plus 18.00 less 9.00
+			Assert.Equal(99.0, Hodnota(oOprava, "P_DAN"), 2);
+			Assert.Equal(9.0, Hodnota(oOprava, "ULAVA"), 2);
+			oOprava.EndWindow();
+			oZoznam.EndWindow();
+		}
 	}
 
 	/// <summary>Under the Dravelin version its sewage rates (water 2.00, sewage 3.00, the tiers) and the payer's sewage row T036-S2 with the values given.</summary>

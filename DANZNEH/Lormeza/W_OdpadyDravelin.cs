@@ -146,9 +146,15 @@ public partial class W_OdpadyDravelin : DataWindow
 
         __Float NavrPop;
         // Rows described "z1" are not recalculated. The fee already in txtTax is taken as it
-        // stands. popis is lowercased, so "Z1" matches too.
+        // stands, unless the last recalculation added a surcharge or took a relief there: then the
+        // fee it took them of (oDCpoplatok) is taken, so they are not applied again. popis is
+        // lowercased, so "Z1" matches too.
         if (RT.__StringEquals(popis, "z1"))
         {
+            if (Prirazka != 0 || ULAVA != 0)
+            {
+                d1 = (__Float)oDCpoplatok.Value;
+            }
             NavrPop = d1;
         }
         else
@@ -270,6 +276,10 @@ public partial class W_OdpadyDravelin : DataWindow
         __Float NavrPop;
         if (RT.__StringEquals(popis, "z1"))
         {
+            if (Prirazka != 0 || ULAVA != 0)
+            {
+                d1 = (__Float)oDCpoplatok.Value;
+            }
             NavrPop = d1;
         }
         else
@@ -377,6 +387,10 @@ public partial class W_OdpadyDravelin : DataWindow
         __Float NavrPop;
         if (RT.__StringEquals(popis, "z1"))
         {
+            if (Prirazka != 0 || ULAVA != 0)
+            {
+                d1 = (__Float)oDCpoplatok.Value;
+            }
             NavrPop = d1;
         }
         else

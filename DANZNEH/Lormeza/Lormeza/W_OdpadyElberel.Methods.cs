@@ -197,9 +197,15 @@ namespace Lormeza
 			}
 
 			// For the term "z1" the fee already entered on the form is kept as the base and not
-			// recomputed from rate and containers.
+			// recomputed from rate and containers. When the last recalculation added a surcharge or
+			// took a discount there, the base it took them of (oDCpoplatok) is kept instead, so they
+			// are not applied again.
 			if (RT.__StringEquals(POZ_TERMIN, "z1"))
 			{
+				if (prirazka != 0 || dane != 0)
+				{
+					poplatok = (__Float)oDCpoplatok.Value;
+				}
 				p_dan = poplatok;
 			}
 			else
