@@ -334,13 +334,12 @@ public partial class W_MesPredpisSub2013 : DataWindow
 		}
 		cSQL += ",' ','" + cEUC_POL + "')";
 
-		// On failure the header is rolled back and NIL is returned, not false, so callers that
-		// test for false only do not see this case as a failure.
+		// On failure the header is rolled back and false is returned.
 		if (!(bool)XSharp.RT.Functions.Send(new __Usual(Global.Functions.oShellOkno), "StmtExec", cSQL))
 		{
 			UTILDZN.Functions.OZT("Upozornenie - insert sa nevykonal", cSQL);
 			XSharp.RT.Functions.Send(new __Usual(Global.Functions.oShellOkno), "Rollback");
-			return __Usual._NIL;
+			return false;
 		}
 
 		XSharp.RT.Functions.Send(new __Usual(Global.Functions.oShellOkno), "Commit");

@@ -209,9 +209,7 @@ public partial class W_MesPredpisSub2019 : VO.DataWindow
 		{
 			OZT("Upozornenie - insert sa nevykonal", r);
 			RT.Send(oShellOkno, "Rollback");
-			// A failed header insert returns NIL rather than false, so callers checking for false
-			// will not see it.
-			return __Usual._NIL;
+			return false;
 		}
 		RT.Send(oShellOkno, "Commit");
 		OZT("Export PREDPISU", pPopis + "-exportovaný");

@@ -245,7 +245,7 @@ public partial class W_MesPredpisSubPoplatok2015 : DataWindow
 		{
 			UTILDZN.Functions.OZT("Upozornenie - insert sa nevykonal", cmd_ins);
 			XSharp.RT.Functions.Send(Global.Functions.oShellOkno, "Rollback");
-			return __Usual._NIL;
+			return false;
 		}
 		XSharp.RT.Functions.Send(Global.Functions.oShellOkno, "Commit");
 		UTILDZN.Functions.OZT("Export PREDPISU", pPopis + "-exportovaný");

@@ -320,7 +320,7 @@ using Acct = Uctovnictvo.Functions;
 			{
 				Util.OZT("Upozornenie - insert sa nevykonal", cSql);
 				RT.Send(new __Usual((object)G.oShellOkno), "Rollback");
-				return __Usual._NIL;
+				return false;
 			}
 			RT.Send(new __Usual((object)G.oShellOkno), "Commit");
 			Util.OZT("Export PREDPISU", pPopis + "-exportovaný");
