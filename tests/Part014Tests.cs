@@ -83,6 +83,20 @@ public class Part014Tests : IDisposable
 		oOkno.EndWindow();
 	}
 
+	/// <summary>The payment form's pairing buttons run their commands (Užívateľ 2 and 9): for an unpaired payment of a payer with no tax, each says why it does nothing.</summary>
+	[Fact]
+	public void Uhrady_EditForm_TaxAndCancelButtons_RunTheirCommands()
+	{
+		User.Sql(PLATBA + "25, '20.03.2026', 'Platba 014', '2026')");
+		var oZoznam = Otvor<PaymentsWindow>("Pom uhrady");
+		var oForm = User.Menu(oZoznam, "Rôzne", "Oprava");
+		User.Press(oForm, "btnDan");
+		User.Press(oForm, "btnZrus");
+		Assert.Contains("Poplatník nemá daň", cSprava);
+		Assert.Contains("Úhrada nebola spárovaná", cSprava);
+		oZoznam.EndWindow();
+	}
+
 	[Fact]
 	public void Uhrady_AfterAnotherFeesList_ShowsThatFeesPayments()
 	{

@@ -41,11 +41,11 @@ public partial class PaymentsWindow
 		oDCFixedText26 = new VO.FixedText(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_FIXEDTEXT26, __Usual._NIL, __Usual._NIL, "FixedText26");
 		oDCFixedText27 = new VO.FixedText(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_FIXEDTEXT27, __Usual._NIL, __Usual._NIL, "FixedText27");
 		oCCbtnedit = new VO.PushButton(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_BTNEDIT, __Usual._NIL, __Usual._NIL, "edit");
-		BtnTax = new VO.PushButton(this, 0, __Usual._NIL, __Usual._NIL, "BtnTax");
+		BtnTax = new VO.PushButton(this, 0, __Usual._NIL, __Usual._NIL, "BtnTax") { HyperLabel = new HyperLabel(new __Symbol("btnDan")) };
 		oCCbtnNedopl = new VO.PushButton(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_BTNNEDOPL, __Usual._NIL, __Usual._NIL, "Nedopl");
 		oCCbtnPokuty = new VO.PushButton(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_BTNPOKUTY, __Usual._NIL, __Usual._NIL, "Pokuty");
 		oCCbtnPenale = new VO.PushButton(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_BTNPENALE, __Usual._NIL, __Usual._NIL, "Penale");
-		BtnCancel = new VO.PushButton(this, 0, __Usual._NIL, __Usual._NIL, "BtnCancel");
+		BtnCancel = new VO.PushButton(this, 0, __Usual._NIL, __Usual._NIL, "BtnCancel") { HyperLabel = new HyperLabel(new __Symbol("btnZrus")) };
 		oDCstav = new VO.SingleLineEdit(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_STAV);
 		oDCGroupBox6 = new VO.GroupBox(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_GROUPBOX6, __Usual._NIL, __Usual._NIL, "GroupBox6");
 		oCCbtnUrok = new VO.PushButton(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_BTNUROK, __Usual._NIL, __Usual._NIL, "Urok");
