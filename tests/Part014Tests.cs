@@ -83,17 +83,26 @@ public class Part014Tests : IDisposable
 		oOkno.EndWindow();
 	}
 
-	/// <summary>The payment form's pairing buttons run their commands (Užívateľ 2 and 9): for an unpaired payment of a payer with no tax, each says why it does nothing.</summary>
+	/// <summary>The payments list's buttons in its form view (Rôzne > Obraz) pair and unpair as Užívateľ 2 and 9 do: the tax button, shown
+	/// beside the payer's fee row, pairs the payment of 15 with it, and the cancel button, shown for the paired payment, makes the row owed again.</summary>
 	[Fact]
-	public void Uhrady_EditForm_TaxAndCancelButtons_RunTheirCommands()
+	public void Uhrady_ListsFormView_TaxAndCancelButtons_PairAndUnpair()
 	{
-		User.Sql(PLATBA + "25, '20.03.2026', 'Platba 014', '2026')");
+		User.Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, ks, p_dan, uhrp_dan, zvysp_dan) values ('01.01.2026  10:00:06.014', 14001, 1, 'Test014', '31', 40, 0, 0)");
+		User.Sql(PLATBA + "15, '20.03.2026', 'Platba 014', '2026')");
+		string Poplatok() => XSharp.RT.Functions.AsString(U.SelectValueString("pes2026", "uhrp_dan||'/'||zvysp_dan", "rodcis=14001"));
+		DialogWindow.ShowHook = d => { if (d is Dialog1) User.Press(d, "PBOK"); };
 		var oZoznam = Otvor<PaymentsWindow>("Pom uhrady");
-		var oForm = User.Menu(oZoznam, "Rôzne", "Oprava");
-		User.Press(oForm, "btnDan");
-		User.Press(oForm, "btnZrus");
-		Assert.Contains("Poplatník nemá daň", cSprava);
-		Assert.Contains("Úhrada nebola spárovaná", cSprava);
+		User.Menu(oZoznam, "Rôzne", "Obraz");
+		Assert.True(User.Control(oZoznam, "btnDan").IsVisible());
+		User.Press(oZoznam, "btnDan");
+		Assert.Equal("15.00/25.00", Poplatok());
+		oZoznam.EndWindow();
+		oZoznam = Otvor<PaymentsWindow>("Pom uhrady");	// opened again: the payment, paired now, offers the cancel button
+		User.Menu(oZoznam, "Rôzne", "Obraz");
+		Assert.True(User.Control(oZoznam, "btnZrus").IsVisible());
+		User.Press(oZoznam, "btnZrus");
+		Assert.Equal("0.00/40.00", Poplatok());
 		oZoznam.EndWindow();
 	}
 

@@ -24,7 +24,7 @@ public partial class PaymentsWindow
 		FeeFlagEdit = new VO.SingleLineEdit(this, 0);
 		oDCpar = new VO.SingleLineEdit(this, 0);
 		oDCsuma = new VO.SingleLineEdit(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_SUMA);
-		InputDruh = new VO.SingleLineEdit(this, 0);
+		InputDruh = new VO.SingleLineEdit(this, 0) { HyperLabel = new HyperLabel(new __Symbol("DRUH")) };
 		InputDruhPopis = new VO.SingleLineEdit(this, 0);
 		oDCPOPIS = new VO.SingleLineEdit(this, POMOCNE.PaymentWindowControls.UHRADYOKNO_POPIS);
 		PaymentDateEdit = new VO.SingleLineEdit(this, 0) { FieldSpec = POMOCNE.Functions.DatumSpec };
