@@ -83,15 +83,21 @@ public class Part014Tests : IDisposable
 		oOkno.EndWindow();
 	}
 
+	/// <summary>The payer's dog fee row of 40 and his payment of 15, the amount offered for pairing accepted; gives the row's paid/owed, read anew.</summary>
+	private static Func<string> PlatbaAPoplatokPsa()
+	{
+		User.Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, ks, p_dan, uhrp_dan, zvysp_dan) values ('01.01.2026  10:00:06.014', 14001, 1, 'Test014', '31', 40, 0, 0)");
+		User.Sql(PLATBA + "15, '20.03.2026', 'Platba 014', '2026')");
+		DialogWindow.ShowHook = d => { if (d is Dialog1) User.Press(d, "PBOK"); };
+		return () => XSharp.RT.Functions.AsString(U.SelectValueString("pes2026", "uhrp_dan||'/'||zvysp_dan", "rodcis=14001"));
+	}
+
 	/// <summary>The payments list's buttons in its form view (Rôzne > Obraz) pair and unpair as Užívateľ 2 and 9 do: the tax button, shown
 	/// beside the payer's fee row, pairs the payment of 15 with it, and the cancel button, shown for the paired payment, makes the row owed again.</summary>
 	[Fact]
 	public void Uhrady_ListsFormView_TaxAndCancelButtons_PairAndUnpair()
 	{
-		User.Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, ks, p_dan, uhrp_dan, zvysp_dan) values ('01.01.2026  10:00:06.014', 14001, 1, 'Test014', '31', 40, 0, 0)");
-		User.Sql(PLATBA + "15, '20.03.2026', 'Platba 014', '2026')");
-		string Poplatok() => XSharp.RT.Functions.AsString(U.SelectValueString("pes2026", "uhrp_dan||'/'||zvysp_dan", "rodcis=14001"));
-		DialogWindow.ShowHook = d => { if (d is Dialog1) User.Press(d, "PBOK"); };
+		var Poplatok = PlatbaAPoplatokPsa();
 		var oZoznam = Otvor<PaymentsWindow>("Pom uhrady");
 		User.Menu(oZoznam, "Rôzne", "Obraz");
 		Assert.True(User.Control(oZoznam, "btnDan").IsVisible());
@@ -396,10 +402,7 @@ public class Part014Tests : IDisposable
 	[Fact]
 	public void Uhrady_PaymentPairedWithFeeRowPaysIt_CancelledOwedAgain()
 	{
-		User.Sql("insert into pes2026 (tmst, rodcis, rodcis1, priezvisko, ks, p_dan, uhrp_dan, zvysp_dan) values ('01.01.2026  10:00:06.014', 14001, 1, 'Test014', '31', 40, 0, 0)");
-		User.Sql(PLATBA + "15, '20.03.2026', 'Platba 014', '2026')");
-		string Poplatok() => XSharp.RT.Functions.AsString(U.SelectValueString("pes2026", "uhrp_dan||'/'||zvysp_dan", "rodcis=14001"));
-		DialogWindow.ShowHook = d => { if (d is Dialog1) User.Press(d, "PBOK"); };
+		var Poplatok = PlatbaAPoplatokPsa();
 		var oZoznam = Otvor<PaymentsWindow>("Pom uhrady");
 		var oForm = (PaymentsWindow)User.Menu(oZoznam, "Rôzne", "Oprava");
 		User.Menu(oForm, "Užívateľ", "2");
