@@ -227,8 +227,8 @@ public class Part036Tests : IDisposable
 	}
 
 	/// <summary>A z1 row (its fee typed, 90.00) of the Dravelin and the Elberel waste form with a surcharge of 20 %, and after the save a
-	/// relief of 10 %: each is of the fee typed, however many fields are left after it (before, each recount took them of the total the
-	/// last one gave).</summary>
+	/// relief of 10 %, then a new fee of 100 typed over the total: each is of the fee typed, however many fields are left after it (before,
+	/// each recount took them of the total the last one gave).</summary>
 	[Fact]
 	public void DravelinElberelMenu_EditFormOfAZ1Row_SurchargeAndReliefOfTheFeeTyped_OnEveryRecount()
 	{
@@ -248,6 +248,11 @@ public class Part036Tests : IDisposable
 			// 90.00 plus 18.00 less 9.00
 			Assert.Equal(99.0, Hodnota(oOprava, "P_DAN"), 2);
 			Assert.Equal(9.0, Hodnota(oOprava, "ULAVA"), 2);
+			// a new fee typed over the total: the surcharge and relief are of it, once
+			User.Type(oOprava, "P_DAN", "100");
+			User.Type(oOprava, "POC_NADOB", "2");
+			User.Type(oOprava, "POC_NADOB", "1");
+			Assert.Equal(110.0, Hodnota(oOprava, "P_DAN"), 2);
 			oOprava.EndWindow();
 			oZoznam.EndWindow();
 		}

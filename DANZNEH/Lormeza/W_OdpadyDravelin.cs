@@ -146,12 +146,12 @@ public partial class W_OdpadyDravelin : DataWindow
 
         __Float NavrPop;
         // Rows described "z1" are not recalculated. The fee already in txtTax is taken as it
-        // stands, unless the last recalculation added a surcharge or took a relief there: then the
-        // fee it took them of (oDCpoplatok) is taken, so they are not applied again. popis is
-        // lowercased, so "Z1" matches too.
+        // stands, unless it is still the total the last recalculation wrote there with a surcharge
+        // or relief: then the fee it took them of (oDCpoplatok) is taken, so they are not applied
+        // again. popis is lowercased, so "Z1" matches too.
         if (RT.__StringEquals(popis, "z1"))
         {
-            if (Prirazka != 0 || ULAVA != 0)
+            if ((Prirazka != 0 || ULAVA != 0) && d1 == (__Float)Util.EuroOdsekni((__Float)oDCpoplatok.Value + Prirazka - ULAVA))
             {
                 d1 = (__Float)oDCpoplatok.Value;
             }
@@ -276,7 +276,7 @@ public partial class W_OdpadyDravelin : DataWindow
         __Float NavrPop;
         if (RT.__StringEquals(popis, "z1"))
         {
-            if (Prirazka != 0 || ULAVA != 0)
+            if ((Prirazka != 0 || ULAVA != 0) && d1 == (__Float)Util.EuroOdsekni((__Float)oDCpoplatok.Value + Prirazka - ULAVA))
             {
                 d1 = (__Float)oDCpoplatok.Value;
             }
@@ -387,7 +387,7 @@ public partial class W_OdpadyDravelin : DataWindow
         __Float NavrPop;
         if (RT.__StringEquals(popis, "z1"))
         {
-            if (Prirazka != 0 || ULAVA != 0)
+            if ((Prirazka != 0 || ULAVA != 0) && d1 == (__Float)Util.EuroOdsekni((__Float)oDCpoplatok.Value + Prirazka - ULAVA))
             {
                 d1 = (__Float)oDCpoplatok.Value;
             }

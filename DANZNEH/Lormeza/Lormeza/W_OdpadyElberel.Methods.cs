@@ -197,12 +197,12 @@ namespace Lormeza
 			}
 
 			// For the term "z1" the fee already entered on the form is kept as the base and not
-			// recomputed from rate and containers. When the last recalculation added a surcharge or
-			// took a discount there, the base it took them of (oDCpoplatok) is kept instead, so they
-			// are not applied again.
+			// recomputed from rate and containers. While it is still the total the last recalculation
+			// wrote there with a surcharge or discount, the base it took them of (oDCpoplatok) is kept
+			// instead, so they are not applied again.
 			if (RT.__StringEquals(POZ_TERMIN, "z1"))
 			{
-				if (prirazka != 0 || dane != 0)
+				if ((prirazka != 0 || dane != 0) && poplatok == (__Float)Utilities.Functions.EuroOdsekni((__Float)oDCpoplatok.Value + prirazka - dane))
 				{
 					poplatok = (__Float)oDCpoplatok.Value;
 				}
